@@ -1,0 +1,326 @@
+using System;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+
+
+namespace DRATAVIO
+{
+    public partial class frmLedger
+    {
+        #region SaveRecord
+        public void SAVE()
+        {
+            DialogResult res;
+            DataRow foundRow=null;
+
+            try
+            {
+                if (StatusCheck != true)
+                {
+                
+                    res = MessageBox.Show("Are you sure to Save LEDGER ?", "Confirm Record for SAVE", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (res == DialogResult.Yes)
+                    {
+                        if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
+                        {
+                            try
+                            {
+                                foundRow = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == Name).Single();
+                            }
+                            catch (Exception ex)
+                            {
+                                throw new Exception("User Rights Not Set For Current User");
+                            }
+                            if (Convert.ToBoolean(foundRow["OpSave"]) == false)
+                                throw new Exception("You Are Not Authorised To Use This Option");
+                        }
+                        ValidationCheck();
+
+                        string tinDt = "1900-01-01";
+                        string CstDt = "1900-01-01";
+                        string DlExDt = "1900-01-01";
+                        string DlExDt2 = "1900-01-01";
+                        string InsuranceValidUpto = "1900-01-01";
+                        string driverLicenseValidUpto = "1900-01-01";
+                        string vehPerValidUpto = "1900-01-01";
+                        string DOB = "1900-01-01";
+                        string DOM = "1900-01-01";
+                        string VehPerValidFrom = "1900-01-01";
+                        string vehFitnessValidUpto = "1900-01-01";
+                        if (dtpTinDate.Checked) tinDt = dtpTinDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpCstDate.Checked) CstDt = dtpCstDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpDLexpiry.Checked) DlExDt = dtpDLexpiry.Value.ToString("yyyy-MM-dd");
+                        if (dtpDLexpiry2.Checked) DlExDt2 = dtpDLexpiry2.Value.ToString("yyyy-MM-dd");
+
+                        if (dtpInsuValidUpto.Checked) InsuranceValidUpto = dtpInsuValidUpto.Value.ToString("yyyy-MM-dd");
+                        if (dtpDrivLivValidUpto.Checked) driverLicenseValidUpto = dtpDrivLivValidUpto.Value.ToString("yyyy-MM-dd");
+                        if (dtpVehPerValidUptoDate.Checked) vehPerValidUpto = dtpVehPerValidUptoDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpDOB.Checked) DOB = dtpDOB.Value.ToString("yyyy-MM-dd");
+                        if (dtpDOM.Checked) DOM = dtpDOM.Value.ToString("yyyy-MM-dd");
+                        if (dtpVehPerValidFromDate.Checked) VehPerValidFrom = dtpVehPerValidFromDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpFitnessValidUpto.Checked) vehFitnessValidUpto = dtpFitnessValidUpto.Value.ToString("yyyy-MM-dd");
+
+
+                        int vh1;
+                        int vh2;
+                        int vh3;
+                        int vh4;
+                        int vh5;
+                        int vh6;
+                        int vh7;
+                        if (chbMonday.Checked == true) vh1 = 1; else vh1 = 0;
+                        if (chbTuesday.Checked == true) vh2 = 1; else vh2 = 0;
+                        if (chbWednesday.Checked == true) vh3 = 1; else vh3 = 0;
+                        if (chbThursday.Checked == true) vh4 = 1; else vh4 = 0;
+                        if (chbFriday.Checked == true) vh5 = 1; else vh5 = 0;
+                        if (chbSaturday.Checked == true) vh6 = 1; else vh6 = 0;
+                        if (chbSunday.Checked == true) vh7 = 1; else vh7 = 0;
+
+                        SQL = " Insert into mLedger values ('" + GeneralClass.CompID + "','" + txtCode.Text + "','" + cbParty.Text.Trim() + "','" + txtPrintAs.Text.Trim() + "', '" + CodeACG + "','" + txtAddress.Text + "','" + CntCode + "','" + SttCode + "','" + cbPin.Text + "','" + DstCode + "','" + PlcCode + "' , '" + txtPhone.Text + "','" + txtFax.Text + "','" + txtEmail.Text + "','" + txtWeb.Text + "','" + txtConPerson.Text + "'," + txtMobile.Text + ", '" + txtDesig.Text + "','" + txtConEmail.Text + "','" + txtConPerson2.Text + "'," + txtMobile2.Text + ",'" + txtTin.Text + "','" + txtCst.Text + "', '" + txtPan.Text + "','" + txtSerTaxNo.Text + "','" + txtDLNo.Text + "', " + txtCrLimit.Text + "," + txtCrDays.Text + ",'" + cbFollowUp.Text + "', '" + cbBalanceType.Text + "','" + cbSalesRate.Text + "','" + CodeTpt + "','" + cbCategory.Text + "','" + CodeBnk + "','" + txtBranch.Text + "', '" + txtBankAdd.Text + "','" + txtIFSCECode.Text + "','" + txtAcNo.Text + "','" + txtDName.Text + "','" + txtDAdd.Text + "','" + txtDAdd2.Text + "', '" + txtDPhone.Text + "' ,'" + txtAddress2.Text + "', '" + txtAddress3.Text + "', '" + txtTinHeading.Text + "','" + tinDt + "','" + txtCstHeading.Text + "', '" + CstDt + "','" + DlExDt + "', '" + txtDLNo2.Text + "', '" + DlExDt2 + "', '" + txtCrDaysForInt.Text + "', '" + txtIntPer.Text + "', '" + vh1 + "', '" + vh2 + "','" + vh3 + "','" + vh4 + "','" + vh5 + "','" + vh6 + "','" + vh7 + "','" + MRcode + "','" + RouteCode + "','" + AreaCode + "', '" + cbPartyBillingType.Text + "','" + cbTptType.Text + "','" + txtEngineNo.Text + "','" + txtChasisNo.Text + "', '" + txtPanNo.Text + "', '" + txtInsuranceNo.Text + "','" + txtInsuranceCompany.Text + "','" + InsuranceValidUpto + "'," + txtBillDiscPer.Text + "," + txtCreditBills.Text + ",  " + txtPPDBillPer.Text + ", " + txtPPDQtrPer.Text + ", " + txtQtdBillPer.Text + "," + txtQTDQtrPer.Text + "," + txtCODBillDays.Text + ",  " + txtCODQtrPer.Text + ",'" + cbCalculationType.Text + "','" + txtVehType.Text + "'," + txtSize.Text + ",'" + txtUnionName.Text + "', '" + txtUnionAddress.Text + "','" + txtUnionAddress2.Text + "','" + txtChairPersonName.Text + "','" + txtChairPersonMobile.Text + "', '" + txtExecutiveName.Text + "', '" + txtExecutiveMobile.Text + "','" + txtUnionOffPhone.Text + "','" + txtUnionRegNo.Text + "', '" + txtBehtiWebsiteLink.Text + "','" + txtBehtiId.Text + "', '" + txtBehtiPassword.Text + "','" + txtDriverLicenseNo.Text + "','" + driverLicenseValidUpto + "',  '" + txtVehMake.Text + "','" + txtVehPermitNo.Text + "','" + txtVehPermitIssuedFrom.Text + "','" + vehPerValidUpto + "','" + cbView.Text + "', '" + cbStockIssueRate.Text + "','" + txtShortName.Text + "','" + txtGSTNo.Text + "','" + txtExciseRegNo.Text + "', '" + DOB + "','" + DOM + "', '" + txtDelvGstNo.Text + "','" + txtDelvState.Text + "','" + cbTypeGST.Text + "','" + txtAadharNo.Text + "','" + VehPerValidFrom + "',  '" + txtVehPerValidInStates.Text + "','" + txtVehModel.Text + "','" + cbStatus.Text + "','" + cbTdsType.Text + "','" + txtFitnessCertificateNo.Text + "',  '" + vehFitnessValidUpto + "' )";
+                        GeneralClass.InsUpDeleCall(SQL);
+                        SaveLedger2();
+                        OpeningSave();
+                        GeneralClass.PartyMastChange = true;
+                        MessageBox.Show("Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        RefreshForm();
+                    }
+                  }
+                else
+                    MessageBox.Show("Running in MODIFY Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+          }
+        private void SaveLedger2()
+        {
+            int szApp = 0;
+            if (rbtnYesSEZ.Checked == true) szApp = 1;
+            else szApp = 0;
+
+            byte[] logo = null;
+            Image imgCLogo = pcbLogo.Image;
+            ImageConverter converter = new ImageConverter();
+            logo = (byte[])converter.ConvertTo(imgCLogo, typeof(byte[]));
+
+            byte[] waterMark = null;
+            Image imgCWaterMark = pcbWaterMark.Image;
+            waterMark = (byte[])converter.ConvertTo(imgCWaterMark, typeof(byte[]));
+
+
+
+            OleDbTransaction trnsc = null;
+            SQL = " Select LdgCode from mLedger2 Where LdgCode='" + txtCode.Text + "' ";
+            Boolean chkData = GeneralClass.DataCheck(SQL);
+            OleDbCommand comm = null;
+            if (chkData != true)
+            {
+                comm = new OleDbCommand("SP_mLedger2", GeneralClass.con);
+                comm.Transaction = trnsc;
+            }
+            else
+            {
+                comm = new OleDbCommand("SP_mLedger2Modi");
+                comm.Connection = GeneralClass.con;
+            }
+            comm.CommandType = CommandType.StoredProcedure;
+            comm.Parameters.Add("@CompId", OleDbType.VarChar).Value = GeneralClass.CompID;
+            comm.Parameters.Add("@LdgCode", OleDbType.VarChar).Value = txtCode.Text;
+            comm.Parameters.Add("@ReverseCharge", OleDbType.VarChar).Value = cbReverseCharge.Text;
+            comm.Parameters.Add("@HsnCode", OleDbType.VarChar).Value = HsnCode;
+            comm.Parameters.Add("@cLogo", OleDbType.VarBinary).Value = logo;
+            comm.Parameters.Add("@cWaterMark", OleDbType.VarBinary).Value = waterMark;
+            comm.Parameters.Add("@LdgSezApplicable", OleDbType.Boolean).Value = szApp;
+            comm.ExecuteNonQuery();
+        }
+        private void OpeningSave()
+        {
+            string RefCode = "";
+            string ldgcode2 = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + cbParty.Text + "'", "mLedger");
+            string OpDate = GeneralClass.FinYrSt.Year + "-" + GeneralClass.FinYrSt.Month + "-" + GeneralClass.FinYrSt.Day;
+            string TrnType = "Opening";
+            float Num = 1;
+
+            SQL = "Select right(max(OplCode),5) from mOpLedger";
+            OleDbCommand comm = new OleDbCommand(SQL, GeneralClass.con);
+            comm.CommandType = CommandType.Text;
+            OleDbDataReader dr;
+            dr = comm.ExecuteReader();
+            if (dr.HasRows)
+            {
+                while (dr.Read())
+                {
+                    if (dr.IsDBNull(0))
+                        Num = 10001;
+                    else
+                    {
+                        Num = Convert.ToSingle(dr.GetValue(0).ToString());
+                        Num++;
+                    }
+                }
+            }
+            RefCode = "OPL" + Num.ToString();
+            SQL = "Insert into mOpLedger values ('" + GeneralClass.CompID + "','" + RefCode + "','" + ldgcode2 + "'," + txtOpenAmt.Text + ", '" + cbBalAmtType.Text + "','" + OpDate + "','" + GeneralClass.FnYrCode + "')";
+            InsUpDeleCall(SQL);
+            if (cbBalAmtType.Text == "Dr")
+            {
+                SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + TrnType + "','" + ldgcode2 + "','" + RefCode + "','" + 0 + "', '" + RefCode + "','" + OpDate + "', " + 0 + "," + 0 + "," + 0 + ", " + txtOpenAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
+                InsUpDeleCall(SQL);
+            }
+            else if (cbBalAmtType.Text == "Cr")
+            {
+                SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + TrnType + "','" + ldgcode2 + "','" + RefCode + "','" + 0 + "', '" + RefCode + "','" + OpDate + "', " + 0 + "," + 0 + ", " + txtOpenAmt.Text + "," + 0 + ",'" + GeneralClass.FnYrCode + "')";
+                InsUpDeleCall(SQL);
+            }
+        }
+
+        private void OpeningModify()
+        {
+            string ldgcode2 = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + cbParty.Text + "'", "mLedger");
+            string OpDate = GeneralClass.FinYrSt.Year + "-" + GeneralClass.FinYrSt.Month + "-" + GeneralClass.FinYrSt.Day;
+            string TrnType = "Opening";
+            float Num = 1;
+            string chkSQL;
+            Boolean chkData;
+            chkSQL = "Select LdgCode from mOpLedger where LdgCode='" + ldgcode2 + "' and CompId='" + GeneralClass.CompID + "'  ";
+            chkData = GeneralClass.DataCheck(chkSQL);
+            if (chkData != true)
+            {
+                SQL = "Select right(max(OplCode),5) from mOpLedger";
+                OleDbCommand comm = new OleDbCommand(SQL, GeneralClass.con);
+                comm.CommandType = CommandType.Text;
+                OleDbDataReader dr;
+                dr = comm.ExecuteReader();
+                if (dr.HasRows)
+                {
+                    while (dr.Read())
+                    {
+                        if (dr.IsDBNull(0))
+                            Num = 10001;
+                        else
+                        {
+                            Num = Convert.ToSingle(dr.GetValue(0).ToString());
+                            Num++;
+                        }
+                    }
+                }
+                string RefCode = "OPL" + Num.ToString();
+                SQL = "Insert into mOpLedger values ('" + GeneralClass.CompID + "','" + RefCode + "','" + ldgcode2 + "'," + txtOpenAmt.Text + ", '" + cbBalAmtType.Text + "','" + OpDate + "','" + GeneralClass.FnYrCode + "')";
+                InsUpDeleCall(SQL);
+                if (cbBalAmtType.Text == "Dr")
+                {
+                    SQL = "Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + TrnType + "','" + ldgcode2 + "','" + RefCode + "','" + 0 + "', '" + RefCode + "','" + OpDate + "', " + 0 + "," + 0 + "," + 0 + ", " + txtOpenAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
+                    InsUpDeleCall(SQL);
+                }
+                else if (cbBalAmtType.Text == "Cr")
+                {
+                    SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + TrnType + "','" + ldgcode2 + "','" + RefCode + "','" + 0 + "', '" + RefCode + "','" + OpDate + "'," + 0 + "," + 0 + ", " + txtOpenAmt.Text + "," + 0 + ",'" + GeneralClass.FnYrCode + "')";
+                    InsUpDeleCall(SQL);
+                }
+            }
+            else
+            {
+                SQL = " Update mOpLedger Set Opening=" + txtOpenAmt.Text + ", BalType='" + cbBalAmtType.Text + "', OpenDate='" + OpDate + "'  Where LdgCode='" + ldgcode2 + "' ";
+                InsUpDeleCall(SQL);
+                if (cbBalAmtType.Text == "Dr")
+                {
+                    SQL = " Update tPartyLedger Set PlDebit =" + txtOpenAmt.Text + ", PlCredit=" + 0 + " , PLTranDate='" + OpDate + "'  Where PlTranType= '" + TrnType + "' and PlLdgCode= '" + ldgcode2 + "' and CompId='" + GeneralClass.CompID + "' ";
+                    InsUpDeleCall(SQL);
+                }
+                else if (cbBalAmtType.Text == "Cr")
+                {
+                    SQL = " Update tPartyLedger Set PlCredit =" + txtOpenAmt.Text + ", PlDebit=" + 0 + " , PLTranDate='" + OpDate + "'  Where PlTranType= '" + TrnType + "' and PlLdgCode= '" + ldgcode2 + "' and CompId='" + GeneralClass.CompID + "' ";
+                    InsUpDeleCall(SQL);
+                }
+            }
+        }
+
+        public void MODIFY()
+        {
+            DialogResult res;
+            DataRow foundRow = null;
+            try
+            {
+                if (StatusCheck == true)
+                {
+                    res = MessageBox.Show("Are you sure to MODIFY LEDGER ?", "Confirm Record Modification", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (res == DialogResult.Yes)
+                    {
+                        if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
+                        {
+                            foundRow = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == Name).Single();
+                            if (Convert.ToBoolean(foundRow["OpModify"]) == false)
+                                throw new Exception("You Are Not Authorised To Use This Option");
+                        }
+                        ValidationCheck();
+
+                        string tinDt = "1900-01-01";
+                        string CstDt = "1900-01-01";
+                        string DlExDt = "1900-01-01";
+                        string DlExDt2 = "1900-01-01";
+
+                        string InsuranceValidUpto = "1900-01-01";
+                        string driverLicenseValidUpto = "1900-01-01";
+                        string vehPerValidUpto = "1900-01-01";
+                        string DOB = "1900-01-01";
+                        string DOM = "1900-01-01";
+                        string VehPerValidFrom = "1900-01-01";
+                        string vehFitnessValidUpto = "1900-01-01";
+
+                        if (dtpTinDate.Checked) tinDt = dtpTinDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpCstDate.Checked) CstDt = dtpCstDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpDLexpiry.Checked) DlExDt = dtpDLexpiry.Value.ToString("yyyy-MM-dd");
+                        if (dtpDLexpiry2.Checked) DlExDt2 = dtpDLexpiry2.Value.ToString("yyyy-MM-dd");
+
+                        if (dtpInsuValidUpto.Checked) InsuranceValidUpto = dtpInsuValidUpto.Value.ToString("yyyy-MM-dd");
+                        if (dtpDrivLivValidUpto.Checked) driverLicenseValidUpto = dtpDrivLivValidUpto.Value.ToString("yyyy-MM-dd");
+                        if (dtpVehPerValidUptoDate.Checked) vehPerValidUpto = dtpVehPerValidUptoDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpDOB.Checked) DOB = dtpDOB.Value.ToString("yyyy-MM-dd");
+                        if (dtpDOM.Checked) DOM = dtpDOM.Value.ToString("yyyy-MM-dd");
+                        if (dtpVehPerValidFromDate.Checked) VehPerValidFrom = dtpVehPerValidFromDate.Value.ToString("yyyy-MM-dd");
+                        if (dtpFitnessValidUpto.Checked) vehFitnessValidUpto = dtpFitnessValidUpto.Value.ToString("yyyy-MM-dd");
+
+                        int vh1;
+                        int vh2;
+                        int vh3;
+                        int vh4;
+                        int vh5;
+                        int vh6;
+                        int vh7;
+                        if (chbMonday.Checked == true) vh1 = 1; else vh1 = 0;
+                        if (chbTuesday.Checked == true) vh2 = 1; else vh2 = 0;
+                        if (chbWednesday.Checked == true) vh3 = 1; else vh3 = 0;
+                        if (chbThursday.Checked == true) vh4 = 1; else vh4 = 0;
+                        if (chbFriday.Checked == true) vh5 = 1; else vh5 = 0;
+                        if (chbSaturday.Checked == true) vh6 = 1; else vh6 = 0;
+                        if (chbSunday.Checked == true) vh7 = 1; else vh7 = 0;
+
+
+                        SQL = " Update mLedger set Party='" + cbParty.Text.Trim() + "', PrintAs='" + txtPrintAs.Text.Trim() + "', AcgCode='" + CodeACG + "',  Address='" + txtAddress.Text + "', CntCode='" + CntCode + "', SttCode='" + SttCode + "', Pin='" + cbPin.Text + "', DstCode='" + DstCode + "', PlcCode='" + PlcCode + "' , Phone='" + txtPhone.Text + "', Fax='" + txtFax.Text + "', Email='" + txtEmail.Text + "', Web='" + txtWeb.Text + "', ConPerson='" + txtConPerson.Text + "', Mobile=" + txtMobile.Text + ", Designation='" + txtDesig.Text + "', ConEMail='" + txtConEmail.Text + "', ConPerson2='" + txtConPerson2.Text + "', Mobile2=" + txtMobile2.Text + ", Tin='" + txtTin.Text + "', Cst='" + txtCst.Text + "',  Pan='" + txtPan.Text + "', ServiceTax='" + txtSerTaxNo.Text + "', DLNo='" + txtDLNo.Text + "', CrLimit=" + txtCrLimit.Text + ", CrDays=" + txtCrDays.Text + ", FollowUp='" + cbFollowUp.Text + "', BalanceType='" + cbBalanceType.Text + "', SaleRate='" + cbSalesRate.Text + "', TptCode='" + CodeTpt + "', Category='" + cbCategory.Text + "', BnkCode='" + CodeBnk + "', Branch='" + txtBranch.Text + "', BankAdd='" + txtBankAdd.Text + "',  IFSCCode='" + txtIFSCECode.Text + "', BankAcNo='" + txtAcNo.Text + "' , DelName='" + txtDName.Text + "', DelAdd='" + txtDAdd.Text + "' ,  DelAdd2='" + txtDAdd2.Text + "' , DelPhoneNo='" + txtDPhone.Text + "', MR='" + MRcode + "', Route='" + RouteCode + "', Area='" + AreaCode + "',TptType='" + cbTptType.Text + "', CrDaysForInt=" + txtCrDaysForInt.Text + ",InterestPer=" + txtIntPer.Text + ", Address2='" + txtAddress2.Text + "', Address3='" + txtAddress3.Text + "', TinHeading='" + txtTinHeading.Text + "', CstHeading='" + txtCstHeading.Text + "', DLNo2='" + txtDLNo2.Text + "',  TinDate='" + tinDt + "',  CstDate='" + CstDt + "', DlExpiry='" + DlExDt + "', Dl2expiry='" + DlExDt2 + "',  InsuValidUpto='" + InsuranceValidUpto + "', EngineNo='" + txtEngineNo.Text + "', ChasisNo='" + txtChasisNo.Text + "', PanNo='" + txtPanNo.Text + "',InsuranceNo='" + txtInsuranceNo.Text + "', InsuranceCo='" + txtInsuranceCompany.Text + "', BillDiscPer=" + txtBillDiscPer.Text + ", CreditBills=" + txtCreditBills.Text + ", PPDBillPer=" + txtPPDBillPer.Text + ", PPDQtrPer=" + txtPPDQtrPer.Text+ ", QTDBillPer=" + txtQtdBillPer.Text + ", QTDQtrPer=" + txtQTDQtrPer.Text + ", CODBillDay=" + txtCODBillDays.Text + ", CODQtrPer=" + txtCODQtrPer.Text + ", cdMonday=" + vh1 + ", cdTuesday=" + vh2 + ", cdWednesday=" + vh3 + ", cdThursday=" + vh4 + ", cdFriday=" + vh5 + ", cdSaturday=" + vh6 + ", cdSunday=" + vh7 + ", CalcType='" + cbCalculationType.Text + "', VehType='" + txtVehType.Text + "', VehSize=" + txtSize.Text + ", UnionName='" + txtUnionName.Text + "', UnionAddress='" + txtUnionAddress.Text + "', UnionAddress2='" + txtUnionAddress2.Text + "', UnionChairmanName='" + txtChairPersonName.Text + "', UnionChairmanMobile='" + txtChairPersonMobile.Text + "', UnionExecutiveName='" + txtExecutiveName.Text + "', UnionExecutiveMobile='" + txtExecutiveMobile.Text + "', UnionOfficePhoneNo='" + txtUnionOffPhone.Text + "', UnionRegdNo='" + txtUnionRegNo.Text + "', BehtiWebsiteLink='" + txtBehtiWebsiteLink.Text + "', BehtiId='" + txtBehtiId.Text + "', BehtiPass='" + txtBehtiPassword.Text + "',  DriverLicenseNo='" + txtDriverLicenseNo.Text + "', VehMake='" + txtVehMake.Text + "', VehPermitNo='" + txtVehPermitNo.Text + "',  VehPerIssuedFrom='" + txtVehPermitIssuedFrom.Text + "', DriverLicenseValidUpto='" + driverLicenseValidUpto + "', VehPerValidUpto='" + vehPerValidUpto + "',  LedgView='" + cbView.Text + "', StIssueRate='" + cbStockIssueRate.Text + "', ShortNameCode='" + txtShortName.Text + "', GSTNo='" + txtGSTNo.Text + "',  ExciseRegNo='" + txtExciseRegNo.Text + "', LdgDateOfBirth='" + DOB + "', LdgDateOfMarriage='" + DOM + "',  DelvGstNo='" + txtDelvGstNo.Text + "', DelvState='" + txtDelvState.Text + "', LdgGstType='" + cbTypeGST.Text + "', LdgAadharNo='" + txtAadharNo.Text + "',  VehPerValidFrom='" + VehPerValidFrom + "', VehPerValidInStates='" + txtVehPerValidInStates.Text + "', VehModel='" + txtVehModel.Text + "',  LdgStatus='" + cbStatus.Text + "', TdsType='" + cbTdsType.Text + "', VehFitnessCertNo='" + txtFitnessCertificateNo.Text + "',  VehFitnessValidUpto='" + vehFitnessValidUpto + "'  Where LdgCode='" + txtCode.Text + "' ";
+                        GeneralClass.InsUpDeleCall(SQL);
+                        SaveLedger2();
+                        DateTime dt = Convert.ToDateTime(GeneralClass.FindCode("Select MIN(StartDate) from mFinYear Where CompId='" + GeneralClass.CompID + "' ", "mFinYear"));
+                        if (GeneralClass.FinYrSt == dt)
+                            OpeningModify();
+                        MessageBox.Show("Ledger Master Updated", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        RefreshForm();
+                    }
+                }
+                else
+                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        #endregion
+
+    }
+}

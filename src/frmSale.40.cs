@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    public partial class frmSale : Form,ICommon
+    {
+    }
+}

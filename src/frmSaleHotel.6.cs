@@ -1,0 +1,249 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using Microsoft.VisualBasic.PowerPacks;
+
+namespace DRATAVIO
+{
+    public partial class frmSaleHotel : Form, ICommon
+    {
+        private void TaxExcMODIFY()
+        {
+            // Delete Tax and Excise from tables.
+            this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL);
+            this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL);
+            if (GeneralClass.CompTaxType == "PROD")
+            {
+                this.AcTranType = "Sale Amount";
+                this.SQL = " select SalTaxSerial,TaxName,SalTaxAmount,SalTaxTax from tTaxSale Join mTax on tTaxSale.SalTaxCode=mTax.TaxCode where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' order by SalTaxSerial ";
+                DataTable dtModifyTax = SelectionQuery(this.SQL);
+                int[] dtResultT = new int[dtModifyTax.Rows.Count];
+                int ck = 0;
+                for (int i = 0; i < this.dgvTaxDetails.Rows.Count - 1; i++)
+                {
+                    if (this.dgvTaxDetails.Rows[i].Cells[1].Value == null)
+                    {
+                        this.flagModify = false;
+                        break;
+                    }
+                    for (int j = 0; j < dtModifyTax.Rows.Count; j++)
+                    {
+                        if (this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim().CompareTo(dtModifyTax.Rows[j][1].ToString().Trim()) == 0)
+                        {
+                            dtResultT[ck] = Convert.ToInt32(dtModifyTax.Rows[j][0]);
+                            ck++;
+                            this.SQL = "select Amount,Tax from mTax where TaxName='" + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + "'"; 
+                            DataTable dtAmount = SelectionQuery(this.SQL);
+                            string sAmount = dtAmount.Rows[0][0].ToString();
+                            string sTax = dtAmount.Rows[0][1].ToString();
+                            this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sAmount + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[1].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' ";
+                            this.InsUpDeleCall(this.SQL);
+                            this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sTax + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[2].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' ";
+                            this.InsUpDeleCall(this.SQL);
+                            this.flagModify = false;
+                            break;
+                        }
+                        else
+                            this.flagModify = true;
+                    }
+                    if (this.flagModify)
+                    {
+                        this.SQL = " Select Amount,Tax from mTax where TaxName='" + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + "'"; 
+                        DataTable dtMAmtTax = SelectionQuery(this.SQL);
+                        string MAmount = dtMAmtTax.Rows[0][0].ToString();
+                        string MTax = dtMAmtTax.Rows[0][1].ToString();
+                        this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                        this.SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[1].Value + "," + 0 + ") ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                        this.SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MTax + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[2].Value + "," + 0 + ") ";
+                        this.InsUpDeleCall(this.SQL);
+                    }
+                }
+                for (int k = 0; k < dtModifyTax.Rows.Count; k++)
+                {
+                    if (Convert.ToInt32(dtModifyTax.Rows[k][0]) != dtResultT[k])
+                    {
+                        this.AcTranType = "Sale Amount " + dtModifyTax.Rows[k][1].ToString().Trim() + " ";
+                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale Tax " + dtModifyTax.Rows[k][1].ToString().Trim() + " ";
+                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL);
+                    }
+                }
+                this.SQL = " Select SalExcSerial,ExciseName,SalExcAmount,SalExcTax from tExcSale Join mExcise on tExcSale.SalExcCode=mExcise.ExcCode Where SalExcInvoiceNo='" + this.txtInvoice.Text + "' Order By SalExcSerial ";
+                DataTable dtModifyE = SelectionQuery(this.SQL);
+                int[] dtResultE = new int[dtModifyE.Rows.Count];
+                int s = 0;
+                for (int i = 0; i < this.dgvExciseDetails.Rows.Count - 1; i++)
+                {
+                    if (this.dgvExciseDetails.Rows[i].Cells[1].Value == null)
+                    {
+                        this.flagModify = false;
+                        break;
+                    }
+                    for (int j = 0; j < dtModifyE.Rows.Count; j++)
+                    {
+                        if (this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim().CompareTo(dtModifyE.Rows[j][1].ToString().Trim()) == 0)
+                        {
+                            dtResultE[s] = Convert.ToInt32(dtModifyE.Rows[j][0]);
+                            s++;
+                            this.SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + "'"; 
+                            DataTable dtEAmt = SelectionQuery(this.SQL);
+                            string EAmount = dtEAmt.Rows[0][0].ToString();
+                            string CAmount = dtEAmt.Rows[0][1].ToString();
+                            string HAmount = dtEAmt.Rows[0][2].ToString();
+                            string EPer = dtEAmt.Rows[0][3].ToString();
+                            decimal Exciseper = Convert.ToDecimal(this.dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(EPer) / 100;
+                            decimal Cess = (Exciseper * 2) / 100;
+                            decimal HECess = (Exciseper * 1) / 100;
+                            this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.InsUpDeleCall(this.SQL);
+                            this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.InsUpDeleCall(this.SQL);
+                            this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.InsUpDeleCall(this.SQL);
+                            this.flagModify = false;
+                            break;
+                        }
+                        else
+                            this.flagModify = true;
+                    }
+                    if (this.flagModify)
+                    {
+                        this.SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + "'";
+                        DataTable dtMEAmt = SelectionQuery(this.SQL);
+                        string MEAmount = dtMEAmt.Rows[0][0].ToString();
+                        string MEAmountCess = dtMEAmt.Rows[0][1].ToString();
+                        string MEAmountHCess = dtMEAmt.Rows[0][2].ToString();
+                        string MEPer = dtMEAmt.Rows[0][3].ToString();
+                        decimal MExciseper = Convert.ToDecimal(this.dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(MEPer) / 100;
+                        decimal MCess = (MExciseper * 2) / 100;
+                        decimal MHECess = (MExciseper * 1) / 100;
+                        this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                        this.SQL = "Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ") ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                        this.SQL = "Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "','" + this.txtInvoice.Text + "',  '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ") ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
+                        this.SQL = "Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ") ";
+                        this.InsUpDeleCall(this.SQL);
+                    }
+                }
+                for (int k = 0; k < dtModifyE.Rows.Count; k++)
+                {
+                    if (Convert.ToInt32(dtModifyE.Rows[k][0]) != dtResultE[k])
+                    {
+                        this.AcTranType = "Sale Excise " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
+                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale Cess on " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
+                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL);
+                        this.AcTranType = "Sale HE Cess on " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
+                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL);
+                    }
+                }
+                //////////////////  Add Tax and ExciseAmt ////////////
+                for (int i = 0; i < (this.dgvTaxDetails.RowCount - 1); i++)
+                {
+                    string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mTax");
+                    this.SQL = " Insert into tTaxSale values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ", '" + TaxCode + "'," + this.dgvTaxDetails.Rows[i].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[i].Cells[2].Value + ")";
+                    this.InsUpDeleCall(this.SQL);
+                }
+                for (int i = 0; i < (this.dgvExciseDetails.RowCount - 1); i++)
+                {
+                    string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
+                    this.SQL = " Insert into tExcSale values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ",'" + ExciseCode + "', " + this.dgvExciseDetails.Rows[i].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[i].Cells[2].Value + ")";
+                    this.InsUpDeleCall(this.SQL);
+                }
+            }
+            else
+            {
+                ////////////////////////////  Modify TaxAmt and ExciseAmt
+                this.SQL = " Select Amount,Tax from mTax where TaxName='" + this.cbTax.Text.Trim() + "'";
+                DataTable dtMAmtTaxOnly = SelectionQuery(this.SQL);
+                string MAmountTaxOnly = dtMAmtTaxOnly.Rows[0][0].ToString();
+                string MTaxTaxOnly = dtMAmtTaxOnly.Rows[0][1].ToString();
+                this.AcTranType = "Sale Amount ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MAmountTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTotalAmount.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.AcTranType = "Sale Tax ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MTaxTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "',  PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTax.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ";
+                DataTable dtEAmtExcOnly = SelectionQuery(this.SQL);
+                string EAmountExcOnly = dtEAmtExcOnly.Rows[0][0].ToString();
+                string CAmountExcOnly = dtEAmtExcOnly.Rows[0][1].ToString();
+                string HAmountExcOnly = dtEAmtExcOnly.Rows[0][2].ToString();
+                string EPerExcOnly = dtEAmtExcOnly.Rows[0][3].ToString();
+                decimal ExciseperExcOnly = Convert.ToDecimal(this.txtTotalAmount.Text) * Convert.ToDecimal(EPerExcOnly) / 100;
+                decimal CessExcOnly = (ExciseperExcOnly * 2) / 100;
+                decimal HECessExcOnly = (ExciseperExcOnly * 1) / 100;
+                this.AcTranType = "Sale Excise ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.AcTranType = "Sale Cess on ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.AcTranType = "Sale HE Cess on ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.InsUpDeleCall(this.SQL);
+                //////////////////  Add Tax and ExciseAmt ////////////
+                int st = 0;
+                string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
+                this.SQL = " Insert into tTaxSale values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + TaxCode + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ")";
+                this.InsUpDeleCall(this.SQL);
+                string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
+                this.SQL = " Insert into tExcSale values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + ExciseCode + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ")";
+                this.InsUpDeleCall(this.SQL);
+            }
+        }
+
+        private void TaxExcModifyChallan()
+        {
+            int j;
+            this.SQL = "Delete from tTaxSaleCh where SchTaxChallanNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL);
+            this.SQL = " Delete from tExcSaleCh where SchExcChallanNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL);
+            if (GeneralClass.CompTaxType == "PROD")
+            {
+                for (j = 0; j < (this.dgvTaxDetails.RowCount - 1); j++)
+                {
+                    CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mTax");
+                    this.SQL = " Insert into tTaxSaleCh values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.dgvTaxDetails.Rows[j].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[j].Cells[2].Value + ")";
+                    this.InsUpDeleCall(this.SQL);
+                }
+                for (j = 0; j < (this.dgvExciseDetails.RowCount - 1); j++)
+                {
+                    CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
+                    this.SQL = " Insert into tExcSaleCh values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.dgvExciseDetails.Rows[j].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[j].Cells[2].Value + ")";
+                    this.InsUpDeleCall(this.SQL);
+                }
+            }
+            else
+            {
+                j = 0;
+                 CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
+                this.SQL = " Insert into tTaxSaleCh values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ")";
+                this.InsUpDeleCall(this.SQL);
+                CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
+                this.SQL = " Insert into tExcSaleCh values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ") ";
+                this.InsUpDeleCall(this.SQL);
+            }
+        }
+    }
+}
