@@ -3,14 +3,19 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Forms implement this; frmSettings returns null and fills nothing.
+    /// Forms implement this; MDIParent1's toolbar buttons call these on the active MDI child.
     /// </summary>
     public interface ICommon
     {
-        ErrorProvider ICommon_ErrorProvider();
-        void ICommon_FillCombo(string strFlag);
-        void ICommon_FillListBox(string strFlag);
-        
+        void SAVE();
+        void RefreshForm();
+        void MODIFY();
+        void DELETE();
+        void CLOSE();
+        void LIST();
+        void SHOW();
+        void PRINT();
+
     }  
         
 }

@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Starts the local MariaDB that stands in for SQL Server (when none answers on the port) and
+# makes the program's database from schema.sql and seed.sql.
+#   db/setup.sh            start the server; create the database only when it does not exist
+#   db/setup.sh --fresh    start the server; drop and create the database again
+# Settings (environment): DRATAVIO_DB_PORT (3306), DRATAVIO_DB_DIR (data folder, default
+# $HOME/.dratavio-db-PORT), DRATAVIO_DB_NAME (DratavioData).
+set -eu
+here=$(cd "$(dirname "$0")" && pwd)
+port=${DRATAVIO_DB_PORT:-3306}
+dir=${DRATAVIO_DB_DIR:-$HOME/.dratavio-db-$port}
+name=${DRATAVIO_DB_NAME:-DratavioData}
+client() { mariadb --protocol=TCP -h 127.0.0.1 -P "$port" -u root "$@"; }
+
+if ! client -e 'select 1' >/dev/null 2>&1; then
+    if [ ! -d "$dir/mysql" ]; then
+        mkdir -p "$dir"
+        mariadb-install-db --datadir="$dir" --user=root --lower-case-table-names=1 \
+            --auth-root-authentication-method=normal --skip-test-db >/dev/null
+    fi
+    mariadbd --no-defaults --datadir="$dir" --port="$port" --bind-address=127.0.0.1 \
+        --socket="$dir/mysqld.sock" --pid-file="$dir/mysqld.pid" --user=root \
+        --lower-case-table-names=1 --character-set-server=utf8mb4 \
+        --collation-server=utf8mb4_general_ci --max-connections=500 >"$dir/server.log" 2>&1 &
+    for _ in $(seq 1 60); do
+        client -e 'select 1' >/dev/null 2>&1 && break
+        sleep 0.5
+    done
+    client -e 'select 1' >/dev/null
+fi
+
+# The program's login: user sa, password as in GeneralClass.
+client -e "CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY 'YOUR_DB_PASSWORD';
+           CREATE USER IF NOT EXISTS 'sa'@'localhost' IDENTIFIED BY 'YOUR_DB_PASSWORD';
+           GRANT ALL PRIVILEGES ON *.* TO 'sa'@'%' WITH GRANT OPTION;
+           GRANT ALL PRIVILEGES ON *.* TO 'sa'@'localhost' WITH GRANT OPTION;"
+
+if [ "${1:-}" = "--fresh" ]; then
+    client -e "DROP DATABASE IF EXISTS \`$name\`"
+fi
+if [ -z "$(client -N -e "SHOW DATABASES LIKE '$name'")" ]; then
+    client -e "CREATE DATABASE \`$name\`"
+    cat "$here/schema.sql" "$here/seed.sql" | client "$name"
+fi

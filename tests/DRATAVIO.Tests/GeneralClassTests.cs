@@ -1,0 +1,14 @@
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    public class GeneralClassTests
+    {
+        [Fact]
+        public void MakeSeriesPadsTheNumberToTheDigitCount()
+        {
+            Assert.Equal("INV/00042/24", GeneralClass.makeSeries("INV/", "/24", "5", 42));
+            Assert.Equal("7", GeneralClass.makeSeries("A", "B", "9", 7));
+        }
+    }
+}
