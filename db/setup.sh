@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the local MariaDB that stands in for SQL Server (when none answers on the port) and
-# makes the program's database from schema.sql and seed.sql.
+# makes the program's database from schema/*.sql (in name order) and seed.sql.
 #   db/setup.sh            start the server; create the database only when it does not exist
 #   db/setup.sh --fresh    start the server; drop and create the database again
 # Settings (environment): DRATAVIO_DB_PORT (3306), DRATAVIO_DB_DIR (data folder, default
@@ -40,5 +40,5 @@ if [ "${1:-}" = "--fresh" ]; then
 fi
 if [ -z "$(client -N -e "SHOW DATABASES LIKE '$name'")" ]; then
     client -e "CREATE DATABASE \`$name\`"
-    cat "$here/schema.sql" "$here/seed.sql" | client "$name"
+    cat "$here"/schema/*.sql "$here/seed.sql" | client "$name"
 fi

@@ -1,0 +1,1 @@
+-- Tables the program's start reads: filled by the schema work.
