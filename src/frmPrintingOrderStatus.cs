@@ -1,5 +1,5 @@
 using System;
-using DRATAVIO.ERPAdmin;
+
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
