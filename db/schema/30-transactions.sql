@@ -1,0 +1,2103 @@
+-- Transaction tables: sales, purchases, stock, ledgers, tax/excise detail, vouchers.
+-- Column order follows the positional inserts of the code; columns the program adds itself
+-- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
+
+-- pos 1: tail says FnYrCode, values suggest BrLdgCode
+CREATE TABLE `tBankReconciliation` (
+  `BrTranNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `BrLdgCode` VARCHAR(100) NULL,
+  `BrTranType` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `BrTranDate` DATETIME NULL,
+  `BrTranAmount` DECIMAL(18,2) NULL,
+  `BrClearDate` VARCHAR(100) NULL,
+  `BrChequeNo` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tBatchRegister` (
+  `PrdCode` VARCHAR(100) NULL,
+  `BatchNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Cost` VARCHAR(100) NULL,
+  `BatchCode` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `MRP` DECIMAL(18,2) NULL,
+  `Col8` DECIMAL(18,2) NULL,
+  `PurRate` DECIMAL(18,4) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `SaleDiscPer` DECIMAL(18,2) NULL,
+  `SaleRate` DECIMAL(18,4) NULL,
+  `Col13` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tBillChangeHistory` (
+  `Col1` VARCHAR(100) NULL,
+  `Col2` VARCHAR(100) NULL,
+  `Col3` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tExcPo` (
+  `PoOrderNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 7 values (frmPurchase.14.cs, frmPurchase.17.cs, frmPurchase.2.cs, frmSale.9.cs), 8 values (frmPurchase.2.cs)
+-- added at run time (frmSettings): 
+CREATE TABLE `tExcPur` (
+  `PurExcInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col8` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tExcPurCh` (
+  `PchInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `ExcCode` VARCHAR(100) NULL,
+  `PchExcAmount` VARCHAR(100) NULL,
+  `PchExcTax` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcPurRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcPurRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcPurRet` (
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `PrtExcSerial` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tExcPurRetCh` (
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `PrcExcSerial` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tExcReplRec` (
+  `RprExcInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSale.13.cs, frmSale.5.cs, frmSaleCounter..cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs)
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcSale` (
+  `SalExcInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SalExcCode` DECIMAL(18,2) NULL,
+  `SalExcSerial` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL
+);
+
+-- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 7 values (frmSale.16.cs)
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcSaleCh` (
+  `SchExcChallanNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SchExcAmount` DECIMAL(18,2) NULL,
+  `SchExcSerial` VARCHAR(100) NULL,
+  `SchExcTax` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `SchExcCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tExcSalePerf` (
+  `SalpExcInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `SalpExcSerial` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcSaleRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcSaleRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcSaleRet` (
+  `SrtExcSaleRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SrtExcSerial` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcStIssue` (
+  `StiExcStIssueNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StiExcSerial` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tExcStRec` (
+  `StrExcStRecNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StrExcSerial` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tFormsIssue` (
+  `FormNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Available` VARCHAR(100) NULL,
+  `FormName` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `IssueDate` DATETIME NULL,
+  `InvoiceNos` VARCHAR(100) NULL,
+  `ValueOn` VARCHAR(100) NULL,
+  `Col9` DECIMAL(18,2) NULL,
+  `LdgCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): KotType
+CREATE TABLE `tKot` (
+  `KotNo` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tKotDetails` (
+  `KotNo` VARCHAR(100) NULL,
+  `KotPQty` DECIMAL(18,3) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `KotPrdCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tMainDeleHis` (
+  `Col1` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col3` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tMainDeleHisPrdRem` (
+  `Col1` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col3` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `Col7` DECIMAL(18,2) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
+-- pos 11: tail says FnYrCode, values suggest SalInvoiceDate
+-- used by name but no free position in the positional insert: PlaInvoiceDate, PurInwardDate, SalInvoiceDate, PlaRefType
+-- added at run time (frmSettings): PlaBillAmt, PlaDueDate
+CREATE TABLE `tParLedgBillAdjust` (
+  `CompId` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
+  `PlaLdgCode` VARCHAR(100) NULL,
+  `PlaNarration` VARCHAR(500) NULL,
+  `PlaTranType` VARCHAR(100) NULL,
+  `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaTranDate` DATETIME NULL,
+  `PlaDebit` DECIMAL(18,2) NULL,
+  `PlaCredit` DECIMAL(18,2) NULL,
+  `PlaInvoiceNo` VARCHAR(100) NULL,
+  `PlaSerial` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `PlaInvoiceDate` DATETIME NULL,
+  `PurInwardDate` DATETIME NULL,
+  `SalInvoiceDate` DATETIME NULL,
+  `PlaRefType` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPartyBalance` (
+  `PlaOpBalance` DECIMAL(18,2) NULL,
+  `PlaVatOpening` VARCHAR(100) NULL,
+  `PlaBalance` DECIMAL(18,2) NULL,
+  `LedgerCode` VARCHAR(100) NULL,
+  `PlaInvoiceNo` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 11 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs, frmSaleHotel.4.cs, frmSaleHotel.6.cs, frmSaleHotel.7.cs), 12 values (ClassForAutoSync.cs, FrmPurchase.12.cs, FrmSaleReturnManual.4.cs, frmIntrestCalc.cs, frmLedger.2.cs, frmOpeningLedger.cs, frmPurReturn.2.cs, frmPurReturn.3.cs, frmPurReturn.7.cs, frmPurReturnManual.2.cs, frmPurReturnManual.3.cs, frmPurReturnManual.5.cs, frmPurReturnManual.6.cs, frmPurchase.13.cs, frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.13.cs, frmSale.14.cs, frmSale.15.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounter..cs, frmSaleCounter.cs, frmSaleCounterNew.2.cs, frmSaleCounterNew.3.cs, frmSaleCounterNew.cs, frmSaleCounterResta.2.cs, frmSaleCounterResta.3.cs, frmSaleReturn.2.cs, frmSaleReturn.3.cs, frmSaleReturn.5.cs, frmSaleReturn.6.cs, frmSaleReturn.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.Designer.cs, frmSettings.18.cs, frmSettings.19.cs, frmSettings.20.cs, frmStockIssue.2.cs, frmStockIssue.4.cs, frmSyncData.3.cs, frmSyncData.5.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBooking.4.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketChallan.cs, frmTptDocketChallanReceive.4.cs, frmTptDocketRecdBill.cs, frmTptPurchase.4.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmTptVehBooking.3.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
+-- used by name but no free position in the positional insert: PLTranMode
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPartyLedger` (
+  `CompId` VARCHAR(100) NULL,
+  `PLTranType` VARCHAR(100) NULL,
+  `PLLdgCode` VARCHAR(100) NULL,
+  `PLInvoiceNo` VARCHAR(100) NULL,
+  `PLTranNo` VARCHAR(100) NULL,
+  `PLInwardNo` VARCHAR(100) NULL,
+  `PLTranDate` DATETIME NULL,
+  `PLpTotal` DECIMAL(18,2) NULL,
+  `PLsTotal` DECIMAL(18,2) NULL,
+  `PLCredit` DECIMAL(18,2) NULL,
+  `PLDebit` DECIMAL(18,2) NULL,
+  `PLTranMode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPpdQpdCodLedgAdjust` (
+  `PlqpcTranType` VARCHAR(100) NULL,
+  `PlqpcTranNo` VARCHAR(100) NULL,
+  `PlqpcLdgCode` VARCHAR(100) NULL,
+  `PlqpcInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PlqpcInwardNo` VARCHAR(100) NULL,
+  `PlqpcTranDate` DATETIME NULL,
+  `PlqpcCredit` DECIMAL(18,2) NULL,
+  `PlqpcDebit` DECIMAL(18,2) NULL,
+  `PlqpcNarration` VARCHAR(500) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPrnFinishTransfer` (
+  `FgtNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FgtRemarks
+CREATE TABLE `tPrnFinishTransferDetails` (
+  `FgtPrdCode` VARCHAR(100) NULL,
+  `FgtBatchNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPrnFormulationDetails` (
+  `FrmPrdCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPrnIssueDetails` (
+  `IssPrdCode` VARCHAR(100) NULL,
+  `IssBatchNo` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): JcMrCode
+CREATE TABLE `tPrnJobCard` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): JcProdRemarks1, JcProdRemarks2
+CREATE TABLE `tPrnJobCardDetails` (
+  `JcPrdCode` VARCHAR(100) NULL,
+  `SoOrderNo` VARCHAR(100) NULL,
+  `JcNo` VARCHAR(100) NULL,
+  `JcQuantity` DECIMAL(18,3) NULL,
+  `CompId` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPrnReturnDetails` (
+  `RetPrdCode` VARCHAR(100) NULL,
+  `RetBatchNo` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): StmRemarks1, StmRemarks2
+CREATE TABLE `tPrnSingleToMultiTransferDetails` (
+  `StmBatchNo` VARCHAR(100) NULL,
+  `StmPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 19 values (frmSaleHotel.10.cs, frmSaleHotel.3.cs, frmSaleHotel.5.cs, frmSaleHotel.8.cs, frmSaleHotel.9.cs), 20 values (ClassForAutoSync.cs, FrmPurchase.12.cs, frmPurReturn.cs, frmPurReturnManual.2.cs, frmPurchase.10.cs, frmPurchase.11.cs, frmPurchase.19.cs, frmSale.12.cs, frmSale.16.cs, frmSale.19.cs, frmSale.39.cs, frmSale.9.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.Designer.cs, frmStockIssue.2.cs, frmStockIssue.3.cs, frmStockReceive.3.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
+-- pos 19: tail says FnYrCode, values suggest FinCode
+-- used by name but no free position in the positional insert: PrdlSno
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tProductLedger` (
+  `CompId` VARCHAR(100) NULL,
+  `PrdlBatchNo` VARCHAR(100) NULL,
+  `prdlTranNo` VARCHAR(100) NULL,
+  `PrdlTranDate` DATETIME NULL,
+  `PrdlPurRate` DECIMAL(18,4) NULL,
+  `PrdlPurQty` DECIMAL(18,3) NULL,
+  `PrdlSaleQty` DECIMAL(18,3) NULL,
+  `PrdlPrdCode` VARCHAR(100) NULL,
+  `PrdlMfg` VARCHAR(100) NULL,
+  `PrdlExp` VARCHAR(100) NULL,
+  `PrdlCost` DECIMAL(18,2) NULL,
+  `PrdlMRP` DECIMAL(18,2) NULL,
+  `PrdlBalQty` DECIMAL(18,3) NULL,
+  `PrdlSaleRate` DECIMAL(18,4) NULL,
+  `PrdlLdgCode` VARCHAR(100) NULL,
+  `PrdlOthTranType` VARCHAR(100) NULL,
+  `PrdlTranType` VARCHAR(100) NULL,
+  `StoreCode` VARCHAR(100) NULL,
+  `PrdlMfgBy` VARCHAR(100) NULL,
+  `PrdlSno` INT NULL
+);
+
+-- added at run time (frmSettings): PchInvoiceNo, PchTotalQty, PchTcsCode, PchTcs, FnYrCode
+CREATE TABLE `tPurChallan` (
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchBox` VARCHAR(100) NULL,
+  `PchExcise` VARCHAR(100) NULL,
+  `PchOther` VARCHAR(100) NULL,
+  `PchMisc` VARCHAR(100) NULL,
+  `PchExcCode` VARCHAR(100) NULL,
+  `PchTaxCode` VARCHAR(100) NULL,
+  `PchFreightCode` VARCHAR(100) NULL,
+  `PchOtherCode` VARCHAR(100) NULL,
+  `PchMiscCode` VARCHAR(100) NULL,
+  `PchLdgCode` VARCHAR(100) NULL,
+  `PchChallanNo` VARCHAR(100) NULL,
+  `PchOrderNo` VARCHAR(100) NULL,
+  `PchChNo` VARCHAR(100) NULL,
+  `PchTptCode` VARCHAR(100) NULL,
+  `PchWayBill` VARCHAR(100) NULL,
+  `PchLRNo` VARCHAR(100) NULL,
+  `PchRemarks` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PchInwardDate` VARCHAR(100) NULL,
+  `PchDiscAmt` VARCHAR(100) NULL,
+  `PchTotalAmount` VARCHAR(100) NULL,
+  `PchTax` VARCHAR(100) NULL,
+  `PchFreight` VARCHAR(100) NULL,
+  `PchGrandTotal` VARCHAR(100) NULL,
+  `PchChallanDate` VARCHAR(100) NULL,
+  `PchOrderDate` VARCHAR(100) NULL,
+  `PchChDate` VARCHAR(100) NULL,
+  `PchWeight` VARCHAR(100) NULL,
+  `PchLRDate` VARCHAR(100) NULL,
+  `PchDiscPer` VARCHAR(100) NULL,
+  `PchRoundOff` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL,
+  `Col34` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PchDiscRs, FnYrCode
+CREATE TABLE `tPurChallanDetail` (
+  `PchPrdCode` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PchMfgBy` VARCHAR(100) NULL,
+  `PchBatch` VARCHAR(100) NULL,
+  `PchMfg` VARCHAR(100) NULL,
+  `PchExp` VARCHAR(100) NULL,
+  `PchFree` VARCHAR(100) NULL,
+  `PchMRP` VARCHAR(100) NULL,
+  `PchStoreCode` VARCHAR(100) NULL,
+  `PchQty` VARCHAR(100) NULL,
+  `PchRate` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `Col30` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
+-- added at run time (frmSettings): PurSeries, PurCashDiscPer, PurCashDiscAmt, PurOtherDiscPer, PurOtherDiscAmt, PurCessTot, PurTcsCode, PurTcs
+CREATE TABLE `tPurchase` (
+  `CompId` VARCHAR(100) NULL,
+  `PurGrandTotal` DECIMAL(18,2) NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurTaxCode` VARCHAR(100) NULL,
+  `PurInvoiceNo` VARCHAR(100) NULL,
+  `PurOrderNo` VARCHAR(100) NULL,
+  `PurLdgCode` VARCHAR(100) NULL,
+  `PurChallanNo` VARCHAR(100) NULL,
+  `PurWayBill` VARCHAR(100) NULL,
+  `PurBox` VARCHAR(100) NULL,
+  `PurChallanDate` DATETIME NULL,
+  `PurTptCode` VARCHAR(100) NULL,
+  `PurLRNo` VARCHAR(100) NULL,
+  `PurRemarks` VARCHAR(100) NULL,
+  `PurExcise` VARCHAR(100) NULL,
+  `PurOther` VARCHAR(100) NULL,
+  `PurLRDate` DATETIME NULL,
+  `PurMisc` VARCHAR(100) NULL,
+  `PurDiscPer` DECIMAL(18,2) NULL,
+  `PurDiscAmt` DECIMAL(18,2) NULL,
+  `PurTax` DECIMAL(18,2) NULL,
+  `PurWeight` DECIMAL(18,3) NULL,
+  `PurTotalAmount` DECIMAL(18,2) NULL,
+  `PurFreight` DECIMAL(18,2) NULL,
+  `PurRoundOff` DECIMAL(18,2) NULL,
+  `PurSno` INT NULL,
+  `PurInwardDate` DECIMAL(18,2) NULL,
+  `PurOrderDate` DECIMAL(18,2) NULL,
+  `PurExcCode` VARCHAR(100) NULL,
+  `PurFreightCode` VARCHAR(100) NULL,
+  `PurOtherCode` VARCHAR(100) NULL,
+  `PurMiscCode` VARCHAR(100) NULL,
+  `PurTaxType` VARCHAR(100) NULL,
+  `PurDueDate` VARCHAR(100) NULL,
+  `PurInvoiceDate` DATETIME NULL,
+  `PurCOD` DECIMAL(18,2) NULL,
+  `PurTotalQty` DECIMAL(18,3) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PurCashDiscAmtDet, PurOtherDiscAmtDet, PurEntryType, PurCessDet, PurDiscPer2, PurDiscPer3
+CREATE TABLE `tPurchaseDetail` (
+  `PurPrdCode` VARCHAR(100) NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurBatch` VARCHAR(100) NULL,
+  `PurTradeRate` DECIMAL(18,4) NULL,
+  `PurRate` DECIMAL(18,4) NULL,
+  `PurQty` DECIMAL(18,3) NULL,
+  `PurDisc` DECIMAL(18,2) NULL,
+  `PurMRP` DECIMAL(18,2) NULL,
+  `PurStoreCode` DECIMAL(18,2) NULL,
+  `PurMfgBy` DECIMAL(18,2) NULL,
+  `PurFree` DECIMAL(18,2) NULL,
+  `PurDeal` DECIMAL(18,2) NULL,
+  `Col13` DECIMAL(18,2) NULL,
+  `Col14` DECIMAL(18,2) NULL,
+  `PurTaxCode` VARCHAR(100) NULL,
+  `Col16` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col18` DECIMAL(18,2) NULL,
+  `Col19` DECIMAL(18,2) NULL,
+  `Col20` DECIMAL(18,2) NULL,
+  `Col21` DECIMAL(18,2) NULL,
+  `Col22` DECIMAL(18,2) NULL,
+  `Col23` DECIMAL(18,2) NULL,
+  `Col24` DECIMAL(18,2) NULL,
+  `PurMfg` VARCHAR(100) NULL,
+  `Col26` DECIMAL(18,2) NULL,
+  `Col27` DECIMAL(18,2) NULL,
+  `PurExp` VARCHAR(100) NULL,
+  `PurOrderNo` VARCHAR(100) NULL,
+  `Col30` DECIMAL(18,2) NULL,
+  `Col31` DECIMAL(18,2) NULL,
+  `PurDiscRs` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PurOwnerSrNo, PurMeterReading, PurInsuranceValidUpto, PurMakeYear, PurColor
+CREATE TABLE `tPurchaseDetail2` (
+  `PurInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurchaseDetailBLLPL` (
+  `PurInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PurInwardDate` VARCHAR(100) NULL,
+  `TotalBL` VARCHAR(100) NULL,
+  `TotalLPL` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPurchaseOtherCharges` (
+  `PurOthInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` DECIMAL(18,2) NULL
+);
+
+-- added at run time (frmSettings): PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries, FnYrCode
+CREATE TABLE `tPurOrder` (
+  `CompId` VARCHAR(100) NULL,
+  `PoLdgCode` VARCHAR(100) NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoQuoteNo` VARCHAR(100) NULL,
+  `PoWayBill` VARCHAR(100) NULL,
+  `PoTptCode` VARCHAR(100) NULL,
+  `PoTerms` VARCHAR(100) NULL,
+  `PoRemarks` VARCHAR(100) NULL,
+  `PoExcise` VARCHAR(100) NULL,
+  `PoOther` VARCHAR(100) NULL,
+  `PoMisc` VARCHAR(100) NULL,
+  `PoExcCode` VARCHAR(100) NULL,
+  `PoFreightCode` VARCHAR(100) NULL,
+  `PoOtherCode` VARCHAR(100) NULL,
+  `PoMiscCode` VARCHAR(100) NULL,
+  `PoExciseName` VARCHAR(100) NULL,
+  `PoTaxName` VARCHAR(100) NULL,
+  `PoOrderDate` VARCHAR(100) NULL,
+  `PoQuoteDate` VARCHAR(100) NULL,
+  `PoDiscPer` VARCHAR(100) NULL,
+  `PoDiscAmt` VARCHAR(100) NULL,
+  `PoTotalAmount` VARCHAR(100) NULL,
+  `PoTax` VARCHAR(100) NULL,
+  `PoFreight` VARCHAR(100) NULL,
+  `PoRoundOff` VARCHAR(100) NULL,
+  `PoGrandTotal` VARCHAR(100) NULL,
+  `PoSno` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
+CREATE TABLE `tPurOrderDetail` (
+  `PoPrdCode` VARCHAR(100) NULL,
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoSerial` VARCHAR(100) NULL,
+  `PoFree` VARCHAR(100) NULL,
+  `PoMRP` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PoExcCode` VARCHAR(100) NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoRemark1` VARCHAR(100) NULL,
+  `PoRemark2` VARCHAR(100) NULL,
+  `PoQty` VARCHAR(100) NULL,
+  `PoPQty` DECIMAL(18,3) NULL,
+  `PoDisc` VARCHAR(100) NULL,
+  `PoRate` VARCHAR(100) NULL,
+  `PoAmount` VARCHAR(100) NULL,
+  `PoExciseAmt` VARCHAR(100) NULL,
+  `PoTaxAmt` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurRateDiffCNDetail` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurRateDiffDNDetail` (
+  `CompID` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPurRetSerialDetail` (
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PrtTaxType
+CREATE TABLE `tPurReturn` (
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PrtTaxCode` VARCHAR(100) NULL,
+  `PrtInwardNo` VARCHAR(100) NULL,
+  `PrtInvoiceNo` VARCHAR(100) NULL,
+  `PrtChallanNo` VARCHAR(100) NULL,
+  `PrtWayBill` VARCHAR(100) NULL,
+  `PrtLdgCode` VARCHAR(100) NULL,
+  `PrtBox` VARCHAR(100) NULL,
+  `PrtLRNo` VARCHAR(100) NULL,
+  `PrtTptCode` VARCHAR(100) NULL,
+  `PrtRemarks` VARCHAR(100) NULL,
+  `PrtExcise` VARCHAR(100) NULL,
+  `PrtOther` VARCHAR(100) NULL,
+  `PrtMisc` VARCHAR(100) NULL,
+  `PrtExcCode` VARCHAR(100) NULL,
+  `PrtFreightCode` VARCHAR(100) NULL,
+  `PrtOtherCode` VARCHAR(100) NULL,
+  `PrtMiscCode` VARCHAR(100) NULL,
+  `PrtRetType` VARCHAR(100) NULL,
+  `PrtPurRetDate` VARCHAR(100) NULL,
+  `PrtSno` VARCHAR(100) NULL,
+  `PrtInvoiceDate` VARCHAR(100) NULL,
+  `PrtChallanDate` VARCHAR(100) NULL,
+  `PrtWeight` VARCHAR(100) NULL,
+  `PrtLRDate` VARCHAR(100) NULL,
+  `PrtDiscPer` VARCHAR(100) NULL,
+  `PrtDiscAmt` VARCHAR(100) NULL,
+  `PrtTotalAmount` VARCHAR(100) NULL,
+  `PrtTax` VARCHAR(100) NULL,
+  `PrtFreight` VARCHAR(100) NULL,
+  `PrtRoundOff` VARCHAR(100) NULL,
+  `PrtGrandTotal` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): PrcTaxType
+CREATE TABLE `tPurReturnChallan` (
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `PrcInwardNo` VARCHAR(100) NULL,
+  `PrcLdgCode` VARCHAR(100) NULL,
+  `PrcChallanNo` VARCHAR(100) NULL,
+  `PrcTptCode` VARCHAR(100) NULL,
+  `PrcWayBill` VARCHAR(100) NULL,
+  `PrcBox` VARCHAR(100) NULL,
+  `PrcLRNo` VARCHAR(100) NULL,
+  `PrcRemarks` VARCHAR(100) NULL,
+  `PrcExcise` VARCHAR(100) NULL,
+  `PrcOther` VARCHAR(100) NULL,
+  `PrcMisc` VARCHAR(100) NULL,
+  `PrcExcCode` VARCHAR(100) NULL,
+  `PrcTaxCode` VARCHAR(100) NULL,
+  `PrcFreightCode` VARCHAR(100) NULL,
+  `PrcOtherCode` VARCHAR(100) NULL,
+  `PrcMiscCode` VARCHAR(100) NULL,
+  `PrcSno` VARCHAR(100) NULL,
+  `PrcPurRetDate` VARCHAR(100) NULL,
+  `PrcChallanDate` VARCHAR(100) NULL,
+  `PrcWeight` VARCHAR(100) NULL,
+  `PrcLRDate` VARCHAR(100) NULL,
+  `PrcDiscPer` VARCHAR(100) NULL,
+  `PrcDiscAmt` VARCHAR(100) NULL,
+  `PrcTotalAmount` VARCHAR(100) NULL,
+  `PrcTax` VARCHAR(100) NULL,
+  `PrcFreight` VARCHAR(100) NULL,
+  `PrcRoundOff` VARCHAR(100) NULL,
+  `PrcGrandTotal` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL,
+  `Col34` VARCHAR(100) NULL,
+  `Col35` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tPurReturnChallanDetail` (
+  `PrcPrdCode` VARCHAR(100) NULL,
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurReturnDetail` (
+  `PrtPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PrtBatch` VARCHAR(100) NULL,
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `PrtMfg` VARCHAR(100) NULL,
+  `PrtExp` VARCHAR(100) NULL,
+  `PrtStoreCode` VARCHAR(100) NULL,
+  `PrtMfgBy` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tPurSerialDetail` (
+  `PrdCode` VARCHAR(100) NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SerialNo` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): QtpTerms2, QtpFreightTerms, QtpDelevTerms, QtpValidityDays, QtpPaymentDays, QtpExciseTerms, QtpTaxType, FnYrCode
+CREATE TABLE `tQuotePur` (
+  `QtpLdgCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `QtpQuoteSrNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): QtpMfgBy, FnYrCode
+CREATE TABLE `tQuotePurDetail` (
+  `QtpPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `QtpQuoteSrNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): QtsTerms2, QtsFreightTerms, QtsDelevTerms, QtsValidityDays, QtsPaymentDays, QtsExciseTerms, QtsTaxType, FnYrCode
+CREATE TABLE `tQuoteSale` (
+  `CompId` VARCHAR(100) NULL,
+  `QtsLdgCode` VARCHAR(100) NULL,
+  `QtsQuoteSrNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): QtsMfgBy, FnYrCode
+CREATE TABLE `tQuoteSaleDetail` (
+  `QtsPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `QtsQuoteSrNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): RpiType, RpiRetCustCode
+CREATE TABLE `tRepIssue` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `RpiInvoiceNo` VARCHAR(100) NULL,
+  `RpiSno` INT NULL
+);
+
+CREATE TABLE `tRepIssueDetail` (
+  `RpiPrdCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): RprProdRemFromRecv1, RprProdRemFromRecv2, RprProdDateOfSaleFromRecv1
+CREATE TABLE `tReplacement` (
+  `RepIssTranNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `RepRecTranNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): RprType, RprRetCustCode, RprWarrantyCard, RprBillCopy, RprServiceBuyRep, RprDisttBillCopy, RprBatteryTestReport, RprDepositor, RprReceiver
+CREATE TABLE `tReplReceive` (
+  `RprInwardNo` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `RprLdgCode` VARCHAR(100) NULL,
+  `RprInvoiceNo` VARCHAR(100) NULL,
+  `RprOrderNo` VARCHAR(100) NULL,
+  `RprChallanNo` VARCHAR(100) NULL,
+  `RprTptCode` VARCHAR(100) NULL,
+  `RprWayBill` VARCHAR(100) NULL,
+  `RprBox` VARCHAR(100) NULL,
+  `RprLRNo` VARCHAR(100) NULL,
+  `RprRemarks` VARCHAR(100) NULL,
+  `RprExcise` VARCHAR(100) NULL,
+  `RprOther` VARCHAR(100) NULL,
+  `RprMisc` VARCHAR(100) NULL,
+  `RprExcCode` VARCHAR(100) NULL,
+  `RprTaxCode` VARCHAR(100) NULL,
+  `RprFreightCode` VARCHAR(100) NULL,
+  `RprOtherCode` VARCHAR(100) NULL,
+  `RprMiscCode` VARCHAR(100) NULL,
+  `RprTaxType` VARCHAR(100) NULL,
+  `RprCOD` VARCHAR(100) NULL,
+  `RprInwardDate` VARCHAR(100) NULL,
+  `RprSno` VARCHAR(100) NULL,
+  `RprInvoiceDate` VARCHAR(100) NULL,
+  `RprOrderDate` VARCHAR(100) NULL,
+  `RprChallanDate` VARCHAR(100) NULL,
+  `RprWeight` VARCHAR(100) NULL,
+  `RprLRDate` VARCHAR(100) NULL,
+  `RprDiscPer` VARCHAR(100) NULL,
+  `RprDiscAmt` VARCHAR(100) NULL,
+  `RprTotalAmount` VARCHAR(100) NULL,
+  `RprTax` VARCHAR(100) NULL,
+  `RprFreight` VARCHAR(100) NULL,
+  `RprRoundOff` VARCHAR(100) NULL,
+  `RprGrandTotal` VARCHAR(100) NULL,
+  `RprDueDate` VARCHAR(100) NULL,
+  `RprTotalQty` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): RprPQty, RprSentToDealer, RprDateOfSale, RprSameBack
+CREATE TABLE `tReplReceiveDetail` (
+  `RprInwardNo` VARCHAR(100) NULL,
+  `RprPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `RprOrderNo` VARCHAR(100) NULL,
+  `RprBatch` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `Col30` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): RprOrderNo
+CREATE TABLE `tRprSerialDetail` (
+  `PrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `RprInwardNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SerialNo` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 42 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs), 79 values (frmSyncData.3.cs), 81 values (ClassForAutoSync.cs, frmSale.5.cs, frmSale.7.cs, frmSaleCounterNew.cs, frmSyncData.2.cs, frmSyncData.5.cs)
+-- pos 51: tail says SalInvoiceIssueDateTime, values suggest SalInvoiceDate
+-- pos 63: tail says SalGstType, values suggest SalTaxType
+-- pos 67: tail says SalDelvLdgCode, values suggest SalLdgCode
+-- pos 68: tail says SalInvoiceTime, values suggest SalInvoiceDate
+-- pos 79: tail says SalTcsCode, values suggest SalTaxCode
+-- added at run time (frmSettings): SalFreightDetail, SalExtraCode, SalExtra, SalTotalQty, SalItemWiseTotDisc, SalCashTinNo, SalInvoiceIssueDateTime, SalPrevBal, SalIncentiveOfMR, SalCashRecd, SalCashReturn, SalServiceDueOn, SalCurrentReadingKM, SalServiceDueKM, SalCashDiscPer, SalCashDiscAmt, SalOtherDiscPer, SalOtherDiscAmt, SalGstType, SalCessTot, SalChequeNo, SalChequeDate, SalDelvLdgCode, SalInvoiceTime, SalEntryTime, SalExitTime, SalRemarksBills2, SalRemarksBills3, SalRemarksBills4, SalRemarksBills5, SalRemarksBills6, SalRemarksBills7, SalVehicleNo, SalSezApplicable, SalTcsCode, SalTcs
+CREATE TABLE `tSale` (
+  `CompId` VARCHAR(100) NULL,
+  `SalSno` INT NULL,
+  `SalSeries` VARCHAR(100) NULL,
+  `SalPayType` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `SalInvoiceDate` DATETIME NULL,
+  `SalLdgCode` VARCHAR(100) NULL,
+  `SalOrderNo` VARCHAR(100) NULL,
+  `SalOrderDate` DATETIME NULL,
+  `SalChallanNo` VARCHAR(100) NULL,
+  `SalChallanDate` DATETIME NULL,
+  `SalTptCode` VARCHAR(100) NULL,
+  `SalWayBill` VARCHAR(100) NULL,
+  `SalBox` VARCHAR(100) NULL,
+  `SalWeight` VARCHAR(100) NULL,
+  `SalLRNo` VARCHAR(100) NULL,
+  `SalLRDate` DATETIME NULL,
+  `SalRemarks` VARCHAR(500) NULL,
+  `SalDiscPer` DECIMAL(18,2) NULL,
+  `SalDiscAmt` DECIMAL(18,2) NULL,
+  `SalTotalAmount` DECIMAL(18,2) NULL,
+  `SalExcise` DECIMAL(18,2) NULL,
+  `SalTax` DECIMAL(18,2) NULL,
+  `SalFreight` DECIMAL(18,2) NULL,
+  `SalOther` DECIMAL(18,2) NULL,
+  `SalMisc` DECIMAL(18,2) NULL,
+  `SalRoundOff` DECIMAL(18,2) NULL,
+  `SalGrandTotal` DECIMAL(18,2) NULL,
+  `SalExcCode` VARCHAR(100) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalFreightCode` VARCHAR(100) NULL,
+  `SalOtherCode` VARCHAR(100) NULL,
+  `SalMiscCode` VARCHAR(100) NULL,
+  `SalCashPName` VARCHAR(100) NULL,
+  `SalCashAddress` VARCHAR(500) NULL,
+  `SalSaleType` VARCHAR(100) NULL,
+  `SalTaxType` VARCHAR(100) NULL,
+  `SalDoctCode` VARCHAR(100) NULL,
+  `SalDueDate` VARCHAR(100) NULL,
+  `SalMRCode` VARCHAR(100) NULL,
+  `SalCashMobile` VARCHAR(100) NULL,
+  `SalRetAmount` DECIMAL(18,2) NULL,
+  `SalModifyNo` INT NULL,
+  `SalPrintNo` INT NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleBundleDetail` (
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `sbBundleType` VARCHAR(100) NULL,
+  `sbPrdCode` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `Col30` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 39 values (frmSaleHotel.3.cs), 57 values (frmSale.7.cs)
+-- added at run time (frmSettings): SchFreightDetail, SchExtraCode, SchExtra, SchTotalQty, SchItemWiseTotDisc, SchChallanIssueDateTime, SchCessTot, SchDelvLdgCode, SchInvoiceTime, SchEntryTime, SchExitTime, SchRemarksBills2, SchRemarksBills3, SchRemarksBills4, SchRemarksBills5, SchRemarksBills6, SchRemarksBills7
+CREATE TABLE `tSaleChallan` (
+  `SchChallanNo` VARCHAR(100) NULL,
+  `SchGrandTotal` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SchExcise` VARCHAR(100) NULL,
+  `SchOther` VARCHAR(100) NULL,
+  `SchChallanDate` DATETIME NULL,
+  `SchLdgCode` VARCHAR(100) NULL,
+  `SchMisc` VARCHAR(100) NULL,
+  `SchOrderDate` DATETIME NULL,
+  `SchBox` VARCHAR(100) NULL,
+  `SchChDate` DATETIME NULL,
+  `SchTptCode` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchChNo` VARCHAR(100) NULL,
+  `SchWayBill` VARCHAR(100) NULL,
+  `SchLRNo` VARCHAR(100) NULL,
+  `SchLRDate` DATETIME NULL,
+  `SchRemarks` VARCHAR(100) NULL,
+  `SchCashPName` VARCHAR(100) NULL,
+  `SchTax` DECIMAL(18,2) NULL,
+  `SchFreight` DECIMAL(18,2) NULL,
+  `SchDiscAmt` DECIMAL(18,2) NULL,
+  `SchTotalAmount` DECIMAL(18,2) NULL,
+  `SchWeight` DECIMAL(18,3) NULL,
+  `SchDiscPer` DECIMAL(18,2) NULL,
+  `SchRoundOff` DECIMAL(18,2) NULL,
+  `SchSno` INT NULL,
+  `Col28` DECIMAL(18,2) NULL,
+  `SchExcCode` VARCHAR(100) NULL,
+  `SchTaxCode` VARCHAR(100) NULL,
+  `SchFreightCode` VARCHAR(100) NULL,
+  `SchOtherCode` VARCHAR(100) NULL,
+  `SchMiscCode` VARCHAR(100) NULL,
+  `SchCashAddress` VARCHAR(100) NULL,
+  `SchSeries` VARCHAR(100) NULL,
+  `Col36` VARCHAR(100) NULL,
+  `Col37` VARCHAR(100) NULL,
+  `SchInvoiceNo` VARCHAR(100) NULL,
+  `SchRetAmount` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleChallan2` (
+  `SchChallanNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `Col7` DECIMAL(18,2) NULL,
+  `Col8` DECIMAL(18,2) NULL,
+  `Col9` DECIMAL(18,2) NULL,
+  `Col10` DECIMAL(18,2) NULL,
+  `Col11` DECIMAL(18,2) NULL,
+  `Col12` DECIMAL(18,2) NULL,
+  `Col13` DECIMAL(18,2) NULL,
+  `Col14` DECIMAL(18,2) NULL,
+  `Col15` DECIMAL(18,2) NULL,
+  `Col16` DECIMAL(18,2) NULL,
+  `Col17` DECIMAL(18,2) NULL,
+  `Col18` DECIMAL(18,2) NULL,
+  `Col19` DECIMAL(18,2) NULL,
+  `Col20` DECIMAL(18,2) NULL,
+  `Col21` DECIMAL(18,2) NULL,
+  `Col22` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tSaleChallanBundleDetail` (
+  `SchChallanNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `Col30` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 29 values (frmSaleHotel.5.cs, frmSaleHotel.9.cs), 36 values (frmSale.16.cs)
+-- pos 27: tail says SchRate2, values suggest SchQty
+-- pos 28: tail says SchDiscRs, values suggest SchOrderNo
+-- added at run time (frmSettings): SchRate2, SchDiscRs, SchEntryType, FnYrCode, SchBundleType, SchQty2, SchConversion, SchCessDet, SchDiscPer2, SchDiscPer3, FnYrCode
+CREATE TABLE `tSaleChallanDetail` (
+  `SchChallanNo` VARCHAR(100) NULL,
+  `SchPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SchSerial` VARCHAR(100) NULL,
+  `SchAmount` DECIMAL(18,2) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `SchMfg` VARCHAR(100) NULL,
+  `SchExp` VARCHAR(100) NULL,
+  `SchAmtWoExc` DECIMAL(18,2) NULL,
+  `SchAmtWoTax` DECIMAL(18,2) NULL,
+  `SchDisc` DECIMAL(18,2) NULL,
+  `SchExciseAmt` DECIMAL(18,2) NULL,
+  `SchFree` DECIMAL(18,2) NULL,
+  `SchMRP` DECIMAL(18,2) NULL,
+  `SchExcCode` VARCHAR(100) NULL,
+  `SchNoOfBox` DECIMAL(18,2) NULL,
+  `SchTaxCode` VARCHAR(100) NULL,
+  `SchNoOfCase` DECIMAL(18,2) NULL,
+  `SchBatch` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchRemark1` VARCHAR(500) NULL,
+  `SchRemark2` VARCHAR(500) NULL,
+  `SchQty` DECIMAL(18,3) NULL,
+  `SchRate` DECIMAL(18,4) NULL,
+  `SchStore` VARCHAR(100) NULL,
+  `SchTaxAmt` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tSaleCrNotesAdjust` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `SrtSaleRetAmt` DECIMAL(18,2) NULL,
+  `SrtSaleRetTax` DECIMAL(18,2) NULL,
+  `SrtSaleRetGrTot` DECIMAL(18,2) NULL
+);
+
+-- positional insert widths differ: 29 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs, frmSaleHotel.8.cs), 45 values (ClassForAutoSync.cs, frmSale.12.cs, frmSale.5.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
+-- pos 27: tail says SalDiscRs, values suggest SalRemark1
+-- pos 28: tail says SalEntryType, values suggest SalRemark1
+-- pos 30: tail says SalBundleType, values suggest SalRemark1
+-- pos 31: tail says SalPurRate, values suggest SalRemark1
+-- pos 32: tail says SalCost, values suggest SalRemark1
+-- pos 33: tail says SalMfgByCode, values suggest SalRemark1
+-- pos 34: tail says SalDeal, values suggest SalRemark1
+-- pos 37: tail says SalQty2, values suggest SalRemark1
+-- pos 38: tail says SalConversion, values suggest SalRemark1
+-- pos 39: tail says SalCessDet, values suggest SalRemark1
+-- pos 40: tail says SalDiscPer2, values suggest SalRemark1
+-- pos 41: tail says SalDiscPer3, values suggest SalRemark1
+-- added at run time (frmSettings): SalBundleType, SalPurRate, SalCost, SalMfgByCode, SalDeal, SalCashDiscAmtDet, SalOtherDiscAmtDet, SalQty2, SalConversion, SalCessDet, SalDiscPer2, SalDiscPer3, SalRemark3, SalIncentiveOnProduct, SalRemark4
+CREATE TABLE `tSaleDetail` (
+  `CompId` VARCHAR(100) NULL,
+  `SalSerial` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `AmtWoExc` VARCHAR(100) NULL,
+  `AmtWoTax` DECIMAL(18,2) NULL,
+  `SalPrdCode` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `SalMfg` VARCHAR(100) NULL,
+  `SalExp` VARCHAR(100) NULL,
+  `SalAmount` DECIMAL(18,2) NULL,
+  `SalExciseAmt` DECIMAL(18,2) NULL,
+  `SalNoOfBox` DECIMAL(18,2) NULL,
+  `SalNoOfCase` DECIMAL(18,2) NULL,
+  `SalRate2` DECIMAL(18,4) NULL,
+  `SalTaxAmt` DECIMAL(18,2) NULL,
+  `SalExcCode` VARCHAR(100) NULL,
+  `SalDisc` DECIMAL(18,2) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalFree` DECIMAL(18,2) NULL,
+  `SalOrderNo` VARCHAR(100) NULL,
+  `SalRemark2` VARCHAR(500) NULL,
+  `SalBatch` DECIMAL(18,2) NULL,
+  `SalRemark1` DECIMAL(18,2) NULL,
+  `SalMRP` DECIMAL(18,2) NULL,
+  `SalRate` DECIMAL(18,4) NULL,
+  `SalStore` VARCHAR(100) NULL,
+  `SalQty` DECIMAL(18,3) NULL,
+  `SalDiscRs` DECIMAL(18,2) NULL,
+  `SalEntryType` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleDetailSerialOnRetail` (
+  `SalPrdCode` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SerialNo` VARCHAR(100) NULL,
+  `SalQty` DECIMAL(18,3) NULL,
+  `Col7` DECIMAL(18,2) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleDetailStaffWiseInc` (
+  `CompID` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleInstallment` (
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleInstallmentDetails` (
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): SoExciseName, SoTaxName, SoTaxType, FnYrCode
+CREATE TABLE `tSaleOrder` (
+  `SoOrderNo` VARCHAR(100) NULL,
+  `SoLdgCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SoTaxCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): SoMfgPQty, FnYrCode
+CREATE TABLE `tSaleOrderDetail` (
+  `SoOrderNo` VARCHAR(100) NULL,
+  `SoPQty` DECIMAL(18,3) NULL,
+  `SoPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSaleOtherCharges` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` DECIMAL(18,2) NULL,
+  `Col9` DECIMAL(18,2) NULL
+);
+
+-- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms
+CREATE TABLE `tSalePerf` (
+  `CompId` VARCHAR(100) NULL,
+  `SalpLdgCode` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `SalpInvoiceNo` VARCHAR(100) NULL,
+  `SalpSeries` VARCHAR(100) NULL,
+  `SalpSaleType` VARCHAR(100) NULL,
+  `SalpOrderNo` VARCHAR(100) NULL,
+  `SalpChallanNo` VARCHAR(100) NULL,
+  `SalpTptCode` VARCHAR(100) NULL,
+  `SalpWayBill` VARCHAR(100) NULL,
+  `SalpBox` VARCHAR(100) NULL,
+  `SalpLRNo` VARCHAR(100) NULL,
+  `SalpRemarks` VARCHAR(100) NULL,
+  `SalpExcise` VARCHAR(100) NULL,
+  `SalpOther` VARCHAR(100) NULL,
+  `SalpMisc` VARCHAR(100) NULL,
+  `SalpExcCode` VARCHAR(100) NULL,
+  `SalpTaxCode` VARCHAR(100) NULL,
+  `SalpFreightCode` VARCHAR(100) NULL,
+  `SalpOtherCode` VARCHAR(100) NULL,
+  `SalpMiscCode` VARCHAR(100) NULL,
+  `SalpCashPName` VARCHAR(100) NULL,
+  `SalpCashAddress` VARCHAR(100) NULL,
+  `SalpTaxType` VARCHAR(100) NULL,
+  `SalpDoctCode` VARCHAR(100) NULL,
+  `SalpMRCode` VARCHAR(100) NULL,
+  `SalpCashMobile` VARCHAR(100) NULL,
+  `SalpExtraCode` VARCHAR(100) NULL,
+  `SalpExtra` VARCHAR(100) NULL,
+  `SalpInvoiceDate` VARCHAR(100) NULL,
+  `SalpOrderDate` VARCHAR(100) NULL,
+  `SalpChallanDate` VARCHAR(100) NULL,
+  `SalpLRDate` VARCHAR(100) NULL,
+  `SalpDiscAmt` VARCHAR(100) NULL,
+  `SalpTotalAmount` VARCHAR(100) NULL,
+  `SalpTax` VARCHAR(100) NULL,
+  `SalpFreight` VARCHAR(100) NULL,
+  `SalpRoundOff` VARCHAR(100) NULL,
+  `SalpGrandTotal` VARCHAR(100) NULL,
+  `SalpDueDate` VARCHAR(100) NULL,
+  `SalpRetAmount` VARCHAR(100) NULL,
+  `SalpModifyNo` VARCHAR(100) NULL,
+  `SalpWeight` DECIMAL(18,3) NULL,
+  `SalpDiscPer` DECIMAL(18,2) NULL,
+  `SalpFreightDetail` VARCHAR(100) NULL,
+  `SalpTotalQty` VARCHAR(100) NULL,
+  `SalpItemWiseTotDisc` VARCHAR(100) NULL,
+  `SalpSno` VARCHAR(100) NULL,
+  `Col49` VARCHAR(100) NULL,
+  `Col50` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSalePerfBundleDetail` (
+  `SalpInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tSalePerfDetail` (
+  `SalpPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SalpInvoiceNo` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tSaleRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tSaleRateDiffCNDetail` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tSaleRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tSaleRateDiffDNDetail` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): SrtMRCode, SrtTaxType, SrtModifyNo, SrtPrintNo, SrtCashDiscPer, SrtCashDiscAmt, SrtOtherDiscPer, SrtOtherDiscAmt, SrtGstType, SrtCessTot
+CREATE TABLE `tSaleReturn` (
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SrtLdgCode` VARCHAR(100) NULL,
+  `SrtInvoiceNo` VARCHAR(100) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtChallanNo` VARCHAR(100) NULL,
+  `SrtTptCode` VARCHAR(100) NULL,
+  `SrtWayBill` VARCHAR(100) NULL,
+  `SrtBox` VARCHAR(100) NULL,
+  `SrtLRNo` VARCHAR(100) NULL,
+  `SrtRemarks` VARCHAR(100) NULL,
+  `SrtExcise` VARCHAR(100) NULL,
+  `SrtOther` VARCHAR(100) NULL,
+  `SrtMisc` VARCHAR(100) NULL,
+  `SrtExcCode` VARCHAR(100) NULL,
+  `SrtFreightCode` VARCHAR(100) NULL,
+  `SrtOtherCode` VARCHAR(100) NULL,
+  `SrtMiscCode` VARCHAR(100) NULL,
+  `SrtCashPName` VARCHAR(100) NULL,
+  `SrtCashAddress` VARCHAR(100) NULL,
+  `SrtSaleRetDate` VARCHAR(100) NULL,
+  `SrtChallanDate` VARCHAR(100) NULL,
+  `SrtWeight` VARCHAR(100) NULL,
+  `SrtLRDate` VARCHAR(100) NULL,
+  `SrtDiscPer` VARCHAR(100) NULL,
+  `SrtDiscAmt` VARCHAR(100) NULL,
+  `SrtTotalAmount` VARCHAR(100) NULL,
+  `SrtTax` VARCHAR(100) NULL,
+  `SrtFreight` VARCHAR(100) NULL,
+  `SrtRoundOff` VARCHAR(100) NULL,
+  `SrtGrandTotal` VARCHAR(100) NULL,
+  `SrtSno` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL,
+  `Col34` VARCHAR(100) NULL,
+  `SrtType` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): SrtPurRate, SrtCost, SrtMfgByCode, SrtCashDiscAmtDet, SrtOtherDiscAmtDet, FnYrCode
+CREATE TABLE `tSaleReturnDetail` (
+  `SrtPrdCode` VARCHAR(100) NULL,
+  `SrtBatch` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SrtMfg` VARCHAR(100) NULL,
+  `SrtExp` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` DECIMAL(18,2) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tScrapLedger` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tStockIssue` (
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `StiLdgCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StiTaxType` VARCHAR(100) NULL,
+  `StiChallanNo` VARCHAR(100) NULL,
+  `StiTptCode` VARCHAR(100) NULL,
+  `StiWayBill` VARCHAR(100) NULL,
+  `StiBox` VARCHAR(100) NULL,
+  `StiLRNo` VARCHAR(100) NULL,
+  `StiRemarks` VARCHAR(100) NULL,
+  `StiExcise` VARCHAR(100) NULL,
+  `StiOther` VARCHAR(100) NULL,
+  `StiMisc` VARCHAR(100) NULL,
+  `StiExcCode` VARCHAR(100) NULL,
+  `StiTaxCode` VARCHAR(100) NULL,
+  `StiFreightCode` VARCHAR(100) NULL,
+  `StiOtherCode` VARCHAR(100) NULL,
+  `StiMiscCode` VARCHAR(100) NULL,
+  `StiCashPName` VARCHAR(100) NULL,
+  `StiCashAddress` VARCHAR(100) NULL,
+  `StiStIssueDate` VARCHAR(100) NULL,
+  `StiChallanDate` VARCHAR(100) NULL,
+  `StiWeight` VARCHAR(100) NULL,
+  `StiLRDate` VARCHAR(100) NULL,
+  `StiDiscPer` VARCHAR(100) NULL,
+  `StiDiscAmt` VARCHAR(100) NULL,
+  `StiTotalAmount` VARCHAR(100) NULL,
+  `StiTax` VARCHAR(100) NULL,
+  `StiFreight` VARCHAR(100) NULL,
+  `StiRoundOff` VARCHAR(100) NULL,
+  `StiGrandTotal` VARCHAR(100) NULL,
+  `StiSno` VARCHAR(100) NULL,
+  `Col33` VARCHAR(100) NULL,
+  `Col34` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tStockIssueDetail` (
+  `StiPrdCode` VARCHAR(100) NULL,
+  `StiBatch` VARCHAR(100) NULL,
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StiMfg` VARCHAR(100) NULL,
+  `StiExp` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tStockReceive` (
+  `StrStRecNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StrLdgCode` VARCHAR(100) NULL,
+  `StrInvoiceNo` VARCHAR(100) NULL,
+  `StrStRecDate` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL,
+  `Col25` VARCHAR(100) NULL,
+  `Col26` VARCHAR(100) NULL,
+  `Col27` VARCHAR(100) NULL,
+  `Col28` VARCHAR(100) NULL,
+  `Col29` VARCHAR(100) NULL,
+  `Col30` VARCHAR(100) NULL,
+  `Col31` VARCHAR(100) NULL,
+  `Col32` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tStockReceiveDetail` (
+  `StrPrdCode` VARCHAR(100) NULL,
+  `StrBatch` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `StrStRecNo` VARCHAR(100) NULL,
+  `StrMfg` VARCHAR(100) NULL,
+  `StrExp` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL,
+  `Col16` VARCHAR(100) NULL,
+  `Col17` VARCHAR(100) NULL,
+  `Col18` VARCHAR(100) NULL,
+  `Col19` VARCHAR(100) NULL,
+  `Col20` VARCHAR(100) NULL,
+  `Col21` VARCHAR(100) NULL,
+  `Col22` VARCHAR(100) NULL,
+  `Col23` VARCHAR(100) NULL,
+  `Col24` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxCreditNote` (
+  `CnTaxCode` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `CnNo` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tTaxDebitNote` (
+  `DnTaxCode` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `DnNo` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tTaxJorGstInw` (
+  `JvInwTaxCode` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `JvInwNo` VARCHAR(100) NULL,
+  `Col4` DECIMAL(18,2) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tTaxPo` (
+  `PoOrderNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
+-- added at run time (frmSettings): PurTaxCess
+CREATE TABLE `tTaxPur` (
+  `PurTaxCode` VARCHAR(100) NULL,
+  `PurTaxInwardNo` VARCHAR(100) NULL,
+  `PurTaxAmount` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxPurCh` (
+  `PchInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `TaxCode` VARCHAR(100) NULL,
+  `PchTaxAmount` VARCHAR(100) NULL,
+  `PchTaxTax` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxPurRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxPurRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxPurRet` (
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PrtTaxAmount` DECIMAL(18,2) NULL,
+  `PrtTaxCode` VARCHAR(100) NULL,
+  `PrtTaxSerial` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxPurRetCh` (
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `PrcTaxSerial` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxPurTpt` (
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxReplRec` (
+  `RprTaxInwardNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
+-- added at run time (frmSettings): SalTaxCess
+CREATE TABLE `tTaxSale` (
+  `SalTaxInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SalTaxAmount` DECIMAL(18,2) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxSerial` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 8 values (frmSale.16.cs)
+-- added at run time (frmSettings): SchTaxCess, FnYrCode
+CREATE TABLE `tTaxSaleCh` (
+  `SchTaxChallanNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `SchTaxAmount` DECIMAL(18,2) NULL,
+  `SchTaxSerial` VARCHAR(100) NULL,
+  `SchTaxTax` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `SchTaxCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `tTaxSalePerf` (
+  `SalpTaxInvoiceNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `SalpTaxSerial` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxSaleRateDiffCN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxSaleRateDiffDN` (
+  `CompID` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxSaleRet` (
+  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtTaxSaleRetNo` VARCHAR(100) NULL,
+  `SrtTaxAmount` DECIMAL(18,2) NULL,
+  `SrtTaxSerial` VARCHAR(100) NULL,
+  `CompId` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL
+);
+
+CREATE TABLE `tTaxSo` (
+  `SoTaxSerial` VARCHAR(100) NULL,
+  `SoTaxOrderNo` VARCHAR(100) NULL,
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoTaxAmount` DECIMAL(18,2) NULL,
+  `SoTaxTax` DECIMAL(18,2) NULL,
+  `SoTaxCess` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxStIssue` (
+  `StiTaxStIssueNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StiTaxSerial` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `tTaxStRec` (
+  `StrTaxStRecNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `StrTaxSerial` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vConDetail` (
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConNo` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `ConType` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col6` DECIMAL(18,2) NULL
+);
+
+-- added at run time (frmSettings): ConCancel, ConVouEntType
+CREATE TABLE `vContra` (
+  `CompId` VARCHAR(100) NULL,
+  `ConSno` INT NULL,
+  `ConNo` VARCHAR(100) NULL,
+  `ConNarration` VARCHAR(100) NULL,
+  `ConChNo` VARCHAR(100) NULL,
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConDate` DECIMAL(18,2) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
+CREATE TABLE `vCreditNote` (
+  `CnNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `CnLdgCode` VARCHAR(100) NULL,
+  `CnNarration` VARCHAR(100) NULL,
+  `CnDate` VARCHAR(100) NULL,
+  `CnSno` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vCrNoteDetail` (
+  `CnNo` VARCHAR(100) NULL,
+  `CnLdgCode` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): DnCancel, DnVouEntType, DnGstType, DnGstLedgRegType, DnTaxType
+CREATE TABLE `vDebitNote` (
+  `DnNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `DnLdgCode` VARCHAR(100) NULL,
+  `DnNarration` VARCHAR(100) NULL,
+  `DnDate` VARCHAR(100) NULL,
+  `DnSno` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vDrNoteDetail` (
+  `DnNo` VARCHAR(100) NULL,
+  `DnLdgCode` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vJorDetail` (
+  `JorNo` VARCHAR(100) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` DECIMAL(18,2) NULL
+);
+
+-- added at run time (frmSettings): JvInwHsnCode
+CREATE TABLE `vJorGstInwDetail` (
+  `JvInwNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- positional insert widths differ: 12 values (frmIntrestCalc.cs), 13 values (frmVoucherEntry.4.cs)
+-- added at run time (frmSettings): JorCancel, JorVouEntType, JournalType
+CREATE TABLE `vJournal` (
+  `CompId` VARCHAR(100) NULL,
+  `JorSno` INT NULL,
+  `JorNo` VARCHAR(100) NULL,
+  `JorNarration` VARCHAR(100) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `JorDate` VARCHAR(100) NULL,
+  `Col7` DECIMAL(18,2) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+CREATE TABLE `vJournalGstInw` (
+  `JvInwNo` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
+  `JvInwLdgCode` VARCHAR(100) NULL,
+  `JvInwNarration` VARCHAR(100) NULL,
+  `JvInwDate` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `JvInwSno` INT NULL,
+  `Col12` VARCHAR(100) NULL,
+  `Col13` VARCHAR(100) NULL,
+  `Col14` VARCHAR(100) NULL,
+  `Col15` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vPayDetail` (
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayNo` VARCHAR(100) NULL,
+  `Col3` DECIMAL(18,2) NULL,
+  `PayType` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col6` DECIMAL(18,2) NULL
+);
+
+-- added at run time (frmSettings): PayCancel, PayVouEntType
+CREATE TABLE `vPayment` (
+  `PayNo` VARCHAR(100) NULL,
+  `PaySno` INT NULL,
+  `CompId` VARCHAR(100) NULL,
+  `PayChNo` VARCHAR(100) NULL,
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayNarration` VARCHAR(100) NULL,
+  `PayAmount` DECIMAL(18,2) NULL,
+  `PayDate` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): FnYrCode
+CREATE TABLE `vRecDetail` (
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecNo` VARCHAR(100) NULL,
+  `RecType` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
+-- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
+CREATE TABLE `vReceipt` (
+  `RecNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `RecChNo` VARCHAR(100) NULL,
+  `RecNarration` VARCHAR(100) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecDate` VARCHAR(100) NULL,
+  `RecSno` VARCHAR(100) NULL,
+  `RecAmount` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL
+);
+
+CREATE TABLE `vReceiptOther` (
+  `FnYrCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `VouManNo` VARCHAR(100) NULL,
+  `RecOtNo` VARCHAR(100) NULL,
+  `RecOtDate` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
+  `Col8` VARCHAR(100) NULL,
+  `Col9` VARCHAR(100) NULL,
+  `Col10` VARCHAR(100) NULL,
+  `Col11` VARCHAR(100) NULL,
+  `Col12` VARCHAR(100) NULL,
+  `RecOtSno` INT NULL,
+  `Col14` VARCHAR(100) NULL
+);
+
+CREATE TABLE `vRecOtherDetail` (
+  `Col1` VARCHAR(100) NULL,
+  `Col2` VARCHAR(100) NULL,
+  `Col3` VARCHAR(100) NULL,
+  `Col4` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL
+);
+
