@@ -2,7 +2,6 @@
 -- Column order follows the positional inserts of the code; columns the program adds itself
 -- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
 
--- pos 1: tail says FnYrCode, values suggest BrLdgCode
 CREATE TABLE `tBankReconciliation` (
   `BrTranNo` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
@@ -65,7 +64,7 @@ CREATE TABLE `tExcPur` (
   `Col4` VARCHAR(100) NULL,
   `Col5` DECIMAL(18,2) NULL,
   `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `Col8` DECIMAL(18,2) NULL
 );
 
@@ -260,7 +259,7 @@ CREATE TABLE `tParLedgBillAdjust` (
   `PlaCredit` DECIMAL(18,2) NULL,
   `PlaInvoiceNo` VARCHAR(100) NULL,
   `PlaSerial` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `PlaInvoiceDate` DATETIME NULL,
   `PurInwardDate` DATETIME NULL,
   `SalInvoiceDate` DATETIME NULL,
@@ -364,19 +363,19 @@ CREATE TABLE `tPrnSingleToMultiTransferDetails` (
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tProductLedger` (
   `CompId` VARCHAR(100) NULL,
-  `PrdlBatchNo` VARCHAR(100) NULL,
+  `PrdlPrdCode` VARCHAR(100) NULL,
   `prdlTranNo` VARCHAR(100) NULL,
   `PrdlTranDate` DATETIME NULL,
   `PrdlPurRate` DECIMAL(18,4) NULL,
   `PrdlPurQty` DECIMAL(18,3) NULL,
   `PrdlSaleQty` DECIMAL(18,3) NULL,
-  `PrdlPrdCode` VARCHAR(100) NULL,
+  `PrdlBatchNo` VARCHAR(100) NULL,
   `PrdlMfg` VARCHAR(100) NULL,
   `PrdlExp` VARCHAR(100) NULL,
-  `PrdlCost` DECIMAL(18,2) NULL,
-  `PrdlMRP` DECIMAL(18,2) NULL,
   `PrdlBalQty` DECIMAL(18,3) NULL,
   `PrdlSaleRate` DECIMAL(18,4) NULL,
+  `PrdlCost` DECIMAL(18,2) NULL,
+  `PrdlMRP` DECIMAL(18,2) NULL,
   `PrdlLdgCode` VARCHAR(100) NULL,
   `PrdlOthTranType` VARCHAR(100) NULL,
   `PrdlTranType` VARCHAR(100) NULL,
@@ -463,80 +462,80 @@ CREATE TABLE `tPurChallanDetail` (
 -- added at run time (frmSettings): PurSeries, PurCashDiscPer, PurCashDiscAmt, PurOtherDiscPer, PurOtherDiscAmt, PurCessTot, PurTcsCode, PurTcs
 CREATE TABLE `tPurchase` (
   `CompId` VARCHAR(100) NULL,
-  `PurGrandTotal` DECIMAL(18,2) NULL,
+  `PurSno` INT NULL,
   `PurInwardNo` VARCHAR(100) NULL,
-  `PurTaxCode` VARCHAR(100) NULL,
+  `PurInwardDate` DATETIME NULL,
   `PurInvoiceNo` VARCHAR(100) NULL,
-  `PurOrderNo` VARCHAR(100) NULL,
+  `PurInvoiceDate` DATETIME NULL,
   `PurLdgCode` VARCHAR(100) NULL,
+  `PurOrderNo` VARCHAR(100) NULL,
+  `PurOrderDate` DATETIME NULL,
   `PurChallanNo` VARCHAR(100) NULL,
-  `PurWayBill` VARCHAR(100) NULL,
-  `PurBox` VARCHAR(100) NULL,
   `PurChallanDate` DATETIME NULL,
   `PurTptCode` VARCHAR(100) NULL,
+  `PurWayBill` VARCHAR(100) NULL,
+  `PurBox` VARCHAR(100) NULL,
+  `PurWeight` VARCHAR(100) NULL,
   `PurLRNo` VARCHAR(100) NULL,
-  `PurRemarks` VARCHAR(100) NULL,
-  `PurExcise` VARCHAR(100) NULL,
-  `PurOther` VARCHAR(100) NULL,
   `PurLRDate` DATETIME NULL,
-  `PurMisc` VARCHAR(100) NULL,
+  `PurRemarks` VARCHAR(500) NULL,
   `PurDiscPer` DECIMAL(18,2) NULL,
   `PurDiscAmt` DECIMAL(18,2) NULL,
-  `PurTax` DECIMAL(18,2) NULL,
-  `PurWeight` DECIMAL(18,3) NULL,
   `PurTotalAmount` DECIMAL(18,2) NULL,
+  `PurExcise` DECIMAL(18,2) NULL,
+  `PurTax` DECIMAL(18,2) NULL,
   `PurFreight` DECIMAL(18,2) NULL,
+  `PurOther` DECIMAL(18,2) NULL,
+  `PurMisc` DECIMAL(18,2) NULL,
   `PurRoundOff` DECIMAL(18,2) NULL,
-  `PurSno` INT NULL,
-  `PurInwardDate` DECIMAL(18,2) NULL,
-  `PurOrderDate` DECIMAL(18,2) NULL,
+  `PurGrandTotal` DECIMAL(18,2) NULL,
   `PurExcCode` VARCHAR(100) NULL,
+  `PurTaxCode` VARCHAR(100) NULL,
   `PurFreightCode` VARCHAR(100) NULL,
   `PurOtherCode` VARCHAR(100) NULL,
   `PurMiscCode` VARCHAR(100) NULL,
   `PurTaxType` VARCHAR(100) NULL,
-  `PurDueDate` VARCHAR(100) NULL,
-  `PurInvoiceDate` DATETIME NULL,
-  `PurCOD` DECIMAL(18,2) NULL,
-  `PurTotalQty` DECIMAL(18,3) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `PurDueDate` DATETIME NULL,
+  `PurCOD` BOOLEAN default 0 NOT NULL,
+  `PurTotalQty` Decimal (10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): PurCashDiscAmtDet, PurOtherDiscAmtDet, PurEntryType, PurCessDet, PurDiscPer2, PurDiscPer3
 CREATE TABLE `tPurchaseDetail` (
-  `PurPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
   `PurInwardNo` VARCHAR(100) NULL,
-  `PurBatch` VARCHAR(100) NULL,
-  `PurTradeRate` DECIMAL(18,4) NULL,
-  `PurRate` DECIMAL(18,4) NULL,
+  `PurOrderNo` VARCHAR(100) NULL,
+  `PurSno` INT NULL,
+  `PurPrdCode` DECIMAL(18,2) NULL,
+  `PurBatch` DECIMAL(18,2) NULL,
+  `PurMfg` DECIMAL(18,2) NULL,
+  `PurExp` DECIMAL(18,2) NULL,
   `PurQty` DECIMAL(18,3) NULL,
+  `PurFree` DECIMAL(18,2) NULL,
   `PurDisc` DECIMAL(18,2) NULL,
   `PurMRP` DECIMAL(18,2) NULL,
-  `PurStoreCode` DECIMAL(18,2) NULL,
-  `PurMfgBy` DECIMAL(18,2) NULL,
-  `PurFree` DECIMAL(18,2) NULL,
-  `PurDeal` DECIMAL(18,2) NULL,
-  `Col13` DECIMAL(18,2) NULL,
-  `Col14` DECIMAL(18,2) NULL,
+  `PurRate` DECIMAL(18,4) NULL,
+  `PurAmount` DECIMAL(18,2) NULL,
+  `PurExcCode` VARCHAR(100) NULL,
+  `PurExciseAmt` DECIMAL(18,2) NULL,
   `PurTaxCode` VARCHAR(100) NULL,
-  `Col16` DECIMAL(18,2) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `Col18` DECIMAL(18,2) NULL,
-  `Col19` DECIMAL(18,2) NULL,
-  `Col20` DECIMAL(18,2) NULL,
-  `Col21` DECIMAL(18,2) NULL,
-  `Col22` DECIMAL(18,2) NULL,
-  `Col23` DECIMAL(18,2) NULL,
-  `Col24` DECIMAL(18,2) NULL,
-  `PurMfg` VARCHAR(100) NULL,
-  `Col26` DECIMAL(18,2) NULL,
-  `Col27` DECIMAL(18,2) NULL,
-  `PurExp` VARCHAR(100) NULL,
-  `PurOrderNo` VARCHAR(100) NULL,
-  `Col30` DECIMAL(18,2) NULL,
-  `Col31` DECIMAL(18,2) NULL,
-  `PurDiscRs` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `PurTaxAmt` DECIMAL(18,2) NULL,
+  `PurRemarks1` DECIMAL(18,2) NULL,
+  `PurRemarks2` DECIMAL(18,2) NULL,
+  `PurTaxOnAmt` DECIMAL(18,2) NULL,
+  `PurExcOnAmt` DECIMAL(18,2) NULL,
+  `PurBL` DECIMAL(18,2) NULL,
+  `PurLPL` DECIMAL(18,2) NULL,
+  `PurMfgBy` VARCHAR(100) NULL,
+  `PurMomentFee` DECIMAL(18,2) NULL,
+  `PurTradeRate` DECIMAL(18,4) NULL,
+  `PurVatType` VARCHAR(100) NULL,
+  `PurStoreCode` VARCHAR(100) NULL,
+  `PurDeal` DECIMAL(18,2) NULL,
+  `PurQty2` DECIMAL(18,3) NULL,
+  `PurDiscRs` decimal(10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): PurOwnerSrNo, PurMeterReading, PurInsuranceValidUpto, PurMakeYear, PurColor
@@ -700,7 +699,7 @@ CREATE TABLE `tPurReturn` (
   `PrtFreight` VARCHAR(100) NULL,
   `PrtRoundOff` VARCHAR(100) NULL,
   `PrtGrandTotal` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): PrcTaxType
@@ -1029,7 +1028,6 @@ CREATE TABLE `tRprSerialDetail` (
 
 -- positional insert widths differ: 42 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs), 79 values (frmSyncData.3.cs), 81 values (ClassForAutoSync.cs, frmSale.5.cs, frmSale.7.cs, frmSaleCounterNew.cs, frmSyncData.2.cs, frmSyncData.5.cs)
 -- pos 51: tail says SalInvoiceIssueDateTime, values suggest SalInvoiceDate
--- pos 63: tail says SalGstType, values suggest SalTaxType
 -- pos 67: tail says SalDelvLdgCode, values suggest SalLdgCode
 -- pos 68: tail says SalInvoiceTime, values suggest SalInvoiceDate
 -- pos 79: tail says SalTcsCode, values suggest SalTaxCode
@@ -1037,7 +1035,7 @@ CREATE TABLE `tRprSerialDetail` (
 CREATE TABLE `tSale` (
   `CompId` VARCHAR(100) NULL,
   `SalSno` INT NULL,
-  `SalSeries` VARCHAR(100) NULL,
+  `SalSaleType` VARCHAR(100) NULL,
   `SalPayType` VARCHAR(100) NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
   `SalInvoiceDate` DATETIME NULL,
@@ -1070,16 +1068,16 @@ CREATE TABLE `tSale` (
   `SalMiscCode` VARCHAR(100) NULL,
   `SalCashPName` VARCHAR(100) NULL,
   `SalCashAddress` VARCHAR(500) NULL,
-  `SalSaleType` VARCHAR(100) NULL,
+  `SalSeries` VARCHAR(100) NULL,
   `SalTaxType` VARCHAR(100) NULL,
   `SalDoctCode` VARCHAR(100) NULL,
-  `SalDueDate` VARCHAR(100) NULL,
+  `SalDueDate` DATETIME NULL,
   `SalMRCode` VARCHAR(100) NULL,
-  `SalCashMobile` VARCHAR(100) NULL,
-  `SalRetAmount` DECIMAL(18,2) NULL,
-  `SalModifyNo` INT NULL,
-  `SalPrintNo` INT NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalCashMobile` varchar(10) NULL,
+  `SalRetAmount` Decimal (10,2) default 0 NOT NULL,
+  `SalModifyNo` bigint default 0 NOT NULL,
+  `SalPrintNo` bigint default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tSaleBundleDetail` (
@@ -1122,45 +1120,45 @@ CREATE TABLE `tSaleBundleDetail` (
 -- added at run time (frmSettings): SchFreightDetail, SchExtraCode, SchExtra, SchTotalQty, SchItemWiseTotDisc, SchChallanIssueDateTime, SchCessTot, SchDelvLdgCode, SchInvoiceTime, SchEntryTime, SchExitTime, SchRemarksBills2, SchRemarksBills3, SchRemarksBills4, SchRemarksBills5, SchRemarksBills6, SchRemarksBills7
 CREATE TABLE `tSaleChallan` (
   `SchChallanNo` VARCHAR(100) NULL,
-  `SchGrandTotal` DECIMAL(18,2) NULL,
+  `SchSno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchExcise` VARCHAR(100) NULL,
-  `SchOther` VARCHAR(100) NULL,
+  `SchSeries` VARCHAR(100) NULL,
+  `Col5` VARCHAR(100) NULL,
   `SchChallanDate` DATETIME NULL,
   `SchLdgCode` VARCHAR(100) NULL,
-  `SchMisc` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
   `SchOrderDate` DATETIME NULL,
-  `SchBox` VARCHAR(100) NULL,
+  `SchChNo` VARCHAR(100) NULL,
   `SchChDate` DATETIME NULL,
   `SchTptCode` VARCHAR(100) NULL,
-  `SchOrderNo` VARCHAR(100) NULL,
-  `SchChNo` VARCHAR(100) NULL,
   `SchWayBill` VARCHAR(100) NULL,
+  `SchBox` VARCHAR(100) NULL,
+  `SchWeight` VARCHAR(100) NULL,
   `SchLRNo` VARCHAR(100) NULL,
   `SchLRDate` DATETIME NULL,
-  `SchRemarks` VARCHAR(100) NULL,
-  `SchCashPName` VARCHAR(100) NULL,
-  `SchTax` DECIMAL(18,2) NULL,
-  `SchFreight` DECIMAL(18,2) NULL,
+  `SchRemarks` VARCHAR(500) NULL,
+  `SchDiscPer` VARCHAR(100) NULL,
   `SchDiscAmt` DECIMAL(18,2) NULL,
   `SchTotalAmount` DECIMAL(18,2) NULL,
-  `SchWeight` DECIMAL(18,3) NULL,
-  `SchDiscPer` DECIMAL(18,2) NULL,
+  `SchExcise` DECIMAL(18,2) NULL,
+  `SchTax` DECIMAL(18,2) NULL,
+  `SchFreight` DECIMAL(18,2) NULL,
+  `SchOther` DECIMAL(18,2) NULL,
+  `SchMisc` DECIMAL(18,2) NULL,
   `SchRoundOff` DECIMAL(18,2) NULL,
-  `SchSno` INT NULL,
-  `Col28` DECIMAL(18,2) NULL,
+  `SchGrandTotal` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL,
   `SchTaxCode` VARCHAR(100) NULL,
   `SchFreightCode` VARCHAR(100) NULL,
   `SchOtherCode` VARCHAR(100) NULL,
   `SchMiscCode` VARCHAR(100) NULL,
-  `SchCashAddress` VARCHAR(100) NULL,
-  `SchSeries` VARCHAR(100) NULL,
+  `SchCashPName` VARCHAR(100) NULL,
+  `SchCashAddress` VARCHAR(500) NULL,
   `Col36` VARCHAR(100) NULL,
   `Col37` VARCHAR(100) NULL,
-  `SchInvoiceNo` VARCHAR(100) NULL,
-  `SchRetAmount` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SchInvoiceNo` varchar(20) NULL,
+  `SchRetAmount` Decimal (10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tSaleChallan2` (
@@ -1269,50 +1267,40 @@ CREATE TABLE `tSaleCrNotesAdjust` (
 );
 
 -- positional insert widths differ: 29 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs, frmSaleHotel.8.cs), 45 values (ClassForAutoSync.cs, frmSale.12.cs, frmSale.5.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
--- pos 27: tail says SalDiscRs, values suggest SalRemark1
--- pos 28: tail says SalEntryType, values suggest SalRemark1
--- pos 30: tail says SalBundleType, values suggest SalRemark1
--- pos 31: tail says SalPurRate, values suggest SalRemark1
--- pos 32: tail says SalCost, values suggest SalRemark1
--- pos 33: tail says SalMfgByCode, values suggest SalRemark1
--- pos 34: tail says SalDeal, values suggest SalRemark1
--- pos 37: tail says SalQty2, values suggest SalRemark1
--- pos 38: tail says SalConversion, values suggest SalRemark1
--- pos 39: tail says SalCessDet, values suggest SalRemark1
--- pos 40: tail says SalDiscPer2, values suggest SalRemark1
--- pos 41: tail says SalDiscPer3, values suggest SalRemark1
+-- pos 34: tail says SalDeal, values suggest SalFree
+-- pos 37: tail says SalQty2, values suggest SalQty
 -- added at run time (frmSettings): SalBundleType, SalPurRate, SalCost, SalMfgByCode, SalDeal, SalCashDiscAmtDet, SalOtherDiscAmtDet, SalQty2, SalConversion, SalCessDet, SalDiscPer2, SalDiscPer3, SalRemark3, SalIncentiveOnProduct, SalRemark4
 CREATE TABLE `tSaleDetail` (
   `CompId` VARCHAR(100) NULL,
-  `SalSerial` VARCHAR(100) NULL,
+  `SalSaleType` VARCHAR(100) NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `AmtWoExc` VARCHAR(100) NULL,
-  `AmtWoTax` DECIMAL(18,2) NULL,
+  `SalOrderNo` VARCHAR(100) NULL,
+  `SalSerial` INT NULL,
   `SalPrdCode` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
+  `SalBatch` VARCHAR(100) NULL,
   `SalMfg` VARCHAR(100) NULL,
   `SalExp` VARCHAR(100) NULL,
-  `SalAmount` DECIMAL(18,2) NULL,
-  `SalExciseAmt` DECIMAL(18,2) NULL,
-  `SalNoOfBox` DECIMAL(18,2) NULL,
-  `SalNoOfCase` DECIMAL(18,2) NULL,
-  `SalRate2` DECIMAL(18,4) NULL,
-  `SalTaxAmt` DECIMAL(18,2) NULL,
-  `SalExcCode` VARCHAR(100) NULL,
-  `SalDisc` DECIMAL(18,2) NULL,
-  `SalTaxCode` VARCHAR(100) NULL,
+  `SalQty` DECIMAL(18,3) NULL,
   `SalFree` DECIMAL(18,2) NULL,
-  `SalOrderNo` VARCHAR(100) NULL,
-  `SalRemark2` VARCHAR(500) NULL,
-  `SalBatch` DECIMAL(18,2) NULL,
-  `SalRemark1` DECIMAL(18,2) NULL,
+  `SalDisc` DECIMAL(18,2) NULL,
   `SalMRP` DECIMAL(18,2) NULL,
   `SalRate` DECIMAL(18,4) NULL,
+  `SalAmount` DECIMAL(18,2) NULL,
+  `SalExcCode` VARCHAR(100) NULL,
+  `SalExciseAmt` DECIMAL(18,2) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxAmt` DECIMAL(18,2) NULL,
+  `SalRemark1` VARCHAR(500) NULL,
+  `SalRemark2` VARCHAR(500) NULL,
+  `AmtWoTax` DECIMAL(18,2) NULL,
+  `AmtWoExc` DECIMAL(18,2) NULL,
+  `SalNoOfBox` DECIMAL(18,2) NULL,
+  `SalNoOfCase` DECIMAL(18,2) NULL,
   `SalStore` VARCHAR(100) NULL,
-  `SalQty` DECIMAL(18,3) NULL,
-  `SalDiscRs` DECIMAL(18,2) NULL,
-  `SalEntryType` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalRate2` DECIMAL(18,4) NULL,
+  `SalDiscRs` decimal(10,2) default 0 NOT NULL,
+  `SalEntryType` varchar(20) default 'Sale' NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tSaleDetailSerialOnRetail` (
@@ -1527,8 +1515,8 @@ CREATE TABLE `tSaleReturn` (
   `SrtSno` VARCHAR(100) NULL,
   `Col33` VARCHAR(100) NULL,
   `Col34` VARCHAR(100) NULL,
-  `SrtType` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SrtType` char(10) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): SrtPurRate, SrtCost, SrtMfgByCode, SrtCashDiscAmtDet, SrtOtherDiscAmtDet, FnYrCode
@@ -1748,7 +1736,7 @@ CREATE TABLE `tTaxPur` (
   `CompId` VARCHAR(100) NULL,
   `Col5` DECIMAL(18,2) NULL,
   `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tTaxPurCh` (
@@ -1816,7 +1804,7 @@ CREATE TABLE `tTaxSale` (
   `SalTaxCode` VARCHAR(100) NULL,
   `SalTaxSerial` DECIMAL(18,2) NULL,
   `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 8 values (frmSale.16.cs)
@@ -1916,8 +1904,8 @@ CREATE TABLE `vContra` (
   `Col8` VARCHAR(100) NULL,
   `Col9` VARCHAR(100) NULL,
   `Col10` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
@@ -1930,8 +1918,8 @@ CREATE TABLE `vCreditNote` (
   `CnSno` VARCHAR(100) NULL,
   `Col7` VARCHAR(100) NULL,
   `Col8` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1954,8 +1942,8 @@ CREATE TABLE `vDebitNote` (
   `DnSno` VARCHAR(100) NULL,
   `Col7` VARCHAR(100) NULL,
   `Col8` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -2000,8 +1988,8 @@ CREATE TABLE `vJournal` (
   `JorDate` VARCHAR(100) NULL,
   `Col7` DECIMAL(18,2) NULL,
   `Col8` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `vJournalGstInw` (
@@ -2044,8 +2032,8 @@ CREATE TABLE `vPayment` (
   `PayDate` VARCHAR(100) NULL,
   `Col9` VARCHAR(100) NULL,
   `Col10` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode

@@ -320,37 +320,36 @@ CREATE TABLE `tptPurchase` (
   `ThrPurSno` INT NULL
 );
 
--- pos 31: tail says ThrDocBookingNo, values suggest ThrGrNo
 -- added at run time (frmSettings): ThrDocBookingNo
 CREATE TABLE `tptPurchaseDetail` (
   `ThrPurRecvNo` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `Col4` DECIMAL(18,2) NULL,
-  `ThrActualWeight` VARCHAR(100) NULL,
-  `ThrAdvance` VARCHAR(100) NULL,
-  `ThrBillingOn` VARCHAR(100) NULL,
-  `ThrCategory` VARCHAR(100) NULL,
-  `ThrChargedWeight` VARCHAR(100) NULL,
-  `ThrConsignee` VARCHAR(100) NULL,
-  `ThrConsignor` VARCHAR(100) NULL,
-  `ThrContainerNo` VARCHAR(100) NULL,
-  `ThrDeleveryMode` VARCHAR(100) NULL,
-  `ThrFreight` VARCHAR(100) NULL,
-  `ThrFromStn` DECIMAL(18,2) NULL,
+  `ThrGrNo` VARCHAR(100) NULL,
   `ThrGrDate` DATETIME NULL,
-  `ThrGrNo` DECIMAL(18,2) NULL,
-  `ThrImpExpType` DECIMAL(18,2) NULL,
-  `ThrNoOfCase` DECIMAL(18,2) NULL,
-  `ThrParty` DECIMAL(18,2) NULL,
-  `ThrPayMode` VARCHAR(100) NULL,
-  `ThrSerial` VARCHAR(100) NULL,
-  `ThrRate` VARCHAR(100) NULL,
-  `ThrSealNo` VARCHAR(100) NULL,
+  `ThrParty` VARCHAR(100) NULL,
+  `ThrVehicle` VARCHAR(100) NULL,
+  `ThrConsignor` VARCHAR(100) NULL,
+  `ThrConsignee` VARCHAR(100) NULL,
+  `ThrFromStn` VARCHAR(100) NULL,
   `ThrToStn` VARCHAR(100) NULL,
   `ThrToStn2` VARCHAR(100) NULL,
+  `ThrCategory` VARCHAR(100) NULL,
+  `ThrRate` DECIMAL(18,4) NULL,
+  `ThrFreight` DECIMAL(18,2) NULL,
+  `ThrAdvance` DECIMAL(18,2) NULL,
+  `ThrNoOfCase` DECIMAL(18,2) NULL,
+  `ThrActualWeight` DECIMAL(18,3) NULL,
+  `ThrChargedWeight` DECIMAL(18,3) NULL,
   `ThrUnit` VARCHAR(100) NULL,
-  `ThrVehicle` VARCHAR(100) NULL,
+  `ThrSerial` VARCHAR(100) NULL,
+  `ThrBillingOn` VARCHAR(100) NULL,
+  `ThrPayMode` VARCHAR(100) NULL,
+  `ThrDeleveryMode` VARCHAR(100) NULL,
+  `ThrImpExpType` VARCHAR(100) NULL,
+  `ThrContainerNo` VARCHAR(100) NULL,
+  `ThrSealNo` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
   `Col31` VARCHAR(100) NULL
@@ -430,9 +429,9 @@ CREATE TABLE `tptSaleBdetail` (
   `Col9` VARCHAR(100) NULL,
   `Col10` VARCHAR(100) NULL,
   `Col11` VARCHAR(100) NULL,
-  `Rate` DECIMAL(18,4) NULL,
-  `Extra` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `Rate` Decimal (10,2) default 0 NOT NULL,
+  `Extra` Decimal (10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): ImpExpType
