@@ -56,16 +56,14 @@ CREATE TABLE `tExcPo` (
 );
 
 -- positional insert widths differ: 7 values (frmPurchase.14.cs, frmPurchase.17.cs, frmPurchase.2.cs, frmSale.9.cs), 8 values (frmPurchase.2.cs)
--- added at run time (frmSettings): 
+-- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcPur` (
   `PurExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `Col3` DECIMAL(18,2) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `Col6` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcPurCh` (
@@ -137,8 +135,7 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcAmount` DECIMAL(18,2) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
   `SchExcTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `SchExcCode` VARCHAR(100) NULL
+  `SchExcCode` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcSalePerf` (
@@ -245,25 +242,22 @@ CREATE TABLE `tMainDeleHisPrdRem` (
 
 -- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
 -- pos 11: tail says FnYrCode, values suggest SalInvoiceDate
--- used by name but no free position in the positional insert: PlaInvoiceDate, PurInwardDate, SalInvoiceDate, PlaRefType
+-- used by name but no free position in the positional insert: PlaSerial, PurInwardDate, SalInvoiceDate
 -- added at run time (frmSettings): PlaBillAmt, PlaDueDate
 CREATE TABLE `tParLedgBillAdjust` (
   `CompId` VARCHAR(100) NULL,
-  `PlaTranNo` VARCHAR(100) NULL,
-  `PlaLdgCode` VARCHAR(100) NULL,
-  `PlaNarration` VARCHAR(500) NULL,
   `PlaTranType` VARCHAR(100) NULL,
+  `PlaLdgCode` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
   `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaInvoiceNo` VARCHAR(100) NULL,
   `PlaTranDate` DATETIME NULL,
   `PlaDebit` DECIMAL(18,2) NULL,
   `PlaCredit` DECIMAL(18,2) NULL,
-  `PlaInvoiceNo` VARCHAR(100) NULL,
-  `PlaSerial` VARCHAR(100) NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `PlaNarration` VARCHAR(500) NULL,
+  `PlaRefType` VARCHAR(100) NULL,
   `PlaInvoiceDate` DATETIME NULL,
-  `PurInwardDate` DATETIME NULL,
-  `SalInvoiceDate` DATETIME NULL,
-  `PlaRefType` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tPartyBalance` (
@@ -288,8 +282,7 @@ CREATE TABLE `tPartyLedger` (
   `PLpTotal` DECIMAL(18,2) NULL,
   `PLsTotal` DECIMAL(18,2) NULL,
   `PLCredit` DECIMAL(18,2) NULL,
-  `PLDebit` DECIMAL(18,2) NULL,
-  `PLTranMode` VARCHAR(100) NULL
+  `PLDebit` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -380,8 +373,7 @@ CREATE TABLE `tProductLedger` (
   `PrdlOthTranType` VARCHAR(100) NULL,
   `PrdlTranType` VARCHAR(100) NULL,
   `StoreCode` VARCHAR(100) NULL,
-  `PrdlMfgBy` VARCHAR(100) NULL,
-  `PrdlSno` INT NULL
+  `PrdlMfgBy` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PchInvoiceNo, PchTotalQty, PchTcsCode, PchTcs, FnYrCode
@@ -1223,37 +1215,38 @@ CREATE TABLE `tSaleChallanBundleDetail` (
 );
 
 -- positional insert widths differ: 29 values (frmSaleHotel.5.cs, frmSaleHotel.9.cs), 36 values (frmSale.16.cs)
--- pos 27: tail says SchRate2, values suggest SchQty
--- pos 28: tail says SchDiscRs, values suggest SchOrderNo
+-- pos 20: tail says SchRate2, values suggest SchOrderNo
+-- pos 21: tail says SchDiscRs, values suggest SchOrderNo
+-- pos 22: tail says SchEntryType, values suggest SchOrderNo
+-- pos 23: tail says SchBundleType, values suggest SchQty
+-- pos 24: tail says SchQty2, values suggest SchQty
+-- pos 25: tail says SchConversion, values suggest SchStore
+-- pos 26: tail says SchCessDet, values suggest SchQty
+-- pos 27: tail says SchDiscPer2, values suggest SchQty
+-- pos 28: tail says SchDiscPer3, values suggest SchOrderNo
+-- used by name but no free position in the positional insert: SchSerial, SchStore, SchAmount, SchAmtWoTax, SchAmtWoExc
 -- added at run time (frmSettings): SchRate2, SchDiscRs, SchEntryType, FnYrCode, SchBundleType, SchQty2, SchConversion, SchCessDet, SchDiscPer2, SchDiscPer3, FnYrCode
 CREATE TABLE `tSaleChallanDetail` (
   `SchChallanNo` VARCHAR(100) NULL,
   `SchPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchSerial` VARCHAR(100) NULL,
-  `SchAmount` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
+  `SchBatch` VARCHAR(100) NULL,
+  `SchDisc` DECIMAL(18,2) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchRemark1` VARCHAR(500) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
-  `SchAmtWoExc` DECIMAL(18,2) NULL,
-  `SchAmtWoTax` DECIMAL(18,2) NULL,
-  `SchDisc` DECIMAL(18,2) NULL,
   `SchExciseAmt` DECIMAL(18,2) NULL,
   `SchFree` DECIMAL(18,2) NULL,
   `SchMRP` DECIMAL(18,2) NULL,
-  `SchExcCode` VARCHAR(100) NULL,
   `SchNoOfBox` DECIMAL(18,2) NULL,
-  `SchTaxCode` VARCHAR(100) NULL,
   `SchNoOfCase` DECIMAL(18,2) NULL,
-  `SchBatch` VARCHAR(100) NULL,
-  `SchOrderNo` VARCHAR(100) NULL,
-  `SchRemark1` VARCHAR(500) NULL,
-  `SchRemark2` VARCHAR(500) NULL,
   `SchQty` DECIMAL(18,3) NULL,
+  `SchExcCode` VARCHAR(100) NULL,
   `SchRate` DECIMAL(18,4) NULL,
-  `SchStore` VARCHAR(100) NULL,
-  `SchTaxAmt` DECIMAL(18,2) NULL
+  `SchTaxCode` VARCHAR(100) NULL,
+  `SchTaxAmt` DECIMAL(18,2) NULL,
+  `SchRemark2` VARCHAR(500) NULL
 );
 
 CREATE TABLE `tSaleCrNotesAdjust` (
@@ -1808,15 +1801,14 @@ CREATE TABLE `tTaxSale` (
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 8 values (frmSale.16.cs)
+-- used by name but no free position in the positional insert: SchTaxCode
 -- added at run time (frmSettings): SchTaxCess, FnYrCode
 CREATE TABLE `tTaxSaleCh` (
   `SchTaxChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
-  `SchTaxTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `SchTaxCode` VARCHAR(100) NULL
+  `SchTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxSalePerf` (
