@@ -1,0 +1,212 @@
+// Stand-in for Crystal Reports (CrystalDecisions.CrystalReports.Engine): ReportDocument and the
+// report definition objects the program touches. The renderer cannot be had here: a report is its
+// name, its selection formula, the formula field texts and logon the code sets, and the rows the
+// formula picks from the program's database (see ReportRows).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using CrystalDecisions.Shared;
+
+namespace CrystalDecisions.CrystalReports.Engine
+{
+    public class ReportDocument : Component
+    {
+        private string fileName;
+        public ReportDocument()
+        {
+            Database = new Database();
+            DataDefinition = new DataDefinition();
+            ReportDefinition = new ReportDefinition();
+            PrintOptions = new PrintOptions();
+            ExportOptions = new ExportOptions();
+        }
+        public Database Database { get; private set; }
+        public DataDefinition DataDefinition { get; private set; }
+        public ReportDefinition ReportDefinition { get; private set; }
+        public PrintOptions PrintOptions { get; private set; }
+        public ExportOptions ExportOptions { get; private set; }
+        public string RecordSelectionFormula
+        {
+            get { return DataDefinition.RecordSelectionFormula; }
+            set { DataDefinition.RecordSelectionFormula = value; }
+        }
+        public virtual string ResourceName { get { return fileName; } set { fileName = value; } }
+        public virtual bool NewGenerator { get; set; }
+        public virtual string FullResourceName { get; set; }
+        public string FileName { get { return fileName; } set { fileName = value; } }
+        internal DataSet Data;
+        internal ConnectionInfo Logon;
+
+        public virtual void Load(string filename) { fileName = filename; }
+        public void SetDatabaseLogon(string user, string password) { SetDatabaseLogon(user, password, null, null); }
+        public void SetDatabaseLogon(string user, string password, string server, string database)
+        {
+            Logon = new ConnectionInfo { UserID = user, Password = password, ServerName = server, DatabaseName = database };
+        }
+        public void SetDataSource(DataTable table)
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(table.Copy());
+            Data = ds;
+        }
+        public void SetDataSource(DataSet dataSet) { Data = dataSet; }
+        public void SetDataSource(IEnumerable enumerable)
+        {
+            if (enumerable is DataTable) SetDataSource((DataTable)enumerable);
+            else if (enumerable is DataView) SetDataSource(((DataView)enumerable).ToTable());
+        }
+        public void Refresh() { }
+        public void Close() { }
+        public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
+        {
+            ReportRows.Write(this, ReportRows.PrintFile(this));
+        }
+        public void ExportToDisk(ExportFormatType formatType, string fileName)
+        {
+            ReportRows.Write(this, fileName);
+        }
+        public void Export()
+        {
+            var d = ExportOptions.ExportDestinationOptions as DiskFileDestinationOptions;
+            ReportRows.Write(this, d != null ? d.DiskFileName : ReportRows.PrintFile(this));
+        }
+        public void Export(ExportOptions options)
+        {
+            var d = options.ExportDestinationOptions as DiskFileDestinationOptions;
+            ReportRows.Write(this, d != null ? d.DiskFileName : ReportRows.PrintFile(this));
+        }
+        /// <summary>The name shown for the report: its layout file or class name.</summary>
+        public string Name
+        {
+            get
+            {
+                string n = fileName ?? ResourceName ?? GetType().Name;
+                return System.IO.Path.GetFileNameWithoutExtension(n.Replace('\\', '/'));
+            }
+        }
+    }
+
+    public class ReportClass : ReportDocument
+    {
+    }
+
+    public class PrintOptions
+    {
+        public string PrinterName { get; set; }
+        public PaperOrientation PaperOrientation { get; set; }
+        public PaperSize PaperSize { get; set; }
+    }
+
+    public class Database
+    {
+        public Tables Tables { get; } = new Tables();
+    }
+
+    public class Tables : IEnumerable
+    {
+        private readonly List<Table> list = new List<Table>();
+        public int Count { get { return list.Count; } }
+        public Table this[int index] { get { while (list.Count <= index) list.Add(new Table()); return list[index]; } }
+        public Table this[string name]
+        {
+            get
+            {
+                var t = list.Find(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                if (t == null) { t = new Table { Name = name }; list.Add(t); }
+                return t;
+            }
+        }
+        public IEnumerator GetEnumerator() { if (list.Count == 0) list.Add(new Table()); return list.GetEnumerator(); }
+    }
+
+    public class Table
+    {
+        public string Name { get; set; }
+        public string Location { get; set; }
+        public TableLogOnInfo LogOnInfo { get; } = new TableLogOnInfo();
+        internal TableLogOnInfo Applied;
+        public void ApplyLogOnInfo(TableLogOnInfo logonInfo) { Applied = logonInfo; }
+    }
+
+    public class DataDefinition
+    {
+        public FormulaFieldDefinitions FormulaFields { get; } = new FormulaFieldDefinitions();
+        public string RecordSelectionFormula { get; set; }
+    }
+
+    public class FormulaFieldDefinitions : IEnumerable
+    {
+        internal readonly List<FormulaFieldDefinition> List = new List<FormulaFieldDefinition>();
+        public int Count { get { return List.Count; } }
+        public FormulaFieldDefinition this[string name]
+        {
+            get
+            {
+                var f = List.Find(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+                if (f == null) { f = new FormulaFieldDefinition { Name = name }; List.Add(f); }
+                return f;
+            }
+        }
+        public FormulaFieldDefinition this[int index] { get { while (List.Count <= index) List.Add(new FormulaFieldDefinition { Name = "Formula" + (List.Count + 1) }); return List[index]; } }
+        public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
+    }
+
+    public class FormulaFieldDefinition
+    {
+        public string Name { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class ReportDefinition
+    {
+        public Sections Sections { get; } = new Sections();
+        public ReportObjects ReportObjects { get; } = new ReportObjects();
+    }
+
+    public class Sections : IEnumerable
+    {
+        private readonly List<Section> list = new List<Section>();
+        public Section this[int index] { get { while (list.Count <= index) list.Add(new Section { Name = "Section" + (list.Count + 1) }); return list[index]; } }
+        public int Count { get { return list.Count; } }
+        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+    }
+
+    public class Section
+    {
+        public string Name { get; set; }
+        public SectionFormat SectionFormat { get; } = new SectionFormat();
+        public ReportObjects ReportObjects { get; } = new ReportObjects();
+    }
+
+    public class SectionFormat
+    {
+        public bool EnableSuppress { get; set; }
+    }
+
+    public class ReportObjects : IEnumerable
+    {
+        private readonly List<ReportObject> list = new List<ReportObject>();
+        public ReportObject this[string name]
+        {
+            get
+            {
+                var o = list.Find(x => x.Name == name);
+                if (o == null) { o = new TextObject { Name = name }; list.Add(o); }
+                return o;
+            }
+        }
+        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+    }
+
+    public class ReportObject
+    {
+        public string Name { get; set; }
+    }
+
+    public class TextObject : ReportObject
+    {
+        public string Text { get; set; }
+    }
+}

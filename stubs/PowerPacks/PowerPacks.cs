@@ -1,0 +1,51 @@
+// Stand-in for Microsoft.VisualBasic.PowerPacks (not served): the shapes the program's forms draw,
+// as plain controls, and the printing namespaces its forms import.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Microsoft.VisualBasic.PowerPacks
+{
+    public abstract class Shape : Control
+    {
+        public Color BorderColor { get; set; }
+    }
+
+    public class RectangleShape : Shape { }
+
+    public class LineShape : Shape { }
+
+    public class ShapeCollection : List<Shape>
+    {
+        private readonly ShapeContainer owner;
+        internal ShapeCollection(ShapeContainer owner) { this.owner = owner; }
+        public new void AddRange(IEnumerable<Shape> shapes)
+        {
+            foreach (Shape s in shapes) { Add(s); owner.Controls.Add(s); }
+        }
+    }
+
+    public class ShapeContainer : UserControl
+    {
+        public ShapeContainer() { Shapes = new ShapeCollection(this); }
+        public ShapeCollection Shapes { get; private set; }
+    }
+}
+
+namespace Microsoft.VisualBasic.PowerPacks.Printing
+{
+    /// <summary>Prints a form: here it does nothing, as no printer is at hand.</summary>
+    public class PrintForm : System.ComponentModel.Component
+    {
+        public Form Form { get; set; }
+        public void Print() { }
+    }
+}
+
+namespace Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6
+{
+    /// <summary>The VB6 printer object: no printer is at hand, so it keeps nothing.</summary>
+    public class Printer
+    {
+    }
+}
