@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel;
+using CrystalDecisions.Shared;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Typed report over the layout DateWiseSaleGST.rpt. Used by RptMasters.
+    /// </summary>
+    public class DateWiseSaleGST : ReportClass
+    {
+		#region Constructors
+		
+		public DateWiseSaleGST()
+		{
+		}
+		#endregion
+
+		#region Overrides
+        public override string ResourceName
+        {
+            get
+            {
+                return "DateWiseSaleGST.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "DRATAVIO.DateWiseSaleGST.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+		#endregion
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel;
+using CrystalDecisions.Shared;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Typed report over the layout repTptBookedListDocketBroker.rpt. Used by RptMasters.
+    /// </summary>
+    public class repTptBookedListDocketBroker : ReportClass
+    {
+		#region Constructors
+		
+		public repTptBookedListDocketBroker()
+		{
+		}
+		#endregion
+
+		#region Overrides
+        public override string ResourceName
+        {
+            get
+            {
+                return "repTptBookedListDocketBroker.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "DRATAVIO.repTptBookedListDocketBroker.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+		#endregion
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using System.ComponentModel;
+using CrystalDecisions.Shared;
+using CrystalDecisions.CrystalReports.Engine;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Typed report over the layout repTransactionAllInOneSummaryWithPartyTot.rpt. Used by RptMasters.
+    /// </summary>
+    public class repTransactionAllInOneSummaryWithPartyTot : ReportClass
+    {
+		#region Constructors
+		
+		public repTransactionAllInOneSummaryWithPartyTot()
+		{
+		}
+		#endregion
+
+		#region Overrides
+        public override string ResourceName
+        {
+            get
+            {
+                return "repTransactionAllInOneSummaryWithPartyTot.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+        
+        public override bool NewGenerator
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+        public override string FullResourceName
+        {
+            get
+            {
+                return "DRATAVIO.repTransactionAllInOneSummaryWithPartyTot.rpt";
+            }
+            set
+            {
+                // do nothing
+            }
+        }
+
+		#endregion
+	}
+}
