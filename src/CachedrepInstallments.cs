@@ -14,7 +14,7 @@ namespace DRATAVIO
         {
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual bool IsCacheable
         {
             get
@@ -28,7 +28,7 @@ namespace DRATAVIO
             }
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual bool ShareDBLogonInfo
         {
             get
@@ -41,7 +41,7 @@ namespace DRATAVIO
             }
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual global::System.TimeSpan CacheTimeOut
         {
             get

@@ -15,7 +15,7 @@ namespace DRATAVIO
         {
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual bool IsCacheable
         {
             // Always true, so the report engine may keep and reuse instances; the setter discards
@@ -29,7 +29,7 @@ namespace DRATAVIO
             }
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual bool ShareDBLogonInfo
         {
             // False, so each cached report keeps its own database logon details. Assignments are
@@ -43,7 +43,7 @@ namespace DRATAVIO
             }
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerStepThrough(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
+        [global::System.Diagnostics.DebuggerNonUserCode(), global::System.Diagnostics.DebuggerHidden(), global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden), global::System.ComponentModel.Browsable(false)]
         public virtual global::System.TimeSpan CacheTimeOut
         {
             // Uses the library's default cache lifetime; the setter has no effect, so the timeout

@@ -60,7 +60,6 @@ namespace DRATAVIO {
         /// wrong section or throw.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -72,7 +71,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -84,7 +82,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -95,7 +92,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -107,7 +103,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -118,7 +113,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -130,7 +124,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
@@ -141,7 +134,6 @@ namespace DRATAVIO {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Diagnostics.DebuggerStepThrough()]
         [global::System.Diagnostics.DebuggerHidden()]
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
         [global::System.ComponentModel.Browsable(false)]
