@@ -56,14 +56,16 @@ CREATE TABLE `tExcPo` (
 );
 
 -- positional insert widths differ: 7 values (frmPurchase.14.cs, frmPurchase.17.cs, frmPurchase.2.cs, frmSale.9.cs), 8 values (frmPurchase.2.cs)
--- added at run time (frmSettings): FnYrCode
+-- added at run time (frmSettings): 
 CREATE TABLE `tExcPur` (
   `PurExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `Col3` DECIMAL(18,2) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `Col6` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `Col8` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcPurCh` (
@@ -135,7 +137,8 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcAmount` DECIMAL(18,2) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
   `SchExcTax` DECIMAL(18,2) NULL,
-  `SchExcCode` DECIMAL(18,2) NULL
+  `Col6` DECIMAL(18,2) NULL,
+  `SchExcCode` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tExcSalePerf` (
@@ -1215,38 +1218,37 @@ CREATE TABLE `tSaleChallanBundleDetail` (
 );
 
 -- positional insert widths differ: 29 values (frmSaleHotel.5.cs, frmSaleHotel.9.cs), 36 values (frmSale.16.cs)
--- pos 20: tail says SchRate2, values suggest SchOrderNo
--- pos 21: tail says SchDiscRs, values suggest SchOrderNo
--- pos 22: tail says SchEntryType, values suggest SchOrderNo
--- pos 23: tail says SchBundleType, values suggest SchQty
--- pos 24: tail says SchQty2, values suggest SchQty
--- pos 25: tail says SchConversion, values suggest SchStore
--- pos 26: tail says SchCessDet, values suggest SchQty
--- pos 27: tail says SchDiscPer2, values suggest SchQty
--- pos 28: tail says SchDiscPer3, values suggest SchOrderNo
--- used by name but no free position in the positional insert: SchSerial, SchStore, SchAmount, SchAmtWoTax, SchAmtWoExc
+-- pos 27: tail says SchRate2, values suggest SchQty
+-- pos 28: tail says SchDiscRs, values suggest SchOrderNo
 -- added at run time (frmSettings): SchRate2, SchDiscRs, SchEntryType, FnYrCode, SchBundleType, SchQty2, SchConversion, SchCessDet, SchDiscPer2, SchDiscPer3, FnYrCode
 CREATE TABLE `tSaleChallanDetail` (
   `SchChallanNo` VARCHAR(100) NULL,
   `SchPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchBatch` VARCHAR(100) NULL,
-  `SchDisc` DECIMAL(18,2) NULL,
-  `SchOrderNo` VARCHAR(100) NULL,
-  `SchRemark1` VARCHAR(500) NULL,
+  `SchSerial` VARCHAR(100) NULL,
+  `SchAmount` DECIMAL(18,2) NULL,
+  `Col6` VARCHAR(100) NULL,
+  `Col7` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
+  `SchAmtWoExc` DECIMAL(18,2) NULL,
+  `SchAmtWoTax` DECIMAL(18,2) NULL,
+  `SchDisc` DECIMAL(18,2) NULL,
   `SchExciseAmt` DECIMAL(18,2) NULL,
   `SchFree` DECIMAL(18,2) NULL,
   `SchMRP` DECIMAL(18,2) NULL,
-  `SchNoOfBox` DECIMAL(18,2) NULL,
-  `SchNoOfCase` DECIMAL(18,2) NULL,
-  `SchQty` DECIMAL(18,3) NULL,
   `SchExcCode` VARCHAR(100) NULL,
-  `SchRate` DECIMAL(18,4) NULL,
+  `SchNoOfBox` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL,
-  `SchTaxAmt` DECIMAL(18,2) NULL,
-  `SchRemark2` VARCHAR(500) NULL
+  `SchNoOfCase` DECIMAL(18,2) NULL,
+  `SchBatch` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchRemark1` VARCHAR(500) NULL,
+  `SchRemark2` VARCHAR(500) NULL,
+  `SchQty` DECIMAL(18,3) NULL,
+  `SchRate` DECIMAL(18,4) NULL,
+  `SchStore` VARCHAR(100) NULL,
+  `SchTaxAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tSaleCrNotesAdjust` (
@@ -1801,14 +1803,15 @@ CREATE TABLE `tTaxSale` (
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 8 values (frmSale.16.cs)
--- used by name but no free position in the positional insert: SchTaxCode
 -- added at run time (frmSettings): SchTaxCess, FnYrCode
 CREATE TABLE `tTaxSaleCh` (
   `SchTaxChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
-  `SchTaxTax` DECIMAL(18,2) NULL
+  `SchTaxTax` DECIMAL(18,2) NULL,
+  `Col6` DECIMAL(18,2) NULL,
+  `SchTaxCode` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tTaxSalePerf` (
