@@ -2084,3 +2084,41 @@ CREATE TABLE `vRecOtherDetail` (
   `Col7` VARCHAR(100) NULL
 );
 
+
+-- Report tables the sale/stock report screens fill before they open their viewer (positional
+-- inserts: frmWrbStockAndSalesAnalysis.ForIns, frmPrintingPendingJobAgOrder.InsData).
+CREATE TABLE `rStsSalesStateWrb` (
+  `CompId` VARCHAR(100) NULL,
+  `Sno` VARCHAR(100) NULL,
+  `Product` VARCHAR(200) NULL,
+  `OpenQ` VARCHAR(100) NULL,
+  `OpenP` VARCHAR(100) NULL,
+  `OpenN` VARCHAR(100) NULL,
+  `PurcQ` VARCHAR(100) NULL,
+  `PurcP` VARCHAR(100) NULL,
+  `PurcN` VARCHAR(100) NULL,
+  `SaleQ` VARCHAR(100) NULL,
+  `SaleP` VARCHAR(100) NULL,
+  `SaleN` VARCHAR(100) NULL,
+  `CloseQ` VARCHAR(100) NULL,
+  `CloseP` VARCHAR(100) NULL,
+  `CloseN` VARCHAR(100) NULL,
+  `TotSaleBL` VARCHAR(100) NULL,
+  `TotSaleLPL` VARCHAR(100) NULL,
+  `StartDate` VARCHAR(100) NULL,
+  `EndDate` VARCHAR(100) NULL,
+  `TotPurBL` VARCHAR(100) NULL,
+  `TotPurLPL` VARCHAR(100) NULL
+);
+CREATE TABLE `rPrnPendingJob` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `DateFrom` DATETIME NULL,
+  `DateTo` DATETIME NULL,
+  `Sno` INT NULL,
+  `LdgCode` VARCHAR(100) NULL,
+  `PrdCode` VARCHAR(100) NULL,
+  `OrderNo` VARCHAR(200) NULL,
+  `OrderDate` DATETIME NULL,
+  `PendingQty` DECIMAL(18,3) NULL
+);
