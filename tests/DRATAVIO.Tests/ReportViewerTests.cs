@@ -1,0 +1,213 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The report viewer forms under Xvfb: each picks its report from the GeneralClass values its
+    /// callers set, and the viewer shows the rows the selection formula picks from the scratch
+    /// database.
+    /// </summary>
+    public class ReportViewerTests
+    {
+        static T Open<T>() where T : Form, new()
+        {
+            Database.Ready();
+            T f = new T();
+            ViewerDialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static DataGridViewRow[] Rows(Form f)
+        {
+            Control viewer = f.Controls.Find("crystalReportViewer1", true).Single();
+            return All(viewer).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Where(r => !r.IsNewRow).ToArray();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        static void Sql(string sql, params object[] values)
+        {
+            Database.Ready();
+            using (var cmd = new OleDbCommand(sql, GeneralClass.con))
+            {
+                foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        static int Count(string sql, params object[] values)
+        {
+            Database.Ready();
+            using (var cmd = new OleDbCommand(sql, GeneralClass.con))
+            {
+                foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        /// <summary>A sale invoice as the sale screen leaves it: header, one product line, its party.</summary>
+        static void SaleInvoice(string no, DateTime day)
+        {
+            Database.Ready();
+            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, ?, ?)", GeneralClass.CompID, "LDG" + no, "Party " + no);
+            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values (?, ?, 'INVOICE', ?, ?, ?)",
+                GeneralClass.CompID, GeneralClass.FnYrCode, no, day, "LDG" + no);
+            Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values (?, 'INVOICE', ?, 1, 'PRD1', 2)",
+                GeneralClass.CompID, no);
+        }
+
+        [Fact]
+        public void RptSale_ShowsTheInvoiceInRepvar()
+        {
+            SaleInvoice("RV-1", new DateTime(2026, 4, 10));
+            SaleInvoice("RV-2", new DateTime(2026, 4, 11));
+            GeneralClass.RepSaleInvoiceType = "FG";
+            GeneralClass.AskPrintDetailReqrd = "True";
+            GeneralClass.CompTaxType = "BILL";
+            GeneralClass.repvar = "RV-1";
+
+            var f = Open<RptSale>();
+            var rows = Rows(f);
+            f.Close();
+
+            Assert.Empty(ViewerDialogs.Shown);
+            Assert.NotEmpty(rows);
+            Assert.Equal(Count("Select count(*) from V_SalRep Where SalInvoiceNo='RV-1'"), rows.Length);
+            Assert.All(rows, r => Assert.Equal("RV-1", r.Cells["SalInvoiceNo"].Value.ToString()));
+        }
+
+        [Fact]
+        public void RptSale_PrintWritesTheInvoiceBesideTheProgram()
+        {
+            SaleInvoice("RV-3", new DateTime(2026, 4, 12));
+            GeneralClass.RepSaleInvoiceType = "FG";
+            GeneralClass.AskPrintDetailReqrd = "True";
+            GeneralClass.CompTaxType = "BILL";
+            GeneralClass.repvar = "RV-3";
+            DateTime before = DateTime.Now.AddSeconds(-2);
+
+            var f = Open<RptSale>();
+            f.PRINT();
+            f.Close();
+
+            var file = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).GetFiles("Sale*.txt")
+                .Where(x => x.LastWriteTime >= before).OrderByDescending(x => x.LastWriteTime).FirstOrDefault();
+            Assert.NotNull(file);
+            Assert.Contains("RV-3", File.ReadAllText(file.FullName));
+        }
+
+        [Fact]
+        public void RptSale_ViewMissing_ShowsTheFormsWarning()
+        {
+            Sql("Drop view if exists V_TptCoverNote");
+            GeneralClass.RepSaleInvoiceType = "TptCoverNote";
+            GeneralClass.repvar = "CVN-1";
+
+            var f = Open<RptSale>();
+            var rows = Rows(f);
+            f.Close();
+
+            Assert.Empty(rows);
+            Assert.Contains(ViewerDialogs.Shown, m => m.IndexOf("V_TptCoverNote", StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+
+        [Fact]
+        public void RptMasters_UkAnn17C_ShowsOnlyPurchasesInTheDateRange()
+        {
+            Database.Ready();
+            foreach (var d in new[] { new DateTime(2026, 3, 31), new DateTime(2026, 4, 1), new DateTime(2026, 4, 30, 18, 0, 0), new DateTime(2026, 5, 1) })
+                Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values (?, ?, ?, ?)",
+                    GeneralClass.CompID, GeneralClass.FnYrCode, "UK-" + d.ToString("MMdd"), d);
+            GeneralClass.RepVoucName = "UkAnn17C";
+            GeneralClass.VatEntryFrom = new DateTime(2026, 4, 1);
+            GeneralClass.VatEntryTo = new DateTime(2026, 4, 30);
+
+            var f = Open<RptMasters>();
+            var rows = Rows(f);
+            f.Close();
+
+            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Equal(Count("Select count(*) from V_UK_Ann17C Where PurInwardDate >= '2026-04-01' and PurInwardDate < '2026-05-01'"), rows.Length);
+            Assert.Contains(rows, r => r.Cells["PurInwardNo"].Value.ToString() == "UK-0430");
+            Assert.All(rows, r => Assert.Equal(4, Convert.ToDateTime(r.Cells["PurInwardDate"].Value).Month));
+        }
+
+        [Fact]
+        public void RptVouchers_Receipt_ShowsTheReceiptInRepvar()
+        {
+            Database.Ready();
+            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, 'LDGREC', 'Receipt party')", GeneralClass.CompID);
+            foreach (var no in new[] { "REC-1", "REC-2" })
+                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values (?, ?, 'LDGREC', '2026-04-10', 1, 500)", no, GeneralClass.CompID);
+            GeneralClass.RepVoucName = "Receipt";
+            GeneralClass.repvar = "REC-1";
+
+            var f = Open<RptVouchers>();
+            var rows = Rows(f);
+            f.Close();
+
+            Assert.Empty(ViewerDialogs.Shown);
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal("REC-1", r.Cells["RecNo"].Value.ToString()));
+        }
+
+        [Fact]
+        public void RptPurOrder_ShowsThePurchaseOrderInRepvar()
+        {
+            Database.Ready();
+            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, 'LDGPO', 'Supplier')", GeneralClass.CompID);
+            foreach (var no in new[] { "PO-1", "PO-2" })
+                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values (?, 'LDGPO', ?)", GeneralClass.CompID, no);
+            GeneralClass.RepVoucName = "PurOrder";
+            GeneralClass.repvar = "PO-2";
+
+            var f = Open<RptPurOrder>();
+            var rows = Rows(f);
+            f.Close();
+
+            Assert.Empty(ViewerDialogs.Shown);
+            Assert.NotEmpty(rows);
+            Assert.All(rows, r => Assert.Equal("PO-2", r.Cells["PoOrderNo"].Value.ToString()));
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes a viewer shows while a test drives it (OK) and keeps their texts.
+    /// </summary>
+    static class ViewerDialogs
+    {
+        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        public static void Answer(Action a)
+        {
+            Shown.Clear();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { a(); Application.DoEvents(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+    }
+}
