@@ -1,7 +1,9 @@
 // Stand-in for Crystal Reports (CrystalDecisions.CrystalReports.Engine): ReportDocument and the
 // report definition objects the program touches. The renderer cannot be had here: a report is its
-// name, its selection formula, the formula field texts and logon the code sets, and the rows the
-// formula picks from the program's database (see ReportRows).
+// name (its layout file or class), its selection formula, the formula field texts the code sets, and
+// the rows the formula picks from the program's database (see ReportRows). A report class whose rows
+// come from one table without a formula names it with Database.Tables[0].Name. PrintToPrinter and
+// ExportToDisk/Export write the report as text (ReportRows.Write).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,13 +22,11 @@ namespace CrystalDecisions.CrystalReports.Engine
             DataDefinition = new DataDefinition();
             ReportDefinition = new ReportDefinition();
             PrintOptions = new PrintOptions();
-            ExportOptions = new ExportOptions();
         }
         public Database Database { get; private set; }
         public DataDefinition DataDefinition { get; private set; }
         public ReportDefinition ReportDefinition { get; private set; }
         public PrintOptions PrintOptions { get; private set; }
-        public ExportOptions ExportOptions { get; private set; }
         public string RecordSelectionFormula
         {
             get { return DataDefinition.RecordSelectionFormula; }
@@ -37,14 +37,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public virtual string FullResourceName { get; set; }
         public string FileName { get { return fileName; } set { fileName = value; } }
         internal DataSet Data;
-        internal ConnectionInfo Logon;
 
+        /// <summary>Keeps the layout file's name; the layout itself is not read (it may not be there).</summary>
         public virtual void Load(string filename) { fileName = filename; }
         public void SetDatabaseLogon(string user, string password) { SetDatabaseLogon(user, password, null, null); }
-        public void SetDatabaseLogon(string user, string password, string server, string database)
-        {
-            Logon = new ConnectionInfo { UserID = user, Password = password, ServerName = server, DatabaseName = database };
-        }
+        /// <summary>The rows are read through the program's own connection, so the logon is not kept.</summary>
+        public void SetDatabaseLogon(string user, string password, string server, string database) { }
         public void SetDataSource(DataTable table)
         {
             var ds = new DataSet();
@@ -52,11 +50,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             Data = ds;
         }
         public void SetDataSource(DataSet dataSet) { Data = dataSet; }
-        public void SetDataSource(IEnumerable enumerable)
-        {
-            if (enumerable is DataTable) SetDataSource((DataTable)enumerable);
-            else if (enumerable is DataView) SetDataSource(((DataView)enumerable).ToTable());
-        }
         public void Refresh() { }
         public void Close() { }
         public virtual void PrintToPrinter(int nCopies, bool collated, int startPageN, int endPageN)
@@ -66,16 +59,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void ExportToDisk(ExportFormatType formatType, string fileName)
         {
             ReportRows.Write(this, fileName);
-        }
-        public void Export()
-        {
-            var d = ExportOptions.ExportDestinationOptions as DiskFileDestinationOptions;
-            ReportRows.Write(this, d != null ? d.DiskFileName : ReportRows.PrintFile(this));
-        }
-        public void Export(ExportOptions options)
-        {
-            var d = options.ExportDestinationOptions as DiskFileDestinationOptions;
-            ReportRows.Write(this, d != null ? d.DiskFileName : ReportRows.PrintFile(this));
         }
         /// <summary>The name shown for the report: its layout file or class name.</summary>
         public string Name
@@ -95,8 +78,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class PrintOptions
     {
         public string PrinterName { get; set; }
-        public PaperOrientation PaperOrientation { get; set; }
-        public PaperSize PaperSize { get; set; }
     }
 
     public class Database
@@ -124,10 +105,8 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class Table
     {
         public string Name { get; set; }
-        public string Location { get; set; }
         public TableLogOnInfo LogOnInfo { get; } = new TableLogOnInfo();
-        internal TableLogOnInfo Applied;
-        public void ApplyLogOnInfo(TableLogOnInfo logonInfo) { Applied = logonInfo; }
+        public void ApplyLogOnInfo(TableLogOnInfo logonInfo) { }
     }
 
     public class DataDefinition
@@ -162,7 +141,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class ReportDefinition
     {
         public Sections Sections { get; } = new Sections();
-        public ReportObjects ReportObjects { get; } = new ReportObjects();
     }
 
     public class Sections : IEnumerable
@@ -176,37 +154,5 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class Section
     {
         public string Name { get; set; }
-        public SectionFormat SectionFormat { get; } = new SectionFormat();
-        public ReportObjects ReportObjects { get; } = new ReportObjects();
-    }
-
-    public class SectionFormat
-    {
-        public bool EnableSuppress { get; set; }
-    }
-
-    public class ReportObjects : IEnumerable
-    {
-        private readonly List<ReportObject> list = new List<ReportObject>();
-        public ReportObject this[string name]
-        {
-            get
-            {
-                var o = list.Find(x => x.Name == name);
-                if (o == null) { o = new TextObject { Name = name }; list.Add(o); }
-                return o;
-            }
-        }
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
-    }
-
-    public class ReportObject
-    {
-        public string Name { get; set; }
-    }
-
-    public class TextObject : ReportObject
-    {
-        public string Text { get; set; }
     }
 }

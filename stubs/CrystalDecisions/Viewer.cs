@@ -1,10 +1,13 @@
 // Stand-in for Crystal Reports (CrystalDecisions.Windows.Forms): the report viewer control. It shows
-// the report's name, the formula field texts the code set, and the rows its selection formula picks
-// (see ReportRows) in a grid.
+// the report's name, the formula field texts the code set, and in a grid the rows its selection
+// formula picks (see ReportRows). A formula the database cannot run throws from the assignment that
+// makes the viewer show it, so the form's own catch reports it.
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.ReportSource;
 
 namespace CrystalDecisions.Windows.Forms
 {
@@ -12,32 +15,67 @@ namespace CrystalDecisions.Windows.Forms
 
     public class CrystalReportViewer : UserControl
     {
+        private object source;
+        private string formula;
+        private readonly Label title = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
+        private readonly Label fields = new Label { Dock = DockStyle.Top, AutoSize = true };
+        private readonly DataGridView grid = new DataGridView
+        {
+            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
+        };
+
         public CrystalReportViewer()
         {
+            Controls.Add(grid);
+            Controls.Add(fields);
+            Controls.Add(title);
         }
-        public object ReportSource { get; set; }
-        public string SelectionFormula { get; set; }
+
+        public object ReportSource
+        {
+            get { return source; }
+            set { source = value; RefreshReport(); }
+        }
+
+        public string SelectionFormula
+        {
+            get { return formula; }
+            set { formula = value; if (source != null) RefreshReport(); }
+        }
+
         public int ActiveViewIndex { get; set; }
         public ToolPanelViewType ToolPanelView { get; set; }
-        public bool ShowGroupTreeButton { get; set; }
-        public bool DisplayGroupTree { get; set; }
-        public bool DisplayToolbar { get; set; }
-        public bool DisplayStatusBar { get; set; }
-        public bool ShowExportButton { get; set; }
-        public bool ShowPrintButton { get; set; }
-        public bool ShowRefreshButton { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public bool ShowGotoPageButton { get; set; }
-        public bool ShowPageNavigateButtons { get; set; }
-        public bool ShowTextSearchButton { get; set; }
-        public bool ShowZoomButton { get; set; }
-        public bool ShowParameterPanelButton { get; set; }
-        public bool ShowCopyButton { get; set; }
-        public bool ShowLogo { get; set; }
-        public bool EnableDrillDown { get; set; }
-        public bool ReuseParameterValuesOnRefresh { get; set; }
-        public void RefreshReport() { }
-        public void PrintReport() { }
-        public void Zoom(int zoomLevel) { }
+
+        /// <summary>The report shown (the ReportSource, or the report a cached-report component makes).</summary>
+        public ReportDocument Report
+        {
+            get
+            {
+                var c = source as ICachedReport;
+                if (c != null) source = c.CreateReport();
+                return source as ReportDocument;
+            }
+        }
+
+        /// <summary>The rows shown.</summary>
+        public DataTable Rows { get { return grid.DataSource as DataTable; } }
+
+        public void RefreshReport()
+        {
+            var r = Report;
+            if (r == null) { title.Text = ""; fields.Text = ""; grid.DataSource = null; return; }
+            if (formula != null) r.RecordSelectionFormula = formula;
+            title.Text = r.Name;
+            fields.Text = string.Join(Environment.NewLine, ReportRows.Formulas(r));
+            var tables = ReportRows.Rows(r, r.RecordSelectionFormula);
+            grid.DataSource = tables.Length > 0 ? tables[0] : null;
+        }
+
+        public void PrintReport()
+        {
+            var r = Report;
+            if (r != null) r.PrintToPrinter(1, true, 0, 0);
+        }
     }
 }

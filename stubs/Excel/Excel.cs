@@ -39,11 +39,9 @@ namespace Microsoft.Office.Interop.Excel
     {
         public Application() { Workbooks = new Workbooks(this); }
         public bool Visible { get; set; }
-        public bool DisplayAlerts { get; set; }
         public Workbooks Workbooks { get; private set; }
         internal Worksheet Active;
         public Range ActiveCell { get { return Active == null ? new Range(null, 1, 1) : Active.Cells[1, 1] as Range; } }
-        public object ActiveSheet { get { return Active; } }
         public void Quit() { }
     }
 
@@ -77,8 +75,6 @@ namespace Microsoft.Office.Interop.Excel
         }
         public Application Application { get; private set; }
         public Sheets Worksheets { get; private set; }
-        public Sheets Sheets { get { return Worksheets; } }
-        public object ActiveSheet { get { return Application.Active; } }
         internal string FileName;
 
         public void SaveAs(object Filename, object FileFormat = null, object Password = null, object WriteResPassword = null,
@@ -125,12 +121,6 @@ namespace Microsoft.Office.Interop.Excel
         }
         [System.Runtime.CompilerServices.IndexerName("Sheet")]
         public dynamic this[object index] { get { return get_Item(index); } }
-        public object Add(object Before = null, object After = null, object Count = null, object Type = null)
-        {
-            var ws = new Worksheet(list[0].Workbook) { Name = "Sheet" + (list.Count + 1) };
-            list.Add(ws);
-            return ws;
-        }
     }
 
     public class Worksheet : _Worksheet
@@ -141,7 +131,6 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get; set; }
         public Range Cells { get; private set; }
         public RangeOf Range { get { return new RangeOf(this); } }
-        public void Activate() { Workbook.Application.Active = this; }
         internal bool Empty { get { return Values.Count == 0; } }
 
         internal void Set(int row, int col, object value)
@@ -202,13 +191,6 @@ namespace Microsoft.Office.Interop.Excel
         public object Italic { get; set; }
         public object Underline { get; set; }
         public object FontStyle { get; set; }
-        public object Size { get; set; }
-        public object Name { get; set; }
-    }
-
-    public class Interior
-    {
-        public object Color { get; set; }
     }
 
     /// <summary>A cell (or, for Cells, the sheet's grid from row/column 1): indexing it gives a cell,
@@ -247,12 +229,7 @@ namespace Microsoft.Office.Interop.Excel
         }
         public object Value { get { return Value2; } set { Value2 = value; } }
         public Font Font { get; } = new Font();
-        public Interior Interior { get; } = new Interior();
         public Range EntireRow { get { return this; } }
-        public Range EntireColumn { get { return this; } }
         public object NumberFormat { get; set; }
-        public object ColumnWidth { get; set; }
-        public object HorizontalAlignment { get; set; }
-        public object AutoFit() { return null; }
     }
 }
