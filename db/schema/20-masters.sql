@@ -267,23 +267,22 @@ CREATE TABLE mLedger2 (
     LdgCode varchar(20) NULL
 );
 
--- positional insert of 15 values (frmSettings.19.cs:204)
+-- Insert into mOpStock values (CompId, OpsCode, PrdCode, batch, mfg, exp, stock, MRP, rate,
+-- srate, 0, 0, Date, + FnYrCode, OpCost added by the program) (frmSettings.19)
 CREATE TABLE mOpStock (
-    Col1 decimal(18,2) NOT NULL DEFAULT 0,
-    Col2 decimal(18,2) NOT NULL DEFAULT 0,
-    Col3 decimal(18,2) NOT NULL DEFAULT 0,
-    Col4 decimal(18,2) NOT NULL DEFAULT 0,
-    Col5 decimal(18,2) NOT NULL DEFAULT 0,
-    Col6 decimal(18,2) NOT NULL DEFAULT 0,
-    Col7 decimal(18,2) NOT NULL DEFAULT 0,
-    Col8 decimal(18,2) NOT NULL DEFAULT 0,
-    Col9 decimal(18,2) NOT NULL DEFAULT 0,
-    Col10 decimal(18,2) NOT NULL DEFAULT 0,
-    Col11 decimal(18,2) NOT NULL DEFAULT 0,
-    Col12 decimal(18,2) NOT NULL DEFAULT 0,
-    Col13 decimal(18,2) NOT NULL DEFAULT 0,
-    Col14 decimal(18,2) NOT NULL DEFAULT 0,
-    Col15 decimal(18,2) NOT NULL DEFAULT 0
+    CompId varchar(8) NOT NULL,
+    OpsCode varchar(10) NULL,
+    PrdCode varchar(10) NULL,
+    BatchNo varchar(50) NULL,
+    Mfg varchar(20) NULL,
+    Exp varchar(20) NULL,
+    Qty decimal(18,3) NOT NULL DEFAULT 0,
+    MRP decimal(18,2) NOT NULL DEFAULT 0,
+    Rate decimal(18,2) NOT NULL DEFAULT 0,
+    SaleRate decimal(18,2) NOT NULL DEFAULT 0,
+    Free decimal(18,3) NOT NULL DEFAULT 0,
+    Value decimal(18,2) NOT NULL DEFAULT 0,
+    OpDate DATETIME NULL
 );
 
 CREATE TABLE mPartyLastRate (

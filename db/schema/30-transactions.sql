@@ -32,19 +32,6 @@ CREATE TABLE `tBatchRegister` (
   `Col13` VARCHAR(100) NULL
 );
 
-CREATE TABLE `tBillChangeHistory` (
-  `Col1` VARCHAR(100) NULL,
-  `Col2` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL
-);
-
 CREATE TABLE `tExcPo` (
   `PoOrderNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
@@ -217,30 +204,6 @@ CREATE TABLE `tKotDetails` (
   `KotPQty` DECIMAL(18,3) NULL,
   `CompId` VARCHAR(100) NULL,
   `KotPrdCode` VARCHAR(100) NULL
-);
-
-CREATE TABLE `tMainDeleHis` (
-  `Col1` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
-);
-
-CREATE TABLE `tMainDeleHisPrdRem` (
-  `Col1` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
