@@ -1,0 +1,115 @@
+// Stands in for SQL Server's OLE DB provider (System.Data.OleDb with Provider=SQLOLEDB): the
+// connection hands the program's connection string on to a local MariaDB through MySqlConnector.
+using System.Collections.Generic;
+using System.Data.Common;
+using MySqlConnector;
+
+namespace System.Data.OleDb
+{
+    public sealed class OleDbConnection : DbConnection
+    {
+        private string connectionString;
+        internal MySqlConnection Inner;
+        internal OleDbTransaction Current;
+        private readonly Dictionary<string, bool> charColumns = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase);
+
+        public OleDbConnection() { }
+        public OleDbConnection(string connectionString) { this.connectionString = connectionString; }
+
+        public override string ConnectionString { get => connectionString; set => connectionString = value; }
+        public override string Database => Inner?.Database;
+        public override string DataSource => Inner?.DataSource;
+        public override string ServerVersion => Inner?.ServerVersion;
+        public override ConnectionState State => Inner?.State ?? ConnectionState.Closed;
+
+        /// <summary>
+        /// Data Source (a host, or "host,port"; "(local)", "." and "localhost" mean this machine),
+        /// Initial Catalog, User ID / UserID and Password are taken over. The port comes from
+        /// DRATAVIO_DB_PORT (3306 unless set) unless Data Source names one.
+        /// </summary>
+        internal static string ToMySql(string oleDb)
+        {
+            var src = new DbConnectionStringBuilder();
+            src.ConnectionString = oleDb ?? "";
+            string Get(params string[] keys)
+            {
+                foreach (var k in keys)
+                    if (src.TryGetValue(k, out object v)) return Convert.ToString(v).Trim();
+                return "";
+            }
+            string host = Get("Data Source", "Server");
+            string port = Environment.GetEnvironmentVariable("DRATAVIO_DB_PORT");
+            int comma = host.IndexOf(',');
+            if (comma >= 0) { port = host.Substring(comma + 1).Trim(); host = host.Substring(0, comma).Trim(); }
+            if (host == "" || host == "." || host.Equals("(local)", StringComparison.OrdinalIgnoreCase) || host.Equals("localhost", StringComparison.OrdinalIgnoreCase))
+                host = "127.0.0.1";
+            var b = new MySqlConnectionStringBuilder
+            {
+                Server = host,
+                Port = uint.Parse(string.IsNullOrEmpty(port) ? "3306" : port),
+                Database = Get("Initial Catalog", "Database"),
+                UserID = Get("User ID", "UserID", "uid"),
+                Password = Get("Password", "pwd"),
+                AllowUserVariables = true,
+            };
+            return b.ConnectionString;
+        }
+
+        public override void Open()
+        {
+            if (Inner == null) Inner = new MySqlConnection(ToMySql(connectionString));
+            try
+            {
+                Inner.Open();
+                // MSSQL lets [brackets] through; PIPES_AS_CONCAT and ANSI_QUOTES come with it.
+                using (var c = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',MSSQL')", Inner))
+                    c.ExecuteNonQuery();
+            }
+            catch (MySqlException e) { throw new OleDbException(e); }
+        }
+
+        public override void Close() { Inner?.Close(); Current = null; }
+
+        public new OleDbTransaction BeginTransaction() => (OleDbTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
+
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+        {
+            if (Inner == null) throw new InvalidOperationException("BeginTransaction requires an open and available Connection.");
+            return Current = new OleDbTransaction(this, Inner.BeginTransaction());
+        }
+
+        public override void ChangeDatabase(string databaseName) => Inner.ChangeDatabase(databaseName);
+        protected override DbCommand CreateDbCommand() => new OleDbCommand(null, this);
+
+        protected override void Dispose(bool disposing) { if (disposing) Inner?.Dispose(); Inner = null; base.Dispose(disposing); }
+
+        /// <summary>True when a column of this name in the current database holds text (for '+').</summary>
+        internal bool IsCharColumn(string name)
+        {
+            if (charColumns.TryGetValue(name, out bool known)) return known;
+            using (var c = new MySqlCommand("SELECT COUNT(*) FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND COLUMN_NAME = @n AND DATA_TYPE IN ('char','varchar','text','tinytext','mediumtext','longtext')", Inner, Current?.Inner))
+            {
+                c.Parameters.AddWithValue("@n", name);
+                return charColumns[name] = Convert.ToInt64(c.ExecuteScalar()) > 0;
+            }
+        }
+    }
+
+    public sealed class OleDbTransaction : DbTransaction
+    {
+        private readonly OleDbConnection connection;
+        internal readonly MySqlTransaction Inner;
+        internal OleDbTransaction(OleDbConnection connection, MySqlTransaction inner) { this.connection = connection; Inner = inner; }
+        public new OleDbConnection Connection => connection;
+        protected override DbConnection DbConnection => connection;
+        public override IsolationLevel IsolationLevel => Inner.IsolationLevel;
+        public override void Commit() { Inner.Commit(); connection.Current = null; }
+        public override void Rollback() { Inner.Rollback(); connection.Current = null; }
+    }
+
+    /// <summary>A database error, carrying MariaDB's message.</summary>
+    public sealed class OleDbException : DbException
+    {
+        internal OleDbException(MySqlException inner) : base(inner.Message, inner) { }
+    }
+}
