@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,50 +22,32 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        static DataGridViewRow[] Rows(Form f)
+        /// <summary>The rows the form's viewer shows in its grid.</summary>
+        static DataRow[] Rows(Form f)
         {
-            Control viewer = f.Controls.Find("crystalReportViewer1", true).Single();
-            return All(viewer).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Where(r => !r.IsNewRow).ToArray();
+            var viewer = (CrystalDecisions.Windows.Forms.CrystalReportViewer)f.Controls.Find("crystalReportViewer1", true).Single();
+            return viewer.Rows == null ? new DataRow[0] : viewer.Rows.Rows.Cast<DataRow>().ToArray();
         }
 
-        static System.Collections.Generic.IEnumerable<Control> All(Control c)
-        {
-            foreach (Control x in c.Controls)
-            {
-                yield return x;
-                foreach (Control y in All(x)) yield return y;
-            }
-        }
-
-        static void Sql(string sql, params object[] values)
+        static void Sql(string sql)
         {
             Database.Ready();
-            using (var cmd = new OleDbCommand(sql, GeneralClass.con))
-            {
-                foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-                cmd.ExecuteNonQuery();
-            }
+            GeneralClass.InsUpDeleCall(sql);
         }
 
-        static int Count(string sql, params object[] values)
+        static int Count(string sql)
         {
             Database.Ready();
-            using (var cmd = new OleDbCommand(sql, GeneralClass.con))
-            {
-                foreach (object v in values) cmd.Parameters.AddWithValue("?", v);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
+            return Convert.ToInt32(GeneralClass.SelectionQuery(sql).Rows[0][0]);
         }
 
         /// <summary>A sale invoice as the sale screen leaves it: header, one product line, its party.</summary>
         static void SaleInvoice(string no, DateTime day)
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, ?, ?)", GeneralClass.CompID, "LDG" + no, "Party " + no);
-            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values (?, ?, 'INVOICE', ?, ?, ?)",
-                GeneralClass.CompID, GeneralClass.FnYrCode, no, day, "LDG" + no);
-            Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values (?, 'INVOICE', ?, 1, 'PRD1', 2)",
-                GeneralClass.CompID, no);
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG" + no + "', 'Party " + no + "')");
+            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG" + no + "')");
+            Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values ('COID1001', 'WholeSale', '" + no + "', 1, 'PRD1', 2)");
         }
 
         [Fact]
@@ -86,7 +67,7 @@ namespace DRATAVIO.Tests
             Assert.Empty(ViewerDialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.Equal(Count("Select count(*) from V_SalRep Where SalInvoiceNo='RV-1'"), rows.Length);
-            Assert.All(rows, r => Assert.Equal("RV-1", r.Cells["SalInvoiceNo"].Value.ToString()));
+            Assert.All(rows, r => Assert.Equal("RV-1", r["SalInvoiceNo"].ToString()));
         }
 
         [Fact]
@@ -129,8 +110,7 @@ namespace DRATAVIO.Tests
         {
             Database.Ready();
             foreach (var d in new[] { new DateTime(2026, 3, 31), new DateTime(2026, 4, 1), new DateTime(2026, 4, 30, 18, 0, 0), new DateTime(2026, 5, 1) })
-                Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values (?, ?, ?, ?)",
-                    GeneralClass.CompID, GeneralClass.FnYrCode, "UK-" + d.ToString("MMdd"), d);
+                Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values ('COID1001', 'FNY10001', 'UK-" + d.ToString("MMdd") + "', '" + d.ToString("yyyy-MM-dd HH:mm:ss") + "')");
             GeneralClass.RepVoucName = "UkAnn17C";
             GeneralClass.VatEntryFrom = new DateTime(2026, 4, 1);
             GeneralClass.VatEntryTo = new DateTime(2026, 4, 30);
@@ -141,17 +121,17 @@ namespace DRATAVIO.Tests
 
             Assert.Empty(ViewerDialogs.Shown);
             Assert.Equal(Count("Select count(*) from V_UK_Ann17C Where PurInwardDate >= '2026-04-01' and PurInwardDate < '2026-05-01'"), rows.Length);
-            Assert.Contains(rows, r => r.Cells["PurInwardNo"].Value.ToString() == "UK-0430");
-            Assert.All(rows, r => Assert.Equal(4, Convert.ToDateTime(r.Cells["PurInwardDate"].Value).Month));
+            Assert.Contains(rows, r => r["PurInwardNo"].ToString() == "UK-0430");
+            Assert.All(rows, r => Assert.Equal(4, Convert.ToDateTime(r["PurInwardDate"]).Month));
         }
 
         [Fact]
         public void RptVouchers_Receipt_ShowsTheReceiptInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, 'LDGREC', 'Receipt party')", GeneralClass.CompID);
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGREC', 'Receipt party')");
             foreach (var no in new[] { "REC-1", "REC-2" })
-                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values (?, ?, 'LDGREC', '2026-04-10', 1, 500)", no, GeneralClass.CompID);
+                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDGREC', '2026-04-10', 1, 500)");
             GeneralClass.RepVoucName = "Receipt";
             GeneralClass.repvar = "REC-1";
 
@@ -161,16 +141,16 @@ namespace DRATAVIO.Tests
 
             Assert.Empty(ViewerDialogs.Shown);
             Assert.NotEmpty(rows);
-            Assert.All(rows, r => Assert.Equal("REC-1", r.Cells["RecNo"].Value.ToString()));
+            Assert.All(rows, r => Assert.Equal("REC-1", r["RecNo"].ToString()));
         }
 
         [Fact]
         public void RptPurOrder_ShowsThePurchaseOrderInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompId, LdgCode, LdgName) values (?, 'LDGPO', 'Supplier')", GeneralClass.CompID);
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGPO', 'Supplier')");
             foreach (var no in new[] { "PO-1", "PO-2" })
-                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values (?, 'LDGPO', ?)", GeneralClass.CompID, no);
+                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDGPO', '" + no + "')");
             GeneralClass.RepVoucName = "PurOrder";
             GeneralClass.repvar = "PO-2";
 
@@ -180,7 +160,7 @@ namespace DRATAVIO.Tests
 
             Assert.Empty(ViewerDialogs.Shown);
             Assert.NotEmpty(rows);
-            Assert.All(rows, r => Assert.Equal("PO-2", r.Cells["PoOrderNo"].Value.ToString()));
+            Assert.All(rows, r => Assert.Equal("PO-2", r["PoOrderNo"].ToString()));
         }
     }
 
