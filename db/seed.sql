@@ -18,7 +18,10 @@ VALUES ('COID1001', 'FNY10001', '2026-2027', '2026-04-01', '2027-03-31');
 
 INSERT INTO mCtrl (CompID, FnYrCode, DataFreezUpto, BankFreezUpto)
 VALUES ('COID1001', 'FNY10001', '2026-03-31', '2026-03-31');
-INSERT INTO mCtrlOther (CompId, FnYrCode, TaxSystem, TaxPattern) VALUES ('COID1001', 'FNY10001', 'PROD', 'GST');
+-- SMS sender and message texts are kept encrypted (CryptorEngine); an empty setting is stored
+-- as CryptorEngine.Encrypt("") gives it, an empty string.
+INSERT INTO mCtrlOther (CompId, FnYrCode, TaxSystem, TaxPattern, SmsSenderID, SmsMsgStart, SmsMsgEnd)
+VALUES ('COID1001', 'FNY10001', 'PROD', 'GST', '', '', '');
 INSERT INTO mCtrlOther2 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlOther3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
