@@ -17,11 +17,11 @@ namespace CrystalDecisions.Windows.Forms
     {
         private object source;
         private string formula;
-        private readonly Label title = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
-        private readonly Label fields = new Label { Dock = DockStyle.Top, AutoSize = true };
+        private readonly Label title = new Label { Name = "title", Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
+        private readonly Label fields = new Label { Name = "formulas", Dock = DockStyle.Top, AutoSize = true };
         private readonly DataGridView grid = new DataGridView
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            Name = "rows", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
         };
 
@@ -48,7 +48,7 @@ namespace CrystalDecisions.Windows.Forms
         public ToolPanelViewType ToolPanelView { get; set; }
 
         /// <summary>The report shown (the ReportSource, or the report a cached-report component makes).</summary>
-        public ReportDocument Report
+        private ReportDocument Report
         {
             get
             {
@@ -57,9 +57,6 @@ namespace CrystalDecisions.Windows.Forms
                 return source as ReportDocument;
             }
         }
-
-        /// <summary>The rows shown.</summary>
-        public DataTable Rows { get { return grid.DataSource as DataTable; } }
 
         public void RefreshReport()
         {
