@@ -3,7 +3,7 @@
 // name (its layout file or class), its selection formula, the formula field texts the code sets, and
 // the rows the formula picks from the program's database (see ReportRows). A report class whose rows
 // come from one table without a formula names it with Database.Tables[0].Name. PrintToPrinter and
-// ExportToDisk/Export write the report as text (ReportRows.Write).
+// ExportToDisk write the report as text (ReportRows.Write).
 using System;
 using System.Collections;
 using System.Collections.Generic;
