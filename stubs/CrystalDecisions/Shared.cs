@@ -1,7 +1,5 @@
 // Stand-in for Crystal Reports (CrystalDecisions.Shared): logon, export and request types the
 // program sets. The renderer itself cannot be had here; see ReportDocument.
-using System;
-using System.Collections.Generic;
 
 namespace CrystalDecisions.Shared
 {
@@ -18,9 +16,7 @@ namespace CrystalDecisions.Shared
         public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
     }
 
-    public class TableLogOnInfos : List<TableLogOnInfo> { }
-
-    public enum ExportFormatType { NoFormat, CrystalReport, RichText, WordForWindows, Excel, PortableDocFormat }
+    public enum ExportFormatType { PortableDocFormat }
 
     public class ExportOptions { }
 

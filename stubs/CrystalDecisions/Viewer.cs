@@ -3,7 +3,6 @@
 // formula picks (see ReportRows). A formula the database cannot run throws from the assignment that
 // makes the viewer show it, so the form's own catch reports it.
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -11,7 +10,7 @@ using CrystalDecisions.ReportSource;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+    public enum ToolPanelViewType { None }
 
     public class CrystalReportViewer : UserControl
     {

@@ -9,8 +9,8 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlFileFormat { xlWorkbookNormal = -4143, xlCSV = 6, xlOpenXMLWorkbook = 51, xlExcel8 = 56 }
-    public enum XlSaveAsAccessMode { xlNoChange = 1, xlShared = 2, xlExclusive = 3 }
+    public enum XlFileFormat { xlWorkbookNormal = -4143 }
+    public enum XlSaveAsAccessMode { xlNoChange = 1, xlExclusive = 3 }
 
     public interface _Application
     {

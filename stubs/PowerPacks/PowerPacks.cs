@@ -13,8 +13,6 @@ namespace Microsoft.VisualBasic.PowerPacks
 
     public class RectangleShape : Shape { }
 
-    public class LineShape : Shape { }
-
     public class ShapeCollection : List<Shape>
     {
         private readonly ShapeContainer owner;
