@@ -25,8 +25,9 @@ namespace DRATAVIO.Tests
         /// <summary>The rows the form's viewer shows in its grid.</summary>
         static DataRow[] Rows(Form f)
         {
-            var viewer = (CrystalDecisions.Windows.Forms.CrystalReportViewer)f.Controls.Find("crystalReportViewer1", true).Single();
-            return viewer.Rows == null ? new DataRow[0] : viewer.Rows.Rows.Cast<DataRow>().ToArray();
+            var viewer = f.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
+            return rows == null ? new DataRow[0] : rows.Rows.Cast<DataRow>().ToArray();
         }
 
         static void Sql(string sql)
