@@ -17,9 +17,8 @@ namespace DRATAVIO
             // it.
             int SlNo = 0;
 
-            // The last grid row is skipped because RowCount - 1 leaves out the new-row
-            // placeholder.
-            for (int i = 0; i<dgv1.RowCount - 1; i++)
+            // The grid has no new-row placeholder, so every row is kept.
+            for (int i = 0; i<dgv1.RowCount; i++)
             {
 
                 if(dgv1.Rows[i].Cells[1].Value.ToString() != ""){

@@ -27,17 +27,5 @@ namespace DRATAVIO
         private System.Windows.Forms.CheckedListBox chlSeries;
         private System.Windows.Forms.Label lblSeries;
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

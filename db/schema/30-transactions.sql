@@ -1680,25 +1680,25 @@ CREATE TABLE `tStockReceiveDetail` (
 );
 
 CREATE TABLE `tTaxCreditNote` (
-  `CnTaxCode` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `CnTaxSerial` DECIMAL(18,2) NULL,
+  `CnTaxCode` VARCHAR(100) NULL,
+  `CnTaxAmount` DECIMAL(18,2) NULL,
+  `CnTaxTax` DECIMAL(18,2) NULL,
+  `CnTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxDebitNote` (
-  `DnTaxCode` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `DnTaxSerial` DECIMAL(18,2) NULL,
+  `DnTaxCode` VARCHAR(100) NULL,
+  `DnTaxAmount` DECIMAL(18,2) NULL,
+  `DnTaxTax` DECIMAL(18,2) NULL,
+  `DnTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxJorGstInw` (
@@ -1725,12 +1725,12 @@ CREATE TABLE `tTaxPo` (
 -- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
 -- added at run time (frmSettings): PurTaxCess
 CREATE TABLE `tTaxPur` (
-  `PurTaxCode` VARCHAR(100) NULL,
-  `PurTaxInwardNo` VARCHAR(100) NULL,
-  `PurTaxAmount` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
+  `PurTaxInwardNo` VARCHAR(100) NULL,
+  `PurTaxSerial` DECIMAL(18,2) NULL,
+  `PurTaxCode` VARCHAR(100) NULL,
+  `PurTaxAmount` DECIMAL(18,2) NULL,
+  `PurTaxTax` DECIMAL(18,2) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
@@ -1756,12 +1756,12 @@ CREATE TABLE `tTaxPurRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxPurRet` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PrtTaxAmount` DECIMAL(18,2) NULL,
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `PrtTaxSerial` DECIMAL(18,2) NULL,
   `PrtTaxCode` VARCHAR(100) NULL,
-  `PrtTaxSerial` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `PrtTaxAmount` DECIMAL(18,2) NULL,
+  `PrtTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxPurRetCh` (
@@ -1793,12 +1793,12 @@ CREATE TABLE `tTaxReplRec` (
 -- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
 -- added at run time (frmSettings): SalTaxCess
 CREATE TABLE `tTaxSale` (
-  `SalTaxInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SalTaxAmount` DECIMAL(18,2) NULL,
-  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxInvoiceNo` VARCHAR(100) NULL,
   `SalTaxSerial` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxAmount` DECIMAL(18,2) NULL,
+  `SalTaxTax` DECIMAL(18,2) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
@@ -1836,12 +1836,12 @@ CREATE TABLE `tTaxSaleRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxSaleRet` (
-  `SrtTaxCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
   `SrtTaxSaleRetNo` VARCHAR(100) NULL,
+  `SrtTaxSerial` DECIMAL(18,2) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
   `SrtTaxAmount` DECIMAL(18,2) NULL,
-  `SrtTaxSerial` VARCHAR(100) NULL,
-  `CompId` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `SrtTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxSo` (
