@@ -13,7 +13,6 @@ using System.Drawing.Text;
 using System.Windows.Forms.DataVisualization.Charting;
 using CrystalDecisions.Windows.Forms;
 using Microsoft.VisualBasic;
-using ATAClasses;
 using System.Linq;
 
 

@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
 
-using DRATAVIO.GeneralEntry;
 
 namespace DRATAVIO
 {
