@@ -34,7 +34,7 @@ namespace DRATAVIO
             StatusCheck = false;
             foreach (TextBox t in new TextBox[] { txtPrintAs, txtAddress, txtAddress2, txtAddress3, txtPhone, txtFax, txtEmail, txtWeb, txtConPerson, txtDesig, txtConEmail, txtConPerson2, txtTin, txtCst, txtPan, txtSerTaxNo, txtDLNo, txtGSTNo })
                 t.Text = "";
-            foreach (TextBox t in new TextBox[] { txtMobile, txtMobile2, txtCrLimit, txtCrDays, txtCrDaysForInt, txtIntPer, txtBillDiscPer, txtCreditBills, txtPPDBillPer, txtPPDQtrPer, txtQtdBillPer, txtQTDQtrPer, txtCODBillDays, txtCODQtrPer, txtSize, txtOpenAmt })
+            foreach (TextBox t in new TextBox[] { txtMobile, txtMobile2, txtCrLimit, txtCrDays, txtCrDaysForInt, txtIntPer, txtBillDiscPer, txtCreditBills, txtPPDBillPer, txtPPDQtrPer, txtQtdBillPer, txtQTDQtrPer, txtCODBillDays, txtCODQtrPer, txtSize, txtOpenAmt, txtChairPersonMobile, txtExecutiveMobile })
                 t.Text = "0";
             fillDtParties();
             fillGrid();

@@ -263,8 +263,10 @@ CREATE TABLE mLedger (
 );
 
 CREATE TABLE mLedger2 (
-    HsnCode varchar(20) NULL,
-    LdgCode varchar(20) NULL
+    CompId varchar(8) NULL,
+    LdgCode varchar(20) NULL,
+    ReverseCharge varchar(20) NULL,
+    HsnCode varchar(20) NULL
 );
 
 -- Insert into mOpStock values (CompId, OpsCode, PrdCode, batch, mfg, exp, stock, MRP, rate,

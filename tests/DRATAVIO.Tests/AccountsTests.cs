@@ -74,5 +74,45 @@ namespace DRATAVIO.Tests
             Assert.Equal("18", One("Select cast(HsnIGSTper as signed) from mHsn Where HsnName='8471'"));
             f.Close();
         }
+        [Fact]
+        public void DivisionIsAdded()
+        {
+            var f = Open<frmDivisionCompany>();
+            Set(f, "txtDivision", "NORTH");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure you want to Save DIVISION?", "Divion Saved" }, Shown.Take(2));
+            Assert.Equal("1", One("Select count(*) from mDivision Where Division='NORTH'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void LedgerAccountIsCreatedListedAndDeleted()
+        {
+            var f = Open<frmLedger>();
+            GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG10001', 'SUNDRY DEBTORS', 'CURRENT ASSETS')");
+            Call(f, "RefreshForm");
+            Call(f, "fillAcGroup");
+            Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
+            Set(f, "cbParty", "RAM TRADERS");
+            Set(f, "txtOpenAmt", "500"); Set(f, "cbBalAmtType", "Dr");
+            string code = C(f, "txtCode").Text;
+            // Mono's ImageConverter turns an empty picture into the text "(none)", which the code's
+            // byte[] cast refuses, so both pictures are given a logo as a user would upload one.
+            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
+            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Shown);
+            Assert.Equal("RAM TRADERS", One("Select Party from mLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("500.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
+            var g = (DataGridView)C(f, "dataGridView1");
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "RAM TRADERS")));
+
+            f.GetType().GetField("StatusCheck", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
+            C(f, "txtCode").Text = code;
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete ?", "Deleted" }, Shown);
+            Assert.Equal("0", One("Select count(*) from mLedger Where LdgCode='" + code + "'"));
+            f.Close();
+        }
     }
 }
