@@ -51,6 +51,7 @@ namespace System.Data.OleDb
                 UserID = Get("User ID", "UserID", "uid"),
                 Password = Get("Password", "pwd"),
                 AllowUserVariables = true,
+                NoBackslashEscapes = true,
             };
             return b.ConnectionString;
         }
@@ -61,8 +62,9 @@ namespace System.Data.OleDb
             try
             {
                 Inner.Open();
-                // MSSQL lets [brackets] through; PIPES_AS_CONCAT and ANSI_QUOTES come with it.
-                using (var c = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',MSSQL')", Inner))
+                // MSSQL lets [brackets] through (PIPES_AS_CONCAT and ANSI_QUOTES come with it); a
+                // backslash in a string is a plain character, as in SQL Server.
+                using (var c = new MySqlCommand("SET SESSION sql_mode = CONCAT(@@sql_mode, ',MSSQL,NO_BACKSLASH_ESCAPES')", Inner))
                     c.ExecuteNonQuery();
             }
             catch (MySqlException e) { throw new OleDbException(e); }

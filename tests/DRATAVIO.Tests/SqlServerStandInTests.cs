@@ -37,8 +37,9 @@ namespace DRATAVIO.Tests
         public void FunctionsTopAndSchemaNamesAreTranslated()
         {
             Table("sVoucher", "VouManNo varchar(10), BillDate datetime, Remarks varchar(20), Qty decimal(12,2), PrintNo int",
-                "'9', '2024-03-05 10:20:00', NULL, 2.5, 3", "'10', '2024-03-06 00:00:00', 'ok', 4, 12");
+                "'9', '2024-03-05 10:20:00', NULL, 2.5, 3", "'10', '2024-03-06 00:00:00', 'D:\\Bills\\', 4, 12");
             Assert.Equal("11", GeneralClass.FindCode("Select MAX(CONVERT(INT, VouManNo))+1 from sVoucher", "sVoucher"));
+            Assert.Equal(@"D:\Bills\", GeneralClass.FindCode("Select Remarks from sVoucher where PrintNo = 12", "sVoucher"));
             DataTable dt = GeneralClass.SelectionQuery("Select Top 1 ISNULL(Remarks,'-') as R, convert(varchar(10),BillDate, 120) as D, " +
                 "Convert(varchar(10),CONVERT(date,BillDate,106),103) as BookingDate, Convert(varchar(3),PrintNo) as Prints, " +
                 "Cast(Qty*2 as decimal(12,3)) as Q from dbo.sVoucher where dbo.sVoucher.Qty > 0 order by BillDate");
