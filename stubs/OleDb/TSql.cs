@@ -144,7 +144,7 @@ namespace System.Data.OleDb
             if (!m.Success || m.Groups["set"].Value.Count(c => c == '(') != m.Groups["set"].Value.Count(c => c == ')')) return s;
             string t = m.Groups["t"].Value, from = m.Groups["from"].Value, alias = t;
             var a = Regex.Match(from, @"(?:^|[\s,])" + Regex.Escape(t) + @"\s+(?:as\s+)?(?<a>[A-Za-z_]\w*)", I);
-            if (a.Success && !Keywords.Contains(a.Groups["a"].Value) && !Regex.IsMatch(a.Groups["a"].Value, "^(join|on)$", I)) alias = a.Groups["a"].Value;
+            if (a.Success && !Keywords.Contains(a.Groups["a"].Value)) alias = a.Groups["a"].Value;
             else if (!Regex.IsMatch(from, @"(?:^|[\s,])" + Regex.Escape(t) + @"(?:\s|,|$)", I)) from = t + ", " + from;
             var sets = SplitTop(m.Groups["set"].Value, x => x.Text == ",")
                 .Select(x => Regex.Replace(x, @"^(\s*)([\w\[\]]+)(\s*=)", "$1" + alias + ".$2$3"));
