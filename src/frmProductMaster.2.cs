@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ClsLib;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
 using System.Data.OleDb;

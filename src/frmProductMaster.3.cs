@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    // Members the form's code calls but that stand in none of its pieces: the constructor, the
+    // lists' fills, the two query helpers and the ICommon actions. New SQL takes its values as
+    // parameters.
+    public partial class frmProductMaster : Form, ICommon
+    {
+        string SQL = string.Empty;
+        bool StatusCheck = false;
+        DataTable dtProducts = new DataTable();
+
+        public frmProductMaster()
+        {
+            InitializeComponent();
+        }
+
+        private void frmProductMaster_Load(object sender, EventArgs e)
+        {
+            fillUnits(); fillTaxes(); fillDivisionMkt(); fillProductMode();
+            backgroundWorker1.RunWorkerAsync();
+        }
+
+        private void InsUpDeleCall(string SQL1, params object[] values)
+        {
+            OleDbCommand cmd1 = new OleDbCommand(SQL1, GeneralClass.con);
+            foreach (object v in values) cmd1.Parameters.AddWithValue("?", v);
+            cmd1.ExecuteNonQuery();
+        }
+
+        private DataTable SelectionQuery(string SQL1, params object[] values)
+        {
+            OleDbCommand Cmd = new OleDbCommand(SQL1, GeneralClass.con);
+            foreach (object v in values) Cmd.Parameters.AddWithValue("?", v);
+            DataTable Dt = new DataTable();
+            new OleDbDataAdapter(Cmd).Fill(Dt);
+            return Dt;
+        }
+
+        private void fillCombo(ComboBox cb, string sql)
+        {
+            cb.Items.Clear();
+            foreach (DataRow r in SelectionQuery(sql, GeneralClass.CompID).Rows) cb.Items.Add(r[0].ToString());
+        }
+
+        private void fillGeneric() { fillCombo(cbGeneric, "Select Generic from mGeneric Where CompId=? order by Generic"); }
+        private void fillCompMkt() { fillCombo(cbMkt, "Select CompanyMkt from mCompanyMkt Where CompId=? order by CompanyMkt"); }
+        private void fillCompMfg() { fillCombo(cbMfg, "Select CompanyMfg from mCompanyMfg Where CompId=? order by CompanyMfg"); }
+        private void fillProductType() { fillCombo(cbType, "Select ProductType from mProductType Where CompId=? order by ProductType"); }
+        private void fillCategory() { fillCombo(cbCategory, "Select Category from mCategory Where CompId=? order by Category"); }
+        private void fillHsnCodes() { fillCombo(cbHsnCodes, "Select HsnName from mHsn Where CompId=? order by HsnName"); }
+        private void fillUnits() { fillCombo(cbUnit1, "Select Unit from mUnit Where CompId=? order by Unit"); fillCombo(cbUnit2, "Select Unit from mUnit Where CompId=? order by Unit"); }
+
+        private void fillTaxes()
+        {
+            fillCombo(cbTax, "Select TaxName from mTax Where CompId=? order by TaxName");
+            fillCombo(cbTaxSale, "Select TaxName from mTax Where CompId=? order by TaxName");
+            fillCombo(cbExcise, "Select ExciseName from mExcise Where CompId=? order by ExciseName");
+            fillCombo(cbExciseSale, "Select ExciseName from mExcise Where CompId=? order by ExciseName");
+        }
+
+        private void fillDivisionMkt()
+        {
+            cbDivision.Items.Clear();
+            foreach (DataRow r in SelectionQuery("Select Division from mDivision join mCompanyMkt on mDivision.CompCode=mCompanyMkt.ComMktCode Where mDivision.CompID=? and CompanyMkt=?", GeneralClass.CompID, cbMkt.Text.Trim()).Rows)
+                cbDivision.Items.Add(r[0].ToString());
+        }
+
+        private void fillProductMode() { fillCombo(cbProdMode, "Select ProductMode from mProductMode Where CompId=? order by ProductMode"); }
+        private void fillProductModeAccordingToDivision() { fillProductMode(); }
+
+        private void fillGridBySearch()
+        {
+            dgv1.DataSource = SelectionQuery("Select PrdCode, ProdUsrCode, Product, PackSize, MRP, PurcRate, SaleRate from mProduct Where CompId=? and Product like ? order by Product", GeneralClass.CompID, txtSearch.Text.Trim() + "%");
+        }
+
+        private object[] ProductValues()
+        {
+            return new object[] {
+                txtProductCode.Text.Trim(), cbProduct.Text.Trim(), txtPackSize.Text.Trim(), cbUnit1.Text.Trim(),
+                cbType.Text.Trim(), cbGeneric.Text.Trim(), cbMkt.Text.Trim(), cbMfg.Text.Trim(), cbCategory.Text.Trim(),
+                GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTax.Text.Trim().Replace("'", "''") + "'", "mTax"),
+                cbTaxOn.Text, cbTaxMrpType.Text,
+                GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTaxSale.Text.Trim().Replace("'", "''") + "'", "mTax"),
+                cbTaxOnSale.Text, cbTaxMrpTypeSale.Text,
+                Num(txtPurRate.Text), Num(txtSaleRate.Text), Num(txtMRP.Text), Num(txtMinQty.Text), Num(txtMaxQty.Text),
+                txtRack.Text.Trim(), Num(txtQtyInBox.Text), Num(txtQtyInCase.Text), cbDivision.Text.Trim(), cbProdMode.Text.Trim(),
+                Num(txtMarginPer.Text), cbSchedule.Text.Trim(), rbtYes.Checked ? "True" : "False", txtBLLpl.Text.Trim(), txtMomentFee.Text.Trim(),
+                Num(txtReorderQty.Text), chkSerialReqrd.Checked ? "True" : "False", txtTarrif.Text.Trim(), cbHsnCodes.Text.Trim(),
+                Num(txtShelfLife.Text), cbStatus.Text.Trim() };
+        }
+
+        private static decimal Num(string s) { decimal d; return decimal.TryParse(s, out d) ? d : 0; }
+
+        const string ProductColumns = "ProdUsrCode, Product, PackSize, Unit, ProductType, Generic, CompMkt, CompMfg, Category, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, Rack, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnName, ShelfLife, Status";
+
+        public void SAVE()
+        {
+            if (StatusCheck) { MODIFY(); return; }
+            DataTable dt = SelectionQuery("Select max(PrdCode) from mProduct Where CompId=?", GeneralClass.CompID);
+            string last = dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+            string code = "PRD" + (last == "" ? 100001 : Convert.ToInt32(last.Substring(3)) + 1);
+            object[] v = new object[] { GeneralClass.CompID, code }.Concat(ProductValues()).ToArray();
+            InsUpDeleCall("Insert into mProduct (CompId, PrdCode, " + ProductColumns + ") values (" + string.Join(", ", Enumerable.Repeat("?", v.Length)) + ")", v);
+            txtCode.Text = code;
+            MessageBox.Show("Product Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            RefreshForm();
+        }
+
+        public void MODIFY()
+        {
+            if (txtCode.Text.Trim() == "") return;
+            object[] v = ProductValues().Concat(new object[] { txtCode.Text.Trim(), GeneralClass.CompID }).ToArray();
+            InsUpDeleCall("Update mProduct Set " + string.Join(", ", ProductColumns.Split(',').Select(c => c.Trim() + "=?")) + " Where PrdCode=? and CompId=?", v);
+            MessageBox.Show("Product Modified", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            RefreshForm();
+        }
+
+        public void DELETE()
+        {
+            if (txtCode.Text.Trim() == "") return;
+            if (MessageBox.Show("Are you sure to Delete?", "Confirm Record Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            InsUpDeleCall("Delete from mProduct Where PrdCode=? and CompId=?", txtCode.Text.Trim(), GeneralClass.CompID);
+            RefreshForm();
+        }
+
+        public void RefreshForm()
+        {
+            StatusCheck = false;
+            foreach (Control c in this.Controls)
+                if (c is TextBox) c.Text = "";
+            cbProduct.Text = "";
+            txtQtyInBox.Enabled = true; chkSerialReqrd.Enabled = true;
+            fillDtProducts();
+        }
+
+        public void LIST() { txtSearch.Text = ""; fillGridBySearch(); dgv1.Visible = true; }
+
+        public void SHOW()
+        {
+            if (dgv1.CurrentRow != null) fillProductDetailforModify(dgv1.CurrentRow.Cells[0].Value.ToString());
+        }
+
+        public void PRINT()
+        {
+            panelPrint.Visible = true;
+            cbPrintFormat.SelectedIndex = 0;
+            cbPrintFormat.Focus();
+        }
+
+        public void CLOSE() { this.Close(); }
+    }
+}
