@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Runtime.InteropServices;
-using GeneralLibrary;
 
 namespace DRATAVIO
 {

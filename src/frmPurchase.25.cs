@@ -236,14 +236,6 @@ namespace DRATAVIO
             tabConProdDetails.Visible = false;
         }
         /// <summary>
-        /// Doubles single quotes so the value can sit inside a quoted SQL literal. Null is returned
-        /// as null.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-        /// <summary>
         /// Writes the number with the invariant culture so the SQL text always uses '.' as the
         /// decimal point. Anything that does not parse in the current culture becomes "0".
         /// </summary>

@@ -1,7 +1,4 @@
-using DRATAVIO.DataBase;
-using DRATAVIO.Data;
 using CrystalDecisions.CrystalReports.Engine;
-using DGVPrinterHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

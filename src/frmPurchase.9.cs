@@ -49,22 +49,8 @@ namespace DRATAVIO
         private DataGridViewTextBoxColumn Value;
         private TextBox txtTaxTCS;
 
-        string CodeParty;
-        string CodeTpt;
-        string DateInward;
-        string DateInvoice;
-        string DateOrder;
-        string DateChallan;
-        string DateLR;
 
-        string TaxCode;
-        string ExciseCode;
-        string FreightCode;
-        string OtherCode;
-        string MiscCode;
 
-        string SQL;
-        OleDbTransaction OlTrSave;
 
         private static void AddSqlValue(OleDbCommand cmd, object value)
         {
@@ -237,26 +223,9 @@ namespace DRATAVIO
             }
         }
 
-        /// <summary>
-        /// The TCS code sent with both purchase kinds.
-        /// </summary>
-        string CodeTcs;
-
-        // from normal purchase if user creates replacement receiving then in frmPurchase initialize these msgrep variables from ClassForLocVar
-        int MsgRepWarrantyCard;
-        /// <summary>
-        /// These hold the document flags and names for a replacement receipt. SaveReplRecv reloads
-        /// them from ClassForLocVar on every save, so values set on this form beforehand are
-        /// replaced.
-        /// </summary>
-        int MsgRepBillCopy;
-        int MsgRepServiceBuyRep;
-        int MsgRepDisttBillCopy;
-        int MsgRepBatteryTestReport;
-        string MsgRepDepositorName;
-        string MsgRepReceiverName;
-
         //Purchase Replacement Receive
+        // SaveReplRecv reloads the MsgRep document flags and names from ClassForLocVar on every
+        // save, so values set on this form beforehand are replaced.
         void SaveReplRecv()
         {
             MsgRepWarrantyCard = ClassForLocVar.MsgRepWarrantyCard;

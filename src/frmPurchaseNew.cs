@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DrCops;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace DRATAVIO
