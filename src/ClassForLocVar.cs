@@ -13,5 +13,10 @@ namespace DRATAVIO
         public static bool BundlePrintForMsgBox;
         public static string SaleFileNameSingPrevForMsgBox;
         public static DataTable dtCategoriesAddedMoreThanOne = new DataTable();
+        // purchase: the replacement receipt's message box choices and the box's call type
+        public static string MessageBoxCallType = "";
+        public static int MsgRepWarrantyCard, MsgRepBillCopy, MsgRepServiceBuyRep, MsgRepDisttBillCopy, MsgRepBatteryTestReport;
+        public static string MsgRepDepositorName = "", MsgRepReceiverName = "";
+        // end purchase
     }
 }

@@ -439,6 +439,10 @@ namespace DRATAVIO
         /// Built once by makedt. Its columns are FrmNameOrg and MenuStripName.
         /// </summary>
         public static DataTable dtFormAndMenuStrpCL = new DataTable();
+        // purchase: fields the purchase screen reads that no piece declares
+        public static string BasicTax = "";
+        public static string BasicExcise = "";
+        // end purchase
         /// <summary>
         /// Rebuilds the shared connection string, swaps in a new shared connection and opens it.
         /// LocalServer picks the form of the string: Windows authentication (SSPI) on a local

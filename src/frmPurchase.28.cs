@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    // Members the form's pieces call but that stand in none of them: working fields, the query
+    // helpers, the lists' fills, the reset, the checks before a save, the deletes of a challan and
+    // of a replacement receipt, and the ICommon members no piece holds. New SQL takes its values
+    // as parameters.
+    public partial class frmPurchase : Form, ICommon
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        int rno = 0;
+        int rownotax = 0;
+        int rownoexc = 0;
+        string[,] Taxes;
+        string[,] Excises;
+        decimal TaxT = 0, TaxTo = 0, excT = 0, excTo = 0;
+        decimal TotalQtyPur = 0;
+        decimal cCostOth = 0;
+        decimal ppd = 0, qpd = 0, cod = 0;
+        decimal MomFeeLiqValue = 0, MomFeeBeerValue = 0;
+        decimal TotalPurcBL = 0, TotalPurcLPL = 0, TotalPurcLPldeshi = 0;
+        string InwardNoForOpen = "";
+        bool PrdTxtChngCheck = false;
+
+        private void InsUpDeleCall(string SQL1)
+        {
+            OleDbCommand cmd1 = new OleDbCommand(SQL1, GeneralClass.con);
+            cmd1.Transaction = OlTrSave;
+            cmd1.ExecuteNonQuery();
+        }
+
+        private DataTable SelectionQuery(string SQL1, params object[] values)
+        {
+            OleDbCommand Cmd = new OleDbCommand(SQL1, GeneralClass.con);
+            Cmd.Transaction = OlTrSave;
+            foreach (object v in values) Cmd.Parameters.AddWithValue("?", v);
+            DataTable Dt = new DataTable();
+            new OleDbDataAdapter(Cmd).Fill(Dt);
+            return Dt;
+        }
+
+        private void fillLedger()
+        {
+            dtLedgers = SelectionQuery("Select Party, LdgCode from mLedger order by Party");
+            foreach (ComboBox cb in new[] { cbFreight, cbOther, cbMisc, cbOtherCharges })
+            {
+                cb.Items.Clear();
+                foreach (DataRow r in dtLedgers.Rows) cb.Items.Add(r["Party"].ToString());
+            }
+            dtTransporter = SelectionQuery("Select Transporter, TptCode from mTransporter order by Transporter");
+            cbTransporter.Items.Clear();
+            foreach (DataRow r in dtTransporter.Rows) cbTransporter.Items.Add(r["Transporter"].ToString());
+        }
+
+        private void fillMfgCompany()
+        {
+            dtCompanyMfg = SelectionQuery("Select ComMfgCode, CompanyMfg as ComMfgName from mCompanyMfg order by CompanyMfg");
+        }
+
+        private void fillDtProdMast(bool reload)
+        {
+            dtProdMast = SelectionQuery("Select * from V_ProMas Where CompId=?", GeneralClass.CompID);
+        }
+
+        private void fillSeries()
+        {
+            cbSeries.Items.Clear();
+            foreach (DataRow r in SelectionQuery("Select Distinct PurSeries from tPurchase Where CompId=? and FnYrCode=?", GeneralClass.CompID, GeneralClass.FnYrCode).Rows)
+                cbSeries.Items.Add(r[0].ToString());
+        }
+
+        private void fillLastTrans()
+        {
+            if (CodePrd == "") return;
+            dgvLastTranDetails.DataSource = SelectionQuery("Select PurInwardNo, PurBatch, PurQty, PurFree, PurRate, PurMRP from tPurchaseDetail Where PurPrdCode=? and CompId=? order by PurInwardNo desc", CodePrd, GeneralClass.CompID);
+        }
+
+        private void ValidationCheck()
+        {
+            if (txtParty.Text.Trim() == "" && RetCustMode == false)
+            {
+                txtParty.Focus();
+                throw new Exception("Party Not Selected");
+            }
+            if (dgv1.Rows.Count == 0)
+            {
+                txtProduct.Focus();
+                throw new Exception("Product Not Selected");
+            }
+        }
+
+        private void TcsCalcForWRB()
+        {
+            GrandCalc();
+        }
+
+        private void FormReset()
+        {
+            StatusCheck = false;
+            flagModify = false;
+            dgv1.Rows.Clear(); dgvTaxDetails.Rows.Clear(); dgvExciseDetails.Rows.Clear(); dgvOtherCharges.Rows.Clear();
+            foreach (TextBox t in new[] { txtParty, txtInvoiceNo, txtChallanNo, txtOrderNo, txtLRNo, txtWayBill, txtRemarks, txtWeight, txtCase, txtProduct, txtQty, txtFree, txtRate, txtMRP, txtDisc })
+                t.Text = "";
+            foreach (TextBox t in new[] { txtTotalAmount, txtTax, txtExcise, txtFreight, txtOther, txtMisc, txtRound, txtDiscountBill, txtDiscountPer, txtGrand, txtTotalQty, txtCess, txtTaxTCS })
+                t.Text = "0.00";
+            dtpInwardDate.Value = dtpInvoiceDate.Value = DateTime.Today;
+            CodeParty = ""; CodePrd = "";
+            fillLedger(); fillTax(); fillExcise(); fillTcsTax(); fillMfgCompany(); fillDtProdMast(false);
+            SQL = " Select max(PurSno) from tPurchase Where CompId=? and FnYrCode=? ";
+            DataTable dt = SelectionQuery(SQL, GeneralClass.CompID, GeneralClass.FnYrCode);
+            int sno = dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? 1 : Convert.ToInt32(dt.Rows[0][0]) + 1;
+            txtSno.Text = sno.ToString();
+            txtInwardNo.Text = sno.ToString();
+        }
+
+        public void RefreshForm()
+        {
+            FormReset();
+        }
+
+        private void DelePurchaseChallan()
+        {
+            foreach (string t in new[] { "tPurChallan", "tPurChallanDetail", "tTaxPurCh", "tExcPurCh" })
+                SelectionQuery("Delete from " + t + " Where PchInwardNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
+            SelectionQuery("Delete from tProductLedger Where PrdlTranNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
+        }
+
+        private void DeleReplRec()
+        {
+            SelectionQuery("Delete from tReplReceive Where RprInwardNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
+            SelectionQuery("Delete from tReplReceiveDetail Where RprInwardNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
+            SelectionQuery("Delete from tTaxReplRec Where RprTaxInwardNo=?", txtInwardNo.Text.Trim());
+            SelectionQuery("Delete from tExcReplRec Where RprExcInwardNo=?", txtInwardNo.Text.Trim());
+            SelectionQuery("Delete from tProductLedger Where PrdlTranNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
+        }
+
+        public void LIST()
+        {
+            if (cbPurcType.SelectedIndex == 1)
+                dgvList.DataSource = SelectionQuery("Select PchInwardNo as InwardNo, PchInvoiceNo as BillNo, PchInvoiceDate as BillDate, Party, PchGrandTotal as Amount from tPurChallan Join mLedger on tPurChallan.PchLdgCode=mLedger.LdgCode Where tPurChallan.CompId=? and tPurChallan.FnYrCode=? order by PchSno", GeneralClass.CompID, GeneralClass.FnYrCode);
+            else
+                dgvList.DataSource = SelectionQuery("Select PurInwardNo as InwardNo, PurInvoiceNo as BillNo, PurInvoiceDate as BillDate, Party, PurGrandTotal as Amount from tPurchase Join mLedger on tPurchase.PurLdgCode=mLedger.LdgCode Where tPurchase.CompId=? and tPurchase.FnYrCode=? order by PurSno", GeneralClass.CompID, GeneralClass.FnYrCode);
+            dgvList.Visible = true;
+            dgvList.BringToFront();
+            dgvList.Focus();
+        }
+
+        public void SHOW()
+        {
+            if (dgvList.CurrentRow == null) return;
+            InwardNoForOpen = dgvList.CurrentRow.Cells[0].Value.ToString();
+            BillChhOpen(InwardNoForOpen);
+            dgvList.Visible = false;
+        }
+
+        public void PRINT()
+        {
+            panelPrint.Visible = true;
+            panelPrint.BringToFront();
+            cbPrintFormat.SelectedIndex = 0;
+            cbPrintFormat.Focus();
+        }
+
+        public void CLOSE()
+        {
+            this.Close();
+        }
+    }
+}
