@@ -83,7 +83,11 @@ namespace DRATAVIO
         {
             return new object[] {
                 txtProductCode.Text.Trim(), cbProduct.Text.Trim(), txtPackSize.Text.Trim(), cbUnit1.Text.Trim(),
-                cbType.Text.Trim(), cbGeneric.Text.Trim(), cbMkt.Text.Trim(), cbMfg.Text.Trim(), cbCategory.Text.Trim(),
+                GeneralClass.FindCode("Select PtyCode from mProductType where ProductType='" + cbType.Text.Trim().Replace("'", "''") + "'", "mProductType"),
+                cbGeneric.Text.Trim(),
+                GeneralClass.FindCode("Select ComMktCode from mCompanyMkt where CompanyMkt='" + cbMkt.Text.Trim().Replace("'", "''") + "'", "mCompanyMkt"),
+                cbMfg.Text.Trim(),
+                GeneralClass.FindCode("Select CatCode from mCategory where Category='" + cbCategory.Text.Trim().Replace("'", "''") + "'", "mCategory"),
                 GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTax.Text.Trim().Replace("'", "''") + "'", "mTax"),
                 cbTaxOn.Text, cbTaxMrpType.Text,
                 GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTaxSale.Text.Trim().Replace("'", "''") + "'", "mTax"),
@@ -97,7 +101,7 @@ namespace DRATAVIO
 
         private static decimal Num(string s) { decimal d; return decimal.TryParse(s, out d) ? d : 0; }
 
-        const string ProductColumns = "ProdUsrCode, Product, PackSize, Unit, ProductType, Generic, CompMkt, CompMfg, Category, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, Rack, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnName, ShelfLife, Status";
+        const string ProductColumns = "ProdUsrCode, Product, PackSize, Unit, PtyCode, Generic, CompMkt, CompMfg, CatCode, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, Rack, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnName, ShelfLife, Status";
 
         public void SAVE()
         {
