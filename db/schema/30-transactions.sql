@@ -124,7 +124,6 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcAmount` DECIMAL(18,2) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
   `SchExcTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL
 );
 
@@ -155,8 +154,7 @@ CREATE TABLE `tExcSaleRet` (
   `SrtExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -166,8 +164,7 @@ CREATE TABLE `tExcStIssue` (
   `StiExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -177,8 +174,7 @@ CREATE TABLE `tExcStRec` (
   `StrExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tFormsIssue` (
@@ -376,8 +372,7 @@ CREATE TABLE `tPurChallan` (
   `PchLRDate` VARCHAR(100) NULL,
   `PchDiscPer` VARCHAR(100) NULL,
   `PchRoundOff` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `Col33` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PchDiscRs, FnYrCode
@@ -412,8 +407,7 @@ CREATE TABLE `tPurChallanDetail` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
@@ -517,13 +511,12 @@ CREATE TABLE `tPurchaseDetail2` (
 );
 
 -- added at run time (frmSettings): FnYrCode
-CREATE TABLE `tPurchaseDetailBLLPL` (
+CREATE TABLE `tPurchaseDetailBllPl` (
   `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `PurInwardDate` VARCHAR(100) NULL,
   `TotalBL` VARCHAR(100) NULL,
-  `TotalLPL` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `TotalLPL` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
@@ -567,8 +560,7 @@ CREATE TABLE `tPurOrder` (
   `PoFreight` VARCHAR(100) NULL,
   `PoRoundOff` VARCHAR(100) NULL,
   `PoGrandTotal` VARCHAR(100) NULL,
-  `PoSno` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `PoSno` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
@@ -589,8 +581,7 @@ CREATE TABLE `tPurOrderDetail` (
   `PoRate` VARCHAR(100) NULL,
   `PoAmount` VARCHAR(100) NULL,
   `PoExciseAmt` VARCHAR(100) NULL,
-  `PoTaxAmt` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `PoTaxAmt` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -752,8 +743,7 @@ CREATE TABLE `tPurReturnDetail` (
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `Col24` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -794,8 +784,7 @@ CREATE TABLE `tQuotePur` (
   `Col25` VARCHAR(100) NULL,
   `Col26` VARCHAR(100) NULL,
   `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `Col28` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtpMfgBy, FnYrCode
@@ -816,8 +805,7 @@ CREATE TABLE `tQuotePurDetail` (
   `Col14` VARCHAR(100) NULL,
   `Col15` VARCHAR(100) NULL,
   `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `Col17` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtsTerms2, QtsFreightTerms, QtsDelevTerms, QtsValidityDays, QtsPaymentDays, QtsExciseTerms, QtsTaxType, FnYrCode
@@ -849,8 +837,7 @@ CREATE TABLE `tQuoteSale` (
   `Col25` VARCHAR(100) NULL,
   `Col26` VARCHAR(100) NULL,
   `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `Col28` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtsMfgBy, FnYrCode
@@ -871,8 +858,7 @@ CREATE TABLE `tQuoteSaleDetail` (
   `Col14` VARCHAR(100) NULL,
   `Col15` VARCHAR(100) NULL,
   `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `Col17` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): RpiType, RpiRetCustCode
@@ -1191,7 +1177,6 @@ CREATE TABLE `tSaleChallanDetail` (
   `SchSerial` VARCHAR(100) NULL,
   `SchAmount` DECIMAL(18,2) NULL,
   `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
   `SchAmtWoExc` DECIMAL(18,2) NULL,
@@ -1503,8 +1488,7 @@ CREATE TABLE `tSaleReturnDetail` (
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
   `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL
+  `Col25` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1514,19 +1498,30 @@ CREATE TABLE `tScrapLedger` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockIssue` (
-  `StiStIssueNo` VARCHAR(100) NULL,
-  `StiLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StiTaxType` VARCHAR(100) NULL,
+  `StiSno` VARCHAR(100) NULL,
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `StiStIssueDate` DATETIME NULL,
+  `StiLdgCode` VARCHAR(100) NULL,
   `StiChallanNo` VARCHAR(100) NULL,
+  `StiChallanDate` DATETIME NULL,
   `StiTptCode` VARCHAR(100) NULL,
   `StiWayBill` VARCHAR(100) NULL,
   `StiBox` VARCHAR(100) NULL,
+  `StiWeight` VARCHAR(100) NULL,
   `StiLRNo` VARCHAR(100) NULL,
+  `StiLRDate` DATETIME NULL,
   `StiRemarks` VARCHAR(100) NULL,
-  `StiExcise` VARCHAR(100) NULL,
-  `StiOther` VARCHAR(100) NULL,
-  `StiMisc` VARCHAR(100) NULL,
+  `StiDiscPer` DECIMAL(18,2) NULL,
+  `StiDiscAmt` DECIMAL(18,2) NULL,
+  `StiTotalAmount` DECIMAL(18,2) NULL,
+  `StiExcise` DECIMAL(18,2) NULL,
+  `StiTax` DECIMAL(18,2) NULL,
+  `StiFreight` DECIMAL(18,2) NULL,
+  `StiOther` DECIMAL(18,2) NULL,
+  `StiMisc` DECIMAL(18,2) NULL,
+  `StiRoundOff` DECIMAL(18,2) NULL,
+  `StiGrandTotal` DECIMAL(18,2) NULL,
   `StiExcCode` VARCHAR(100) NULL,
   `StiTaxCode` VARCHAR(100) NULL,
   `StiFreightCode` VARCHAR(100) NULL,
@@ -1534,20 +1529,8 @@ CREATE TABLE `tStockIssue` (
   `StiMiscCode` VARCHAR(100) NULL,
   `StiCashPName` VARCHAR(100) NULL,
   `StiCashAddress` VARCHAR(100) NULL,
-  `StiStIssueDate` VARCHAR(100) NULL,
-  `StiChallanDate` VARCHAR(100) NULL,
-  `StiWeight` VARCHAR(100) NULL,
-  `StiLRDate` VARCHAR(100) NULL,
-  `StiDiscPer` VARCHAR(100) NULL,
-  `StiDiscAmt` VARCHAR(100) NULL,
-  `StiTotalAmount` VARCHAR(100) NULL,
-  `StiTax` VARCHAR(100) NULL,
-  `StiFreight` VARCHAR(100) NULL,
-  `StiRoundOff` VARCHAR(100) NULL,
-  `StiGrandTotal` VARCHAR(100) NULL,
-  `StiSno` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `StiSeries` VARCHAR(100) NULL,
+  `StiTaxType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1574,8 +1557,7 @@ CREATE TABLE `tStockIssueDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1610,8 +1592,7 @@ CREATE TABLE `tStockReceive` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1638,8 +1619,7 @@ CREATE TABLE `tStockReceiveDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tTaxCreditNote` (
@@ -1773,7 +1753,6 @@ CREATE TABLE `tTaxSaleCh` (
   `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
   `SchTaxTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL
 );
 
@@ -1825,8 +1804,7 @@ CREATE TABLE `tTaxStIssue` (
   `StiTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1836,8 +1814,7 @@ CREATE TABLE `tTaxStRec` (
   `StrTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1996,28 +1973,28 @@ CREATE TABLE `vPayment` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vRecDetail` (
-  `RecLdgCode` VARCHAR(100) NULL,
-  `RecNo` VARCHAR(100) NULL,
-  `RecType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `RecNo` VARCHAR(100) NULL,
+  `RecSr` VARCHAR(100) NULL,
+  `RecType` VARCHAR(100) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
 CREATE TABLE `vReceipt` (
-  `RecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `RecChNo` VARCHAR(100) NULL,
-  `RecNarration` VARCHAR(100) NULL,
-  `RecLdgCode` VARCHAR(100) NULL,
-  `RecDate` VARCHAR(100) NULL,
   `RecSno` VARCHAR(100) NULL,
-  `RecAmount` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `RecNo` VARCHAR(100) NULL,
+  `RecDate` DATETIME NULL,
+  `RecType` VARCHAR(100) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecAmount` DECIMAL(18,2) NULL,
+  `RecNarration` VARCHAR(100) NULL,
+  `RecChNo` VARCHAR(100) NULL,
+  `RecChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `vReceiptOther` (

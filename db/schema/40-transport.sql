@@ -516,27 +516,27 @@ CREATE TABLE `tptSaleLoaderDetail` (
 
 -- added at run time (frmSettings): VehRepMaintExp, VehLabourExp, VehGuideExp, VehCashBank, VehChequeNo, VehChequeDate, VehExpectDelivery, VehAdvanceCashOnly, VehPodDate, VehArrivalDate, VehUnLoadingDate, VehGrNo, VehChargedWeight, VehPartyBillNo, VehNoOfCase, VehBillingOn, VehPayMode, VehDeleveryMode, VehChallanNo, VehToStn2, VehImpExpType, VehContainerNo, VehSealNo, VehChallan, VehCatCode, VehUntCode, VehFuelLdgCode, VehTripType, VehTripNo, VehLedgerEntryOn, VehOtherExpLdgCode, VehOwner, VehDriver
 CREATE TABLE `tptVehBookingSelf` (
-  `VehBookingNo` VARCHAR(100) NULL,
-  `VehParty` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `VehBookingNo` VARCHAR(100) NULL,
+  `VehBookingDdate` DATETIME NULL,
+  `VehParty` VARCHAR(100) NULL,
+  `VehFromStn` VARCHAR(100) NULL,
   `VehToStn` VARCHAR(100) NULL,
   `VehVehicleNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `VehFromStn` VARCHAR(100) NULL,
-  `VehDetention` VARCHAR(100) NULL,
-  `VehLabour` VARCHAR(100) NULL,
-  `VehFuel` VARCHAR(100) NULL,
-  `VehClaim` VARCHAR(100) NULL,
-  `VehRunExp` VARCHAR(100) NULL,
-  `VehOthExp` VARCHAR(100) NULL,
-  `VehDiffer` VARCHAR(100) NULL,
-  `VehRemarks` VARCHAR(100) NULL,
-  `VehBookingDdate` VARCHAR(100) NULL,
-  `VehAdvance` VARCHAR(100) NULL,
-  `VehFreight` VARCHAR(100) NULL,
-  `VehBalance` VARCHAR(100) NULL,
-  `VehTollTax` VARCHAR(100) NULL,
-  `VehCommission` VARCHAR(100) NULL
+  `VehFreight` DECIMAL(12,2) NULL,
+  `VehAdvance` DECIMAL(12,2) NULL,
+  `VehDetention` DECIMAL(12,2) NULL,
+  `VehLabour` DECIMAL(12,2) NULL,
+  `VehBalance` DECIMAL(12,2) NULL,
+  `VehFuel` DECIMAL(12,2) NULL,
+  `VehTollTax` DECIMAL(12,2) NULL,
+  `VehClaim` DECIMAL(12,2) NULL,
+  `VehRunExp` DECIMAL(12,2) NULL,
+  `VehCommission` DECIMAL(12,2) NULL,
+  `VehOthExp` DECIMAL(12,2) NULL,
+  `VehDiffer` DECIMAL(12,2) NULL,
+  `VehRemarks` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): VehEMI, VehRoadTax, VehMaintenance, VehSpareParts, VehSparParLdgCode, InsurLdgCode, PermitLdgCode, TyreLdgCode, SalaryLdgCode, EmiLdgCode, FitnessLdgCode, RoadTaxLdgCode, MaintenLdgCode

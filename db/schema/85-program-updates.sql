@@ -795,6 +795,9 @@ ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS TyreLdgCode
 ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS SalaryLdgCode varchar(10) NULL;
 ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS EmiLdgCode varchar(10) NULL;
 ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS FitnessLdgCode varchar(10) NULL;
+ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS RoadTaxLdgCode varchar(10) NULL;
+ALTER TABLE IF EXISTS tptVehOtherDetailSelf ADD COLUMN IF NOT EXISTS MaintenLdgCode varchar(10) NULL;
+ALTER TABLE IF EXISTS tptVehBookingSelf ADD COLUMN IF NOT EXISTS VehLedgerEntryOn varchar(10) NOT NULL default '';
 ALTER TABLE IF EXISTS tptPurchaseGenDetail ADD COLUMN IF NOT EXISTS ThrgQty decimal(12,2) default 0 Not NULL;
 ALTER TABLE IF EXISTS tptPurchaseGenDetail ADD COLUMN IF NOT EXISTS ThrgAmount decimal(12,2) default 0 Not NULL;
 ALTER TABLE IF EXISTS tptVehBookingSelf ADD COLUMN IF NOT EXISTS VehOtherExpLdgCode varchar(10) NULL;

@@ -346,7 +346,7 @@ LEFT JOIN V_ProMas ON tPurReturnDetail.PrtPrdCode = V_ProMas.PrdCode;
 -- Vouchers: the party of a line is the detail's ledger.
 
 CREATE VIEW V_RecRep AS
-SELECT vReceipt.*, vRecDetail.RecType, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
+SELECT vReceipt.*, vRecDetail.RecSr, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
        V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State,
        V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin,
        V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
