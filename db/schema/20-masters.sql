@@ -351,6 +351,7 @@ CREATE TABLE mProduct (
     TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
     Unit varchar(100) NULL,
     Product varchar(100) NULL,
+<<<<<<< HEAD
     Generic varchar(100) NULL,
     CompMfg varchar(100) NULL,
     TaxOn varchar(20) NULL,
@@ -367,6 +368,11 @@ CREATE TABLE mProduct (
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
     Status varchar(20) NULL
+=======
+    UntCode2 varchar(20) NULL,
+    QtyCase decimal(18,3) NOT NULL DEFAULT 0,
+    ProductMode varchar(100) NULL
+>>>>>>> views
 );
 
 CREATE TABLE mProductBarCode (
