@@ -351,7 +351,6 @@ CREATE TABLE mProduct (
     TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
     Unit varchar(100) NULL,
     Product varchar(100) NULL,
-<<<<<<< HEAD
     Generic varchar(100) NULL,
     CompMfg varchar(100) NULL,
     TaxOn varchar(20) NULL,
@@ -367,12 +366,8 @@ CREATE TABLE mProduct (
     Tarrif varchar(50) NULL,
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
-    Status varchar(20) NULL
-=======
-    UntCode2 varchar(20) NULL,
-    QtyCase decimal(18,3) NOT NULL DEFAULT 0,
-    ProductMode varchar(100) NULL
->>>>>>> views
+    Status varchar(20) NULL,
+    UntCode2 varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (
