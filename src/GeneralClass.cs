@@ -443,6 +443,11 @@ namespace DRATAVIO
         public static string BasicTax = "";
         public static string BasicExcise = "";
         // end purchase
+        // stock: fields the stock receive screen reads that no piece declares (names of the
+        // company's zero-amount tax and excise)
+        public static string CompAmt0TaxName = "";
+        public static string CompAmt0ExciseName = "";
+        // end stock
         /// <summary>
         /// Rebuilds the shared connection string, swaps in a new shared connection and opens it.
         /// LocalServer picks the form of the string: Windows authentication (SSPI) on a local

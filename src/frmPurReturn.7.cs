@@ -56,26 +56,10 @@ namespace DRATAVIO
         private PMGrid dgvDueAdjustList;
         private DataGridViewTextBoxColumn DcTax;
 
-        private string CodeParty;
-        private string CodeTpt;
-
-        private bool StatusCheck;
-        private string SQL;
-        private string AcTranType;
-        private OleDbTransaction OlTrSave;
-
-        private int StateNo;
-        private string TaxCode;
-        private string ExciseCode;
-        private string FreightCode;
-        private string OtherCode;
-        private string MiscCode;
-
         /// <summary>
         /// The grand total the adjustments must add up to.
         /// </summary>
         private decimal DrAmt = 0;
-        DataTable dtPurDueDates;
         /// <summary>
         /// Static, so every open copy of this form shares the remaining amount.
         /// </summary>

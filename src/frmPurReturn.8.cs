@@ -9,7 +9,6 @@ namespace DRATAVIO
     {
         private static float excT = 0f;
         private static float excTo = 0f;
-        private static decimal Amtt = 0m;
 
         /// <summary>
         /// OleDb binds "?" placeholders by position, so values must be passed in the order the

@@ -49,7 +49,6 @@ namespace DRATAVIO
         private string OtherCode = "";
         private string MiscCode = "";
 
-        private decimal DrAmt = 0.0m;
 
         private DataTable dtPurDueDates = null;
         private DataTable dtTransporters = null;

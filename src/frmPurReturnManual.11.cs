@@ -8,13 +8,6 @@ namespace DRATAVIO
 {
     public partial class frmPurReturnManual : Form, ICommon
     {
-        private static string SqlQuote(string value)
-        {
-            // Doubles single quotes so the value can sit inside a quoted SQL literal; null passes
-            // through unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void fillDueList()
         {
             DataTable dtDueList = new DataTable();

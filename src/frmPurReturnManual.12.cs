@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using OmegaPOSTransaction;
 using System.IO.Ports;
 namespace DRATAVIO
 {

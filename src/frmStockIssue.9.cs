@@ -788,7 +788,7 @@ namespace DRATAVIO
         {
             if (e.KeyData == Keys.Return)
             {
-                Database db;
+                CrystalDecisions.CrystalReports.Engine.Database db;
                 CrystalDecisions.CrystalReports.Engine.Tables tbl;
 
                 CrystalDecisions.Shared.ConnectionInfo connectionInfo = new CrystalDecisions.Shared.ConnectionInfo();

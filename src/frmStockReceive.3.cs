@@ -393,60 +393,6 @@ namespace DRATAVIO
         }
 
         #region Variables
-        private TextBox txtSno;
-        private TextBox txtStRecNo;
-        private TextBox txtDiscountBill;
-        private TextBox txtDiscountPer;
-        private ComboBox cbExcise;
-        private TextBox txtExcise;
-        private TextBox txtRound;
-        private ComboBox cbTax;
-        private TextBox txtMisc;
-        private TextBox txtFreight;
-        private TextBox txtOther;
-        private TextBox txtTax;
-        private TextBox txtTotalAmount;
-        private TextBox txtGrand;
-        private DataGridView dgv1;
-        private TextBox txtCase;
-        private TextBox txtWeight;
-        private TextBox txtLRNo;
-        private TextBox txtChallanNo;
-        private TextBox txtWayBill;
-        private TextBox txtRemarks;
-        private DataGridView dgvExciseDetails;
-        private DataGridView dgvTaxDetails;
-        private DataGridViewTextBoxColumn TaxName;
-        private DataGridViewTextBoxColumn Value;
-        private TextBox txtInvoiceNo;
-        private DataGridViewTextBoxColumn DcSr;
-        private DataGridViewTextBoxColumn DcBatchNo;
-        private DataGridViewTextBoxColumn DcMfg;
-        private DataGridViewTextBoxColumn DcExp;
-        private DataGridViewTextBoxColumn DcQuantity;
-        private DataGridViewTextBoxColumn DcDeal;
-        private DataGridViewTextBoxColumn DcDisc;
-        private DataGridViewTextBoxColumn DcMrp;
-        private DataGridViewTextBoxColumn DcRate;
-        private DataGridViewTextBoxColumn DcAmount;
-        private DataGridViewTextBoxColumn DcTaxAmt;
-        private DataGridViewTextBoxColumn DcExciseAmt;
-        private DataGridViewTextBoxColumn DcPrdCode;
-        private DataGridViewTextBoxColumn DcRemark1;
-        private DataGridViewTextBoxColumn DcRemark2;
-        private DataGridViewTextBoxColumn DcTaxOnAmt;
-        private DataGridViewTextBoxColumn DcExcOnAmt;
-        private DataGridViewTextBoxColumn DcMfgBy;
-
-        string CodeParty, CodeTpt, DateStRec, DateInvoice, DateChallan, DateLR, TaxCode, ExciseCode, FreightCode, OtherCode, MiscCode;
-        string AcTranType;
-
-        DataTable dtProducts;
-        string SQL, StrCode, MfgByCode, CodeExcise, CodeTax, MfgDate, ExpDate;
-        DataTable dtTaxMasters, dtExcMasters, dtStores, dtCompanyMfg;
-
-        OleDbTransaction OlTrSave;
-        static float cCostOth;
         #endregion
      
     }

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using DRATAVIO.Classes;
 
 namespace DRATAVIO
 {
@@ -207,11 +206,6 @@ namespace DRATAVIO
         private DataGridViewTextBoxColumn DcExcOnAmt;
         private DataGridViewTextBoxColumn DcStore;
         private DataGridViewTextBoxColumn DcMfgBy;
-        /// <summary>
-        /// Owns the non-control components added through the designer; Dispose releases them
-        /// through this container.
-        /// </summary>
-        private IContainer components;
 
         /// <summary>
         /// Releases the designer components only when disposing is true, that is, on an explicit

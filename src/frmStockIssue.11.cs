@@ -1,0 +1,13 @@
+using System.Data;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members the stock issue screen's code uses that stand in none of its pieces: the list its
+    /// party and product searches fill and bind (FrmStockIssue.5.cs).
+    /// </summary>
+    public partial class frmStockIssue
+    {
+        DataTable dt;
+    }
+}
