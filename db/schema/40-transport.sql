@@ -506,12 +506,23 @@ CREATE TABLE `tptSaleLoader` (
   `CompID` VARCHAR(100) NULL,
   `tpSalInvoiceNo` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `tpSalInvoiceDate` DATETIME NULL
+  `tpSalInvoiceDate` DATETIME NULL,
+  `tpSalSno` INT NULL,
+  `tpSalTotalAmount` DECIMAL(12,2) NULL,
+  `tpSalTaxAmt` DECIMAL(12,2) NULL,
+  `tpSalGrandTotal` DECIMAL(12,2) NULL
 );
 
 CREATE TABLE `tptSaleLoaderDetail` (
   `tpSalInvoiceNo` VARCHAR(100) NULL,
-  `tpSalSerial` VARCHAR(100) NULL
+  `tpSalSerial` VARCHAR(100) NULL,
+  `tpSalProduct` VARCHAR(100) NULL,
+  `tpSalQty` DECIMAL(12,2) NULL,
+  `tpSalUnit` VARCHAR(100) NULL,
+  `tpSalNoOfDays` DECIMAL(12,2) NULL,
+  `tpSalRate` DECIMAL(12,2) NULL,
+  `tpSalProdRemarks` VARCHAR(100) NULL,
+  `tpSalAmount` DECIMAL(12,2) NULL
 );
 
 -- added at run time (frmSettings): VehRepMaintExp, VehLabourExp, VehGuideExp, VehCashBank, VehChequeNo, VehChequeDate, VehExpectDelivery, VehAdvanceCashOnly, VehPodDate, VehArrivalDate, VehUnLoadingDate, VehGrNo, VehChargedWeight, VehPartyBillNo, VehNoOfCase, VehBillingOn, VehPayMode, VehDeleveryMode, VehChallanNo, VehToStn2, VehImpExpType, VehContainerNo, VehSealNo, VehChallan, VehCatCode, VehUntCode, VehFuelLdgCode, VehTripType, VehTripNo, VehLedgerEntryOn, VehOtherExpLdgCode, VehOwner, VehDriver
