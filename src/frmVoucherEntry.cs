@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
-using DRATAVIO.ReportLoc;
+
 
 namespace DRATAVIO
 {

@@ -9,15 +9,6 @@ namespace DRATAVIO
     {
         #region UserDefine
         /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null input is returned as null.
-        /// </summary>
-        static string EscapeSql(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Fills the voucher list for the type chosen in cbVoucherType with the current company's
         /// vouchers for the current financial year, newest number first, and marks cancelled ones
         /// in red.

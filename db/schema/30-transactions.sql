@@ -1842,12 +1842,12 @@ CREATE TABLE `tTaxStRec` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vConDetail` (
-  `ConLdgCode` VARCHAR(100) NULL,
-  `ConNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `ConType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `ConNo` VARCHAR(100) NULL,
+  `ConSr` INT NULL,
+  `ConType` VARCHAR(10) NULL,
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ConCancel, ConVouEntType
@@ -1855,73 +1855,73 @@ CREATE TABLE `vContra` (
   `CompId` VARCHAR(100) NULL,
   `ConSno` INT NULL,
   `ConNo` VARCHAR(100) NULL,
-  `ConNarration` VARCHAR(100) NULL,
-  `ConChNo` VARCHAR(100) NULL,
+  `ConDate` DATETIME NULL,
+  `ConType` VARCHAR(10) NULL,
   `ConLdgCode` VARCHAR(100) NULL,
-  `ConDate` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL,
+  `ConNarration` LONGTEXT NULL,
+  `ConChNo` VARCHAR(100) NULL,
+  `ConChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
 CREATE TABLE `vCreditNote` (
-  `CnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `CnSno` INT NULL,
+  `CnNo` VARCHAR(100) NULL,
+  `CnDate` DATETIME NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `CnNarration` VARCHAR(100) NULL,
-  `CnDate` VARCHAR(100) NULL,
-  `CnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `CnAmount` DECIMAL(18,2) NULL,
+  `CnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vCrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
+  `CnSr` INT NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `CnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): DnCancel, DnVouEntType, DnGstType, DnGstLedgRegType, DnTaxType
 CREATE TABLE `vDebitNote` (
-  `DnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `DnSno` INT NULL,
+  `DnNo` VARCHAR(100) NULL,
+  `DnDate` DATETIME NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `DnNarration` VARCHAR(100) NULL,
-  `DnDate` VARCHAR(100) NULL,
-  `DnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `DnAmount` DECIMAL(18,2) NULL,
+  `DnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vDrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
+  `DnSr` INT NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `DnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vJorDetail` (
-  `JorNo` VARCHAR(100) NULL,
-  `JorLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `JorNo` VARCHAR(100) NULL,
+  `JorSr` INT NULL,
+  `JorType` VARCHAR(10) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): JvInwHsnCode
@@ -1941,11 +1941,11 @@ CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,
   `JorSno` INT NULL,
   `JorNo` VARCHAR(100) NULL,
-  `JorNarration` VARCHAR(100) NULL,
+  `JorDate` DATETIME NULL,
+  `JorType` VARCHAR(10) NULL,
   `JorLdgCode` VARCHAR(100) NULL,
-  `JorDate` VARCHAR(100) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL,
+  `JorNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
@@ -1970,54 +1970,54 @@ CREATE TABLE `vJournalGstInw` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vPayDetail` (
-  `PayLdgCode` VARCHAR(100) NULL,
-  `PayNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PayType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `PayNo` VARCHAR(100) NULL,
+  `PaySr` INT NULL,
+  `PayType` VARCHAR(10) NULL,
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PayCancel, PayVouEntType
 CREATE TABLE `vPayment` (
-  `PayNo` VARCHAR(100) NULL,
-  `PaySno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `PayChNo` VARCHAR(100) NULL,
+  `PaySno` INT NULL,
+  `PayNo` VARCHAR(100) NULL,
+  `PayDate` DATETIME NULL,
+  `PayType` VARCHAR(10) NULL,
   `PayLdgCode` VARCHAR(100) NULL,
-  `PayNarration` VARCHAR(100) NULL,
   `PayAmount` DECIMAL(18,2) NULL,
-  `PayDate` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `PayNarration` LONGTEXT NULL,
+  `PayChNo` VARCHAR(100) NULL,
+  `PayChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vRecDetail` (
-  `RecLdgCode` VARCHAR(100) NULL,
-  `RecNo` VARCHAR(100) NULL,
-  `RecType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `RecNo` VARCHAR(100) NULL,
+  `RecSr` INT NULL,
+  `RecType` VARCHAR(10) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
 CREATE TABLE `vReceipt` (
-  `RecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `RecChNo` VARCHAR(100) NULL,
-  `RecNarration` VARCHAR(100) NULL,
+  `RecSno` INT NULL,
+  `RecNo` VARCHAR(100) NULL,
+  `RecDate` DATETIME NULL,
+  `RecType` VARCHAR(10) NULL,
   `RecLdgCode` VARCHAR(100) NULL,
-  `RecDate` VARCHAR(100) NULL,
-  `RecSno` VARCHAR(100) NULL,
-  `RecAmount` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `RecAmount` DECIMAL(18,2) NULL,
+  `RecNarration` LONGTEXT NULL,
+  `RecChNo` VARCHAR(100) NULL,
+  `RecChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `vReceiptOther` (
