@@ -214,16 +214,19 @@ CREATE TABLE `tParLedgBillAdjust` (
   `CompId` VARCHAR(100) NULL,
   `PlaTranType` VARCHAR(100) NULL,
   `PlaLdgCode` VARCHAR(100) NULL,
-  `PlaTranNo` VARCHAR(100) NULL,
-  `PlaInwardNo` VARCHAR(100) NULL,
   `PlaInvoiceNo` VARCHAR(100) NULL,
+  `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
   `PlaTranDate` DATETIME NULL,
-  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaCredit` DECIMAL(18,2) NULL,
+  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaNarration` VARCHAR(500) NULL,
   `PlaRefType` VARCHAR(100) NULL,
   `PlaInvoiceDate` DATETIME NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  -- the row's running number (read in "order by PlaSerial"); positional inserts leave it out
+  `PlaSerial` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`PlaSerial`)
 );
 
 CREATE TABLE `tPartyBalance` (
@@ -242,8 +245,8 @@ CREATE TABLE `tPartyLedger` (
   `PLTranType` VARCHAR(100) NULL,
   `PLLdgCode` VARCHAR(100) NULL,
   `PLInvoiceNo` VARCHAR(100) NULL,
-  `PLTranNo` VARCHAR(100) NULL,
   `PLInwardNo` VARCHAR(100) NULL,
+  `PLTranNo` VARCHAR(100) NULL,
   `PLTranDate` DATETIME NULL,
   `PLpTotal` DECIMAL(18,2) NULL,
   `PLsTotal` DECIMAL(18,2) NULL,
@@ -2084,4 +2087,20 @@ CREATE TABLE `rPrnPendingJob` (
   `OrderNo` VARCHAR(200) NULL,
   `OrderDate` DATETIME NULL,
   `PendingQty` DECIMAL(18,3) NULL
+);
+
+-- Insert Into tRansact Values (CompID, FnYrCode, TranType, Status, Party, TranNo, TranDate,
+-- Amount, UserCode, EntryTime): the log every voucher save, modify and delete writes; all but
+-- the first two are stored encrypted (CryptorEngine.Encrypt).
+CREATE TABLE `tRansact` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `TranType` VARCHAR(500) NULL,
+  `Status` VARCHAR(500) NULL,
+  `Party` VARCHAR(500) NULL,
+  `TranNo` VARCHAR(500) NULL,
+  `TranDate` VARCHAR(500) NULL,
+  `Amount` VARCHAR(500) NULL,
+  `UserCode` VARCHAR(500) NULL,
+  `EntryTime` VARCHAR(500) NULL
 );

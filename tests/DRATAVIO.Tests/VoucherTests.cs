@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// frmVoucherEntry driven through its own code under Xvfb: ledger lines entered as the keys
+    /// would (name, Enter, amount, Enter), then the form's ICommon methods and list/open handlers.
+    /// </summary>
+    public class VoucherTests
+    {
+        static bool made;
+
+        /// <summary>Ledgers with an opening row (the lookup lists ledgers through tPartyLedger) and a series for each voucher type.</summary>
+        static void Data()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            GeneralClass.BackDateAccountVoucherEntryAllowed = true;
+            GeneralClass.AskPrintDetailReqrd = "False";
+            GeneralClass.MainCompanyStateNo = 27;
+            if (made) return;
+            made = true;
+            Sql("Insert into mState (SttCode, State, SttNo) values ('STV27', 'Home State', 27)");
+            foreach (var g in new[] { "CASH-IN-HAND", "BANK ACCOUNTS", "SUNDRY DEBTORS", "INDIRECT EXPENSES" })
+                Sql("Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'AG " + g + "', '" + g + "')");
+            foreach (var l in new[] { "VCASH|Vcash In Hand|CASH-IN-HAND", "VBANK|Vbank Current|BANK ACCOUNTS", "VPARTY|Vparty Traders|SUNDRY DEBTORS", "VEXP|Vexpense Freight|INDIRECT EXPENSES" })
+            {
+                var p = l.Split('|');
+                Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', 'AG " + p[2] + "', 'Balance Only', 'STV27')");
+                Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', '" + p[0] + "', 'OP', '2026-04-01', 0, 0, 0, 1000, 'FNY10001')");
+            }
+            foreach (var s in new[] { "Receipt|RC", "Payment|PY", "Contra|CO", "Journal|JV", "Debit Note|DN", "Credit Note|CN" })
+            {
+                var p = s.Split('|');
+                Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', '" + p[1] + "', '" + p[0] + "', '" + p[1] + "-', '', 4, 1, '" + p[1] + "-0001', 'FNY10001')");
+            }
+        }
+
+        static frmVoucherEntry Open(string type)
+        {
+            Data();
+            GeneralClass.VoucherType = type;
+            var f = new frmVoucherEntry();
+            Answer(() => { f.Show(); Application.DoEvents(); });
+            Set(f, "dtpVoucherDate", new DateTime(2026, 5, 10));
+            return f;
+        }
+
+        static Control C(Form f, string name) => f.Controls.Find(name, true).Single();
+
+        static void Set(Form f, string name, object value)
+        {
+            var c = C(f, name);
+            if (c is DateTimePicker d) d.Value = (DateTime)value;
+            else if (c is ComboBox cb && value is int i) cb.SelectedIndex = i;
+            else c.Text = value.ToString();
+        }
+
+        /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
+        static void Call(Form f, string method, params object[] args) =>
+            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+
+        static readonly KeyPressEventArgs Enter = new KeyPressEventArgs('\r');
+
+        /// <summary>One ledger line as typed: Dr/Cr, the name, Enter, the amount, Enter.</summary>
+        static void Line(Form f, string drCr, string party, decimal amount)
+        {
+            Set(f, "cbTypeDrCr", drCr == "Dr" ? 0 : 1);
+            Answer(() => Set(f, "txtParty", party));
+            Call(f, "txtParty_KeyPress", C(f, "txtParty"), Enter);
+            Call(f, "txtParty_Leave", C(f, "txtParty"), EventArgs.Empty);
+            string box = drCr == "Dr" ? "txtDebit" : "txtCredit";
+            Set(f, box, amount);
+            Call(f, box + "_KeyPress", C(f, box), Enter);
+        }
+
+        static DataGridView Grid(Form f, string name) => (DataGridView)C(f, name);
+
+        static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).FirstOrDefault();
+
+        /// <summary>Texts of the message boxes shown during the last Answer.</summary>
+        static readonly List<string> Shown = new List<string>();
+
+        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
+        static void Answer(Action a)
+        {
+            Shown.Clear();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { a(); Application.DoEvents(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        /// <summary>Lists the vouchers of the form's type and opens the one numbered no, as a double-click on the list does.</summary>
+        static void ListAndOpen(Form f, string no)
+        {
+            Call(f, "LIST");
+            var list = Grid(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no).Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+        }
+
+        [Fact]
+        public void Receipt_IsSavedListedOpenedModifiedPrintedAndDeleted()
+        {
+            var f = Open("Receipt");
+            Assert.Equal("RC-0001", C(f, "txtVoucherNo").Text);
+            Line(f, "Cr", "Vparty", 500);
+            Line(f, "Dr", "Vcash", 500);
+            Set(f, "txtNarration", "cash received");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Shown);
+            Assert.Equal("500.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
+            Assert.Equal("2", One("Select count(*) from vRecDetail Where RecNo='RC-0001'"));
+            Assert.Equal("500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='RC-0001' and PLLdgCode='VPARTY'"));
+
+            ListAndOpen(f, "RC-0001");
+            var dgv1 = Grid(f, "dgv1");
+            Assert.Equal("Vparty Traders", dgv1.Rows[0].Cells[2].Value);
+            Assert.Equal("cash received", C(f, "txtNarration").Text);
+
+            // modify: both lines to 700, as a double-click on each line and a new amount do
+            Call(f, "dgv1_CellDoubleClick", dgv1, new DataGridViewCellEventArgs(2, 0));
+            Set(f, "txtCredit", 700); Call(f, "txtCredit_KeyPress", C(f, "txtCredit"), Enter);
+            dgv1.CurrentCell = dgv1.Rows[1].Cells[2];
+            Call(f, "dgv1_CellDoubleClick", dgv1, new DataGridViewCellEventArgs(2, 1));
+            Set(f, "txtDebit", 700); Call(f, "txtDebit_KeyPress", C(f, "txtDebit"), Enter);
+            Call(f, "MODIFY");
+            Assert.Contains("Are you sure to MODIFY RECEIPT ? ", Shown);
+            Assert.Equal("700.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
+            Assert.Equal("700.00", One("Select PLDebit from tPartyLedger Where PLTranNo='RC-0001' and PLLdgCode='VCASH'"));
+
+            ListAndOpen(f, "RC-0001");
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("RC-0001", r["RecNo"]));
+            rep.Close();
+
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Shown);
+            Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='RC-0001'"));
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='RC-0001'"));
+            f.Close();
+        }
+    }
+}
