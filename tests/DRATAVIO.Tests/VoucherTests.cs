@@ -146,7 +146,7 @@ namespace DRATAVIO.Tests
             Call(f, "dgv1_CellDoubleClick", dgv1, new DataGridViewCellEventArgs(2, 1));
             Set(f, "txtDebit", 700); Call(f, "txtDebit_KeyPress", C(f, "txtDebit"), Enter);
             Call(f, "MODIFY");
-            Assert.Contains("Are you sure to MODIFY RECEIPT ? ", Shown);
+            Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Shown);
             Assert.Equal("700.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
             Assert.Equal("700.00", One("Select PLDebit from tPartyLedger Where PLTranNo='RC-0001' and PLLdgCode='VCASH'"));
 
@@ -162,6 +162,61 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Shown);
             Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='RC-0001'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='RC-0001'"));
+            f.Close();
+        }
+
+        /// <summary>
+        /// The other types save, modify and delete through their own code and tables; the party
+        /// line comes first (the head takes its amount), the second ledger balances it.
+        /// </summary>
+        [Theory]
+        [InlineData("Payment", "PY-0001", "vPayment", "Pay", "Dr|Vparty", "Cr|Vcash", "Payment Voucher Deleted")]
+        [InlineData("Contra", "CO-0001", "vContra", "Con", "Cr|Vcash", "Dr|Vbank", "Contra Voucher Deleted")]
+        [InlineData("Journal", "JV-0001", "vJournal", "Jor", "Cr|Vparty", "Dr|Vexpense", "Journal Voucher Deleted")]
+        [InlineData("Debit Note", "DN-0001", "vDebitNote", "Dn", "Dr|Vparty", "Cr|Vexpense", "Debit/Note Deleted")]
+        [InlineData("Credit Note", "CN-0001", "vCreditNote", "Cn", "Cr|Vparty", "Dr|Vexpense", "Credit/Note Deleted")]
+        public void Voucher_IsSavedOpenedModifiedPrintedAndDeleted(string type, string no, string table, string pre, string first, string second, string deleted)
+        {
+            var f = Open(type);
+            Assert.Equal(no, C(f, "txtVoucherNo").Text);
+            Line(f, first.Split('|')[0], first.Split('|')[1], 300);
+            Line(f, second.Split('|')[0], second.Split('|')[1], 300);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  " + type.ToUpper() + " ?", type + " Saved" }, Shown);
+            Assert.Equal("300.00", One("Select " + pre + "Amount from " + table + " Where " + pre + "No='" + no + "'"));
+
+            ListAndOpen(f, no);
+            Assert.Equal(3, Grid(f, "dgv1").Rows.Count);
+            Set(f, "txtNarration", "changed");
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY " + type.ToUpper() + " ? ", type + " Voucher Updated" }, Shown);
+            Assert.Equal("changed", One("Select " + pre + "Narration from " + table + " Where " + pre + "No='" + no + "'"));
+
+            ListAndOpen(f, no);
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Equal(2, rows.Rows.Count);
+            rep.Close();
+
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete " + type.ToUpper() + " ?", deleted }, Shown);
+            Assert.Equal("0", One("Select count(*) from " + table + " Where " + pre + "No='" + no + "'"));
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void EmptyOrUnbalancedVoucher_IsRefusedWithTheCodesMessage()
+        {
+            var f = Open("Journal");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
+            Line(f, "Cr", "Vparty", 400);
+            Line(f, "Dr", "Vexpense", 300);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
+            Assert.Equal("0", One("Select count(*) from vJournal"));
             f.Close();
         }
     }
