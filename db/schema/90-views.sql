@@ -356,7 +356,7 @@ JOIN vRecDetail ON vRecDetail.RecNo = vReceipt.RecNo
 LEFT JOIN V_ParMas ON vRecDetail.RecLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_PayRep AS
-SELECT vPayment.*, vPayDetail.PayType, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
+SELECT vPayment.*, vPayDetail.PaySr, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
        V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State,
        V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin,
        V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
@@ -374,7 +374,7 @@ JOIN vJorDetail ON vJorDetail.JorNo = vJournal.JorNo
 LEFT JOIN V_ParMas ON vJorDetail.JorLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_ConRep AS
-SELECT vContra.*, vConDetail.ConType, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
+SELECT vContra.*, vConDetail.ConSr, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
        V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State,
        V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin,
        V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName

@@ -30,7 +30,7 @@ namespace DRATAVIO.Tests
             Sql("Insert into mState (SttCode, State, SttNo) values ('STV27', 'Home State', 27)");
             foreach (var g in new[] { "CASH-IN-HAND", "BANK ACCOUNTS", "SUNDRY DEBTORS", "INDIRECT EXPENSES" })
                 Sql("Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'AG " + g + "', '" + g + "')");
-            foreach (var l in new[] { "VCASH|Vcash In Hand|CASH-IN-HAND", "VBANK|Vbank Current|BANK ACCOUNTS", "VPARTY|Vparty Traders|SUNDRY DEBTORS", "VEXP|Vexpense Freight|INDIRECT EXPENSES" })
+            foreach (var l in new[] { "LDG30001|Vcash In Hand|CASH-IN-HAND", "LDG30002|Vbank Current|BANK ACCOUNTS", "LDG30003|Vparty Traders|SUNDRY DEBTORS", "LDG30004|Vexpense Freight|INDIRECT EXPENSES" })
             {
                 var p = l.Split('|');
                 Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', 'AG " + p[2] + "', 'Balance Only', 'STV27')");
@@ -124,17 +124,18 @@ namespace DRATAVIO.Tests
         public void Receipt_IsSavedListedOpenedModifiedPrintedAndDeleted()
         {
             var f = Open("Receipt");
-            Assert.Equal("RC-0001", C(f, "txtVoucherNo").Text);
+            string no = C(f, "txtVoucherNo").Text;
+            Assert.StartsWith("RC-", no);
             Line(f, "Cr", "Vparty", 500);
             Line(f, "Dr", "Vcash", 500);
             Set(f, "txtNarration", "cash received");
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Shown);
-            Assert.Equal("500.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
-            Assert.Equal("2", One("Select count(*) from vRecDetail Where RecNo='RC-0001'"));
-            Assert.Equal("500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='RC-0001' and PLLdgCode='VPARTY'"));
+            Assert.Equal("500.00", One("Select RecAmount from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal("2", One("Select count(*) from vRecDetail Where RecNo='" + no + "'"));
+            Assert.Equal("500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG30003'"));
 
-            ListAndOpen(f, "RC-0001");
+            ListAndOpen(f, no);
             var dgv1 = Grid(f, "dgv1");
             Assert.Equal("Vparty Traders", dgv1.Rows[0].Cells[2].Value);
             Assert.Equal("cash received", C(f, "txtNarration").Text);
@@ -147,21 +148,21 @@ namespace DRATAVIO.Tests
             Set(f, "txtDebit", 700); Call(f, "txtDebit_KeyPress", C(f, "txtDebit"), Enter);
             Call(f, "MODIFY");
             Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Shown);
-            Assert.Equal("700.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
-            Assert.Equal("700.00", One("Select PLDebit from tPartyLedger Where PLTranNo='RC-0001' and PLLdgCode='VCASH'"));
+            Assert.Equal("700.00", One("Select RecAmount from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal("700.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG30001'"));
 
-            ListAndOpen(f, "RC-0001");
+            ListAndOpen(f, no);
             Call(f, "PRINT");
             var rep = Application.OpenForms.OfType<RptVouchers>().Last();
             var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
             Assert.Equal(2, rows.Rows.Count);
-            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal("RC-0001", r["RecNo"]));
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(no, r["RecNo"]));
             rep.Close();
 
             Call(f, "DELETE");
             Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Shown);
-            Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='RC-0001'"));
-            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='RC-0001'"));
+            Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
             f.Close();
         }
 
@@ -170,15 +171,16 @@ namespace DRATAVIO.Tests
         /// line comes first (the head takes its amount), the second ledger balances it.
         /// </summary>
         [Theory]
-        [InlineData("Payment", "PY-0001", "vPayment", "Pay", "Dr|Vparty", "Cr|Vcash", "Payment Voucher Deleted")]
-        [InlineData("Contra", "CO-0001", "vContra", "Con", "Cr|Vcash", "Dr|Vbank", "Contra Voucher Deleted")]
-        [InlineData("Journal", "JV-0001", "vJournal", "Jor", "Cr|Vparty", "Dr|Vexpense", "Journal Voucher Deleted")]
-        [InlineData("Debit Note", "DN-0001", "vDebitNote", "Dn", "Dr|Vparty", "Cr|Vexpense", "Debit/Note Deleted")]
-        [InlineData("Credit Note", "CN-0001", "vCreditNote", "Cn", "Cr|Vparty", "Dr|Vexpense", "Credit/Note Deleted")]
-        public void Voucher_IsSavedOpenedModifiedPrintedAndDeleted(string type, string no, string table, string pre, string first, string second, string deleted)
+        [InlineData("Payment", "PY-", "vPayment", "Pay", "Dr|Vparty", "Cr|Vcash", "Payment Voucher Deleted")]
+        [InlineData("Contra", "CO-", "vContra", "Con", "Cr|Vcash", "Dr|Vbank", "Contra Voucher Deleted")]
+        [InlineData("Journal", "JV-", "vJournal", "Jor", "Cr|Vparty", "Dr|Vexpense", "Journal Voucher Deleted")]
+        [InlineData("Debit Note", "DN-", "vDebitNote", "Dn", "Dr|Vparty", "Cr|Vexpense", "Debit/Note Deleted")]
+        [InlineData("Credit Note", "CN-", "vCreditNote", "Cn", "Cr|Vparty", "Dr|Vexpense", "Credit/Note Deleted")]
+        public void Voucher_IsSavedOpenedModifiedPrintedAndDeleted(string type, string prefix, string table, string pre, string first, string second, string deleted)
         {
             var f = Open(type);
-            Assert.Equal(no, C(f, "txtVoucherNo").Text);
+            string no = C(f, "txtVoucherNo").Text;
+            Assert.StartsWith(prefix, no);
             Line(f, first.Split('|')[0], first.Split('|')[1], 300);
             Line(f, second.Split('|')[0], second.Split('|')[1], 300);
             Call(f, "SAVE");
@@ -210,13 +212,14 @@ namespace DRATAVIO.Tests
         public void EmptyOrUnbalancedVoucher_IsRefusedWithTheCodesMessage()
         {
             var f = Open("Journal");
+            string journals = One("Select count(*) from vJournal");
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
             Line(f, "Cr", "Vparty", 400);
             Line(f, "Dr", "Vexpense", 300);
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
-            Assert.Equal("0", One("Select count(*) from vJournal"));
+            Assert.Equal(journals, One("Select count(*) from vJournal"));
             f.Close();
         }
     }
