@@ -75,10 +75,10 @@ namespace DRATAVIO
 
         private void fillTax()
         {
-            if (GeneralClass.JointMastersReqrd == "True")
-                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='Sales' and CompId=? Order by TaxName ", GeneralClass.CompID);
-            else
+            if (GeneralClass.JointMastersReqrd == "False")
                 dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='Sales' Order by TaxName ");
+            else
+                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='Sales' and CompId=? Order by TaxName ", GeneralClass.CompID);
             cbTax.Items.Clear();
             foreach (DataRow r in dtTaxMasters.Rows)
                 cbTax.Items.Add(r["TaxName"].ToString());

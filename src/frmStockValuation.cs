@@ -42,10 +42,10 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             DataTable dtCompany;
-            if (GeneralClass.JointMastersReqrd == "True")
-                dtCompany = Query(" Select CompanyMkt from mCompanyMkt Where CompId=? Order By CompanyMkt ", new List<object> { GeneralClass.CompID });
-            else
+            if (GeneralClass.JointMastersReqrd == "False")
                 dtCompany = Query(" Select CompanyMkt from mCompanyMkt Order By CompanyMkt ", new List<object>());
+            else
+                dtCompany = Query(" Select CompanyMkt from mCompanyMkt Where CompId=? Order By CompanyMkt ", new List<object> { GeneralClass.CompID });
             cbCompany.Items.Clear();
             cbCompany.Items.Add("All");
             foreach (DataRow r in dtCompany.Rows)

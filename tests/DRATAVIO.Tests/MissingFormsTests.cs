@@ -140,6 +140,34 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LoaderBillIsListedAndOpenedFromTheList()
+        {
+            string no = SaveLoaderBill("LOADER PARTY");
+            var f = Open<frmLoaderSale>();
+            Call(f, "LIST");
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == no).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", null, null);
+            Assert.Equal(no, C<TextBox>(f, "txtInvoiceNo").Text);
+            Assert.Equal("LOADER PARTY", C<TextBox>(f, "txtParty").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void OpenedLoaderBillIsPrinted()
+        {
+            string no = SaveLoaderBill("LOADER PARTY");
+            var f = OpenBill(no);
+            Call(f, "PRINT");
+            var rpt = Application.OpenForms.OfType<RptTransport>().Last();
+            var viewer = rpt.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = (DataTable)((DataGridView)viewer.Controls["rows"]).DataSource;
+            Assert.Equal(no, rows.Rows[0]["tpSalInvoiceNo"]);
+            rpt.Close();
+            f.Close();
+        }
+
+        [Fact]
         public void OutOfStateLoaderBillPostsTheWholeTaxToIgst()
         {
             string no = SaveLoaderBill("OUTSTATE PARTY");
