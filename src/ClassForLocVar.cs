@@ -13,5 +13,11 @@ namespace DRATAVIO
         public static bool BundlePrintForMsgBox;
         public static string SaleFileNameSingPrevForMsgBox;
         public static DataTable dtCategoriesAddedMoreThanOne = new DataTable();
+        // transport: the bill-by-bill adjustment message box and the challan screens
+        public static string MessageBoxCallTypeForTpt = "";
+        public static decimal SaleGrandTotal;
+        public static string CodePartyOfBillByBillAdj = "", InvoiceNoOfBillByBillAdj = "";
+        public static DateTime InvoiceDateOfBillByBillAdj = DateTime.Today;
+        public static bool StatusCheckOfBillByBillAdj;
     }
 }
