@@ -748,5 +748,9 @@ namespace DRATAVIO
             dataTable = ds.Tables["table"];
             return dataTable;
         }        
+    
+        // used by frmSale (settings it reads that are set nowhere yet)
+        public static bool RetSalesMrpToCustomer, DiscCalcOnDBPrice;
+        public static string TaxWiseSelection = "";
     }
 }

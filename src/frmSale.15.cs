@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-using DRATAVIO.Properties;
-using DRATAVIO.Library;
 
 namespace DRATAVIO
 {

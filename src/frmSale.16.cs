@@ -8,19 +8,6 @@ namespace DRATAVIO
 {
     public partial class frmSale : Form, DRATAVIO.ICommon
     {
-        /// <summary>
-        /// OLE DB binds "?" placeholders by position, not by name, so the values must be passed in
-        /// exactly the order of the placeholders in the SQL text. Null values are sent as DBNull so
-        /// the column is stored as NULL.
-        /// </summary>
-        private static void SetCommandParameters(OleDbCommand command, params object[] values)
-        {
-            // The same command object is reused for every statement, so the previous statement's
-            // parameters are cleared first.
-            command.Parameters.Clear();
-            foreach (object value in values)
-                command.Parameters.AddWithValue("?", value ?? DBNull.Value);
-        }
 
         private void SaleChallanDetailSAVE()
         {

@@ -11,27 +11,6 @@ namespace DRATAVIO
 
 public partial class frmSale : Form, ICommon
 {
-    private System.Data.DataTable dtBundleProducts;
-
-    private System.Windows.Forms.TextBox txtProduct;
-    private System.Windows.Forms.DataGridView dgvProductDetails;
-    private System.Windows.Forms.DataGridView dgvLastTranDetails;
-    private System.Windows.Forms.ComboBox cbCompany;
-    private System.Windows.Forms.ComboBox cbEntryType;
-    private System.Windows.Forms.DataGridViewTextBoxColumn Bal;
-    private Label lblCostWithMarginPer;
-    private DataGridViewTextBoxColumn BundleProduct;
-    private DataGridViewCheckBoxColumn Select;
-    private string PrdName;
-    bool flag;
-    string CodePrd;
-    string StorCodeForSelect;
-    private string Unit;
-    private System.Data.DataTable dtCompanyMkt;
-    private bool ProdCodeWiseSearch;
-    private System.Data.DataTable dtUnitMast;
-    private System.Data.DataTable dtProMasForNegStock;
-    static bool PrdTxtChngCheck = false;
 
     private void txtProduct_TextChanged(System.Object sender, System.EventArgs e)
     {

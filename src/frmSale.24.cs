@@ -265,15 +265,6 @@ namespace DRATAVIO
         #region Other Methods
 
         /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL string literal. A null
-        /// value becomes an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Returns false when another line already has the same product code and batch number, but
         /// only if selling one batch on several lines is switched off. The last grid row is left
         /// out because it is the empty new-row placeholder.

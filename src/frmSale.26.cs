@@ -11,13 +11,6 @@ namespace DRATAVIO
 {
     public partial class frmSale : Form, ICommon
     {
-        private static string SqlText(object value)
-        {
-            // Doubles single quotes so the value can sit inside a quoted SQL literal. A null value
-            // becomes an empty string through Convert.ToString.
-            return Convert.ToString(value).Replace("'", "''");
-        }
-
         /// <summary>
         /// Rebuilds row rowno of dgv1 from the entry controls, then reprices it. It recomputes the
         /// bill's quantity, return, tax, excise and cess totals over every committed row and

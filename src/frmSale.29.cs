@@ -10,15 +10,6 @@ namespace DRATAVIO
 {
     public partial class frmSale : Form, ICommon
     {
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted T-SQL literal, for
-        /// example O'Neil becomes O''Neil. A null comes back as null, and the string concatenation
-        /// then adds it as empty text.
-        /// </summary>
-        private static string SqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public void fillModifiedGrid(string BlNo)
         {

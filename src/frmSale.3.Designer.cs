@@ -1,5 +1,3 @@
-using DRATAVIO.My;
-using DRATAVIO.My.Resources;
 using CrystalDecisions.Shared;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -16,7 +14,6 @@ namespace DRATAVIO
     {
         #region "VariableAndProcedureDeclaration"
 
-        System.Data.DataTable dtTaxMasters;
 
         private static string SqlLiteral(string value)
         {

@@ -1,4 +1,3 @@
-using DRATAVIO.DataSet;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,9 +7,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.SqlTypes;
 using Microsoft.VisualBasic;
-using DBGAcMaster;
 using System.Linq;
-using DBGProductMaster;
 
 namespace DRATAVIO
 {

@@ -2,9 +2,9 @@ namespace DRATAVIO
 {
     public partial class frmSale : System.Windows.Forms.Form, ICommon
     {
-        private sealed partial class wb
+        private sealed partial class SerialNosInsert
         {
-            public void mjm(string rwPrdCd)
+            public void GetProductData(string rwPrdCd)
             {
                 bool serialRequired;
                 decimal totalQty, totalQty2, totalFree, avgDisc, avgDisc2, avgDisc3, totalDiscRs, totalCashDisc, totalOtherDisc, mrp, totalAmt, totalTaxAmtt, totalExcAmtt, rate, totalTaxAmt, totalExciseAmt, purCost;
@@ -13,13 +13,13 @@ namespace DRATAVIO
                 decimal qtyPerBox, ledgerQty;
                 int batchIndex;
                 System.Func<System.Data.DataRow, bool> taxCodeFilter;
-                frmSale.wb.wd serialScope;
+                frmSale.SerialNosInsert.wd serialScope;
                 string rowMfgCode;
                 double rowPurCost;
                 System.Func<System.Data.DataRow, bool> rowTaxCodeFilter;
-                frmSale.wb.wf rowScope;
+                frmSale.SerialNosInsert.wf rowScope;
                 System.Func<System.Data.DataRow, bool> rowTaxPerFilter, rowExciseFilter, rowMfgFilter, rowStoreFilter, rowProdFilter;
-                frmSale.wb.we loopScope;
+                frmSale.SerialNosInsert.we loopScope;
                 System.Func<System.Data.DataRow, bool> mfgFilter = null;
                 System.Func<System.Data.DataRow, bool> storeFilter = null;
                 System.Func<System.Windows.Forms.DataGridViewRow, bool> discFilter = null;
@@ -40,7 +40,7 @@ namespace DRATAVIO
                 System.Func<System.Windows.Forms.DataGridViewRow, bool> freeFilter = null;
                 System.Func<System.Windows.Forms.DataGridViewRow, bool> amtFilter = null;
                 System.Func<System.Data.DataRow, bool> prodFilter = null;
-                frmSale.wb.wc productScope = new frmSale.wb.wc();
+                frmSale.SerialNosInsert.wc productScope = new frmSale.SerialNosInsert.wc();
                 productScope.mko = this;
                 productScope.mkp = mij;
                 productScope.mkq = mik;
@@ -70,7 +70,7 @@ namespace DRATAVIO
                 if (serialRequired)
                 {
                     taxCodeFilter = null;
-                    serialScope = new frmSale.wb.wd();
+                    serialScope = new frmSale.SerialNosInsert.wd();
                     serialScope.mll = productScope;
                     serialScope.mlm = this;
                     serialScope.mln = mij;
@@ -278,7 +278,7 @@ namespace DRATAVIO
                     rowMfgFilter = null;
                     rowStoreFilter = null;
                     rowProdFilter = null;
-                    loopScope = new frmSale.wb.we();
+                    loopScope = new frmSale.SerialNosInsert.we();
                     loopScope.mlq = productScope;
                     loopScope.mlr = this;
                     loopScope.mls = mij;
@@ -292,7 +292,7 @@ namespace DRATAVIO
                         if (mik.mii.dgv1.Rows[loopScope.j].Cells["DcPrdCode"].Value.ToString().Trim().Equals(productScope.rwPrdCd))
                         {
                             rowTaxCodeFilter = null;
-                            rowScope = new frmSale.wb.wf();
+                            rowScope = new frmSale.SerialNosInsert.wf();
                             rowScope.mlz = loopScope;
                             rowScope.mma = productScope;
                             rowScope.mmb = this;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using AccountingClasses;
 namespace DRATAVIO
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using DRATAVIO.Forms.CommonForms;
 
 
 using System.Windows.Forms.DataVisualization.Charting;

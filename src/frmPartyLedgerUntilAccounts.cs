@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Stands in for frmPartyLedger (the party ledger screen of the accounts area) until its own
+    /// pieces, src/frmPartyLedger*.cs, come into the build; they open screens of areas not yet in.
+    /// It gives frmSale's F4 (party ledger of the selected party) the form and the one member it
+    /// calls, and shows the party and dates asked for. This file leaves the build when
+    /// frmPartyLedger comes in.
+    /// </summary>
+    public class frmPartyLedger : Form
+    {
+        private Label lblParty = new Label { Name = "lblParty", Dock = DockStyle.Fill };
+
+        public frmPartyLedger()
+        {
+            Controls.Add(lblParty);
+            Text = "Party Ledger";
+        }
+
+        public void fillGridPartyDetail(String s1, DateTime d1, DateTime d2)
+        {
+            lblParty.Text = s1 + " : " + d1.ToString("dd/MM/yyyy") + " - " + d2.ToString("dd/MM/yyyy");
+        }
+    }
+}

@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members of frmSale that its pieces use and that stand nowhere, written from their callers:
+    /// the purchase number and command of SavePurchaseInAnotherBranch and SaleBillChhSave, the
+    /// grid column positions of the bundle and dues grids, the sale's table of parties, and the
+    /// small helper classes the pieces create (vo, PlaDictionaryClass, clsBundleSerial).
+    /// </summary>
+    public partial class frmSale
+    {
+        string PurInwrdNo = "";
+        OleDbCommand cmd;
+        DataTable dtSal = new DataTable();
+
+        /// <summary>Column positions of dgvBundle, dgvDuesList and dgvDueAdjustList.</summary>
+        enum dgv { Column0, Column1, Column2, Column3, Column4, Column5, Column6, Column7, Column8, Column9, Column10, Column11 }
+
+        /// <summary>Taxable and excisable value of the bundle line just added: its amount.</summary>
+        private void calculateAmt(decimal amt)
+        {
+            TaxTot = amt;
+            ExcTot = amt;
+        }
+
+        /// <summary>
+        /// Totals of the challans a bill is made from (SAVE from challans): hsad adds one challan
+        /// row of tSaleChallan to them.
+        /// </summary>
+        internal class vo
+        {
+            public string Chno;
+            public DataTable dtTaxDett, dtExcDett;
+            public decimal Disc, Exc, Tax, Frg, Oth, Mis, Amtt, BoxT, Extra;
+
+            public void hsad(DataRow r)
+            {
+                Disc += Convert.ToDecimal(r["SchDiscAmt"]);
+                Exc += Convert.ToDecimal(r["SchExcise"]);
+                Tax += Convert.ToDecimal(r["SchTax"]);
+                Frg += Convert.ToDecimal(r["SchFreight"]);
+                Oth += Convert.ToDecimal(r["SchOther"]);
+                Mis += Convert.ToDecimal(r["SchMisc"]);
+                Amtt += Convert.ToDecimal(r["SchTotalAmount"]);
+                BoxT += Convert.ToDecimal(r["SchBox"]);
+                Extra += Convert.ToDecimal(r["SchExtra"]);
+            }
+        }
+
+        /// <summary>The party's bills still due, as fillDueList reads them.</summary>
+        class PlaDictionaryClass
+        {
+            public DataTable dtDueList;
+        }
+
+        /// <summary>
+        /// Bundle lines of a printed invoice: BundleSerialPrint writes the lines of one bundle
+        /// product (rows of dt) into rSaleInvoiceBundle, which the invoice print reads.
+        /// </summary>
+        class clsBundleSerial
+        {
+            public frmSale frmSale;
+            public DataTable dt;
+
+            public void BundleSerialPrint(string bundleProduct)
+            {
+                foreach (DataRow r in dt.AsEnumerable().Where(d => d["BundleProduct"].ToString() == bundleProduct))
+                {
+                    OleDbCommand c = new OleDbCommand(" Insert into rSaleInvoiceBundle (BprdCode, BundleProduct, PrdCode, Product, PrdlBatchNo, BunSaleQty, BunSaleRate, BunMRP) values (?, ?, ?, ?, ?, ?, ?, ?) ", GeneralClass.con);
+                    foreach (string col in new[] { "BprdCode", "BundleProduct", "PrdCode", "Product", "PrdlBatchNo", "PrdlSaleQty", "PrdlSaleRate", "PrdlMRP" })
+                        c.Parameters.AddWithValue("?", r[col]);
+                    c.ExecuteNonQuery();
+                }
+            }
+        }
+            /// <summary>
+        /// Purchase detail, ledger and serial rows of one product for SavePurchaseInAnotherBranch
+        /// (GetProductData in frmSale.39.cs). Written here: what the caller sets (cmd, frmObj,
+        /// RwNo, SrNoSerEnt), the scopes GetProductData reads them through (mij, mik) and the scope
+        /// classes of its filters (wc, wd, we, wf), whose lookups are the ones
+        /// SavePurchaseInAnotherBranch makes for a line.
+        /// </summary>
+        private sealed partial class SerialNosInsert
+        {
+            public OleDbCommand cmd;
+            public frmSale frmObj;
+            public int RwNo, SrNoSerEnt;
+
+            internal class CommandScope { public OleDbCommand command; }
+            internal class SaleScope { public frmSale mii; public string PurInwrdNo; }
+
+            CommandScope mij { get { return new CommandScope { command = cmd }; } }
+            SaleScope mik { get { return new SaleScope { mii = frmObj, PurInwrdNo = frmObj.PurInwrdNo }; } }
+
+            static string Cell(DataGridViewRow r, string col) { return Convert.ToString(r.Cells[col].Value); }
+
+            /// <summary>One product: row i of the sale grid is its first line.</summary>
+            internal class wc
+            {
+                public SerialNosInsert mko; public CommandScope mkp; public SaleScope mkq;
+                public string rwPrdCd; public int i;
+                DataGridViewRow Row { get { return mkq.mii.dgv1.Rows[i]; } }
+                bool Same(DataGridViewRow r) { return Cell(r, "DcPrdCode").Trim() == rwPrdCd; }
+                public bool mkr(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
+                public bool mks(DataRow r) { return r["StorName"].ToString() == Cell(Row, "DcStore"); }
+                public bool mkt(DataGridViewRow r) { return Same(r); }
+                public bool mku(DataGridViewRow r) { return Same(r); }
+                public bool mkv(DataGridViewRow r) { return Same(r); }
+                public bool mkw(DataGridViewRow r) { return Same(r); }
+                public bool mkx(DataGridViewRow r) { return Same(r); }
+                public bool mky(DataGridViewRow r) { return Same(r); }
+                public bool mkz(DataGridViewRow r) { return Same(r); }
+                public bool mla(DataGridViewRow r) { return Same(r); }
+                public bool mlb(DataGridViewRow r) { return Same(r); }
+                public bool mlc(DataGridViewRow r) { return Same(r); }
+                public bool mld(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
+                public bool mle(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
+                public bool mlf(DataGridViewRow r) { return Same(r); }
+                public bool mlg(DataGridViewRow r) { return Same(r); }
+                public bool mlh(DataGridViewRow r) { return Same(r); }
+                public bool mli(DataGridViewRow r) { return Same(r); }
+                public bool mlj(DataGridViewRow r) { return Same(r); }
+                public bool mlk(DataRow r) { return r["ProdCode"].ToString().Trim() == rwPrdCd; }
+            }
+
+            /// <summary>The serial path: the purchase tax code of the product's tax percent.</summary>
+            internal class wd
+            {
+                public wc mll; public SerialNosInsert mlm; public CommandScope mln; public SaleScope mlo;
+                public string TxPr;
+                public bool mlp(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
+            }
+
+            /// <summary>The line path: row j of the sale grid.</summary>
+            internal class we
+            {
+                public wc mlq; public SerialNosInsert mlr; public CommandScope mls; public SaleScope mlt;
+                public int j;
+                DataGridViewRow Row { get { return mlt.mii.dgv1.Rows[j]; } }
+                public bool mlu(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
+                public bool mlv(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
+                public bool mlw(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
+                public bool mlx(DataRow r) { return r["StorName"].ToString() == Cell(Row, "DcStore"); }
+                public bool mly(DataRow r) { return r["ProdCode"].ToString().Trim() == Cell(Row, "DcPrdCode").Trim(); }
+            }
+
+            /// <summary>One line of the line path: the purchase tax code of its tax percent.</summary>
+            internal class wf
+            {
+                public we mlz; public wc mma; public SerialNosInsert mmb; public CommandScope mmc; public SaleScope mmd;
+                public string TxPr;
+                public bool mme(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
+            }
+        }
+    }
+}
