@@ -27,5 +27,6 @@ namespace DRATAVIO
         public static string CodePartyOfBillByBillAdj = "", InvoiceNoOfBillByBillAdj = "";
         public static DateTime InvoiceDateOfBillByBillAdj = DateTime.Today;
         public static bool StatusCheckOfBillByBillAdj;
+        public static bool ConsignorShouldBeFilled, TptChallanInBranchTransferMode;
     }
 }

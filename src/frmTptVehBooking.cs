@@ -8,7 +8,6 @@ namespace DRATAVIO
 {
     public partial class frmTptVehBooking : Form, ICommon
     {
-        private System.ComponentModel.IContainer components = null;
         string SQL = string.Empty;
         string FromStnName = "";
         string FromStnCode = "";
