@@ -8,6 +8,5 @@ namespace DRATAVIO
         /// Static, so this value is shared by every instance of the form.
         /// </summary>
         static int RowNo = 0;
-        static int RwIndxForForBatchSearchText = 0;
     }
 }
