@@ -9,10 +9,6 @@ using System.Data.SqlTypes;
 
 namespace DRATAVIO
 {
-    public interface ICommon
-    {
-        void ChallanOpen(string BlNo);
-    }
     public partial class frmTptDocketChallan : Form,
         ICommon
     {

@@ -1,0 +1,45 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members of the challan screen that stand in no piece (gaps, written from their callers):
+    /// the form's fields, its constructor and RefreshForm.
+    /// </summary>
+    public partial class frmTptDocketChallan
+    {
+        string SQL = "", AcTranType = "", Pname = "", Pcode = "", Pplace = "", PrdName = "", Vname = "", Vcode = "";
+        string BrokCode = "", CashBankCode = "", FromStnChCode = "", ToStnChCode = "", FuelPurFromLdgCode = "", TdsTaxCode = "";
+        string ChallanBookingType = "", ChallanMode = "";
+        bool StatusCheck = false, AllLedgerSelect = false, BankMode = false, CancelMode = false, EnterKeyPressedForPrint = false, PodReceived = false;
+        bool TptChallanInBranchTransferModeLocal = false;
+        int FromPurc = 0, RowIndexNo = 0;
+        decimal TotPaid = 0, TotToPay = 0, TotToBeBill = 0;
+        OleDbTransaction OlTrSave = null;
+        DataTable dtBranch, dtBrokers, dtCashBank, dtProducts, dtStationsChallan, dtTdsTax;
+
+        public frmTptDocketChallan()
+        {
+            InitializeComponent();
+            // the menu sets the branch-transfer mode before it opens the screen
+            TptChallanInBranchTransferModeLocal = ClassForLocVar.TptChallanInBranchTransferMode;
+            fillCombos();
+            RefreshForm();
+        }
+
+        /// <summary>Clears the screen for a new challan and numbers it from the series.</summary>
+        public void RefreshForm()
+        {
+            StatusCheck = false; CancelMode = false;
+            foreach (Control c in Controls)
+                if (c is TextBox) c.Text = "";
+            dgv1.Rows.Clear(); dgv2.Rows.Clear();
+            dtpChallanDate.Value = DateTime.Today;
+            cbEntryType.SelectedIndex = 0;
+            fillSeries();
+        }
+    }
+}
