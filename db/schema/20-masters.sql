@@ -162,7 +162,12 @@ CREATE TABLE mConsignee (
     ConName varchar(100) NULL,
     ConPhone varchar(100) NULL,
     ConTinNo varchar(100) NULL,
-    ConType varchar(100) NULL
+    ConType varchar(100) NULL,
+    ConAdd2 varchar(100) NULL,
+    ConMobile decimal(12,0) NULL,
+    ConContPerson varchar(100) NULL,
+    ConConPerMob decimal(12,0) NULL,
+    ConCstNo varchar(20) NULL
 );
 
 CREATE TABLE mDistrict (

@@ -1723,7 +1723,10 @@ CREATE TABLE `tTaxPurRetCh` (
 CREATE TABLE `tTaxPurTpt` (
   `ThrPurRecvNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurTaxCode` VARCHAR(100) NULL,
+  `ThrPurTaxOnAmt` DECIMAL(18,2) NULL,
+  `ThrPurTaxAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxReplRec` (

@@ -264,13 +264,13 @@ CREATE TABLE `tptLRdetail` (
 
 -- added at run time (frmSettings): ThrPurBookingNo
 CREATE TABLE `tptLRdetailThrPur` (
-  `InvoiceNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `LRNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
   `Party` VARCHAR(100) NULL,
-  `ThrPurRecvNo` DECIMAL(18,2) NULL
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `LRNo` VARCHAR(100) NULL,
+  `InvoiceNo` VARCHAR(100) NULL,
+  `Available` INT NULL
 );
 
 CREATE TABLE `tptLrDetailVehBookSelf` (
@@ -322,10 +322,10 @@ CREATE TABLE `tptPurchase` (
 
 -- added at run time (frmSettings): ThrDocBookingNo
 CREATE TABLE `tptPurchaseDetail` (
-  `ThrPurRecvNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `ThrSerial` INT NULL,
   `ThrGrNo` VARCHAR(100) NULL,
   `ThrGrDate` DATETIME NULL,
   `ThrParty` VARCHAR(100) NULL,
@@ -343,16 +343,16 @@ CREATE TABLE `tptPurchaseDetail` (
   `ThrActualWeight` DECIMAL(18,3) NULL,
   `ThrChargedWeight` DECIMAL(18,3) NULL,
   `ThrUnit` VARCHAR(100) NULL,
-  `ThrSerial` VARCHAR(100) NULL,
+  `ThrPartyBillNo` VARCHAR(100) NULL,
   `ThrBillingOn` VARCHAR(100) NULL,
   `ThrPayMode` VARCHAR(100) NULL,
   `ThrDeleveryMode` VARCHAR(100) NULL,
   `ThrImpExpType` VARCHAR(100) NULL,
   `ThrContainerNo` VARCHAR(100) NULL,
   `ThrSealNo` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `ThrExpectDelivery` DATETIME NULL,
+  `ThrArrivalDate` DATETIME NULL,
+  `ThrUnloadingDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): ThrgOtherCode, ThrgOtherAmt
