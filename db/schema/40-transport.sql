@@ -372,37 +372,37 @@ CREATE TABLE `tptPurchaseGenDetail` (
 );
 
 CREATE TABLE `tptQuoteSale` (
-  `CompId` VARCHAR(100) NULL,
+  `QtsSno` INT NULL,
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `QtsSno` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
+  `QtsQuoteDate` DATETIME NULL,
+  `QtsQuoteRefNo` VARCHAR(100) NULL,
+  `QtsQuoteRefDate` DATETIME NULL,
+  `QtsLdgCode` VARCHAR(100) NULL,
+  `QtsTerms1` VARCHAR(200) NULL,
+  `QtsTerms2` VARCHAR(200) NULL,
+  `QtsTerms3` VARCHAR(200) NULL,
+  `QtsValidityDays` INT NULL,
+  `QtsPaymentDays` INT NULL,
+  `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL
+  `QtsUserCode` VARCHAR(100) NULL,
+  `QtsEntryDate` DATETIME NULL,
+  `QtsModiUserCode` VARCHAR(100) NULL,
+  `QtsModiDate` DATETIME NULL
 );
 
 CREATE TABLE `tptQuoteSaleDetail` (
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `Col2` DECIMAL(18,2) NULL,
+  `QtsSerial` INT NULL,
+  `QtsFrmStnCode` VARCHAR(100) NULL,
+  `QtsToStnCode` VARCHAR(100) NULL,
+  `QtsBillingOn` VARCHAR(100) NULL,
+  `QtsVehTypeCode` VARCHAR(100) NULL,
+  `QtsRate` DECIMAL(18,2) NULL,
+  `QtsTransitDays` INT NULL,
+  `QtsRemark1` VARCHAR(200) NULL,
+  `QtsRemark2` VARCHAR(200) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL
 );
 

@@ -26,6 +26,7 @@ namespace DRATAVIO.Tests
             if (seeded) return;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER952', 'Quote Sale', 'QT/', '', 3, 1, 'QT/001', 'FNY10001')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
@@ -57,6 +58,14 @@ namespace DRATAVIO.Tests
             f.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        /// <summary>The rows a report viewer form shows in its grid.</summary>
+        static DataRow[] ViewerRows(Form f)
+        {
+            var viewer = f.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
+            return rows == null ? new DataRow[0] : rows.Rows.Cast<DataRow>().ToArray();
+        }
 
         static readonly List<string> Shown = new List<string>();
 
@@ -143,6 +152,36 @@ namespace DRATAVIO.Tests
             Assert.Null(One("Select ThrPurRecvNo from tptPurchase Where ThrPurRecvNo='" + no + "'"));
             Assert.Null(One("Select ThrPurRecvNo from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
             Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void Quotation_SavedAndPrinted()
+        {
+            var f = Open<frmTptQuotationSale>();
+            C<TextBox>(f, "txtParty").Text = "TPT PARTY";
+            Call(f, "txtParty_Leave", f, EventArgs.Empty);
+            C<DateTimePicker>(f, "dtpQuote").Value = new DateTime(2026, 7, 1);
+            C<TextBox>(f, "txtRefNo").Text = "ENQ-7";
+            C<TextBox>(f, "txtFromStation").Text = "PUNE"; Set(f, "FromStnCode", "DST951");
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR"; Set(f, "ToStnCode", "DST952");
+            C<ComboBox>(f, "cbBillingOn").SelectedIndex = 0;
+            C<TextBox>(f, "txtRate").Text = "12.5";
+            C<TextBox>(f, "txtTransistDay").Text = "3";
+            Call(f, "txtRemarks2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            C<TextBox>(f, "txtTerms1").Text = "GST EXTRA";
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDT952|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='QT/001'"));
+            Assert.Equal("DST951|DST952|12.50|3", One("Select Concat(QtsFrmStnCode,'|',QtsToStnCode,'|',QtsRate,'|',QtsTransitDays) from tptQuoteSaleDetail Where QtsQuoteNo='QT/001'"));
+
+            GeneralClass.AskPrintDetailReqrd = "False";
+            C<TextBox>(f, "txtQuoteNo").Text = "QT/001";
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("TptQuote", GeneralClass.RepVoucName);
+            Assert.Equal("QT/001", GeneralClass.repvar);
+            var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
+            Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
             f.Close();
         }
     }
