@@ -237,15 +237,16 @@ CREATE TABLE `tptDocChRecIssToThrDetails` (
 
 -- added at run time (frmSettings): BookingNo
 CREATE TABLE `tptGrTrackStatus` (
-  `GRNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `CurrentStatus` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `GRNo` VARCHAR(100) NULL,
+  `BookingDate` DATETIME NULL,
   `FromStation` VARCHAR(100) NULL,
   `ToStation` VARCHAR(100) NULL,
-  `StatusDate` VARCHAR(100) NULL,
-  `BookingDate` VARCHAR(100) NULL,
-  `ExpctDelvDate` VARCHAR(100) NULL
+  `ExpctDelvDate` DATETIME NULL,
+  `CurrentStatus` VARCHAR(100) NULL,
+  `StatusDate` DATETIME NULL,
+  `BookingNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -479,24 +480,24 @@ CREATE TABLE `tptSaleBdetailM` (
 CREATE TABLE `tptSaleDocketRecd` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
+  `SdrSno` INT NULL,
+  `SdrLdgCode` VARCHAR(100) NULL,
   `SdrInvoiceNo` VARCHAR(100) NULL,
-  `SdrSno` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceDate` DATETIME NULL,
+  `SdrGrandTotal` DECIMAL(18,2) NULL,
+  `SdrRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): SdrLabour, SdrDelivery
 CREATE TABLE `tptSaleDocketRecdDetails` (
-  `tSchrRecvNo` VARCHAR(100) NULL,
-  `SdrGrNo` VARCHAR(100) NULL,
-  `SdrInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `SdrGrAmount` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceNo` VARCHAR(100) NULL,
+  `SdrSerial` INT NULL,
+  `tSchrRecvNo` VARCHAR(100) NULL,
+  `SdrGrNo` VARCHAR(100) NULL,
+  `SdrGrAmount` DECIMAL(18,2) NULL,
+  `SdrDetRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): tpSalTaxType, tpSalGstType

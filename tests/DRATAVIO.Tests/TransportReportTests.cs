@@ -24,6 +24,7 @@ namespace DRATAVIO.Tests
             GeneralClass.MainCompanyStateNo = 27; GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "TPT";
             GeneralClass.JointMastersReqrd = "False"; GeneralClass.RoundOffLedgerCode = "LDTROUND";
             if (seeded) return;
+            seeded = true;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER952', 'Quote Sale', 'QT/', '', 3, 1, 'QT/001', 'FNY10001')",
@@ -36,9 +37,18 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT951', 'TPT BROKER', 'STT10001', 'Broker', 'Bill By Bill')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT952', 'TPT PARTY', 'STT10001', 'Party', 'Bill By Bill')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT953', 'MH12 AB 1234', 'STT10001', 'Vehicle', 'On Account')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT954', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')" })
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT954', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER953', 'Tpt Sale (Docket Received)', 'DR/', '', 3, 1, 'DR/001', 'FNY10001')",
+                // saved bookings (dockets) of June 2026, one put on a challan with vasuli, one of August
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK702', '2026-06-06', 'GR702', '2026-06-06', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 2500, '1', '2026-06-10', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK703', '2026-08-01', 'GR703', '2026-08-01', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 900, '1', '2026-08-04', '1900-01-01')",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDT951', 'LDT953', 'DST952', 1800, 300)",
+                "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH701', 'GR702')",
+                "Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC701', '2026-06-12', 'LDT952')",
+                "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR711', '2026-06-11', 700, 'LDT954', '')",
+                "Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehFreight, VehAdvance, VehAdvanceCashOnly, VehBalance) values ('COID1001', 'FNY10001', 'VB701', '2026-06-08', 'LDT952', 'DST951', 'DST952', 'LDT953', 4000, 1000, 500, 2500)" })
                 GeneralClass.InsUpDeleCall(s);
-            seeded = true;
         }
 
         static T Open<T>() where T : Form, new()
@@ -183,6 +193,131 @@ namespace DRATAVIO.Tests
             var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
             Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
             f.Close();
+        }
+    
+
+        static void June(Form f)
+        {
+            C<DateTimePicker>(f, "dtpBillsFrom").Value = new DateTime(2026, 6, 1);
+            C<DateTimePicker>(f, "dtpBillsTo").Value = new DateTime(2026, 6, 30);
+        }
+
+        static string[] Row(DataGridView g, int r) => g.Rows[r].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+
+        [Fact]
+        public void GrLrRegister_ShowsJuneGrsWithoutChallanAndTheirTotal()
+        {
+            var f = Open<frmTptGrLrRegister>();
+            June(f);
+            Call(f, "cbType_Leave", f, EventArgs.Empty);
+            Answer(() => ((ICommon)f).SHOW());
+            var g = C<DataGridView>(f, "dgvList");
+            Assert.Equal(new[] { "1", "GR701", "05/06/2026", "1500.00", "  TPT PARTY" }, Row(g, 0));
+            Assert.Equal(" T O T A L ", g.Rows[1].Cells[1].Value);
+            Assert.Equal("1500.00", g.Rows[1].Cells[3].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void VasuliRegister_ShowsJuneChallansWithVasuliAndTotals()
+        {
+            var f = Open<frmTptVasuliRegister>();
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                June(f);
+                Answer(() => ((ICommon)f).SHOW());
+            }
+            finally { GeneralClass.CompSubType = ""; }
+            var g = C<DataGridView>(f, "dgvDetail");
+            Assert.Equal(new[] { "1", "CH701", "07/06/2026", "GR702,", "TPT BROKER", "TPT PARTY", "MH12 AB 1234", "NAGPUR", "1800.00", "300.00" }, Row(g, 0));
+            Assert.Equal("1800", g.Rows[1].Cells[8].Value);
+            Assert.Equal("300", g.Rows[1].Cells[9].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void GrTrackStatus_SavedForAPickedGr()
+        {
+            var f = Open<frmTptGrErack_cs>();
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                C<TextBox>(f, "txtProduct").Text = "GR701";
+                Call(f, "txtProduct_KeyDown", f, new KeyEventArgs(Keys.Return));
+            }
+            finally { GeneralClass.CompSubType = ""; }
+            Assert.Equal("NAGPUR", C<TextBox>(f, "txtToStation").Text);
+            Assert.Equal("BK701", C<TextBox>(f, "txtBookingNo").Text);
+            C<TextBox>(f, "txtStatus").Text = "IN TRANSIT";
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("IN TRANSIT|PUNE|NAGPUR|2026-06-09|BK701", One("Select Concat(CurrentStatus,'|',FromStation,'|',ToStation,'|',Date(ExpctDelvDate),'|',BookingNo) from tptGrTrackStatus Where GRNo='GR701'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void OwnVehicleBookedList_ShowsJuneBookingsFromAStation()
+        {
+            var f = Open<frmTptBookedListVehSelf>();
+            C<DateTimePicker>(f, "dtpBookingFrom").Value = new DateTime(2026, 6, 1);
+            C<DateTimePicker>(f, "dtpBookingTo").Value = new DateTime(2026, 6, 30);
+            C<ComboBox>(f, "cbFromStations").Text = "PUNE";
+            Call(f, "cbFromStations_KeyPress", f, new KeyPressEventArgs('\r'));
+            var rows = ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows;
+            Assert.Equal(1, rows.Count);
+            Assert.Equal("VB701|MH12 AB 1234|TPT PARTY|NAGPUR|4000.00|1500.00|2500.00", string.Join("|", new[] { "BookingNo", "Vehicle", "Party", "Destination", "Freight", "Advance", "Balance" }.Select(c => rows[0][c].ToString())));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReceivedDocketBill_SavedListedPrinted()
+        {
+            var f = Open<frmTptDocketRecdBill>();
+            C<TextBox>(f, "txtParty").Text = "TPT PARTY";
+            C<DateTimePicker>(f, "dtpSupple").Value = new DateTime(2026, 6, 15);
+            C<ComboBox>(f, "cbBillTo").SelectedIndex = 0;
+            C<TextBox>(f, "txtChallanNo").Text = "RC701";
+            C<TextBox>(f, "txtProduct").Text = "GR711";
+            C<DateTimePicker>(f, "dtpGRDate").Value = new DateTime(2026, 6, 11);
+            C<TextBox>(f, "txtGRAmount").Text = "700";
+            C<TextBox>(f, "txtLabour").Text = "50";
+            C<TextBox>(f, "txtDelivery").Text = "25";
+            Call(f, "txtRemarkSelect_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal("775", C<TextBox>(f, "txtGrandTotal").Text.Split('.')[0]);
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDT952|775.00", One("Select Concat(SdrLdgCode,'|',SdrGrandTotal) from tptSaleDocketRecd Where SdrInvoiceNo='DR/001'"));
+            Assert.Equal("1|DR/001", One("Select Concat(DorBilledParty,'|',DorBilledPartyInvNo) from tptDocChallanReceiveDetails Where DorLrNo='GR711'"));
+
+            // the list writes its dates back as dd/MM/yyyy, as a machine set to Indian dates reads them
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try { Answer(() => ((ICommon)f).LIST()); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            var list = C<DataGridView>(f, "dgvList");
+            Assert.Equal("DR/001", list.Rows[0].Cells[0].Value.ToString());
+            list.CurrentCell = list.Rows[0].Cells[0];
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("TpSaleDocketRecd", GeneralClass.RepVoucName);
+            Assert.Equal("700.00", Assert.Single(ViewerRows(Application.OpenForms.OfType<RptTransport>().Last()))["SdrGrAmount"].ToString());
+            f.Close();
+        }
+
+        [Fact]
+        public void BookingReportSetting_SavedAndReadBack()
+        {
+            GeneralClass.InsUpDeleCall("Update mCtrlTrans Set BookingRegisterSql='BookingNo' Where CompId='COID1001'");
+            var f = Open<frmTptBookingReportSetting>();
+            var sel = C<ListBox>(f, "lstSelectedFields");
+            sel.Items.Add("Party");
+            C<ComboBox>(f, "cbOrderBy").Text = "BookingDate";
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("BookingNo, Party|BookingDate", One("Select Concat(BookingRegisterSql,'|',BookingRegisterSqlOrderBy) from mCtrlTrans Where CompId='COID1001'"));
+            f.Close();
+
+            var g = Open<frmTptBookingReportSetting>();
+            Assert.Equal(new[] { "BookingNo", "Party" }, C<ListBox>(g, "lstSelectedFields").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            g.Close();
         }
     }
 }
