@@ -838,7 +838,7 @@ namespace DRATAVIO
                                 " tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoader Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode " +
                                 " Join tptSaleLoaderDetail on tptSaleLoader.tpSalInvoiceNo=tptSaleLoaderDetail.tpSalInvoiceNo " +
                                 " Where tptSaleLoader.CompId='" + GeneralClass.CompID + "'  and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "'" +
-                                " and  tptSaleLoader.SalbLdgCode='" + CodeParty + "' and tpSalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
+                                " and  tptSaleLoader.tpSalLdgCode='" + CodeParty + "' and tpSalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
                                 " Order By tptSaleLoader.tpSalInvoiceNo, tptSaleLoaderDetail.tpSalSerial ";
                             }
                             else

@@ -43,7 +43,7 @@ namespace DRATAVIO.Tests
                 "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
                 "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK702', '2026-06-06', 'GR702', '2026-06-06', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 2500, '1', '2026-06-10', '1900-01-01')",
                 "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK703', '2026-08-01', 'GR703', '2026-08-01', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 900, '1', '2026-08-04', '1900-01-01')",
-                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDT951', 'LDT953', 'DST952', 1800, 300)",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDT952', 1800, 'LDT951', 'LDT953', 'DST952', 1800, 300)",
                 "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH701', 'GR702')",
                 "Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC701', '2026-06-12', 'LDT952')",
                 "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR711', '2026-06-11', 700, 'LDT954', '')",
@@ -319,5 +319,24 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "BookingNo", "Party" }, C<ListBox>(g, "lstSelectedFields").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             g.Close();
         }
+    
+#if TRANSPORT_REPORTS_IN_BUILD
+        // frmTransportReports is left out of the build until frmSaleBill (which it opens on a
+        // double click) is in; define the symbol when it comes in.
+        [Fact]
+        public void TransportReports_ChallansOfJuneAndTheirTotal()
+        {
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 0;
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal(new[] { "All", "CH701" }, C<ComboBox>(f, "cbBills").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("CH701", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
+            Assert.Equal("1800", C<TextBox>(f, "txtTotal").Text);
+            f.Close();
+        }
+#endif
     }
 }
