@@ -28,5 +28,8 @@ namespace DRATAVIO
         public static DateTime InvoiceDateOfBillByBillAdj = DateTime.Today;
         public static bool StatusCheckOfBillByBillAdj;
         public static bool ConsignorShouldBeFilled, TptChallanInBranchTransferMode;
+        // the ledger picker's choice, read by the general transport purchase when it is entered again
+        public static string PartyNameForLedgerSelecCall = "", PartyCodeForLedgerSelecCall = "", SearchCharacForLedgerSelecCall = "";
+        public static bool LedgerSelected;
     }
 }

@@ -24,10 +24,11 @@ namespace DRATAVIO
                 // zero or a blank value (Convert gives 0 for null) are skipped.
                 if (Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                 {
-                    // Single() throws when the tax code is missing from dtTaxMasters or appears
-                    // more than once. Either case aborts the save inside the open transaction.
+                    // Column 0 holds the tax's name (TaxDetails fills it from cbTax). Single() throws
+                    // when the name is missing from dtTaxMasters or appears more than once. Either
+                    // case aborts the save inside the open transaction.
                     DataRow r = (from p in dtTaxMasters.AsEnumerable()
-                                 where p["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()
+                                 where p["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()
                                  select p).Single();
                     strAmount = r["Amount"].ToString();
                     strStaxAmtCode = r["Tax"].ToString();
@@ -108,10 +109,10 @@ namespace DRATAVIO
             // line number, so lines are numbered from 0.
             for (int i = 0; i < (dgvTaxDetails.RowCount - 1); i++)
             {
-                // First() throws if no tax master row matches the code in column 0, or if column 5
-                // already contains that code. A throw here rolls back the whole update.
+                // First() throws if no tax master row matches the name in column 0, or if column 5
+                // already contains its code. A throw here rolls back the whole update.
                 CodeTax = (from p in dtTaxMasters.AsEnumerable()
-                           where (p.Field<string>("TaxCode") == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()) && (!dgvTaxDetails.Rows[i].Cells[5].Value.ToString().Contains(p.Field<string>("TaxCode")))
+                           where (p.Field<string>("TaxName") == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()) && (!Convert.ToString(dgvTaxDetails.Rows[i].Cells[5].Value).Contains(p.Field<string>("TaxCode")))
                            select p["TaxCode"]).First().ToString();
 
                 // Placeholder order is inward number, taxable amount (column 1), tax amount

@@ -372,7 +372,10 @@ CREATE TABLE mProduct (
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
     Status varchar(20) NULL,
-    UntCode2 varchar(20) NULL
+    UntCode2 varchar(20) NULL,
+    ExcCode varchar(20) NULL,
+    ExciseOn varchar(20) NULL,
+    ExciseMrpType varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (

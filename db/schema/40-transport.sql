@@ -362,14 +362,32 @@ CREATE TABLE `tptPurchaseGen` (
   `CompID` VARCHAR(100) NULL,
   `ThrgPurLdgCode` VARCHAR(100) NULL,
   `ThrgPurRecvNo` VARCHAR(100) NULL,
-  `ThrgPurSno` INT NULL
+  `ThrgPurSno` INT NULL,
+  `ThrgPurRecvDate` DATETIME NULL,
+  `ThrgPurInvoiceNo` VARCHAR(100) NULL,
+  `ThrgPurInvoiceDate` DATETIME NULL,
+  `ThrgVehCode` VARCHAR(100) NULL,
+  `ThrgPurRemarks1` VARCHAR(200) NULL,
+  `ThrgPurRemarks2` VARCHAR(200) NULL,
+  `ThrgPurRemarks3` VARCHAR(200) NULL,
+  `ThrgPurTotalAmount` DECIMAL(18,2) NULL,
+  `ThrgPurTax` DECIMAL(18,2) NULL,
+  `ThrgPurCessTot` DECIMAL(18,2) NULL,
+  `ThrgPurRoundOff` DECIMAL(18,2) NULL,
+  `ThrgPurGrandTotal` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ThrgQty, ThrgAmount, ThrgDisc1Per, ThrgDisc2Per, ThrgDisc3Per, ThrgDiscInRs, ThrgTaxCode, ThrgTaxOnAmt, ThrgTaxAmt, ThrgCessAmt, ThrgRemarks2, ThrgMfgByCode, ThrgStoreCode
 CREATE TABLE `tptPurchaseGenDetail` (
   `ThrgPurRecvNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrgSerial` INT NULL,
+  `ThrgPrdCode` VARCHAR(100) NULL,
+  `ThrgSerialNo` VARCHAR(100) NULL,
+  `ThrgMeter` DECIMAL(18,2) NULL,
+  `ThrgRate` DECIMAL(18,2) NULL,
+  `ThrgRemarks` VARCHAR(200) NULL
 );
 
 CREATE TABLE `tptQuoteSale` (

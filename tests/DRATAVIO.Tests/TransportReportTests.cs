@@ -38,6 +38,11 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT952', 'TPT PARTY', 'STT10001', 'Party', 'Bill By Bill')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT953', 'MH12 AB 1234', 'STT10001', 'Vehicle', 'On Account')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT954', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER954', 'Tpt Purchase (General)', 'PG/', '', 3, 1, 'PG/001', 'FNY10001')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, TaxCode, TaxOn, TaxMrpType, PurcRate) values ('COID1001', 'PRG951', 'TYRE', '10x20', 'NOS', 'TXP05', 'Trade', 'Exclusive', 1000)",
+                "Insert into mStore (StorCode, Store) values ('STR951', 'MAIN')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT955', 'OWN TRUCK', 'STT10001', 'Self Vehicle', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT956', 'TYRE SUPPLIER', 'STT10001', '', 'Bill By Bill')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER953', 'Tpt Sale (Docket Received)', 'DR/', '', 3, 1, 'DR/001', 'FNY10001')",
                 // saved bookings (dockets) of June 2026, one put on a challan with vasuli, one of August
                 "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
@@ -195,6 +200,46 @@ namespace DRATAVIO.Tests
             f.Close();
         }
     
+
+        [Fact]
+        public void GeneralTransportPurchase_SavedListedModifiedDeleted()
+        {
+            GeneralClass.CompTaxType = "PROD";
+            var f = Open<frmTptPurchaseGeneral>();
+            C<TextBox>(f, "txtParty").Text = "TYRE SUPPLIER";
+            C<TextBox>(f, "txtInvoiceNo").Text = "TS-44";
+            C<DateTimePicker>(f, "dtpInwardDate").Value = new DateTime(2026, 6, 20);
+            C<ComboBox>(f, "cbVehicle").Text = "OWN TRUCK";
+            var product = C<ComboBox>(f, "cbProduct");
+            product.SelectedIndex = product.Items.IndexOf("TYRE - 10x20");
+            Assert.Equal("1000.00", C<TextBox>(f, "txtRate").Text);
+            C<TextBox>(f, "txtSerialNo").Text = "SN-1";
+            C<TextBox>(f, "txtQuantity").Text = "2";
+            C<ComboBox>(f, "cbStore").Text = "MAIN";
+            Call(f, "txtProdRemark2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal("2100.00", C<TextBox>(f, "txtGrandTotal").Text);
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDT956|LDT955|2000.00|100.00|2100.00", One("Select Concat(ThrgPurLdgCode,'|',ThrgVehCode,'|',ThrgPurTotalAmount,'|',ThrgPurTax,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("PRG951|SN-1|2.00|TXP05|2000.00|100.00", One("Select Concat(ThrgPrdCode,'|',ThrgSerialNo,'|',ThrgQty,'|',ThrgTaxCode,'|',ThrgTaxOnAmt,'|',ThrgTaxAmt) from tptPurchaseGenDetail Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("TXP05|2000.00|100.00", One("Select Concat(PurTaxCode,'|',PurTaxAmount,'|',PurTaxTax) from tTaxPur Where PurTaxInwardNo='PG/001'"));
+            Assert.Equal("2100.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='PG/001' and PLLdgCode='LDT956'"));
+
+            Answer(() => ((ICommon)f).LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("SN-1", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcSerialNo"].Value);
+            C<TextBox>(f, "txtRemarksBill1").Text = "FRONT AXLE";
+            Answer(() => ((ICommon)f).MODIFY());
+            Assert.Equal("FRONT AXLE|2100.00", One("Select Concat(ThrgPurRemarks1,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("1", One("Select Count(*) from tTaxPur Where PurTaxInwardNo='PG/001'"));
+
+            Call(f, "BillOpen", "PG/001");
+            Answer(() => ((ICommon)f).DELETE());
+            Assert.Null(One("Select ThrgPurRecvNo from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='PG/001'"));
+            f.Close();
+        }
 
         static void June(Form f)
         {
