@@ -28,31 +28,31 @@ namespace DRATAVIO.Tests
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER952', 'Quote Sale', 'QT/', '', 3, 1, 'QT/001', 'FNY10001')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('DST951', 'STT10001', 'PUNE')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('DST952', 'STT10001', 'NAGPUR')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConType) values ('COID1001', 'CON951', 'SENDER CO', 'Consignor')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT951', 'TPT BROKER', 'STT10001', 'Broker', 'Bill By Bill')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT952', 'TPT PARTY', 'STT10001', 'Party', 'Bill By Bill')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT953', 'MH12 AB 1234', 'STT10001', 'Vehicle', 'On Account')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT954', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95001', 'TPT BROKER', 'STT10001', 'Broker', 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95002', 'TPT PARTY', 'STT10001', 'Party', 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95003', 'MH12 AB 1234', 'STT10001', 'Vehicle', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95004', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER954', 'Tpt Purchase (General)', 'PG/', '', 3, 1, 'PG/001', 'FNY10001')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, TaxCode, TaxOn, TaxMrpType, PurcRate) values ('COID1001', 'PRG951', 'TYRE', '10x20', 'NOS', 'TXP05', 'Trade', 'Exclusive', 1000)",
                 "Insert into mStore (StorCode, Store) values ('STR951', 'MAIN')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT955', 'OWN TRUCK', 'STT10001', 'Self Vehicle', 'On Account')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDT956', 'TYRE SUPPLIER', 'STT10001', '', 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95005', 'OWN TRUCK', 'STT10001', 'Self Vehicle', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95006', 'TYRE SUPPLIER', 'STT10001', '', 'Bill By Bill')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER953', 'Tpt Sale (Docket Received)', 'DR/', '', 3, 1, 'DR/001', 'FNY10001')",
                 // saved bookings (dockets) of June 2026, one put on a challan with vasuli, one of August
-                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
-                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK702', '2026-06-06', 'GR702', '2026-06-06', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 2500, '1', '2026-06-10', '1900-01-01')",
-                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK703', '2026-08-01', 'GR703', '2026-08-01', 'LDT952', 'LDT954', 'CON951', 'DST951', 'DST952', 'UNT951', 900, '1', '2026-08-04', '1900-01-01')",
-                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDT952', 1800, 'LDT951', 'LDT953', 'DST952', 1800, 300)",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK702', '2026-06-06', 'GR702', '2026-06-06', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 2500, '1', '2026-06-10', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK703', '2026-08-01', 'GR703', '2026-08-01', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 900, '1', '2026-08-04', '1900-01-01')",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDG95002', 1800, 'LDG95001', 'LDG95003', 'DST952', 1800, 300)",
                 "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH701', 'GR702')",
-                "Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC701', '2026-06-12', 'LDT952')",
-                "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR711', '2026-06-11', 700, 'LDT954', '')",
-                "Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehFreight, VehAdvance, VehAdvanceCashOnly, VehBalance) values ('COID1001', 'FNY10001', 'VB701', '2026-06-08', 'LDT952', 'DST951', 'DST952', 'LDT953', 4000, 1000, 500, 2500)" })
+                "Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC701', '2026-06-12', 'LDG95002')",
+                "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR711', '2026-06-11', 700, 'LDG95004', '')",
+                "Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehFreight, VehAdvance, VehAdvanceCashOnly, VehBalance) values ('COID1001', 'FNY10001', 'VB701', '2026-06-08', 'LDG95002', 'DST951', 'DST952', 'LDG95003', 4000, 1000, 500, 2500)" })
                 GeneralClass.InsUpDeleCall(s);
         }
 
@@ -143,8 +143,8 @@ namespace DRATAVIO.Tests
             string no = One("Select ThrPurRecvNo from tptPurchase Where ThrPurInvoiceNo='BRK-GR951'");
             Assert.Equal("TP/0001", no);
             Assert.Equal("1050.00", One("Select ThrPurGrandTotal from tptPurchase Where ThrPurRecvNo='" + no + "'"));
-            Assert.Equal("1000.00|200.00|LDT952", One("Select Concat(ThrFreight,'|',ThrAdvance,'|',ThrParty) from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
-            Assert.Equal("1050.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDT951'"));
+            Assert.Equal("1000.00|200.00|LDG95002", One("Select Concat(ThrFreight,'|',ThrAdvance,'|',ThrParty) from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
+            Assert.Equal("1050.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG95001'"));
 
             Answer(() => ((ICommon)f).LIST());
             var list = C<DataGridView>(f, "dgvList");
@@ -155,7 +155,7 @@ namespace DRATAVIO.Tests
 
             C<TextBox>(f, "txtRemarks").Text = "MODIFIED";
             Answer(() => ((ICommon)f).MODIFY());
-            Assert.Equal("MODIFIED|LDT951", One("Select Concat(ThrPurRemarks,'|',ThrPurLdgCode) from tptPurchase Where ThrPurRecvNo='" + no + "'"));
+            Assert.Equal("MODIFIED|LDG95001", One("Select Concat(ThrPurRemarks,'|',ThrPurLdgCode) from tptPurchase Where ThrPurRecvNo='" + no + "'"));
 
             Call(f, "BillOpen", no);
             Answer(() => ((ICommon)f).PRINT());
@@ -187,7 +187,7 @@ namespace DRATAVIO.Tests
             Call(f, "txtRemarks2_KeyDown", f, new KeyEventArgs(Keys.Return));
             C<TextBox>(f, "txtTerms1").Text = "GST EXTRA";
             Answer(() => ((ICommon)f).SAVE());
-            Assert.Equal("LDT952|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='QT/001'"));
+            Assert.Equal("LDG95002|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='QT/001'"));
             Assert.Equal("DST951|DST952|12.50|3", One("Select Concat(QtsFrmStnCode,'|',QtsToStnCode,'|',QtsRate,'|',QtsTransitDays) from tptQuoteSaleDetail Where QtsQuoteNo='QT/001'"));
 
             GeneralClass.AskPrintDetailReqrd = "False";
@@ -219,10 +219,10 @@ namespace DRATAVIO.Tests
             Call(f, "txtProdRemark2_KeyDown", f, new KeyEventArgs(Keys.Return));
             Assert.Equal("2100.00", C<TextBox>(f, "txtGrandTotal").Text);
             Answer(() => ((ICommon)f).SAVE());
-            Assert.Equal("LDT956|LDT955|2000.00|100.00|2100.00", One("Select Concat(ThrgPurLdgCode,'|',ThrgVehCode,'|',ThrgPurTotalAmount,'|',ThrgPurTax,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("LDG95006|LDG95005|2000.00|100.00|2100.00", One("Select Concat(ThrgPurLdgCode,'|',ThrgVehCode,'|',ThrgPurTotalAmount,'|',ThrgPurTax,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
             Assert.Equal("PRG951|SN-1|2.00|TXP05|2000.00|100.00", One("Select Concat(ThrgPrdCode,'|',ThrgSerialNo,'|',ThrgQty,'|',ThrgTaxCode,'|',ThrgTaxOnAmt,'|',ThrgTaxAmt) from tptPurchaseGenDetail Where ThrgPurRecvNo='PG/001'"));
             Assert.Equal("TXP05|2000.00|100.00", One("Select Concat(PurTaxCode,'|',PurTaxAmount,'|',PurTaxTax) from tTaxPur Where PurTaxInwardNo='PG/001'"));
-            Assert.Equal("2100.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='PG/001' and PLLdgCode='LDT956'"));
+            Assert.Equal("2100.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='PG/001' and PLLdgCode='LDG95006'"));
 
             Answer(() => ((ICommon)f).LIST());
             var list = C<DataGridView>(f, "dgvList");
@@ -330,7 +330,7 @@ namespace DRATAVIO.Tests
             Call(f, "txtRemarkSelect_KeyDown", f, new KeyEventArgs(Keys.Return));
             Assert.Equal("775", C<TextBox>(f, "txtGrandTotal").Text.Split('.')[0]);
             Answer(() => ((ICommon)f).SAVE());
-            Assert.Equal("LDT952|775.00", One("Select Concat(SdrLdgCode,'|',SdrGrandTotal) from tptSaleDocketRecd Where SdrInvoiceNo='DR/001'"));
+            Assert.Equal("LDG95002|775.00", One("Select Concat(SdrLdgCode,'|',SdrGrandTotal) from tptSaleDocketRecd Where SdrInvoiceNo='DR/001'"));
             Assert.Equal("1|DR/001", One("Select Concat(DorBilledParty,'|',DorBilledPartyInvNo) from tptDocChallanReceiveDetails Where DorLrNo='GR711'"));
 
             // the list writes its dates back as dd/MM/yyyy, as a machine set to Indian dates reads them
