@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using DRATAVIO.Properties;
 
 namespace DRATAVIO
 {

@@ -23,17 +23,6 @@ namespace DRATAVIO
             PrintSale();
         }
 
-        /// <summary>
-        /// Doubles every single quote so the value can sit inside a quoted SQL literal, so O'Neil
-        /// becomes O''Neil. A null value is returned unchanged.
-        /// </summary>
-        static string SqlText(string value)
-        {
-            if (value == null)
-                return value;
-            return value.Replace("'", "''");
-        }
-
         private void PrintSale()
         {
             CrystalDecisions.CrystalReports.Engine.Database rDB;

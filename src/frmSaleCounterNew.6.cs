@@ -34,11 +34,6 @@ namespace DRATAVIO
         string SQL;
 
         float TotItmWiseDisc;
-        static int rno;
-        static int rownotax;
-        static int rownoexc;
-        static float excT;
-        static float excTo;
 
         #endregion
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Data.OleDb;
-using DRATAVIO.Data;
 using System.Security;
 using System.Net.Mail;
 namespace DRATAVIO

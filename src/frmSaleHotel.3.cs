@@ -53,14 +53,6 @@ namespace DRATAVIO
             return value == null ? value : value.Replace("'", "''");
         }
 
-        private static string SqlNum(object value)
-        {
-            string text = value == null ? "" : value.ToString().Trim();
-            if (text.Length == 0)
-                return text;
-            return decimal.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-        }
-
         private void SaleBillChhSave()
         {
             #region Sale Bill

@@ -10,15 +10,6 @@ namespace DRATAVIO
     public partial class frmSaleHotel : Form,ICommon
     {
         /// <summary>
-        /// Doubles single quotes so the text can sit inside a quoted SQL literal; null becomes an
-        /// empty string.
-        /// </summary>
-        private static string SqlText(object value)
-        {
-            return value == null ? "" : value.ToString().Replace("'", "''");
-        }
-
-        /// <summary>
         /// Anything that does not parse as a decimal, including null or blank, is written as 0, and
         /// numbers always use '.' so the SQL does not depend on the machine culture.
         /// </summary>

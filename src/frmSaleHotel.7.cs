@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DRATAVIO.Common;
-using DRATAVIO.GenFunctions;
-using DRATAVIO.utility;
-using DRATAVIO.LedgerReport;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 

@@ -18,24 +18,6 @@ namespace DRATAVIO
     public partial class frmSaleHotel : System.Windows.Forms.Form, ICommon
     {
         /// <summary>
-        /// Doubles single quotes so text can sit inside a quoted SQL literal; null is passed
-        /// through unchanged.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Formats with the invariant culture so the SQL always gets a '.' decimal point whatever
-        /// the machine locale; a non-numeric cell throws here.
-        /// </summary>
-        private static string SqlNumber(object value)
-        {
-            return Convert.ToDecimal(value).ToString(CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
         /// Brings the stored lines of the invoice in txtInvoice in line with the grid. Stored lines
         /// missing from the grid are deleted, matching lines are updated, and grid lines with no
         /// stored match are inserted. Each line is keyed by product code plus batch.

@@ -19,16 +19,6 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Formats with the invariant culture so the decimal separator is always '.', whatever the
-        /// machine's locale, e.g. 12,5 in a comma locale is written as 12.5. Null converts to 0,
-        /// and non-numeric text throws FormatException.
-        /// </summary>
-        private static string SqlNumber(object value)
-        {
-            return Convert.ToDecimal(value).ToString(CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
         /// Brings a saved challan in line with the grid. Lines whose product code is no longer in
         /// the grid are deleted, matching codes are updated in place, and codes not yet stored are
         /// inserted. Matching is by product code (grid column 17 against SchPrdCode), so each

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Windows.Forms;
-using SBS;
 using System.Data.SqlClient;
 
 namespace DRATAVIO
