@@ -1,0 +1,190 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members frmSaleCounterNew uses that stand in none of its pieces, written from their callers
+    /// and from the sibling counter screens (frmSaleCounterNew, frmSaleCounterResta): the fields,
+    /// the constructor and load, SAVE, RefreshForm, and the
+    /// small helpers SAVE and MODIFY call; SaleBillChhSave (its own) writes the bill.
+    /// </summary>
+    public partial class frmSaleCounterNew
+    {
+        private string AcTranType = "";
+        private string BalType = "";
+        private bool CancelMode;
+        private string CashCode = "";
+        private string CodeExcise = "";
+        private string CodeOfPrdExc = "";
+        private string CodeOfPrdTax = "";
+        private string CodeParty = "";
+        private string CodeTax = "";
+        private string CodeTpt = "";
+        private string DateChallan = "";
+        private string DateExp = "";
+        private string DateInvoice = "";
+        private string DateLR = "";
+        private string DateMfg = "";
+        private string DateOrder = "";
+        private int dday;
+        private string DiscCode = "";
+        private string DoctCode = "";
+        private System.Data.DataTable dtExcMasters;
+        private System.Data.DataTable dtLedgers;
+        private System.Data.DataTable dtStores;
+        private string ExciseCode = "";
+        private string Exp = "";
+        private string ExtraCode = "";
+        private string FreightCode = "";
+        private string LedgerGstType = "";
+        private string Mfg = "";
+        private string MiscCode = "";
+        private string MRCode = "";
+        private System.Data.OleDb.OleDbTransaction OlTrSave;
+        private string OtherCode = "";
+        private string Pname = "";
+        private string PrdName = "";
+        private string PrevBalance = "";
+        private bool ProdCodeWiseSearch;
+        private bool RetailRunning;
+        private string RoffCode = "";
+        private int rowcount;
+        private int RowNoforDgvParty;
+        private int StateNo;
+        private bool StatusCheck;
+        private string StorCodeForSelect = "";
+        private string StrCode = "";
+        private string TaxCode = "";
+
+        public frmSaleCounterNew()
+        {
+            InitializeComponent();
+        }
+
+        private void frmSaleCounterNew_Load(object sender, EventArgs e)
+        {
+            RefreshForm();
+        }
+
+        /// <summary>Clears the bill and fills the masters and the next invoice number.</summary>
+        public void RefreshForm()
+        {
+            ClearGrid();
+            rno = 0; amount = 0; TotItmWiseDisc = 0;
+            StatusCheck = false; flag = false; CancelMode = false; RetailRunning = false;
+            dgvList.Visible = false; dgvProductDetails.Visible = false; dgvBatchDetails.Visible = false; dgvPartyDetails.Visible = false;
+            dtpInvoiceDate.Value = DateTime.Now.Date;
+            foreach (TextBox t in new[] { txtProduct, txtBatchNo, txtMfg, txtExp, txtProdRemark1, txtProdRemark2, txtCashAddress, txtMobile, txtRegTinNo, txtAvlQty })
+                t.Text = "";
+            foreach (TextBox t in new[] { txtQty, txtRate, txtRate2, txtMRP, txtDiscInRs, txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtTaxPer, txtExcise, txtExcisePer, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
+                t.Text = "0.00";
+            dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
+            fillStore();
+            fillLedger();
+            fillTax();
+            fillExcise();
+            fillSeries();
+            ControlSettings();
+            if (cbStoreSelection.Items.Count > 0) cbStoreSelection.SelectedIndex = 0;
+            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
+        }
+
+        /// <summary>Saves the shown bill as a new counter sale (header, lines, taxes, ledgers).</summary>
+        public void SAVE()
+        {
+            try
+            {
+                if (StatusCheck == false)
+                {
+                    DialogResult dr = MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (dr == DialogResult.Yes)
+                    {
+                        DiscCalc();
+                        AutoRound();
+                        validation();
+                        string TaxType;
+                        if (GeneralClass.CompTaxType == "PROD")
+                            TaxType = dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
+                        else
+                            TaxType = cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
+                        DateInvoice = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
+                        DateOrder = DateInvoice;
+                        DateChallan = DateInvoice;
+                        DateLR = DateInvoice;
+                        CashCode = GeneralClass.CashSaleLedgerCode;
+                        CodeParty = GeneralClass.CashSaleLedgerCode;
+                        BalType = "On Account";
+                        CodeTpt = ""; DoctCode = ""; MRCode = ""; ExtraCode = ""; OtherCode = ""; MiscCode = ""; FreightCode = "";
+                        if (cbFreight.Text.Trim() != "")
+                            FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
+                        DiscCode = GeneralClass.DiscountLedgerCode;
+                        RoffCode = GeneralClass.RoundOffLedgerCode;
+                        if (GeneralClass.CompTaxType == "BILL")
+                        {
+                            TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
+                            ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
+                        }
+                        else
+                        {
+                            TaxCode = "";
+                            ExciseCode = "";
+                        }
+                        SaleBillChhSave();
+                    }
+                }
+                else MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Stop", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+        }
+
+        private void DiscCalc()
+        {
+            try
+            {
+                txtDiscountBill.Text = (Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(txtDiscountPer.Text) / 100).ToString();
+                fillGrandTotal();
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>Rounds the grand total to whole rupees when the setting asks for it; the difference goes to txtRound.</summary>
+        private void AutoRound()
+        {
+            if (GeneralClass.SaleBillAutoRound == "True")
+            {
+                decimal grand = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text);
+                decimal whole = Math.Round(grand, 0);
+                txtRound.Text = Math.Round(whole - grand, 2).ToString();
+                txtGrand.Text = whole.ToString();
+            }
+        }
+
+        private void validation()
+        {
+            if (dgv1.Rows[0].Cells[0].Value == null)
+                throw new Exception("No Items Entered");
+            if (StatusCheck == false && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+                throw new Exception("This Bill No. is Already Entered");
+        }
+
+        /// <summary>The retail customer's address, mobile and registration number for the name picked.</summary>
+        private void fillCustRetDetail()
+        {
+            OleDbCommand cmd = new OleDbCommand("Select CustAddress, CustMobile, CustTinNo from mCustomersRetail where CustName=? and CompId=? ", GeneralClass.con);
+            SetSaveParameters(cmd, cbCashParty.Text, GeneralClass.CompID);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            if (dt.Rows.Count == 0) return;
+            txtCashAddress.Text = dt.Rows[0][0].ToString();
+            txtMobile.Text = dt.Rows[0][1].ToString();
+            txtRegTinNo.Text = dt.Rows[0][2].ToString();
+        }
+    }
+}
