@@ -484,6 +484,7 @@ namespace DRATAVIO
             this.txtCashAddress.KeyDown += this.txtCashAddress_KeyDown;
             this.txtRegTinNo.KeyDown += this.txtRegTinNo_KeyDown;
             this.cbCashParty.SelectedIndexChanged += this.cbCashParty_SelectedIndexChanged;
+            this.Load += this.frmSaleCounter_Load;
             // frmSaleCounter
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1200, 780);

@@ -609,6 +609,7 @@ namespace DRATAVIO
             this.txtProdRemark3.KeyDown += this.txtProdRemark3_KeyDown;
             this.btnClosePnlPrint.Click += this.btnClosePnlPrint_Click;
             this.cbPrintFormat.KeyDown += this.cbPrintFormat_KeyDown;
+            this.Load += this.frmSaleCounterNew_Load;
             // frmSaleCounterNew
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1200, 780);

@@ -180,7 +180,7 @@ namespace DRATAVIO
                 SetSqlParameters(cmd, GeneralClass.CompID, txtSno.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text, DateInvoice, CodeParty, DateOrder, DateChallan, CodeTpt, DateLR,
                     txtDiscountPer.Text, txtDiscountBill.Text, txtTotalAmount.Text, txtExcise.Text, txtTax.Text, txtFreight.Text, txtRound.Text, txtGrand.Text, ExciseCode, TaxCode, FreightCode,
                     OtherCode, MiscCode, cbCashParty.Text, txtCashAddress.Text, TaxType, DoctCode, dtpInvoiceDate.Value.ToString("yyyy-MM-dd"), MRCode, txtMobile.Text, GeneralClass.FnYrCode, ExtraCode,
-                    TotItmWiseDisc, txtRegTinNo.Text, DateTime.Now, txtCashRecd.Text, txtCashReturn.Text, CodeParty);
+                    TotItmWiseDisc, txtRegTinNo.Text, DateTime.Now.ToString("dd/MM/yyyy HH:mm:tt"), txtCashRecd.Text, txtCashReturn.Text, CodeParty);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
 

@@ -641,6 +641,7 @@ namespace DRATAVIO
             this.cbExcise.SelectedIndexChanged += this.cbExcise_SelectedIndexChanged;
             this.cbExcise.KeyPress += this.cbExcise_KeyPress;
             this.cbTax.KeyPress += this.cbTax_KeyPress;
+            this.Load += this.frmSaleCounterResta_Load;
             // frmSaleCounterResta
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1200, 780);
