@@ -8,7 +8,7 @@ using CrystalDecisions.Windows.Forms;
 
 namespace DRATAVIO
 {	
-	public class frmTptBookingDocket :System.Windows.Forms.Form, ICommon
+	public partial class frmTptBookingDocket :System.Windows.Forms.Form, ICommon
 	{
 		private System.Windows.Forms.ComboBox cbBookingNo;
 		private System.Windows.Forms.TextBox txtGRNo;

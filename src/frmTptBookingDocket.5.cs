@@ -7,9 +7,6 @@ using System.Data.OleDb;
 using System.Globalization;
 using System.Linq;
 using System.Configuration;
-using DRATAVIO.SecondaryForms;
-using DRATAVIO.HelpForm;
-using DRATAVIO.CR;
 
 namespace DRATAVIO
 {

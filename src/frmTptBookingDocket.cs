@@ -7,8 +7,6 @@ using System.Linq;
 using System.Media;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using BLL;
-using static BLL.FormVariables;
 
 
 namespace DRATAVIO
