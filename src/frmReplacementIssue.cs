@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
-using Crystal;
 using System.Linq;
 namespace DRATAVIO
 {

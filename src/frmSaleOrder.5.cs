@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using HelperClass;
 
 namespace DRATAVIO
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using ProjectManager;
 using System.Collections.Generic;
 
 namespace DRATAVIO

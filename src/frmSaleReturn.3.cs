@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using DRATAVIO.Reports.Thermal;
 using System.Windows;
 using System.Linq;
 

@@ -6,8 +6,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Linq;
 //------------
-using AxonAL;
-using AxonIM;
 
 namespace DRATAVIO
 {

@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members of the quotation screen that its pieces use but that stood in none of them, written
+    /// from their callers on the pattern of the purchase order screen: the working values, the
+    /// series number, the ledger, company, product and last-transaction fills.
+    /// </summary>
+    public partial class frmQuoteSale : Form, ICommon
+    {
+        string SQL = string.Empty;
+        int rowno = 0, rowcount = 0, StateNo = 0;
+        decimal amount = 0;
+        bool flag = false, StatusCheck = false, PartySearchingStyle2 = false;
+        string CodeParty = "", CodePrd = "", PrdName = "", Pname = "", Pplace = "", searchvalue = "";
+        string TaxType = "", TaxCode = "", ExciseCode = "", FreightCode = "", OtherCode = "", MiscCode = "", TptCode = "";
+        string CompMfgCode = "", CodeOfPrdTax = "", CodeOfPrdExc = "", QuoteDate = "", RefDate = "";
+        System.Data.OleDb.OleDbTransaction OlTrSave = null;
+        DataTable dtTax = new DataTable(), dtExcise = new DataTable(), dtLedger = new DataTable();
+        DataTable dtTransporter = null, dtCompanyMfg = null, dtCompanyMkt = null;
+        private System.ComponentModel.IContainer components = null;
+
+        public frmQuoteSale()
+        {
+            InitializeComponent();
+        }
+
+        bool SaleSide { get { return lblHeader.Text.Trim() == "QUOTATION (SALE)"; } }
+
+        /// <summary>Next quotation number from the 'Quote Sale' (or 'Quote Purchase') series.</summary>
+        private void fillSeries()
+        {
+            try
+            {
+                string type = SaleSide ? "Quote Sale" : "Quote Purchase";
+                DataTable Dtb = GeneralClass.SelectionQuery(" Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='" + type + "' and CompId='" + GeneralClass.CompID + "' ");
+                DataTable Dtb1 = GeneralClass.SelectionQuery(SaleSide
+                    ? " Select max(QtsSno)+1 as maxid from tQuoteSale where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "
+                    : " Select max(QtpSno)+1 as maxid from tQuotePur where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ");
+                if (Dtb1.Rows[0][0] is DBNull)
+                    Dtb1.Rows[0][0] = Convert.ToInt32(Dtb.Rows[0][3]);
+                txtQuoteNo.Text = GeneralClass.makeSeries(Dtb.Rows[0][0].ToString(), Dtb.Rows[0][1].ToString(), Dtb.Rows[0][2].ToString(), Convert.ToInt32(Dtb1.Rows[0][0]));
+                txtSno.Text = Dtb1.Rows[0][0].ToString();
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Series Not Created \n\n Make from Admin >> Series", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+        }
+
+        private void fillLedger()
+        {
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from mLedger Order By Party";
+            else
+                SQL = " Select Party, LdgCode from mLedger Where CompId='" + GeneralClass.CompID + "' Order By Party";
+            dtLedger = GeneralClass.SelectionQuery(SQL);
+            cbFreight.Items.Clear();
+            cbOther.Items.Clear();
+            cbMisc.Items.Clear();
+            for (int i = 0; i < dtLedger.Rows.Count; i++)
+            {
+                cbFreight.Items.Add(dtLedger.Rows[i][0].ToString());
+                cbOther.Items.Add(dtLedger.Rows[i][0].ToString());
+                cbMisc.Items.Add(dtLedger.Rows[i][0].ToString());
+            }
+        }
+
+        private void fillCompany()
+        {
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Order by CompanyMkt ";
+            else
+                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Where CompId='" + GeneralClass.CompID + "' Order by CompanyMkt ";
+            dtCompanyMkt = GeneralClass.SelectionQuery(SQL);
+            cbCompany.Items.Clear();
+            cbCompany.Items.Add("All");
+            for (int i = 0; i < dtCompanyMkt.Rows.Count; i++)
+                cbCompany.Items.Add(dtCompanyMkt.Rows[i][0].ToString());
+        }
+
+        /// <summary>Unit, pack, tax and rates of the chosen product into the entry boxes.</summary>
+        private void fillProductDetails(string PRDCODE)
+        {
+            SQL = " Select PrdCode, Unit, PackSize, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, Mrp, SaleRate from V_ProMas Where PrdCode = ? ";
+            DataTable DTable = new DataTable();
+            using (var cmd = new System.Data.OleDb.OleDbCommand(SQL, GeneralClass.con))
+            {
+                cmd.Parameters.AddWithValue("?", PRDCODE);
+                new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(DTable);
+            }
+            if (DTable.Rows.Count > 0)
+            {
+                txtUnit.Text = DTable.Rows[0][1].ToString();
+                lblPackSize.Text = DTable.Rows[0][2].ToString();
+                cbProductTax.Text = DTable.Rows[0][3].ToString();
+                cbTaxOn.Text = DTable.Rows[0][4].ToString();
+                cbTaxMrpType.Text = DTable.Rows[0][5].ToString();
+                cbProductExcise.Text = DTable.Rows[0][6].ToString();
+                cbExciseOn.Text = DTable.Rows[0][7].ToString();
+                cbExciseMRPType.Text = DTable.Rows[0][8].ToString();
+                if (!flag)
+                {
+                    txtMRP.Text = DTable.Rows[0][9].ToString();
+                    txtRate.Text = DTable.Rows[0][10].ToString();
+                }
+                if (String.IsNullOrEmpty(txtMRP.Text)) txtMRP.Text = "0.00";
+                if (String.IsNullOrEmpty(txtRate.Text)) txtRate.Text = "0.00";
+            }
+        }
+
+        /// <summary>The product's last quotations to this side, lowest rate first.</summary>
+        private void fillLastTrans()
+        {
+            dgvLastTranDetails.DataSource = null;
+            if (SaleSide)
+                SQL = " Select Top 10 Party, tQuoteSaleDetail.QtsQuoteSrNo, QtsQuoteSrDate, QtsMRP, QtsRate, QtsFree from tQuoteSaleDetail Join tQuoteSale on tQuoteSaleDetail.QtsQuoteSrNo=tQuoteSale.QtsQuoteSrNo Join mLedger on tQuoteSale.QtsLdgCode=mLedger.LdgCode Where QtsPrdCode=? and tQuoteSaleDetail.CompId=? Order By QtsRate ";
+            else
+                SQL = " Select Top 10 Party, tQuotePurDetail.QtpQuoteSrNo, QtpQuoteSrDate, QtpMRP, QtpRate, QtpFree from tQuotePurDetail Join tQuotePur on tQuotePurDetail.QtpQuoteSrNo=tQuotePur.QtpQuoteSrNo Join mLedger on tQuotePur.QtpLdgCode=mLedger.LdgCode Where QtpPrdCode=? and tQuotePurDetail.CompId=? Order By QtpRate ";
+            DataTable dt = new DataTable();
+            using (var cmd = new System.Data.OleDb.OleDbCommand(SQL, GeneralClass.con))
+            {
+                cmd.Parameters.AddWithValue("?", CodePrd ?? "");
+                cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+                new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(dt);
+            }
+            dgvLastTranDetails.DataSource = dt;
+            dgvLastTranDetails.Visible = dt.Rows.Count > 0;
+        }
+    }
+}
