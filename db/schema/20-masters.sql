@@ -342,8 +342,6 @@ CREATE TABLE mProduct (
     MomentFee varchar(100) NULL,
     MRP decimal(18,2) NOT NULL DEFAULT 0,
     PackSize varchar(100) NULL,
-    PrdlPurQty decimal(18,3) NOT NULL DEFAULT 0,
-    PrdlSaleQty decimal(18,3) NOT NULL DEFAULT 0,
     PurcRate decimal(18,2) NOT NULL DEFAULT 0,
     QtyBox decimal(18,3) NOT NULL DEFAULT 0,
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,
@@ -351,7 +349,24 @@ CREATE TABLE mProduct (
     TaxCodeS varchar(100) NULL,
     TaxPer decimal(18,2) NOT NULL DEFAULT 0,
     TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
-    Unit varchar(100) NULL
+    Unit varchar(100) NULL,
+    Product varchar(100) NULL,
+    Generic varchar(100) NULL,
+    CompMfg varchar(100) NULL,
+    TaxOn varchar(20) NULL,
+    TaxMrpType varchar(20) NULL,
+    TaxOnS varchar(20) NULL,
+    TaxMrpTypeS varchar(20) NULL,
+    Rack varchar(50) NULL,
+    QtyCase decimal(18,3) NOT NULL DEFAULT 0,
+    ProductMode varchar(100) NULL,
+    Narcotic varchar(10) NULL,
+    ReorderQty decimal(18,3) NOT NULL DEFAULT 0,
+    SerialNo varchar(10) NULL,
+    Tarrif varchar(50) NULL,
+    HsnName varchar(50) NULL,
+    ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
+    Status varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (
@@ -361,7 +376,8 @@ CREATE TABLE mProductBarCode (
 
 CREATE TABLE mProductMode (
     CompId varchar(8) NOT NULL,
-    PrdCode varchar(20) NULL
+    PrdCode varchar(20) NULL,
+    ProductMode varchar(100) NULL
 );
 
 CREATE TABLE mProductSaleRates (
