@@ -69,11 +69,15 @@ CREATE TABLE mProductLastRate (
     PrdCost decimal(12,3) NOT NULL DEFAULT 0
 );
 
+-- sno is SQL Server's identity column: INVISIBLE keeps it out of the screen's insert without a
+-- column list; CustTinNo (the GST number) is the insert's fifth value.
 CREATE TABLE mCustomersRetail (
+    sno int NOT NULL AUTO_INCREMENT INVISIBLE PRIMARY KEY,
     CompId varchar(8) NOT NULL,
     CustName varchar(100) NULL,
     CustAddress varchar(250) NULL,
-    CustMobile varchar(20) NULL
+    CustMobile varchar(20) NULL,
+    CustTinNo varchar(50) NULL
 );
 
 CREATE TABLE mCategory (

@@ -5,12 +5,13 @@
 
 CREATE VIEW V_ParMas AS
 SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
-       mPlace.Place, mTransporter.Transporter
+       mPlace.Place, mTransporter.Transporter, mDistrict.District
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
 LEFT JOIN mState ON mLedger.SttCode = mState.SttCode
 LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
-LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode;
+LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode
+LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode;
 
 CREATE VIEW V_Led AS
 SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mTransporter.Transporter
