@@ -122,6 +122,15 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualSaleReturnWithoutPartyGivesTheCodesMessage()
+        {
+            var f = Open<frmSaleReturnManual>();
+            Call(f, "SAVE");
+            Assert.Contains("Select Party Properly", Shown);
+            f.Close();
+        }
+
+        [Fact]
         public void RetailCustomerAddedAndFound()
         {
             var f = Open<frmCustomerRetail>();
