@@ -42,3 +42,18 @@ if [ -z "$(client -N -e "SHOW DATABASES LIKE '$name'")" ]; then
     client -e "CREATE DATABASE \`$name\`"
     cat "$here"/schema/*.sql "$here/seed.sql" | client "$name"
 fi
+
+client -e "CREATE USER IF NOT EXISTS 'remote_user_f'@'%' IDENTIFIED BY 'YOUR_REMOTE_DB_PASSWORD';
+           CREATE USER IF NOT EXISTS 'remote_user_f'@'localhost' IDENTIFIED BY 'YOUR_REMOTE_DB_PASSWORD';"
+for f in "$here"/online/*.sql; do
+    db=$(basename "$f" .sql)
+    if [ "${1:-}" = "--fresh" ]; then
+        client -e "DROP DATABASE IF EXISTS \`$db\`"
+    fi
+    if [ -z "$(client -N -e "SHOW DATABASES LIKE '$db'")" ]; then
+        client -e "CREATE DATABASE \`$db\`"
+        client "$db" <"$f"
+    fi
+    client -e "GRANT ALL PRIVILEGES ON \`$db\`.* TO 'remote_user_f'@'%';
+               GRANT ALL PRIVILEGES ON \`$db\`.* TO 'remote_user_f'@'localhost';"
+done

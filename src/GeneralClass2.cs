@@ -9,6 +9,7 @@ namespace DRATAVIO
 	{
 		public static bool BranchTransferOfChallanIssueReqrd;
 		public static bool TcsReqrd = false;
+		public static string TACSTaxCode = "";
 		public static bool InPurchaseProductDetail = false;
 		public static bool SaleRateFromBatchMaster = false;
 		public static bool OwnerAndDriverLedgerAtBookingReqrd;

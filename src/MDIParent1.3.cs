@@ -462,7 +462,7 @@ namespace DRATAVIO
             // The upload runs only when sync is switched on, no earlier upload is still running,
             // and the company ID matches one of the two listed here. Any other CompID never syncs
             // from this timer.
-            if (GeneralClass.SyncDataReqShopTree)
+            if (GeneralClass.SyncDataReqEvvaNex)
             {
                 // RunWorkerAsync throws if the worker is already busy. This check keeps a long
                 // upload from being started a second time.

@@ -22,7 +22,7 @@ namespace DRATAVIO
                 string InvNo = "";
                 string idx = 1.ToString();
                 string LdgCode = "";
-                string Partyname = dtMerChant.AsEnumerable().Where(d => d["MerShopName"].ToString() == MerChID).Select(d => d["MerShopName"].ToString()).First();
+                string Partyname = dtMerChant.AsEnumerable().Where(d => d["MerchantID"].ToString() == MerChID).Select(d => d["MerShopName"].ToString()).First();
                 string SupplyType = "";
                 string TaxType = "UNREGISTERED";
                 string billSeries = cbBillSeries.Text;

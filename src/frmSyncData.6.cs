@@ -29,10 +29,9 @@ namespace DRATAVIO
             {
                 for (int k = 0; k < dtTaxDet.Rows.Count; k++)
                 {
-                    // Tax detail row k is paired with the master row whose SerialNo equals k, so
-                    // SerialNo must run 0..n-1 in the same order as dtTaxDet. Single throws when
-                    // no row or more than one row matches.
-                    var saleTaxModel = from d in dtTaxMasters.AsEnumerable() where (Convert.ToInt32(d["SerialNo"]) == k) select d;
+                    // Tax detail row k is paired with the master row of its tax code. Single
+                    // throws when no row or more than one row matches.
+                    var saleTaxModel = from d in dtTaxMasters.AsEnumerable() where (d["TaxCode"].ToString() == dtTaxDet.Rows[k]["TaxCode"].ToString()) select d;
                     string AmountLedger = saleTaxModel.Single()["Amount"].ToString();
                     string TaxLedger = saleTaxModel.Single()["Tax"].ToString();
                     string _CgstAmtCode = saleTaxModel.Single()["CgstAmtCode"].ToString();
@@ -78,9 +77,9 @@ namespace DRATAVIO
                         SetSqlParameters(oCmd, GeneralClass.CompID, AcTranType, _CgstTaxCode, BillNo, BillNo, BillDate, SgstAmt, GeneralClass.FnYrCode);
                         oCmd.ExecuteNonQuery();
 
-                        // TaxName comes from the same SerialNo k master row, so each cess row is
-                        // labelled with that tax's name.
-                        AcTranType = "Sale Cess " + (from d in dtTaxMasters.AsEnumerable() where Convert.ToInt32(d["SerialNo"]) == k select d["TaxName"].ToString()).First(); ;
+                        // TaxName comes from the same master row, so each cess row is labelled
+                        // with that tax's name.
+                        AcTranType = "Sale Cess " + (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == dtTaxDet.Rows[k]["TaxCode"].ToString() select d["TaxName"].ToString()).First(); ;
                         SQL = " Insert into tPartyLedger values (?,?,?,?, '" + 0 + "',?,?, " + 0.00 + "," + 0.00 + "," +
                             "?,  " + 0.00 + ",?) ";
                         oCmd.CommandText = SQL;
@@ -104,7 +103,7 @@ namespace DRATAVIO
                         SetSqlParameters(oCmd, GeneralClass.CompID, AcTranType, _IgstTaxCode, BillNo, BillNo, BillDate, dtTaxDet.Rows[k]["TaxAmt"], GeneralClass.FnYrCode);
                         oCmd.ExecuteNonQuery();
 
-                        AcTranType = "Sale Cess " + (from d in dtTaxMasters.AsEnumerable() where Convert.ToInt32(d["SerialNo"]) == k select d["TaxName"].ToString()).First(); ;
+                        AcTranType = "Sale Cess " + (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == dtTaxDet.Rows[k]["TaxCode"].ToString() select d["TaxName"].ToString()).First(); ;
                         SQL = " Insert into tPartyLedger values (?,?,?,?, '" + 0 + "',?,?, " + 0.00 + "," + 0.00 + "," +
                             "?,  " + 0.00 + ",?) ";
                         oCmd.CommandText = SQL;
@@ -319,7 +318,7 @@ namespace DRATAVIO
       
         private void dtpBillsTo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Enter) ShowBillsFromOnlineServerForShopTree();
+            if (e.KeyData == Keys.Enter) ShowBillsFromOnlineServerForEvvaNex();
         }
     }
 }

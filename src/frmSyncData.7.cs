@@ -270,7 +270,7 @@ namespace DRATAVIO
                                 // and is still passed on.
                                 decimal AmtfrDisc = Math.Round((SaleAmt - CostAmt), 2);
 
-                                SaveBillsFromOnlineForShopTree(AmtfrDisc, LstMerIds[i].ToString());
+                                SaveBillsFromOnlineForEvvaNex(AmtfrDisc, LstMerIds[i].ToString());
                             }
                         }
 

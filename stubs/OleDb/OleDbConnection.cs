@@ -23,9 +23,10 @@ namespace System.Data.OleDb
         public override ConnectionState State => Inner?.State ?? ConnectionState.Closed;
 
         /// <summary>
-        /// Data Source (a host, or "host,port"; "(local)", "." and "localhost" mean this machine),
-        /// Initial Catalog, User ID / UserID and Password are taken over. The port comes from
-        /// DRATAVIO_DB_PORT (3306 unless set) unless Data Source names one.
+        /// Data Source (a host, or "host,port"; "(local)", "." and "localhost" mean this machine;
+        /// any other host is the online server, below), Initial Catalog, User ID / UserID and
+        /// Password are taken over. The port comes from DRATAVIO_DB_PORT (3306 unless set) unless
+        /// Data Source names one.
         /// </summary>
         internal static string ToMySql(string oleDb)
         {
@@ -43,6 +44,16 @@ namespace System.Data.OleDb
             if (comma >= 0) { port = host.Substring(comma + 1).Trim(); host = host.Substring(0, comma).Trim(); }
             if (host == "" || host == "." || host.Equals("(local)", StringComparison.OrdinalIgnoreCase) || host.Equals("localhost", StringComparison.OrdinalIgnoreCase))
                 host = "127.0.0.1";
+            else if (host != "127.0.0.1")
+            {
+                // Any other server (the online server's address) is the one DRATAVIO_ONLINE_DB
+                // names (host[:port]); unset, it is this machine's, on DRATAVIO_DB_PORT.
+                string online = Environment.GetEnvironmentVariable("DRATAVIO_ONLINE_DB") ?? "";
+                int colon = online.IndexOf(':');
+                host = (colon >= 0 ? online.Substring(0, colon) : online).Trim();
+                if (host == "") host = "127.0.0.1";
+                port = colon >= 0 ? online.Substring(colon + 1).Trim() : Environment.GetEnvironmentVariable("DRATAVIO_DB_PORT");
+            }
             var b = new MySqlConnectionStringBuilder
             {
                 Server = host,

@@ -109,7 +109,7 @@ namespace System.Data.OleDb
                 return "ALTER TABLE " + obj.Substring(0, dot) + " RENAME COLUMN " + obj.Substring(dot + 1) + " TO [" + Unquote(m.Groups[2].Value) + "]";
             }
             // X.dbo.t names table t of database X; dbo.t is t.
-            s = Regex.Replace(s, @"(?<=[\w\]])\.dbo\.", ".", I);
+            s = Regex.Replace(s, @"(?<=[\w\]])\.(?:dbo|\[dbo\])\.", ".", I);
             s = Regex.Replace(s, @"(?<![\w.\]])dbo\.", "", I);
             // Select ... into X from Y: the copy makes its table.
             m = Regex.Match(s, @"^\s*select\s+(?<cols>[^()]*?)\s+into\s+(?<t>[#\w\[\].]+)\s+from\s+(?<rest>.*)$", I);

@@ -1,0 +1,37 @@
+-- The online server's bill database, as the sync code reads it (frmSyncData, ClassForAutoSync
+-- through db_remote_f's procedures). V_BillDetails is a view there; here it is a plain table
+-- holding one row per bill line with the columns its readers name.
+CREATE TABLE V_BillDetails (
+    MerchantID varchar(20) NOT NULL,
+    BillNo decimal(18,0) NOT NULL,
+    BillDate DATETIME NULL,
+    OrderID varchar(50) NULL,
+    OrderDate DATETIME NULL,
+    OrderStatus varchar(20) NULL,
+    NetAmount decimal(18,2) NOT NULL DEFAULT 0,
+    PaymentType varchar(20) NULL,
+    OrderQty decimal(18,2) NOT NULL DEFAULT 0,
+    OrderRate decimal(18,2) NOT NULL DEFAULT 0,
+    OrderAmount decimal(18,2) NOT NULL DEFAULT 0,
+    TaxID varchar(10) NULL,
+    DisID varchar(10) NULL,
+    OtherTax varchar(10) NULL,
+    DelCharges decimal(18,2) NOT NULL DEFAULT 0,
+    UserFirstName varchar(50) NULL,
+    UserLastName varchar(50) NULL,
+    UserMobile varchar(20) NULL,
+    UserLocationName varchar(100) NULL,
+    UserAddressLine1 varchar(100) NULL,
+    UserAddressLine2 varchar(100) NULL,
+    UserAddressLine3 varchar(100) NULL,
+    userpin varchar(10) NULL,
+    StateName varchar(50) NULL,
+    PMID varchar(20) NULL,
+    ProMetaTag varchar(50) NULL,
+    ProBatchNo varchar(50) NULL,
+    ProCp decimal(18,2) NOT NULL DEFAULT 0,
+    ProSp decimal(18,2) NOT NULL DEFAULT 0,
+    ProMRP decimal(18,2) NOT NULL DEFAULT 0,
+    TaxRate decimal(5,2) NOT NULL DEFAULT 0,
+    ProExpiry DATETIME NULL
+);
