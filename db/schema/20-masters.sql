@@ -347,8 +347,6 @@ CREATE TABLE mProduct (
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,
     Schedule varchar(100) NULL,
     TaxCodeS varchar(100) NULL,
-    TaxPer decimal(18,2) NOT NULL DEFAULT 0,
-    TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
     Unit varchar(100) NULL,
     Product varchar(100) NULL,
     Generic varchar(100) NULL,

@@ -625,7 +625,9 @@ ALTER TABLE IF EXISTS mLedger ADD COLUMN IF NOT EXISTS VehModel varchar(50) NULL
 ALTER TABLE IF EXISTS rStInHand ADD COLUMN IF NOT EXISTS StRepDate DATETIME NOT NULL default '1900-01-01';
 ALTER TABLE IF EXISTS tptDocChallan ADD COLUMN IF NOT EXISTS tSchLateDays decimal(10,2) NOT NULL default '0';
 ALTER TABLE IF EXISTS tptDocChallan ADD COLUMN IF NOT EXISTS tSchFine decimal(10,2) NOT NULL default '0';
-ALTER TABLE IF EXISTS tSale ADD COLUMN IF NOT EXISTS SalInvoiceTime TIME NOT NULL default '00:00:00';
+-- time(7): the sale screens write 'HH:mm:ss', the online-bill saves (frmSyncData, ClassForAutoSync)
+-- a 'yyyy-MM-dd' date, which SQL Server stores as midnight and MariaDB's TIME refuses; text holds both.
+ALTER TABLE IF EXISTS tSale ADD COLUMN IF NOT EXISTS SalInvoiceTime varchar(20) NOT NULL default '00:00:00';
 ALTER TABLE IF EXISTS tKot ADD COLUMN IF NOT EXISTS KotType varchar(10) NULL;
 ALTER TABLE IF EXISTS tPrnJobCard ADD COLUMN IF NOT EXISTS JcMrCode varchar(10) NULL;
 ALTER TABLE IF EXISTS tptVehBookingSelf ADD COLUMN IF NOT EXISTS VehPodDate DATETIME NOT NULL default '1900-01-01';

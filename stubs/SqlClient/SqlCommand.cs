@@ -86,10 +86,11 @@ namespace System.Data.SqlClient
 
         public override int ExecuteNonQuery() => Run(m => m.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(m => m.ExecuteScalar());
-        /// <summary>The reader holds every row, as the OLE DB stand-in's does.</summary>
+        /// <summary>The reader holds every row of the first result, so the connection is free at once.</summary>
         public new DbDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
         public new DbDataReader ExecuteReader(CommandBehavior behavior) => ExecuteDbDataReader(behavior);
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Run(m => { using (var r = m.ExecuteReader()) return new OleDbDataReader(r); });
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) =>
+            Run(m => { var t = new DataTable(); using (var r = m.ExecuteReader()) t.Load(r); return t.CreateDataReader(); });
     }
 
     public sealed class SqlParameter : DbParameter

@@ -1,0 +1,165 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The data upload screen (frmSyncData) and the timed sync (ClassForAutoSync) against the
+    /// online server's stand-in databases (db/online) and the scratch database.
+    /// </summary>
+    public class SyncTests : IDisposable
+    {
+        static bool seeded;
+        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+
+        // The sync code writes expiry dates as dd/MM/yyyy text into DateTime columns, read back in
+        // the user's culture: the program's users read dates day first.
+        public SyncTests() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        public void Dispose() => System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+
+        static void Seed()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.JointMastersReqrd = "False"; GeneralClass.CompTaxType = "PROD"; GeneralClass.SaleDetailOnRetailReqrd = "False";
+            GeneralClass.CompNameMain = "MY COMPANY"; GeneralClass.CashSaleLedgerCode = "LDC001"; GeneralClass.RoundOffLedgerCode = "LDR001";
+            if (seeded) return;
+            foreach (string s in new[] {
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode) values ('COID1001', 'IS002', 'Sales', 'GST 18%', 18, 'SAL18', 'SGS18', 'CAM18', 'CGS18', 'IAM18', 'IGS18', 0, 'CES18')",
+                "Insert into mProductType (CompId, PtyCode, ProductType) values ('COID1001', 'PTY901', 'GENERAL')",
+                "Insert into mStore (StorCode, Store) values ('STOR1001', 'MAIN')",
+                "Insert into mSeriesSub (CompId, sSerCode, sType, sName, sPrefix, sSuffix, sDigit, sStarting, sPreview, FnYrCode) values ('COID1001', 'SS901', 'Sale', 'Online Sale', '', '', 1, 1, '1', 'FNY10001')",
+                "Insert into mProduct (CompId, PrdCode, ProdUsrCode, Product, PackSize, PtyCode, TaxCodeS, MinQty, MaxQty, PurcRate, SaleRate, MRP, QtyBox, Tarrif) values ('COID1001', 'PRS001', 'BC001', 'SYNC SOAP', '100G', 'PTY901', 'IS002', 2, 50, 80, 118, 120, 1, 'PM1')",
+                "Insert into mProduct (CompId, PrdCode, ProdUsrCode, Product, PackSize, PtyCode, TaxCodeS, MinQty, MaxQty, PurcRate, SaleRate, MRP, QtyBox, Tarrif) values ('COID1001', 'PRS002', 'BC002', 'SYNC OIL', '1L', 'PTY901', 'IS002', 2, 50, 80, 118, 120, 1, 'PM2')",
+                "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP, PrdlExp, FnYrCode) values ('COID1001', 'STOR1001', 'PRS002', 'PS2', '2026-04-10', 'Purchase', 'B2', 10, 0, 80, 118, 120, '2027-06-06', 'FNY10001')",
+                "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP, PrdlExp, FnYrCode) values ('COID1001', 'STOR1001', 'PRS001', 'PS1', '2026-04-10', 'Purchase', 'B1', 10, 0, 80, 118, 120, '2027-06-06', 'FNY10001')" })
+                GeneralClass.InsUpDeleCall(s);
+            Online("Insert into Merchant values ('COID1001', 'MY SHOP')",
+                   "Insert into Product values ('P1', 1)",
+                   "Insert into ProductDetail (PMID, ProductId, MerchantID, ProMetaTag) values ('PM1', 'P1', 'COID1001', 'BC001')",
+                   "Insert into ProductDetail (PMID, ProductId, MerchantID, ProMetaTag) values ('PM2', 'P1', 'COID1001', 'BC002')");
+            seeded = true;
+        }
+
+        /// <summary>Runs statements on the online server's stand-in (the program's con1).</summary>
+        static void Online(params string[] sql)
+        {
+            if (GeneralClass.con1.State == ConnectionState.Closed) GeneralClass.con1.Open();
+            foreach (string s in sql)
+            {
+                var c = GeneralClass.con1.CreateCommand(); c.CommandText = s; c.ExecuteNonQuery();
+            }
+        }
+
+        static string OnlineOne(string sql)
+        {
+            if (GeneralClass.con1.State == ConnectionState.Closed) GeneralClass.con1.Open();
+            var c = GeneralClass.con1.CreateCommand(); c.CommandText = sql;
+            return Convert.ToString(c.ExecuteScalar());
+        }
+
+        /// <summary>An online bill of today: 2 of the product at 118 (18% tax in), 236 in all.</summary>
+        static void OnlineBill(int billNo, string status) =>
+            Online("Insert into DB_RalleVex.V_BillDetails (MerchantID, BillNo, BillDate, OrderID, OrderDate, OrderStatus, NetAmount, PaymentType, OrderQty, OrderRate, OrderAmount, " +
+                   "UserFirstName, UserLastName, UserMobile, PMID, ProMetaTag, ProBatchNo, ProCp, ProSp, ProMRP, TaxRate, ProExpiry) values ('COID1001', " + billNo + ", CURDATE(), 'ORD" + billNo +
+                   "', CURDATE(), '" + status + "', 236, 'Cash', 2, 118, 236, 'RAVI', 'K', '9800000000', 'PM1', 'BC001', 'B1', 80, 100, 120, 18, '2027-06-06')");
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        static frmSyncData Open()
+        {
+            Seed();
+            var f = new frmSyncData();
+            Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
+        static void Answer(Action a)
+        {
+            Shown.Clear();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { a(); Application.DoEvents(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+
+        static void Click(Form f, string handler) =>
+            Answer(() => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+
+        [Fact]
+        public void StockUploadSendsTheBalanceToTheOnlineServer()
+        {
+            var f = Open();
+            Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Current Stocks for Upload");
+            var grid = C<DataGridView>(f, "dgv1");
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["DcBarcode"].Value) == "BC002" && Convert.ToString(r.Cells["DcBalance"].Value) == "10.000");
+            Click(f, "btnUploadStocks_Click");
+            Assert.Contains("Stocks Uploaded !! ", Shown);
+            Assert.Equal("B2|118.00|80.00|120.00|100.00|10", OnlineOne("Select CONCAT_WS('|', ProBatchNo, ProSellerPrice, ProCp, ProMRP, ProSp, ProQtyMax) from ProductDetail where PMID='PM2'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void TaxUpdateSetsTheOnlineProductsTax()
+        {
+            var f = Open();
+            Click(f, "btnTaxPerUpdate_Click");
+            Assert.Contains("Tax Updated Successfully !!", Shown);
+            Assert.Equal("4", OnlineOne("Select TaxID from Product where ProductID='P1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void OnlineBillsAreShownAndSavedAsSales()
+        {
+            Seed();
+            OnlineBill(501, "Delivered");
+            var f = Open();
+            Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Show Bills To Save");
+            var grid = C<DataGridView>(f, "dgv1");
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["BillNo"].Value) == "501");
+            Click(f, "btnSaveBillsFromOnline_Click");
+            Assert.Contains("Bills Saved !!", Shown);
+            Assert.Equal("236.00", One("Select SalGrandTotal from tSale where SalInvoiceNo='501' and CompId='COID1001'"));
+            Assert.Equal("2.000", One("Select SalQty from tSaleDetail where SalInvoiceNo='501' and SalPrdCode='PRS001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void TimedSyncUploadsStockAndFetchesBillsThenCancelsThem()
+        {
+            Seed();
+            Online("Update ProductDetail set ProQtyMax=0 where PMID='PM2'");
+            ClassForAutoSync.ShowDataForUploadAndUploadAlsoNew();
+            Assert.Equal("10", OnlineOne("Select ProQtyMax from ProductDetail where PMID='PM2'"));
+
+            OnlineBill(701, "Delivered");
+            ClassForAutoSync.ShowBillsFromOnlineServerAndSaveAlso();
+            Assert.Equal("236.00", One("Select SalGrandTotal from tSale where SalInvoiceNo='701' and CompId='COID1001'"));
+
+            Online("Update DB_RalleVex.V_BillDetails set OrderStatus='Cancelled' where BillNo=701");
+            ClassForAutoSync.ShowBillsFromOnlineServerAndSaveAlso();
+            Assert.Equal("CANCEL", One("Select SalSaleType from tSale where SalInvoiceNo='701'"));
+            Assert.Null(One("Select SalPrdCode from tSaleDetail where SalInvoiceNo='701'"));
+        }
+    }
+}
