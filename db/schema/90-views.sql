@@ -13,11 +13,48 @@ LEFT JOIN mState ON mLedger.SttCode = mState.SttCode
 LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
 LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode;
 
+-- frmLedger reads V_Led by position (Select * … Rows[0][0..50]: code, party, print-as, group,
+-- address, country, state, pin, district, place, …) and hides its grid's first column (the code),
+-- so those 51 columns come first, in that order, names where the screen shows names; the rest
+-- of mLedger follows (listed: a column added to mLedger must be added here too).
 CREATE VIEW V_Led AS
-SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mTransporter.Transporter
+SELECT mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mAcGroup.GroupName, mLedger.Address,
+       mCountry.Country, mState.State, mLedger.Pin, mDistrict.District, mPlace.Place, mLedger.Phone,
+       mLedger.Fax, mLedger.Email, mLedger.Web, mLedger.ConPerson, mLedger.Mobile,
+       mLedger.Designation, mLedger.ConEMail, mLedger.ConPerson2, mLedger.Mobile2, mLedger.Tin,
+       mLedger.Cst, mLedger.Pan, mLedger.ServiceTax, mLedger.DLNo, mLedger.CrLimit, mLedger.CrDays,
+       mLedger.FollowUp, mLedger.BalanceType, mLedger.SaleRate, mTransporter.Transporter,
+       mLedger.Category, mBanks.Bank, mLedger.Branch, mLedger.BankAdd, mLedger.IFSCCode,
+       mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mLedger.MR,
+       mLedger.Route, mLedger.Area, mLedger.Address2, mLedger.Address3, mLedger.TptType,
+       mLedger.DLNo2, mLedger.CrDaysForInt, mLedger.InterestPer, mLedger.BankAcNo, mLedger.EngineNo,
+       mLedger.CompID, mLedger.AcgCode, mLedger.CntCode, mLedger.SttCode, mLedger.DstCode,
+       mLedger.PlcCode, mLedger.TptCode, mLedger.BnkCode, mLedger.TinHeading, mLedger.TinDate,
+       mLedger.CstHeading, mLedger.CstDate, mLedger.DlExpiry, mLedger.Dl2expiry, mLedger.cdMonday,
+       mLedger.cdTuesday, mLedger.cdWednesday, mLedger.cdThursday, mLedger.cdFriday,
+       mLedger.cdSaturday, mLedger.cdSunday, mLedger.PartyBillingType, mLedger.ChasisNo,
+       mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo, mLedger.InsuValidUpto,
+       mLedger.BillDiscPer, mLedger.CreditBills, mLedger.PPDBillPer, mLedger.PPDQtrPer,
+       mLedger.QTDBillPer, mLedger.QTDQtrPer, mLedger.CODBillDay, mLedger.CODQtrPer,
+       mLedger.CalcType, mLedger.VehType, mLedger.VehSize, mLedger.UnionName, mLedger.UnionAddress,
+       mLedger.UnionAddress2, mLedger.UnionChairmanName, mLedger.UnionChairmanMobile,
+       mLedger.UnionExecutiveName, mLedger.UnionExecutiveMobile, mLedger.UnionOfficePhoneNo,
+       mLedger.UnionRegdNo, mLedger.BehtiWebsiteLink, mLedger.BehtiId, mLedger.BehtiPass,
+       mLedger.DriverLicenseNo, mLedger.DriverLicenseValidUpto, mLedger.VehMake,
+       mLedger.VehPermitNo, mLedger.VehPerIssuedFrom, mLedger.VehPerValidUpto, mLedger.LedgView,
+       mLedger.StIssueRate, mLedger.ShortNameCode, mLedger.GSTNo, mLedger.ExciseRegNo,
+       mLedger.LdgDateOfBirth, mLedger.LdgDateOfMarriage, mLedger.DelvGstNo, mLedger.DelvState,
+       mLedger.LdgGstType, mLedger.LdgAadharNo, mLedger.VehPerValidFrom,
+       mLedger.VehPerValidInStates, mLedger.VehModel, mLedger.LdgStatus, mLedger.TdsType,
+       mLedger.VehFitnessCertNo, mLedger.VehFitnessValidUpto, mAcGroup.UnderGroup
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
-LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode;
+LEFT JOIN mCountry ON mLedger.CntCode = mCountry.CntCode
+LEFT JOIN mState ON mLedger.SttCode = mState.SttCode
+LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode
+LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
+LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode
+LEFT JOIN mBanks ON mLedger.BnkCode = mBanks.BnkCode;
 
 CREATE VIEW V_ProMas AS
 SELECT mProduct.*, mCompanyMkt.CompanyMkt, mProductType.ProductType, mTax.TaxName, mCategory.Category

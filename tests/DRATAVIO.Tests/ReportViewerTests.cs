@@ -46,8 +46,11 @@ namespace DRATAVIO.Tests
         static void SaleInvoice(string no, DateTime day)
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG" + no + "', 'Party " + no + "')");
-            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG" + no + "')");
+            // Ledger codes as the program makes them (LDG and a number): frmLedger numbers the
+            // next ledger from the highest code.
+            string ldg = "LDG9" + no.Substring(no.IndexOf('-') + 1).PadLeft(4, '0');
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', '" + ldg + "', 'Party " + no + "')");
+            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', '" + ldg + "')");
             Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values ('COID1001', 'WholeSale', '" + no + "', 1, 'PRD1', 2)");
         }
 
@@ -111,7 +114,10 @@ namespace DRATAVIO.Tests
         {
             Database.Ready();
             foreach (var d in new[] { new DateTime(2026, 3, 31), new DateTime(2026, 4, 1), new DateTime(2026, 4, 30, 18, 0, 0), new DateTime(2026, 5, 1) })
+            {
                 Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values ('COID1001', 'FNY10001', 'UK-" + d.ToString("MMdd") + "', '" + d.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                Sql("Insert into tPurchaseDetail (CompId, PurInwardNo, PurSno, PurQty) values ('COID1001', 'UK-" + d.ToString("MMdd") + "', 1, 2)");
+            }
             GeneralClass.RepVoucName = "UkAnn17C";
             GeneralClass.VatEntryFrom = new DateTime(2026, 4, 1);
             GeneralClass.VatEntryTo = new DateTime(2026, 4, 30);
@@ -130,9 +136,12 @@ namespace DRATAVIO.Tests
         public void RptVouchers_Receipt_ShowsTheReceiptInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGREC', 'Receipt party')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG80001', 'Receipt party')");
             foreach (var no in new[] { "REC-1", "REC-2" })
-                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDGREC', '2026-04-10', 1, 500)");
+            {
+                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDG80001', '2026-04-10', 1, 500)");
+                Sql("Insert into vRecDetail (CompId, RecNo, RecSr, RecType, RecLdgCode, RecAmount) values ('COID1001', '" + no + "', 0, 'Cr', 'LDG80001', 500)");
+            }
             GeneralClass.RepVoucName = "Receipt";
             GeneralClass.repvar = "REC-1";
 
@@ -149,9 +158,12 @@ namespace DRATAVIO.Tests
         public void RptPurOrder_ShowsThePurchaseOrderInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGPO', 'Supplier')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG80002', 'Supplier')");
             foreach (var no in new[] { "PO-1", "PO-2" })
-                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDGPO', '" + no + "')");
+            {
+                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDG80002', '" + no + "')");
+                Sql("Insert into tPurOrderDetail (CompId, PoOrderNo, PoSerial, PoPrdCode, PoQty) values ('COID1001', '" + no + "', 1, 'PRD1', 2)");
+            }
             GeneralClass.RepVoucName = "PurOrder";
             GeneralClass.repvar = "PO-2";
 
