@@ -100,13 +100,13 @@ namespace DRATAVIO.Tests
             {
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAX101', 'GST', 'GST 18%', 18, 'L002', 'L003')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAX102', 'GST', 'GST 5%', 5, 'L004', 'L005')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'L001', 'ACME TRADERS', 'STT10001', 'TIN1', '27AAAAA0000A1Z5')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'L009', 'WALK IN', 'STT10001', '', '')",
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 1, 'Invoice', 'Credit', 'S1', '2026-05-10', 'L001', 1000, 180, 0, 0, 0, 0, 1180, 'Local', '', '', 'TAX101', 'FNY10001')",
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 2, 'Invoice', 'Cash', 'S2', '2026-05-12', 'L009', 200, 10, 0, 0, 0, 0, 210, 'Central', '', '', 'TAX102', 'FNY10001')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'LDG60001', 'ACME TRADERS', 'STT10001', 'TIN1', '27AAAAA0000A1Z5')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'LDG60009', 'WALK IN', 'STT10001', '', '')",
+                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 1, 'Invoice', 'Credit', 'S1', '2026-05-10', 'LDG60001', 1000, 180, 0, 0, 0, 0, 1180, 'Local', '', '', 'TAX101', 'FNY10001')",
+                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 2, 'Invoice', 'Cash', 'S2', '2026-05-12', 'LDG60009', 200, 10, 0, 0, 0, 0, 210, 'Central', '', '', 'TAX102', 'FNY10001')",
                 "Insert into tTaxSale values ('COID1001', 'S1', 0, 'TAX101', 1000, 180, 'FNY10001', 0)",
                 "Insert into tTaxSale values ('COID1001', 'S2', 0, 'TAX102', 200, 10, 'FNY10001', 0)",
-                "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurTotalAmount, PurTax, PurDiscAmt, PurOther, PurGrandTotal, PurTaxType, PurTaxCode, FnYrCode) values ('COID1001', 1, 'P1', '2026-05-11', 'B77', '2026-05-11', 'L001', 500, 90, 0, 0, 590, 'Local', 'TAX101', 'FNY10001')",
+                "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurTotalAmount, PurTax, PurDiscAmt, PurOther, PurGrandTotal, PurTaxType, PurTaxCode, FnYrCode) values ('COID1001', 1, 'P1', '2026-05-11', 'B77', '2026-05-11', 'LDG60001', 500, 90, 0, 0, 590, 'Local', 'TAX101', 'FNY10001')",
                 "Insert into tTaxPur values ('COID1001', 'P1', 0, 'TAX101', 500, 90, 'FNY10001', 0)",
             })
                 GeneralClass.InsUpDeleCall(s);
