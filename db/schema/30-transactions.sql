@@ -210,16 +210,19 @@ CREATE TABLE `tParLedgBillAdjust` (
   `CompId` VARCHAR(100) NULL,
   `PlaTranType` VARCHAR(100) NULL,
   `PlaLdgCode` VARCHAR(100) NULL,
-  `PlaTranNo` VARCHAR(100) NULL,
-  `PlaInwardNo` VARCHAR(100) NULL,
   `PlaInvoiceNo` VARCHAR(100) NULL,
+  `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
   `PlaTranDate` DATETIME NULL,
-  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaCredit` DECIMAL(18,2) NULL,
+  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaNarration` VARCHAR(500) NULL,
   `PlaRefType` VARCHAR(100) NULL,
   `PlaInvoiceDate` DATETIME NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  -- the row's running number (read in "order by PlaSerial"); positional inserts leave it out
+  `PlaSerial` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`PlaSerial`)
 );
 
 CREATE TABLE `tPartyBalance` (
@@ -238,8 +241,8 @@ CREATE TABLE `tPartyLedger` (
   `PLTranType` VARCHAR(100) NULL,
   `PLLdgCode` VARCHAR(100) NULL,
   `PLInvoiceNo` VARCHAR(100) NULL,
-  `PLTranNo` VARCHAR(100) NULL,
   `PLInwardNo` VARCHAR(100) NULL,
+  `PLTranNo` VARCHAR(100) NULL,
   `PLTranDate` DATETIME NULL,
   `PLpTotal` DECIMAL(18,2) NULL,
   `PLsTotal` DECIMAL(18,2) NULL,
@@ -1819,12 +1822,12 @@ CREATE TABLE `tTaxStRec` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vConDetail` (
-  `ConLdgCode` VARCHAR(100) NULL,
-  `ConNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `ConType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `ConNo` VARCHAR(100) NULL,
+  `ConSr` INT NULL,
+  `ConType` VARCHAR(10) NULL,
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ConCancel, ConVouEntType
@@ -1832,73 +1835,73 @@ CREATE TABLE `vContra` (
   `CompId` VARCHAR(100) NULL,
   `ConSno` INT NULL,
   `ConNo` VARCHAR(100) NULL,
-  `ConNarration` VARCHAR(100) NULL,
-  `ConChNo` VARCHAR(100) NULL,
+  `ConDate` DATETIME NULL,
+  `ConType` VARCHAR(10) NULL,
   `ConLdgCode` VARCHAR(100) NULL,
-  `ConDate` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL,
+  `ConNarration` LONGTEXT NULL,
+  `ConChNo` VARCHAR(100) NULL,
+  `ConChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
 CREATE TABLE `vCreditNote` (
-  `CnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `CnSno` INT NULL,
+  `CnNo` VARCHAR(100) NULL,
+  `CnDate` DATETIME NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `CnNarration` VARCHAR(100) NULL,
-  `CnDate` VARCHAR(100) NULL,
-  `CnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `CnAmount` DECIMAL(18,2) NULL,
+  `CnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vCrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
+  `CnSr` INT NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `CnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): DnCancel, DnVouEntType, DnGstType, DnGstLedgRegType, DnTaxType
 CREATE TABLE `vDebitNote` (
-  `DnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `DnSno` INT NULL,
+  `DnNo` VARCHAR(100) NULL,
+  `DnDate` DATETIME NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `DnNarration` VARCHAR(100) NULL,
-  `DnDate` VARCHAR(100) NULL,
-  `DnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `DnAmount` DECIMAL(18,2) NULL,
+  `DnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vDrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
+  `DnSr` INT NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `DnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vJorDetail` (
-  `JorNo` VARCHAR(100) NULL,
-  `JorLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `JorNo` VARCHAR(100) NULL,
+  `JorSr` INT NULL,
+  `JorType` VARCHAR(10) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): JvInwHsnCode
@@ -1918,11 +1921,11 @@ CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,
   `JorSno` INT NULL,
   `JorNo` VARCHAR(100) NULL,
-  `JorNarration` VARCHAR(100) NULL,
+  `JorDate` DATETIME NULL,
+  `JorType` VARCHAR(10) NULL,
   `JorLdgCode` VARCHAR(100) NULL,
-  `JorDate` VARCHAR(100) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL,
+  `JorNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
@@ -1947,26 +1950,26 @@ CREATE TABLE `vJournalGstInw` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vPayDetail` (
-  `PayLdgCode` VARCHAR(100) NULL,
-  `PayNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PayType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `PayNo` VARCHAR(100) NULL,
+  `PaySr` INT NULL,
+  `PayType` VARCHAR(10) NULL,
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PayCancel, PayVouEntType
 CREATE TABLE `vPayment` (
-  `PayNo` VARCHAR(100) NULL,
-  `PaySno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `PayChNo` VARCHAR(100) NULL,
+  `PaySno` INT NULL,
+  `PayNo` VARCHAR(100) NULL,
+  `PayDate` DATETIME NULL,
+  `PayType` VARCHAR(10) NULL,
   `PayLdgCode` VARCHAR(100) NULL,
-  `PayNarration` VARCHAR(100) NULL,
   `PayAmount` DECIMAL(18,2) NULL,
-  `PayDate` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `PayNarration` LONGTEXT NULL,
+  `PayChNo` VARCHAR(100) NULL,
+  `PayChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
@@ -1975,8 +1978,8 @@ CREATE TABLE `vPayment` (
 CREATE TABLE `vRecDetail` (
   `CompId` VARCHAR(100) NULL,
   `RecNo` VARCHAR(100) NULL,
-  `RecSr` VARCHAR(100) NULL,
-  `RecType` VARCHAR(100) NULL,
+  `RecSr` INT NULL,
+  `RecType` VARCHAR(10) NULL,
   `RecLdgCode` VARCHAR(100) NULL,
   `RecAmount` DECIMAL(18,2) NULL
 );
@@ -1984,13 +1987,13 @@ CREATE TABLE `vRecDetail` (
 -- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
 CREATE TABLE `vReceipt` (
   `CompId` VARCHAR(100) NULL,
-  `RecSno` VARCHAR(100) NULL,
+  `RecSno` INT NULL,
   `RecNo` VARCHAR(100) NULL,
   `RecDate` DATETIME NULL,
-  `RecType` VARCHAR(100) NULL,
+  `RecType` VARCHAR(10) NULL,
   `RecLdgCode` VARCHAR(100) NULL,
   `RecAmount` DECIMAL(18,2) NULL,
-  `RecNarration` VARCHAR(100) NULL,
+  `RecNarration` LONGTEXT NULL,
   `RecChNo` VARCHAR(100) NULL,
   `RecChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
@@ -2061,4 +2064,20 @@ CREATE TABLE `rPrnPendingJob` (
   `OrderNo` VARCHAR(200) NULL,
   `OrderDate` DATETIME NULL,
   `PendingQty` DECIMAL(18,3) NULL
+);
+
+-- Insert Into tRansact Values (CompID, FnYrCode, TranType, Status, Party, TranNo, TranDate,
+-- Amount, UserCode, EntryTime): the log every voucher save, modify and delete writes; all but
+-- the first two are stored encrypted (CryptorEngine.Encrypt).
+CREATE TABLE `tRansact` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `TranType` VARCHAR(500) NULL,
+  `Status` VARCHAR(500) NULL,
+  `Party` VARCHAR(500) NULL,
+  `TranNo` VARCHAR(500) NULL,
+  `TranDate` VARCHAR(500) NULL,
+  `Amount` VARCHAR(500) NULL,
+  `UserCode` VARCHAR(500) NULL,
+  `EntryTime` VARCHAR(500) NULL
 );
