@@ -302,17 +302,3 @@ CREATE TABLE rCompWisePurchase (
     PurInwardNo varchar(50) NULL
 );
 
--- The voucher screens' audit log (frmVoucherEntry: "Insert Into tRansact Values", ten values,
--- CompID and FnYrCode readable, the rest encrypted text).
-CREATE TABLE tRansact (
-    CompID varchar(8) NULL,
-    FnYrCode varchar(8) NULL,
-    TranType varchar(200) NULL,
-    Status varchar(200) NULL,
-    Party varchar(500) NULL,
-    TranNo varchar(200) NULL,
-    TranDate varchar(200) NULL,
-    Amount varchar(200) NULL,
-    UserCode varchar(200) NULL,
-    EntryTime varchar(200) NULL
-);
