@@ -13,10 +13,15 @@ namespace DRATAVIO
         public static bool BundlePrintForMsgBox;
         public static string SaleFileNameSingPrevForMsgBox;
         public static DataTable dtCategoriesAddedMoreThanOne = new DataTable();
-        // purchase: the replacement receipt's message box choices and the box's call type
-        public static string MessageBoxCallType = "";
+
+        // used by frmSale and frmMessageBox
+        public static string MessageBoxCallType = "", MessageBoxCallTypeForGen = "", MessageBoxCallTypeForTpt = "", HelpCallFrom = "", YesNoCancelFromMsgBox = "";
+        public static decimal SaleGrandTotal, SaleCashReceived, SaleIncentiveTot;
+        public static DataTable dtIncFromMsg, dtBundleSale, dtProductMaster;
+        public static int CardDataType, DvcDataType, CardAndDvcDataType, RepairDataType, DubbingWorkOrder, CastingWorkOrder, HighlightWorkOrder, DirectWorkOrder,
+            HdOutput, DvdOutPut, HdAndDvdOutPut, OnlyPdOutPut, DvdAndPdOutPut, OtherOutPut, WhatsAppDataSource, MailDataSource, PaperDataSource, OtherDataSource, DataCollectionBySelfPD;
         public static int MsgRepWarrantyCard, MsgRepBillCopy, MsgRepServiceBuyRep, MsgRepDisttBillCopy, MsgRepBatteryTestReport;
-        public static string MsgRepDepositorName = "", MsgRepReceiverName = "";
-        // end purchase
+        public static string MsgRepDepositorName = "", MsgRepReceiverName = "", FuelLedgerNameTpt = "", FuelLedgerCodeTpt = "";
+        public static decimal FuelAmountTpt;
     }
 }
