@@ -266,7 +266,7 @@ namespace DRATAVIO
                 // The file is read from an Images folder under the startup directory, with ".Jpg"
                 // added to the stored path. For example, a stored path "ABC" opens
                 // StartupPath\Images\ABC.Jpg.
-                pcbImage.Image = Image.FromFile(Application.StartupPath + "\\Images\\" + fpath + ".Jpg");
+                pcbImage.Image = Image.FromFile(System.IO.Path.Combine(Application.StartupPath, "Images", fpath + ".Jpg"));
             }
         }
 

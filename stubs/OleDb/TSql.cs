@@ -123,6 +123,8 @@ namespace System.Data.OleDb
             if (m.Success) s = m.Groups[1].Value + m.Groups[3].Value + " LIMIT " + m.Groups[2].Value + m.Groups[4].Value;
             s = SelectAliases(s);
             s = Expr(s);
+            // Starting (an mSeries column) is a reserved word in MariaDB: quoted.
+            s = Regex.Replace(s, @"(?<![\w.\[`])Starting\b(?![\]`])", "[Starting]", I);
             // #t (a temporary table) is a quoted name; '#' would open a comment.
             return Regex.Replace(s, @"(?<![\w`])#(\w+)", "`#$1`");
         }

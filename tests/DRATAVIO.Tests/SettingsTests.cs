@@ -78,5 +78,118 @@ namespace DRATAVIO.Tests
             Assert.Equal("Delete this bill?", shownText);
             Assert.Equal("NO", ClassForLocVar.YesNoCancelFromMsgBox);
         }
+
+        static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
+
+        /// <summary>A saved sale bill: its header row and party (the tables the screens read).</summary>
+        static void SaleBill(string no, string date, string type = "WholeSale", string series = "Sale")
+        {
+            if (One("Select LdgCode from mLedger Where LdgCode='LSET1'") == null)
+                Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LSET1', 'SETTINGS PARTY')");
+            Sql("Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalGrandTotal, SalSeries, FnYrCode) " +
+                "values ('COID1001', 1, '" + type + "', 'Credit', '" + no + "', '" + date + "', 'LSET1', 100, 118, '" + series + "', 'FNY10001')");
+            Sql("Insert into tSaleDetail (CompId, SalInvoiceNo, SalSerial, FnYrCode) values ('COID1001', '" + no + "', 1, 'FNY10001')");
+        }
+
+        [Fact]
+        public void ChangingBillNoRenumbersASavedBill()
+        {
+            GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN";
+            SaleBill("CB001", DateTime.Now.ToString("yyyy-MM-dd"));
+            var f = Open<frmChangingBillNo>();
+            ((ComboBox)C(f, "cbSelectBill")).SelectedItem = "CB001";
+            Set(f, "txtConvetInBillNo", "CB101");
+            Call(f, "btnGenSave_Click", null, EventArgs.Empty);
+            Assert.Contains("Bill No. Updated", Shown);
+            Assert.Equal("1", One("Select count(*) from tSale Where SalInvoiceNo='CB101'"));
+            Assert.Equal("1", One("Select count(*) from tSaleDetail Where SalInvoiceNo='CB101'"));
+            Assert.Equal("CB101", One("Select NewBillNo from tBillChangeHistory Where OldBillNo='CB001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ChangingBillNoRefusesANumberInUse()
+        {
+            GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN";
+            SaleBill("CB201", DateTime.Now.ToString("yyyy-MM-dd"));
+            SaleBill("CB202", DateTime.Now.ToString("yyyy-MM-dd"));
+            var f = Open<frmChangingBillNo>();
+            ((ComboBox)C(f, "cbSelectBill")).SelectedItem = "CB201";
+            Set(f, "txtConvetInBillNo", "CB202");
+            Call(f, "btnGenSave_Click", null, EventArgs.Empty);
+            Assert.Contains("This Bill No. Already Entered", Shown);
+            Assert.Equal("1", One("Select count(*) from tSale Where SalInvoiceNo='CB201'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void MultiEditingWidensTheNumbersOfSavedBills()
+        {
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, Starting, Preview, FnYrCode) values ('COID1001', 'SERME1', 'Sale Invoice', 'ME', '', 3, 1, 'ME001', 'FNY10001')");
+            SaleBill("ME001", "2026-05-01"); SaleBill("ME002", "2026-05-02");
+            var f = Open<frmMultiEditing>();
+            ((ComboBox)C(f, "cbType")).SelectedIndex = 0;
+            Call(f, "cbType_Leave", null, EventArgs.Empty);
+            Call(f, "btnProceed_Click", null, EventArgs.Empty);
+            Assert.Contains("Successfully Updated", Shown);
+            Assert.Equal("2", One("Select count(*) from tSale Where SalInvoiceNo in ('ME0001','ME0002')"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo in ('ME0001','ME0002')"));
+            Assert.Equal("4", One("Select Digit from mSeries Where SerCode='SERME1'"));
+            f.Close();
+        }
+
+        [Fact(Skip = "the sale print reads the view V_SalRep, which db/ does not have yet")]
+        public void MultiPrintingPrintsARangeOfBills()
+        {
+            GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN"; GeneralClass.CompTaxType = "";
+            GeneralClass.SaleReportFileNameWHS = "SaleMultiPrint.rpt";
+            SaleBill("MP001", "2026-06-01"); SaleBill("MP002", "2026-06-02"); SaleBill("MP003", "2026-06-03");
+            var f = Open<frmMultiPrinting>();
+            Call(f, "dtpBillsTo_Leave", null, EventArgs.Empty);
+            ((ComboBox)C(f, "cbBillsFrom")).SelectedItem = "MP001"; ((ComboBox)C(f, "cbBillsTo")).SelectedItem = "MP002";
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaleMultiPrint.txt");
+            if (System.IO.File.Exists(file)) System.IO.File.Delete(file);
+            AnswerPrintDialog(() => Call(f, "btnPrint_Click", null, EventArgs.Empty));
+            string printed = System.IO.File.ReadAllText(file);
+            Assert.Contains("PrintType: ORIGINAL", printed);
+            Assert.Contains("MP002", printed);
+            Assert.DoesNotContain("MP003", printed);
+            f.Close();
+        }
+
+        /// <summary>Presses OK on the print dialog a screen opens.</summary>
+        static void AnswerPrintDialog(Action a)
+        {
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms.Cast<Form>().ToList())
+                    if (d.Modal && !(d is ICommon) && d.DialogResult == DialogResult.None)
+                        d.DialogResult = DialogResult.OK;
+            };
+            t.Start();
+            try { a(); } finally { t.Stop(); t.Dispose(); }
+        }
+
+        [Fact]
+        public void DocumentsAttachedToAVehicleAreShown()
+        {
+            Database.Ready();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, TptType) values ('COID1001', 'LVEH1', 'MH12AB1234', 'Vehicle')");
+            Sql("Insert into mVehicleDetail (CompID, LdgCode, VehdDocName, VehdDocPath, VehdSrNo) values ('COID1001', 'LVEH1', 'RC BOOK', 'LVEH1RC', 1)");
+            string dir = System.IO.Path.Combine(Application.StartupPath, "Images");
+            System.IO.Directory.CreateDirectory(dir);
+            using (var bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(System.IO.Path.Combine(dir, "LVEH1RC.Jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            var f = Open<frmShowDocuments>();
+            Set(f, "cbVehicleNo", "MH12AB1234");
+            Call(f, "cbConsumerNo_Leave", null, EventArgs.Empty);
+            Set(f, "cbDocuments", "RC BOOK");
+            Call(f, "cbDocuments_KeyPress", null, new KeyPressEventArgs('\r'));
+            var img = ((PictureBox)C(f, "pcbImage")).Image;
+            Assert.NotNull(img);
+            Assert.Equal(40, img.Width);
+            f.Close();
+        }
     }
 }
