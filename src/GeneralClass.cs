@@ -752,5 +752,20 @@ namespace DRATAVIO
             dataTable = ds.Tables["table"];
             return dataTable;
         }        
+
+        // settings: members frmSettings calls (written from their callers)
+        /// <summary>Runs one statement of the year-transfer code on the program's connection.</summary>
+        public static int ProExecuteNonQuery(string SQL1)
+        {
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(SQL1, con);
+            return cmd.ExecuteNonQuery();
+        }
+        /// <summary>Brings the given panel of the active form to the front.</summary>
+        public static void ActiveFormCall(System.Windows.Forms.Control panel)
+        {
+            panel.Visible = true;
+            panel.BringToFront();
+        }
+        // end settings
     }
 }

@@ -12,15 +12,6 @@ namespace DRATAVIO
     public partial class frmSettings : Form, ICommon
     {
         /// <summary>
-        /// Doubles each single quote so a value can sit inside a quoted SQL literal. For example,
-        /// O'Neil becomes O''Neil. A null value becomes an empty string.
-        /// </summary>
-        static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
-
-        /// <summary>
         /// Carries the closing batch stock of each company and store into the 2019-20 database. For
         /// every batch, one row goes into mOpStock and one 'Opening Stock' receipt goes into
         /// tProductLedger.

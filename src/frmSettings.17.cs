@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DRATAVIO.Library;
-using DRATAVIO.DataAccess;
 using System.Drawing;
-using DRATAVIO.CommonFiles;
 using Microsoft.VisualBasic;
 
 
 namespace DRATAVIO
 {
-    public partial class frmSettings : Form, DRATAVIO.Library.ICommon
+    public partial class frmSettings : Form, ICommon
     {
         /// <summary>
         /// Designer layout for the SMS login fields and the Other and Other-2 tabs.

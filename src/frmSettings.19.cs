@@ -824,7 +824,7 @@ namespace DRATAVIO
                         drVat["PlaAmount"] = valindb;
                     }
 
-                    SqlText = " UPDATE tPartyBalance  SET PlaOpBalance = ?, PlaVatOpening = ?, PlaBalance = ? Where LedgerCode = ? And PlaInvoiceNo = ?";
+                    string SqlText = " UPDATE tPartyBalance  SET PlaOpBalance = ?, PlaVatOpening = ?, PlaBalance = ? Where LedgerCode = ? And PlaInvoiceNo = ?";
 
                     // Convert.ToUInt32 requires PlaOpBalance text to be a non-negative whole
                     // number. A value such as "-10" or "10.50" throws here before the UPDATE runs.

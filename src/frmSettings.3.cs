@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Deployment.Application;
 using Microsoft.Win32;
 using System.Security;
 using System.Security.Principal;

@@ -15,11 +15,6 @@ namespace DRATAVIO
         /// </summary>
         private DataGridViewTextBoxColumn FnYrCode;
 
-        /// <summary>
-        /// Shared buffer for the statement being built. Each step overwrites it before the call, so
-        /// no earlier text carries over.
-        /// </summary>
-        string SQL;
 
         /// <summary>
         /// Adds a FnYrCode column to each ledger, voucher, order, sale, purchase and stock table,
