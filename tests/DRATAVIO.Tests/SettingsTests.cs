@@ -191,5 +191,32 @@ namespace DRATAVIO.Tests
             Assert.Equal(40, img.Width);
             f.Close();
         }
+
+        [Fact]
+        public void SettingsSaveAChangeThatSettingClassReadsBack()
+        {
+            var f = Open<frmSettings>();
+            var multi = (CheckBox)C(f, "chbMultiSeries");
+            bool was = multi.Checked;
+            multi.Checked = !was;
+            Call(f, "btnGenSave_Click", null, EventArgs.Empty);
+            f.Close();
+            SettingClass.CtrlSetting();
+            Assert.Equal((!was).ToString(), GeneralClass.MultiSeries);
+            var again = Open<frmSettings>();
+            Assert.Equal(!was, ((CheckBox)C(again, "chbMultiSeries")).Checked);
+            again.Close();
+        }
+
+        [Fact]
+        public void SettingsDatabaseUpdateRunsTwice()
+        {
+            var f = Open<frmSettings>();
+            Call(f, "btnDataBaseUpdate_Click", null, EventArgs.Empty);
+            Assert.Contains("DataBase Updated", Shown);
+            Call(f, "btnDataBaseUpdate_Click", null, EventArgs.Empty);
+            Assert.Contains("DataBase Updated", Shown);
+            f.Close();
+        }
     }
 }
