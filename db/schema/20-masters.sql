@@ -366,7 +366,8 @@ CREATE TABLE mProduct (
     Tarrif varchar(50) NULL,
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
-    Status varchar(20) NULL
+    Status varchar(20) NULL,
+    UntCode2 varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (

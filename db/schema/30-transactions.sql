@@ -124,7 +124,6 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcAmount` DECIMAL(18,2) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
   `SchExcTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL
 );
 
@@ -155,8 +154,7 @@ CREATE TABLE `tExcSaleRet` (
   `SrtExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -166,8 +164,7 @@ CREATE TABLE `tExcStIssue` (
   `StiExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -177,8 +174,7 @@ CREATE TABLE `tExcStRec` (
   `StrExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tFormsIssue` (
@@ -214,16 +210,19 @@ CREATE TABLE `tParLedgBillAdjust` (
   `CompId` VARCHAR(100) NULL,
   `PlaTranType` VARCHAR(100) NULL,
   `PlaLdgCode` VARCHAR(100) NULL,
-  `PlaTranNo` VARCHAR(100) NULL,
-  `PlaInwardNo` VARCHAR(100) NULL,
   `PlaInvoiceNo` VARCHAR(100) NULL,
+  `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
   `PlaTranDate` DATETIME NULL,
-  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaCredit` DECIMAL(18,2) NULL,
+  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaNarration` VARCHAR(500) NULL,
   `PlaRefType` VARCHAR(100) NULL,
   `PlaInvoiceDate` DATETIME NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  -- the row's running number (read in "order by PlaSerial"); positional inserts leave it out
+  `PlaSerial` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`PlaSerial`)
 );
 
 CREATE TABLE `tPartyBalance` (
@@ -242,8 +241,8 @@ CREATE TABLE `tPartyLedger` (
   `PLTranType` VARCHAR(100) NULL,
   `PLLdgCode` VARCHAR(100) NULL,
   `PLInvoiceNo` VARCHAR(100) NULL,
-  `PLTranNo` VARCHAR(100) NULL,
   `PLInwardNo` VARCHAR(100) NULL,
+  `PLTranNo` VARCHAR(100) NULL,
   `PLTranDate` DATETIME NULL,
   `PLpTotal` DECIMAL(18,2) NULL,
   `PLsTotal` DECIMAL(18,2) NULL,
@@ -376,8 +375,7 @@ CREATE TABLE `tPurChallan` (
   `PchLRDate` VARCHAR(100) NULL,
   `PchDiscPer` VARCHAR(100) NULL,
   `PchRoundOff` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `Col33` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PchDiscRs, FnYrCode
@@ -412,8 +410,7 @@ CREATE TABLE `tPurChallanDetail` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
@@ -517,13 +514,12 @@ CREATE TABLE `tPurchaseDetail2` (
 );
 
 -- added at run time (frmSettings): FnYrCode
-CREATE TABLE `tPurchaseDetailBLLPL` (
+CREATE TABLE `tPurchaseDetailBllPl` (
   `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `PurInwardDate` VARCHAR(100) NULL,
   `TotalBL` VARCHAR(100) NULL,
-  `TotalLPL` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `TotalLPL` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
@@ -567,8 +563,7 @@ CREATE TABLE `tPurOrder` (
   `PoFreight` VARCHAR(100) NULL,
   `PoRoundOff` VARCHAR(100) NULL,
   `PoGrandTotal` VARCHAR(100) NULL,
-  `PoSno` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `PoSno` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
@@ -589,8 +584,7 @@ CREATE TABLE `tPurOrderDetail` (
   `PoRate` VARCHAR(100) NULL,
   `PoAmount` VARCHAR(100) NULL,
   `PoExciseAmt` VARCHAR(100) NULL,
-  `PoTaxAmt` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `PoTaxAmt` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -752,8 +746,7 @@ CREATE TABLE `tPurReturnDetail` (
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `Col24` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -794,8 +787,7 @@ CREATE TABLE `tQuotePur` (
   `Col25` VARCHAR(100) NULL,
   `Col26` VARCHAR(100) NULL,
   `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `Col28` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtpMfgBy, FnYrCode
@@ -816,8 +808,7 @@ CREATE TABLE `tQuotePurDetail` (
   `Col14` VARCHAR(100) NULL,
   `Col15` VARCHAR(100) NULL,
   `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `Col17` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtsTerms2, QtsFreightTerms, QtsDelevTerms, QtsValidityDays, QtsPaymentDays, QtsExciseTerms, QtsTaxType, FnYrCode
@@ -849,8 +840,7 @@ CREATE TABLE `tQuoteSale` (
   `Col25` VARCHAR(100) NULL,
   `Col26` VARCHAR(100) NULL,
   `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `Col28` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtsMfgBy, FnYrCode
@@ -871,8 +861,7 @@ CREATE TABLE `tQuoteSaleDetail` (
   `Col14` VARCHAR(100) NULL,
   `Col15` VARCHAR(100) NULL,
   `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `Col17` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): RpiType, RpiRetCustCode
@@ -1191,7 +1180,6 @@ CREATE TABLE `tSaleChallanDetail` (
   `SchSerial` VARCHAR(100) NULL,
   `SchAmount` DECIMAL(18,2) NULL,
   `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
   `SchAmtWoExc` DECIMAL(18,2) NULL,
@@ -1503,8 +1491,7 @@ CREATE TABLE `tSaleReturnDetail` (
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
   `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL
+  `Col25` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1514,19 +1501,30 @@ CREATE TABLE `tScrapLedger` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockIssue` (
-  `StiStIssueNo` VARCHAR(100) NULL,
-  `StiLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StiTaxType` VARCHAR(100) NULL,
+  `StiSno` VARCHAR(100) NULL,
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `StiStIssueDate` DATETIME NULL,
+  `StiLdgCode` VARCHAR(100) NULL,
   `StiChallanNo` VARCHAR(100) NULL,
+  `StiChallanDate` DATETIME NULL,
   `StiTptCode` VARCHAR(100) NULL,
   `StiWayBill` VARCHAR(100) NULL,
   `StiBox` VARCHAR(100) NULL,
+  `StiWeight` VARCHAR(100) NULL,
   `StiLRNo` VARCHAR(100) NULL,
+  `StiLRDate` DATETIME NULL,
   `StiRemarks` VARCHAR(100) NULL,
-  `StiExcise` VARCHAR(100) NULL,
-  `StiOther` VARCHAR(100) NULL,
-  `StiMisc` VARCHAR(100) NULL,
+  `StiDiscPer` DECIMAL(18,2) NULL,
+  `StiDiscAmt` DECIMAL(18,2) NULL,
+  `StiTotalAmount` DECIMAL(18,2) NULL,
+  `StiExcise` DECIMAL(18,2) NULL,
+  `StiTax` DECIMAL(18,2) NULL,
+  `StiFreight` DECIMAL(18,2) NULL,
+  `StiOther` DECIMAL(18,2) NULL,
+  `StiMisc` DECIMAL(18,2) NULL,
+  `StiRoundOff` DECIMAL(18,2) NULL,
+  `StiGrandTotal` DECIMAL(18,2) NULL,
   `StiExcCode` VARCHAR(100) NULL,
   `StiTaxCode` VARCHAR(100) NULL,
   `StiFreightCode` VARCHAR(100) NULL,
@@ -1534,20 +1532,8 @@ CREATE TABLE `tStockIssue` (
   `StiMiscCode` VARCHAR(100) NULL,
   `StiCashPName` VARCHAR(100) NULL,
   `StiCashAddress` VARCHAR(100) NULL,
-  `StiStIssueDate` VARCHAR(100) NULL,
-  `StiChallanDate` VARCHAR(100) NULL,
-  `StiWeight` VARCHAR(100) NULL,
-  `StiLRDate` VARCHAR(100) NULL,
-  `StiDiscPer` VARCHAR(100) NULL,
-  `StiDiscAmt` VARCHAR(100) NULL,
-  `StiTotalAmount` VARCHAR(100) NULL,
-  `StiTax` VARCHAR(100) NULL,
-  `StiFreight` VARCHAR(100) NULL,
-  `StiRoundOff` VARCHAR(100) NULL,
-  `StiGrandTotal` VARCHAR(100) NULL,
-  `StiSno` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `StiSeries` VARCHAR(100) NULL,
+  `StiTaxType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1574,8 +1560,7 @@ CREATE TABLE `tStockIssueDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1610,8 +1595,7 @@ CREATE TABLE `tStockReceive` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1638,8 +1622,7 @@ CREATE TABLE `tStockReceiveDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tTaxCreditNote` (
@@ -1773,7 +1756,6 @@ CREATE TABLE `tTaxSaleCh` (
   `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
   `SchTaxTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL
 );
 
@@ -1825,8 +1807,7 @@ CREATE TABLE `tTaxStIssue` (
   `StiTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1836,18 +1817,17 @@ CREATE TABLE `tTaxStRec` (
   `StrTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vConDetail` (
-  `ConLdgCode` VARCHAR(100) NULL,
-  `ConNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `ConType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `ConNo` VARCHAR(100) NULL,
+  `ConSr` INT NULL,
+  `ConType` VARCHAR(10) NULL,
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ConCancel, ConVouEntType
@@ -1855,73 +1835,73 @@ CREATE TABLE `vContra` (
   `CompId` VARCHAR(100) NULL,
   `ConSno` INT NULL,
   `ConNo` VARCHAR(100) NULL,
-  `ConNarration` VARCHAR(100) NULL,
-  `ConChNo` VARCHAR(100) NULL,
+  `ConDate` DATETIME NULL,
+  `ConType` VARCHAR(10) NULL,
   `ConLdgCode` VARCHAR(100) NULL,
-  `ConDate` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL,
+  `ConNarration` LONGTEXT NULL,
+  `ConChNo` VARCHAR(100) NULL,
+  `ConChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
 CREATE TABLE `vCreditNote` (
-  `CnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `CnSno` INT NULL,
+  `CnNo` VARCHAR(100) NULL,
+  `CnDate` DATETIME NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `CnNarration` VARCHAR(100) NULL,
-  `CnDate` VARCHAR(100) NULL,
-  `CnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `CnAmount` DECIMAL(18,2) NULL,
+  `CnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vCrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
+  `CnSr` INT NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `CnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): DnCancel, DnVouEntType, DnGstType, DnGstLedgRegType, DnTaxType
 CREATE TABLE `vDebitNote` (
-  `DnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `DnSno` INT NULL,
+  `DnNo` VARCHAR(100) NULL,
+  `DnDate` DATETIME NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `DnNarration` VARCHAR(100) NULL,
-  `DnDate` VARCHAR(100) NULL,
-  `DnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `DnAmount` DECIMAL(18,2) NULL,
+  `DnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vDrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
+  `DnSr` INT NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `DnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vJorDetail` (
-  `JorNo` VARCHAR(100) NULL,
-  `JorLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `JorNo` VARCHAR(100) NULL,
+  `JorSr` INT NULL,
+  `JorType` VARCHAR(10) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): JvInwHsnCode
@@ -1941,11 +1921,11 @@ CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,
   `JorSno` INT NULL,
   `JorNo` VARCHAR(100) NULL,
-  `JorNarration` VARCHAR(100) NULL,
+  `JorDate` DATETIME NULL,
+  `JorType` VARCHAR(10) NULL,
   `JorLdgCode` VARCHAR(100) NULL,
-  `JorDate` VARCHAR(100) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL,
+  `JorNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
@@ -1970,54 +1950,54 @@ CREATE TABLE `vJournalGstInw` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vPayDetail` (
-  `PayLdgCode` VARCHAR(100) NULL,
-  `PayNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PayType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `PayNo` VARCHAR(100) NULL,
+  `PaySr` INT NULL,
+  `PayType` VARCHAR(10) NULL,
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PayCancel, PayVouEntType
 CREATE TABLE `vPayment` (
-  `PayNo` VARCHAR(100) NULL,
-  `PaySno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `PayChNo` VARCHAR(100) NULL,
+  `PaySno` INT NULL,
+  `PayNo` VARCHAR(100) NULL,
+  `PayDate` DATETIME NULL,
+  `PayType` VARCHAR(10) NULL,
   `PayLdgCode` VARCHAR(100) NULL,
-  `PayNarration` VARCHAR(100) NULL,
   `PayAmount` DECIMAL(18,2) NULL,
-  `PayDate` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `PayNarration` LONGTEXT NULL,
+  `PayChNo` VARCHAR(100) NULL,
+  `PayChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vRecDetail` (
-  `RecLdgCode` VARCHAR(100) NULL,
-  `RecNo` VARCHAR(100) NULL,
-  `RecType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `RecNo` VARCHAR(100) NULL,
+  `RecSr` INT NULL,
+  `RecType` VARCHAR(10) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
 CREATE TABLE `vReceipt` (
-  `RecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `RecChNo` VARCHAR(100) NULL,
-  `RecNarration` VARCHAR(100) NULL,
+  `RecSno` INT NULL,
+  `RecNo` VARCHAR(100) NULL,
+  `RecDate` DATETIME NULL,
+  `RecType` VARCHAR(10) NULL,
   `RecLdgCode` VARCHAR(100) NULL,
-  `RecDate` VARCHAR(100) NULL,
-  `RecSno` VARCHAR(100) NULL,
-  `RecAmount` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `RecAmount` DECIMAL(18,2) NULL,
+  `RecNarration` LONGTEXT NULL,
+  `RecChNo` VARCHAR(100) NULL,
+  `RecChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `vReceiptOther` (
@@ -2084,4 +2064,20 @@ CREATE TABLE `rPrnPendingJob` (
   `OrderNo` VARCHAR(200) NULL,
   `OrderDate` DATETIME NULL,
   `PendingQty` DECIMAL(18,3) NULL
+);
+
+-- Insert Into tRansact Values (CompID, FnYrCode, TranType, Status, Party, TranNo, TranDate,
+-- Amount, UserCode, EntryTime): the log every voucher save, modify and delete writes; all but
+-- the first two are stored encrypted (CryptorEngine.Encrypt).
+CREATE TABLE `tRansact` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `TranType` VARCHAR(500) NULL,
+  `Status` VARCHAR(500) NULL,
+  `Party` VARCHAR(500) NULL,
+  `TranNo` VARCHAR(500) NULL,
+  `TranDate` VARCHAR(500) NULL,
+  `Amount` VARCHAR(500) NULL,
+  `UserCode` VARCHAR(500) NULL,
+  `EntryTime` VARCHAR(500) NULL
 );
