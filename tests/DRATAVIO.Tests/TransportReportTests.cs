@@ -12,9 +12,21 @@ namespace DRATAVIO.Tests
     /// The transport purchase, registers and reports, each driven through its own code under Xvfb
     /// against the scratch database (company type TPT, as the login sets it).
     /// </summary>
-    public class TransportReportTests
+    public class TransportReportTests : IDisposable
     {
         static bool seeded;
+
+        // the settings these tests change, given back afterwards for the other test classes
+        readonly string compType = GeneralClass.CompType, compTaxType = GeneralClass.CompTaxType, taxPattern = GeneralClass.TaxPattern,
+            joint = GeneralClass.JointMastersReqrd, roundOff = GeneralClass.RoundOffLedgerCode, askPrint = GeneralClass.AskPrintDetailReqrd;
+        readonly int stateNo = GeneralClass.MainCompanyStateNo;
+
+        public void Dispose()
+        {
+            GeneralClass.CompType = compType; GeneralClass.CompTaxType = compTaxType; GeneralClass.TaxPattern = taxPattern;
+            GeneralClass.JointMastersReqrd = joint; GeneralClass.RoundOffLedgerCode = roundOff; GeneralClass.AskPrintDetailReqrd = askPrint;
+            GeneralClass.MainCompanyStateNo = stateNo;
+        }
 
         static void Seed()
         {
@@ -27,7 +39,7 @@ namespace DRATAVIO.Tests
             seeded = true;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
-                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER952', 'Quote Sale', 'QT/', '', 3, 1, 'QT/001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001', 'SER90001', 'Quote Sale', 'QS', '', 4, 1)",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
@@ -186,15 +198,16 @@ namespace DRATAVIO.Tests
             C<TextBox>(f, "txtTransistDay").Text = "3";
             Call(f, "txtRemarks2_KeyDown", f, new KeyEventArgs(Keys.Return));
             C<TextBox>(f, "txtTerms1").Text = "GST EXTRA";
+            string no = C<TextBox>(f, "txtQuoteNo").Text;   // numbered from the 'Quote Sale' series
             Answer(() => ((ICommon)f).SAVE());
-            Assert.Equal("LDG95002|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='QT/001'"));
-            Assert.Equal("DST951|DST952|12.50|3", One("Select Concat(QtsFrmStnCode,'|',QtsToStnCode,'|',QtsRate,'|',QtsTransitDays) from tptQuoteSaleDetail Where QtsQuoteNo='QT/001'"));
+            Assert.Equal("LDG95002|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='" + no + "'"));
+            Assert.Equal("DST951|DST952|12.50|3", One("Select Concat(QtsFrmStnCode,'|',QtsToStnCode,'|',QtsRate,'|',QtsTransitDays) from tptQuoteSaleDetail Where QtsQuoteNo='" + no + "'"));
 
             GeneralClass.AskPrintDetailReqrd = "False";
-            C<TextBox>(f, "txtQuoteNo").Text = "QT/001";
+            C<TextBox>(f, "txtQuoteNo").Text = no;
             Answer(() => ((ICommon)f).PRINT());
             Assert.Equal("TptQuote", GeneralClass.RepVoucName);
-            Assert.Equal("QT/001", GeneralClass.repvar);
+            Assert.Equal(no, GeneralClass.repvar);
             var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
             Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
             f.Close();
