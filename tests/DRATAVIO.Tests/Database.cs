@@ -9,12 +9,13 @@ using Xunit;
 namespace DRATAVIO.Tests
 {
     /// <summary>
-    /// Makes the scratch database once per test run with the README's script (db/setup.sh --fresh,
-    /// on DRATAVIO_DB_PORT, 3307 unless set) and opens the program's shared connection on it.
+    /// Makes the scratch database with the README's script (db/setup.sh --fresh, on
+    /// DRATAVIO_DB_PORT, 3307 unless set) once for each test class, so that no class sees another's
+    /// rows, and opens the program's shared connection on it.
     /// </summary>
     public static class Database
     {
-        private static bool ready;
+        private static Type owner;
 
         public static string Root
         {
@@ -29,9 +30,11 @@ namespace DRATAVIO.Tests
 
         public static void Ready()
         {
-            if (ready) { if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open(); return; }
+            Type testClass = TestClass();
+            if (testClass == owner) { if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open(); return; }
             if (Environment.GetEnvironmentVariable("DRATAVIO_DB_PORT") == null)
                 Environment.SetEnvironmentVariable("DRATAVIO_DB_PORT", "3307");
+            GeneralClass.con.Close();
             var psi = new ProcessStartInfo("bash", "db/setup.sh --fresh")
             {
                 WorkingDirectory = Root,
@@ -46,7 +49,21 @@ namespace DRATAVIO.Tests
                 if (p.ExitCode != 0) throw new Exception("db/setup.sh failed: " + err);
             }
             if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open();
-            ready = true;
+            owner = testClass;
+        }
+
+        /// <summary>The test class whose test is running: the outermost caller in this assembly.</summary>
+        private static Type TestClass()
+        {
+            Type found = null;
+            foreach (StackFrame f in new StackTrace().GetFrames())
+            {
+                Type t = f.GetMethod()?.DeclaringType;
+                if (t == null || t.Assembly != typeof(Database).Assembly) continue;
+                while (t.DeclaringType != null) t = t.DeclaringType;
+                found = t;
+            }
+            return found;
         }
     }
 }
