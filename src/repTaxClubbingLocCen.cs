@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTaxClubbingLocCen()
 		{
+            Database.Tables[0].Name = "rTaxClubLC"; // the table the layout reads
 		}
 		#endregion
 

@@ -19,7 +19,7 @@ namespace DRATAVIO.Tests
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
             var f = new T();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -36,32 +36,9 @@ namespace DRATAVIO.Tests
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        /// <summary>Texts of the message boxes shown during the last Answer.</summary>
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         [Fact]
         public void HsnCodeIsAdded()
@@ -70,7 +47,7 @@ namespace DRATAVIO.Tests
             Set(f, "txtHsnName", "8471"); Set(f, "txtCommodity", "COMPUTERS");
             Set(f, "txtSGSTper", "9"); Set(f, "txtCGSTper", "9"); Set(f, "txtIGSTper", "18");
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to Save ?", "Saved" }, Shown);
+            Assert.Equal(new[] { "Are you sure to Save ?", "Saved" }, Dialogs.Shown);
             Assert.Equal("18", One("Select cast(HsnIGSTper as signed) from mHsn Where HsnName='8471'"));
             f.Close();
         }
@@ -80,7 +57,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmDivisionCompany>();
             Set(f, "txtDivision", "NORTH");
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure you want to Save DIVISION?", "Divion Saved" }, Shown.Take(2));
+            Assert.Equal(new[] { "Are you sure you want to Save DIVISION?", "Divion Saved" }, Dialogs.Shown.Take(2));
             Assert.Equal("1", One("Select count(*) from mDivision Where Division='NORTH'"));
             f.Close();
         }
@@ -101,7 +78,7 @@ namespace DRATAVIO.Tests
             ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
             ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Shown);
+            Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
             Assert.Equal("RAM TRADERS", One("Select Party from mLedger Where LdgCode='" + code + "'"));
             Assert.Equal("500.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
             var g = (DataGridView)C(f, "dataGridView1");
@@ -110,7 +87,7 @@ namespace DRATAVIO.Tests
             f.GetType().GetField("StatusCheck", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
             C(f, "txtCode").Text = code;
             Call(f, "DELETE");
-            Assert.Equal(new[] { "Are you sure to Delete ?", "Deleted" }, Shown);
+            Assert.Equal(new[] { "Are you sure to Delete ?", "Deleted" }, Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from mLedger Where LdgCode='" + code + "'"));
             f.Close();
         }

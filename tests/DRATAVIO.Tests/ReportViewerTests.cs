@@ -18,7 +18,7 @@ namespace DRATAVIO.Tests
         {
             Database.Ready();
             T f = new T();
-            ViewerDialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -46,8 +46,8 @@ namespace DRATAVIO.Tests
         static void SaleInvoice(string no, DateTime day)
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG" + no + "', 'Party " + no + "')");
-            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG" + no + "')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG3000" + no.Last() + "', 'Party " + no + "')");
+            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG3000" + no.Last() + "')");
             Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values ('COID1001', 'WholeSale', '" + no + "', 1, 'PRD1', 2)");
         }
 
@@ -65,7 +65,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.Equal(Count("Select count(*) from V_SalRep Where SalInvoiceNo='RV-1'"), rows.Length);
             Assert.All(rows, r => Assert.Equal("RV-1", r["SalInvoiceNo"].ToString()));
@@ -103,7 +103,7 @@ namespace DRATAVIO.Tests
             f.Close();
 
             Assert.Empty(rows);
-            Assert.Contains(ViewerDialogs.Shown, m => m.IndexOf("V_TptCoverNote", StringComparison.OrdinalIgnoreCase) >= 0);
+            Assert.Contains(Dialogs.Shown, m => m.IndexOf("V_TptCoverNote", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         [Fact]
@@ -111,7 +111,10 @@ namespace DRATAVIO.Tests
         {
             Database.Ready();
             foreach (var d in new[] { new DateTime(2026, 3, 31), new DateTime(2026, 4, 1), new DateTime(2026, 4, 30, 18, 0, 0), new DateTime(2026, 5, 1) })
+            {
                 Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values ('COID1001', 'FNY10001', 'UK-" + d.ToString("MMdd") + "', '" + d.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+                Sql("Insert into tPurchaseDetail (CompId, PurInwardNo, PurSno, PurPrdCode, PurQty) values ('COID1001', 'UK-" + d.ToString("MMdd") + "', 1, 'PRD1', 1)");
+            }
             GeneralClass.RepVoucName = "UkAnn17C";
             GeneralClass.VatEntryFrom = new DateTime(2026, 4, 1);
             GeneralClass.VatEntryTo = new DateTime(2026, 4, 30);
@@ -120,7 +123,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.Equal(Count("Select count(*) from V_UK_Ann17C Where PurInwardDate >= '2026-04-01' and PurInwardDate < '2026-05-01'"), rows.Length);
             Assert.Contains(rows, r => r["PurInwardNo"].ToString() == "UK-0430");
             Assert.All(rows, r => Assert.Equal(4, Convert.ToDateTime(r["PurInwardDate"]).Month));
@@ -130,9 +133,12 @@ namespace DRATAVIO.Tests
         public void RptVouchers_Receipt_ShowsTheReceiptInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGREC', 'Receipt party')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG30010', 'Receipt party')");
             foreach (var no in new[] { "REC-1", "REC-2" })
-                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDGREC', '2026-04-10', 1, 500)");
+            {
+                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDG30010', '2026-04-10', 1, 500)");
+                Sql("Insert into vRecDetail (CompId, RecNo, RecSr, RecType, RecLdgCode, RecAmount) values ('COID1001', '" + no + "', 1, 'Cr', 'LDG30010', 500)");
+            }
             GeneralClass.RepVoucName = "Receipt";
             GeneralClass.repvar = "REC-1";
 
@@ -140,7 +146,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Equal("REC-1", r["RecNo"].ToString()));
         }
@@ -149,9 +155,12 @@ namespace DRATAVIO.Tests
         public void RptPurOrder_ShowsThePurchaseOrderInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDGPO', 'Supplier')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG30020', 'Supplier')");
             foreach (var no in new[] { "PO-1", "PO-2" })
-                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDGPO', '" + no + "')");
+            {
+                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDG30020', '" + no + "')");
+                Sql("Insert into tPurOrderDetail (CompId, PoOrderNo, PoSerial, PoPrdCode, PoQty) values ('COID1001', '" + no + "', 1, 'PRD1', 1)");
+            }
             GeneralClass.RepVoucName = "PurOrder";
             GeneralClass.repvar = "PO-2";
 
@@ -159,36 +168,9 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Equal("PO-2", r["PoOrderNo"].ToString()));
-        }
-    }
-
-    /// <summary>
-    /// Answers the message boxes a viewer shows while a test drives it (OK) and keeps their texts.
-    /// </summary>
-    static class ViewerDialogs
-    {
-        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        public static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
         }
     }
 }
