@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repBLLPLdetail()
 		{
+            Database.Tables[0].Name = "rBLLPLdetail"; // the table the layout reads
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repDateWiseSaleMfg1()
 		{
+            Database.Tables[0].Name = "rDateWiseSaleExciseMfg1"; // the table the layout reads
 		}
 		#endregion
 

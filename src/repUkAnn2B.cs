@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repUkAnn2B()
 		{
+            Database.Tables[0].Name = "rUkAnn2"; // the table the layout reads
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repUkAnn3()
 		{
+            Database.Tables[0].Name = "rUkAnn3"; // the table the layout reads
 		}
 		#endregion
 

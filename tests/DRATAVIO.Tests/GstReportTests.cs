@@ -51,5 +51,127 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+        [Fact]
+        public void TaxClubbingLocCenExportsGstr3bFromItsTemplate()
+        {
+            var f = Open<frmTaxClubbingLocCen>();
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            string file = OutFile("3b.xlsx");
+            WithShipped("GSTR3BAIM.xlsx", () => CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty));
+            Assert.Contains(Dialogs.Shown, m => m.Contains("Excel file created"));
+            var lines = File.ReadAllLines(file);
+            Assert.Equal("1200.00", lines[9].Split(',')[4]);   // taxable outward supplies (row 10, column 5)
+            f.Close();
+        }
+
+        [Fact]
+        public void GstBillWiseDetailListsEachBillsTaxesAndExports()
+        {
+            var f = Open<frmGstBillWiseDetail>();
+            Range(f, Day1, Day2);
+            Enter(f, "cbBills_KeyPress");
+            Assert.Equal("2", C(f, "txtNoOfBills").Text);
+            Assert.Equal("1200.00", C(f, "txtSubTotal").Text);
+            Assert.Equal("90.00", C(f, "txtSGST").Text);
+            Assert.Equal("10.00", C(f, "txtIGST").Text);
+            Assert.Equal("1390.00", C(f, "txtTotal").Text);
+            string file = OutFile("bills.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("ACME TRADERS", File.ReadAllText(file));
+            Range(f, Empty1, Empty2);
+            Enter(f, "cbBills_KeyPress");
+            Assert.Equal("0", C(f, "txtNoOfBills").Text);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void Gstr1ExportsItsSectionsIntoTheTemplate()
+        {
+            var f = Open<frmGSTR1B2B>();
+            Range(f, Day1, Day2);
+            string file = OutFile("gstr1.xlsx");
+            WithShipped("GSTR1.xlsx", () => CallSaving(f, file, "PRINT"));
+            string b2b = File.ReadAllText(file);
+            Assert.Contains("S1", b2b);
+            Assert.Contains("27-Maharashtra", b2b);
+            Assert.Contains("07-Delhi", b2b);
+            f.Close();
+        }
+
+        /// <summary>The annexure screens: SHOW lists the bills and a totals row, PRINT shows the stored rows, export writes a file.</summary>
+        static void Annexure<T>(DateTime a, DateTime b, int amountCol, decimal amount, string exportFile, string report) where T : Form, new()
+        {
+            var f = Open<T>();
+            Range(f, a, b);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal(amount, Dec(Cell(g, 0, amountCol)));
+            Assert.Equal(amount, Dec(Cell(g, 1, amountCol)));   // totals row
+            Call(f, "PRINT");
+            if (report != null) Assert.Single(ViewerRows());
+            if (exportFile != null)
+            {
+                Call(f, "btnExportToExcel_Click", null, EventArgs.Empty);
+                Assert.Contains("Successfully Exported", Dialogs.Shown.Single());
+                string written = Path.Combine(Application.StartupPath, exportFile);
+                Assert.Contains(amount.ToString("0"), File.ReadAllText(written));
+                File.Delete(written);
+            }
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact] public void UkAnnIAListsLocalPurchases() => Annexure<frmUkAnnIA>(Day1, Day2, 3, 500m, "AnnIA.xls", "rUkAnn2");
+        [Fact] public void UkAnn2ListsLocalSalesToRegisteredParties() => Annexure<frmUkAnn2>(Day1, Day2, 3, 1000m, "Ann2.xls", "rUkAnn2");
+        [Fact] public void UkAnn2BListsLocalSalesToUnregisteredParties() => Annexure<frmUKAnn2B>(ExportDay, ExportDay, 3, 100m, "Ann2B.xls", "rUkAnn2");
+        [Fact] public void UkAnn3ListsCentralSales() => Annexure<frmUkAnn3>(Day1, Day2, 6, 200m, "Ann3.xls", "rUkAnn3");
+        [Fact] public void UkAnn17CListsFormCPurchases() => Annexure<frmUkAnn17C>(Day1, Day2, 12, 500m, "Ann17C.xls", "V_UK_Ann17C");
+        [Fact] public void UkAnnExportListsExportSales() => Annexure<frmUkAnnExport>(ExportDay, ExportDay, 5, 100m, "AnnExport.xls", null);
+
+        [Fact]
+        public void DateWiseSaleExciseMfgSplitsCartonAndLabelExcise()
+        {
+            var f = Open<frmDateWiseSaleExciseMfg1>();
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal(1000m, Dec(Cell(g, 0, 6)));    // carton amount of S1
+            Assert.Equal(125m, Dec(Cell(g, 0, 10)));    // its excise at 12.5%
+            Assert.Equal(0m, Dec(Cell(g, 1, 6)));
+            Call(f, "PRINT");
+            Assert.Equal(2, ViewerRows().Length);
+            Range(f, Empty1, Empty2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBlLplSumsEachMonthAndListsBills()
+        {
+            var f = Open<frmPurchaseReportBLLPL>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(12.5m, Dec(Cell(g, 1, 1)));    // May
+            Assert.Equal("10.00", C(f, "txtTotalLPL").Text);
+            Range(f, Day1, Day2);
+            Set(f, "chbDetail", true);
+            Assert.Equal("B77", Cell(g, 0, 1));
+            Assert.Equal("590.00", C(f, "txtAmount").Text);
+            Call(f, "PRINT");
+            Assert.Single(ViewerRows());
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "No Records Found" }, Dialogs.Shown);
+            f.Close();
+        }
     }
 }

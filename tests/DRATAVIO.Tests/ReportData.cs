@@ -13,10 +13,13 @@ namespace DRATAVIO.Tests
     /// at GST 18% to a registered party), a central cash sale S2 (4 x 50 at GST 5%) and a local
     /// purchase P1 (5 x 100 at GST 18%), each row as the sale and purchase screens leave it
     /// (every amount filled). Day1..Day2 holds them; Empty1..Empty2 holds none.
+    /// The first product is a carton (tariff 48192010) and GST 18% is a form C tax.
     /// </summary>
     static class ReportData
     {
         public static readonly DateTime Day1 = new DateTime(2026, 5, 10), Day2 = new DateTime(2026, 5, 12);
+        /// <summary>The day of S3, an export sale to an unregistered local party.</summary>
+        public static readonly DateTime ExportDay = new DateTime(2026, 6, 15);
         public static readonly DateTime Empty1 = new DateTime(2026, 8, 1), Empty2 = new DateTime(2026, 8, 31);
         static bool done;
 
@@ -34,26 +37,30 @@ namespace DRATAVIO.Tests
             Row("mArea", "AreCode", "ARE10001", "Area", "NORTH");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40001", "Party", "ACME TRADERS", "SttCode", "STT10001", "Tin", "TIN1", "GSTNo", "27AAAAA0000A1Z5", "Area", "NORTH");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40002", "Party", "DELHI DEPOT", "SttCode", "STT10002", "Tin", "TIN2", "GSTNo", "07BBBBB0000B1Z5", "Area", "NORTH");
+            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40003", "Party", "WALK IN", "SttCode", "STT10001");
             foreach (var l in new[] { "LDG40101", "LDG40102", "LDG40103" })
             {
                 Row("mLedger", "CompID", "COID1001", "LdgCode", l, "Party", "SALE " + l, "SttCode", "STT10001");
                 // The opening each ledger gets when it is made (frmLedger), on the year's first day.
                 Row("tPartyLedger", "CompId", "COID1001", "PLTranType", "Opening", "PLLdgCode", l, "PLTranDate", new DateTime(2026, 4, 1), "PLDebit", 50);
             }
-            Row("mTax", "CompId", "COID1001", "TaxCode", "TAX10001", "TaxType", "GST", "TaxName", "GST 18%", "TaxPer", 18, "TaxPerSgst", 9, "TaxPerCgst", 9, "TaxPerIgst", 18);
+            Row("mTax", "CompId", "COID1001", "TaxCode", "TAX10001", "TaxType", "GST", "TaxName", "GST 18%", "TaxPer", 18, "TaxPerSgst", 9, "TaxPerCgst", 9, "TaxPerIgst", 18, "Form", "C");
             Row("mTax", "CompId", "COID1001", "TaxCode", "TAX10002", "TaxType", "GST", "TaxName", "GST 5%", "TaxPer", 5, "TaxPerSgst", 2.5, "TaxPerCgst", 2.5, "TaxPerIgst", 5);
+            Row("mTax", "CompId", "COID1001", "TaxCode", "TAX10003", "TaxType", "GST", "TaxName", "Export 0%", "TaxPer", 0);
             Row("mHsn", "CompId", "COID1001", "HsnCode", "HSN1000001", "HsnName", "6403", "HsnCommodity", "FOOTWEAR");
             Row("mUnit", "CompId", "COID1001", "UntCode", "UNT10001", "Unit", "PCS", "UntDescription", "PCS-PIECES");
             Row("mCategory", "CompId", "COID1001", "CatCode", "CAT10001", "Category", "SHOES");
-            Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10001", "Product", "RUNNER", "CatCode", "CAT10001", "TaxCode", "TAX10001", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 100, "PurcRate", 100, "TaxPer", 18);
+            Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10001", "Product", "RUNNER", "CatCode", "CAT10001", "TaxCode", "TAX10001", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 100, "PurcRate", 100, "TaxPer", 18, "Tarrif", "48192010");
             Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10002", "Product", "SANDAL", "CatCode", "CAT10001", "TaxCode", "TAX10002", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 50, "PurcRate", 40, "TaxPer", 5);
 
             Sale("S1", 1, Day1, "Credit", "Local", "LDG40001", "PRD10001", 10, 100, "TAX10001", 180);
             Sale("S2", 2, Day2, "Cash", "Central", "LDG40002", "PRD10002", 4, 50, "TAX10002", 10);
+            Sale("S3", 3, ExportDay, "Credit", "Local", "LDG40003", "PRD10002", 2, 50, "TAX10003", 0);
             Row("tPurchase", "CompId", "COID1001", "PurSno", 1, "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "PurInvoiceNo", "B77", "PurInvoiceDate", Day1.AddDays(1),
                 "PurLdgCode", "LDG40001", "PurTotalAmount", 500, "PurTax", 90, "PurGrandTotal", 590, "PurTaxType", "Local", "PurTaxCode", "TAX10001", "PurSeries", "Purchase", "PurTotalQty", 5);
             Row("tPurchaseDetail", "CompId", "COID1001", "PurInwardNo", "P1", "PurSno", 1, "PurPrdCode", "PRD10001", "PurBatch", "B1", "PurQty", 5, "PurRate", 100, "PurMRP", 150,
                 "PurAmount", 500, "PurTaxCode", "TAX10001", "PurTaxAmt", 90, "PurTaxOnAmt", 500);
+            Row("tPurchaseDetailBLLPL", "CompId", "COID1001", "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "TotalBL", 12.5, "TotalLPL", 10);
             Row("tTaxPur", "CompId", "COID1001", "PurTaxInwardNo", "P1", "PurTaxSerial", 0, "PurTaxCode", "TAX10001", "PurTaxAmount", 500, "PurTaxTax", 90);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 100, "PrdlPurQty", 5,
                 "PrdlBatchNo", "B1", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
@@ -76,7 +83,7 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// Inserts a row with the named values; the other number columns get 0 and the other text
-        /// columns '' (the screens' positional inserts fill every column), dates stay empty.
+        /// columns '' and the other dates the row's first date (the screens' positional inserts fill every column).
         /// </summary>
         public static void Row(string table, params object[] nameValues)
         {
@@ -84,12 +91,14 @@ namespace DRATAVIO.Tests
             for (int i = 0; i < nameValues.Length; i += 2) given[(string)nameValues[i]] = nameValues[i + 1];
             var cols = GeneralClass.SelectionQuery("Select column_name, data_type, column_default from information_schema.columns where table_schema=database() and table_name='" + table + "' order by ordinal_position");
             var names = new List<string>(); var values = new List<object>();
+            object day = given.Values.FirstOrDefault(v => v is DateTime);
             foreach (DataRow c in cols.Rows)
             {
                 string name = c[0].ToString(), type = c[1].ToString();
                 if (given.TryGetValue(name, out object v)) { names.Add(name); values.Add(v); continue; }
                 if (!(c[2] is DBNull) && c[2].ToString() != "NULL") continue;
                 if (type.Contains("char") || type.Contains("text")) { names.Add(name); values.Add(""); }
+                else if (type.Contains("date") && day != null) { names.Add(name); values.Add(day); }
                 else if (type.Contains("int") || type.Contains("decimal") || type.Contains("double") || type.Contains("float")) { names.Add(name); values.Add(0); }
             }
             GeneralClass.InsUpDeleCall("Insert into " + table + " (" + string.Join(", ", names) + ") values (" + string.Join(", ", values.Select(Literal)) + ")");
@@ -142,6 +151,20 @@ namespace DRATAVIO.Tests
             var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
             f.Close();
             return rows == null ? new DataRow[0] : rows.Rows.Cast<DataRow>().ToArray();
+        }
+
+        /// <summary>
+        /// Runs a, which reads the program's shipped file name from its folder
+        /// (Application.StartupPath). Under the test host that folder is the host's, not the
+        /// build output where the file is shipped, so the file is put there for the run.
+        /// </summary>
+        public static void WithShipped(string name, Action a)
+        {
+            string there = Path.Combine(Application.StartupPath, name);
+            bool copied = !File.Exists(there);
+            if (copied) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), there);
+            try { a(); }
+            finally { if (copied) File.Delete(there); }
         }
 
         /// <summary>A fresh file name for an export.</summary>
