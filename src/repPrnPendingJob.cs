@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repPrnPendingJob()
 		{
+            Database.Tables[0].Name = "rPrnPendingJob"; // the table the layout reads
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repStockAndSalesStateWRB()
 		{
+            Database.Tables[0].Name = "rStsSalesStateWRB"; // the table the layout reads
 		}
 		#endregion
 

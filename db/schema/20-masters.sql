@@ -342,8 +342,6 @@ CREATE TABLE mProduct (
     MomentFee varchar(100) NULL,
     MRP decimal(18,2) NOT NULL DEFAULT 0,
     PackSize varchar(100) NULL,
-    PrdlPurQty decimal(18,3) NOT NULL DEFAULT 0,
-    PrdlSaleQty decimal(18,3) NOT NULL DEFAULT 0,
     PurcRate decimal(18,2) NOT NULL DEFAULT 0,
     QtyBox decimal(18,3) NOT NULL DEFAULT 0,
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,

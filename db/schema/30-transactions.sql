@@ -265,14 +265,20 @@ CREATE TABLE `tPpdQpdCodLedgAdjust` (
 
 CREATE TABLE `tPrnFinishTransfer` (
   `FgtNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): FgtRemarks
 CREATE TABLE `tPrnFinishTransferDetails` (
   `FgtPrdCode` VARCHAR(100) NULL,
   `FgtBatchNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtNo` VARCHAR(100) NULL,
+  `JcNo` VARCHAR(100) NULL,
+  `FgtTransferQty` DECIMAL(18,3) NULL,
+  `FgtRejectQty` DECIMAL(18,3) NULL,
+  `FgtProcessLossQty` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tPrnFormulationDetails` (
@@ -1285,7 +1291,9 @@ CREATE TABLE `tSaleOrder` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SoTaxCode` VARCHAR(100) NULL
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoOrderDate` DATETIME NULL,
+  `SoPONo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): SoMfgPQty, FnYrCode
@@ -1293,7 +1301,9 @@ CREATE TABLE `tSaleOrderDetail` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoPQty` DECIMAL(18,3) NULL,
   `SoPrdCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `SoQty` DECIMAL(18,3) NULL,
+  `SoFree` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tSaleOtherCharges` (

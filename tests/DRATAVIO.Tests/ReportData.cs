@@ -11,7 +11,7 @@ namespace DRATAVIO.Tests
     /// <summary>
     /// Sales and purchases saved once for all the report screen tests: a local sale S1 (10 x 100
     /// at GST 18% to a registered party), a central cash sale S2 (4 x 50 at GST 5%) and a local
-    /// purchase P1 (5 x 100 at GST 18%), each row as the sale and purchase screens leave it
+    /// purchase P1 (20 x 25 at GST 18%), each row as the sale and purchase screens leave it
     /// (every amount filled). Day1..Day2 holds them; Empty1..Empty2 holds none.
     /// The first product is a carton (tariff 48192010) and GST 18% is a form C tax.
     /// </summary>
@@ -28,14 +28,19 @@ namespace DRATAVIO.Tests
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            SettingClass.CtrlSetting();   // the settings a login loads
             GeneralClass.MultiSeries = "False"; GeneralClass.MultiSeriesPurchase = "False";
             GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "WHS"; GeneralClass.CompTaxType = "PROD";
             GeneralClass.CashSaleLedgerCode = "LDG40101"; GeneralClass.CardSaleLedgerCode = "LDG40102"; GeneralClass.PaytmSaleLedgerCode = "LDG40103";
+            // The machines the program is made for read dates day first (it parses "30/04/2026").
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
             if (done) return;
             done = true;
+            Row("mStore", "StorCode", "STR10001", "Store", "MAIN STORE");
             Row("mState", "SttCode", "STT10002", "State", "Delhi", "CntCode", "CNT10001", "SttNo", 7);
+            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10002", "GroupName", "SUNDRY CREDITORS", "UnderGroup", "CURRENT LIABILITIES");
             Row("mArea", "AreCode", "ARE10001", "Area", "NORTH");
-            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40001", "Party", "ACME TRADERS", "SttCode", "STT10001", "Tin", "TIN1", "GSTNo", "27AAAAA0000A1Z5", "Area", "NORTH");
+            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40001", "Party", "ACME TRADERS", "AcgCode", "ACG10002", "SttCode", "STT10001", "Tin", "TIN1", "GSTNo", "27AAAAA0000A1Z5", "Area", "NORTH", "CODQtrPer", 1);
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40002", "Party", "DELHI DEPOT", "SttCode", "STT10002", "Tin", "TIN2", "GSTNo", "07BBBBB0000B1Z5", "Area", "NORTH");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40003", "Party", "WALK IN", "SttCode", "STT10001");
             foreach (var l in new[] { "LDG40101", "LDG40102", "LDG40103" })
@@ -50,19 +55,28 @@ namespace DRATAVIO.Tests
             Row("mHsn", "CompId", "COID1001", "HsnCode", "HSN1000001", "HsnName", "6403", "HsnCommodity", "FOOTWEAR");
             Row("mUnit", "CompId", "COID1001", "UntCode", "UNT10001", "Unit", "PCS", "UntDescription", "PCS-PIECES");
             Row("mCategory", "CompId", "COID1001", "CatCode", "CAT10001", "Category", "SHOES");
-            Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10001", "Product", "RUNNER", "CatCode", "CAT10001", "TaxCode", "TAX10001", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 100, "PurcRate", 100, "TaxPer", 18, "Tarrif", "48192010");
+            Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10001", "Product", "RUNNER", "CatCode", "CAT10001", "TaxCode", "TAX10001", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 100, "PurcRate", 100, "TaxPer", 18, "Tarrif", "48192010", "ProductMode", "Q");
             Row("mProduct", "CompId", "COID1001", "PrdCode", "PRD10002", "Product", "SANDAL", "CatCode", "CAT10001", "TaxCode", "TAX10002", "UntCode", "UNT10001", "HsnCode", "HSN1000001", "QtyBox", 1, "SaleRate", 50, "PurcRate", 40, "TaxPer", 5);
 
             Sale("S1", 1, Day1, "Credit", "Local", "LDG40001", "PRD10001", 10, 100, "TAX10001", 180);
             Sale("S2", 2, Day2, "Cash", "Central", "LDG40002", "PRD10002", 4, 50, "TAX10002", 10);
             Sale("S3", 3, ExportDay, "Credit", "Local", "LDG40003", "PRD10002", 2, 50, "TAX10003", 0);
             Row("tPurchase", "CompId", "COID1001", "PurSno", 1, "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "PurInvoiceNo", "B77", "PurInvoiceDate", Day1.AddDays(1),
-                "PurLdgCode", "LDG40001", "PurTotalAmount", 500, "PurTax", 90, "PurGrandTotal", 590, "PurTaxType", "Local", "PurTaxCode", "TAX10001", "PurSeries", "Purchase", "PurTotalQty", 5);
-            Row("tPurchaseDetail", "CompId", "COID1001", "PurInwardNo", "P1", "PurSno", 1, "PurPrdCode", "PRD10001", "PurBatch", "B1", "PurQty", 5, "PurRate", 100, "PurMRP", 150,
+                "PurLdgCode", "LDG40001", "PurTotalAmount", 500, "PurTax", 90, "PurGrandTotal", 590, "PurTaxType", "Local", "PurTaxCode", "TAX10001", "PurSeries", "Purchase", "PurTotalQty", 20, "PurCOD", 1);
+            // P1 is paid in full ten days after it came in.
+            Row("tParLedgBillAdjust", "CompId", "COID1001", "PlaTranType", "Payment", "PlaLdgCode", "LDG40001", "PlaTranNo", "PAY1", "PlaInvoiceNo", "B77",
+                "PlaTranDate", Day1.AddDays(11), "PlaDebit", 590, "PlaInvoiceDate", Day1.AddDays(1));
+            // Sale order SO1 for 10 of the first product: 6 made on job card JC1 and passed on, 4 pending.
+            Row("tSaleOrder", "SoOrderNo", "SO1", "SoLdgCode", "LDG40001", "CompId", "COID1001", "SoOrderDate", Day1, "SoPONo", "PO-77");
+            Row("tSaleOrderDetail", "SoOrderNo", "SO1", "SoPQty", 4, "SoPrdCode", "PRD10001", "CompId", "COID1001", "SoMfgPQty", 4, "SoQty", 10);
+            Row("tPrnJobCardDetails", "JcPrdCode", "PRD10001", "SoOrderNo", "SO1", "JcNo", "JC1", "JcQuantity", 6, "CompId", "COID1001");
+            Row("tPrnFinishTransfer", "FgtNo", "FGT1", "CompId", "COID1001", "FgtDate", Day1);
+            Row("tPrnFinishTransferDetails", "FgtPrdCode", "PRD10001", "CompId", "COID1001", "FgtNo", "FGT1", "JcNo", "JC1", "FgtTransferQty", 6);
+            Row("tPurchaseDetail", "CompId", "COID1001", "PurInwardNo", "P1", "PurSno", 1, "PurPrdCode", "PRD10001", "PurBatch", "B1", "PurQty", 20, "PurRate", 25, "PurMRP", 150,
                 "PurAmount", 500, "PurTaxCode", "TAX10001", "PurTaxAmt", 90, "PurTaxOnAmt", 500);
             Row("tPurchaseDetailBLLPL", "CompId", "COID1001", "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "TotalBL", 12.5, "TotalLPL", 10);
             Row("tTaxPur", "CompId", "COID1001", "PurTaxInwardNo", "P1", "PurTaxSerial", 0, "PurTaxCode", "TAX10001", "PurTaxAmount", 500, "PurTaxTax", 90);
-            Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 100, "PrdlPurQty", 5,
+            Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 25, "PrdlPurQty", 20,
                 "PrdlBatchNo", "B1", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
         }
 

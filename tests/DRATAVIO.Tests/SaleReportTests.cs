@@ -33,5 +33,136 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+        [Fact]
+        public void SaleReportListsBillsWithTotals()
+        {
+            var f = Open<frmSaleReport>();
+            Range(f, Day1, Day2);
+            Set(f, "cbRemarks", 0);
+            Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var g = Grid(f, "dgvList");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal("S1", Cell(g, 0, "InvoiceNo"));
+            Assert.Equal(1390m, Dec(Cell(g, 2, "GrandTotal")));
+            Range(f, Empty1, Empty2);
+            Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(1, g.Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void MonthlyProductWiseSaleSpreadsQuantitiesOverMonthsAndExports()
+        {
+            var f = Open<frmMonthlyProductWiseSale>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PordDes"].Value).StartsWith("RUNNER"));
+            Assert.Equal(10m, Dec(runner.Cells["May"].Value));
+            Assert.Equal(10m, Dec(runner.Cells["Total"].Value));
+            string file = OutFile("monthly.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("RUNNER", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void AreaWiseSalesSpreadsQuantitiesOverMonths()
+        {
+            var f = Open<frmAreaWiseSales>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value).StartsWith("RUNNER"));
+            Assert.Equal(10m, Dec(runner.Cells[3].Value));     // May
+            string file = OutFile("area.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("RUNNER", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void BatchWisePurchaseSaleShowsEachBatchsBalance()
+        {
+            var f = Open<frmBatchWisePurcSaleReportShoes>();
+            Set(f, "cbType", 0);
+            Call(f, "cbProduct_Leave", null, EventArgs.Empty);   // the category's batches
+            Set(f, "cbBatch", 0);                                  // All
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value).StartsWith("RUNNER"));
+            Assert.Equal(20, Convert.ToInt32(runner.Cells["PurQty"].Value));
+            Assert.Equal(10, Convert.ToInt32(runner.Cells["Balance"].Value));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+        [Fact]
+        public void WrbStockAndSalesAnalysisSumsPurchasesAndSalesByModeAndPrints()
+        {
+            var f = Open<frmWrbStockAndSalesAnalysis>();
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value) == "RUNNER");
+            Assert.Equal(20m, Dec(runner.Cells["Purc-Q"].Value));
+            Assert.Equal(10m, Dec(runner.Cells["Sale-Q"].Value));
+            Call(f, "PRINT");
+            Assert.NotEmpty(ViewerRows());
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(0m, Dec(g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value) == "RUNNER").Cells["Sale-Q"].Value));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintingPendingJobsListsOrdersWithJobAndDespatchAndPrints()
+        {
+            var f = Open<frmPrintingPendingJobAgOrder>();
+            Range(f, Day1, Day2, "dtpFrom", "dtpTo");
+            Call(f, "SHOW");
+            var g = Grid(f, "dgv1");
+            Assert.Equal("SO1 (PO-77)", Cell(g, 0, 4));
+            Assert.Equal(4d, Convert.ToDouble(Cell(g, 0, 6)));   // ordered 10, 6 on the job card
+            Call(f, "PRINT");
+            Assert.NotEmpty(ViewerRows());
+            Range(f, Empty1, Empty2, "dtpFrom", "dtpTo");
+            Call(f, "SHOW");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintingOrderStatusListsOrdersWithJobAndDespatch()
+        {
+            var f = Open<frmPrintingOrderStatus>();
+            Range(f, Day1, Day2, "dtpFrom", "dtpTo");
+            Enter(f, "dtpTo_KeyPress");
+            var g = Grid(f, "dgv1");
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Range(f, Empty1, Empty2, "dtpFrom", "dtpTo");
+            Enter(f, "dtpTo_KeyPress");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void CodPendingChargesInterestForTheDaysToPayment()
+        {
+            var f = Open<frmCODpendingReportTyre>();
+            Set(f, "cbParty", "ACME TRADERS");
+            Call(f, "cbParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbType", 0);
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal("P1", Cell(g, 0, 0));
+            Assert.Equal(59m, Dec(Cell(g, 0, 7)));   // 590 at 1% for the 10 days to payment
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[0].Value) == "P1");
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
     }
 }
