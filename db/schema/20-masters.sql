@@ -349,7 +349,6 @@ CREATE TABLE mProduct (
     TaxCodeS varchar(100) NULL,
     TaxPer decimal(18,2) NOT NULL DEFAULT 0,
     TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
-    Unit varchar(100) NULL,
     Product varchar(100) NULL,
     UntCode2 varchar(20) NULL,
     QtyCase decimal(18,3) NOT NULL DEFAULT 0,
