@@ -33,6 +33,7 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+
         [Fact]
         public void SaleReportListsBillsWithTotals()
         {
@@ -94,6 +95,7 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+
         [Fact]
         public void WrbStockAndSalesAnalysisSumsPurchasesAndSalesByModeAndPrints()
         {
@@ -164,6 +166,7 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+
         [Fact]
         public void DateWiseRateIsSavedAndListed()
         {
