@@ -6,12 +6,13 @@
 
 CREATE VIEW V_ParMas AS
 SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
-       mPlace.Place, mTransporter.Transporter
+       mPlace.Place, mTransporter.Transporter, mDistrict.District
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
 LEFT JOIN mState ON mLedger.SttCode = mState.SttCode
 LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
-LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode;
+LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode
+LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode;
 
 CREATE VIEW V_Led AS
 SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mTransporter.Transporter
@@ -356,7 +357,7 @@ JOIN vRecDetail ON vRecDetail.RecNo = vReceipt.RecNo
 LEFT JOIN V_ParMas ON vRecDetail.RecLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_PayRep AS
-SELECT vPayment.*, vPayDetail.PayType, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
+SELECT vPayment.*, vPayDetail.PaySr, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
        V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State,
        V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin,
        V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
@@ -374,7 +375,7 @@ JOIN vJorDetail ON vJorDetail.JorNo = vJournal.JorNo
 LEFT JOIN V_ParMas ON vJorDetail.JorLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_ConRep AS
-SELECT vContra.*, vConDetail.ConType, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
+SELECT vContra.*, vConDetail.ConSr, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs,
        V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State,
        V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin,
        V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
