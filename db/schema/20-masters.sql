@@ -349,6 +349,7 @@ CREATE TABLE mProduct (
     TaxCodeS varchar(100) NULL,
     TaxPer decimal(18,2) NOT NULL DEFAULT 0,
     TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
+    Unit varchar(100) NULL,
     Product varchar(100) NULL,
     Generic varchar(100) NULL,
     CompMfg varchar(100) NULL,

@@ -21,13 +21,12 @@ LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
 LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode;
 
 CREATE VIEW V_ProMas AS
-SELECT mProduct.*, mCompanyMkt.CompanyMkt, mProductType.ProductType, mTax.TaxName, mCategory.Category, mUnit.Unit
+SELECT mProduct.*, mCompanyMkt.CompanyMkt, mProductType.ProductType, mTax.TaxName, mCategory.Category
 FROM mProduct
 LEFT JOIN mCompanyMkt ON mProduct.CompMkt = mCompanyMkt.ComMktCode
 LEFT JOIN mProductType ON mProduct.PtyCode = mProductType.PtyCode
 LEFT JOIN mTax ON mProduct.TaxCode = mTax.TaxCode
-LEFT JOIN mCategory ON mProduct.CatCode = mCategory.CatCode
-LEFT JOIN mUnit ON mProduct.UntCode = mUnit.UntCode;
+LEFT JOIN mCategory ON mProduct.CatCode = mCategory.CatCode;
 
 -- Invoice and voucher prints: one row a detail line, with its header, party (V_ParMas) and
 -- product (V_ProMas); the report's SelectionFormula picks the document by its number.

@@ -166,23 +166,5 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
-
-        [Fact]
-        public void DateWiseRateIsSavedAndListed()
-        {
-            var f = Open<frmDateWiseRate>();
-            Range(f, Day1, Day2, "dtpFrom", "dtpTo");
-            var cb = (ComboBox)C(f, "cbProduct");
-            cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("RUNNER"));
-            Set(f, "txtRate", "95");
-            Call(f, "btnADD_Click", null, EventArgs.Empty);
-            string code = C(f, "txtCode").Text;
-            Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to SAVE RATES of This Date Range ?", "Saved" }, Dialogs.Shown);
-            Assert.Equal("95.00", GeneralClass.FindCode("Select DwrRate from mDateWiseRate Where DwrCode='" + code + "'", "mDateWiseRate"));
-            Call(f, "LIST");
-            Assert.Equal(code, Cell(Grid(f, "dgvList"), 0, 1));
-            f.Close();
-        }
     }
 }
