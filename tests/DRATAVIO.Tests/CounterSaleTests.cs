@@ -42,14 +42,14 @@ namespace DRATAVIO.Tests
         {
             Data();
             T f = null;
-            Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
             return f;
         }
 
         static Control C(Form f, string name) => f.Controls.Find(name, true).Single();
 
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static void SetField(Form f, string name, object v) => f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v);
 
@@ -70,28 +70,6 @@ namespace DRATAVIO.Tests
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).FirstOrDefault();
 
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
-
         [Fact]
         public void CounterSale_TwoItems_IsSavedListedOpenedModifiedAndDeleted()
         {
@@ -103,7 +81,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
             ((ComboBox)C(f, "cbExcise")).Text = "NIL";
             Call(f, "SAVE");
-            Assert.Contains(" SALE BILL SAVED", Shown);
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
             Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
             Assert.Equal("45.00", One("Select SalTotalAmount from tSale Where SalInvoiceNo='" + no + "'"));
 
@@ -117,7 +95,7 @@ namespace DRATAVIO.Tests
 
             Call(f, "PRINT");
             Call(f, "DELETE");
-            Assert.Contains(" SALE BILL Deleted", Shown);
+            Assert.Contains(" SALE BILL Deleted", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tSale Where SalInvoiceNo='" + no + "'"));
         }
 
@@ -126,10 +104,10 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmSaleCounter>();
             Item(f, "", "", "0", "0");
-            Assert.Contains("Check Product/Quantity/Batch", Shown);
+            Assert.Contains("Check Product/Quantity/Batch", Dialogs.Shown);
             var r = Open<frmSaleCounterResta>();
             Item(r, "PRC1", "Tea Cup", "0", "10");
-            Assert.Contains("Check Product/Quantity/Batch", Shown);
+            Assert.Contains("Check Product/Quantity/Batch", Dialogs.Shown);
         }
     }
 }

@@ -30,7 +30,7 @@ namespace DRATAVIO.Tests
                     {
                         var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                        f.DialogResult = buttons.Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = buttons.Any(b => b.Text.Replace("&", "") == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
                     }
                     else if (f.GetType().FullName.Contains("CommonDialog") && f.Text == "Save As")
                     {

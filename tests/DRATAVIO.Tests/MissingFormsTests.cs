@@ -27,8 +27,8 @@ namespace DRATAVIO.Tests
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER901', 'Tpt Sale (Loader)', 'LM/', '', 4, 1, 'LM/0001', 'FNY10001')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXL18', 'Sales', 'LOADER GST 18%', 18, 'LSAL', 'LSGST', 'LCGST', 'LISAL', 'LIGST')",
                 "Insert into mState (SttCode, State, CntCode, SttNo) values ('STT10009', 'Gujarat', 'CNT10001', 24)",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDL001', 'LOADER PARTY', 'STT10001', 10, 'Bill By Bill')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDL002', 'OUTSTATE PARTY', 'STT10009', 0, 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60001', 'LOADER PARTY', 'STT10001', 10, 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60002', 'OUTSTATE PARTY', 'STT10009', 0, 'On Account')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit) values ('COID7001', 'PSV001', 'VALUATION ITEM', '1', 'NOS')",
                 "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlCost) values ('COID7001', 'STOR1001', 'PSV001', 'P1', '2026-04-10', 'Purchase', 'B1', 10, 0, 5, 5.5)",
                 "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlCost) values ('COID7001', 'STOR1001', 'PSV001', 'P2', '2026-05-10', 'Purchase', 'B2', 10, 0, 7, 7.7)",
@@ -41,38 +41,16 @@ namespace DRATAVIO.Tests
         {
             Seed();
             var f = new T();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
         static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
 
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         /// <summary>Saves a bill of 8 hours × 2 days × 500 at 18% for the party; returns its number.</summary>
         static string SaveLoaderBill(string party)
@@ -83,7 +61,7 @@ namespace DRATAVIO.Tests
             C<ComboBox>(f, "cbTax").Text = "LOADER GST 18%";
             C<DataGridView>(f, "dgv1").Rows.Add("JCB LOADER", 8, "HRS", 2, 500, "SITE A");
             Call(f, "SAVE");
-            Assert.Contains("Bill Saved successfully", Shown);
+            Assert.Contains("Bill Saved successfully", Dialogs.Shown);
             f.Close();
             return no;
         }
@@ -121,7 +99,7 @@ namespace DRATAVIO.Tests
             var f = OpenBill(no);
             C<DataGridView>(f, "dgv1").Rows[0].Cells["DcNoOfDays"].Value = 3;
             Call(f, "MODIFY");
-            Assert.Contains("Successfully Updated", Shown);
+            Assert.Contains("Successfully Updated", Dialogs.Shown);
             Assert.Equal("14160.00", One("Select PLsTotal from tPartyLedger Where PLTranType='Sale (Others)' and PLTranNo='" + no + "'"));
             Assert.Equal("1", One("Select count(*) from tptSaleLoaderDetail Where tpSalInvoiceNo='" + no + "'"));
             f.Close();
@@ -133,7 +111,7 @@ namespace DRATAVIO.Tests
             string no = SaveLoaderBill("LOADER PARTY");
             var f = OpenBill(no);
             Call(f, "DELETE");
-            Assert.Contains("Successfully Deleted", Shown);
+            Assert.Contains("Successfully Deleted", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tptSaleLoader Where tpSalInvoiceNo='" + no + "'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
             f.Close();
@@ -181,7 +159,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmLoaderSale>();
             C<DataGridView>(f, "dgv1").Rows.Add("JCB LOADER", 1, "HRS", 1, 100, "");
             Call(f, "SAVE");
-            Assert.Contains("Party Not Selected", Shown);
+            Assert.Contains("Party Not Selected", Dialogs.Shown);
             f.Close();
         }
 

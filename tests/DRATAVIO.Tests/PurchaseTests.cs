@@ -20,7 +20,7 @@ namespace DRATAVIO.Tests
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
             var f = new T();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -30,31 +30,9 @@ namespace DRATAVIO.Tests
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         static string AddProduct(string name)
         {
@@ -62,7 +40,7 @@ namespace DRATAVIO.Tests
             Set(f, "cbProduct", name); Set(f, "txtPackSize", "10 TAB");
             Set(f, "txtMRP", "25.50"); Set(f, "txtPurRate", "18"); Set(f, "txtSaleRate", "22");
             Call(f, "SAVE");
-            Assert.Contains("Product Saved", Shown);
+            Assert.Contains("Product Saved", Dialogs.Shown);
             f.Close();
             return One("Select PrdCode from mProduct Where Product='" + name + "'");
         }
@@ -81,7 +59,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmProductMaster>();
             Set(f, "txtCode", code); Set(f, "cbProduct", "IBUPROFEN"); Set(f, "txtMRP", "30");
             Call(f, "MODIFY");
-            Assert.Contains("Product Modified", Shown);
+            Assert.Contains("Product Modified", Dialogs.Shown);
             Assert.Equal("30.00", One("Select MRP from mProduct Where PrdCode='" + code + "'"));
             f.Close();
         }

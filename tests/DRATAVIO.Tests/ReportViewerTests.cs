@@ -46,8 +46,8 @@ namespace DRATAVIO.Tests
         static void SaleInvoice(string no, DateTime day)
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG3000" + no.Last() + "', 'Party " + no + "')");
-            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG3000" + no.Last() + "')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG5000" + no.Last() + "', 'Party " + no + "')");
+            Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', 'LDG5000" + no.Last() + "')");
             Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values ('COID1001', 'WholeSale', '" + no + "', 1, 'PRD1', 2)");
         }
 
@@ -133,11 +133,11 @@ namespace DRATAVIO.Tests
         public void RptVouchers_Receipt_ShowsTheReceiptInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG30010', 'Receipt party')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG50010', 'Receipt party')");
             foreach (var no in new[] { "REC-1", "REC-2" })
             {
-                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDG30010', '2026-04-10', 1, 500)");
-                Sql("Insert into vRecDetail (CompId, RecNo, RecSr, RecType, RecLdgCode, RecAmount) values ('COID1001', '" + no + "', 1, 'Cr', 'LDG30010', 500)");
+                Sql("Insert into vReceipt (RecNo, CompId, RecLdgCode, RecDate, RecSno, RecAmount) values ('" + no + "', 'COID1001', 'LDG50010', '2026-04-10', 1, 500)");
+                Sql("Insert into vRecDetail (CompId, RecNo, RecSr, RecType, RecLdgCode, RecAmount) values ('COID1001', '" + no + "', 1, 'Cr', 'LDG50010', 500)");
             }
             GeneralClass.RepVoucName = "Receipt";
             GeneralClass.repvar = "REC-1";
@@ -155,10 +155,10 @@ namespace DRATAVIO.Tests
         public void RptPurOrder_ShowsThePurchaseOrderInRepvar()
         {
             Database.Ready();
-            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG30020', 'Supplier')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG50020', 'Supplier')");
             foreach (var no in new[] { "PO-1", "PO-2" })
             {
-                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDG30020', '" + no + "')");
+                Sql("Insert into tPurOrder (CompId, PoLdgCode, PoOrderNo) values ('COID1001', 'LDG50020', '" + no + "')");
                 Sql("Insert into tPurOrderDetail (CompId, PoOrderNo, PoSerial, PoPrdCode, PoQty) values ('COID1001', '" + no + "', 1, 'PRD1', 1)");
             }
             GeneralClass.RepVoucName = "PurOrder";

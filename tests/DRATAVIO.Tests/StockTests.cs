@@ -17,12 +17,12 @@ namespace DRATAVIO.Tests
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = DateTime.Today.AddYears(-1); GeneralClass.FinyrEnd = DateTime.Today.AddYears(1);
             T f = null;
-            StockDialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
             return f;
         }
 
         static void Call(Form f, string method, params object[] args) =>
-            StockDialogs.Answer(() => f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args));
 
         /// <summary>Saving with no party picked gives each screen's own message.</summary>
         [Theory]
@@ -33,38 +33,11 @@ namespace DRATAVIO.Tests
         public void SaveWithoutPartyGivesTheScreensMessage(Type screen, string message)
         {
             var f = (Form)typeof(StockTests).GetMethod("Open", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(screen).Invoke(null, null);
-            var opened = StockDialogs.Shown.ToList();
+            var opened = Dialogs.Shown.ToList();
             Call(f, "SAVE");
             Assert.True(opened.Count == 0, string.Join(" | ", opened));
-            Assert.Contains(message, StockDialogs.Shown);
+            Assert.Contains(message, Dialogs.Shown);
             f.Close();
-        }
-    }
-
-    /// <summary>Answers the program's message boxes with Yes (or OK) and keeps their texts.</summary>
-    static class StockDialogs
-    {
-        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        public static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || !f.Visible) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    var yes = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK")
-                              ?? f.Controls.OfType<Button>().First();
-                    yes.PerformClick();
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
         }
     }
 }

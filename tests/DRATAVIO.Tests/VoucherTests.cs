@@ -48,7 +48,7 @@ namespace DRATAVIO.Tests
             Data();
             GeneralClass.VoucherType = type;
             var f = new frmVoucherEntry();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             Set(f, "dtpVoucherDate", new DateTime(2026, 5, 10));
             return f;
         }
@@ -65,7 +65,7 @@ namespace DRATAVIO.Tests
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static readonly KeyPressEventArgs Enter = new KeyPressEventArgs('\r');
 
@@ -73,7 +73,7 @@ namespace DRATAVIO.Tests
         static void Line(Form f, string drCr, string party, decimal amount)
         {
             Set(f, "cbTypeDrCr", drCr == "Dr" ? 0 : 1);
-            Answer(() => Set(f, "txtParty", party));
+            Dialogs.Answer(() => Set(f, "txtParty", party));
             Call(f, "txtParty_KeyPress", C(f, "txtParty"), Enter);
             Call(f, "txtParty_Leave", C(f, "txtParty"), EventArgs.Empty);
             string box = drCr == "Dr" ? "txtDebit" : "txtCredit";
@@ -86,29 +86,6 @@ namespace DRATAVIO.Tests
         static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).FirstOrDefault();
-
-        /// <summary>Texts of the message boxes shown during the last Answer.</summary>
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         /// <summary>Lists the vouchers of the form's type and opens the one numbered no, as a double-click on the list does.</summary>
         static void ListAndOpen(Form f, string no)
@@ -130,7 +107,7 @@ namespace DRATAVIO.Tests
             Line(f, "Dr", "Vcash", 500);
             Set(f, "txtNarration", "cash received");
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Shown);
+            Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Dialogs.Shown);
             Assert.Equal("500.00", One("Select RecAmount from vReceipt Where RecNo='" + no + "'"));
             Assert.Equal("2", One("Select count(*) from vRecDetail Where RecNo='" + no + "'"));
             Assert.Equal("500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG30003'"));
@@ -147,7 +124,7 @@ namespace DRATAVIO.Tests
             Call(f, "dgv1_CellDoubleClick", dgv1, new DataGridViewCellEventArgs(2, 1));
             Set(f, "txtDebit", 700); Call(f, "txtDebit_KeyPress", C(f, "txtDebit"), Enter);
             Call(f, "MODIFY");
-            Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Shown);
+            Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Dialogs.Shown);
             Assert.Equal("700.00", One("Select RecAmount from vReceipt Where RecNo='" + no + "'"));
             Assert.Equal("700.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG30001'"));
 
@@ -160,7 +137,7 @@ namespace DRATAVIO.Tests
             rep.Close();
 
             Call(f, "DELETE");
-            Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Shown);
+            Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='" + no + "'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
             f.Close();
@@ -184,14 +161,14 @@ namespace DRATAVIO.Tests
             Line(f, first.Split('|')[0], first.Split('|')[1], 300);
             Line(f, second.Split('|')[0], second.Split('|')[1], 300);
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to SAVE  " + type.ToUpper() + " ?", type + " Saved" }, Shown);
+            Assert.Equal(new[] { "Are you sure to SAVE  " + type.ToUpper() + " ?", type + " Saved" }, Dialogs.Shown);
             Assert.Equal("300.00", One("Select " + pre + "Amount from " + table + " Where " + pre + "No='" + no + "'"));
 
             ListAndOpen(f, no);
             Assert.Equal(3, Grid(f, "dgv1").Rows.Count);
             Set(f, "txtNarration", "changed");
             Call(f, "MODIFY");
-            Assert.Equal(new[] { "Are you sure to MODIFY " + type.ToUpper() + " ? ", type + " Voucher Updated" }, Shown);
+            Assert.Equal(new[] { "Are you sure to MODIFY " + type.ToUpper() + " ? ", type + " Voucher Updated" }, Dialogs.Shown);
             Assert.Equal("changed", One("Select " + pre + "Narration from " + table + " Where " + pre + "No='" + no + "'"));
 
             ListAndOpen(f, no);
@@ -202,7 +179,7 @@ namespace DRATAVIO.Tests
             rep.Close();
 
             Call(f, "DELETE");
-            Assert.Equal(new[] { "Are you sure to Delete " + type.ToUpper() + " ?", deleted }, Shown);
+            Assert.Equal(new[] { "Are you sure to Delete " + type.ToUpper() + " ?", deleted }, Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from " + table + " Where " + pre + "No='" + no + "'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
             f.Close();
@@ -214,11 +191,11 @@ namespace DRATAVIO.Tests
             var f = Open("Journal");
             string journals = One("Select count(*) from vJournal");
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
+            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Dialogs.Shown);
             Line(f, "Cr", "Vparty", 400);
             Line(f, "Dr", "Vexpense", 300);
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Shown);
+            Assert.Equal(new[] { "Are you sure to SAVE  JOURNAL ?", "Debit/Credit not equal Check Entry" }, Dialogs.Shown);
             Assert.Equal(journals, One("Select count(*) from vJournal"));
             f.Close();
         }
