@@ -109,7 +109,7 @@ namespace System.Data.OleDb
                 return "ALTER TABLE " + obj.Substring(0, dot) + " RENAME COLUMN " + obj.Substring(dot + 1) + " TO [" + Unquote(m.Groups[2].Value) + "]";
             }
             // X.dbo.t names table t of database X; dbo.t is t.
-            s = Regex.Replace(s, @"(?<=[\w\]])\.dbo\.", ".", I);
+            s = Regex.Replace(s, @"(?<=[\w\]])\.(?:dbo|\[dbo\])\.", ".", I);
             s = Regex.Replace(s, @"(?<![\w.\]])dbo\.", "", I);
             // Select ... into X from Y: the copy makes its table.
             m = Regex.Match(s, @"^\s*select\s+(?<cols>[^()]*?)\s+into\s+(?<t>[#\w\[\].]+)\s+from\s+(?<rest>.*)$", I);
@@ -121,6 +121,8 @@ namespace System.Data.OleDb
             // SELECT TOP n ... becomes ... LIMIT n.
             m = Regex.Match(s, @"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+(.*?)(\s*)$", I);
             if (m.Success) s = m.Groups[1].Value + m.Groups[3].Value + " LIMIT " + m.Groups[2].Value + m.Groups[4].Value;
+            // mSeries.Starting: a reserved word in MariaDB, a plain name in SQL Server.
+            s = Regex.Replace(s, @"(?<![\w\[.`])starting(?![\w\]`])", "[Starting]", I);
             s = SelectAliases(s);
             s = Expr(s);
             // starting (mSeries.Starting) is a plain name in SQL Server but a reserved word in MariaDB.

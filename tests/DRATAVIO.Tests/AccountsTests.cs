@@ -70,7 +70,7 @@ namespace DRATAVIO.Tests
             Call(f, "RefreshForm");
             Call(f, "fillAcGroup");
             Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
-            Set(f, "cbParty", "RAM TRADERS");
+            Set(f, "cbParty", "SHYAM TRADERS");
             Set(f, "txtOpenAmt", "500"); Set(f, "cbBalAmtType", "Dr");
             string code = C(f, "txtCode").Text;
             // Mono's ImageConverter turns an empty picture into the text "(none)", which the code's
@@ -79,10 +79,10 @@ namespace DRATAVIO.Tests
             ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
-            Assert.Equal("RAM TRADERS", One("Select Party from mLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("SHYAM TRADERS", One("Select Party from mLedger Where LdgCode='" + code + "'"));
             Assert.Equal("500.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
             var g = (DataGridView)C(f, "dataGridView1");
-            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "RAM TRADERS")));
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "SHYAM TRADERS")));
 
             f.GetType().GetField("StatusCheck", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
             C(f, "txtCode").Text = code;

@@ -13,7 +13,7 @@ namespace DRATAVIO.Tests
     /// the sales and purchases of ReportData, and its grid, report or export is read; a range with
     /// no bills gives an empty report.
     /// </summary>
-    public class GstReportTests
+    public class GstReportTests : ReportTest
     {
         [Fact]
         public void TaxClubbingLocCenSumsOutwardLessInwardTaxAndPrints()

@@ -90,7 +90,7 @@ namespace DRATAVIO.Tests
         public void BatchSearchFindsAPurchasedBatch()
         {
             string code = AddProduct("AMOXYCILLIN");
-            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlTranType) values ('COID1001', '" + code + "', 'PUR/1', '2026-05-02', 10, 0, 'BT778', 'Purchase')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlSaleRate, PrdlMRP, PrdlExp) values ('COID1001', '" + code + "', 'PUR/1', '2026-05-02', 10, 0, 'BT778', 'Purchase', 8, 10, 12, '2027-12-31')");
             var f = Open<frmSearchingByBatchInPurchase>();
             Set(f, "txtBatchNo", "BT778");
             Call(f, "txtBatchNo_KeyDown", null, new KeyEventArgs(Keys.Return));

@@ -32,8 +32,6 @@ namespace DRATAVIO.Tests
             GeneralClass.MultiSeries = "False"; GeneralClass.MultiSeriesPurchase = "False";
             GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "WHS"; GeneralClass.CompTaxType = "PROD";
             GeneralClass.CashSaleLedgerCode = "LDG40101"; GeneralClass.CardSaleLedgerCode = "LDG40102"; GeneralClass.PaytmSaleLedgerCode = "LDG40103";
-            // The machines the program is made for read dates day first (it parses "30/04/2026").
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
             if (done) return;
             done = true;
             Row("mStore", "StorCode", "STR10001", "Store", "MAIN STORE");
@@ -77,7 +75,7 @@ namespace DRATAVIO.Tests
             Row("tPurchaseDetailBLLPL", "CompId", "COID1001", "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "TotalBL", 12.5, "TotalLPL", 10);
             Row("tTaxPur", "CompId", "COID1001", "PurTaxInwardNo", "P1", "PurTaxSerial", 0, "PurTaxCode", "TAX10001", "PurTaxAmount", 500, "PurTaxTax", 90);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 25, "PrdlPurQty", 20,
-                "PrdlBatchNo", "B1", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
+                "PrdlBatchNo", "B1", "PrdlExp", "2028-03-31", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
         }
 
         static void Sale(string no, int sno, DateTime day, string pay, string taxType, string party, string prd, decimal qty, decimal rate, string tax, decimal taxAmt)
@@ -89,7 +87,7 @@ namespace DRATAVIO.Tests
                 "SalMRP", rate * 1.5m, "SalAmount", amt, "SalTaxCode", tax, "SalTaxAmt", taxAmt, "AmtWoTax", amt, "SalEntryType", "Sale");
             Row("tTaxSale", "CompId", "COID1001", "SalTaxInvoiceNo", no, "SalTaxSerial", 0, "SalTaxCode", tax, "SalTaxAmount", amt, "SalTaxTax", taxAmt);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", prd, "prdlTranNo", no, "PrdlTranDate", day, "PrdlSaleQty", qty, "PrdlSaleRate", rate,
-                "PrdlBatchNo", "B1", "PrdlLdgCode", party, "PrdlTranType", "Sale");
+                "PrdlBatchNo", "B1", "PrdlExp", "2028-03-31", "PrdlLdgCode", party, "PrdlTranType", "Sale");
         }
 
         static string Literal(object v) =>
@@ -117,6 +115,17 @@ namespace DRATAVIO.Tests
             }
             GeneralClass.InsUpDeleCall("Insert into " + table + " (" + string.Join(", ", names) + ") values (" + string.Join(", ", values.Select(Literal)) + ")");
         }
+    }
+
+    /// <summary>
+    /// A report test runs under the regional setting the program is made for, which reads dates
+    /// day first (the screens parse texts like "30/04/2026"); the setting is put back afterwards.
+    /// </summary>
+    public abstract class ReportTest : IDisposable
+    {
+        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        protected ReportTest() { System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN"); }
+        public void Dispose() { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
     }
 
     /// <summary>Drives a report screen: opens it under Xvfb, fills its controls, runs its handlers, reads its grid.</summary>

@@ -13,7 +13,7 @@ namespace DRATAVIO.Tests
     /// holds the sales and purchases of ReportData, and its grid, report or export is read; an
     /// empty range gives an empty report.
     /// </summary>
-    public class SaleReportTests
+    public class SaleReportTests : ReportTest
     {
         [Fact]
         public void TodaySaleTotalsBillsByPayType()
