@@ -14,3 +14,4 @@ CREATE TABLE rTaxClubLC (
   TcbIgstAmt DECIMAL(12,2) NULL,
   TcbTaxTotal DECIMAL(12,2) NULL
 );
+

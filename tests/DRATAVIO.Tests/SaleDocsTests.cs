@@ -33,7 +33,7 @@ namespace DRATAVIO.Tests
                 seeded = true;
             }
             var f = new T();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -42,32 +42,9 @@ namespace DRATAVIO.Tests
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        /// <summary>Texts of the message boxes shown during the last Answer.</summary>
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         /// <summary>Two product lines into a document grid, cells by the grid's own column order.</summary>
         static void Lines(DataGridView g, params object[][] rows)
@@ -83,7 +60,7 @@ namespace DRATAVIO.Tests
         public void QuotationSavedListedOpenedModifiedPrintedDeleted()
         {
             var f = Open<frmQuoteSale>();
-            Assert.True("QS0001" == C(f, "txtQuoteNo").Text, string.Join("|", Shown));
+            Assert.True("QS0001" == C(f, "txtQuoteNo").Text, string.Join("|", Dialogs.Shown));
             Set(f, "txtParty", "RAM TRADERS");
             Lines((DataGridView)C(f, "dgv1"),
                 new object[] { 1, "ACME", "PEN", "PCS", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD90001", "", "", "", "", "" },
@@ -95,7 +72,7 @@ namespace DRATAVIO.Tests
 
             Call(f, "LIST");
             var list = (DataGridView)C(f, "dgvList");
-            Assert.True(list.Rows.Count > 0, string.Join("|", Shown));
+            Assert.True(list.Rows.Count > 0, string.Join("|", Dialogs.Shown));
             Assert.Equal("QS0001", list.Rows[0].Cells[0].Value.ToString());
             Call(f, "QuoteOpen", "QS0001");
             Assert.Equal("RAM TRADERS", C(f, "txtParty").Text);
@@ -117,7 +94,7 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmQuoteSale>();
             Call(f, "SAVE");
-            Assert.Contains("Select Party Properly", Shown);
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
             f.Close();
         }
 
@@ -126,7 +103,7 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmSaleReturnManual>();
             Call(f, "SAVE");
-            Assert.Contains("Select Party Properly", Shown);
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
             f.Close();
         }
 
