@@ -96,7 +96,7 @@ namespace DRATAVIO
                         DateExp = exp.Substring(2, 4) + "-" + exp.Substring(0, 1) + "-" + 28;
                     }
                     //--------------
-                    StoreCode = (from d in dtStores.AsEnumerable() where (string)d["StorCode"] == dgv1.Rows[i].Cells[25].Value.ToString() select d["StorCode"].ToString()).First();
+                    StoreCode = (from d in dtStores.AsEnumerable() where (string)d["Store"] == dgv1.Rows[i].Cells[24].Value.ToString() select d["StorCode"].ToString()).First();
                     // The last two columns are always stored as zero; the 29 placeholders must
                     // match the argument list below one for one.
                     SQL = " Insert into tSaleReturnDetail values (?,?,?,?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?, 0, 0)";
