@@ -54,10 +54,8 @@ namespace DRATAVIO
                             // each grid code must exist in the loaded masters.
                             CodeExcise = (from d in dtExcMasters.AsEnumerable() where (string)d["ExcCode"] == dgv1.Rows[i].Cells[12].Value.ToString() select d["ExcCode"].ToString()).First();
                         }
-                        // The tax code is found by matching the line's tax percentage, not a code,
-                        // so two tax masters with the same percentage resolve to whichever comes
-                        // first.
-                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where (Convert.ToDecimal(d["TaxPer"]) == Convert.ToDecimal(dgv1.Rows[i].Cells[14].Value.ToString())) select d["TaxCode"].ToString()).First();
+                        // The tax code is found by the line's tax name (cell 16).
+                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString() select d["TaxCode"].ToString()).First();
   
                     }
                     // A blank cell turns into a fixed default date below; a non-blank value must

@@ -341,7 +341,6 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.dgv1.Location = new System.Drawing.Point(10, 36);
             this.dgv1.Size = new System.Drawing.Size(1000, 170);
             this.dgv1.Name = "dgv1";
-            this.dgv1.AllowUserToAddRows = false;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.RetQty, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.DcExcise, this.ExciseA, this.DcTax, this.TaxA, this.ProdCode, this.Remark1, this.Remark2, this.WoTaxAmt, this.WoExcAmt, this.SaleRetType, this.DcStore, this.PurRate, this.PurCost, this.MfgBy });
             this.Controls.Add(this.dgv1);
             // pnlParty
@@ -708,14 +707,12 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.dgvExciseDetails.Location = new System.Drawing.Point(10, 426);
             this.dgvExciseDetails.Size = new System.Drawing.Size(1000, 170);
             this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.Controls.Add(this.dgvExciseDetails);
             // dgvTaxDetails
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 608);
             this.dgvTaxDetails.Size = new System.Drawing.Size(1000, 170);
             this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.Controls.Add(this.dgvTaxDetails);
             // cbInvoiceType
@@ -886,14 +883,12 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.dgvDuesList.Location = new System.Drawing.Point(10, 36);
             this.dgvDuesList.Size = new System.Drawing.Size(600, 170);
             this.dgvDuesList.Name = "dgvDuesList";
-            this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BillNo, this.BillRecDate, this.DueDate, this.BillAmt, this.Bal, this.AmtType, this.InwardNo });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDuesList);
             // dgvDueAdjustList
             this.dgvDueAdjustList.Location = new System.Drawing.Point(10, 218);
             this.dgvDueAdjustList.Size = new System.Drawing.Size(600, 170);
             this.dgvDueAdjustList.Name = "dgvDueAdjustList";
-            this.dgvDueAdjustList.AllowUserToAddRows = false;
             this.dgvDueAdjustList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Ref1, this.Particulars1, this.DueDate1, this.Amountt, this.Type1, this.dataGridViewTextBoxColumn1, this.Balance1 });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDueAdjustList);
             // panelPrint

@@ -28,8 +28,18 @@ namespace DRATAVIO.Tests
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK90001','ACME')",
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90001','PEN','CMK90001','PCS',12,10,8)",
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90002','INK','CMK90001','PCS',60,50,40)",
-                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)" })
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
+                    "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
+                    // an invoice of two lines as frmSale writes it
+                    "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
+                    "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
+                    "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',2,'PRD90002','B2','2026-01-01','2028-01-28',1,0,0,0,60,50,50,'TAX90001','STR90001','FNY10001')",
+                    "Insert into tPartyLedger values ('COID1001','Sale','LDG90001','SI9001','0','SI9001','2026-05-02',0,70,0,0,'FNY10001')",
+                    "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Sale','LDG90001','SI9001','SI9001','2026-05-02',70,'New Ref','2026-05-02','2026-05-02')" })
                     GeneralClass.SelectionQuery(s);
+                SettingClass.CtrlSetting();
                 seeded = true;
             }
             var f = new T();
@@ -127,6 +137,27 @@ namespace DRATAVIO.Tests
             var f = Open<frmSaleReturnManual>();
             Call(f, "SAVE");
             Assert.Contains("Select Party Properly", Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void SaleReturnAgainstInvoiceAddsStockAndCreditsParty()
+        {
+            var f = Open<frmSaleReturn>();
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInvoice", "SI9001");
+            Call(f, "cbAgainstInvoice_Leave", null, EventArgs.Empty);
+            var g = (DataGridView)C(f, "dgv1");
+            Assert.Equal("INK - ", g.Rows[1].Cells[2].Value.ToString());
+            g.Rows[1].Cells[8].Value = 1; g.Rows[1].Cells[13].Value = 50;
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
+            Set(f, "txtTotalAmount", "50");
+            Call(f, "SAVE");
+            Assert.True(Shown.Contains("SAVED"), string.Join("|", Shown));
+            Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='SR0001'"));
+            Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='SR0001' and PrdlPrdCode='PRD90002'"));
+            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='SR0001' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
             f.Close();
         }
 
