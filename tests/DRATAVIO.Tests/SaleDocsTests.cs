@@ -132,6 +132,15 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaWithoutPartyGivesTheCodesMessage()
+        {
+            var f = Open<frmSalePerforma>();
+            Call(f, "SAVE");
+            Assert.True(Shown.Contains("Select Party Properly"), string.Join("|", Shown));
+            f.Close();
+        }
+
+        [Fact]
         public void ManualSaleReturnWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmSaleReturnManual>();
