@@ -39,9 +39,9 @@ namespace DRATAVIO.Tests
                     "Insert into tPartyLedger values ('COID1001','Sale','LDG90001','SI9001','0','SI9001','2026-05-02',0,70,0,0,'FNY10001')",
                     "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Sale','LDG90001','SI9001','SI9001','2026-05-02',70,'New Ref','2026-05-02','2026-05-02')" })
                     GeneralClass.SelectionQuery(s);
-                SettingClass.CtrlSetting();
                 seeded = true;
             }
+            SettingClass.CtrlSetting();
             var f = new T();
             Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
@@ -135,6 +135,7 @@ namespace DRATAVIO.Tests
         public void ProformaWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmSalePerforma>();
+            foreach (var t in new[] { "txtTotalAmount", "txtDiscountPer", "txtDiscountBill", "txtExcise", "txtTax", "txtFreight", "txtOther", "txtMisc", "txtRound", "txtExtra", "txtGrand" }) Set(f, t, "0");
             Call(f, "SAVE");
             Assert.True(Shown.Contains("Select Party Properly"), string.Join("|", Shown));
             f.Close();
