@@ -17,6 +17,9 @@ namespace DRATAVIO.Tests
     {
         private static Type owner;
 
+        /// <summary>How many times the database has been made afresh; data made once per database compares it.</summary>
+        public static int Made { get; private set; }
+
         public static string Root
         {
             get
@@ -50,6 +53,7 @@ namespace DRATAVIO.Tests
             }
             if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open();
             owner = testClass;
+            Made++;
         }
 
         /// <summary>The test class whose test is running: the outermost caller in this assembly.</summary>

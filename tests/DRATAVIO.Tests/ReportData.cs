@@ -21,7 +21,7 @@ namespace DRATAVIO.Tests
         /// <summary>The day of S3, an export sale to an unregistered local party.</summary>
         public static readonly DateTime ExportDay = new DateTime(2026, 6, 15);
         public static readonly DateTime Empty1 = new DateTime(2026, 8, 1), Empty2 = new DateTime(2026, 8, 31);
-        static bool done;
+        static int done = -1;
 
         public static void Ready()
         {
@@ -32,8 +32,8 @@ namespace DRATAVIO.Tests
             GeneralClass.MultiSeries = "False"; GeneralClass.MultiSeriesPurchase = "False";
             GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "WHS"; GeneralClass.CompTaxType = "PROD";
             GeneralClass.CashSaleLedgerCode = "LDG40101"; GeneralClass.CardSaleLedgerCode = "LDG40102"; GeneralClass.PaytmSaleLedgerCode = "LDG40103";
-            if (done) return;
-            done = true;
+            if (done == Database.Made) return;
+            done = Database.Made;
             Row("mStore", "StorCode", "STR10001", "Store", "MAIN STORE");
             Row("mState", "SttCode", "STT10002", "State", "Delhi", "CntCode", "CNT10001", "SttNo", 7);
             Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10002", "GroupName", "SUNDRY CREDITORS", "UnderGroup", "CURRENT LIABILITIES");

@@ -114,7 +114,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmSalePerforma>();
             foreach (var t in new[] { "txtTotalAmount", "txtDiscountPer", "txtDiscountBill", "txtExcise", "txtTax", "txtFreight", "txtOther", "txtMisc", "txtRound", "txtExtra", "txtGrand" }) Set(f, t, "0");
             Call(f, "SAVE");
-            Assert.True(Shown.Contains("Select Party Properly"), string.Join("|", Shown));
+            Assert.True(Dialogs.Shown.Contains("Select Party Properly"), string.Join("|", Dialogs.Shown));
             f.Close();
         }
 
@@ -141,7 +141,7 @@ namespace DRATAVIO.Tests
             ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
             Set(f, "txtTotalAmount", "50");
             Call(f, "SAVE");
-            Assert.True(Shown.Contains("SAVED"), string.Join("|", Shown));
+            Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
             Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='SR0001'"));
             Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='SR0001' and PrdlPrdCode='PRD90002'"));
             Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='SR0001' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
