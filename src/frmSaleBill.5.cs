@@ -503,7 +503,6 @@ namespace DRATAVIO
             txtProduct.Text = "";
             txtRemarks.Text = "";
         }
-        private static int rno;
         #endregion
     }
 }

@@ -93,7 +93,7 @@ namespace DRATAVIO
         }
 
         #endregion
-        private static int rno = 0;
+        private int rno = 0;
         private static string BillingMode = "General";
 
         private void txtDoorDelvChargs_KeyDown(object sender, KeyEventArgs e)
