@@ -946,6 +946,7 @@ namespace DRATAVIO
             this.txtCaseM.Name = "txtCaseM";
             this.txtCaseM.Location = new System.Drawing.Point(615, 23);
             this.txtCaseM.Size = new System.Drawing.Size(60, 22);
+            this.txtCaseM.Text = "0";
             this.txtCaseM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtCaseM_KeyDown);
             // label23
             this.label23.Name = "label23";
@@ -956,6 +957,7 @@ namespace DRATAVIO
             this.txtWeightM.Name = "txtWeightM";
             this.txtWeightM.Location = new System.Drawing.Point(680, 23);
             this.txtWeightM.Size = new System.Drawing.Size(70, 22);
+            this.txtWeightM.Text = "0";
             this.txtWeightM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtWeightM_KeyDown);
             this.txtWeightM.Leave += new System.EventHandler(this.txt_LeaveM);
             // label24
@@ -967,6 +969,7 @@ namespace DRATAVIO
             this.txtRateM.Name = "txtRateM";
             this.txtRateM.Location = new System.Drawing.Point(755, 23);
             this.txtRateM.Size = new System.Drawing.Size(70, 22);
+            this.txtRateM.Text = "0";
             this.txtRateM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRateM_KeyDown);
             this.txtRateM.Leave += new System.EventHandler(this.txt_LeaveM);
             // label25
@@ -978,6 +981,7 @@ namespace DRATAVIO
             this.txtLabourM.Name = "txtLabourM";
             this.txtLabourM.Location = new System.Drawing.Point(5, 73);
             this.txtLabourM.Size = new System.Drawing.Size(70, 22);
+            this.txtLabourM.Text = "0";
             this.txtLabourM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtLabourM_KeyDown);
             // label26
             this.label26.Name = "label26";
@@ -988,6 +992,7 @@ namespace DRATAVIO
             this.txtExtraM.Name = "txtExtraM";
             this.txtExtraM.Location = new System.Drawing.Point(80, 73);
             this.txtExtraM.Size = new System.Drawing.Size(70, 22);
+            this.txtExtraM.Text = "0";
             this.txtExtraM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtExtraM_KeyDown);
             // label27
             this.label27.Name = "label27";
@@ -998,6 +1003,7 @@ namespace DRATAVIO
             this.txtDetentionDaysM.Name = "txtDetentionDaysM";
             this.txtDetentionDaysM.Location = new System.Drawing.Point(155, 73);
             this.txtDetentionDaysM.Size = new System.Drawing.Size(70, 22);
+            this.txtDetentionDaysM.Text = "0";
             this.txtDetentionDaysM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDetentionDaysM_KeyDown);
             // label29
             this.label29.Name = "label29";
@@ -1008,6 +1014,7 @@ namespace DRATAVIO
             this.txtDetentionAmtM.Name = "txtDetentionAmtM";
             this.txtDetentionAmtM.Location = new System.Drawing.Point(230, 73);
             this.txtDetentionAmtM.Size = new System.Drawing.Size(80, 22);
+            this.txtDetentionAmtM.Text = "0";
             this.txtDetentionAmtM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDetentionAmtM_KeyDown);
             // label30
             this.label30.Name = "label30";
@@ -1018,6 +1025,7 @@ namespace DRATAVIO
             this.txtGrChargesM.Name = "txtGrChargesM";
             this.txtGrChargesM.Location = new System.Drawing.Point(315, 73);
             this.txtGrChargesM.Size = new System.Drawing.Size(80, 22);
+            this.txtGrChargesM.Text = "0";
             this.txtGrChargesM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtGrChargesM_KeyDown);
             // label31
             this.label31.Name = "label31";
@@ -1028,6 +1036,7 @@ namespace DRATAVIO
             this.txtDoorDelvM.Name = "txtDoorDelvM";
             this.txtDoorDelvM.Location = new System.Drawing.Point(400, 73);
             this.txtDoorDelvM.Size = new System.Drawing.Size(85, 22);
+            this.txtDoorDelvM.Text = "0";
             this.txtDoorDelvM.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDoorDelvM_KeyDown);
             // label32
             this.label32.Name = "label32";

@@ -436,21 +436,27 @@ CREATE TABLE `tptSale` (
 );
 
 -- added at run time (frmSettings): BillingOn, SalbDetentionDays, SalbRemarks, SalbLrCharges, SalbDoorDeliveryCharges, SalbOther1, SalbOther2, SalbEntType, SalbBookingNo
+-- frmSaleBill's positional insert: 23 values up to BillingOn and FnYrCode; the program adds
+-- SalbDetentionDays … SalbBookingNo (85-program-updates.sql). SrNo is an identity the insert
+-- leaves out (read by name, "Order By SrNo").
 CREATE TABLE `tptSaleBdetail` (
-  `SalbInvoiceNo` VARCHAR(100) NULL,
-  `SalbLRNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SalbVehCode` VARCHAR(100) NULL,
-  `SalbStnCode` VARCHAR(100) NULL,
-  `SrNo` VARCHAR(100) NULL,
-  `SalbLRDate` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `SalbInvoiceNo` VARCHAR(20) NULL,
+  `SalbLRNo` VARCHAR(20) NULL,
+  `SalbLRDate` DATETIME NULL,
+  `SalbVehCode` VARCHAR(10) NULL,
+  `SalbStnCode` VARCHAR(10) NULL,
+  `SalbCase` BIGINT NOT NULL DEFAULT 0,
+  `SalbWeight` DECIMAL(10,3) NOT NULL DEFAULT 0,
+  `SalbLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalbDetention` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalbFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `Rate` Decimal (10,2) default 0 NOT NULL,
   `Extra` Decimal (10,2) default 0 NOT NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `BillingOn` varchar(10) default 'Weight' NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SrNo` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`SrNo`)
 );
 
 -- added at run time (frmSettings): ImpExpType
@@ -467,31 +473,32 @@ CREATE TABLE `tptsaleBdetail2` (
 );
 
 -- added at run time (frmSettings): SalInvoiceNoGR
+-- frmSaleBill's manual-billing insert (24 values)
 CREATE TABLE `tptSaleBdetailM` (
-  `SalbInvoiceNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SalWeight` DECIMAL(18,3) NULL,
-  `SalVehicleNo` VARCHAR(100) NULL,
-  `SalToStn` VARCHAR(100) NULL,
-  `Serial` VARCHAR(100) NULL,
-  `SalGrNo` VARCHAR(100) NULL,
-  `SalCase` VARCHAR(100) NULL,
-  `SalLabour` VARCHAR(100) NULL,
-  `SalExtra` VARCHAR(100) NULL,
-  `SalBillingOn` VARCHAR(100) NULL,
-  `SalDetentionDay` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `SalbInvoiceNo` VARCHAR(20) NULL,
+  `Serial` INT NOT NULL DEFAULT 0,
+  `SalGrNo` VARCHAR(20) NULL,
+  `SalGrDate` DATETIME NULL,
+  `SalVehicleNo` VARCHAR(20) NULL,
+  `SalFromStn` VARCHAR(50) NULL,
+  `SalToStn` VARCHAR(50) NULL,
+  `SalCase` BIGINT NOT NULL DEFAULT 0,
+  `SalWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `SalRate` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalExtra` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalDetentionDay` BIGINT NOT NULL DEFAULT 0,
+  `SalDetentionAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalGrCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalDoorDelev` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalTotalAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalBillingOn` VARCHAR(10) NULL,
   `SalRemarks` VARCHAR(100) NULL,
-  `SalDoorDelev` VARCHAR(100) NULL,
-  `SalFromStn` VARCHAR(100) NULL,
-  `SalGrDate` VARCHAR(100) NULL,
-  `SalRate` VARCHAR(100) NULL,
-  `SalDetentionAmt` VARCHAR(100) NULL,
-  `SalTotalAmt` VARCHAR(100) NULL,
-  `SalExpDelvDate` VARCHAR(100) NULL,
-  `SalArrivalDate` VARCHAR(100) NULL,
-  `SalUnloadingDate` VARCHAR(100) NULL,
-  `SalGrCharges` VARCHAR(100) NULL
+  `SalExpDelvDate` DATETIME NULL,
+  `SalArrivalDate` DATETIME NULL,
+  `SalUnloadingDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): SdrSubTotal, SdrLabourTotal, SdrDeliveryTotal

@@ -1,0 +1,158 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The transport bill (frmSaleBill) of a logistics company that bills its G.R.s by hand:
+    /// entered, saved, listed, opened and printed through the screen's own code under Xvfb.
+    /// </summary>
+    public class SaleBillTests : IDisposable
+    {
+        static int seededFor = -1;
+        static string savedBill;
+
+        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        readonly string compSubType = GeneralClass.CompSubType, taxPattern = GeneralClass.TaxPattern, manual = GeneralClass.TptManualBillingReqrd,
+            ledgerOn = GeneralClass.TptLedgerEntryOn, grAmtPer = GeneralClass.TptBillingGrAmtPer, multi = GeneralClass.MultiSeries,
+            autoRound = GeneralClass.SaleBillAutoRound, otherAfter = GeneralClass.OtherAfterTaxCalc, askPrint = GeneralClass.AskPrintDetailReqrd,
+            joint = GeneralClass.JointMastersReqrd, billingMode = GeneralClass.TptBillingMode;
+        readonly int stateNo = GeneralClass.MainCompanyStateNo;
+
+        public SaleBillTests() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+
+        public void Dispose()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            GeneralClass.CompSubType = compSubType; GeneralClass.TaxPattern = taxPattern; GeneralClass.TptManualBillingReqrd = manual;
+            GeneralClass.TptLedgerEntryOn = ledgerOn; GeneralClass.TptBillingGrAmtPer = grAmtPer; GeneralClass.MultiSeries = multi;
+            GeneralClass.SaleBillAutoRound = autoRound; GeneralClass.OtherAfterTaxCalc = otherAfter; GeneralClass.AskPrintDetailReqrd = askPrint;
+            GeneralClass.JointMastersReqrd = joint; GeneralClass.TptBillingMode = billingMode; GeneralClass.MainCompanyStateNo = stateNo;
+        }
+
+        static void Seed()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            GeneralClass.MainCompanyStateNo = 27; GeneralClass.TaxPattern = "GST"; GeneralClass.CompSubType = "Logistics";
+            GeneralClass.TptManualBillingReqrd = "True"; GeneralClass.TptLedgerEntryOn = "Billing"; GeneralClass.TptBillingGrAmtPer = "0";
+            GeneralClass.MultiSeries = "False"; GeneralClass.SaleBillAutoRound = "False"; GeneralClass.OtherAfterTaxCalc = "0";
+            GeneralClass.AskPrintDetailReqrd = "False"; GeneralClass.JointMastersReqrd = "False"; GeneralClass.TptBillingMode = "General";
+            GeneralClass.AutoAdjustmentInAccountForOldBalance = false; GeneralClass.isfromDoubleclick = false;
+            if (seededFor == Database.Made) return;
+            seededFor = Database.Made;
+            savedBill = null;
+            foreach (string s in new[] {
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER96001', 'Sale Invoice', 'TB/', '', 3, 1, 'TB/001', 'FNY10001')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'Sales', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', '96', 'TDS', 'TDS 2%', 2, 'LDG96020', 'LDG96021')",
+                "Insert into mLedger (CompID, LdgCode, Party, Address, SttCode, TptType, BalanceType, CrDays, LdgGstType) values ('COID1001', 'LDG96001', 'BILL PARTY', 'MARKET ROAD', 'STT10001', 'Party', 'Bill By Bill', 15, 'REGISTERED')" })
+                GeneralClass.InsUpDeleCall(s);
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+
+        static void Call(Form f, string method) =>
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null));
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        static frmSaleBill Open()
+        {
+            Seed();
+            frmSaleBill f = null;
+            Dialogs.Answer(() => { f = new frmSaleBill(); f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        /// <summary>One G.R. entered by hand (weight 10 at rate 100, labour 50), then the bill saved.</summary>
+        static string SaveBill(frmSaleBill f, string party)
+        {
+            string invoice = C<TextBox>(f, "txtInvoice").Text;
+            C<TextBox>(f, "txtParty").Text = party;
+            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
+            C<TextBox>(f, "txtGrNoM").Text = "MGR-" + invoice;
+            C<DateTimePicker>(f, "dtpGrDateM").Value = new DateTime(2026, 6, 12);
+            C<TextBox>(f, "txtVehicleNoM").Text = "MH12 XY 1111";
+            C<TextBox>(f, "txtFromM").Text = "PUNE";
+            C<TextBox>(f, "txtToM").Text = "NAGPUR";
+            C<TextBox>(f, "txtCaseM").Text = "4";
+            C<TextBox>(f, "txtWeightM").Text = "10";
+            C<TextBox>(f, "txtRateM").Text = "100";
+            C<ComboBox>(f, "cbBillingOnM").SelectedIndex = 1;   // weight wise: total 10 x 100
+            C<TextBox>(f, "txtLabourM").Text = "50";
+            Call(f, "LrRowAddModifyManual");
+            Call(f, "SAVE");
+            return invoice;
+        }
+
+        static string Saved()
+        {
+            Seed();
+            if (savedBill == null)
+            {
+                var f = Open();
+                savedBill = SaveBill(f, "BILL PARTY");
+                f.Close();
+            }
+            return savedBill;
+        }
+
+        [Fact]
+        public void BillSavedWithItsLinesTaxAndPartyLedger()
+        {
+            string inv = Saved();
+            // total 1000 + labour 50 = 1050, tax 5% = 52.50, TDS 2% = 21: grand total 1081.50
+            Assert.Equal("1081.50", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "'"));
+            Assert.Equal("1", One("Select Count(*) from tptSaleBdetailM Where SalbInvoiceNo='" + inv + "' and SalGrNo='MGR-" + inv + "' and SalTotalAmt=1000"));
+            Assert.Equal("1081.50", One("Select PLsTotal from tPartyLedger Where PLTranNo='" + inv + "' and PLTranType='Sale' and PLLdgCode='LDG96001'"));
+            Assert.Equal("52.50", One("Select SalTaxTax from tTaxSale Where SalTaxInvoiceNo='" + inv + "'"));
+            Assert.Equal("1081.50", One("Select PlaDebit from tParLedgBillAdjust Where PlaTranNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void BillListedAndOpened()
+        {
+            string inv = Saved();
+            var f = Open();
+            Call(f, "LIST");
+            var list = C<DataGridView>(f, "dgvList");
+            Assert.Contains(list.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == inv && r.Cells[2].Value.ToString() == "BILL PARTY");
+            Dialogs.Answer(() => f.BillOpen(inv));
+            Assert.Equal("BILL PARTY", C<TextBox>(f, "txtParty").Text);
+            Assert.Equal("MGR-" + inv, C<DataGridView>(f, "dgv1").Rows[0].Cells["DcGrNo"].Value.ToString());
+            Assert.Equal("1081.50", C<TextBox>(f, "txtOldTotal").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void BillPrintedThroughTheReportViewer()
+        {
+            string inv = Saved();
+            var f = Open();
+            Dialogs.Answer(() => f.BillOpen(inv));
+            Call(f, "PRINT");
+            var viewer = Application.OpenForms.OfType<RptTransport>().Last();
+            var rows = ((DataGridView)viewer.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource as DataTable;
+            Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["SalGrNo"].ToString() == "MGR-" + inv);
+            Assert.Equal("1", One("Select SalbPrintNo from tptSale Where SalbInvoiceNo='" + inv + "'"));
+            viewer.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void BillWithoutPartyGivesTheCodesMessage()
+        {
+            var f = Open();
+            string inv = SaveBill(f, "");
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
+            Assert.Null(One("Select SalbInvoiceNo from tptSale Where SalbInvoiceNo='" + inv + "'"));
+            f.Close();
+        }
+    }
+}
