@@ -436,9 +436,9 @@ CREATE TABLE `tptSale` (
 );
 
 -- added at run time (frmSettings): BillingOn, SalbDetentionDays, SalbRemarks, SalbLrCharges, SalbDoorDeliveryCharges, SalbOther1, SalbOther2, SalbEntType, SalbBookingNo
--- frmSaleBill's positional insert: 23 values up to BillingOn and FnYrCode; the program adds
--- SalbDetentionDays … SalbBookingNo (85-program-updates.sql). SrNo is an identity the insert
--- leaves out (read by name, "Order By SrNo").
+-- frmSaleBill's positional insert (23 values): these columns up to FnYrCode, then BillingOn …
+-- SalbBookingNo as the program adds them (85-program-updates.sql). SrNo is an identity the
+-- insert leaves out (read by name, "Order By SrNo").
 CREATE TABLE `tptSaleBdetail` (
   `CompId` VARCHAR(8) NULL,
   `SalbInvoiceNo` VARCHAR(20) NULL,
@@ -453,7 +453,6 @@ CREATE TABLE `tptSaleBdetail` (
   `SalbFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `Rate` Decimal (10,2) default 0 NOT NULL,
   `Extra` Decimal (10,2) default 0 NOT NULL,
-  `BillingOn` varchar(10) default 'Weight' NOT NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `SrNo` INT NOT NULL AUTO_INCREMENT INVISIBLE,
   KEY (`SrNo`)

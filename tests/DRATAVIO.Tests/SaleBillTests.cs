@@ -51,7 +51,12 @@ namespace DRATAVIO.Tests
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER96001', 'Sale Invoice', 'TB/', '', 3, 1, 'TB/001', 'FNY10001')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'Sales', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', '96', 'TDS', 'TDS 2%', 2, 'LDG96020', 'LDG96021')",
-                "Insert into mLedger (CompID, LdgCode, Party, Address, SttCode, TptType, BalanceType, CrDays, LdgGstType) values ('COID1001', 'LDG96001', 'BILL PARTY', 'MARKET ROAD', 'STT10001', 'Party', 'Bill By Bill', 15, 'REGISTERED')" })
+                "Insert into mLedger (CompID, LdgCode, Party, Address, SttCode, TptType, BalanceType, CrDays, LdgGstType) values ('COID1001', 'LDG96001', 'BILL PARTY', 'MARKET ROAD', 'STT10001', 'Party', 'Bill By Bill', 15, 'REGISTERED')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG96002', 'MH40 OWN 9600', 'STT10001', 'Self Vehicle', 'On Account')",
+                "Insert into mDistrict (DstCode, SttCode, District) values ('DST961', 'STT10001', 'WARDHA')",
+                // a trip of the company's own vehicle, booked for the party and not yet billed
+                "Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehGrNo, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehChargedWeight, VehPartyBillNo, VehNoOfCase, VehFreight, VehDetention, VehLabour, VehAdvance, VehAdvanceCashOnly, VehBillingOn, VehPayMode, VehExpectDelivery, VehArrivalDate, VehUnLoadingDate) values ('COID1001', 'FNY10001', 'VB961', '2026-06-10', 'VG961', 'LDG96001', 'DST961', 'DST961', 'LDG96002', 8, '', 3, 2000, 0, 100, 0, 0, 'Fix', 'Paid', '2026-06-11', '2026-06-11', '2026-06-12')",
+                "Insert into tptLrDetailVehBookSelf (VehBookingNo, Party, InvoiceNo, Available, CompId, FnYrCode, LRNo) values ('VB961', 'LDG96001', '', 1, 'COID1001', 'FNY10001', 'VG961')" })
                 GeneralClass.InsUpDeleCall(s);
         }
 
@@ -64,7 +69,6 @@ namespace DRATAVIO.Tests
 
         static frmSaleBill Open()
         {
-            Seed();
             frmSaleBill f = null;
             Dialogs.Answer(() => { f = new frmSaleBill(); f.Show(); Application.DoEvents(); });
             return f;
@@ -146,8 +150,35 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void OwnVehicleTripBilledFromItsBookingAndMarkedBilled()
+        {
+            Seed();
+            GeneralClass.TptManualBillingReqrd = "False"; GeneralClass.TptBillingMode = "VehBookSelf";
+            var f = Open();
+            string inv = C<TextBox>(f, "txtInvoice").Text;
+            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
+            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
+            C<TextBox>(f, "txtProduct").Text = "V";            // lists the party's unbilled trips
+            var trips = C<DataGridView>(f, "dgvProductDetails");
+            Assert.Equal("VG961", trips.Rows[0].Cells[0].Value);
+            trips.CurrentCell = trips.Rows[1].Cells[0];          // Enter has moved one row down
+            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => pick.Invoke(f, new object[] { trips, new KeyPressEventArgs((char)13) }));
+            Call(f, "LrRowAddModify");
+            Call(f, "SAVE");
+            // freight + labour 2100 billed as fixed, tax 5% = 105, TDS 2% = 42
+            Assert.Equal("2163.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "' and SalbMode='VehBookSelf'"));
+            Assert.Equal("2100.00", One("Select SalbFreight from tptSaleBdetail Where SalbInvoiceNo='" + inv + "' and SalbLRNo='VG961' and SalbVehCode='LDG96002' and SalbStnCode='DST961' and BillingOn='Fix' and FnYrCode='FNY10001' and SalbEntType='VehBookSelf' and SalbBookingNo='VB961'"));
+            Assert.Equal("0", One("Select Available from tptLrDetailVehBookSelf Where VehBookingNo='VB961' and InvoiceNo='" + inv + "'"));
+            Dialogs.Answer(() => f.BillOpen(inv));
+            Assert.Equal("VG961", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcGrNo"].Value.ToString());
+            f.Close();
+        }
+
+        [Fact]
         public void BillWithoutPartyGivesTheCodesMessage()
         {
+            Seed();
             var f = Open();
             string inv = SaveBill(f, "");
             Assert.Contains("Select Party Properly", Dialogs.Shown);
