@@ -82,69 +82,43 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             ClearGrid();
-            rno = 0; amount = 0; TotItmWiseDisc = 0;
-            StatusCheck = false; flag = false; CancelMode = false; RetailRunning = false;
-            dgvList.Visible = false; dgvProductDetails.Visible = false; dgvBatchDetails.Visible = false; dgvPartyDetails.Visible = false;
+            ControlEmptyAfterRowAddModi();
+            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
-            foreach (TextBox t in new[] { txtProduct, txtBatchNo, txtMfg, txtExp, txtProdRemark1, txtProdRemark2, txtCashAddress, txtMobile, txtRegTinNo, txtAvlQty })
-                t.Text = "";
-            foreach (TextBox t in new[] { txtQty, txtRate, txtRate2, txtMRP, txtDiscInRs, txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtTaxPer, txtExcise, txtExcisePer, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
+            txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = "";
+            foreach (TextBox t in new[] { txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtExcise, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
                 t.Text = "0.00";
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
-            fillStore();
-            fillLedger();
-            fillTax();
-            fillExcise();
-            fillSeries();
-            ControlSettings();
-            if (cbStoreSelection.Items.Count > 0) cbStoreSelection.SelectedIndex = 0;
-            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
+            fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings();
+            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
         }
 
-        /// <summary>Saves the shown bill as a new counter sale (header, lines, taxes, ledgers).</summary>
+        /// <summary>Saves the shown bill as a new counter sale: the codes as MODIFY sets them, then SaleBillChhSave.</summary>
         public void SAVE()
         {
             try
             {
-                if (StatusCheck == false)
+                if (StatusCheck) { MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                if (MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                DiscCalc();
+                AutoRound();
+                validation();
+                string TaxName = GeneralClass.CompTaxType == "PROD" ? dgv1.Rows[0].Cells[13].Value.ToString() : cbTax.Text.Trim();
+                DateInvoice = DateOrder = DateChallan = DateLR = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
+                CashCode = CodeParty = GeneralClass.CashSaleLedgerCode;
+                BalType = "On Account";
+                CodeTpt = DoctCode = MRCode = ExtraCode = OtherCode = MiscCode = FreightCode = TaxCode = ExciseCode = "";
+                if (cbFreight.Text.Trim() != "")
+                    FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
+                DiscCode = GeneralClass.DiscountLedgerCode;
+                RoffCode = GeneralClass.RoundOffLedgerCode;
+                if (GeneralClass.CompTaxType == "BILL")
                 {
-                    DialogResult dr = MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (dr == DialogResult.Yes)
-                    {
-                        DiscCalc();
-                        AutoRound();
-                        validation();
-                        string TaxType;
-                        if (GeneralClass.CompTaxType == "PROD")
-                            TaxType = dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        else
-                            TaxType = cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        DateInvoice = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
-                        DateOrder = DateInvoice;
-                        DateChallan = DateInvoice;
-                        DateLR = DateInvoice;
-                        CashCode = GeneralClass.CashSaleLedgerCode;
-                        CodeParty = GeneralClass.CashSaleLedgerCode;
-                        BalType = "On Account";
-                        CodeTpt = ""; DoctCode = ""; MRCode = ""; ExtraCode = ""; OtherCode = ""; MiscCode = ""; FreightCode = "";
-                        if (cbFreight.Text.Trim() != "")
-                            FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
-                        DiscCode = GeneralClass.DiscountLedgerCode;
-                        RoffCode = GeneralClass.RoundOffLedgerCode;
-                        if (GeneralClass.CompTaxType == "BILL")
-                        {
-                            TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
-                            ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
-                        }
-                        else
-                        {
-                            TaxCode = "";
-                            ExciseCode = "";
-                        }
-                        SaleBillChhSave(TaxType);
-                    }
+                    TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
+                    ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
                 }
-                else MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                SaleBillChhSave(TaxName.Substring(0, 3) == "VAT" ? "Local" : "Central");
             }
             catch (Exception e)
             {
@@ -152,46 +126,37 @@ namespace DRATAVIO
             }
         }
 
-        /// <summary>Writes the bill in one transaction, as SaleBillChhModify rewrites it.</summary>
+        /// <summary>Writes the bill in one transaction, the header with the fields SaleBillChhModify rewrites.</summary>
         private void SaleBillChhSave(string TaxType)
         {
+            OlTrSave = GeneralClass.con.BeginTransaction();
             try
             {
-                OlTrSave = null;
-                OlTrSave = GeneralClass.con.BeginTransaction();
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = GeneralClass.con;
                 cmd.Transaction = OlTrSave;
-
                 SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderDate, SalChallanDate, SalTptCode, SalLRDate, " +
-                      " SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, " +
+                      " SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, " +
                       " SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, FnYrCode, SalExtraCode, " +
-                      " SalItemWiseTotDisc, SalCashTinNo, SalInvoiceIssueDateTime, SalCashRecd, SalCashReturn, SalDelvLdgCode) " +
-                      " values (?,?,'Retail',?,?,?,?,?,?,?,?, ?,?,?,?,?,?,0,0,?,?,?,?,?, ?,?,?,?,'Sale Counter',?,?,?,?,?,?,?, ?,?,?,?,?,?) ";
+                      " SalItemWiseTotDisc, SalCashTinNo, SalCashRecd, SalCashReturn) " +
+                      " values (?,?,'Retail',?,?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?,?,?, ?,?,?,?,'Sale Counter',?,?,?,?,?,?,?, ?,?,?,?) ";
                 SetSqlParameters(cmd, GeneralClass.CompID, txtSno.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text, DateInvoice, CodeParty, DateOrder, DateChallan, CodeTpt, DateLR,
                     txtDiscountPer.Text, txtDiscountBill.Text, txtTotalAmount.Text, txtExcise.Text, txtTax.Text, txtFreight.Text, txtRound.Text, txtGrand.Text, ExciseCode, TaxCode, FreightCode,
                     OtherCode, MiscCode, cbCashParty.Text, txtCashAddress.Text, TaxType, DoctCode, dtpInvoiceDate.Value.ToString("yyyy-MM-dd"), MRCode, txtMobile.Text, GeneralClass.FnYrCode, ExtraCode,
-                    TotItmWiseDisc, txtRegTinNo.Text, DateTime.Now.ToString("dd/MM/yyyy HH:mm:tt"), txtCashRecd.Text, txtCashReturn.Text, CodeParty);
+                    TotItmWiseDisc, txtRegTinNo.Text, txtCashRecd.Text, txtCashReturn.Text);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
-
                 SaleDetailSAVE();
-
                 SaleTaxExcSAVE();
-
                 SaleParLedSAVE();
-
                 if (cbPayType.Text == "Cash")
                 {
                     AcTranType = "Receipt Ag. Sale";
-                    SQL = " Insert into tPartyLedger values ( ?,?,?,?," +
-                          "'0',?,?,0,0,0, ?,?)";
-                    SetSqlParameters(cmd, GeneralClass.CompID, AcTranType, CashCode, txtInvoice.Text,
-                        txtInvoice.Text, DateInvoice, txtGrand.Text, GeneralClass.FnYrCode);
+                    SQL = " Insert into tPartyLedger values ( ?,?,?,?,'0',?,?,0,0,0, ?,?)";
+                    SetSqlParameters(cmd, GeneralClass.CompID, AcTranType, CashCode, txtInvoice.Text, txtInvoice.Text, DateInvoice, txtGrand.Text, GeneralClass.FnYrCode);
                     cmd.CommandText = SQL;
                     cmd.ExecuteNonQuery();
                 }
-
                 OlTrSave.Commit();
                 MessageBox.Show(" SALE BILL SAVED", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshForm();
@@ -204,8 +169,8 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// One tSaleDetail and one tProductLedger row per grid line, in the column order of the
-        /// sibling counter screens' inserts; the grid's columns 0-33 as they fill them.
+        /// One tSaleDetail row (the columns fillModifiedGrid reads back, grid cells 0-33) and one
+        /// tProductLedger row per grid line.
         /// </summary>
         private void SaleDetailSAVE()
         {
@@ -214,47 +179,46 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
             for (int i = 0; i < dgv1.Rows.Count - 1; i++)
             {
-                if (dgv1.Rows[i].Cells[0].Value == null) continue;
+                DataGridViewCellCollection c = dgv1.Rows[i].Cells;
+                if (c[0].Value == null) continue;
                 string CodeExc = "", CodeTx = "";
                 if (GeneralClass.CompTaxType == "PROD")
                 {
-                    CodeExc = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == Convert.ToString(dgv1.Rows[i].Cells[15].Value)).Select(d => d["ExcCode"].ToString()).FirstOrDefault() ?? "";
-                    CodeTx = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == Convert.ToString(dgv1.Rows[i].Cells[13].Value)).Select(d => d["TaxCode"].ToString()).FirstOrDefault() ?? "";
+                    CodeExc = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == Convert.ToString(c[15].Value)).Select(d => d["ExcCode"].ToString()).FirstOrDefault() ?? "";
+                    CodeTx = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == Convert.ToString(c[13].Value)).Select(d => d["TaxCode"].ToString()).FirstOrDefault() ?? "";
                 }
-                string StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == Convert.ToString(dgv1.Rows[i].Cells[25].Value)).Select(d => d["StorCode"].ToString()).FirstOrDefault() ?? "";
-                string Lotno = Convert.ToString(dgv1.Rows[i].Cells[4].Value).Trim();
+                string StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == Convert.ToString(c[25].Value)).Select(d => d["StorCode"].ToString()).FirstOrDefault() ?? "";
+                string Lotno = Convert.ToString(c[4].Value).Trim();
                 if (Lotno == "") Lotno = txtInvoice.Text;
-                string DateMfg = MonthYearDate(Convert.ToString(dgv1.Rows[i].Cells[5].Value), "1900/01/01", 1);
-                string DateExp = MonthYearDate(Convert.ToString(dgv1.Rows[i].Cells[6].Value), "1900/01/28", 28);
+                string DateMfg = MonthYearDate(Convert.ToString(c[5].Value), 1);
+                string DateExp = MonthYearDate(Convert.ToString(c[6].Value), 28);
 
-                SQL = " Insert into tSaleDetail values (?,'Retail',?, ?,?,?, ?,?,?, 0,   ?, ? , ?, ?,  ?,?,?,?,?, ?,?, ?,  ?, ?, ?, ?,  ?,?,?, ?,?, ?,   ?, ?,? ,0,0,   ?, ? , 1, 0,   0 , 0,'',0, '') ";
-                SetSqlParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), Convert.ToString(dgv1.Rows[i].Cells[20].Value).Trim(), i + 1,
-                    dgv1.Rows[i].Cells[17].Value.ToString().Trim(), Lotno, DateMfg, DateExp,
-                    dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[9].Value, dgv1.Rows[i].Cells[10].Value, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[12].Value,
-                    CodeExc, dgv1.Rows[i].Cells[16].Value, CodeTx, dgv1.Rows[i].Cells[14].Value,
-                    Convert.ToString(dgv1.Rows[i].Cells[18].Value).Trim(), Convert.ToString(dgv1.Rows[i].Cells[19].Value).Trim(),
-                    dgv1.Rows[i].Cells[21].Value, dgv1.Rows[i].Cells[22].Value, dgv1.Rows[i].Cells[23].Value, dgv1.Rows[i].Cells[24].Value, StrCode,
-                    dgv1.Rows[i].Cells[26].Value, dgv1.Rows[i].Cells[27].Value, Convert.ToString(dgv1.Rows[i].Cells[28].Value), GeneralClass.FnYrCode,
-                    Convert.ToString(dgv1.Rows[i].Cells[29].Value), dgv1.Rows[i].Cells[31].Value, dgv1.Rows[i].Cells[32].Value, Convert.ToString(dgv1.Rows[i].Cells[33].Value),
-                    dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[7].Value);
+                SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, " +
+                      " SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode, " +
+                      " SalBundleType, SalPurRate, SalCost, SalMfgByCode) values (?,'Retail',?,?,?,?,?,?,?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?,?,?,?,?,?,?, ?,?,?,?) ";
+                SetSqlParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), Convert.ToString(c[20].Value).Trim(), i + 1, Convert.ToString(c[17].Value).Trim(), Lotno, DateMfg, DateExp,
+                    c[7].Value, c[8].Value, c[9].Value, c[10].Value, c[11].Value, c[12].Value,
+                    CodeExc, c[16].Value, CodeTx, c[14].Value, Convert.ToString(c[18].Value).Trim(), Convert.ToString(c[19].Value).Trim(), c[21].Value, c[22].Value, c[23].Value, c[24].Value,
+                    StrCode, c[26].Value, c[27].Value, Convert.ToString(c[28].Value), GeneralClass.FnYrCode,
+                    Convert.ToString(c[29].Value), c[31].Value, c[32].Value, Convert.ToString(c[33].Value));
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
 
-                decimal TQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
+                decimal TQty = Convert.ToDecimal(c[7].Value) + Convert.ToDecimal(c[8].Value);
                 AcTranType = "Sale";
                 SQL = " Insert into tProductLedger values ( ?,?, ?,?,0,? ,?,?, ?, ?,?,?,   ?,?,?,?, ?,?,?,?)";
-                SetSqlParameters(cmd, GeneralClass.CompID, dgv1.Rows[i].Cells[17].Value.ToString().Trim(), txtInvoice.Text.Trim(), DateInvoice, TQty, -TQty,
-                    Lotno, DateMfg, DateExp, dgv1.Rows[i].Cells[31].Value, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[32].Value, dgv1.Rows[i].Cells[10].Value,
-                    CodeParty, AcTranType, AcTranType, StrCode, Convert.ToString(dgv1.Rows[i].Cells[33].Value), GeneralClass.FnYrCode);
+                SetSqlParameters(cmd, GeneralClass.CompID, Convert.ToString(c[17].Value).Trim(), txtInvoice.Text.Trim(), DateInvoice, TQty, -TQty,
+                    Lotno, DateMfg, DateExp, c[31].Value, c[11].Value, c[32].Value, c[10].Value,
+                    CodeParty, AcTranType, AcTranType, StrCode, Convert.ToString(c[33].Value), GeneralClass.FnYrCode);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
             }
         }
 
-        /// <summary>"MM/yyyy" or "M/yyyy" as a date on the given day; an empty text gives the stand-in date.</summary>
-        private static string MonthYearDate(string my, string none, int day)
+        /// <summary>"MM/yyyy" or "M/yyyy" as a date on the given day; an empty text gives January 1900.</summary>
+        private static string MonthYearDate(string my, int day)
         {
-            if (my.Trim() == "") return none;
+            if (my.Trim() == "") return "1900/01/" + day;
             if (my.Length == 7) return my.Substring(3, 4) + "/" + my.Substring(0, 2) + "/" + day;
             return my.Substring(2, 4) + "/" + my.Substring(0, 1) + "/" + day;
         }
@@ -269,23 +233,20 @@ namespace DRATAVIO
             catch (Exception) { }
         }
 
-        /// <summary>Rounds the grand total to whole rupees when the setting asks for it; the difference goes to txtRound.</summary>
+        /// <summary>With the auto-round setting, the grand total goes to whole rupees and the difference to txtRound.</summary>
         private void AutoRound()
         {
-            if (GeneralClass.SaleBillAutoRound == "True")
-            {
-                decimal grand = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text);
-                decimal whole = Math.Round(grand, 0);
-                txtRound.Text = Math.Round(whole - grand, 2).ToString();
-                txtGrand.Text = whole.ToString();
-            }
+            if (GeneralClass.SaleBillAutoRound != "True") return;
+            decimal grand = Convert.ToDecimal(txtGrand.Text) - Convert.ToDecimal(txtRound.Text);
+            txtRound.Text = (Math.Round(grand, 0) - grand).ToString();
+            txtGrand.Text = Math.Round(grand, 0).ToString();
         }
 
         private void validation()
         {
             if (dgv1.Rows[0].Cells[0].Value == null)
                 throw new Exception("No Items Entered");
-            if (StatusCheck == false && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+            if (!StatusCheck && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
                 throw new Exception("This Bill No. is Already Entered");
         }
 
