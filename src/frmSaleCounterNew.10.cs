@@ -7,10 +7,9 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleCounterNew uses that stand in none of its pieces, written from their callers
-    /// and from the sibling counter screens (frmSaleCounterNew, frmSaleCounterResta): the fields,
-    /// the constructor and load, SAVE, RefreshForm, and the
-    /// small helpers SAVE and MODIFY call; SaleBillChhSave (its own) writes the bill.
+    /// Members frmSaleCounterNew uses that stand in none of its pieces, written from their callers:
+    /// the fields, the constructor and load, RefreshForm, SAVE (the codes as its MODIFY sets them;
+    /// its own SaleBillChhSave writes the bill) and the small helpers SAVE and MODIFY call.
     /// </summary>
     public partial class frmSaleCounterNew
     {
@@ -74,69 +73,52 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             ClearGrid();
-            rno = 0; amount = 0; TotItmWiseDisc = 0;
-            StatusCheck = false; flag = false; CancelMode = false; RetailRunning = false;
-            dgvList.Visible = false; dgvProductDetails.Visible = false; dgvBatchDetails.Visible = false; dgvPartyDetails.Visible = false;
+            ControlEmptyAfterRowAddModi();
+            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
-            foreach (TextBox t in new[] { txtProduct, txtBatchNo, txtMfg, txtExp, txtProdRemark1, txtProdRemark2, txtCashAddress, txtMobile, txtRegTinNo, txtAvlQty })
-                t.Text = "";
-            foreach (TextBox t in new[] { txtQty, txtRate, txtRate2, txtMRP, txtDiscInRs, txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtTaxPer, txtExcise, txtExcisePer, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
+            txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = "";
+            foreach (TextBox t in new[] { txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtExcise, txtCess, txtCashDiscAmt, txtOtherDiscAmt, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
                 t.Text = "0.00";
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
-            fillStore();
-            fillLedger();
-            fillTax();
-            fillExcise();
-            fillSeries();
-            ControlSettings();
-            if (cbStoreSelection.Items.Count > 0) cbStoreSelection.SelectedIndex = 0;
-            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
+            fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings();
+            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
         }
 
-        /// <summary>Saves the shown bill as a new counter sale (header, lines, taxes, ledgers).</summary>
+        /// <summary>Saves the shown bill as a new counter sale: the codes as MODIFY sets them, then SaleBillChhSave.</summary>
         public void SAVE()
         {
             try
             {
-                if (StatusCheck == false)
+                if (StatusCheck) { MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                if (MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                DiscCalc();
+                AutoRound();
+                LedgerGstType = txtRegTinNo.Text.Trim() != "" ? "REGISTERED" : "UNREGISTERED";
+                DateInvoice = DateOrder = DateChallan = DateLR = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
+                CashCode = cbPayType.Text.Trim() == "Card" ? GeneralClass.CardSaleLedgerCode : cbPayType.Text.Trim() == "Paytm" ? GeneralClass.PaytmSaleLedgerCode : GeneralClass.CashSaleLedgerCode;
+                CodeParty = GeneralClass.CashSaleLedgerCode;
+                BalType = "On Account";
+                if (GeneralClass.CompSubType == "Woolen")
                 {
-                    DialogResult dr = MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (dr == DialogResult.Yes)
-                    {
-                        DiscCalc();
-                        AutoRound();
-                        validation();
-                        string TaxType;
-                        if (GeneralClass.CompTaxType == "PROD")
-                            TaxType = dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        else
-                            TaxType = cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        DateInvoice = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
-                        DateOrder = DateInvoice;
-                        DateChallan = DateInvoice;
-                        DateLR = DateInvoice;
-                        CashCode = GeneralClass.CashSaleLedgerCode;
-                        CodeParty = GeneralClass.CashSaleLedgerCode;
-                        BalType = "On Account";
-                        CodeTpt = ""; DoctCode = ""; MRCode = ""; ExtraCode = ""; OtherCode = ""; MiscCode = ""; FreightCode = "";
-                        if (cbFreight.Text.Trim() != "")
-                            FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
-                        DiscCode = GeneralClass.DiscountLedgerCode;
-                        RoffCode = GeneralClass.RoundOffLedgerCode;
-                        if (GeneralClass.CompTaxType == "BILL")
-                        {
-                            TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
-                            ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
-                        }
-                        else
-                        {
-                            TaxCode = "";
-                            ExciseCode = "";
-                        }
-                        SaleBillChhSave();
-                    }
+                    DataTable dt = GeneralClass.SelectionQuery(" Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + cbCashParty.Text.Replace("'", "''") + "' ");
+                    if (dt.Rows.Count == 0) throw new Exception("Select Party Properly");
+                    CodeParty = dt.Rows[0][0].ToString();
+                    dday = Convert.ToInt32(dt.Rows[0][1]);
+                    BalType = dt.Rows[0][2].ToString();
                 }
-                else MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                CodeTpt = DoctCode = MRCode = ExtraCode = OtherCode = MiscCode = FreightCode = TaxCode = ExciseCode = "";
+                if (cbFreight.Text.Trim() != "")
+                    FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
+                DiscCode = GeneralClass.DiscountLedgerCode;
+                RoffCode = GeneralClass.RoundOffLedgerCode;
+                validation();
+                if (GeneralClass.CompTaxType == "BILL")
+                {
+                    TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
+                    ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
+                }
+                SaleBillChhSave();
             }
             catch (Exception e)
             {
@@ -154,23 +136,20 @@ namespace DRATAVIO
             catch (Exception) { }
         }
 
-        /// <summary>Rounds the grand total to whole rupees when the setting asks for it; the difference goes to txtRound.</summary>
+        /// <summary>With the auto-round setting, the grand total goes to whole rupees and the difference to txtRound.</summary>
         private void AutoRound()
         {
-            if (GeneralClass.SaleBillAutoRound == "True")
-            {
-                decimal grand = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text);
-                decimal whole = Math.Round(grand, 0);
-                txtRound.Text = Math.Round(whole - grand, 2).ToString();
-                txtGrand.Text = whole.ToString();
-            }
+            if (GeneralClass.SaleBillAutoRound != "True") return;
+            decimal grand = Convert.ToDecimal(txtGrand.Text) - Convert.ToDecimal(txtRound.Text);
+            txtRound.Text = (Math.Round(grand, 0) - grand).ToString();
+            txtGrand.Text = Math.Round(grand, 0).ToString();
         }
 
         private void validation()
         {
             if (dgv1.Rows[0].Cells[0].Value == null)
                 throw new Exception("No Items Entered");
-            if (StatusCheck == false && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+            if (!StatusCheck && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
                 throw new Exception("This Bill No. is Already Entered");
         }
 

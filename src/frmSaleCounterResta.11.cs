@@ -7,10 +7,10 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleCounterResta uses that stand in none of its pieces, written from their callers
-    /// and from the sibling counter screens (frmSaleCounterNew, frmSaleCounterResta): the fields,
-    /// the constructor and load, SAVE with the bill's header (its own SaleDetailSAVE writes the lines), RefreshForm, and the
-    /// small helpers SAVE and MODIFY call.
+    /// Members frmSaleCounterResta uses that stand in none of its pieces, written from their callers:
+    /// the fields, the constructor and load, RefreshForm, SAVE (the codes as its MODIFY sets them)
+    /// with the bill's header (its own SaleDetailSAVE writes the lines), and the small helpers
+    /// SAVE and MODIFY call.
     /// </summary>
     public partial class frmSaleCounterResta
     {
@@ -91,69 +91,53 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             ClearGrid();
-            rno = 0; amount = 0; TotItmWiseDisc = 0;
-            StatusCheck = false; flag = false; CancelMode = false; RetailRunning = false;
-            dgvList.Visible = false; dgvProductDetails.Visible = false; dgvBatchDetails.Visible = false; dgvPartyDetails.Visible = false;
+            ControlEmptyAfterRowAddModi();
+            rno = 0; rr = 1; OrNo = ""; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
-            foreach (TextBox t in new[] { txtProduct, txtBatchNo, txtMfg, txtExp, txtProdRemark1, txtProdRemark2, txtCashAddress, txtMobile, txtRegTinNo, txtAvlQty })
-                t.Text = "";
-            foreach (TextBox t in new[] { txtQty, txtRate, txtRate2, txtMRP, txtDiscInRs, txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtTaxPer, txtExcise, txtExcisePer, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
+            txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = txtTableNos.Text = "";
+            foreach (TextBox t in new[] { txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtExcise, txtCess, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
                 t.Text = "0.00";
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
-            fillStore();
-            fillLedger();
-            fillTax();
-            fillExcise();
-            fillSeries();
-            ControlSettings();
-            if (cbStoreSelection.Items.Count > 0) cbStoreSelection.SelectedIndex = 0;
-            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
+            fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings();
+            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
         }
 
-        /// <summary>Saves the shown bill as a new counter sale (header, lines, taxes, ledgers).</summary>
+        /// <summary>Saves the shown bill as a new sale: the codes as MODIFY sets them, then SaleBillChhSave.</summary>
         public void SAVE()
         {
             try
             {
-                if (StatusCheck == false)
+                if (StatusCheck) { MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+                if (MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+                DiscCalc();
+                AutoRound();
+                string TaxName = GeneralClass.CompTaxType == "PROD" ? dgv1.Rows[0].Cells[13].Value.ToString() : cbTax.Text.Trim();
+                LedgerGstType = txtRegTinNo.Text.Trim() != "" ? "REGISTERED" : "UNREGISTERED";
+                DateInvoice = DateOrder = DateChallan = DateLR = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
+                CashCode = cbPayType.SelectedIndex == 2 ? GeneralClass.CardSaleLedgerCode : cbPayType.SelectedIndex == 3 ? GeneralClass.PaytmSaleLedgerCode : GeneralClass.CashSaleLedgerCode;
+                CodeParty = GeneralClass.CashSaleLedgerCode;
+                BalType = "On Account";
+                if (GeneralClass.CompSubType == "Woolen")
                 {
-                    DialogResult dr = MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (dr == DialogResult.Yes)
-                    {
-                        DiscCalc();
-                        AutoRound();
-                        validation();
-                        string TaxType;
-                        if (GeneralClass.CompTaxType == "PROD")
-                            TaxType = dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        else
-                            TaxType = cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo("VAT") == 0 ? "Local" : "Central";
-                        DateInvoice = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
-                        DateOrder = DateInvoice;
-                        DateChallan = DateInvoice;
-                        DateLR = DateInvoice;
-                        CashCode = GeneralClass.CashSaleLedgerCode;
-                        CodeParty = GeneralClass.CashSaleLedgerCode;
-                        BalType = "On Account";
-                        CodeTpt = ""; DoctCode = ""; MRCode = ""; ExtraCode = ""; OtherCode = ""; MiscCode = ""; FreightCode = "";
-                        if (cbFreight.Text.Trim() != "")
-                            FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
-                        DiscCode = GeneralClass.DiscountLedgerCode;
-                        RoffCode = GeneralClass.RoundOffLedgerCode;
-                        if (GeneralClass.CompTaxType == "BILL")
-                        {
-                            TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
-                            ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
-                        }
-                        else
-                        {
-                            TaxCode = "";
-                            ExciseCode = "";
-                        }
-                        SaleBillChhSave(TaxType);
-                    }
+                    DataTable dt = GeneralClass.SelectionQuery(" Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + cbCashParty.Text.Replace("'", "''") + "' ");
+                    if (dt.Rows.Count == 0) throw new Exception("Select Party Properly");
+                    CodeParty = dt.Rows[0][0].ToString();
+                    dday = Convert.ToInt32(dt.Rows[0][1]);
+                    BalType = dt.Rows[0][2].ToString();
                 }
-                else MessageBox.Show("Running in MODIFY mode", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                CodeTpt = DoctCode = MRCode = ExtraCode = OtherCode = MiscCode = FreightCode = TaxCode = ExciseCode = "";
+                if (cbFreight.Text.Trim() != "")
+                    FreightCode = dtLedgers.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();
+                DiscCode = GeneralClass.DiscountLedgerCode;
+                RoffCode = GeneralClass.RoundOffLedgerCode;
+                validation();
+                if (GeneralClass.CompTaxType == "BILL")
+                {
+                    TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
+                    ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
+                }
+                SaleBillChhSave(TaxName.Substring(0, 3) == "VAT" ? "Local" : "Central");
             }
             catch (Exception e)
             {
@@ -161,46 +145,41 @@ namespace DRATAVIO
             }
         }
 
-        /// <summary>Writes the bill in one transaction, as SaleBillChhModify rewrites it.</summary>
+        /// <summary>Writes the bill in one transaction, the header with the fields SaleBillChhModify rewrites; its own SaleDetailSAVE writes the lines.</summary>
         private void SaleBillChhSave(string TaxType)
         {
+            OlTrSave = GeneralClass.con.BeginTransaction();
             try
             {
-                OlTrSave = null;
-                OlTrSave = GeneralClass.con.BeginTransaction();
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = GeneralClass.con;
                 cmd.Transaction = OlTrSave;
-
-                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderDate, SalChallanDate, SalTptCode, SalLRDate, " +
-                      " SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, " +
+                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderDate, SalChallanDate, SalTptCode, SalLRDate, SalRemarks, " +
+                      " SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, " +
                       " SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, FnYrCode, SalExtraCode, " +
-                      " SalItemWiseTotDisc, SalCashTinNo, SalInvoiceIssueDateTime, SalCashRecd, SalCashReturn, SalDelvLdgCode) " +
-                      " values (?,?,'Retail',?,?,?,?,?,?,?,?, ?,?,?,?,?,?,0,0,?,?,?,?,?, ?,?,?,?,'Sale Counter',?,?,?,?,?,?,?, ?,?,?,?,?,?) ";
-                SetSqlParameters(cmd, GeneralClass.CompID, txtSno.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text, DateInvoice, CodeParty, DateOrder, DateChallan, CodeTpt, DateLR,
+                      " SalItemWiseTotDisc, SalCashTinNo, SalCashRecd, SalCashReturn, SalGstType, SalCessTot, SalInvoiceTime, SalEntryTime, SalExitTime) " +
+                      " values (?,?,'Retail',?,?,?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?,?,?, ?,?,?,?,'Sale Counter',?,?,?,?,?,?,?, ?,?,?,?,?,?,?,?,?) ";
+                cmd.Parameters.Clear();
+                foreach (object v in new object[] { GeneralClass.CompID, txtSno.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text, DateInvoice, CodeParty, DateOrder, DateChallan, CodeTpt, DateLR, txtTableNos.Text,
                     txtDiscountPer.Text, txtDiscountBill.Text, txtTotalAmount.Text, txtExcise.Text, txtTax.Text, txtFreight.Text, txtRound.Text, txtGrand.Text, ExciseCode, TaxCode, FreightCode,
                     OtherCode, MiscCode, cbCashParty.Text, txtCashAddress.Text, TaxType, DoctCode, dtpInvoiceDate.Value.ToString("yyyy-MM-dd"), MRCode, txtMobile.Text, GeneralClass.FnYrCode, ExtraCode,
-                    TotItmWiseDisc, txtRegTinNo.Text, DateTime.Now.ToString("dd/MM/yyyy HH:mm:tt"), txtCashRecd.Text, txtCashReturn.Text, CodeParty);
+                    TotItmWiseDisc, txtRegTinNo.Text, txtCashRecd.Text, txtCashReturn.Text, LedgerGstType, txtCess.Text, DateTime.Now.ToString("HH:mm:ss"),
+                    dtpInTime.Value.ToString("yyyy-MM-dd HH:mm:ss"), dtpOutTime.Value.ToString("yyyy-MM-dd HH:mm:ss") })
+                    AddParam(cmd, v);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
-
                 SaleDetailSAVE();
-
                 SaleTaxExcSAVE();
-
                 SaleParLedSAVE();
-
-                if (cbPayType.Text == "Cash")
+                if (cbPayType.Text == "Cash" || cbPayType.Text == "Card" || cbPayType.Text == "Paytm")
                 {
                     AcTranType = "Receipt Ag. Sale";
-                    SQL = " Insert into tPartyLedger values ( ?,?,?,?," +
-                          "'0',?,?,0,0,0, ?,?)";
-                    SetSqlParameters(cmd, GeneralClass.CompID, AcTranType, CashCode, txtInvoice.Text,
-                        txtInvoice.Text, DateInvoice, txtGrand.Text, GeneralClass.FnYrCode);
-                    cmd.CommandText = SQL;
+                    cmd.CommandText = " Insert into tPartyLedger values ( ?,?,?,?,'0',?,?,0,0,0, ?,?)";
+                    cmd.Parameters.Clear();
+                    foreach (object v in new object[] { GeneralClass.CompID, AcTranType, CashCode, txtInvoice.Text, txtInvoice.Text, DateInvoice, Convert.ToDecimal(txtGrand.Text), GeneralClass.FnYrCode })
+                        AddParam(cmd, v);
                     cmd.ExecuteNonQuery();
                 }
-
                 OlTrSave.Commit();
                 MessageBox.Show(" SALE BILL SAVED", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshForm();
@@ -210,13 +189,6 @@ namespace DRATAVIO
                 MessageBox.Show(e.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 OlTrSave.Rollback();
             }
-        }
-
-        private void SetSqlParameters(OleDbCommand cmd, params object[] values)
-        {
-            cmd.Parameters.Clear();
-            foreach (object value in values)
-                AddParam(cmd, value);
         }
 
         private void DiscCalc()
@@ -229,23 +201,20 @@ namespace DRATAVIO
             catch (Exception) { }
         }
 
-        /// <summary>Rounds the grand total to whole rupees when the setting asks for it; the difference goes to txtRound.</summary>
+        /// <summary>With the auto-round setting, the grand total goes to whole rupees and the difference to txtRound.</summary>
         private void AutoRound()
         {
-            if (GeneralClass.SaleBillAutoRound == "True")
-            {
-                decimal grand = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text);
-                decimal whole = Math.Round(grand, 0);
-                txtRound.Text = Math.Round(whole - grand, 2).ToString();
-                txtGrand.Text = whole.ToString();
-            }
+            if (GeneralClass.SaleBillAutoRound != "True") return;
+            decimal grand = Convert.ToDecimal(txtGrand.Text) - Convert.ToDecimal(txtRound.Text);
+            txtRound.Text = (Math.Round(grand, 0) - grand).ToString();
+            txtGrand.Text = Math.Round(grand, 0).ToString();
         }
 
         private void validation()
         {
             if (dgv1.Rows[0].Cells[0].Value == null)
                 throw new Exception("No Items Entered");
-            if (StatusCheck == false && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+            if (!StatusCheck && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
                 throw new Exception("This Bill No. is Already Entered");
         }
 
@@ -253,7 +222,8 @@ namespace DRATAVIO
         private void fillCustRetDetail()
         {
             OleDbCommand cmd = new OleDbCommand("Select CustAddress, CustMobile, CustTinNo from mCustomersRetail where CustName=? and CompId=? ", GeneralClass.con);
-            SetSqlParameters(cmd, cbCashParty.Text, GeneralClass.CompID);
+            AddParam(cmd, cbCashParty.Text);
+            AddParam(cmd, GeneralClass.CompID);
             DataTable dt = new DataTable();
             new OleDbDataAdapter(cmd).Fill(dt);
             if (dt.Rows.Count == 0) return;

@@ -427,7 +427,7 @@ namespace DRATAVIO
                     dgv1.Rows[i].Cells[24].Value = dt.Rows[i][24];
                     // The store name is looked up from its code. A missing store throws like the
                     // tax lookup above.
-                    dgv1.Rows[i].Cells[25].Value = (from d in dtStores.AsEnumerable() where d["StoreCode"].ToString() == dt.Rows[i][26].ToString() select d["Store"].ToString()).First();
+                    dgv1.Rows[i].Cells[25].Value = (from d in dtStores.AsEnumerable() where d["StorCode"].ToString() == dt.Rows[i][26].ToString() select d["Store"].ToString()).First();
                     dgv1.Rows[i].Cells[26].Value = dt.Rows[i][27];
                     dgv1.Rows[i].Cells[27].Value = dt.Rows[i][28];
                     dgv1.Rows[i].Cells[28].Value = dt.Rows[i][29];
