@@ -1188,6 +1188,7 @@ namespace DRATAVIO
             this.txtOther.Leave += this.txtOther_Leave;
             this.txtMisc.Leave += this.txtMisc_Leave;
             this.txtRound.Leave += this.txtRound_Leave;
+            this.Load += this.frmStockReceive_Load;
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(1250, 1000);
             this.KeyPreview = true;

@@ -70,8 +70,8 @@ namespace DRATAVIO.Tests
             Row("tPrnJobCardDetails", "JcPrdCode", "PRD10001", "SoOrderNo", "SO1", "JcNo", "JC1", "JcQuantity", 6, "CompId", "COID1001");
             Row("tPrnFinishTransfer", "FgtNo", "FGT1", "CompId", "COID1001", "FgtDate", Day1);
             Row("tPrnFinishTransferDetails", "FgtPrdCode", "PRD10001", "CompId", "COID1001", "FgtNo", "FGT1", "JcNo", "JC1", "FgtTransferQty", 6);
-            Row("tPurchaseDetail", "CompId", "COID1001", "PurInwardNo", "P1", "PurSno", 1, "PurPrdCode", "PRD10001", "PurBatch", "B1", "PurQty", 20, "PurRate", 25, "PurMRP", 150,
-                "PurAmount", 500, "PurTaxCode", "TAX10001", "PurTaxAmt", 90, "PurTaxOnAmt", 500);
+            Row("tPurchaseDetail", "CompId", "COID1001", "PurInwardNo", "P1", "PurSerial", 1, "PurPrdCode", "PRD10001", "PurBatch", "B1", "PurQty", 20, "PurRate", 25, "PurMRP", 150,
+                "PurAmount", 500, "PurTaxCode", "TAX10001", "PurTaxAmt", 90, "PurAmtOnTax", 500);
             Row("tPurchaseDetailBLLPL", "CompId", "COID1001", "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "TotalBL", 12.5, "TotalLPL", 10);
             Row("tTaxPur", "CompId", "COID1001", "PurTaxInwardNo", "P1", "PurTaxSerial", 0, "PurTaxCode", "TAX10001", "PurTaxAmount", 500, "PurTaxTax", 90);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 25, "PrdlPurQty", 20,

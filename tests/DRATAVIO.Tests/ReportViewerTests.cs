@@ -116,7 +116,7 @@ namespace DRATAVIO.Tests
             foreach (var d in new[] { new DateTime(2026, 3, 31), new DateTime(2026, 4, 1), new DateTime(2026, 4, 30, 18, 0, 0), new DateTime(2026, 5, 1) })
             {
                 Sql("Insert into tPurchase (CompId, FnYrCode, PurInwardNo, PurInwardDate) values ('COID1001', 'FNY10001', 'UK-" + d.ToString("MMdd") + "', '" + d.ToString("yyyy-MM-dd HH:mm:ss") + "')");
-                Sql("Insert into tPurchaseDetail (CompId, PurInwardNo, PurSno, PurQty) values ('COID1001', 'UK-" + d.ToString("MMdd") + "', 1, 2)");
+                Sql("Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurQty) values ('COID1001', 'UK-" + d.ToString("MMdd") + "', 1, 2)");
             }
             GeneralClass.RepVoucName = "UkAnn17C";
             GeneralClass.VatEntryFrom = new DateTime(2026, 4, 1);
