@@ -463,7 +463,6 @@ namespace DRATAVIO
             this.dgv1.Name = "dgv1";
             this.dgv1.Location = new System.Drawing.Point(10, 300);
             this.dgv1.Size = new System.Drawing.Size(900, 150);
-            this.dgv1.AllowUserToAddRows = false;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgv1_DcSr, this.dgv1_DcCompany, this.dgv1_DcProduct, this.dgv1_DcUnit, this.dgv1_DcBatchNo, this.dgv1_DcMfg, this.dgv1_DcExp, this.dgv1_DcQuantity, this.dgv1_DcRetQty, this.dgv1_DcFree, this.dgv1_DcDisc, this.dgv1_DcMrp, this.dgv1_DcRate, this.dgv1_DcAmount, this.dgv1_DcExcise, this.dgv1_DcExciseAmt, this.DcTax, this.dgv1_DcTaxAmt, this.dgv1_DcPrdCode, this.dgv1_DcRemark1, this.dgv1_DcRemark2, this.dgv1_DcAmtWoExc, this.dgv1_DcAmtWoTax, this.dgv1_DcStore, this.dgv1_DcMfgBy, this.dgv1_DcSerReq, this.dgv1_DcCost, this.dgv1_DcExcName, this.dgv1_DcTaxName });
             this.dgv1_DcSr.Name = "DcSr";
             this.dgv1_DcSr.HeaderText = "Sr";
@@ -533,6 +532,7 @@ namespace DRATAVIO
             this.panelPrint.Location = new System.Drawing.Point(10, 620);
             this.panelPrint.Size = new System.Drawing.Size(460, 300);
             this.Controls.Add(this.panelPrint);
+            this.cbPrintFormat.Items.AddRange(new object[] { "Preview", "Print" });
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.Location = new System.Drawing.Point(5, 5);
             this.cbPrintFormat.Size = new System.Drawing.Size(140, 22);
@@ -668,7 +668,6 @@ namespace DRATAVIO
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 2170);
             this.dgvTaxDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgvTaxDetails_TaxName, this.Value, this.dgvTaxDetails_TaxAmount });
             this.dgvTaxDetails_TaxName.Name = "TaxName";
             this.dgvTaxDetails_TaxName.HeaderText = "Tax Name";
@@ -680,7 +679,6 @@ namespace DRATAVIO
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.Location = new System.Drawing.Point(10, 2330);
             this.dgvExciseDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgvExciseDetails_ExciseType, this.dgvExciseDetails_ExcAmount, this.dgvExciseDetails_ExcTaxAmount });
             this.dgvExciseDetails_ExciseType.Name = "ExciseType";
             this.dgvExciseDetails_ExciseType.HeaderText = "Excise Type";

@@ -989,6 +989,7 @@ namespace DRATAVIO
             this.label_cbPurcType.Location = new System.Drawing.Point(310, 769);
             this.label_cbPurcType.Size = new System.Drawing.Size(140, 20);
             this.Controls.Add(this.label_cbPurcType);
+            this.cbPurcType.Items.AddRange(new object[] { "Purchase Return", "Pur Return Challan" });
             this.cbPurcType.Name = "cbPurcType";
             this.cbPurcType.Location = new System.Drawing.Point(455, 766);
             this.cbPurcType.Size = new System.Drawing.Size(140, 22);
@@ -1015,7 +1016,6 @@ namespace DRATAVIO
             this.dgv1.Name = "dgv1";
             this.dgv1.Location = new System.Drawing.Point(10, 1142);
             this.dgv1.Size = new System.Drawing.Size(900, 150);
-            this.dgv1.AllowUserToAddRows = false;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.Mfg, this.Exp, this.Quantity, this.RetQty, this.Fre, this.Dis, this.mr, this.DcRates, this.Amt, this.Excise, this.ExciseA, this.DcTax, this.DcTaxAmt, this.ProdCode, this.Remark1, this.Remark2, this.AmtWoExc, this.DcTaxAmtt, this.Store, this.DcPurRate, this.DcPurCost, this.DcPurMfgBy });
             this.Sr.Name = "Sr";
             this.Sr.HeaderText = "Sr";
@@ -1084,7 +1084,6 @@ namespace DRATAVIO
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.Location = new System.Drawing.Point(10, 1772);
             this.dgvExciseDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.ExcName.Name = "ExcName";
             this.ExcName.HeaderText = "Exc Name";
@@ -1096,7 +1095,6 @@ namespace DRATAVIO
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 1932);
             this.dgvTaxDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.TaxName.Name = "TaxName";
             this.TaxName.HeaderText = "Tax Name";
@@ -1171,6 +1169,7 @@ namespace DRATAVIO
             this.panelPrint.Location = new System.Drawing.Point(10, 3342);
             this.panelPrint.Size = new System.Drawing.Size(460, 300);
             this.Controls.Add(this.panelPrint);
+            this.cbPrintFormat.Items.AddRange(new object[] { "Preview", "Print" });
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.Location = new System.Drawing.Point(5, 5);
             this.cbPrintFormat.Size = new System.Drawing.Size(140, 22);

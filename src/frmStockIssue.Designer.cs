@@ -707,6 +707,7 @@ namespace DRATAVIO
             this.label_cbPayType.Location = new System.Drawing.Point(910, 433);
             this.label_cbPayType.Size = new System.Drawing.Size(140, 20);
             this.Controls.Add(this.label_cbPayType);
+            this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.cbPayType.Name = "cbPayType";
             this.cbPayType.Location = new System.Drawing.Point(1055, 430);
             this.cbPayType.Size = new System.Drawing.Size(140, 22);
@@ -1072,7 +1073,6 @@ namespace DRATAVIO
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.Location = new System.Drawing.Point(10, 1048);
             this.dgvExciseDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.ExcName.Name = "ExcName";
             this.ExcName.HeaderText = "Exc Name";
@@ -1094,7 +1094,6 @@ namespace DRATAVIO
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 1528);
             this.dgvTaxDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.Value, this.TaxAmount });
             this.TaxName.Name = "TaxName";
             this.TaxName.HeaderText = "Tax Name";
@@ -1122,7 +1121,6 @@ namespace DRATAVIO
             this.dgv1.Name = "dgv1";
             this.dgv1.Location = new System.Drawing.Point(10, 2928);
             this.dgv1.Size = new System.Drawing.Size(900, 150);
-            this.dgv1.AllowUserToAddRows = false;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.Tax, this.TaxA, this.Excise, this.ExciseA, this.ProdCode, this.Remark1, this.Remark2, this.TaxAmt, this.ExcAmtt, this.Store, this.StoreTo, this.PurRate, this.Cost, this.MfgBy });
             this.Sr.Name = "Sr";
             this.Sr.HeaderText = "Sr";
@@ -1237,6 +1235,7 @@ namespace DRATAVIO
             this.panelPrint.Location = new System.Drawing.Point(10, 4798);
             this.panelPrint.Size = new System.Drawing.Size(460, 300);
             this.Controls.Add(this.panelPrint);
+            this.cbPrintFormat.Items.AddRange(new object[] { "Preview", "Print" });
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.Location = new System.Drawing.Point(5, 5);
             this.cbPrintFormat.Size = new System.Drawing.Size(140, 22);

@@ -326,14 +326,14 @@ namespace DRATAVIO
                 txtMisc.Text = dt.Rows[0][23].ToString();
                 txtRound.Text = dt.Rows[0][24].ToString();
                 txtGrand.Text = dt.Rows[0][25].ToString();
-                // The bill-level excise and tax names in columns 26 and 27 are applied only in
-                // BILL mode. First() throws if a stored name is missing from the master tables,
+                // The bill-level excise and tax codes in columns 26 and 27 are shown by name only
+                // in BILL mode. First() throws if a stored code is missing from the master tables,
                 // and the catch then shows the error.
                 if (GeneralClass.CompTaxType == "BILL")
                 {
-                    string DisText = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dt.Rows[0][26].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                    string DisText = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[0][26].ToString()).Select(d => d["ExciseName"].ToString()).First();
                     cbExcise.SelectedIndex = cbExcise.Items.IndexOf(DisText);
-                    string TaxText = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dt.Rows[0][27].ToString()).Select(d => d["TaxName"].ToString()).First();
+                    string TaxText = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[0][27].ToString()).Select(d => d["TaxName"].ToString()).First();
                     cbTax.SelectedIndex = cbTax.Items.IndexOf(TaxText);
 
                 }

@@ -973,7 +973,6 @@ namespace DRATAVIO
             this.dgv1.Name = "dgv1";
             this.dgv1.Location = new System.Drawing.Point(10, 1734);
             this.dgv1.Size = new System.Drawing.Size(900, 150);
-            this.dgv1.AllowUserToAddRows = false;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.DcSr, this.DcMake, this.DcProduct, this.DcUnit, this.DcBatchNo, this.DcMfg, this.DcExp, this.DcQuantity, this.DcDeal, this.DcDisc, this.DcMrp, this.DcRate, this.DcAmount, this.DcTax, this.DcTaxAmt, this.DcExcise, this.DcExciseAmt, this.DcPrdCode, this.DcRemark1, this.DcRemark2, this.DcTaxOnAmt, this.DcExcOnAmt, this.DcStore, this.DcMfgBy, this.Mfg, this.Exp });
             this.DcSr.Name = "DcSr";
             this.DcSr.HeaderText = "Sr";
@@ -1031,7 +1030,6 @@ namespace DRATAVIO
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.Location = new System.Drawing.Point(10, 1894);
             this.dgvExciseDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.ExcName.Name = "ExcName";
             this.ExcName.HeaderText = "Exc Name";
@@ -1043,7 +1041,6 @@ namespace DRATAVIO
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 2054);
             this.dgvTaxDetails.Size = new System.Drawing.Size(900, 150);
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.TaxName.Name = "TaxName";
             this.TaxName.HeaderText = "Tax Name";

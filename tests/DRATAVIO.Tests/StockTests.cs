@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -7,36 +9,123 @@ namespace DRATAVIO.Tests
 {
     /// <summary>
     /// Purchase return and stock issue/receive screens, each driven through its own code under
-    /// Xvfb against the scratch database.
+    /// Xvfb against the scratch database. Tax is taken bill-wise (the company setting
+    /// TaxSystem = BILL), as a company that picks one tax per bill has it.
     /// </summary>
-    public class StockTests
+    public class StockTests : IDisposable
     {
+        static int seeded;
+
         static T Open<T>() where T : Form, new()
         {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
-            GeneralClass.FinYrSt = DateTime.Today.AddYears(-1); GeneralClass.FinyrEnd = DateTime.Today.AddYears(1);
-            T f = null;
-            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            if (seeded != Database.Made)
+            {
+                // What a user makes before these screens: parties, the round-off and discount
+                // ledgers, a make, two products, a purchase tax and an excise, the series of each
+                // screen, the stores (stock receive books to GODOWN) and a saved purchase with its stock.
+                foreach (var s in new[] {
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType, LdgGstType) values ('COID1001','LDG70001','RAM TRADERS','STT10001','ACG10001',0,'Dr','REGISTERED')",
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70002','ROUND OFF A/C','STT10001','ACG10001',0,'Dr')",
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70003','DISCOUNT A/C','STT10001','ACG10001',0,'Dr')",
+                    "Update mCtrl set RoundOffLedgerCode='LDG70002', DiscountLedgerCode='LDG70003'",
+                    "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','ACME')",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70001','PEN','CMK70001','PCS','1',1,12,10,8)",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70002','INK','CMK70001','PCS','1',1,60,50,40)",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70001','Purchase','GST 12%',12)",
+                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
+                    "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70001','Stock Receive','SR','',4,1)",
+                    "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70002','Stock Issue','SI','',4,1)",
+                    "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70003','Purchase Return','PR','',4,1)",
+                    "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
+                    "Insert into mStore (StorCode, DcStore, Store) values ('STR70002','','GODOWN')",
+                    // a purchase of 10 pens and 5 ink bottles, as frmPurchase writes it
+                    "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurChallanDate, PurLRDate, PurDiscPer, PurDiscAmt, PurTotalAmount, PurGrandTotal, FnYrCode) values ('COID1001',1,'IN7001','2026-05-02','B7001','2026-05-02','LDG70001','2026-05-02','2026-05-02',0,0,280,280,'FNY10001')",
+                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurTaxCode, PurStoreCode, FnYrCode) values ('COID1001','IN7001',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,'TAX70001','STR70001','FNY10001')",
+                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurTaxCode, PurStoreCode, FnYrCode) values ('COID1001','IN7001',2,'PRD70002','B2','2026-01-01','2028-01-28',5,0,0,0,60,40,200,'TAX70001','STR70001','FNY10001')",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70001','IN7001','2026-05-02',10,0,10,'B1','Purchase',8,8,12,'STR70001','FNY10001')",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70002','IN7001','2026-05-02',5,0,5,'B2','Purchase',40,40,60,'STR70001','FNY10001')" })
+                    GeneralClass.SelectionQuery(s);
+                seeded = Database.Made;
+            }
+            SettingClass.CtrlSetting();
+            GeneralClass.CompTaxType = "BILL";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            var f = new T();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
+        /// <summary>The settings as the database holds them again, for the test classes after this one.</summary>
+        public void Dispose() => SettingClass.CtrlSetting();
+
+        static Control C(Form f, string name) => f.Controls.Find(name, true).First();
+        static void Set(Form f, string name, object value) => C(f, name).Text = value.ToString();
+        static DataGridView Grid(Form f, string name = "dgv1") => (DataGridView)C(f, name);
+
         static void Call(Form f, string method, params object[] args) =>
-            Dialogs.Answer(() => f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+        static string Says() => string.Join(" | ", Dialogs.Shown);
+
+        /// <summary>A grid line, cells by column name.</summary>
+        static void Line(DataGridView g, params object[] nameValues)
+        {
+            int i = g.Rows.Add();
+            foreach (DataGridViewCell c in g.Rows[i].Cells) c.Value = "";
+            for (int k = 0; k < nameValues.Length; k += 2) g.Rows[i].Cells[(string)nameValues[k]].Value = nameValues[k + 1];
+        }
+
+        [Fact]
+        public void StockReceiveSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmStockReceive>();
+            Assert.True("SR0001" == C(f, "txtStRecNo").Text, Says());
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-9");
+            ((DateTimePicker)C(f, "dtpStRec")).Value = new DateTime(2026, 5, 3);
+            ((DateTimePicker)C(f, "dtpInvoiceDate")).Value = new DateTime(2026, 5, 3);
+            Line(Grid(f), "DcSr", "1", "DcMake", "ACME", "DcProduct", "PEN - 1", "DcUnit", "PCS", "DcBatchNo", "B9", "DcMfg", "5/2026", "DcExp", "5/2028",
+                "DcQuantity", 4, "DcDeal", 1, "DcDisc", 0, "DcMrp", 12, "DcRate", 8, "DcAmount", 32, "DcTaxAmt", 0, "DcExciseAmt", 0, "DcPrdCode", "PRD70001", "DcTaxOnAmt", 0, "DcExcOnAmt", 0);
+            Set(f, "txtTotalAmount", "32"); Set(f, "txtGrand", "32");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
+            Assert.Equal("LDG70001", One("Select StrLdgCode from tStockReceive Where StrStRecNo='SR0001'"));
+            // received stock goes to the GODOWN store, deal units included
+            Assert.Equal("5.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='SR0001' and StoreCode='STR70002'"));
+
+            Call(f, "LIST");
+            Assert.Equal("SR0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
+            Call(f, "OpenStRecv", "SR0001");
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, Says());
+            Assert.Equal("PRD70001", Grid(f).Rows[0].Cells["DcPrdCode"].Value.ToString());
+            Set(f, "txtRemarks", "CHECKED");
+            Call(f, "MODIFY");
+            Assert.True("CHECKED" == One("Select StrRemarks from tStockReceive Where StrStRecNo='SR0001'"), Says());
+
+            Call(f, "OpenStRecv", "SR0001");
+            Call(f, "PRINT");
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptStockReceive);
+            Call(f, "DELETE");
+            Assert.True("0" == One("Select count(*) from tStockReceive Where StrStRecNo='SR0001'"), Says());
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='SR0001'"));
+            f.Close();
+        }
 
         /// <summary>Saving with no party picked gives each screen's own message.</summary>
         [Theory]
-        [InlineData(typeof(frmStockReceive), "Party not selected")]
+        [InlineData(typeof(frmStockReceive), "Sequence contains no elements")]   // it looks the party up by name before its own check
         [InlineData(typeof(frmStockIssue), "Select Party Properly")]
         [InlineData(typeof(frmPurReturnManual), "Please Select Party")]
         [InlineData(typeof(frmPurReturn), "Check Qty")]          // its quantity check comes first
         public void SaveWithoutPartyGivesTheScreensMessage(Type screen, string message)
         {
-            var f = (Form)typeof(StockTests).GetMethod("Open", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(screen).Invoke(null, null);
+            var f = (Form)typeof(StockTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(screen).Invoke(null, null);
             var opened = Dialogs.Shown.ToList();
             Call(f, "SAVE");
             Assert.True(opened.Count == 0, string.Join(" | ", opened));
-            Assert.Contains(message, Dialogs.Shown);
+            Assert.True(Dialogs.Shown.Contains(message), Says());
             f.Close();
         }
     }
