@@ -350,10 +350,10 @@ namespace DRATAVIO
 
                     // Store Transfer
                     StrCode = (from d in dtStores.AsEnumerable()
-                               where d.Field<String>("StorName") == dgv1.Rows[i].Cells[22].Value.ToString()
+                               where d.Field<String>("Store") == dgv1.Rows[i].Cells[22].Value.ToString()
                                select d["StorCode"].ToString()).First();
                     StrCodeTo = (from d in dtStores.AsEnumerable()
-                                 where d.Field<String>("StorName") == dgv1.Rows[i].Cells[23].Value.ToString()
+                                 where d.Field<String>("Store") == dgv1.Rows[i].Cells[23].Value.ToString()
                                  select d["StorCode"].ToString()).First();
 
                     // Positional insert; the parameter order below must follow the

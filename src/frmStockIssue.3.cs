@@ -96,9 +96,9 @@ namespace DRATAVIO
                     else
                         DateExp = exp.Substring(2, 4) + "-" + exp.Substring(0, 1) + "-" + 28;
 
-                    StrCode = dtStores.AsEnumerable().Where(d => d["StorName"].ToString() == (dgv1.Rows[i].Cells[22].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[22].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
                     
-                    StrCodeTo = dtStores.AsEnumerable().Where(d => d["StorName"].ToString() == (dgv1.Rows[i].Cells[23].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StrCodeTo = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[23].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
 
                     SQL = " Insert into tStockIssueDetail values (?,?, ?, ?,?,?, ?, "
                         + "?, ?,?,  ?, "

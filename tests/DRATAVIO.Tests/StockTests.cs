@@ -34,6 +34,7 @@ namespace DRATAVIO.Tests
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70001','PEN','CMK70001','PCS','1',1,12,10,8)",
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70002','INK','CMK70001','PCS','1',1,60,50,40)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70001','Purchase','GST 12%',12)",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70002','Sales','GST 12% S',12)",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70001','Stock Receive','SR','',4,1)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70002','Stock Issue','SI','',4,1)",
@@ -110,6 +111,42 @@ namespace DRATAVIO.Tests
             Call(f, "DELETE");
             Assert.True("0" == One("Select count(*) from tStockReceive Where StrStRecNo='SR0001'"), Says());
             Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='SR0001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void StockIssueSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmStockIssue>();
+            Assert.True("SI0001" == C(f, "txtStIssueNo").Text, Says());
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "cbInvoiceType", "StockIssue");
+            ((DateTimePicker)C(f, "dtpStIssueDate")).Value = new DateTime(2026, 5, 4);
+            var g = Grid(f);
+            int r = g.Rows.Add("1", "ACME", "PEN - 1", "PCS", "B1", "1/2026", "1/2028", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD70001", "", "", 0, 0, "MAIN", "MAIN", 8, 8, "");
+            Set(f, "txtTotalAmount", "20");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Saved"), Says());
+            Assert.Equal("StockIssue", One("Select StiIssueType from tStockIssue Where StiStIssueNo='SI0001'"));
+            Assert.Equal("PRD70001", One("Select StiPrdCode from tStockIssueDetail Where StiStIssueNo='SI0001'"));
+            // the issued quantity leaves stock
+            Assert.Equal("-2.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='SI0001'"));
+
+            Call(f, "LIST");
+            Assert.Equal("SI0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
+            Call(f, "OpenStIssue", "SI0001");
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, Says());
+            Assert.Equal("PRD70001", g.Rows[0].Cells[17].Value.ToString());
+            Set(f, "txtRemarks", "BY HAND");
+            Call(f, "MODIFY");
+            Assert.True("BY HAND" == One("Select StiRemarks from tStockIssue Where StiStIssueNo='SI0001'"), Says());
+
+            Call(f, "OpenStIssue", "SI0001");
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "PRINT");
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptStIssue);
+            Call(f, "DELETE");
+            Assert.True("0" == One("Select count(*) from tStockIssue Where StiStIssueNo='SI0001'"), Says());
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='SI0001'"));
             f.Close();
         }
 
