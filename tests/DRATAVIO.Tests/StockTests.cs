@@ -43,8 +43,8 @@ namespace DRATAVIO.Tests
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70002','','GODOWN')",
                     // a purchase of 10 pens and 5 ink bottles, as frmPurchase writes it
                     "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurChallanDate, PurLRDate, PurDiscPer, PurDiscAmt, PurTotalAmount, PurGrandTotal, FnYrCode) values ('COID1001',1,'IN7001','2026-05-02','B7001','2026-05-02','LDG70001','2026-05-02','2026-05-02',0,0,280,280,'FNY10001')",
-                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurTaxCode, PurStoreCode, FnYrCode) values ('COID1001','IN7001',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,'TAX70001','STR70001','FNY10001')",
-                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurTaxCode, PurStoreCode, FnYrCode) values ('COID1001','IN7001',2,'PRD70002','B2','2026-01-01','2028-01-28',5,0,0,0,60,40,200,'TAX70001','STR70001','FNY10001')",
+                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7001',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,0,'TAX70001',0,'','',80,80,'STR70001','FNY10001')",
+                    "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7001',2,'PRD70002','B2','2026-01-01','2028-01-28',5,0,0,0,60,40,200,0,'TAX70001',0,'','',200,200,'STR70001','FNY10001')",
                     "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70001','IN7001','2026-05-02',10,0,10,'B1','Purchase',8,8,12,'STR70001','FNY10001')",
                     "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70002','IN7001','2026-05-02',5,0,5,'B2','Purchase',40,40,60,'STR70001','FNY10001')" })
                     GeneralClass.SelectionQuery(s);
@@ -147,6 +147,44 @@ namespace DRATAVIO.Tests
             Call(f, "DELETE");
             Assert.True("0" == One("Select count(*) from tStockIssue Where StiStIssueNo='SI0001'"), Says());
             Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='SI0001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseReturnAgainstPurchaseLowersStockAndIsListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmPurReturn>();
+            Assert.True("PR0001" == C(f, "txtPurRetNo").Text, Says());
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInward", "IN7001");
+            Call(f, "cbAgainstInward_Leave", null, EventArgs.Empty);
+            var g = Grid(f);
+            Assert.True("PEN - 1" == g.Rows[0].Cells["DcProduct"].Value?.ToString(), Says());
+            g.Rows[0].Cells["DcRetQty"].Value = 3; g.Rows[0].Cells["DcAmount"].Value = 24;
+            ((DateTimePicker)C(f, "dtpPurRetDate")).Value = new DateTime(2026, 5, 5);
+            Set(f, "txtTotalAmount", "24");
+            Call(f, "SAVE");
+            Assert.True("IN7001" == One("Select PrtInwardNo from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+            Assert.Equal("3.00", One("Select PrtRetQty from tPurReturnDetail Where PrtPurRetNo='PR0001' and PrtPrdCode='PRD70001'"));
+            // the returned pens leave stock
+            Assert.Equal("-3.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='PR0001' and PrdlPrdCode='PRD70001'"));
+
+            Call(f, "LIST");
+            Assert.Equal("PR0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
+            Call(f, "OpenPurRet", "PR0001");
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, Says());
+            Set(f, "txtRemarks", "DAMAGED");
+            Call(f, "MODIFY");
+            Assert.True("DAMAGED" == One("Select PrtRemarks from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+
+            Call(f, "OpenPurRet", "PR0001");
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "PRINT");
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptPurReturn);
+            Call(f, "DELETE");
+            Assert.True("0" == One("Select count(*) from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='PR0001'"));
             f.Close();
         }
 
