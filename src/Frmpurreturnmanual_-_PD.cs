@@ -447,7 +447,7 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[22].Value = dt.Rows[i][21];
                 // First throws when the store code is missing from dtStores, and nothing here
                 // catches it, so the remaining lines are not loaded.
-                dgv1.Rows[i].Cells[23].Value = dtStores.AsEnumerable().Where(d => d["StoreCode"].ToString() == dt.Rows[i][23].ToString())
+                dgv1.Rows[i].Cells[23].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i][23].ToString())
                                         .Select(d => d["Store"].ToString()).First();
 
                 CodePrd = dt.Rows[i]["PrtPrdCode"].ToString();

@@ -120,9 +120,9 @@ namespace DRATAVIO
                     {
                         strExprDt = vd1.Substring(2, 4) + "/" + vd1.Substring(0, 1) + "/" + 28;
                     }
-                    // The store is looked up by the name in cell 20, and First() throws if no
+                    // The store is looked up by the name in cell 23, and First() throws if no
                     // store has that name.
-                    StorgeCode =dtStores.AsEnumerable().Where(d => d["StorName"].ToString() == dgv1.Rows[i].Cells[20].Value.ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StorgeCode =dtStores.AsEnumerable().Where(d => d["Store"].ToString() == dgv1.Rows[i].Cells[23].Value.ToString()).Select(d => d["StorCode"].ToString()).First();
                      
 
                     SQL = " Insert into tPurReturnDetail "
@@ -326,7 +326,7 @@ namespace DRATAVIO
                         strExprDt = vd1.Substring(2, 4) + "/" + vd1.Substring(0, 1) + "/" + 28;
                     }
 
-                    StorgeCode = dtStores.AsEnumerable().Where(d => d["StorName"].ToString() == dgv1.Rows[i].Cells[20].Value.ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StorgeCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == dgv1.Rows[i].Cells[23].Value.ToString()).Select(d => d["StorCode"].ToString()).First();
             
 
                     SQL = " Insert into tPurReturnChallanDetail "

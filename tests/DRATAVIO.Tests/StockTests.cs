@@ -188,6 +188,40 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void ManualPurchaseReturnLowersStockAndIsListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmPurReturnManual>();
+            Assert.True("PR0001" == C(f, "txtPurRetNo").Text, Says());
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "B7001");
+            ((DateTimePicker)C(f, "dtpPurRetDate")).Value = new DateTime(2026, 5, 6);
+            Grid(f).Rows.Add("1", "ACME", "INK - 1", "PCS", "B2", "1/2026", "1/2028", 5, 2, 0, 0, 60, 40, 80, "", 0, "", 0, "PRD70002", "", "", 0, 0, "MAIN", 40, 40, "");
+            Set(f, "txtTotalAmount", "80");
+            Call(f, "SAVE");
+            Assert.True("Manual" == One("Select PrtRetType from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+            Assert.Equal("STR70001", One("Select PrtStoreCode from tPurReturnDetail Where PrtPurRetNo='PR0001'"));
+            // the two returned bottles leave stock
+            Assert.Equal("-2.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='PR0001' and PrdlPrdCode='PRD70002'"));
+
+            Call(f, "LIST");
+            Assert.Equal("PR0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
+            Call(f, "OpenPurRet", "PR0001");
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, Says());
+            Assert.Equal("MAIN", Grid(f).Rows[0].Cells[23].Value.ToString());
+            Set(f, "txtRemarks", "LEAKING");
+            Call(f, "MODIFY");
+            Assert.True("LEAKING" == One("Select PrtRemarks from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+
+            Call(f, "OpenPurRet", "PR0001");
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "PRINT");
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptPurReturn);
+            Call(f, "DELETE");
+            Assert.True("0" == One("Select count(*) from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='PR0001'"));
+            f.Close();
+        }
+
         /// <summary>Saving with no party picked gives each screen's own message.</summary>
         [Theory]
         [InlineData(typeof(frmStockReceive), "Sequence contains no elements")]   // it looks the party up by name before its own check
