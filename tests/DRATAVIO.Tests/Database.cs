@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Data;
 using Xunit;
 
@@ -35,6 +36,7 @@ namespace DRATAVIO.Tests
         {
             Type testClass = TestClass();
             if (testClass == owner) { if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open(); return; }
+            ProgramState();
             if (Environment.GetEnvironmentVariable("DRATAVIO_DB_PORT") == null)
                 Environment.SetEnvironmentVariable("DRATAVIO_DB_PORT", "3307");
             GeneralClass.con.Close();
@@ -54,6 +56,22 @@ namespace DRATAVIO.Tests
             if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open();
             owner = testClass;
             Made++;
+        }
+
+        private static System.Collections.Generic.Dictionary<System.Reflection.FieldInfo, object> state;
+
+        /// <summary>
+        /// Puts the program's shared settings (the static fields of GeneralClass, GeneralClass2 and
+        /// ClassForLocVar) back to what they were before the first test class ran, as a new login
+        /// would find them, so that no class sees another's settings.
+        /// </summary>
+        private static void ProgramState()
+        {
+            var fields = new[] { typeof(GeneralClass), typeof(GeneralClass2), typeof(ClassForLocVar) }
+                .SelectMany(t => t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                .Where(f => !f.IsLiteral && !f.IsInitOnly);
+            if (state == null) state = fields.ToDictionary(f => f, f => f.GetValue(null));
+            else foreach (var kv in state) kv.Key.SetValue(null, kv.Value);
         }
 
         /// <summary>The test class whose test is running: the outermost caller in this assembly.</summary>
