@@ -2,67 +2,66 @@
 -- Column order follows the positional inserts of the code; columns the program adds itself
 -- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
 
+-- the cheque's Dr/Cr side and a blank narration follow the cheque number and the clear date (1900-01-01 until cleared)
 CREATE TABLE `tBankReconciliation` (
-  `BrTranNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `BrLdgCode` VARCHAR(100) NULL,
   `BrTranType` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
+  `BrTranNo` VARCHAR(100) NULL,
   `BrTranDate` DATETIME NULL,
   `BrTranAmount` DECIMAL(18,2) NULL,
-  `BrClearDate` VARCHAR(100) NULL,
-  `BrChequeNo` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `BrDrCr` VARCHAR(2) NULL,
+  `BrChequeNo` VARCHAR(20) NULL,
+  `BrClearDate` DATETIME NULL,
+  `BrNarration` VARCHAR(100) NULL
 );
 
+-- frmPurchase's positional insert: batch, its purchase figures, where it came from ('Purchase'), sale rate and discount, inward date
 CREATE TABLE `tBatchRegister` (
+  `CompId` VARCHAR(100) NULL,
+  `BatchCode` VARCHAR(100) NULL,
   `PrdCode` VARCHAR(100) NULL,
   `BatchNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `Cost` VARCHAR(100) NULL,
-  `BatchCode` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
+  `MfgDate` VARCHAR(20) NULL,
+  `ExpDate` VARCHAR(20) NULL,
   `MRP` DECIMAL(18,2) NULL,
-  `Col8` DECIMAL(18,2) NULL,
+  `Cost` DECIMAL(18,2) NULL,
   `PurRate` DECIMAL(18,4) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `SaleDiscPer` DECIMAL(18,2) NULL,
+  `BatchFrom` VARCHAR(20) NULL,
   `SaleRate` DECIMAL(18,4) NULL,
-  `Col13` VARCHAR(100) NULL
+  `SaleDiscPer` DECIMAL(18,2) NULL,
+  `BatchDate` DATETIME NULL
 );
 
 CREATE TABLE `tExcPo` (
-  `PoOrderNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoExcSerial` INT NULL,
+  `PoExcCode` VARCHAR(100) NULL,
+  `PoExcAmount` DECIMAL(18,2) NULL,
+  `PoExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 7 values (frmPurchase.14.cs, frmPurchase.17.cs, frmPurchase.2.cs, frmSale.9.cs), 8 values (frmPurchase.2.cs)
--- added at run time (frmSettings): 
+-- FnYrCode is added after these (85); frmPurchase.2's challan path writes an eighth value, the other inserts seven
 CREATE TABLE `tExcPur` (
-  `PurExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `PurExcInwardNo` VARCHAR(100) NULL,
+  `PurExcSerial` INT NULL,
+  `PurExcCode` VARCHAR(100) NULL,
+  `PurExcAmount` DECIMAL(18,2) NULL,
+  `PurExcTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcPurCh` (
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchExcSerial` INT NULL,
   `ExcCode` VARCHAR(100) NULL,
-  `PchExcAmount` VARCHAR(100) NULL,
-  `PchExcTax` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PchExcAmount` DECIMAL(18,2) NULL,
+  `PchExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -96,24 +95,23 @@ CREATE TABLE `tExcPurRetCh` (
 );
 
 CREATE TABLE `tExcReplRec` (
-  `RprExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `RprExcInwardNo` VARCHAR(100) NULL,
+  `RprExcSerial` INT NULL,
+  `RprExcCode` VARCHAR(100) NULL,
+  `RprExcAmount` DECIMAL(18,2) NULL,
+  `RprExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSale.13.cs, frmSale.5.cs, frmSaleCounter..cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs)
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85); frmSaleHotel's inserts still write six values
 CREATE TABLE `tExcSale` (
-  `SalExcInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SalExcCode` DECIMAL(18,2) NULL,
-  `SalExcSerial` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `SalExcInvoiceNo` VARCHAR(100) NULL,
+  `SalExcSerial` INT NULL,
+  `SalExcCode` VARCHAR(100) NULL,
+  `SalExcAmount` DECIMAL(18,2) NULL,
+  `SalExcTax` DECIMAL(18,2) NULL
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 7 values (frmSale.16.cs)
@@ -178,15 +176,15 @@ CREATE TABLE `tExcStRec` (
 );
 
 CREATE TABLE `tFormsIssue` (
-  `FormNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
-  `FormName` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `FormName` VARCHAR(100) NULL,
+  `EntryDate` DATETIME NULL,
+  `FormNo` VARCHAR(100) NULL,
   `IssueDate` DATETIME NULL,
-  `InvoiceNos` VARCHAR(100) NULL,
-  `ValueOn` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL,
+  `InvoiceNos` VARCHAR(500) NULL,
+  `ValueOn` VARCHAR(20) NULL,
+  `Available` BOOLEAN default 0 NOT NULL,
   `LdgCode` VARCHAR(100) NULL
 );
 
@@ -250,20 +248,20 @@ CREATE TABLE `tPartyLedger` (
   `PLDebit` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85)
 CREATE TABLE `tPpdQpdCodLedgAdjust` (
+  `CompId` VARCHAR(100) NULL,
   `PlqpcTranType` VARCHAR(100) NULL,
-  `PlqpcTranNo` VARCHAR(100) NULL,
   `PlqpcLdgCode` VARCHAR(100) NULL,
   `PlqpcInvoiceNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
+  `PlqpcTranNo` VARCHAR(100) NULL,
   `PlqpcInwardNo` VARCHAR(100) NULL,
   `PlqpcTranDate` DATETIME NULL,
-  `PlqpcCredit` DECIMAL(18,2) NULL,
   `PlqpcDebit` DECIMAL(18,2) NULL,
+  `PlqpcCredit` DECIMAL(18,2) NULL,
   `PlqpcNarration` VARCHAR(500) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL
+  `PlqpcRemark` VARCHAR(100) NULL,
+  `PlqpcInvoiceDate` DATETIME NULL
 );
 
 CREATE TABLE `tPrnFinishTransfer` (
@@ -347,76 +345,79 @@ CREATE TABLE `tProductLedger` (
   `PrdlMfgBy` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): PchInvoiceNo, PchTotalQty, PchTcsCode, PchTcs, FnYrCode
+-- frmPurchase's insert (38 values): PchChallanNo/PchChallanDate hold the supplier's bill (the update binds the bill there), PchInvoiceNo the purchase that takes the challan (' ' until then); PchInvoiceNo, PchTotalQty and FnYrCode stand here where the insert puts them, PchTcsCode and PchTcs follow (85)
 CREATE TABLE `tPurChallan` (
+  `CompId` VARCHAR(100) NULL,
+  `PchSno` INT NULL,
   `PchInwardNo` VARCHAR(100) NULL,
+  `PchInwardDate` DATETIME NULL,
+  `PchChallanNo` VARCHAR(100) NULL,
+  `PchChallanDate` DATETIME NULL,
+  `PchLdgCode` VARCHAR(100) NULL,
+  `PchOrderNo` VARCHAR(100) NULL,
+  `PchOrderDate` DATETIME NULL,
+  `PchChNo` VARCHAR(100) NULL,
+  `PchChDate` DATETIME NULL,
+  `PchTptCode` VARCHAR(100) NULL,
+  `PchWayBill` VARCHAR(100) NULL,
   `PchBox` VARCHAR(100) NULL,
-  `PchExcise` VARCHAR(100) NULL,
-  `PchOther` VARCHAR(100) NULL,
-  `PchMisc` VARCHAR(100) NULL,
+  `PchWeight` VARCHAR(100) NULL,
+  `PchLRNo` VARCHAR(100) NULL,
+  `PchLRDate` DATETIME NULL,
+  `PchRemarks` VARCHAR(500) NULL,
+  `PchDiscPer` DECIMAL(18,2) NULL,
+  `PchDiscAmt` DECIMAL(18,2) NULL,
+  `PchTotalAmount` DECIMAL(18,2) NULL,
+  `PchExcise` DECIMAL(18,2) NULL,
+  `PchTax` DECIMAL(18,2) NULL,
+  `PchFreight` DECIMAL(18,2) NULL,
+  `PchOther` DECIMAL(18,2) NULL,
+  `PchMisc` DECIMAL(18,2) NULL,
+  `PchRoundOff` DECIMAL(18,2) NULL,
+  `PchGrandTotal` DECIMAL(18,2) NULL,
   `PchExcCode` VARCHAR(100) NULL,
   `PchTaxCode` VARCHAR(100) NULL,
   `PchFreightCode` VARCHAR(100) NULL,
   `PchOtherCode` VARCHAR(100) NULL,
   `PchMiscCode` VARCHAR(100) NULL,
-  `PchLdgCode` VARCHAR(100) NULL,
-  `PchChallanNo` VARCHAR(100) NULL,
-  `PchOrderNo` VARCHAR(100) NULL,
-  `PchChNo` VARCHAR(100) NULL,
-  `PchTptCode` VARCHAR(100) NULL,
-  `PchWayBill` VARCHAR(100) NULL,
-  `PchLRNo` VARCHAR(100) NULL,
-  `PchRemarks` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `PchInwardDate` VARCHAR(100) NULL,
-  `PchDiscAmt` VARCHAR(100) NULL,
-  `PchTotalAmount` VARCHAR(100) NULL,
-  `PchTax` VARCHAR(100) NULL,
-  `PchFreight` VARCHAR(100) NULL,
-  `PchGrandTotal` VARCHAR(100) NULL,
-  `PchChallanDate` VARCHAR(100) NULL,
-  `PchOrderDate` VARCHAR(100) NULL,
-  `PchChDate` VARCHAR(100) NULL,
-  `PchWeight` VARCHAR(100) NULL,
-  `PchLRDate` VARCHAR(100) NULL,
-  `PchDiscPer` VARCHAR(100) NULL,
-  `PchRoundOff` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `PchInvoiceNo` varchar(20) NULL,
+  `PchTotalQty` Decimal (10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PchDiscRs, FnYrCode
+-- PchDiscRs and FnYrCode are added after these (85); 33 values in frmPurchase's insert
 CREATE TABLE `tPurChallanDetail` (
-  `PchPrdCode` VARCHAR(100) NULL,
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PchMfgBy` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchOrderNo` VARCHAR(100) NULL,
+  `PchSerial` INT NULL,
+  `PchPrdCode` VARCHAR(100) NULL,
   `PchBatch` VARCHAR(100) NULL,
   `PchMfg` VARCHAR(100) NULL,
   `PchExp` VARCHAR(100) NULL,
-  `PchFree` VARCHAR(100) NULL,
-  `PchMRP` VARCHAR(100) NULL,
+  `PchQty` DECIMAL(18,3) NULL,
+  `PchFree` DECIMAL(18,2) NULL,
+  `PchDisc` DECIMAL(18,2) NULL,
+  `PchMRP` DECIMAL(18,2) NULL,
+  `PchRate` DECIMAL(18,4) NULL,
+  `PchAmount` DECIMAL(18,2) NULL,
+  `PchExcCode` VARCHAR(100) NULL,
+  `PchExciseAmt` DECIMAL(18,2) NULL,
+  `PchTaxCode` VARCHAR(100) NULL,
+  `PchTaxAmt` DECIMAL(18,2) NULL,
+  `PchRemark1` VARCHAR(100) NULL,
+  `PchRemark2` VARCHAR(100) NULL,
+  `PchAmtOnTax` DECIMAL(18,2) NULL,
+  `PchAmtOnExc` DECIMAL(18,2) NULL,
+  `PchBL` DECIMAL(18,2) NULL,
+  `PchLPL` DECIMAL(18,2) NULL,
+  `PchMfgBy` VARCHAR(100) NULL,
+  `PchMomentFee` DECIMAL(18,2) NULL,
+  `PchTradeRate` DECIMAL(18,4) NULL,
+  `PchVatType` VARCHAR(100) NULL,
   `PchStoreCode` VARCHAR(100) NULL,
-  `PchQty` VARCHAR(100) NULL,
-  `PchRate` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `PchDeal` DECIMAL(18,2) NULL,
+  `PchQty2` DECIMAL(18,3) NULL
 );
 
 -- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
@@ -499,24 +500,24 @@ CREATE TABLE `tPurchaseDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PurOwnerSrNo, PurMeterReading, PurInsuranceValidUpto, PurMakeYear, PurColor
+-- PurOwnerLdgCode is the name the program's sp_rename gives PurOwnerName; PurOwnerSrNo … PurColor follow (85)
 CREATE TABLE `tPurchaseDetail2` (
-  `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurPrdCode` VARCHAR(100) NULL,
+  `PurSerial2` INT NULL,
+  `PurBatch` VARCHAR(100) NULL,
+  `PurEngineNo` VARCHAR(100) NULL,
+  `PurChesisNo` VARCHAR(100) NULL,
+  `PurInsuranceNo` VARCHAR(100) NULL,
+  `PurPermitNo` VARCHAR(100) NULL,
+  `PurPermitValidUpto` DATETIME NULL,
+  `PurPollutionCertificateNo` VARCHAR(100) NULL,
+  `PurOwnerLdgCode` VARCHAR(100) NULL,
+  `PurOwnerIdNo` VARCHAR(100) NULL,
+  `PurOwnerAadharNo` VARCHAR(100) NULL,
+  `PurOwnerDrivingLicNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -529,15 +530,15 @@ CREATE TABLE `tPurchaseDetailBllPl` (
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
-  `PurOthInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `PurOthInwardNo` VARCHAR(100) NULL,
+  `PurOthSerial` INT NULL,
+  `PurOthLdgCode` VARCHAR(100) NULL,
+  `PurOthLdgAmt` DECIMAL(18,2) NULL,
+  `PurOthTaxCode` VARCHAR(100) NULL,
+  `PurOthTaxAmount` DECIMAL(18,2) NULL,
+  `PurOthTaxCess` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries, FnYrCode
@@ -755,66 +756,68 @@ CREATE TABLE `tPurReturnDetail` (
   `Col24` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85)
 CREATE TABLE `tPurSerialDetail` (
-  `PrdCode` VARCHAR(100) NULL,
-  `PurInwardNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `SrNo` INT NULL,
+  `PrdCode` VARCHAR(100) NULL,
   `SerialNo` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): QtpTerms2, QtpFreightTerms, QtpDelevTerms, QtpValidityDays, QtpPaymentDays, QtpExciseTerms, QtpTaxType, FnYrCode
+-- frmQuoteSale's insert (36 values): FnYrCode stands here where the insert puts it, QtpTerms2 … QtpTaxType follow (85)
 CREATE TABLE `tQuotePur` (
-  `QtpLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `QtpSno` INT NULL,
   `QtpQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL
+  `QtpQuoteSrDate` DATETIME NULL,
+  `QtpQuoteNo` VARCHAR(100) NULL,
+  `QtpQuoteDate` DATETIME NULL,
+  `QtpLdgCode` VARCHAR(100) NULL,
+  `QtpWayBill` VARCHAR(100) NULL,
+  `QtpTptCode` VARCHAR(100) NULL,
+  `QtpTerms` VARCHAR(500) NULL,
+  `QtpRemarks` VARCHAR(500) NULL,
+  `QtpDiscPer` DECIMAL(18,2) NULL,
+  `QtpDiscAmt` DECIMAL(18,2) NULL,
+  `QtpTotalAmount` DECIMAL(18,2) NULL,
+  `QtpExcise` DECIMAL(18,2) NULL,
+  `QtpTax` DECIMAL(18,2) NULL,
+  `QtpFreight` DECIMAL(18,2) NULL,
+  `QtpOther` DECIMAL(18,2) NULL,
+  `QtpMisc` DECIMAL(18,2) NULL,
+  `QtpRoundOff` DECIMAL(18,2) NULL,
+  `QtpGrandTotal` DECIMAL(18,2) NULL,
+  `QtpExcCode` VARCHAR(100) NULL,
+  `QtpTaxCode` VARCHAR(100) NULL,
+  `QtpFreightCode` VARCHAR(100) NULL,
+  `QtpOtherCode` VARCHAR(100) NULL,
+  `QtpMiscCode` VARCHAR(100) NULL,
+  `QtpExciseName` VARCHAR(100) NULL,
+  `QtpTaxName` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): QtpMfgBy, FnYrCode
+-- frmQuoteSale's insert (19 values): FnYrCode stands here where the insert puts it, QtpMfgBy follows (85)
 CREATE TABLE `tQuotePurDetail` (
-  `QtpPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `QtpQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL
+  `QtpSerial` INT NULL,
+  `QtpPrdCode` VARCHAR(100) NULL,
+  `QtpQty` DECIMAL(18,3) NULL,
+  `QtpFree` DECIMAL(18,3) NULL,
+  `QtpDisc` DECIMAL(18,2) NULL,
+  `QtpMRP` DECIMAL(18,2) NULL,
+  `QtpRate` DECIMAL(18,4) NULL,
+  `QtpAmount` DECIMAL(18,2) NULL,
+  `QtpExcCode` VARCHAR(100) NULL,
+  `QtpExciseAmt` DECIMAL(18,2) NULL,
+  `QtpTaxCode` VARCHAR(100) NULL,
+  `QtpTaxAmt` DECIMAL(18,2) NULL,
+  `QtpRemark1` VARCHAR(100) NULL,
+  `QtpRemark2` VARCHAR(100) NULL,
+  `QtpBillingOn` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- Insert into tQuoteSale values (36 columns in this order) as frmQuoteSale writes it
@@ -1045,55 +1048,55 @@ CREATE TABLE `tSale` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmSale's insert (33 values); frmSale.28 reads the rows one place further on
 CREATE TABLE `tSaleBundleDetail` (
-  `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `sbBundleType` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `sbSerial` INT NULL,
+  `sbMake` VARCHAR(100) NULL,
+  `sbItems` VARCHAR(100) NULL,
+  `sbUOM` VARCHAR(100) NULL,
+  `sbBatch` VARCHAR(100) NULL,
+  `sbMfg` VARCHAR(20) NULL,
+  `sbExp` VARCHAR(20) NULL,
+  `sbQty` DECIMAL(18,3) NULL,
+  `sbFree` DECIMAL(18,3) NULL,
+  `sbDisc` DECIMAL(18,2) NULL,
+  `sbMRP` DECIMAL(18,2) NULL,
+  `sbRate` DECIMAL(18,4) NULL,
+  `sbAmount` DECIMAL(18,2) NULL,
+  `sbTaxCode` VARCHAR(100) NULL,
+  `sbTaxAmt` DECIMAL(18,2) NULL,
+  `sbExcCode` VARCHAR(100) NULL,
+  `sbExciseAmt` DECIMAL(18,2) NULL,
   `sbPrdCode` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `sbRemark1` VARCHAR(500) NULL,
+  `sbRemark2` VARCHAR(500) NULL,
+  `sbOrderNo` VARCHAR(100) NULL,
+  `sbAmtWoTax` DECIMAL(18,2) NULL,
+  `sbAmtWoExc` DECIMAL(18,2) NULL,
+  `sbNoOfBox` DECIMAL(18,2) NULL,
+  `sbNoOfCase` DECIMAL(18,2) NULL,
+  `sbStore` VARCHAR(100) NULL,
+  `sbRate2` DECIMAL(18,4) NULL,
+  `sbDiscRs` DECIMAL(18,2) NULL,
+  `sbEntryType` VARCHAR(20) NULL,
+  `sbBundleType` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 39 values (frmSaleHotel.3.cs), 57 values (frmSale.7.cs)
--- added at run time (frmSettings): SchFreightDetail, SchExtraCode, SchExtra, SchTotalQty, SchItemWiseTotDisc, SchChallanIssueDateTime, SchCessTot, SchDelvLdgCode, SchInvoiceTime, SchEntryTime, SchExitTime, SchRemarksBills2, SchRemarksBills3, SchRemarksBills4, SchRemarksBills5, SchRemarksBills6, SchRemarksBills7
+-- frmSale's insert (57 values), tSale's layout: SchInvoiceNo, SchRetAmount and FnYrCode stand here where the insert puts them, SchFreightDetail … SchRemarksBills7 follow (85); frmSaleHotel's insert still writes 39
 CREATE TABLE `tSaleChallan` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `SchSno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchSeries` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
+  `SchSno` INT NULL,
+  `SchSaleType` VARCHAR(100) NULL,
+  `SchPayType` VARCHAR(100) NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
   `SchChallanDate` DATETIME NULL,
   `SchLdgCode` VARCHAR(100) NULL,
   `SchOrderNo` VARCHAR(100) NULL,
   `SchOrderDate` DATETIME NULL,
-  `SchChNo` VARCHAR(100) NULL,
+  `SchChNo` VARCHAR(50) NULL,
   `SchChDate` DATETIME NULL,
   `SchTptCode` VARCHAR(100) NULL,
   `SchWayBill` VARCHAR(100) NULL,
@@ -1102,7 +1105,7 @@ CREATE TABLE `tSaleChallan` (
   `SchLRNo` VARCHAR(100) NULL,
   `SchLRDate` DATETIME NULL,
   `SchRemarks` VARCHAR(500) NULL,
-  `SchDiscPer` VARCHAR(100) NULL,
+  `SchDiscPer` DECIMAL(18,2) NULL,
   `SchDiscAmt` DECIMAL(18,2) NULL,
   `SchTotalAmount` DECIMAL(18,2) NULL,
   `SchExcise` DECIMAL(18,2) NULL,
@@ -1119,105 +1122,104 @@ CREATE TABLE `tSaleChallan` (
   `SchMiscCode` VARCHAR(100) NULL,
   `SchCashPName` VARCHAR(100) NULL,
   `SchCashAddress` VARCHAR(500) NULL,
-  `Col36` VARCHAR(100) NULL,
-  `Col37` VARCHAR(100) NULL,
+  `SchSeries` VARCHAR(100) NULL,
+  `SchTaxType` VARCHAR(100) NULL,
   `SchInvoiceNo` varchar(20) NULL,
   `SchRetAmount` Decimal (10,2) default 0 NOT NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmSale's insert: the job's check boxes (frmMessageBox), named as the code's variables
 CREATE TABLE `tSaleChallan2` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` DECIMAL(18,2) NULL,
-  `Col9` DECIMAL(18,2) NULL,
-  `Col10` DECIMAL(18,2) NULL,
-  `Col11` DECIMAL(18,2) NULL,
-  `Col12` DECIMAL(18,2) NULL,
-  `Col13` DECIMAL(18,2) NULL,
-  `Col14` DECIMAL(18,2) NULL,
-  `Col15` DECIMAL(18,2) NULL,
-  `Col16` DECIMAL(18,2) NULL,
-  `Col17` DECIMAL(18,2) NULL,
-  `Col18` DECIMAL(18,2) NULL,
-  `Col19` DECIMAL(18,2) NULL,
-  `Col20` DECIMAL(18,2) NULL,
-  `Col21` DECIMAL(18,2) NULL,
-  `Col22` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `CardDataType` BOOLEAN default 0 NOT NULL,
+  `DvcDataType` BOOLEAN default 0 NOT NULL,
+  `CardAndDvcDataType` BOOLEAN default 0 NOT NULL,
+  `RepairDataType` BOOLEAN default 0 NOT NULL,
+  `DubbingWorkOrder` BOOLEAN default 0 NOT NULL,
+  `CastingWorkOrder` BOOLEAN default 0 NOT NULL,
+  `HighlightWorkOrder` BOOLEAN default 0 NOT NULL,
+  `DirectWorkOrder` BOOLEAN default 0 NOT NULL,
+  `HdOutput` BOOLEAN default 0 NOT NULL,
+  `DvdOutPut` BOOLEAN default 0 NOT NULL,
+  `HdAndDvdOutPut` BOOLEAN default 0 NOT NULL,
+  `OnlyPdOutPut` BOOLEAN default 0 NOT NULL,
+  `DvdAndPdOutPut` BOOLEAN default 0 NOT NULL,
+  `OtherOutPut` BOOLEAN default 0 NOT NULL,
+  `WhatsAppDataSource` BOOLEAN default 0 NOT NULL,
+  `MailDataSource` BOOLEAN default 0 NOT NULL,
+  `PaperDataSource` BOOLEAN default 0 NOT NULL,
+  `OtherDataSource` BOOLEAN default 0 NOT NULL,
+  `DataCollectionBySelfPD` BOOLEAN default 0 NOT NULL
 );
 
+-- frmSale's insert (33 values), the layout of tSaleBundleDetail
 CREATE TABLE `tSaleChallanBundleDetail` (
-  `SchChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `scbSerial` INT NULL,
+  `scbMake` VARCHAR(100) NULL,
+  `scbItems` VARCHAR(100) NULL,
+  `scbUOM` VARCHAR(100) NULL,
+  `scbBatch` VARCHAR(100) NULL,
+  `scbMfg` VARCHAR(20) NULL,
+  `scbExp` VARCHAR(20) NULL,
+  `scbQty` DECIMAL(18,3) NULL,
+  `scbFree` DECIMAL(18,3) NULL,
+  `scbDisc` DECIMAL(18,2) NULL,
+  `scbMRP` DECIMAL(18,2) NULL,
+  `scbRate` DECIMAL(18,4) NULL,
+  `scbAmount` DECIMAL(18,2) NULL,
+  `scbTaxCode` VARCHAR(100) NULL,
+  `scbTaxAmt` DECIMAL(18,2) NULL,
+  `scbExcCode` VARCHAR(100) NULL,
+  `scbExciseAmt` DECIMAL(18,2) NULL,
+  `scbPrdCode` VARCHAR(100) NULL,
+  `scbRemark1` VARCHAR(500) NULL,
+  `scbRemark2` VARCHAR(500) NULL,
+  `scbOrderNo` VARCHAR(100) NULL,
+  `scbAmtWoTax` DECIMAL(18,2) NULL,
+  `scbAmtWoExc` DECIMAL(18,2) NULL,
+  `scbNoOfBox` DECIMAL(18,2) NULL,
+  `scbNoOfCase` DECIMAL(18,2) NULL,
+  `scbStore` VARCHAR(100) NULL,
+  `scbRate2` DECIMAL(18,4) NULL,
+  `scbDiscRs` DECIMAL(18,2) NULL,
+  `scbEntryType` VARCHAR(20) NULL,
+  `scbBundleType` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 29 values (frmSaleHotel.5.cs, frmSaleHotel.9.cs), 36 values (frmSale.16.cs)
--- pos 27: tail says SchRate2, values suggest SchQty
--- pos 28: tail says SchDiscRs, values suggest SchOrderNo
--- added at run time (frmSettings): SchRate2, SchDiscRs, SchEntryType, FnYrCode, SchBundleType, SchQty2, SchConversion, SchCessDet, SchDiscPer2, SchDiscPer3, FnYrCode
+-- frmSale's insert (36 values), tSaleDetail's layout: SchRate2 … SchDiscPer3 follow (85); frmSaleHotel's inserts still write 29
 CREATE TABLE `tSaleChallanDetail` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `SchPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchSerial` VARCHAR(100) NULL,
-  `SchAmount` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL,
+  `SchSaleType` VARCHAR(100) NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchSerial` INT NULL,
+  `SchPrdCode` VARCHAR(100) NULL,
+  `SchBatch` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
-  `SchAmtWoExc` DECIMAL(18,2) NULL,
-  `SchAmtWoTax` DECIMAL(18,2) NULL,
-  `SchDisc` DECIMAL(18,2) NULL,
-  `SchExciseAmt` DECIMAL(18,2) NULL,
+  `SchQty` DECIMAL(18,3) NULL,
   `SchFree` DECIMAL(18,2) NULL,
+  `SchDisc` DECIMAL(18,2) NULL,
   `SchMRP` DECIMAL(18,2) NULL,
+  `SchRate` DECIMAL(18,4) NULL,
+  `SchAmount` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL,
-  `SchNoOfBox` DECIMAL(18,2) NULL,
+  `SchExciseAmt` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL,
-  `SchNoOfCase` DECIMAL(18,2) NULL,
-  `SchBatch` VARCHAR(100) NULL,
-  `SchOrderNo` VARCHAR(100) NULL,
+  `SchTaxAmt` DECIMAL(18,2) NULL,
   `SchRemark1` VARCHAR(500) NULL,
   `SchRemark2` VARCHAR(500) NULL,
-  `SchQty` DECIMAL(18,3) NULL,
-  `SchRate` DECIMAL(18,4) NULL,
-  `SchStore` VARCHAR(100) NULL,
-  `SchTaxAmt` DECIMAL(18,2) NULL
+  `SchAmtWoTax` DECIMAL(18,2) NULL,
+  `SchAmtWoExc` DECIMAL(18,2) NULL,
+  `SchNoOfBox` DECIMAL(7,0) NULL,
+  `SchNoOfCase` DECIMAL(7,0) NULL,
+  `SchStore` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tSaleCrNotesAdjust` (
@@ -1267,26 +1269,27 @@ CREATE TABLE `tSaleDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- the sample quantity (0 from a bill), then a blank reference and 1900-01-01
 CREATE TABLE `tSaleDetailSerialOnRetail` (
-  `SalPrdCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SerialNo` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `SalPrdCode` VARCHAR(100) NULL,
+  `SerialNo` LONGTEXT NULL,
   `SalQty` DECIMAL(18,3) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
+  `SalSampleQty` DECIMAL(18,3) NULL,
+  `SalRefNo` VARCHAR(100) NULL,
+  `SalRefDate` DATETIME NULL
 );
 
 CREATE TABLE `tSaleDetailStaffWiseInc` (
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Serial` INT NULL,
+  `SalMrCodeInc` VARCHAR(100) NULL,
+  `SalMrIncPer` DECIMAL(18,2) NULL,
+  `SalMrIncAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tSaleInstallment` (
@@ -1323,14 +1326,14 @@ CREATE TABLE `tSaleOrderDetail` (
 
 CREATE TABLE `tSaleOtherCharges` (
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL,
-  `Col9` DECIMAL(18,2) NULL
+  `SalOthSerial` INT NULL,
+  `SalOthLdgCode` VARCHAR(100) NULL,
+  `SalOthLdgAmt` DECIMAL(18,2) NULL,
+  `SalOthTaxCode` VARCHAR(100) NULL,
+  `SalOthTaxAmount` DECIMAL(18,2) NULL,
+  `SalOthTaxCess` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms
@@ -1671,24 +1674,24 @@ CREATE TABLE `tTaxDebitNote` (
 );
 
 CREATE TABLE `tTaxJorGstInw` (
-  `JvInwTaxCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `JvInwNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
   `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwTaxSerial` INT NULL,
+  `JvInwTaxCode` VARCHAR(100) NULL,
+  `JvInwTaxAmount` DECIMAL(18,2) NULL,
+  `JvInwTaxTax` DECIMAL(18,2) NULL,
+  `JvInwTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxPo` (
-  `PoOrderNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoTaxSerial` INT NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoTaxAmount` DECIMAL(18,2) NULL,
+  `PoTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
@@ -1704,13 +1707,13 @@ CREATE TABLE `tTaxPur` (
 );
 
 CREATE TABLE `tTaxPurCh` (
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchTaxSerial` INT NULL,
   `TaxCode` VARCHAR(100) NULL,
-  `PchTaxAmount` VARCHAR(100) NULL,
-  `PchTaxTax` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PchTaxAmount` DECIMAL(18,2) NULL,
+  `PchTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1753,13 +1756,13 @@ CREATE TABLE `tTaxPurTpt` (
 );
 
 CREATE TABLE `tTaxReplRec` (
-  `RprTaxInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `RprTaxInwardNo` VARCHAR(100) NULL,
+  `RprTaxSerial` INT NULL,
+  `RprTaxCode` VARCHAR(100) NULL,
+  `RprTaxAmount` DECIMAL(18,2) NULL,
+  `RprTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
@@ -1930,15 +1933,15 @@ CREATE TABLE `vJorDetail` (
   `JorAmount` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): JvInwHsnCode
+-- JvInwHsnCode is added after these (85); 8 values in frmVoucherEntry's insert
 CREATE TABLE `vJorGstInwDetail` (
-  `JvInwNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwSr` INT NULL,
+  `JvInwType` VARCHAR(10) NULL,
+  `JvInwLdgCode` VARCHAR(100) NULL,
+  `JvInwAmount` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 12 values (frmIntrestCalc.cs), 13 values (frmVoucherEntry.4.cs)
@@ -1956,22 +1959,23 @@ CREATE TABLE `vJournal` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmVoucherEntry's insert (15 values): the party line's Dr/Cr, ledger and amount head the voucher
 CREATE TABLE `vJournalGstInw` (
-  `JvInwNo` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `JvInwLdgCode` VARCHAR(100) NULL,
-  `JvInwNarration` VARCHAR(100) NULL,
-  `JvInwDate` DATETIME NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `JvInwSno` INT NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwDate` DATETIME NULL,
+  `JvInwType` VARCHAR(10) NULL,
+  `JvInwLdgCode` VARCHAR(100) NULL,
+  `JvInwAmount` DECIMAL(18,2) NULL,
+  `JvInwNarration` VARCHAR(500) NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `JvInwCancel` BOOLEAN default 0 NOT NULL,
+  `JvInwVouEntType` VARCHAR(20) NULL,
+  `JvInwGstType` VARCHAR(20) NULL,
+  `JvInwGstLedgRegType` VARCHAR(20) NULL,
+  `JvInwTaxType` VARCHAR(20) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -2026,31 +2030,32 @@ CREATE TABLE `vReceipt` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- vReceipt's layout, then the cancel flag and the voucher entry type (frmVoucherEntry's insert, 14 values)
 CREATE TABLE `vReceiptOther` (
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `RecOtNo` VARCHAR(100) NULL,
-  `RecOtDate` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
   `RecOtSno` INT NULL,
-  `Col14` VARCHAR(100) NULL
+  `RecOtNo` VARCHAR(100) NULL,
+  `RecOtDate` DATETIME NULL,
+  `RecOtType` VARCHAR(10) NULL,
+  `RecOtLdgCode` VARCHAR(100) NULL,
+  `RecOtAmount` DECIMAL(18,2) NULL,
+  `RecOtNarration` VARCHAR(500) NULL,
+  `RecOtChNo` VARCHAR(20) NULL,
+  `RecOtChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `RecOtCancel` BOOLEAN default 0 NOT NULL,
+  `RecOtVouEntType` VARCHAR(20) NULL
 );
 
 CREATE TABLE `vRecOtherDetail` (
-  `Col1` VARCHAR(100) NULL,
-  `Col2` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `RecOtNo` VARCHAR(100) NULL,
+  `RecOtSr` INT NULL,
+  `RecOtType` VARCHAR(10) NULL,
+  `RecOtLdgCode` VARCHAR(100) NULL,
+  `RecOtAmount` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 

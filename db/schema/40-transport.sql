@@ -458,17 +458,17 @@ CREATE TABLE `tptSaleBdetail` (
   KEY (`SrNo`)
 );
 
--- added at run time (frmSettings): ImpExpType
+-- frmSaleBill's print copy of a bill's G.R.s, named as its query names them; ImpExpType follows (85)
 CREATE TABLE `tptsaleBdetail2` (
-  `Col1` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalbInvoiceNo` VARCHAR(100) NULL,
+  `GrNO` VARCHAR(100) NULL,
+  `FromStn` VARCHAR(100) NULL,
+  `ToStn2` VARCHAR(100) NULL,
+  `Advance` DECIMAL(18,2) NULL,
+  `ContainerNo` VARCHAR(100) NULL,
+  `SealNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): SalInvoiceNoGR
