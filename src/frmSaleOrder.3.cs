@@ -521,13 +521,12 @@ namespace DRATAVIO
             {
 
                 dgvTaxDetails.Rows.Add();
-                // The tax name is found by matching the stored SoTaxAmount value against TaxName,
-                // and the rate by matching SoTaxTax against TaxName. First() throws when either
+                // The tax name and rate are found by the stored SoTaxCode. First() throws when it
                 // has no master row for this company and year.
-                dgvTaxDetails.Rows[i].Cells[0].Value = (from d in dtTaxMasters.AsEnumerable()  where d["TaxName"].ToString() == dt.Rows[i]["SoTaxAmount"].ToString() && d["CompId"].ToString() == GeneralClass.CompID && d["FnYrCode"].ToString() == GeneralClass.FnYrCode select d["TaxName"].ToString()).First();
+                dgvTaxDetails.Rows[i].Cells[0].Value = (from d in dtTaxMasters.AsEnumerable()  where d["TaxCode"].ToString() == dt.Rows[i]["SoTaxCode"].ToString() && d["CompId"].ToString() == GeneralClass.CompID && d["FnYrCode"].ToString() == GeneralClass.FnYrCode select d["TaxName"].ToString()).First();
                 dgvTaxDetails.Rows[i].Cells[1].Value = dt.Rows[i]["SoTaxAmount"];
                 dgvTaxDetails.Rows[i].Cells[2].Value = dt.Rows[i]["SoTaxTax"];
-                dgvTaxDetails.Rows[i].Cells[3].Value = (from d in dtTaxMasters.AsEnumerable()   where d["TaxName"].ToString() == dt.Rows[i]["SoTaxTax"].ToString() && d["CompId"].ToString() == GeneralClass.CompID && d["FnYrCode"].ToString() == GeneralClass.FnYrCode select d["TaxPer"].ToString()).First();
+                dgvTaxDetails.Rows[i].Cells[3].Value = (from d in dtTaxMasters.AsEnumerable()   where d["TaxCode"].ToString() == dt.Rows[i]["SoTaxCode"].ToString() && d["CompId"].ToString() == GeneralClass.CompID && d["FnYrCode"].ToString() == GeneralClass.FnYrCode select d["TaxPer"].ToString()).First();
                 dgvTaxDetails.Rows[i].Cells[4].Value = dt.Rows[i]["SoTaxCess"];
 
 

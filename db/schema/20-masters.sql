@@ -377,7 +377,9 @@ CREATE TABLE mProduct (
     UntCode2 varchar(20) NULL,
     ExcCode varchar(20) NULL,
     ExciseOn varchar(20) NULL,
-    ExciseMrpType varchar(20) NULL
+    ExciseMrpType varchar(20) NULL,
+    ExciseOnS varchar(20) NULL,
+    ExciseMrpTypeS varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (

@@ -1301,24 +1301,62 @@ CREATE TABLE `tSaleInstallmentDetails` (
   `FnYrCode` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): SoExciseName, SoTaxName, SoTaxType, FnYrCode
+-- in the order of frmSaleOrder's insert and of fillSale's reads by position; the transporter and
+-- the freight/other/misc ledgers are kept by name, as fillSale finds them
 CREATE TABLE `tSaleOrder` (
-  `SoOrderNo` VARCHAR(100) NULL,
-  `SoLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SoTaxCode` VARCHAR(100) NULL,
+  `SoSno` INT NULL,
+  `SoOrderNo` VARCHAR(100) NULL,
   `SoOrderDate` DATETIME NULL,
-  `SoPONo` VARCHAR(100) NULL
+  `SoPONo` VARCHAR(100) NULL,
+  `SoPODate` DATETIME NULL,
+  `SoLdgCode` VARCHAR(100) NULL,
+  `SoWayBill` VARCHAR(100) NULL,
+  `SoTransporter` VARCHAR(100) NULL,
+  `SoTerms` VARCHAR(250) NULL,
+  `SoRemarks` VARCHAR(250) NULL,
+  `SoDiscPer` DECIMAL(18,2) NULL,
+  `SoDiscAmt` DECIMAL(18,2) NULL,
+  `SoTotalAmount` DECIMAL(18,2) NULL,
+  `SoExcise` DECIMAL(18,2) NULL,
+  `SoTax` DECIMAL(18,2) NULL,
+  `SoFreight` DECIMAL(18,2) NULL,
+  `SoOther` DECIMAL(18,2) NULL,
+  `SoMisc` DECIMAL(18,2) NULL,
+  `SoRoundOff` DECIMAL(18,2) NULL,
+  `SoGrandTotal` DECIMAL(18,2) NULL,
+  `SoExcCode` VARCHAR(100) NULL,
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoFreightParty` VARCHAR(100) NULL,
+  `SoOtherParty` VARCHAR(100) NULL,
+  `SoMiscParty` VARCHAR(100) NULL,
+  `SoExciseName` VARCHAR(30) NULL,
+  `SoTaxName` VARCHAR(30) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SoTaxType` VARCHAR(10) NOT NULL DEFAULT 'Local'
 );
 
--- added at run time (frmSettings): SoMfgPQty, FnYrCode
+-- in the order of frmSaleOrder's insert; SoPQty is the quantity still to be sold
 CREATE TABLE `tSaleOrderDetail` (
-  `SoOrderNo` VARCHAR(100) NULL,
-  `SoPQty` DECIMAL(18,3) NULL,
-  `SoPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `SoOrderNo` VARCHAR(100) NULL,
+  `SoSerial` INT NULL,
+  `SoPrdCode` VARCHAR(100) NULL,
   `SoQty` DECIMAL(18,3) NULL,
-  `SoFree` DECIMAL(18,3) NULL
+  `SoFree` DECIMAL(18,3) NULL,
+  `SoDisc` DECIMAL(18,2) NULL,
+  `SoMRP` DECIMAL(18,2) NULL,
+  `SoRate` DECIMAL(18,2) NULL,
+  `SoAmount` DECIMAL(18,2) NULL,
+  `SoExcCode` VARCHAR(100) NULL,
+  `SoExciseAmt` DECIMAL(18,2) NULL,
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoTaxAmt` DECIMAL(18,2) NULL,
+  `SoRemark1` VARCHAR(100) NULL,
+  `SoRemark2` VARCHAR(100) NULL,
+  `SoPQty` DECIMAL(18,3) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SoMfgPQty` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE `tSaleOtherCharges` (

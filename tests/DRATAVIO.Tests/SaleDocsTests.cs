@@ -30,6 +30,7 @@ namespace DRATAVIO.Tests
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90002','INK','CMK90001','PCS',60,50,40)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90003','Sale Order','SO','',4,1)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
                     // an invoice of two lines as frmSale writes it
@@ -96,6 +97,48 @@ namespace DRATAVIO.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptQuoteSale);
             Call(f, "DELETE");
             Assert.Equal("0", One("Select count(*) from tQuoteSale Where QtsQuoteSrNo='QS0001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SaleOrderSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmSaleOrder>();
+            Assert.True("SO0001" == C(f, "txtSONo").Text, string.Join("|", Dialogs.Shown));
+            Set(f, "txtParty", "RAM TRADERS");
+            foreach (var p in new[] { "PRD90001", "PRD90002" })
+            {
+                Call(f, "fillProductDetails", p);
+                Set(f, "cbProductTax", "GST 12%");
+                Call(f, "cbProductTax_Leave", null, EventArgs.Empty);
+                Set(f, "txtQty", "2");
+                Call(f, "ProdRowAddModify");
+            }
+            Assert.Equal("134.4", C(f, "txtGrand").Text);
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "SAVE");
+            Assert.Equal("2", One("Select count(*) from tSaleOrderDetail Where SoOrderNo='SO0001'"));
+            Assert.Equal("12.00", One("Select SoTaxAmt from tSaleOrderDetail Where SoOrderNo='SO0001' and SoPrdCode='PRD90002'"));
+            Assert.Equal("120.00", One("Select SoTaxAmount from tTaxSo Where SoTaxOrderNo='SO0001'"));
+
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            Assert.Equal("SO0001", list.Rows[0].Cells[0].Value.ToString());
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, string.Join("|", Dialogs.Shown));
+            Assert.Equal("GST 12%", ((DataGridView)C(f, "dgvTaxDetails")).Rows[0].Cells[0].Value);
+            Set(f, "txtRemarks", "REVISED");
+            Call(f, "MODIFY");
+            Assert.Equal("REVISED", One("Select SoRemarks from tSaleOrder Where SoOrderNo='SO0001'"));
+            Assert.Equal("2", One("Select count(*) from tSaleOrderDetail Where SoOrderNo='SO0001'"));
+
+            Call(f, "OrderOpen", "SO0001");
+            GeneralClass.AskPrintDetailReqrd = "True";
+            Call(f, "PRINT");
+            Call(f, "cbPrintFormat_KeyPress", C(f, "cbPrintFormat"), new KeyPressEventArgs('\r'));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptPurOrder);
+            Call(f, "DELETE");
+            Assert.Equal("0", One("Select count(*) from tSaleOrder Where SoOrderNo='SO0001'"));
             f.Close();
         }
 
