@@ -272,7 +272,7 @@ SELECT tRepIssue.*, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs, V_ParMas
        V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin, V_ParMas.Cst,
        V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
 FROM tRepIssue
-LEFT JOIN V_ParMas ON tRepIssue.RpiRetCustCode = V_ParMas.LdgCode;
+LEFT JOIN V_ParMas ON tRepIssue.RpiLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_ReplRecieve AS
 SELECT tReplReceive.*, tReplReceiveDetail.RprPrdCode, tReplReceiveDetail.RprBatch,

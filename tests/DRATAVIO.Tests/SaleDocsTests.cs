@@ -31,7 +31,13 @@ namespace DRATAVIO.Tests
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90003','Sale Order','SO','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90004','RepCust(Issue)','RI','',4,1)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
+                    // a battery in stock, and a pen received back from the customer for replacement
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90003','BATTERY','12V','CMK90001','PCS',900,800,700)",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode) values ('COID1001','PRD90003','OP9001','2026-04-01',5,0,5,'B7','2026-01-01','2028-01-01','Opening','STR90001','FNY10001')",
+                    "Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',1,'RC9001','2026-05-01','LDG90001','FNY10001','Customer')",
+                    "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
@@ -188,6 +194,32 @@ namespace DRATAVIO.Tests
             Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='SR0001'"));
             Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='SR0001' and PrdlPrdCode='PRD90002'"));
             Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='SR0001' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReplacementIssuedToCustomer()
+        {
+            var f = Open<frmReplacementIssue>();
+            f.Text = "ISSUE TO CUSTOMER";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Select Party Properly"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("RI0001", C(f, "txtRepNo").Text);
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Call(f, "fillReceiveGridCust");
+            var g = (DataGridView)C(f, "dgv1");
+            Assert.Equal(1, g.Rows.Count);
+            g.Rows[0].Cells["ProductSelect"].Value = "BATTERY - 12V";
+            g.CurrentCell = g.Rows[0].Cells["BatchSelect"];
+            g.Rows[0].Cells["BatchSelect"].Value = "B7";
+            g.CurrentCell = g.Rows[0].Cells["DcRemarks"];
+            Assert.Equal("01/2028", g.Rows[0].Cells["DcExpSelect"].Value);
+            Call(f, "SAVE");
+            Assert.True("LDG90001" == One("Select RpiLdgCode from tRepIssue Where RpiInvoiceNo='RI0001'"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("PRD90003", One("Select RepIssPrdCode from tReplacement Where RepIssTranNo='RI0001' and RepRecTranNo='RC9001'"));
+            Assert.Equal("0.000", One("Select RprPQty from tReplReceiveDetail Where RprInwardNo='RC9001'"));
+            Assert.Equal("1.000", One("Select PrdlSaleQty from tProductLedger Where prdlTranNo='RI0001' and PrdlTranType='RepCust(Issue)' and PrdlPrdCode='PRD90003'"));
             f.Close();
         }
 
