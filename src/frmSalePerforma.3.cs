@@ -184,10 +184,10 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         CodeExcise = dtExcMasters.AsEnumerable()
-                            .Where(r => r["ExciseName"].ToString() == dgv1.Rows[i].Cells[0].Value.ToString())
+                            .Where(r => r["ExciseName"].ToString() == dgv1.Rows[i].Cells[15].Value.ToString())
                             .Select(d => d["ExcCode"]).First().ToString();
                         CodeTax = dtTaxMasters.AsEnumerable()
-                            .Where(r => r["TaxName"].ToString() == dgv1.Rows[i].Cells[15].EditedFormattedValue.ToString())
+                            .Where(r => r["TaxName"].ToString() == dgv1.Rows[i].Cells[13].EditedFormattedValue.ToString())
                             .Select(d => d["TaxCode"]).First().ToString();
                     }
                     #region New MFG/EXP Logic
@@ -239,7 +239,7 @@ namespace DRATAVIO
                     // First() throws when the store name in cell 25 matches no store, which aborts
                     // this detail insert inside the save transaction.
                     StrCode = dtStores.AsEnumerable()
-                            .Where(r => r["StorName"].ToString() == dgv1.Rows[i].Cells[25].EditedFormattedValue.ToString())
+                            .Where(r => r["Store"].ToString() == dgv1.Rows[i].Cells[25].EditedFormattedValue.ToString())
                             .Select(d => d["StorCode"]).First().ToString();
 
                     // The ? placeholders are positional under OleDb, so the parameters below must

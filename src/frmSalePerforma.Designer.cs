@@ -838,6 +838,7 @@ namespace DRATAVIO
             this.dgvList.Location = new System.Drawing.Point(10, 1258);
             this.dgvList.Size = new System.Drawing.Size(1000, 170);
             this.dgvList.Name = "dgvList";
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Visible = false;
             this.Controls.Add(this.dgvList);
             // pnlCashDetail

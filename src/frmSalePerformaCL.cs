@@ -58,8 +58,8 @@ namespace DRATAVIO
                         // First() throws when no master row has this code. The catch below then
                         // shows the message and stops loading, so rows already added stay in the
                         // grid.
-                        dgv1.Rows[i].Cells[13].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString()==dt.Rows[i][13].ToString()).Select(d => d["TaxName"].ToString()).First();
-                        dgv1.Rows[i].Cells[15].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                        dgv1.Rows[i].Cells[13].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString()==dt.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        dgv1.Rows[i].Cells[15].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
                     }
                     else
                     {
@@ -77,7 +77,7 @@ namespace DRATAVIO
                     dgv1.Rows[i].Cells[24].Value = dt.Rows[i][24];
                     // The store code is turned into its store name. A code missing from dtStores
                     // throws just like the tax and excise lookups.
-                    dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
+                    dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
                     dgv1.Rows[i].Cells[26].Value = dt.Rows[i][27];
                     dgv1.Rows[i].Cells[27].Value = dt.Rows[i][28];
                     dgv1.Rows[i].Cells[28].Value = dt.Rows[i][29];
@@ -153,7 +153,7 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[22].Value = dt.Rows[i][22];
                 dgv1.Rows[i].Cells[23].Value = dt.Rows[i][23];
                 dgv1.Rows[i].Cells[24].Value = dt.Rows[i][24];
-                dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
+                dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
                 dgv1.Rows[i].Cells[26].Value = dt.Rows[i][26];
                 dgv1.Rows[i].Cells[27].Value = dt.Rows[i][27];
                 dgv1.Rows[i].Cells[28].Value = dt.Rows[i][28];

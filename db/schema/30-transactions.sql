@@ -127,14 +127,15 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's insert and of fillExciseGrid's reads by position
 CREATE TABLE `tExcSalePerf` (
-  `SalpExcInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `SalpExcSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalpExcInvoiceNo` VARCHAR(100) NULL,
+  `SalpExcSerial` INT NULL,
+  `SalpExcCode` VARCHAR(100) NULL,
+  `SalpExcAmount` DECIMAL(18,2) NULL,
+  `SalpExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1450,58 +1451,60 @@ CREATE TABLE `tSaleOtherCharges` (
   `Col9` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms
+-- in the order of frmSalePerforma's insert (52 values) and of fillSale's reads by position
 CREATE TABLE `tSalePerf` (
   `CompId` VARCHAR(100) NULL,
-  `SalpLdgCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `SalpInvoiceNo` VARCHAR(100) NULL,
-  `SalpSeries` VARCHAR(100) NULL,
+  `SalpSno` INT NULL,
   `SalpSaleType` VARCHAR(100) NULL,
+  `SalpPayType` VARCHAR(100) NULL,
+  `SalpInvoiceNo` VARCHAR(100) NULL,
+  `SalpInvoiceDate` DATETIME NULL,
+  `SalpLdgCode` VARCHAR(100) NULL,
   `SalpOrderNo` VARCHAR(100) NULL,
+  `SalpOrderDate` DATETIME NULL,
   `SalpChallanNo` VARCHAR(100) NULL,
+  `SalpChallanDate` DATETIME NULL,
   `SalpTptCode` VARCHAR(100) NULL,
   `SalpWayBill` VARCHAR(100) NULL,
   `SalpBox` VARCHAR(100) NULL,
+  `SalpWeight` VARCHAR(100) NULL,
   `SalpLRNo` VARCHAR(100) NULL,
-  `SalpRemarks` VARCHAR(100) NULL,
-  `SalpExcise` VARCHAR(100) NULL,
-  `SalpOther` VARCHAR(100) NULL,
-  `SalpMisc` VARCHAR(100) NULL,
+  `SalpLRDate` DATETIME NULL,
+  `SalpRemarks` VARCHAR(500) NULL,
+  `SalpDiscPer` DECIMAL(18,2) NULL,
+  `SalpDiscAmt` DECIMAL(18,2) NULL,
+  `SalpTotalAmount` DECIMAL(18,2) NULL,
+  `SalpExcise` DECIMAL(18,2) NULL,
+  `SalpTax` DECIMAL(18,2) NULL,
+  `SalpFreight` DECIMAL(18,2) NULL,
+  `SalpOther` DECIMAL(18,2) NULL,
+  `SalpMisc` DECIMAL(18,2) NULL,
+  `SalpRoundOff` DECIMAL(18,2) NULL,
+  `SalpGrandTotal` DECIMAL(18,2) NULL,
   `SalpExcCode` VARCHAR(100) NULL,
   `SalpTaxCode` VARCHAR(100) NULL,
   `SalpFreightCode` VARCHAR(100) NULL,
   `SalpOtherCode` VARCHAR(100) NULL,
   `SalpMiscCode` VARCHAR(100) NULL,
   `SalpCashPName` VARCHAR(100) NULL,
-  `SalpCashAddress` VARCHAR(100) NULL,
+  `SalpCashAddress` VARCHAR(500) NULL,
+  `SalpSeries` VARCHAR(100) NULL,
   `SalpTaxType` VARCHAR(100) NULL,
   `SalpDoctCode` VARCHAR(100) NULL,
+  `SalpDueDate` DATETIME NULL,
   `SalpMRCode` VARCHAR(100) NULL,
-  `SalpCashMobile` VARCHAR(100) NULL,
-  `SalpExtraCode` VARCHAR(100) NULL,
-  `SalpExtra` VARCHAR(100) NULL,
-  `SalpInvoiceDate` VARCHAR(100) NULL,
-  `SalpOrderDate` VARCHAR(100) NULL,
-  `SalpChallanDate` VARCHAR(100) NULL,
-  `SalpLRDate` VARCHAR(100) NULL,
-  `SalpDiscAmt` VARCHAR(100) NULL,
-  `SalpTotalAmount` VARCHAR(100) NULL,
-  `SalpTax` VARCHAR(100) NULL,
-  `SalpFreight` VARCHAR(100) NULL,
-  `SalpRoundOff` VARCHAR(100) NULL,
-  `SalpGrandTotal` VARCHAR(100) NULL,
-  `SalpDueDate` VARCHAR(100) NULL,
-  `SalpRetAmount` VARCHAR(100) NULL,
-  `SalpModifyNo` VARCHAR(100) NULL,
-  `SalpWeight` DECIMAL(18,3) NULL,
-  `SalpDiscPer` DECIMAL(18,2) NULL,
+  `SalpCashMobile` VARCHAR(10) NULL,
+  `SalpRetAmount` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `SalpModifyNo` BIGINT NOT NULL DEFAULT 0,
+  `SalpPrintNo` BIGINT NOT NULL DEFAULT 0,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
   `SalpFreightDetail` VARCHAR(100) NULL,
-  `SalpTotalQty` VARCHAR(100) NULL,
-  `SalpItemWiseTotDisc` VARCHAR(100) NULL,
-  `SalpSno` VARCHAR(100) NULL,
-  `Col49` VARCHAR(100) NULL,
-  `Col50` VARCHAR(100) NULL
+  `SalpExtraCode` VARCHAR(100) NULL,
+  `SalpExtra` DECIMAL(18,2) NULL,
+  `SalpTotalQty` DECIMAL(18,3) NULL,
+  `SalpItemWiseTotDisc` DECIMAL(18,2) NULL,
+  `SalpDelevTerms` VARCHAR(100) NULL,
+  `SalpExciseTerms` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tSalePerfBundleDetail` (
@@ -1510,38 +1513,39 @@ CREATE TABLE `tSalePerfBundleDetail` (
   `FnYrCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's line insert (31 values)
 CREATE TABLE `tSalePerfDetail` (
-  `SalpPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `SalpSaleType` VARCHAR(100) NULL,
   `SalpInvoiceNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `SalpOrderNo` VARCHAR(100) NULL,
+  `SalpSerial` INT NULL,
+  `SalpPrdCode` VARCHAR(100) NULL,
+  `SalpBatch` VARCHAR(100) NULL,
+  `SalpMfg` DATETIME NULL,
+  `SalpExp` DATETIME NULL,
+  `SalpQty` DECIMAL(18,3) NULL,
+  `SalpFree` DECIMAL(18,3) NULL,
+  `SalpDisc` DECIMAL(18,2) NULL,
+  `SalpMRP` DECIMAL(18,2) NULL,
+  `SalpRate` DECIMAL(18,2) NULL,
+  `SalpAmount` DECIMAL(18,2) NULL,
+  `SalpExcCode` VARCHAR(100) NULL,
+  `SalpExciseAmt` DECIMAL(18,2) NULL,
+  `SalpTaxCode` VARCHAR(100) NULL,
+  `SalpTaxAmt` DECIMAL(18,2) NULL,
+  `SalpRemark1` VARCHAR(100) NULL,
+  `SalpRemark2` VARCHAR(100) NULL,
+  `AmtWoTax` DECIMAL(18,2) NULL,
+  `AmtWoExc` DECIMAL(18,2) NULL,
+  `SalpNoOfBox` DECIMAL(18,3) NULL,
+  `SalpNoOfCase` DECIMAL(18,3) NULL,
+  `SalpStore` VARCHAR(100) NULL,
+  `SalpRate2` DECIMAL(18,2) NULL,
+  `SalpDiscRs` DECIMAL(18,2) NULL,
+  `SalpEntryType` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SalpBundleType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1902,14 +1906,15 @@ CREATE TABLE `tTaxSaleCh` (
   `SchTaxCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's insert and of fillTaxGrid's reads by position
 CREATE TABLE `tTaxSalePerf` (
-  `SalpTaxInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `SalpTaxSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalpTaxInvoiceNo` VARCHAR(100) NULL,
+  `SalpTaxSerial` INT NULL,
+  `SalpTaxCode` VARCHAR(100) NULL,
+  `SalpTaxAmount` DECIMAL(18,2) NULL,
+  `SalpTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 -- added at run time (frmSettings): FnYrCode

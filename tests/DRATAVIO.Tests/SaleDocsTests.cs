@@ -32,6 +32,7 @@ namespace DRATAVIO.Tests
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90003','Sale Order','SO','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90004','RepCust(Issue)','RI','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90005','Performa Invoice','PI','',4,1)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
                     // a battery in stock, and a pen received back from the customer for replacement
                     "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90003','BATTERY','12V','CMK90001','PCS',900,800,700)",
@@ -39,6 +40,7 @@ namespace DRATAVIO.Tests
                     "Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',1,'RC9001','2026-05-01','LDG90001','FNY10001','Customer')",
                     "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
+                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC90001','NIL',0)",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
@@ -155,6 +157,45 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.Contains("Select Party Properly", Dialogs.Shown);
             f.Close();
+        }
+
+        [Fact]
+        public void ProformaSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmSalePerforma>();
+            string roff = GeneralClass.RoundOffLedgerCode, disc = GeneralClass.DiscountLedgerCode;
+            GeneralClass.RoundOffLedgerCode = "LDG90001"; GeneralClass.DiscountLedgerCode = "LDG90001";
+            try
+            {
+                string no = C(f, "txtInvoice").Text;
+                Assert.Equal("PI0001", no);
+                Set(f, "txtParty", "RAM TRADERS");
+                Lines((DataGridView)C(f, "dgv1"),
+                    new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "GST 12%", 2.4, "NIL", 0, "PRD90001", "", "", "", 20, 20, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" },
+                    new object[] { 2, "ACME", "INK", "PCS", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "GST 12%", 6, "NIL", 0, "PRD90002", "", "", "", 50, 50, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" });
+                Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
+                Lines((DataGridView)C(f, "dgvExciseDetails"), new object[] { "NIL", 70, 0 });
+                Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+                GeneralClass.AskPrintDetailReqrd = "False";
+                Call(f, "SAVE");
+                Assert.True("2" == One("Select count(*) from tSalePerfDetail Where SalpInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+                Assert.Equal("TAX90001", One("Select SalpTaxCode from tTaxSalePerf Where SalpTaxInvoiceNo='" + no + "'"));
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptSale);
+
+                Call(f, "LIST");
+                Assert.Equal(no, ((DataGridView)C(f, "dgvList")).Rows[0].Cells[0].Value.ToString());
+                Call(f, "BillOpen", no);
+                Assert.True("RAM TRADERS" == C(f, "txtParty").Text, string.Join("|", Dialogs.Shown));
+                Assert.Equal("MAIN", ((DataGridView)C(f, "dgv1")).Rows[1].Cells[25].Value);
+                Set(f, "txtRemarks", "REVISED");
+                Call(f, "MODIFY");
+                Assert.True("REVISED" == One("Select SalpRemarks from tSalePerf Where SalpInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+
+                Call(f, "BillOpen", no);
+                Call(f, "DELETE");
+                Assert.Equal("0", One("Select count(*) from tSalePerf Where SalpInvoiceNo='" + no + "'"));
+            }
+            finally { GeneralClass.RoundOffLedgerCode = roff; GeneralClass.DiscountLedgerCode = disc; f.Close(); }
         }
 
         [Fact]
