@@ -81,16 +81,12 @@ namespace DRATAVIO
             {
                 if (GeneralClass.CompTaxType == "PROD")
                 {
-                    // Excise and tax codes are looked up from the row's percentages. First()
-                    // throws when no master row matches, which aborts the save inside the
+                    // Excise and tax codes are looked up from the row's excise and tax names.
+                    // First() throws when no master row matches, which aborts the save inside the
                     // transaction.
-                    if (GeneralClass.TaxPattern != "GST") this.CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExcPer"].ToString().CompareTo(dgv1.Rows[i].Cells["ExcPer"].Value.ToString().Trim()) == 0).Select(d => d["ExcCode"].ToString()).First();
-                    // Under GST a tax master must match on percent, the ledger's GST type and the
-                    // first 4 characters of the row's Value cell; otherwise only percent and the
-                    // first 3 characters are compared.
-                    this.CodeTax = dtTaxMasters.AsEnumerable().Where(d => GeneralClass.TaxPattern == "GST"
-                        ? d["TaxPer"].ToString().CompareTo(dgv1.Rows[i].Cells["TaxPer"].Value.ToString().Trim()) == 0 && d["GstType"].ToString().CompareTo(this.LedgerGstType.Trim()) == 0 && d["TaxCode"].ToString().Substring(0, 4).CompareTo(dgv1.Rows[i].Cells["Value"].Value.ToString().Substring(0, 4)) == 0
-                        : d["TaxPer"].ToString().CompareTo(dgv1.Rows[i].Cells["TaxPer"].Value.ToString().Trim()) == 0 && d["TaxCode"].ToString().Substring(0, 3).CompareTo(dgv1.Rows[i].Cells["Value"].Value.ToString().Substring(0, 3)) == 0).Select(d => d["TaxCode"].ToString()).First();
+                    if (GeneralClass.TaxPattern != "GST") this.CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[i].Cells[12].Value.ToString().Trim()).Select(d => d["ExcCode"].ToString()).First();
+                    // The tax code is found by the line's tax name (cell 14).
+                    this.CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[i].Cells[14].Value.ToString().Trim()).Select(d => d["TaxCode"].ToString()).First();
                 }
 
                 mfg = "";
@@ -129,7 +125,7 @@ namespace DRATAVIO
 
                 // The store is resolved by its displayed name, so every row needs a store name
                 // present in dtStores or First() throws.
-                string StoreCode = dtStores.AsEnumerable().Where(d => d["StorName"].ToString().CompareTo(dgv1.Rows[i].Cells["Stor"].Value.ToString().Trim()) == 0).Select(d => d["StorCode"].ToString()).First();
+                string StoreCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString().CompareTo(dgv1.Rows[i].Cells["Stor"].Value.ToString().Trim()) == 0).Select(d => d["StorCode"].ToString()).First();
 
                 SQL = " Insert into tSaleReturnDetail values (?, ?, ?, ?, ?, ?, ?, ?, 0, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0)";
                 SetSaveParameters(OlCmdSave, GeneralClass.CompID, cbInvoiceType.Text, txtSaleRetNo.Text.Trim(), dgv1.Rows[i].Cells[0].Value,

@@ -844,6 +844,7 @@ namespace DRATAVIO
             // cbInvoiceType
             this.cbInvoiceType.Location = new System.Drawing.Point(270, 192);
             this.cbInvoiceType.Name = "cbInvoiceType";
+            this.cbInvoiceType.Items.AddRange(new object[] { "Retail", "WholeSale" });
             this.cbInvoiceType.Size = new System.Drawing.Size(120, 20);
             this.cbInvoiceType.TabIndex = 32;
             this.Controls.Add(this.cbInvoiceType);
@@ -862,6 +863,7 @@ namespace DRATAVIO
             // cbPayType
             this.cbPayType.Location = new System.Drawing.Point(660, 192);
             this.cbPayType.Name = "cbPayType";
+            this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.cbPayType.Size = new System.Drawing.Size(120, 20);
             this.cbPayType.TabIndex = 33;
             this.Controls.Add(this.cbPayType);
@@ -1139,6 +1141,7 @@ namespace DRATAVIO
             // cbExciseMRPType
             this.cbExciseMRPType.Location = new System.Drawing.Point(400, 348);
             this.cbExciseMRPType.Name = "cbExciseMRPType";
+            this.cbExciseMRPType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
             this.cbExciseMRPType.Size = new System.Drawing.Size(120, 20);
             this.cbExciseMRPType.TabIndex = 55;
             this.Controls.Add(this.cbExciseMRPType);
@@ -1151,6 +1154,7 @@ namespace DRATAVIO
             // cbExciseOn
             this.cbExciseOn.Location = new System.Drawing.Point(660, 348);
             this.cbExciseOn.Name = "cbExciseOn";
+            this.cbExciseOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
             this.cbExciseOn.Size = new System.Drawing.Size(120, 20);
             this.cbExciseOn.TabIndex = 57;
             this.Controls.Add(this.cbExciseOn);
@@ -1163,6 +1167,7 @@ namespace DRATAVIO
             // cbTaxOn
             this.cbTaxOn.Location = new System.Drawing.Point(920, 348);
             this.cbTaxOn.Name = "cbTaxOn";
+            this.cbTaxOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
             this.cbTaxOn.Size = new System.Drawing.Size(120, 20);
             this.cbTaxOn.TabIndex = 58;
             this.Controls.Add(this.cbTaxOn);
@@ -1175,6 +1180,7 @@ namespace DRATAVIO
             // cbTaxMrpType
             this.cbTaxMrpType.Location = new System.Drawing.Point(140, 374);
             this.cbTaxMrpType.Name = "cbTaxMrpType";
+            this.cbTaxMrpType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
             this.cbTaxMrpType.Size = new System.Drawing.Size(120, 20);
             this.cbTaxMrpType.TabIndex = 60;
             this.Controls.Add(this.cbTaxMrpType);
@@ -1205,6 +1211,7 @@ namespace DRATAVIO
             // cbSaleRetProdType
             this.cbSaleRetProdType.Location = new System.Drawing.Point(790, 374);
             this.cbSaleRetProdType.Name = "cbSaleRetProdType";
+            this.cbSaleRetProdType.Items.AddRange(new object[] { "1.Saleable" });
             this.cbSaleRetProdType.Size = new System.Drawing.Size(120, 20);
             this.cbSaleRetProdType.TabIndex = 63;
             this.Controls.Add(this.cbSaleRetProdType);
@@ -1255,6 +1262,7 @@ namespace DRATAVIO
             // cbPrintFormat
             this.cbPrintFormat.Location = new System.Drawing.Point(790, 400);
             this.cbPrintFormat.Name = "cbPrintFormat";
+            this.cbPrintFormat.Items.AddRange(new object[] { "Format 1", "Format 2" });
             this.cbPrintFormat.Size = new System.Drawing.Size(120, 20);
             this.cbPrintFormat.TabIndex = 67;
             this.Controls.Add(this.cbPrintFormat);
@@ -1478,7 +1486,7 @@ namespace DRATAVIO
             this.SaleRetType.Name = "SaleRetType";
             // Store
             this.Store.HeaderText = "Store";
-            this.Store.Name = "Store";
+            this.Store.Name = "Stor";
             // PurRate
             this.PurRate.HeaderText = "Pur Rate";
             this.PurRate.Name = "PurRate";

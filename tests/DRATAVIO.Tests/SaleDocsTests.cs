@@ -221,6 +221,7 @@ namespace DRATAVIO.Tests
         public void SaleReturnAgainstInvoiceAddsStockAndCreditsParty()
         {
             var f = Open<frmSaleReturn>();
+            string no = C(f, "txtSaleRetNo").Text;
             Set(f, "txtParty", "RAM TRADERS");
             Call(f, "txtParty_Leave", null, EventArgs.Empty);
             Set(f, "cbAgainstInvoice", "SI9001");
@@ -232,9 +233,30 @@ namespace DRATAVIO.Tests
             Set(f, "txtTotalAmount", "50");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
-            Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='SR0001'"));
-            Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='SR0001' and PrdlPrdCode='PRD90002'"));
-            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='SR0001' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='" + no + "'"));
+            Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90002'"));
+            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ManualSaleReturnAddsStockAndCreditsParty()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
+            Lines((DataGridView)C(f, "dgv1"),
+                new object[] { 1, "ACME", "PEN", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "NIL", 0, "GST 12%", 2.4, "PRD90001", "", "", 20, 20, "1.Saleable", "MAIN", 8, 8, "" },
+                new object[] { 2, "ACME", "INK", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "NIL", 0, "GST 12%", 6, "PRD90002", "", "", 50, 50, "1.Saleable", "MAIN", 40, 40, "" });
+            Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
+            Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("2.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90001'"));
+            Assert.Equal("TAX90001", One("Select SrtTaxCode from tSaleReturnDetail Where SrtSaleRetNo='" + no + "' and SrtPrdCode='PRD90002'"));
+            Assert.NotNull(One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
             f.Close();
         }
 
