@@ -33,6 +33,7 @@ namespace DRATAVIO
             txtOrderNo.Name = "txtOrderNo";
             txtOrderNo.Size = new Size(146, 23);
             txtOrderNo.TabIndex = 25;
+            txtOrderNo.KeyPress += txtOrderNo_KeyPress;
 
             dtpLRDate.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             dtpLRDate.Format = DateTimePickerFormat.Short;
@@ -40,6 +41,7 @@ namespace DRATAVIO
             dtpLRDate.Name = "dtpLRDate";
             dtpLRDate.Size = new Size(103, 23);
             dtpLRDate.TabIndex = 34;
+            dtpLRDate.KeyPress += dtpLRDate_KeyPress;
 
             dtpChallanDate.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             dtpChallanDate.Format = DateTimePickerFormat.Short;
@@ -47,6 +49,7 @@ namespace DRATAVIO
             dtpChallanDate.Name = "dtpChallanDate";
             dtpChallanDate.Size = new Size(103, 23);
             dtpChallanDate.TabIndex = 28;
+            dtpChallanDate.KeyPress += dtpChallanDate_KeyPress;
 
             lblCase.AutoSize = true;
             lblCase.BackColor = Color.FromArgb(192, 192, 255);
@@ -66,6 +69,7 @@ namespace DRATAVIO
             txtCase.Name = "txtCase";
             txtCase.Size = new Size(146, 23);
             txtCase.TabIndex = 31;
+            txtCase.KeyPress += txtCase_KeyPress;
             txtCase.Leave += txtCase_Leave;
 
             lblOrderNo.AutoSize = true;
@@ -84,6 +88,7 @@ namespace DRATAVIO
             dtpOrderDate.Name = "dtpOrderDate";
             dtpOrderDate.Size = new Size(103, 23);
             dtpOrderDate.TabIndex = 26;
+            dtpOrderDate.KeyPress += dtpOrderDate_KeyPress;
 
             lblTransporter.AutoSize = true;
             lblTransporter.BackColor = Color.FromArgb(192, 192, 255);
@@ -103,6 +108,7 @@ namespace DRATAVIO
             txtWayBill.Name = "txtWayBill";
             txtWayBill.Size = new Size(103, 23);
             txtWayBill.TabIndex = 30;
+            txtWayBill.KeyPress += txtWayBill_KeyPress;
 
             lblLRDate.AutoSize = true;
             lblLRDate.BackColor = Color.FromArgb(192, 192, 255);
@@ -172,6 +178,7 @@ namespace DRATAVIO
             txtLRNo.Name = "txtLRNo";
             txtLRNo.Size = new Size(146, 23);
             txtLRNo.TabIndex = 33;
+            txtLRNo.KeyPress += txtLRNo_KeyPress;
 
             lblChallanDate.AutoSize = true;
             lblChallanDate.BackColor = Color.FromArgb(192, 192, 255);
@@ -191,6 +198,7 @@ namespace DRATAVIO
             txtChallanNo.Name = "txtChallanNo";
             txtChallanNo.Size = new Size(146, 23);
             txtChallanNo.TabIndex = 27;
+            txtChallanNo.KeyPress += txtChallanNo_KeyPress;
 
             txtRemarks.BorderStyle = BorderStyle.FixedSingle;
             txtRemarks.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -201,6 +209,7 @@ namespace DRATAVIO
             txtRemarks.Name = "txtRemarks";
             txtRemarks.Size = new Size(240, 24);
             txtRemarks.TabIndex = 35;
+            txtRemarks.KeyPress += txtRemarks_KeyPress;
 
             cbTransporter.AutoCompleteMode = AutoCompleteMode.Suggest;
             cbTransporter.AutoCompleteSource = AutoCompleteSource.ListItems;
@@ -214,6 +223,7 @@ namespace DRATAVIO
             cbTransporter.Name = "cbTransporter";
             cbTransporter.Size = new Size(146, 22);
             cbTransporter.TabIndex = 29;
+            cbTransporter.KeyPress += cbTransporter_KeyPress;
 
             lblOrderDate.AutoSize = true;
             lblOrderDate.BackColor = Color.FromArgb(192, 192, 255);
@@ -233,6 +243,7 @@ namespace DRATAVIO
             txtWeight.Name = "txtWeight";
             txtWeight.Size = new Size(103, 23);
             txtWeight.TabIndex = 32;
+            txtWeight.KeyPress += txtWeight_KeyPress;
 
             var dataGridViewCellStyle67 = new DataGridViewCellStyle();
             var dataGridViewCellStyle68 = new DataGridViewCellStyle();
@@ -433,6 +444,7 @@ namespace DRATAVIO
             dgvOrderDetails.RowsDefaultCellStyle = dataGridViewCellStyle79;
             dgvOrderDetails.Size = new Size(33, 78);
             dgvOrderDetails.TabIndex = 601;
+            dgvOrderDetails.CellLeave += dgvOrderDetails_CellLeave;
             dgvOrderDetails.KeyDown += dgvOrderDetails_KeyDown;
             Select.Frozen = true;
             Select.HeaderText = "Select";
@@ -562,6 +574,7 @@ namespace DRATAVIO
             btnOk.TabIndex = 84;
             btnOk.Text = "Ok";
             btnOk.UseVisualStyleBackColor = false;
+            btnOk.Click += btnOk_Click;
 
             dgvList.AllowUserToAddRows = false;
             dgvList.AllowUserToDeleteRows = false;
@@ -611,6 +624,8 @@ namespace DRATAVIO
             dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvList.Size = new Size(18, 28);
             dgvList.TabIndex = 602;
+            dgvList.CellDoubleClick += dgvList_CellDoubleClick;
+            dgvList.KeyPress += dgvList_KeyPress;
 
             dgvLastTranDetails.AllowUserToAddRows = false;
             dgvLastTranDetails.AllowUserToDeleteRows = false;

@@ -20,6 +20,11 @@ namespace DRATAVIO
             Text = "Party Ledger";
         }
 
+        // frmPurchase listens here for a bill number to reopen (frmPurchase.starteventclickbutton);
+        // the ledger's own pieces declare DoubleClickBtn but no ClickFired.
+        public delegate void DoubleClickBtn(String Bno);
+        public static event DoubleClickBtn ClickFired;
+
         public void fillGridPartyDetail(String s1, DateTime d1, DateTime d2)
         {
             lblParty.Text = s1 + " : " + d1.ToString("dd/MM/yyyy") + " - " + d2.ToString("dd/MM/yyyy");

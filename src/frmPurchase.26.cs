@@ -531,6 +531,7 @@ namespace DRATAVIO
             this.txtDisc.TabIndex = 13;
             this.txtDisc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDisc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDisc_KeyDown);
+            this.txtDisc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDisc_KeyPress);
             this.txtDisc.Leave += new System.EventHandler(this.txtDisc_Leave);
             // 
             // lblDisc
@@ -560,6 +561,7 @@ namespace DRATAVIO
             this.cbCompany.TabIndex = 6;
             this.cbCompany.Enter += new System.EventHandler(this.cbCompany_Enter);
             this.cbCompany.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbCompany_KeyDown);
+            this.cbCompany.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbCompany_KeyPress);
             // 
             // lblCompany
             // 
@@ -584,6 +586,7 @@ namespace DRATAVIO
             this.txtMRP.TabIndex = 14;
             this.txtMRP.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtMRP.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMRP_KeyDown);
+            this.txtMRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMRP_KeyPress);
             this.txtMRP.Leave += new System.EventHandler(this.txtMRP_Leave);
             // 
             // lblMRP
@@ -609,6 +612,7 @@ namespace DRATAVIO
             this.txtFree.TabIndex = 12;
             this.txtFree.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtFree.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFree_KeyDown);
+            this.txtFree.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFree_KeyPress);
             this.txtFree.Leave += new System.EventHandler(this.txtFree_Leave);
             // 
             // lblFree
@@ -634,6 +638,7 @@ namespace DRATAVIO
             this.txtRate.TabIndex = 15;
             this.txtRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtRate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRate_KeyDown);
+            this.txtRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRate_KeyPress);
             // 
             // lblRate
             // 
@@ -659,6 +664,7 @@ namespace DRATAVIO
             this.txtQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtQty.Enter += new System.EventHandler(this.txtQty_Enter);
             this.txtQty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQty_KeyDown);
+            this.txtQty.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtQty_KeyPress);
             this.txtQty.Leave += new System.EventHandler(this.txtQty_Leave);
             // 
             // lblQty
@@ -736,6 +742,8 @@ namespace DRATAVIO
             this.txtExp.Size = new System.Drawing.Size(66, 23);
             this.txtExp.TabIndex = 10;
             this.txtExp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtExp_KeyDown);
+            this.txtExp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtExp_KeyPress);
+            this.txtExp.Leave += new System.EventHandler(this.txtExp_Leave);
             // 
             // lblExp
             // 
@@ -759,6 +767,8 @@ namespace DRATAVIO
             this.txtMfg.Size = new System.Drawing.Size(76, 23);
             this.txtMfg.TabIndex = 17;
             this.txtMfg.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMfg_KeyDown);
+            this.txtMfg.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMfg_KeyPress);
+            this.txtMfg.Leave += new System.EventHandler(this.txtMfg_Leave);
             // 
             // lblMfg
             // 
@@ -950,7 +960,9 @@ namespace DRATAVIO
             this.chbAgOrder.TabIndex = 4;
             this.chbAgOrder.Text = "Ag. Pur.Order";
             this.chbAgOrder.UseVisualStyleBackColor = true;
+            this.chbAgOrder.CheckedChanged += new System.EventHandler(this.chbAgOrder_CheckedChanged);
             this.chbAgOrder.Enter += new System.EventHandler(this.chbAgOrder_Enter);
+            this.chbAgOrder.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.chbAgOrder_KeyPress);
             this.chbAgOrder.Leave += new System.EventHandler(this.chbAgOrder_Leave);
             // 
             // lblPartyAddress
@@ -979,6 +991,7 @@ namespace DRATAVIO
             this.dtpInvoiceDate.Name = "dtpInvoiceDate";
             this.dtpInvoiceDate.Size = new System.Drawing.Size(100, 23);
             this.dtpInvoiceDate.TabIndex = 11;
+            this.dtpInvoiceDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpInvoiceDate_KeyPress);
             this.dtpInvoiceDate.Leave += new System.EventHandler(this.dtpInvoiceDate_Leave);
             // 
             // dtpInwardDate
@@ -990,6 +1003,7 @@ namespace DRATAVIO
             this.dtpInwardDate.Size = new System.Drawing.Size(100, 23);
             this.dtpInwardDate.TabIndex = 9;
             this.dtpInwardDate.ValueChanged += new System.EventHandler(this.dtpInwardDate_ValueChanged);
+            this.dtpInwardDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpIwardDate_KeyPress);
             this.dtpInwardDate.Leave += new System.EventHandler(this.dtpInwardDate_Leave);
             // 
             // txtInvoiceNo
@@ -1002,6 +1016,7 @@ namespace DRATAVIO
             this.txtInvoiceNo.Name = "txtInvoiceNo";
             this.txtInvoiceNo.Size = new System.Drawing.Size(135, 23);
             this.txtInvoiceNo.TabIndex = 10;
+            this.txtInvoiceNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtInvoiceNo_KeyPress);
             // 
             // txtInwardNo
             // 
