@@ -33,7 +33,7 @@ namespace DRATAVIO
                             // First() throws when the grid's tax name has no entry in
                             // dtTaxMasters. The catch turns that into a message with the 1-based
                             // grid row number, so the user can find the row.
-                            CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].Equals(dgv1.Rows[i].Cells["DcVatType"].Value.ToString()))
+                            CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].Equals(dgv1.Rows[i].Cells["DcTaxPer"].Value.ToString()))
                                 .Select(d => d["TaxCode"]).First().ToString();
                         }
                         catch (Exception)

@@ -65,14 +65,38 @@ namespace DRATAVIO
 
         private void fillDtProdMast(bool reload)
         {
-            dtProdMast = SelectionQuery("Select * from V_ProMas Where CompId=?", GeneralClass.CompID);
+            // In the product list's columns (company, product, pack, balance, unit, box quantity,
+            // code: the grid's RowEnter reads cells 1 and 6), with the serial-number flag.
+            dtProdMast = SelectionQuery(" Select CompanyMkt as COMPANY, Product, PackSize, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as BALANCE, Unit as UNIT, QtyBox, PrdCode, SerialNo, PrdCode as ProductCode from V_ProMas "
+                + " Left Join tProductLedger on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode Where PrdStatus='Active' Group By CompanyMkt, Product, PackSize, Unit, QtyBox, PrdCode, SerialNo Order By Product ");
         }
 
+        /// <summary>
+        /// The next inward number from the series (as the sibling screens number theirs): the
+        /// highest serial of the bills (or challans) of this company and year plus one, or the
+        /// series' starting number when none is saved yet.
+        /// </summary>
         private void fillSeries()
         {
-            cbSeries.Items.Clear();
-            foreach (DataRow r in SelectionQuery("Select Distinct PurSeries from tPurchase Where CompId=? and FnYrCode=?", GeneralClass.CompID, GeneralClass.FnYrCode).Rows)
-                cbSeries.Items.Add(r[0].ToString());
+            try
+            {
+                string SerType = cbPurcType.SelectedIndex == 1 ? "Purchase Challan" : "Purchase";
+                DataTable dt = SelectionQuery(" Select Prefix, Suffix, Digit, Starting, Preview from mSeries where Type=? and CompId=? and FnYrCode=? ", SerType, GeneralClass.CompID, GeneralClass.FnYrCode);
+                DataTable dt1;
+                if (cbPurcType.SelectedIndex == 1)
+                    dt1 = SelectionQuery(" Select max(PchSno)+1 as maxid from tPurChallan Where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
+                else
+                    dt1 = SelectionQuery(" Select max(PurSno)+1 as maxid from tPurchase Where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
+                if (dt1.Rows[0][0] is DBNull)
+                    dt1.Rows[0][0] = Convert.ToInt32(dt.Rows[0][3]);
+                txtInwardNo.Text = GeneralClass.makeSeries(dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString(), Convert.ToInt32(dt1.Rows[0][0]));
+                txtSno.Text = dt1.Rows[0][0].ToString();
+            }
+            catch (Exception)
+            {
+                txtInwardNo.Text = "";
+                MessageBox.Show("Series Not Created \n\n Make from Admin >> Series", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void fillLastTrans()
@@ -100,23 +124,37 @@ namespace DRATAVIO
             GrandCalc();
         }
 
+        /// <summary>
+        /// Back to a new, empty bill: the lists reloaded, the totals at zero, today's dates, the
+        /// invoice type and the next inward number.
+        /// </summary>
         private void FormReset()
         {
             StatusCheck = false;
             flagModify = false;
-            dgv1.Rows.Clear(); dgvTaxDetails.Rows.Clear(); dgvExciseDetails.Rows.Clear(); dgvOtherCharges.Rows.Clear();
-            foreach (TextBox t in new[] { txtParty, txtInvoiceNo, txtChallanNo, txtOrderNo, txtLRNo, txtWayBill, txtRemarks, txtWeight, txtCase, txtProduct, txtQty, txtFree, txtRate, txtMRP, txtDisc })
+            flag = false;
+            dgv1.Rows.Clear(); dgvTaxDetails.Rows.Clear(); dgvExciseDetails.Rows.Clear(); dgvOtherCharges.Rows.Clear(); dgvSerialNoS.Rows.Clear();
+            dgvList.Visible = false; pnlLedger.Visible = false; pnlOrder.Visible = false;
+            foreach (TextBox t in new[] { txtParty, txtInvoiceNo, txtChallanNo, txtOrderNo, txtLRNo, txtWayBill, txtRemarks, txtWeight, txtProduct, txtQty, txtMfg, txtExp, txtPlace })
                 t.Text = "";
-            foreach (TextBox t in new[] { txtTotalAmount, txtTax, txtExcise, txtFreight, txtOther, txtMisc, txtRound, txtDiscountBill, txtDiscountPer, txtGrand, txtTotalQty, txtCess, txtTaxTCS })
+            foreach (TextBox t in new[] { txtTotalAmount, txtTax, txtExcise, txtFreight, txtOther, txtMisc, txtRound, txtDiscountBill, txtDiscountPer, txtGrand, txtTotalQty, txtCess, txtTaxTCS, txtRate, txtMRP, txtDisc, txtQty2, txtDiscInRs, txtTradeRate, txtTaxPer, txtExcisePer, txtCashDiscPer, txtCashDiscAmt, txtOtherDiscPer, txtOtherDiscAmt, txtDisc2Per, txtDisc3Per })
                 t.Text = "0.00";
-            dtpInwardDate.Value = dtpInvoiceDate.Value = DateTime.Today;
-            CodeParty = ""; CodePrd = "";
+            txtFree.Text = "0"; txtCase.Text = "0"; txtDueDays.Text = "0";
+            rtbPartyDetails.Text = "";
+            cbTransporter.Text = ""; cbFreight.Text = ""; cbOther.Text = ""; cbMisc.Text = ""; cbTCS.Text = ""; cbBatch.Text = "";
+            chbAgOrder.Checked = false; chbAgOrder.Enabled = true;
+            dtpInwardDate.Value = dtpInvoiceDate.Value = dtpOrderDate.Value = dtpChallanDate.Value = dtpLRDate.Value = GeneralClass.FinyrEnd > DateTime.Now.Date ? DateTime.Now.Date : GeneralClass.FinyrEnd;
+            CodeParty = ""; CodePrd = ""; PrdName = "";
+            CodeTpt = ""; TaxCode = ""; ExciseCode = ""; FreightCode = ""; OtherCode = ""; MiscCode = ""; CodeTcs = "";
             fillLedger(); fillTax(); fillExcise(); fillTcsTax(); fillMfgCompany(); fillDtProdMast(false);
-            SQL = " Select max(PurSno) from tPurchase Where CompId=? and FnYrCode=? ";
-            DataTable dt = SelectionQuery(SQL, GeneralClass.CompID, GeneralClass.FnYrCode);
-            int sno = dt.Rows.Count == 0 || dt.Rows[0][0] == DBNull.Value ? 1 : Convert.ToInt32(dt.Rows[0][0]) + 1;
-            txtSno.Text = sno.ToString();
-            txtInwardNo.Text = sno.ToString();
+            dtStores = SelectionQuery(" Select Store, StorCode, StorCode as Code, Store as StorDesc from mStore Order by Store ");
+            cbStore.Items.Clear();
+            foreach (DataRow r in dtStores.Rows) cbStore.Items.Add(r["Store"].ToString());
+            cbCompany.Items.Clear();
+            cbCompany.Items.Add("All");
+            foreach (DataRow r in SelectionQuery(" Select CompanyMkt from mCompanyMkt Order by CompanyMkt ").Rows) cbCompany.Items.Add(r[0].ToString());
+            if (cbTaxType.Items.Count > 0) cbTaxType.SelectedIndex = 0;
+            if (cbPurcType.SelectedIndex == 0) fillSeries(); else cbPurcType.SelectedIndex = 0;
         }
 
         public void RefreshForm()

@@ -259,8 +259,8 @@ namespace DRATAVIO
         /// </summary>
         private void fillPendingOrder()
         {
-            DataTable dt = SelectionQuery(" Select PoOrderNo, Product, PoQty, PoPQty, PoRate, PoFree, PoDisc, PoMRP, mTax.TaxName, mTax.TaxPer, mTax.TaxOn, mTax.TaxMrpType, "
-                + " mExcise.ExciseName, mExcise.TaxPer as ExcPer, mExcise.ExciseOn, mExcise.ExciseMrpType, PoPrdCode from tPurOrderDetail "
+            DataTable dt = SelectionQuery(" Select tPurOrderDetail.PoOrderNo, Product, PoQty, PoPQty, PoRate, PoFree, PoDisc, PoMRP, mTax.TaxName, mTax.TaxPer as TaxPer, V_ProMas.TaxOn, V_ProMas.TaxMrpType, "
+                + " mExcise.ExciseName, mExcise.TaxPer as ExcPer, V_ProMas.ExciseOn, V_ProMas.ExciseMrpType, PoPrdCode from tPurOrderDetail "
                 + " Join tPurOrder on tPurOrderDetail.PoOrderNo=tPurOrder.PoOrderNo and tPurOrderDetail.CompId=tPurOrder.CompId "
                 + " Join V_ProMas on tPurOrderDetail.PoPrdCode=V_ProMas.PrdCode Left Join mTax on tPurOrderDetail.PoTaxCode=mTax.TaxCode "
                 + " Left Join mExcise on tPurOrderDetail.PoExcCode=mExcise.ExcCode Where tPurOrder.PoLdgCode=? and tPurOrder.CompId=? and PoPQty>0 Order by PoSno, PoSerial ",

@@ -41,7 +41,7 @@ namespace DRATAVIO
         private System.Windows.Forms.Label lblPartyAddress;
         private System.Windows.Forms.DateTimePicker dtpInvoiceDate;
         private System.Windows.Forms.Label lblInvoiceNo;
-        private System.Windows.Forms.Label lblHeader;
+        public System.Windows.Forms.Label lblHeader;
         private System.Windows.Forms.Label lblInvoiceDate;
         private System.Windows.Forms.Label lblInwardDate;
         private System.Windows.Forms.Label lblInwardNo;
@@ -580,9 +580,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbTransporter);
             this.Controls.Add(this.lblOrderDate);
             this.Controls.Add(this.txtWeight);
-            this.dgvExciseDetails.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvExciseDetails);
-            this.dgvTaxDetails.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvTaxDetails);
             this.Controls.Add(this.pnlOrder);
             this.dgvList.AllowUserToAddRows = false;
@@ -590,7 +588,6 @@ namespace DRATAVIO
             this.dgvLastTranDetails.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvLastTranDetails);
             this.Controls.Add(this.pnlLedger);
-            this.dgv1.AllowUserToAddRows = false;
             this.Controls.Add(this.dgv1);
             this.dgvProductDetails.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvProductDetails);
@@ -612,7 +609,6 @@ namespace DRATAVIO
             this.lblSelectChallan.Text = "Select Challan";
             this.lblSelectChallan.Location = new System.Drawing.Point(768, 892);
             this.Controls.Add(this.lblSelectChallan);
-            this.dgvSerialNoS.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvSerialNoS);
             this.pnlSerial.Location = new System.Drawing.Point(958, 892);
             this.pnlSerial.Size = new System.Drawing.Size(180, 22);
@@ -720,7 +716,6 @@ namespace DRATAVIO
             this.cbOtherCharges.Location = new System.Drawing.Point(388, 1060);
             this.cbOtherCharges.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.cbOtherCharges);
-            this.dgvOtherCharges.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvOtherCharges);
             this.lblMarginOnSaleRateCost.Text = "Margin On Sale Rate Cost";
             this.lblMarginOnSaleRateCost.Location = new System.Drawing.Point(578, 1060);

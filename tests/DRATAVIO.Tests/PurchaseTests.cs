@@ -24,13 +24,17 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        static Control C(Form f, string name) => f.Controls.Find(name, true).Single();
+        static Control C(Form f, string name) => f.Controls.Find(name, true).SingleOrDefault()
+            ?? (Control)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
         static void Set(Form f, string name, string value) => C(f, name).Text = value;
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
             Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+
+        static void Invoke(Form f, string method, params object[] args) =>
+            f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
@@ -97,6 +101,82 @@ namespace DRATAVIO.Tests
             var g = (DataGridView)C(f, "dgvList");
             Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == "PUR/1"));
             f.Close();
+        }
+
+        static bool purchaseData;
+
+        /// <summary>
+        /// The purchase screen as the menu opens it, over a supplier, two products, the purchase
+        /// taxes (as the tax master writes them), a store and the purchase series.
+        /// </summary>
+        static frmPurchase OpenPurchase()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            if (!purchaseData)
+            {
+                foreach (var s in new[] {
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) values ('COID1001','LDG70001','KRISHNA PHARMA','STT10001','ACG10001','On Account',0)",
+                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG10001')",
+                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70003','INPUT SGST 6%','ACG10001')",
+                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
+                    "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004')",
+                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
+                    "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')" })
+                    GeneralClass.SelectionQuery(s);
+                purchaseData = true;
+            }
+            SettingClass.CtrlSetting();
+            // as the login takes them from the company
+            GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
+            var f = new frmPurchase();
+            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        /// <summary>One line keyed in as a user does: product picked from the list, then batch to rate.</summary>
+        static void Line(frmPurchase f, string product, string batch, string exp, string qty, string free, string mrp, string rate)
+        {
+            Dialogs.Answer(() =>
+            {
+                ((ComboBox)C(f, "cbCompany")).SelectedIndex = 0;
+                C(f, "txtProduct").Text = product;
+                Invoke(f, "txtProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Invoke(f, "txtProduct_Leave", null, EventArgs.Empty);
+                Set(f, "cbBatch", batch); Set(f, "txtExp", exp); Set(f, "txtQty", qty); Set(f, "txtFree", free);
+                Set(f, "txtMRP", mrp); Set(f, "txtRate", rate);
+                ((ComboBox)C(f, "cbProductTax")).SelectedItem = "GST 12%";
+                Invoke(f, "txtRate_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Invoke(f, "tabConProdDetails_KeyDown", null, new KeyEventArgs(Keys.Next));
+            });
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+        }
+
+        static string SaveBill(string invoiceNo)
+        {
+            var f = OpenPurchase();
+            Set(f, "txtParty", "KRISHNA PHARMA"); Set(f, "txtInvoiceNo", invoiceNo);
+            Line(f, "ASPIRIN", "AS01", "12/2028", "10", "2", "30", "20");
+            Line(f, "BANDAGE", "BD01", "06/2029", "5", "0", "50", "40");
+            string inward = C(f, "txtInwardNo").Text;
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            f.Close();
+            return inward;
+        }
+
+        [Fact]
+        public void PurchaseBillIsSavedAndRaisesStock()
+        {
+            string inward = SaveBill("KP-101");
+            Assert.Equal("2", One("Select count(*) from tPurchaseDetail Where PurInwardNo='" + inward + "'"));
+            Assert.Equal("12.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
         }
     }
 }
