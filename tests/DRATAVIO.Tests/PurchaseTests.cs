@@ -117,7 +117,8 @@ namespace DRATAVIO.Tests
             if (!purchaseData)
             {
                 foreach (var s in new[] {
-                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) values ('COID1001','LDG70001','KRISHNA PHARMA','STT10001','ACG10001','On Account',0)",
+                    "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70001','SUNDRY CREDITORS','CURRENT LIABILITIES')",
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) values ('COID1001','LDG70001','KRISHNA PHARMA','STT10001','ACG70001','On Account',0)",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG10001')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70003','INPUT SGST 6%','ACG10001')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
@@ -177,6 +178,36 @@ namespace DRATAVIO.Tests
             string inward = SaveBill("KP-101");
             Assert.Equal("2", One("Select count(*) from tPurchaseDetail Where PurInwardNo='" + inward + "'"));
             Assert.Equal("12.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
+        }
+
+        static bool ReportRows(Form f, string from, string to, string inward)
+        {
+            ((DateTimePicker)C(f, "dtpBillsFrom")).Value = DateTime.Parse(from);
+            ((DateTimePicker)C(f, "dtpBillsTo")).Value = DateTime.Parse(to);
+            Call(f, "SHOW");
+            return ((DataGridView)C(f, "dgvDetail")).Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == inward));
+        }
+
+        [Fact]
+        public void DateWisePurchaseShowsTheRangesBills()
+        {
+            string inward = SaveBill("KP-301");
+            var f = Open<frmDateWisePurchase>();
+            Assert.True(ReportRows(f, "2026-04-01", "2027-03-31", inward), string.Join("|", Dialogs.Shown));
+            Assert.Equal(Convert.ToDecimal(One("Select sum(PurGrandTotal) from tPurchase")), Convert.ToDecimal(C(f, "txtTotal").Text));
+            Assert.False(ReportRows(f, "2026-04-01", "2026-04-02", inward));
+            f.Close();
+        }
+
+        [Fact]
+        public void PartyWisePurchaseShowsThePartysBills()
+        {
+            string inward = SaveBill("KP-401");
+            var f = Open<frmPartyWisePurchase>();
+            Set(f, "cbParty", "KRISHNA PHARMA");
+            Assert.True(ReportRows(f, "2026-04-01", "2027-03-31", inward), string.Join("|", Dialogs.Shown));
+            Assert.False(ReportRows(f, "2026-04-01", "2026-04-02", inward));
+            f.Close();
         }
     }
 }
