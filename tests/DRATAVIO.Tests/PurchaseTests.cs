@@ -209,5 +209,15 @@ namespace DRATAVIO.Tests
             Assert.False(ReportRows(f, "2026-04-01", "2026-04-02", inward));
             f.Close();
         }
+
+        [Fact]
+        public void PurchaseWithoutSupplierGivesTheCodesMessage()
+        {
+            var f = OpenPurchase();
+            Line(f, "ASPIRIN", "AS09", "12/2028", "1", "0", "30", "20");
+            Call(f, "SAVE");
+            Assert.Contains("ERROR Party Not Selected", Dialogs.Shown);
+            f.Close();
+        }
     }
 }
