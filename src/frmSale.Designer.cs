@@ -1076,9 +1076,11 @@ namespace DRATAVIO
             this.txtProduct.Width = 120;
             this.flpMain.Controls.Add(this.txtProduct);
             this.dgvProductDetails.Name = "dgvProductDetails";
+            this.dgvProductDetails.AllowUserToAddRows = false;
             this.dgvProductDetails.Size = new System.Drawing.Size(600, 150);
             this.flpMain.Controls.Add(this.dgvProductDetails);
             this.dgvBatchDetails.Name = "dgvBatchDetails";
+            this.dgvBatchDetails.AllowUserToAddRows = false;
             this.dgvBatchDetails.Size = new System.Drawing.Size(600, 150);
             this.flpMain.Controls.Add(this.dgvBatchDetails);
             this.txtExp.Name = "txtExp";
@@ -1094,6 +1096,7 @@ namespace DRATAVIO
             this.txtMfg.Width = 120;
             this.flpMain.Controls.Add(this.txtMfg);
             this.dgvPartyDetails.Name = "dgvPartyDetails";
+            this.dgvPartyDetails.AllowUserToAddRows = false;
             this.dgvPartyDetails.Size = new System.Drawing.Size(600, 150);
             this.flpMain.Controls.Add(this.dgvPartyDetails);
             this.cbInvoiceType.Name = "cbInvoiceType";

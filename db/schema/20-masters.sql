@@ -366,7 +366,9 @@ CREATE TABLE mProduct (
     Tarrif varchar(50) NULL,
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
-    Status varchar(20) NULL
+    Status varchar(20) NULL,
+    ExciseOnS varchar(20) NULL,
+    ExciseMrpTypeS varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (

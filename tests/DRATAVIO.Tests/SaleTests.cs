@@ -20,20 +20,57 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        [Fact]
-        public void FormOpens()
+        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+
+        static object Call(Form f, string method, params object[] args)
         {
-            SaleData.Ready();
-            var f = new frmSale();
-            Exception ex = null;
-            Dialogs.Answer(() => { try { f.GetType().GetMethod("frmSale_Load", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); }
-            catch (Exception e) { ex = e.InnerException; } });
-            if (ex != null) throw new Exception(string.Join(" | ", Dialogs.Shown) + ex.ToString());
-            f = Open();
-            Assert.True(f.Visible, string.Join(" | ", Dialogs.Shown));
+            object r = null; Exception ex = null;
+            Dialogs.Answer(() =>
+            {
+                try { r = f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args); }
+                catch (System.Reflection.TargetInvocationException e) { ex = e.InnerException; }
+            });
+            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Dialogs.Shown), ex);
+            return r;
+        }
+
+        /// <summary>Picks a product as the user does: its name typed, the product row, then its batch.</summary>
+        static void AddProduct(frmSale f, string name, string qty, string rate)
+        {
+            Ctl<TextBox>(f, "txtProduct").Text = name;
+            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
+            if (bd.Rows.Count == 0 || bd.Rows[0].Cells[0].Value == null) throw new Exception("batch rows " + bd.Rows.Count + " cols " + bd.Columns.Count + " code " + f.GetType().GetField("CodePrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) + " shown " + string.Join("|", Dialogs.Shown));
+            Call(f, "DgvBatchDetKeyPress", 0);
+            Ctl<TextBox>(f, "txtQty").Text = qty;
+            Ctl<TextBox>(f, "txtRate").Text = rate;
+            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+        }
+
+        static frmSale NewInvoice(string payType)
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "MAIN";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = payType;
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddProduct(f, "SALE PROD B", "1", "50");
+            return f;
+        }
+
+        [Fact]
+        public void CreditInvoiceWithTwoProductsIsSaved()
+        {
+            var f = NewInvoice("Credit");
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.True(1L == Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSale where SalInvoiceNo='" + inv + "'", "tSale")), inv + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.Equal(2L, Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'", "tSaleDetail")));
             f.Close();
         }
-    
     }
 
     /// <summary>
@@ -54,8 +91,31 @@ namespace DRATAVIO.Tests
                 string empty = CryptorEngine.Encrypt("", true);
                 GeneralClass.InsUpDeleCall("Update mCtrlOther set EmailIdSender='" + empty + "', EmailPassword='" + empty + "', EmailSmtpHost='" + empty + "', EmailSmtpPortNo='" + empty +
                     "', SmsMsgEnd='" + empty + "', SmsMsgStart='" + empty + "', SmsSenderID='" + empty + "', SmsUsrID='" + empty + "', SmsUsrPwd='" + empty + "', SmsWebsite='" + empty + "'");
+                Seed0();
             }
             SettingClass.CtrlSetting();
+        }
+
+        static void Seed0()
+        {
+            foreach (var q in new[]
+            {
+                "Update mCtrl set DefaultSaleType='WholeSale', CashSaleLedgerCode='SL0CASH', RoundOffLedgerCode='SL0ROFF', DiscountLedgerCode='SL0DISC'",
+                "Update mCtrlOther set DefaultProductSearchModeInSale='Name'",
+                "Insert into mStore (StorCode, Store) values ('STR10001', 'MAIN')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT10001', 'PCS')",
+                "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMK10001', 'MAKER')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX10001', 'Sales', 'GST 12%', 12, 'SL0SALE', 'SL0SGST', 6, 6, 12, 'SL0SALE', 'SL0CGST', 'SL0SALE', 'SL0IGST')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'SL0PARTY', 'SALE PARTY', 'STT10001', 'Dr', 0)",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'SL0CASH', 'CASH', 'STT10001', 'Dr', 0)",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10001', 'SALE PROD A', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10002', 'SALE PROD B', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 10, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR10001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 10, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001')",
+            })
+                GeneralClass.InsUpDeleCall(q);
         }
     }
 }
