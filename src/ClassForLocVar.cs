@@ -27,5 +27,13 @@ namespace DRATAVIO
         public static int MsgRepWarrantyCard, MsgRepBillCopy, MsgRepServiceBuyRep, MsgRepDisttBillCopy, MsgRepBatteryTestReport;
         public static string MsgRepDepositorName = "", MsgRepReceiverName = "";
         // end purchase
+        // transport: the bill-by-bill adjustment message box and the challan screens
+        public static string CodePartyOfBillByBillAdj = "", InvoiceNoOfBillByBillAdj = "";
+        public static DateTime InvoiceDateOfBillByBillAdj = DateTime.Today;
+        public static bool StatusCheckOfBillByBillAdj;
+        public static bool ConsignorShouldBeFilled, TptChallanInBranchTransferMode;
+        // the ledger picker's choice, read by the general transport purchase when it is entered again
+        public static string PartyNameForLedgerSelecCall = "", PartyCodeForLedgerSelecCall = "", SearchCharacForLedgerSelecCall = "";
+        public static bool LedgerSelected;
     }
 }

@@ -69,11 +69,15 @@ CREATE TABLE mProductLastRate (
     PrdCost decimal(12,3) NOT NULL DEFAULT 0
 );
 
+-- sno is SQL Server's identity column: INVISIBLE keeps it out of the screen's insert without a
+-- column list; CustTinNo (the GST number) is the insert's fifth value.
 CREATE TABLE mCustomersRetail (
+    sno int NOT NULL AUTO_INCREMENT INVISIBLE PRIMARY KEY,
     CompId varchar(8) NOT NULL,
     CustName varchar(100) NULL,
     CustAddress varchar(250) NULL,
-    CustMobile varchar(20) NULL
+    CustMobile varchar(20) NULL,
+    CustTinNo varchar(50) NULL
 );
 
 CREATE TABLE mCategory (
@@ -162,7 +166,12 @@ CREATE TABLE mConsignee (
     ConName varchar(100) NULL,
     ConPhone varchar(100) NULL,
     ConTinNo varchar(100) NULL,
-    ConType varchar(100) NULL
+    ConType varchar(100) NULL,
+    ConAdd2 varchar(100) NULL,
+    ConMobile decimal(12,0) NULL,
+    ConContPerson varchar(100) NULL,
+    ConConPerMob decimal(12,0) NULL,
+    ConCstNo varchar(20) NULL
 );
 
 CREATE TABLE mDistrict (
@@ -347,8 +356,6 @@ CREATE TABLE mProduct (
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,
     Schedule varchar(100) NULL,
     TaxCodeS varchar(100) NULL,
-    TaxPer decimal(18,2) NOT NULL DEFAULT 0,
-    TaxPerCess decimal(18,2) NOT NULL DEFAULT 0,
     Unit varchar(100) NULL,
     Product varchar(100) NULL,
     Generic varchar(100) NULL,
@@ -367,6 +374,10 @@ CREATE TABLE mProduct (
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
     Status varchar(20) NULL,
+    UntCode2 varchar(20) NULL,
+    ExcCode varchar(20) NULL,
+    ExciseOn varchar(20) NULL,
+    ExciseMrpType varchar(20) NULL,
     ExciseOnS varchar(20) NULL,
     ExciseMrpTypeS varchar(20) NULL
 );

@@ -124,7 +124,6 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcAmount` DECIMAL(18,2) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
   `SchExcTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL
 );
 
@@ -155,8 +154,7 @@ CREATE TABLE `tExcSaleRet` (
   `SrtExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -166,8 +164,7 @@ CREATE TABLE `tExcStIssue` (
   `StiExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -177,8 +174,7 @@ CREATE TABLE `tExcStRec` (
   `StrExcSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tFormsIssue` (
@@ -214,16 +210,19 @@ CREATE TABLE `tParLedgBillAdjust` (
   `CompId` VARCHAR(100) NULL,
   `PlaTranType` VARCHAR(100) NULL,
   `PlaLdgCode` VARCHAR(100) NULL,
-  `PlaTranNo` VARCHAR(100) NULL,
-  `PlaInwardNo` VARCHAR(100) NULL,
   `PlaInvoiceNo` VARCHAR(100) NULL,
+  `PlaInwardNo` VARCHAR(100) NULL,
+  `PlaTranNo` VARCHAR(100) NULL,
   `PlaTranDate` DATETIME NULL,
-  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaCredit` DECIMAL(18,2) NULL,
+  `PlaDebit` DECIMAL(18,2) NULL,
   `PlaNarration` VARCHAR(500) NULL,
   `PlaRefType` VARCHAR(100) NULL,
   `PlaInvoiceDate` DATETIME NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  -- the row's running number (read in "order by PlaSerial"); positional inserts leave it out
+  `PlaSerial` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`PlaSerial`)
 );
 
 CREATE TABLE `tPartyBalance` (
@@ -242,8 +241,8 @@ CREATE TABLE `tPartyLedger` (
   `PLTranType` VARCHAR(100) NULL,
   `PLLdgCode` VARCHAR(100) NULL,
   `PLInvoiceNo` VARCHAR(100) NULL,
-  `PLTranNo` VARCHAR(100) NULL,
   `PLInwardNo` VARCHAR(100) NULL,
+  `PLTranNo` VARCHAR(100) NULL,
   `PLTranDate` DATETIME NULL,
   `PLpTotal` DECIMAL(18,2) NULL,
   `PLsTotal` DECIMAL(18,2) NULL,
@@ -325,13 +324,13 @@ CREATE TABLE `tProductLedger` (
   `PrdlPrdCode` VARCHAR(100) NULL,
   `prdlTranNo` VARCHAR(100) NULL,
   `PrdlTranDate` DATETIME NULL,
-  `PrdlPurRate` DECIMAL(18,4) NULL,
   `PrdlPurQty` DECIMAL(18,3) NULL,
   `PrdlSaleQty` DECIMAL(18,3) NULL,
+  `PrdlBalQty` DECIMAL(18,3) NULL,
   `PrdlBatchNo` VARCHAR(100) NULL,
   `PrdlMfg` VARCHAR(100) NULL,
   `PrdlExp` VARCHAR(100) NULL,
-  `PrdlBalQty` DECIMAL(18,3) NULL,
+  `PrdlPurRate` DECIMAL(18,4) NULL,
   `PrdlSaleRate` DECIMAL(18,4) NULL,
   `PrdlCost` DECIMAL(18,2) NULL,
   `PrdlMRP` DECIMAL(18,2) NULL,
@@ -376,8 +375,7 @@ CREATE TABLE `tPurChallan` (
   `PchLRDate` VARCHAR(100) NULL,
   `PchDiscPer` VARCHAR(100) NULL,
   `PchRoundOff` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `Col33` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PchDiscRs, FnYrCode
@@ -412,8 +410,7 @@ CREATE TABLE `tPurChallanDetail` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
@@ -517,13 +514,12 @@ CREATE TABLE `tPurchaseDetail2` (
 );
 
 -- added at run time (frmSettings): FnYrCode
-CREATE TABLE `tPurchaseDetailBLLPL` (
+CREATE TABLE `tPurchaseDetailBllPl` (
   `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `PurInwardDate` VARCHAR(100) NULL,
   `TotalBL` VARCHAR(100) NULL,
-  `TotalLPL` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `TotalLPL` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
@@ -567,8 +563,7 @@ CREATE TABLE `tPurOrder` (
   `PoFreight` VARCHAR(100) NULL,
   `PoRoundOff` VARCHAR(100) NULL,
   `PoGrandTotal` VARCHAR(100) NULL,
-  `PoSno` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `PoSno` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
@@ -589,8 +584,7 @@ CREATE TABLE `tPurOrderDetail` (
   `PoRate` VARCHAR(100) NULL,
   `PoAmount` VARCHAR(100) NULL,
   `PoExciseAmt` VARCHAR(100) NULL,
-  `PoTaxAmt` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `PoTaxAmt` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -752,8 +746,7 @@ CREATE TABLE `tPurReturnDetail` (
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `Col24` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -794,8 +787,7 @@ CREATE TABLE `tQuotePur` (
   `Col25` VARCHAR(100) NULL,
   `Col26` VARCHAR(100) NULL,
   `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `Col28` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): QtpMfgBy, FnYrCode
@@ -816,63 +808,72 @@ CREATE TABLE `tQuotePurDetail` (
   `Col14` VARCHAR(100) NULL,
   `Col15` VARCHAR(100) NULL,
   `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `Col17` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): QtsTerms2, QtsFreightTerms, QtsDelevTerms, QtsValidityDays, QtsPaymentDays, QtsExciseTerms, QtsTaxType, FnYrCode
+-- Insert into tQuoteSale values (36 columns in this order) as frmQuoteSale writes it
 CREATE TABLE `tQuoteSale` (
-  `CompId` VARCHAR(100) NULL,
-  `QtsLdgCode` VARCHAR(100) NULL,
-  `QtsQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL
+  `CompId` VARCHAR(8) NULL,
+  `QtsSno` DECIMAL(18,0) NULL,
+  `QtsQuoteSrNo` VARCHAR(50) NULL,
+  `QtsQuoteSrDate` DATETIME NULL,
+  `QtsQuoteNo` VARCHAR(50) NULL,
+  `QtsQuoteDate` DATETIME NULL,
+  `QtsLdgCode` VARCHAR(10) NULL,
+  `QtsTerms3` VARCHAR(100) NULL,
+  `QtsTptCode` VARCHAR(10) NULL,
+  `QtsTerms1` VARCHAR(200) NULL,
+  `QtsRemarks` VARCHAR(200) NULL,
+  `QtsDiscPer` DECIMAL(18,2) NULL,
+  `QtsDiscAmt` DECIMAL(18,2) NULL,
+  `QtsTotalAmount` DECIMAL(18,2) NULL,
+  `QtsExciseAmt` DECIMAL(18,2) NULL,
+  `QtsTaxAmt` DECIMAL(18,2) NULL,
+  `QtsFreight` DECIMAL(18,2) NULL,
+  `QtsOther` DECIMAL(18,2) NULL,
+  `QtsMisc` DECIMAL(18,2) NULL,
+  `QtsRound` DECIMAL(18,2) NULL,
+  `QtsGrandTotal` DECIMAL(18,2) NULL,
+  `QtsExcCode` VARCHAR(10) NULL,
+  `QtsTaxCode` VARCHAR(10) NULL,
+  `QtsFreightCode` VARCHAR(10) NULL,
+  `QtsOtherCode` VARCHAR(10) NULL,
+  `QtsMiscCode` VARCHAR(10) NULL,
+  `QtsExciseName` VARCHAR(50) NULL,
+  `QtsTaxName` VARCHAR(50) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `QtsTerms2` VARCHAR(50) NULL,
+  `QtsFreightTerms` VARCHAR(50) NULL,
+  `QtsDelevTerms` VARCHAR(50) NULL,
+  `QtsValidityDays` BIGINT NOT NULL DEFAULT 0,
+  `QtsPaymentDays` BIGINT NOT NULL DEFAULT 0,
+  `QtsExciseTerms` VARCHAR(50) NULL,
+  `QtsTaxType` VARCHAR(10) NOT NULL DEFAULT 'Local'
 );
 
--- added at run time (frmSettings): QtsMfgBy, FnYrCode
+-- Insert into tQuoteSaleDetail values (CompId, QtsQuoteSrNo, QtsSerial, QtsPrdCode, QtsQty, QtsFree,
+-- QtsDisc, QtsMRP, QtsRate, QtsAmount, QtsExcCode, QtsExciseAmt, QtsTaxCode, QtsTaxAmt, QtsRemark1,
+-- QtsRemark2, QtsBillingOn, FnYrCode, QtsMfgBy) as frmQuoteSale writes it
 CREATE TABLE `tQuoteSaleDetail` (
-  `QtsPrdCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `QtsQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL
+  `CompId` VARCHAR(8) NULL,
+  `QtsQuoteSrNo` VARCHAR(50) NULL,
+  `QtsSerial` INT NULL,
+  `QtsPrdCode` VARCHAR(10) NULL,
+  `QtsQty` DECIMAL(18,3) NULL,
+  `QtsFree` DECIMAL(18,3) NULL,
+  `QtsDisc` DECIMAL(18,2) NULL,
+  `QtsMRP` DECIMAL(18,2) NULL,
+  `QtsRate` DECIMAL(18,2) NULL,
+  `QtsAmount` DECIMAL(18,2) NULL,
+  `QtsExcCode` VARCHAR(10) NULL,
+  `QtsExciseAmt` DECIMAL(18,2) NULL,
+  `QtsTaxCode` VARCHAR(10) NULL,
+  `QtsTaxAmt` DECIMAL(18,2) NULL,
+  `QtsRemark1` VARCHAR(200) NULL,
+  `QtsRemark2` VARCHAR(200) NULL,
+  `QtsBillingOn` VARCHAR(50) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `QtsMfgBy` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): RpiType, RpiRetCustCode
@@ -1191,7 +1192,6 @@ CREATE TABLE `tSaleChallanDetail` (
   `SchSerial` VARCHAR(100) NULL,
   `SchAmount` DECIMAL(18,2) NULL,
   `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
   `SchAmtWoExc` DECIMAL(18,2) NULL,
@@ -1503,8 +1503,7 @@ CREATE TABLE `tSaleReturnDetail` (
   `Col22` VARCHAR(100) NULL,
   `Col23` VARCHAR(100) NULL,
   `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL
+  `Col25` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1514,19 +1513,30 @@ CREATE TABLE `tScrapLedger` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockIssue` (
-  `StiStIssueNo` VARCHAR(100) NULL,
-  `StiLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StiTaxType` VARCHAR(100) NULL,
+  `StiSno` VARCHAR(100) NULL,
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `StiStIssueDate` DATETIME NULL,
+  `StiLdgCode` VARCHAR(100) NULL,
   `StiChallanNo` VARCHAR(100) NULL,
+  `StiChallanDate` DATETIME NULL,
   `StiTptCode` VARCHAR(100) NULL,
   `StiWayBill` VARCHAR(100) NULL,
   `StiBox` VARCHAR(100) NULL,
+  `StiWeight` VARCHAR(100) NULL,
   `StiLRNo` VARCHAR(100) NULL,
+  `StiLRDate` DATETIME NULL,
   `StiRemarks` VARCHAR(100) NULL,
-  `StiExcise` VARCHAR(100) NULL,
-  `StiOther` VARCHAR(100) NULL,
-  `StiMisc` VARCHAR(100) NULL,
+  `StiDiscPer` DECIMAL(18,2) NULL,
+  `StiDiscAmt` DECIMAL(18,2) NULL,
+  `StiTotalAmount` DECIMAL(18,2) NULL,
+  `StiExcise` DECIMAL(18,2) NULL,
+  `StiTax` DECIMAL(18,2) NULL,
+  `StiFreight` DECIMAL(18,2) NULL,
+  `StiOther` DECIMAL(18,2) NULL,
+  `StiMisc` DECIMAL(18,2) NULL,
+  `StiRoundOff` DECIMAL(18,2) NULL,
+  `StiGrandTotal` DECIMAL(18,2) NULL,
   `StiExcCode` VARCHAR(100) NULL,
   `StiTaxCode` VARCHAR(100) NULL,
   `StiFreightCode` VARCHAR(100) NULL,
@@ -1534,20 +1544,8 @@ CREATE TABLE `tStockIssue` (
   `StiMiscCode` VARCHAR(100) NULL,
   `StiCashPName` VARCHAR(100) NULL,
   `StiCashAddress` VARCHAR(100) NULL,
-  `StiStIssueDate` VARCHAR(100) NULL,
-  `StiChallanDate` VARCHAR(100) NULL,
-  `StiWeight` VARCHAR(100) NULL,
-  `StiLRDate` VARCHAR(100) NULL,
-  `StiDiscPer` VARCHAR(100) NULL,
-  `StiDiscAmt` VARCHAR(100) NULL,
-  `StiTotalAmount` VARCHAR(100) NULL,
-  `StiTax` VARCHAR(100) NULL,
-  `StiFreight` VARCHAR(100) NULL,
-  `StiRoundOff` VARCHAR(100) NULL,
-  `StiGrandTotal` VARCHAR(100) NULL,
-  `StiSno` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL
+  `StiSeries` VARCHAR(100) NULL,
+  `StiTaxType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1574,8 +1572,7 @@ CREATE TABLE `tStockIssueDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1610,8 +1607,7 @@ CREATE TABLE `tStockReceive` (
   `Col28` VARCHAR(100) NULL,
   `Col29` VARCHAR(100) NULL,
   `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL
+  `Col31` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1638,30 +1634,29 @@ CREATE TABLE `tStockReceiveDetail` (
   `Col20` VARCHAR(100) NULL,
   `Col21` VARCHAR(100) NULL,
   `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `Col23` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tTaxCreditNote` (
-  `CnTaxCode` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `CnTaxSerial` DECIMAL(18,2) NULL,
+  `CnTaxCode` VARCHAR(100) NULL,
+  `CnTaxAmount` DECIMAL(18,2) NULL,
+  `CnTaxTax` DECIMAL(18,2) NULL,
+  `CnTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxDebitNote` (
-  `DnTaxCode` VARCHAR(100) NULL,
+  `CompID` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `DnTaxSerial` DECIMAL(18,2) NULL,
+  `DnTaxCode` VARCHAR(100) NULL,
+  `DnTaxAmount` DECIMAL(18,2) NULL,
+  `DnTaxTax` DECIMAL(18,2) NULL,
+  `DnTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxJorGstInw` (
@@ -1688,12 +1683,12 @@ CREATE TABLE `tTaxPo` (
 -- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
 -- added at run time (frmSettings): PurTaxCess
 CREATE TABLE `tTaxPur` (
-  `PurTaxCode` VARCHAR(100) NULL,
-  `PurTaxInwardNo` VARCHAR(100) NULL,
-  `PurTaxAmount` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
+  `PurTaxInwardNo` VARCHAR(100) NULL,
+  `PurTaxSerial` DECIMAL(18,2) NULL,
+  `PurTaxCode` VARCHAR(100) NULL,
+  `PurTaxAmount` DECIMAL(18,2) NULL,
+  `PurTaxTax` DECIMAL(18,2) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
@@ -1719,12 +1714,12 @@ CREATE TABLE `tTaxPurRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxPurRet` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PrtTaxAmount` DECIMAL(18,2) NULL,
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `PrtTaxSerial` DECIMAL(18,2) NULL,
   `PrtTaxCode` VARCHAR(100) NULL,
-  `PrtTaxSerial` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `PrtTaxAmount` DECIMAL(18,2) NULL,
+  `PrtTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxPurRetCh` (
@@ -1740,7 +1735,10 @@ CREATE TABLE `tTaxPurRetCh` (
 CREATE TABLE `tTaxPurTpt` (
   `ThrPurRecvNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurTaxCode` VARCHAR(100) NULL,
+  `ThrPurTaxOnAmt` DECIMAL(18,2) NULL,
+  `ThrPurTaxAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxReplRec` (
@@ -1756,12 +1754,12 @@ CREATE TABLE `tTaxReplRec` (
 -- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
 -- added at run time (frmSettings): SalTaxCess
 CREATE TABLE `tTaxSale` (
-  `SalTaxInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SalTaxAmount` DECIMAL(18,2) NULL,
-  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxInvoiceNo` VARCHAR(100) NULL,
   `SalTaxSerial` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
+  `SalTaxCode` VARCHAR(100) NULL,
+  `SalTaxAmount` DECIMAL(18,2) NULL,
+  `SalTaxTax` DECIMAL(18,2) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
@@ -1773,7 +1771,6 @@ CREATE TABLE `tTaxSaleCh` (
   `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
   `SchTaxTax` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL
 );
 
@@ -1799,12 +1796,12 @@ CREATE TABLE `tTaxSaleRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxSaleRet` (
-  `SrtTaxCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
   `SrtTaxSaleRetNo` VARCHAR(100) NULL,
+  `SrtTaxSerial` DECIMAL(18,2) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
   `SrtTaxAmount` DECIMAL(18,2) NULL,
-  `SrtTaxSerial` VARCHAR(100) NULL,
-  `CompId` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `SrtTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxSo` (
@@ -1825,8 +1822,7 @@ CREATE TABLE `tTaxStIssue` (
   `StiTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1836,18 +1832,17 @@ CREATE TABLE `tTaxStRec` (
   `StrTaxSerial` VARCHAR(100) NULL,
   `Col4` VARCHAR(100) NULL,
   `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Col6` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vConDetail` (
-  `ConLdgCode` VARCHAR(100) NULL,
-  `ConNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `ConType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `ConNo` VARCHAR(100) NULL,
+  `ConSr` INT NULL,
+  `ConType` VARCHAR(10) NULL,
+  `ConLdgCode` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ConCancel, ConVouEntType
@@ -1855,73 +1850,73 @@ CREATE TABLE `vContra` (
   `CompId` VARCHAR(100) NULL,
   `ConSno` INT NULL,
   `ConNo` VARCHAR(100) NULL,
-  `ConNarration` VARCHAR(100) NULL,
-  `ConChNo` VARCHAR(100) NULL,
+  `ConDate` DATETIME NULL,
+  `ConType` VARCHAR(10) NULL,
   `ConLdgCode` VARCHAR(100) NULL,
-  `ConDate` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `ConAmount` DECIMAL(18,2) NULL,
+  `ConNarration` LONGTEXT NULL,
+  `ConChNo` VARCHAR(100) NULL,
+  `ConChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): CnCancel, CnVouEntType, CnGstType, CnGstLedgRegType, CnTaxType
 CREATE TABLE `vCreditNote` (
-  `CnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `CnSno` INT NULL,
+  `CnNo` VARCHAR(100) NULL,
+  `CnDate` DATETIME NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `CnNarration` VARCHAR(100) NULL,
-  `CnDate` VARCHAR(100) NULL,
-  `CnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `CnAmount` DECIMAL(18,2) NULL,
+  `CnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vCrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `CnNo` VARCHAR(100) NULL,
+  `CnSr` INT NULL,
+  `CnType` VARCHAR(10) NULL,
   `CnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `CnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): DnCancel, DnVouEntType, DnGstType, DnGstLedgRegType, DnTaxType
 CREATE TABLE `vDebitNote` (
-  `DnNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `DnSno` INT NULL,
+  `DnNo` VARCHAR(100) NULL,
+  `DnDate` DATETIME NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `DnNarration` VARCHAR(100) NULL,
-  `DnDate` VARCHAR(100) NULL,
-  `DnSno` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `DnAmount` DECIMAL(18,2) NULL,
+  `DnNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vDrNoteDetail` (
+  `CompId` VARCHAR(100) NULL,
   `DnNo` VARCHAR(100) NULL,
+  `DnSr` INT NULL,
+  `DnType` VARCHAR(10) NULL,
   `DnLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `DnAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vJorDetail` (
-  `JorNo` VARCHAR(100) NULL,
-  `JorLdgCode` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `JorNo` VARCHAR(100) NULL,
+  `JorSr` INT NULL,
+  `JorType` VARCHAR(10) NULL,
+  `JorLdgCode` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): JvInwHsnCode
@@ -1941,11 +1936,11 @@ CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,
   `JorSno` INT NULL,
   `JorNo` VARCHAR(100) NULL,
-  `JorNarration` VARCHAR(100) NULL,
+  `JorDate` DATETIME NULL,
+  `JorType` VARCHAR(10) NULL,
   `JorLdgCode` VARCHAR(100) NULL,
-  `JorDate` VARCHAR(100) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
+  `JorAmount` DECIMAL(18,2) NULL,
+  `JorNarration` LONGTEXT NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
@@ -1970,54 +1965,54 @@ CREATE TABLE `vJournalGstInw` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vPayDetail` (
-  `PayLdgCode` VARCHAR(100) NULL,
-  `PayNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PayType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `PayNo` VARCHAR(100) NULL,
+  `PaySr` INT NULL,
+  `PayType` VARCHAR(10) NULL,
+  `PayLdgCode` VARCHAR(100) NULL,
+  `PayAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PayCancel, PayVouEntType
 CREATE TABLE `vPayment` (
-  `PayNo` VARCHAR(100) NULL,
-  `PaySno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `PayChNo` VARCHAR(100) NULL,
+  `PaySno` INT NULL,
+  `PayNo` VARCHAR(100) NULL,
+  `PayDate` DATETIME NULL,
+  `PayType` VARCHAR(10) NULL,
   `PayLdgCode` VARCHAR(100) NULL,
-  `PayNarration` VARCHAR(100) NULL,
   `PayAmount` DECIMAL(18,2) NULL,
-  `PayDate` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
+  `PayNarration` LONGTEXT NULL,
+  `PayChNo` VARCHAR(100) NULL,
+  `PayChDate` DATETIME NULL,
   `VouManNo` varchar(20) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `vRecDetail` (
-  `RecLdgCode` VARCHAR(100) NULL,
-  `RecNo` VARCHAR(100) NULL,
-  `RecType` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `RecNo` VARCHAR(100) NULL,
+  `RecSr` INT NULL,
+  `RecType` VARCHAR(10) NULL,
+  `RecLdgCode` VARCHAR(100) NULL,
+  `RecAmount` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): VouManNo, RecCancel, RecVouEntType, FnYrCode
 CREATE TABLE `vReceipt` (
-  `RecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `RecChNo` VARCHAR(100) NULL,
-  `RecNarration` VARCHAR(100) NULL,
+  `RecSno` INT NULL,
+  `RecNo` VARCHAR(100) NULL,
+  `RecDate` DATETIME NULL,
+  `RecType` VARCHAR(10) NULL,
   `RecLdgCode` VARCHAR(100) NULL,
-  `RecDate` VARCHAR(100) NULL,
-  `RecSno` VARCHAR(100) NULL,
-  `RecAmount` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `RecAmount` DECIMAL(18,2) NULL,
+  `RecNarration` LONGTEXT NULL,
+  `RecChNo` VARCHAR(100) NULL,
+  `RecChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `vReceiptOther` (
@@ -2084,4 +2079,20 @@ CREATE TABLE `rPrnPendingJob` (
   `OrderNo` VARCHAR(200) NULL,
   `OrderDate` DATETIME NULL,
   `PendingQty` DECIMAL(18,3) NULL
+);
+
+-- Insert Into tRansact Values (CompID, FnYrCode, TranType, Status, Party, TranNo, TranDate,
+-- Amount, UserCode, EntryTime): the log every voucher save, modify and delete writes; all but
+-- the first two are stored encrypted (CryptorEngine.Encrypt).
+CREATE TABLE `tRansact` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `TranType` VARCHAR(500) NULL,
+  `Status` VARCHAR(500) NULL,
+  `Party` VARCHAR(500) NULL,
+  `TranNo` VARCHAR(500) NULL,
+  `TranDate` VARCHAR(500) NULL,
+  `Amount` VARCHAR(500) NULL,
+  `UserCode` VARCHAR(500) NULL,
+  `EntryTime` VARCHAR(500) NULL
 );

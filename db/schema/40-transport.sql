@@ -237,15 +237,16 @@ CREATE TABLE `tptDocChRecIssToThrDetails` (
 
 -- added at run time (frmSettings): BookingNo
 CREATE TABLE `tptGrTrackStatus` (
-  `GRNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `CurrentStatus` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `GRNo` VARCHAR(100) NULL,
+  `BookingDate` DATETIME NULL,
   `FromStation` VARCHAR(100) NULL,
   `ToStation` VARCHAR(100) NULL,
-  `StatusDate` VARCHAR(100) NULL,
-  `BookingDate` VARCHAR(100) NULL,
-  `ExpctDelvDate` VARCHAR(100) NULL
+  `ExpctDelvDate` DATETIME NULL,
+  `CurrentStatus` VARCHAR(100) NULL,
+  `StatusDate` DATETIME NULL,
+  `BookingNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -264,13 +265,13 @@ CREATE TABLE `tptLRdetail` (
 
 -- added at run time (frmSettings): ThrPurBookingNo
 CREATE TABLE `tptLRdetailThrPur` (
-  `InvoiceNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `LRNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
   `Party` VARCHAR(100) NULL,
-  `ThrPurRecvNo` DECIMAL(18,2) NULL
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `LRNo` VARCHAR(100) NULL,
+  `InvoiceNo` VARCHAR(100) NULL,
+  `Available` INT NULL
 );
 
 CREATE TABLE `tptLrDetailVehBookSelf` (
@@ -322,10 +323,10 @@ CREATE TABLE `tptPurchase` (
 
 -- added at run time (frmSettings): ThrDocBookingNo
 CREATE TABLE `tptPurchaseDetail` (
-  `ThrPurRecvNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `ThrSerial` INT NULL,
   `ThrGrNo` VARCHAR(100) NULL,
   `ThrGrDate` DATETIME NULL,
   `ThrParty` VARCHAR(100) NULL,
@@ -343,16 +344,16 @@ CREATE TABLE `tptPurchaseDetail` (
   `ThrActualWeight` DECIMAL(18,3) NULL,
   `ThrChargedWeight` DECIMAL(18,3) NULL,
   `ThrUnit` VARCHAR(100) NULL,
-  `ThrSerial` VARCHAR(100) NULL,
+  `ThrPartyBillNo` VARCHAR(100) NULL,
   `ThrBillingOn` VARCHAR(100) NULL,
   `ThrPayMode` VARCHAR(100) NULL,
   `ThrDeleveryMode` VARCHAR(100) NULL,
   `ThrImpExpType` VARCHAR(100) NULL,
   `ThrContainerNo` VARCHAR(100) NULL,
   `ThrSealNo` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `ThrExpectDelivery` DATETIME NULL,
+  `ThrArrivalDate` DATETIME NULL,
+  `ThrUnloadingDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): ThrgOtherCode, ThrgOtherAmt
@@ -361,48 +362,66 @@ CREATE TABLE `tptPurchaseGen` (
   `CompID` VARCHAR(100) NULL,
   `ThrgPurLdgCode` VARCHAR(100) NULL,
   `ThrgPurRecvNo` VARCHAR(100) NULL,
-  `ThrgPurSno` INT NULL
+  `ThrgPurSno` INT NULL,
+  `ThrgPurRecvDate` DATETIME NULL,
+  `ThrgPurInvoiceNo` VARCHAR(100) NULL,
+  `ThrgPurInvoiceDate` DATETIME NULL,
+  `ThrgVehCode` VARCHAR(100) NULL,
+  `ThrgPurRemarks1` VARCHAR(200) NULL,
+  `ThrgPurRemarks2` VARCHAR(200) NULL,
+  `ThrgPurRemarks3` VARCHAR(200) NULL,
+  `ThrgPurTotalAmount` DECIMAL(18,2) NULL,
+  `ThrgPurTax` DECIMAL(18,2) NULL,
+  `ThrgPurCessTot` DECIMAL(18,2) NULL,
+  `ThrgPurRoundOff` DECIMAL(18,2) NULL,
+  `ThrgPurGrandTotal` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ThrgQty, ThrgAmount, ThrgDisc1Per, ThrgDisc2Per, ThrgDisc3Per, ThrgDiscInRs, ThrgTaxCode, ThrgTaxOnAmt, ThrgTaxAmt, ThrgCessAmt, ThrgRemarks2, ThrgMfgByCode, ThrgStoreCode
 CREATE TABLE `tptPurchaseGenDetail` (
   `ThrgPurRecvNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrgSerial` INT NULL,
+  `ThrgPrdCode` VARCHAR(100) NULL,
+  `ThrgSerialNo` VARCHAR(100) NULL,
+  `ThrgMeter` DECIMAL(18,2) NULL,
+  `ThrgRate` DECIMAL(18,2) NULL,
+  `ThrgRemarks` VARCHAR(200) NULL
 );
 
 CREATE TABLE `tptQuoteSale` (
-  `CompId` VARCHAR(100) NULL,
+  `QtsSno` INT NULL,
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `QtsSno` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
+  `QtsQuoteDate` DATETIME NULL,
+  `QtsQuoteRefNo` VARCHAR(100) NULL,
+  `QtsQuoteRefDate` DATETIME NULL,
+  `QtsLdgCode` VARCHAR(100) NULL,
+  `QtsTerms1` VARCHAR(200) NULL,
+  `QtsTerms2` VARCHAR(200) NULL,
+  `QtsTerms3` VARCHAR(200) NULL,
+  `QtsValidityDays` INT NULL,
+  `QtsPaymentDays` INT NULL,
+  `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL
+  `QtsUserCode` VARCHAR(100) NULL,
+  `QtsEntryDate` DATETIME NULL,
+  `QtsModiUserCode` VARCHAR(100) NULL,
+  `QtsModiDate` DATETIME NULL
 );
 
 CREATE TABLE `tptQuoteSaleDetail` (
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `Col2` DECIMAL(18,2) NULL,
+  `QtsSerial` INT NULL,
+  `QtsFrmStnCode` VARCHAR(100) NULL,
+  `QtsToStnCode` VARCHAR(100) NULL,
+  `QtsBillingOn` VARCHAR(100) NULL,
+  `QtsVehTypeCode` VARCHAR(100) NULL,
+  `QtsRate` DECIMAL(18,2) NULL,
+  `QtsTransitDays` INT NULL,
+  `QtsRemark1` VARCHAR(200) NULL,
+  `QtsRemark2` VARCHAR(200) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL
 );
 
@@ -479,24 +498,24 @@ CREATE TABLE `tptSaleBdetailM` (
 CREATE TABLE `tptSaleDocketRecd` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
+  `SdrSno` INT NULL,
+  `SdrLdgCode` VARCHAR(100) NULL,
   `SdrInvoiceNo` VARCHAR(100) NULL,
-  `SdrSno` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceDate` DATETIME NULL,
+  `SdrGrandTotal` DECIMAL(18,2) NULL,
+  `SdrRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): SdrLabour, SdrDelivery
 CREATE TABLE `tptSaleDocketRecdDetails` (
-  `tSchrRecvNo` VARCHAR(100) NULL,
-  `SdrGrNo` VARCHAR(100) NULL,
-  `SdrInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `SdrGrAmount` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceNo` VARCHAR(100) NULL,
+  `SdrSerial` INT NULL,
+  `tSchrRecvNo` VARCHAR(100) NULL,
+  `SdrGrNo` VARCHAR(100) NULL,
+  `SdrGrAmount` DECIMAL(18,2) NULL,
+  `SdrDetRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): tpSalTaxType, tpSalGstType
@@ -506,37 +525,48 @@ CREATE TABLE `tptSaleLoader` (
   `CompID` VARCHAR(100) NULL,
   `tpSalInvoiceNo` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `tpSalInvoiceDate` DATETIME NULL
+  `tpSalInvoiceDate` DATETIME NULL,
+  `tpSalSno` INT NULL,
+  `tpSalTotalAmount` DECIMAL(12,2) NULL,
+  `tpSalTaxAmt` DECIMAL(12,2) NULL,
+  `tpSalGrandTotal` DECIMAL(12,2) NULL
 );
 
 CREATE TABLE `tptSaleLoaderDetail` (
   `tpSalInvoiceNo` VARCHAR(100) NULL,
-  `tpSalSerial` VARCHAR(100) NULL
+  `tpSalSerial` VARCHAR(100) NULL,
+  `tpSalProduct` VARCHAR(100) NULL,
+  `tpSalQty` DECIMAL(12,2) NULL,
+  `tpSalUnit` VARCHAR(100) NULL,
+  `tpSalNoOfDays` DECIMAL(12,2) NULL,
+  `tpSalRate` DECIMAL(12,2) NULL,
+  `tpSalProdRemarks` VARCHAR(100) NULL,
+  `tpSalAmount` DECIMAL(12,2) NULL
 );
 
 -- added at run time (frmSettings): VehRepMaintExp, VehLabourExp, VehGuideExp, VehCashBank, VehChequeNo, VehChequeDate, VehExpectDelivery, VehAdvanceCashOnly, VehPodDate, VehArrivalDate, VehUnLoadingDate, VehGrNo, VehChargedWeight, VehPartyBillNo, VehNoOfCase, VehBillingOn, VehPayMode, VehDeleveryMode, VehChallanNo, VehToStn2, VehImpExpType, VehContainerNo, VehSealNo, VehChallan, VehCatCode, VehUntCode, VehFuelLdgCode, VehTripType, VehTripNo, VehLedgerEntryOn, VehOtherExpLdgCode, VehOwner, VehDriver
 CREATE TABLE `tptVehBookingSelf` (
-  `VehBookingNo` VARCHAR(100) NULL,
-  `VehParty` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `VehBookingNo` VARCHAR(100) NULL,
+  `VehBookingDdate` DATETIME NULL,
+  `VehParty` VARCHAR(100) NULL,
+  `VehFromStn` VARCHAR(100) NULL,
   `VehToStn` VARCHAR(100) NULL,
   `VehVehicleNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `VehFromStn` VARCHAR(100) NULL,
-  `VehDetention` VARCHAR(100) NULL,
-  `VehLabour` VARCHAR(100) NULL,
-  `VehFuel` VARCHAR(100) NULL,
-  `VehClaim` VARCHAR(100) NULL,
-  `VehRunExp` VARCHAR(100) NULL,
-  `VehOthExp` VARCHAR(100) NULL,
-  `VehDiffer` VARCHAR(100) NULL,
-  `VehRemarks` VARCHAR(100) NULL,
-  `VehBookingDdate` VARCHAR(100) NULL,
-  `VehAdvance` VARCHAR(100) NULL,
-  `VehFreight` VARCHAR(100) NULL,
-  `VehBalance` VARCHAR(100) NULL,
-  `VehTollTax` VARCHAR(100) NULL,
-  `VehCommission` VARCHAR(100) NULL
+  `VehFreight` DECIMAL(12,2) NULL,
+  `VehAdvance` DECIMAL(12,2) NULL,
+  `VehDetention` DECIMAL(12,2) NULL,
+  `VehLabour` DECIMAL(12,2) NULL,
+  `VehBalance` DECIMAL(12,2) NULL,
+  `VehFuel` DECIMAL(12,2) NULL,
+  `VehTollTax` DECIMAL(12,2) NULL,
+  `VehClaim` DECIMAL(12,2) NULL,
+  `VehRunExp` DECIMAL(12,2) NULL,
+  `VehCommission` DECIMAL(12,2) NULL,
+  `VehOthExp` DECIMAL(12,2) NULL,
+  `VehDiffer` DECIMAL(12,2) NULL,
+  `VehRemarks` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): VehEMI, VehRoadTax, VehMaintenance, VehSpareParts, VehSparParLdgCode, InsurLdgCode, PermitLdgCode, TyreLdgCode, SalaryLdgCode, EmiLdgCode, FitnessLdgCode, RoadTaxLdgCode, MaintenLdgCode

@@ -3,7 +3,6 @@
 // formula picks (see ReportRows). A formula the database cannot run throws from the assignment that
 // makes the viewer show it, so the form's own catch reports it.
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -11,17 +10,17 @@ using CrystalDecisions.ReportSource;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+    public enum ToolPanelViewType { None }
 
     public class CrystalReportViewer : UserControl
     {
         private object source;
         private string formula;
-        private readonly Label title = new Label { Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
-        private readonly Label fields = new Label { Dock = DockStyle.Top, AutoSize = true };
+        private readonly Label title = new Label { Name = "title", Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
+        private readonly Label fields = new Label { Name = "formulas", Dock = DockStyle.Top, AutoSize = true };
         private readonly DataGridView grid = new DataGridView
         {
-            Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            Name = "rows", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
         };
 
@@ -48,7 +47,7 @@ namespace CrystalDecisions.Windows.Forms
         public ToolPanelViewType ToolPanelView { get; set; }
 
         /// <summary>The report shown (the ReportSource, or the report a cached-report component makes).</summary>
-        public ReportDocument Report
+        private ReportDocument Report
         {
             get
             {
@@ -57,9 +56,6 @@ namespace CrystalDecisions.Windows.Forms
                 return source as ReportDocument;
             }
         }
-
-        /// <summary>The rows shown.</summary>
-        public DataTable Rows { get { return grid.DataSource as DataTable; } }
 
         public void RefreshReport()
         {
