@@ -857,14 +857,3 @@ SELECT tptBookingRecvdDocketDelvDet.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorThrRecvNo
 FROM tptBookingRecvdDocketDelvDet
 JOIN tptDocChallanReceiveDetails ON tptDocChallanReceiveDetails.DorBookingNo = tptBookingRecvdDocketDelvDet.DorBookingNo;
-
--- frmSale's product search when negative stock is sold: every product with its stock balance.
-CREATE VIEW V_ProductLedgerNeg AS
-SELECT mProduct.CompId, mCompanyMkt.CompanyMkt, mProduct.Product, mProduct.PackSize,
-       IFNULL(SUM(tProductLedger.PrdlPurQty), 0) - IFNULL(SUM(tProductLedger.PrdlSaleQty), 0) AS bal,
-       mUnit.Unit, mProduct.QtyBox, mProduct.PrdCode, mProduct.PrdStatus
-FROM mProduct
-LEFT JOIN mCompanyMkt ON mProduct.CompMkt = mCompanyMkt.ComMktCode
-LEFT JOIN mUnit ON mProduct.UntCode = mUnit.UntCode
-LEFT JOIN tProductLedger ON tProductLedger.PrdlPrdCode = mProduct.PrdCode
-GROUP BY mProduct.CompId, mCompanyMkt.CompanyMkt, mProduct.Product, mProduct.PackSize, mUnit.Unit, mProduct.QtyBox, mProduct.PrdCode, mProduct.PrdStatus;

@@ -12,11 +12,33 @@ namespace DRATAVIO.Tests
     /// </summary>
     public class SaleTests
     {
+        static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+
+        /// <summary>Runs a, answering the message boxes it shows (Yes to a question, OK otherwise).</summary>
+        static void Answer(Action a)
+        {
+            Shown.Clear();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { a(); Application.DoEvents(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
         static frmSale Open()
         {
             SaleData.Ready();
             var f = new frmSale();
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -25,12 +47,12 @@ namespace DRATAVIO.Tests
         static object Call(Form f, string method, params object[] args)
         {
             object r = null; Exception ex = null;
-            Dialogs.Answer(() =>
+            Answer(() =>
             {
                 try { r = f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args); }
                 catch (System.Reflection.TargetInvocationException e) { ex = e.InnerException; }
             });
-            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Dialogs.Shown), ex);
+            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Shown), ex);
             return r;
         }
 
@@ -42,11 +64,13 @@ namespace DRATAVIO.Tests
             pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
             Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
             var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
-            if (bd.Rows.Count == 0 || bd.Rows[0].Cells[0].Value == null) throw new Exception("batch rows " + bd.Rows.Count + " cols " + bd.Columns.Count + " code " + f.GetType().GetField("CodePrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) + " shown " + string.Join("|", Dialogs.Shown));
+            if (bd.Rows.Count == 0 || bd.Rows[0].Cells[0].Value == null) throw new Exception("batch rows " + bd.Rows.Count + " cols " + bd.Columns.Count + " code " + f.GetType().GetField("CodePrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) + " shown " + string.Join("|", Shown));
             Call(f, "DgvBatchDetKeyPress", 0);
             Ctl<TextBox>(f, "txtQty").Text = qty;
             Ctl<TextBox>(f, "txtRate").Text = rate;
+            int before = Ctl<DataGridView>(f, "dgv1").Rows.Count;
             Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+            if (Ctl<DataGridView>(f, "dgv1").Rows.Count == before) throw new Exception("not added: avl " + Ctl<TextBox>(f, "txtAvlQty").Text + " batch " + Ctl<TextBox>(f, "txtBatchNo").Text + " prd " + Ctl<TextBox>(f, "txtProduct").Text + " free '" + Ctl<TextBox>(f, "txtFree").Text + "' tax " + Ctl<ComboBox>(f, "cbProductTax").Text + " " + string.Join("|", Shown));
         }
 
         static frmSale NewInvoice(string payType)
@@ -67,7 +91,7 @@ namespace DRATAVIO.Tests
             var f = NewInvoice("Credit");
             string inv = Ctl<TextBox>(f, "txtInvoice").Text;
             Call(f, "SAVE");
-            Assert.True(1L == Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSale where SalInvoiceNo='" + inv + "'", "tSale")), inv + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.True(1L == Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSale where SalInvoiceNo='" + inv + "'", "tSale")), inv + ": " + string.Join(" | ", Shown));
             Assert.Equal(2L, Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'", "tSaleDetail")));
             f.Close();
         }
