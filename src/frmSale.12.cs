@@ -63,7 +63,7 @@ namespace DRATAVIO
                     }
                     // Bundle stock lines are always posted to the store named "DEAD STOCK".
                     // First() throws if dtStores has no such row, which aborts the save.
-                    StrCode = (from d in dtStores.AsEnumerable() where d["StorName"].ToString() == "DEAD STOCK" select d["StorCode"]).First().ToString();
+                    StrCode = (from d in dtStores.AsEnumerable() where d["Store"].ToString() == "DEAD STOCK" select d["StorCode"]).First().ToString();
 
                     AcTranType = "Sale";
                     // The zeros in this statement are fixed column values written inline. Only the
@@ -98,12 +98,12 @@ namespace DRATAVIO
                     Exp = "";
                     // Excise and tax codes are looked up only for product-wise tax companies, and
                     // the excise code only under the VAT pattern. In every other case both stay
-                    // empty. First() throws if the printed name on the row has no master entry.
+                    // empty. First() throws if the tax name on the row has no master entry.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern == "VAT")
-                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where d["ExcPrintName"].ToString() == dgv1.Rows[i].Cells["DcBundleType"].Value.ToString() select d["ExcCode"]).First().ToString();
-                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxPrintName"].ToString() == dgv1.Rows[i].Cells["DcFree"].Value.ToString() select d["TaxCode"]).First().ToString();
+                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString() select d["ExcCode"]).First().ToString();
+                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString() select d["TaxCode"]).First().ToString();
                     }
 
                     if (dgv1.Rows[i].Cells["DcMfgDate"].Value.ToString().CompareTo(Mfg) == 0)
@@ -142,9 +142,9 @@ namespace DRATAVIO
                         }
                     }
 
-                    // The store is found by the name in DcRemark1. If that name does not exist in
+                    // The store is found by the name in DcStore. If that name does not exist in
                     // dtStores, First() throws.
-                    StrCode = (from d in dtStores.AsEnumerable() where d["StorName"].ToString() == dgv1.Rows[i].Cells["DcRemark1"].Value.ToString().Trim() select d["StorCode"]).First().ToString();
+                    StrCode = (from d in dtStores.AsEnumerable() where d["Store"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim() select d["StorCode"]).First().ToString();
 
                     // (i + 1) gives each detail line a one-based serial number that follows its
                     // grid position.
@@ -277,8 +277,8 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern == "VAT")
-                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where d["ExcPrintName"].ToString() == dgv1.Rows[i].Cells["DcBundleType"].Value.ToString() select d["ExcCode"]).First().ToString();
-                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxPrintName"].ToString() == dgv1.Rows[i].Cells["DcFree"].Value.ToString() select d["TaxCode"]).First().ToString();
+                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString() select d["ExcCode"]).First().ToString();
+                        CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString() select d["TaxCode"]).First().ToString();
                     }
 
                     // (i + 1) numbers bundle detail lines the same way as tSaleDetail, so the two

@@ -148,9 +148,9 @@ namespace DRATAVIO
                 // with zero amount are included.
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {   
-                    // First() throws if no tax master has the grid row's TaxCode. The value
-                    // written is the same TaxCode that was matched.
-                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => p["TaxCode"].Equals(dgvTaxDetails.Rows[i].Cells[0].Value)).Select(p =>
+                    // First() throws if no tax master has the grid row's tax name. The value
+                    // written is that tax's TaxCode.
+                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => p["TaxName"].Equals(dgvTaxDetails.Rows[i].Cells[0].Value)).Select(p =>
                         p["TaxCode"]).First().ToString();
 
                     InsertTaxSale(cmd1, i, Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[1].Value),

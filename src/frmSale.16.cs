@@ -60,7 +60,7 @@ namespace DRATAVIO
                     // Stores are matched by name here, because the bundle grid holds the store
                     // name. First() throws if no store matches, which stops the save partway
                     // through.
-                    StrCode = dtStores.AsEnumerable().Where(d => d["StorName"].ToString() == dgvBundle.Rows[i].Cells[6].Value.ToString()).Select(d => d["StorCode"]).First().ToString();
+                    StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == dgvBundle.Rows[i].Cells[6].Value.ToString()).Select(d => d["StorCode"]).First().ToString();
                     AcTranType = "Sale Challan";
                     SQL = " Insert into tProductLedger values ( ?, ?, ?, ?, 0, ?, 0, ?, ?, ?, 0, 0, 0, 0, ?, ?, ?, ?, ' ', ? )";
                     insert_comm.CommandText = SQL;

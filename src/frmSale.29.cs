@@ -98,7 +98,7 @@ namespace DRATAVIO
                     dgv1.Rows[i].Cells["DcNoOfCase"].Value = dtSaleDetail.Rows[i][24];
                     // Also throws if the store code is not in dtStores, which stops the load
                     // partway through.
-                    dgv1.Rows[i].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(d => d["StoreCode"].ToString() == dtSaleDetail.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
+                    dgv1.Rows[i].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dtSaleDetail.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
                     // Only the first line's store sets the store selection box, and only when
                     // multiple stores are in use.
                     if (i == 0 && GeneralClass.MultiStoreReqrd == "True")
@@ -207,7 +207,7 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells["DcExcAmtt"].Value = dt.Rows[i][22];
                 dgv1.Rows[i].Cells["DcNoOfBox"].Value = dt.Rows[i][23];
                 dgv1.Rows[i].Cells["DcNoOfCase"].Value = dt.Rows[i][24];
-                dgv1.Rows[i].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(d => d["StoreCode"].ToString() == dt.Rows[i]["SchStore"].ToString()).Select(d => d["Store"].ToString()).First();
+                dgv1.Rows[i].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i]["SchStore"].ToString()).Select(d => d["Store"].ToString()).First();
                 dgv1.Rows[i].Cells["DcRate2"].Value = dt.Rows[i][26];
                 dgv1.Rows[i].Cells["DcDiscRs"].Value = dt.Rows[i][27];
                 dgv1.Rows[i].Cells["DcEntryType"].Value = dt.Rows[i][28];

@@ -108,7 +108,7 @@ namespace DRATAVIO
                 DataGridViewRow Row { get { return mkq.mii.dgv1.Rows[i]; } }
                 bool Same(DataGridViewRow r) { return Cell(r, "DcPrdCode").Trim() == rwPrdCd; }
                 public bool mkr(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
-                public bool mks(DataRow r) { return r["StorName"].ToString() == Cell(Row, "DcStore"); }
+                public bool mks(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
                 public bool mkt(DataGridViewRow r) { return Same(r); }
                 public bool mku(DataGridViewRow r) { return Same(r); }
                 public bool mkv(DataGridViewRow r) { return Same(r); }
@@ -146,7 +146,7 @@ namespace DRATAVIO
                 public bool mlu(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
                 public bool mlv(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
                 public bool mlw(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
-                public bool mlx(DataRow r) { return r["StorName"].ToString() == Cell(Row, "DcStore"); }
+                public bool mlx(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
                 public bool mly(DataRow r) { return r["ProdCode"].ToString().Trim() == Cell(Row, "DcPrdCode").Trim(); }
             }
 

@@ -176,7 +176,7 @@ namespace DRATAVIO
 
                             if (dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim() != "")
                             {
-                                StrCode = dtStores.AsEnumerable().Where(r => r["StorName"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString()).Select(d => d["StorCode"]).First().ToString();
+                                StrCode = dtStores.AsEnumerable().Where(r => r["Store"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString()).Select(d => d["StorCode"]).First().ToString();
                             }
 
 

@@ -1424,8 +1424,8 @@ namespace DRATAVIO
             this.btnClosePnlPrint.Text = "Close Pnl Print";
             this.flpMain.Controls.Add(this.btnClosePnlPrint);
             this.lblHeader.Name = "lblHeader";
-            this.lblHeader.Text = "Header";
             this.lblHeader.AutoSize = true;
+            this.lblHeader.Text = "SALE INVOICE";
             this.flpMain.Controls.Add(this.lblHeader);
             this.lblMfg.Name = "lblMfg";
             this.lblMfg.Text = "Mfg";

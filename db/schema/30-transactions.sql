@@ -1315,12 +1315,12 @@ CREATE TABLE `tSaleOtherCharges` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL,
-  `Col9` DECIMAL(18,2) NULL
+  `SalOthSerial` DECIMAL(18,2) NULL,
+  `SalOthLdgCode` VARCHAR(100) NULL,
+  `SalOthLdgAmt` DECIMAL(18,2) NULL,
+  `SalOthTaxCode` VARCHAR(100) NULL,
+  `SalOthTaxAmount` DECIMAL(18,2) NULL,
+  `SalOthTaxCess` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms

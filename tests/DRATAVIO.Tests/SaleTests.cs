@@ -85,15 +85,125 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        [Fact]
-        public void CreditInvoiceWithTwoProductsIsSaved()
+        static string One(string sql) => GeneralClass.FindCode(sql, "t");
+
+        /// <summary>Saves a wholesale invoice of the two products for the party; returns its number.</summary>
+        static string SaveInvoice(string payType)
         {
-            var f = NewInvoice("Credit");
+            var f = NewInvoice(payType);
             string inv = Ctl<TextBox>(f, "txtInvoice").Text;
             Call(f, "SAVE");
-            Assert.True(1L == Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSale where SalInvoiceNo='" + inv + "'", "tSale")), inv + ": " + string.Join(" | ", Shown));
-            Assert.Equal(2L, Convert.ToInt64(GeneralClass.FindCode("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'", "tSaleDetail")));
             f.Close();
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", inv + ": " + string.Join(" | ", Shown));
+            return inv;
+        }
+
+        static frmSale OpenInvoice(string inv)
+        {
+            var f = Open();
+            GeneralClass.BillChallanMode = "Invoice";
+            Call(f, "BillOpen", inv);
+            return f;
+        }
+
+        [Fact]
+        public void CreditInvoiceWritesDetailStockAndPartyLedger()
+        {
+            string inv = SaveInvoice("Credit");
+            Assert.Equal("Credit", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("SL0PARTY", One("Select SalLdgCode from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal(2m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10001'")));
+            Assert.Equal(1m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10002'")));
+            // 2 x 100 + 1 x 50 and 12% tax on it
+            Assert.Equal(250m, Convert.ToDecimal(One("Select SalTotalAmount from tSale where SalInvoiceNo='" + inv + "'")));
+            Assert.Equal(30m, Convert.ToDecimal(One("Select SalTax from tSale where SalInvoiceNo='" + inv + "'")));
+            Assert.Equal(Convert.ToDecimal(One("Select SalGrandTotal from tSale where SalInvoiceNo='" + inv + "'")),
+                Convert.ToDecimal(One("Select SUM(PLsTotal) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode='SL0PARTY'")));
+        }
+
+        [Fact]
+        public void CashInvoiceIsSaved()
+        {
+            string inv = SaveInvoice("Cash");
+            Assert.Equal("Cash", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsListed()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = Open();
+            Call(f, "LIST");
+            var list = Ctl<DataGridView>(f, "dgvList");
+            Assert.Contains(inv, list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+            f.Close();
+        }
+
+        [Fact]
+        public void InvoiceIsOpenedAndModified()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Assert.Equal(2, Ctl<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["DcPrdCode"].Value != null));
+            Assert.Equal("SALE PARTY", Ctl<TextBox>(f, "txtParty").Text);
+            Ctl<TextBox>(f, "txtRemarks").Text = "CHANGED";
+            Call(f, "MODIFY");
+            f.Close();
+            Assert.True(One("Select SalRemarks from tSale where SalInvoiceNo='" + inv + "'") == "CHANGED", string.Join(" | ", Shown));
+            Assert.Equal("1", One("Select SalModifyNo from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsDeleted()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Call(f, "DELETE");
+            f.Close();
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "0", string.Join(" | ", Shown));
+            Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsPrinted()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Call(f, "PRINT");
+            var rpt = Application.OpenForms.OfType<RptSale>().Last();
+            var viewer = rpt.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
+            rpt.Close(); f.Close();
+            Assert.NotNull(rows);
+            Assert.NotEmpty(rows.Rows);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(inv, r["SalInvoiceNo"].ToString()));
+        }
+
+        [Fact]
+        public void EmptyPartyGivesTheCodesMessage()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "MAIN";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            AddProduct(f, "SALE PROD A", "1", "100");
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("Select Party Properly", Shown);
+        }
+
+        [Fact]
+        public void NoProductRowGivesTheCodesMessage()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("No Items Entered", Shown);
         }
     }
 
@@ -134,8 +244,8 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'SL0CASH', 'CASH', 'STT10001', 'Dr', 0)",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10001', 'SALE PROD A', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10002', 'SALE PROD B', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 10, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR10001')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 10, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR10001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR10001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001')",
             })
