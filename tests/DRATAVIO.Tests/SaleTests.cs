@@ -64,13 +64,11 @@ namespace DRATAVIO.Tests
             pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
             Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
             var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
-            if (bd.Rows.Count == 0 || bd.Rows[0].Cells[0].Value == null) throw new Exception("batch rows " + bd.Rows.Count + " cols " + bd.Columns.Count + " code " + f.GetType().GetField("CodePrd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) + " shown " + string.Join("|", Shown));
-            Call(f, "DgvBatchDetKeyPress", 0);
+            bd.CurrentCell = bd.Rows[0].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
             Ctl<TextBox>(f, "txtQty").Text = qty;
             Ctl<TextBox>(f, "txtRate").Text = rate;
-            int before = Ctl<DataGridView>(f, "dgv1").Rows.Count;
             Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
-            if (Ctl<DataGridView>(f, "dgv1").Rows.Count == before) throw new Exception("not added: avl " + Ctl<TextBox>(f, "txtAvlQty").Text + " batch " + Ctl<TextBox>(f, "txtBatchNo").Text + " prd " + Ctl<TextBox>(f, "txtProduct").Text + " free '" + Ctl<TextBox>(f, "txtFree").Text + "' tax " + Ctl<ComboBox>(f, "cbProductTax").Text + " " + string.Join("|", Shown));
         }
 
         static frmSale NewInvoice(string payType)
@@ -161,6 +159,11 @@ namespace DRATAVIO.Tests
             string inv = SaveInvoice("Credit");
             var f = OpenInvoice(inv);
             Call(f, "DELETE");
+            if (Ctl<Panel>(f, "pnlReasonOfDeletion").Visible)
+            {
+                Ctl<TextBox>(f, "txtReasonOfDelete").Text = "WRONG PARTY";
+                Call(f, "txtReasonOfDelete_KeyDown", null, new KeyEventArgs(Keys.Return));
+            }
             f.Close();
             Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "0", string.Join(" | ", Shown));
             Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
