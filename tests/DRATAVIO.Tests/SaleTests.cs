@@ -10,8 +10,12 @@ namespace DRATAVIO.Tests
     /// The sale invoice screen (frmSale) under Xvfb: its controls are filled as a user fills them
     /// and its own handlers and ICommon methods run against the scratch database.
     /// </summary>
-    public class SaleTests
+    public class SaleTests : IDisposable
     {
+        public SaleTests() { SaleData.Ready(); }
+
+        public void Dispose() { SaleData.Restore(); }
+
         static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
 
         /// <summary>Runs a, answering the message boxes it shows (Yes to a question, OK otherwise).</summary>
@@ -74,7 +78,7 @@ namespace DRATAVIO.Tests
         static frmSale NewInvoice(string payType)
         {
             var f = Open();
-            Ctl<ComboBox>(f, "cbStoreSelection").Text = "MAIN";
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
             Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
             Ctl<ComboBox>(f, "cbPayType").Text = payType;
             Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
@@ -109,7 +113,7 @@ namespace DRATAVIO.Tests
         {
             string inv = SaveInvoice("Credit");
             Assert.Equal("Credit", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
-            Assert.Equal("SL0PARTY", One("Select SalLdgCode from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("LDG70001", One("Select SalLdgCode from tSale where SalInvoiceNo='" + inv + "'"));
             Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
             Assert.Equal(2m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10001'")));
             Assert.Equal(1m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10002'")));
@@ -117,7 +121,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(250m, Convert.ToDecimal(One("Select SalTotalAmount from tSale where SalInvoiceNo='" + inv + "'")));
             Assert.Equal(30m, Convert.ToDecimal(One("Select SalTax from tSale where SalInvoiceNo='" + inv + "'")));
             Assert.Equal(Convert.ToDecimal(One("Select SalGrandTotal from tSale where SalInvoiceNo='" + inv + "'")),
-                Convert.ToDecimal(One("Select SUM(PLsTotal) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode='SL0PARTY'")));
+                Convert.ToDecimal(One("Select SUM(PLsTotal) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode='LDG70001'")));
         }
 
         [Fact]
@@ -188,7 +192,7 @@ namespace DRATAVIO.Tests
         public void EmptyPartyGivesTheCodesMessage()
         {
             var f = Open();
-            Ctl<ComboBox>(f, "cbStoreSelection").Text = "MAIN";
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
             Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
             Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
             AddProduct(f, "SALE PROD A", "1", "100");
@@ -225,11 +229,27 @@ namespace DRATAVIO.Tests
             if (!done)
             {
                 done = true;
-                string empty = CryptorEngine.Encrypt("", true);
-                GeneralClass.InsUpDeleCall("Update mCtrlOther set EmailIdSender='" + empty + "', EmailPassword='" + empty + "', EmailSmtpHost='" + empty + "', EmailSmtpPortNo='" + empty +
-                    "', SmsMsgEnd='" + empty + "', SmsMsgStart='" + empty + "', SmsSenderID='" + empty + "', SmsUsrID='" + empty + "', SmsUsrPwd='" + empty + "', SmsWebsite='" + empty + "'");
                 Seed0();
             }
+            if (ctrl == null)
+            {
+                ctrl = GeneralClass.SelectionQuery("Select DefaultSaleType, CashSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode from mCtrl Where CompId='COID1001' and FnYrCode='FNY10001'").Rows[0].ItemArray;
+                mode = GeneralClass.FindCode("Select DefaultProductSearchModeInSale from mCtrlOther Where CompId='COID1001' and FnYrCode='FNY10001'", "mCtrlOther");
+            }
+            GeneralClass.InsUpDeleCall("Update mCtrl set DefaultSaleType='WholeSale', CashSaleLedgerCode='LDG70002', RoundOffLedgerCode='LDG70003', DiscountLedgerCode='LDG70004' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            GeneralClass.InsUpDeleCall("Update mCtrlOther set DefaultProductSearchModeInSale='Name' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            SettingClass.CtrlSetting();
+        }
+
+        static object[] ctrl;
+        static string mode;
+
+        /// <summary>Gives the company's settings back as they were before the sale tests.</summary>
+        public static void Restore()
+        {
+            Func<object, string> q = v => v == null || v is DBNull ? "NULL" : "'" + v.ToString().Replace("'", "''") + "'";
+            GeneralClass.InsUpDeleCall("Update mCtrl set DefaultSaleType=" + q(ctrl[0]) + ", CashSaleLedgerCode=" + q(ctrl[1]) + ", RoundOffLedgerCode=" + q(ctrl[2]) + ", DiscountLedgerCode=" + q(ctrl[3]) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
+            GeneralClass.InsUpDeleCall("Update mCtrlOther set DefaultProductSearchModeInSale=" + q(mode) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
             SettingClass.CtrlSetting();
         }
 
@@ -237,20 +257,18 @@ namespace DRATAVIO.Tests
         {
             foreach (var q in new[]
             {
-                "Update mCtrl set DefaultSaleType='WholeSale', CashSaleLedgerCode='SL0CASH', RoundOffLedgerCode='SL0ROFF', DiscountLedgerCode='SL0DISC'",
-                "Update mCtrlOther set DefaultProductSearchModeInSale='Name'",
-                "Insert into mStore (StorCode, Store) values ('STR10001', 'MAIN')",
+                "Insert into mStore (StorCode, Store) values ('STR70001', 'SALE STORE')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT10001', 'PCS')",
                 "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMK10001', 'MAKER')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX10001', 'Sales', 'GST 12%', 12, 'SL0SALE', 'SL0SGST', 6, 6, 12, 'SL0SALE', 'SL0CGST', 'SL0SALE', 'SL0IGST')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'SL0PARTY', 'SALE PARTY', 'STT10001', 'Dr', 0)",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'SL0CASH', 'CASH', 'STT10001', 'Dr', 0)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX10001', 'Sales', 'GST 12% SALE', 12, 'LDG70005', 'LDG70006', 6, 6, 12, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70001', 'SALE PARTY', 'STT10001', 'Dr', 0)",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70002', 'CASH', 'STT10001', 'Dr', 0)",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10001', 'SALE PROD A', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10002', 'SALE PROD B', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR10001')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR10001')",
-                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001')",
-                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) values ('COID1001', 'SER10002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Invoice')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Challan')",
             })
                 GeneralClass.InsUpDeleCall(q);
         }
