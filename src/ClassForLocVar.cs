@@ -15,18 +15,14 @@ namespace DRATAVIO
         public static DataTable dtCategoriesAddedMoreThanOne = new DataTable();
 
         // used by frmSale and frmMessageBox
-        public static string MessageBoxCallTypeForGen = "", MessageBoxCallTypeForTpt = "", HelpCallFrom = "", YesNoCancelFromMsgBox = "";
+        public static string MessageBoxCallType = "", MessageBoxCallTypeForGen = "", MessageBoxCallTypeForTpt = "", HelpCallFrom = "", YesNoCancelFromMsgBox = "";
         public static decimal SaleGrandTotal, SaleCashReceived, SaleIncentiveTot;
         public static DataTable dtIncFromMsg, dtBundleSale, dtProductMaster;
         public static int CardDataType, DvcDataType, CardAndDvcDataType, RepairDataType, DubbingWorkOrder, CastingWorkOrder, HighlightWorkOrder, DirectWorkOrder,
             HdOutput, DvdOutPut, HdAndDvdOutPut, OnlyPdOutPut, DvdAndPdOutPut, OtherOutPut, WhatsAppDataSource, MailDataSource, PaperDataSource, OtherDataSource, DataCollectionBySelfPD;
-        public static string FuelLedgerNameTpt = "", FuelLedgerCodeTpt = "";
-        public static decimal FuelAmountTpt;
-        // purchase: the replacement receipt's message box choices and the box's call type
-        public static string MessageBoxCallType = "";
         public static int MsgRepWarrantyCard, MsgRepBillCopy, MsgRepServiceBuyRep, MsgRepDisttBillCopy, MsgRepBatteryTestReport;
-        public static string MsgRepDepositorName = "", MsgRepReceiverName = "";
-        // end purchase
+        public static string MsgRepDepositorName = "", MsgRepReceiverName = "", FuelLedgerNameTpt = "", FuelLedgerCodeTpt = "";
+        public static decimal FuelAmountTpt;
         // transport: the bill-by-bill adjustment message box and the challan screens
         public static string CodePartyOfBillByBillAdj = "", InvoiceNoOfBillByBillAdj = "";
         public static DateTime InvoiceDateOfBillByBillAdj = DateTime.Today;
