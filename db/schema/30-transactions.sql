@@ -149,12 +149,12 @@ CREATE TABLE `tExcSaleRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcSaleRet` (
-  `SrtExcSaleRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SrtExcSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `SrtExcSaleRetNo` VARCHAR(100) NULL,
+  `SrtExcSerial` INT NULL,
+  `SrtExcCode` VARCHAR(100) NULL,
+  `SrtExcAmount` DECIMAL(18,2) NULL,
+  `SrtExcExcise` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -268,14 +268,20 @@ CREATE TABLE `tPpdQpdCodLedgAdjust` (
 
 CREATE TABLE `tPrnFinishTransfer` (
   `FgtNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): FgtRemarks
 CREATE TABLE `tPrnFinishTransferDetails` (
   `FgtPrdCode` VARCHAR(100) NULL,
   `FgtBatchNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtNo` VARCHAR(100) NULL,
+  `JcNo` VARCHAR(100) NULL,
+  `FgtTransferQty` DECIMAL(18,3) NULL,
+  `FgtRejectQty` DECIMAL(18,3) NULL,
+  `FgtProcessLossQty` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tPrnFormulationDetails` (
@@ -462,10 +468,10 @@ CREATE TABLE `tPurchaseDetail` (
   `PurInwardNo` VARCHAR(100) NULL,
   `PurOrderNo` VARCHAR(100) NULL,
   `PurSno` INT NULL,
-  `PurPrdCode` DECIMAL(18,2) NULL,
-  `PurBatch` DECIMAL(18,2) NULL,
-  `PurMfg` DECIMAL(18,2) NULL,
-  `PurExp` DECIMAL(18,2) NULL,
+  `PurPrdCode` VARCHAR(100) NULL,
+  `PurBatch` VARCHAR(100) NULL,
+  `PurMfg` VARCHAR(100) NULL,
+  `PurExp` VARCHAR(100) NULL,
   `PurQty` DECIMAL(18,3) NULL,
   `PurFree` DECIMAL(18,2) NULL,
   `PurDisc` DECIMAL(18,2) NULL,
@@ -476,8 +482,8 @@ CREATE TABLE `tPurchaseDetail` (
   `PurExciseAmt` DECIMAL(18,2) NULL,
   `PurTaxCode` VARCHAR(100) NULL,
   `PurTaxAmt` DECIMAL(18,2) NULL,
-  `PurRemarks1` DECIMAL(18,2) NULL,
-  `PurRemarks2` DECIMAL(18,2) NULL,
+  `PurRemarks1` VARCHAR(100) NULL,
+  `PurRemarks2` VARCHAR(100) NULL,
   `PurTaxOnAmt` DECIMAL(18,2) NULL,
   `PurExcOnAmt` DECIMAL(18,2) NULL,
   `PurBL` DECIMAL(18,2) NULL,
@@ -515,11 +521,11 @@ CREATE TABLE `tPurchaseDetail2` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tPurchaseDetailBllPl` (
-  `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PurInwardDate` VARCHAR(100) NULL,
-  `TotalBL` VARCHAR(100) NULL,
-  `TotalLPL` VARCHAR(100) NULL
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurInwardDate` DATETIME NULL,
+  `TotalBL` DECIMAL(18,2) NULL,
+  `TotalLPL` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
@@ -630,27 +636,27 @@ CREATE TABLE `tPurReturn` (
   `PrtLRNo` VARCHAR(100) NULL,
   `PrtTptCode` VARCHAR(100) NULL,
   `PrtRemarks` VARCHAR(100) NULL,
-  `PrtExcise` VARCHAR(100) NULL,
-  `PrtOther` VARCHAR(100) NULL,
-  `PrtMisc` VARCHAR(100) NULL,
+  `PrtExcise` DECIMAL(18,2) NULL,
+  `PrtOther` DECIMAL(18,2) NULL,
+  `PrtMisc` DECIMAL(18,2) NULL,
   `PrtExcCode` VARCHAR(100) NULL,
   `PrtFreightCode` VARCHAR(100) NULL,
   `PrtOtherCode` VARCHAR(100) NULL,
   `PrtMiscCode` VARCHAR(100) NULL,
   `PrtRetType` VARCHAR(100) NULL,
-  `PrtPurRetDate` VARCHAR(100) NULL,
+  `PrtPurRetDate` DATETIME NULL,
   `PrtSno` VARCHAR(100) NULL,
-  `PrtInvoiceDate` VARCHAR(100) NULL,
-  `PrtChallanDate` VARCHAR(100) NULL,
+  `PrtInvoiceDate` DATETIME NULL,
+  `PrtChallanDate` DATETIME NULL,
   `PrtWeight` VARCHAR(100) NULL,
-  `PrtLRDate` VARCHAR(100) NULL,
-  `PrtDiscPer` VARCHAR(100) NULL,
-  `PrtDiscAmt` VARCHAR(100) NULL,
-  `PrtTotalAmount` VARCHAR(100) NULL,
-  `PrtTax` VARCHAR(100) NULL,
-  `PrtFreight` VARCHAR(100) NULL,
-  `PrtRoundOff` VARCHAR(100) NULL,
-  `PrtGrandTotal` VARCHAR(100) NULL,
+  `PrtLRDate` DATETIME NULL,
+  `PrtDiscPer` DECIMAL(18,2) NULL,
+  `PrtDiscAmt` DECIMAL(18,2) NULL,
+  `PrtTotalAmount` DECIMAL(18,2) NULL,
+  `PrtTax` DECIMAL(18,2) NULL,
+  `PrtFreight` DECIMAL(18,2) NULL,
+  `PrtRoundOff` DECIMAL(18,2) NULL,
+  `PrtGrandTotal` DECIMAL(18,2) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
@@ -1300,7 +1306,9 @@ CREATE TABLE `tSaleOrder` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SoTaxCode` VARCHAR(100) NULL
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoOrderDate` DATETIME NULL,
+  `SoPONo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): SoMfgPQty, FnYrCode
@@ -1308,7 +1316,9 @@ CREATE TABLE `tSaleOrderDetail` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoPQty` DECIMAL(18,3) NULL,
   `SoPrdCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `SoQty` DECIMAL(18,3) NULL,
+  `SoFree` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tSaleOtherCharges` (
@@ -1439,71 +1449,72 @@ CREATE TABLE `tSaleRateDiffDNDetail` (
 
 -- added at run time (frmSettings): SrtMRCode, SrtTaxType, SrtModifyNo, SrtPrintNo, SrtCashDiscPer, SrtCashDiscAmt, SrtOtherDiscPer, SrtOtherDiscAmt, SrtGstType, SrtCessTot
 CREATE TABLE `tSaleReturn` (
-  `SrtSaleRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SrtLdgCode` VARCHAR(100) NULL,
+  `SrtSno` DECIMAL(18,2) NULL,
+  `SrtSaleType` VARCHAR(100) NULL,
+  `SrtPayType` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `SrtSaleRetDate` DATETIME NULL,
   `SrtInvoiceNo` VARCHAR(100) NULL,
-  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtLdgCode` VARCHAR(100) NULL,
   `SrtChallanNo` VARCHAR(100) NULL,
+  `SrtChallanDate` DATETIME NULL,
   `SrtTptCode` VARCHAR(100) NULL,
   `SrtWayBill` VARCHAR(100) NULL,
   `SrtBox` VARCHAR(100) NULL,
+  `SrtWeight` VARCHAR(100) NULL,
   `SrtLRNo` VARCHAR(100) NULL,
-  `SrtRemarks` VARCHAR(100) NULL,
-  `SrtExcise` VARCHAR(100) NULL,
-  `SrtOther` VARCHAR(100) NULL,
-  `SrtMisc` VARCHAR(100) NULL,
+  `SrtLRDate` DATETIME NULL,
+  `SrtRemarks` VARCHAR(500) NULL,
+  `SrtDiscPer` DECIMAL(18,2) NULL,
+  `SrtDiscAmt` DECIMAL(18,2) NULL,
+  `SrtTotalAmount` DECIMAL(18,2) NULL,
+  `SrtExcise` DECIMAL(18,2) NULL,
+  `SrtTax` DECIMAL(18,2) NULL,
+  `SrtFreight` DECIMAL(18,2) NULL,
+  `SrtOther` DECIMAL(18,2) NULL,
+  `SrtMisc` DECIMAL(18,2) NULL,
+  `SrtRoundOff` DECIMAL(18,2) NULL,
+  `SrtGrandTotal` DECIMAL(18,2) NULL,
   `SrtExcCode` VARCHAR(100) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
   `SrtFreightCode` VARCHAR(100) NULL,
   `SrtOtherCode` VARCHAR(100) NULL,
   `SrtMiscCode` VARCHAR(100) NULL,
   `SrtCashPName` VARCHAR(100) NULL,
-  `SrtCashAddress` VARCHAR(100) NULL,
-  `SrtSaleRetDate` VARCHAR(100) NULL,
-  `SrtChallanDate` VARCHAR(100) NULL,
-  `SrtWeight` VARCHAR(100) NULL,
-  `SrtLRDate` VARCHAR(100) NULL,
-  `SrtDiscPer` VARCHAR(100) NULL,
-  `SrtDiscAmt` VARCHAR(100) NULL,
-  `SrtTotalAmount` VARCHAR(100) NULL,
-  `SrtTax` VARCHAR(100) NULL,
-  `SrtFreight` VARCHAR(100) NULL,
-  `SrtRoundOff` VARCHAR(100) NULL,
-  `SrtGrandTotal` VARCHAR(100) NULL,
-  `SrtSno` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL,
+  `SrtCashAddress` VARCHAR(500) NULL,
   `SrtType` char(10) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): SrtPurRate, SrtCost, SrtMfgByCode, SrtCashDiscAmtDet, SrtOtherDiscAmtDet, FnYrCode
 CREATE TABLE `tSaleReturnDetail` (
+  `CompId` VARCHAR(100) NULL,
+  `SrtSaleType` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `SrtSerial` INT NULL,
   `SrtPrdCode` VARCHAR(100) NULL,
   `SrtBatch` VARCHAR(100) NULL,
-  `SrtSaleRetNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SrtMfg` VARCHAR(100) NULL,
-  `SrtExp` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `SrtMfg` DATETIME NULL,
+  `SrtExp` DATETIME NULL,
+  `SrtQty` DECIMAL(18,2) NULL,
+  `SrtReturnQty` DECIMAL(18,2) NULL,
+  `SrtFree` DECIMAL(18,2) NULL,
+  `SrtDisc` DECIMAL(18,2) NULL,
+  `SrtMRP` DECIMAL(18,2) NULL,
+  `SrtRate` DECIMAL(18,2) NULL,
+  `SrtAmount` DECIMAL(18,2) NULL,
+  `SrtExcCode` VARCHAR(100) NULL,
+  `SrtExciseAmt` DECIMAL(18,2) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtTaxAmt` DECIMAL(18,2) NULL,
+  `SrtRemark1` VARCHAR(100) NULL,
+  `SrtRemark2` VARCHAR(100) NULL,
+  `SrtAmtWoTax` DECIMAL(18,2) NULL,
+  `SrtAmtWoExc` DECIMAL(18,2) NULL,
+  `SrtRetType` VARCHAR(100) NULL,
+  `SrtStoreCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1951,7 +1962,7 @@ CREATE TABLE `vJournalGstInw` (
   `CompID` VARCHAR(100) NULL,
   `JvInwLdgCode` VARCHAR(100) NULL,
   `JvInwNarration` VARCHAR(100) NULL,
-  `JvInwDate` VARCHAR(100) NULL,
+  `JvInwDate` DATETIME NULL,
   `Col7` VARCHAR(100) NULL,
   `Col8` VARCHAR(100) NULL,
   `Col9` VARCHAR(100) NULL,

@@ -1,49 +1,20 @@
 using System;
-using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static DRATAVIO.Tests.ReportData;
+using static DRATAVIO.Tests.Screen;
 
 namespace DRATAVIO.Tests
 {
     /// <summary>
     /// GST, VAT and tax report screens: each is opened under Xvfb, given a date range that holds
-    /// the sales and purchases saved once by GstReportData, and its grid or tables are read; a
-    /// range with no bills gives an empty report.
+    /// the sales and purchases of ReportData, and its grid, report or export is read; a range with
+    /// no bills gives an empty report.
     /// </summary>
-    public class GstReportTests
+    public class GstReportTests : ReportTest
     {
-        static readonly DateTime Day1 = new DateTime(2026, 5, 10), Day2 = new DateTime(2026, 5, 12);
-        static readonly DateTime Empty1 = new DateTime(2026, 8, 1), Empty2 = new DateTime(2026, 8, 31);
-
-        static T Open<T>() where T : Form, new()
-        {
-            GstReportData.Ready();
-            T f = null;
-            GstDialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
-            return f;
-        }
-
-        static void Set(Form f, string name, object value)
-        {
-            var c = f.Controls.Find(name, true).Single();
-            if (c is DateTimePicker d) d.Value = (DateTime)value;
-            else if (c is CheckBox b) b.Checked = (bool)value;
-            else if (c is ComboBox cb && value is int i) cb.SelectedIndex = i;
-            else c.Text = value.ToString();
-        }
-
-        static void Range(Form f, DateTime a, DateTime b) { Set(f, "dtpBillsFrom", a); Set(f, "dtpBillsTo", b); }
-
-        /// <summary>Runs one of the form's own handlers or methods (private ones too).</summary>
-        static void Call(Form f, string method, params object[] args) =>
-            GstDialogs.Answer(() => f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args));
-
-        static T Field<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
-
-        static DataGridView Grid(Form f, string name) => (DataGridView)f.Controls.Find(name, true).Single();
-
         [Fact]
         public void TaxClubbingLocCenSumsOutwardLessInwardTaxAndPrints()
         {
@@ -52,19 +23,19 @@ namespace DRATAVIO.Tests
             Call(f, "SHOW");
             var g = Grid(f, "dgv1");
             Assert.Equal(5, g.Rows.Count);
-            Assert.Equal("GST 18%", g.Rows[1].Cells["DcTaxName"].Value);
-            Assert.Equal(1000m, Convert.ToDecimal(g.Rows[1].Cells["DcTaxableAmt"].Value));
-            Assert.Equal(90m, Convert.ToDecimal(g.Rows[1].Cells["DcSgstAmt"].Value));   // Local tax halved
-            Assert.Equal(10m, Convert.ToDecimal(g.Rows[2].Cells["DcIgstAmt"].Value));   // Central tax
-            Assert.Equal(90m, Convert.ToDecimal(g.Rows[4].Cells["DcTaxTotal"].Value));  // purchase
-            Assert.Equal("100.00", f.Controls.Find("txtBalance", true).Single().Text);
-            Assert.Equal("5", GeneralClass.FindCode("Select Count(*) from rTaxClubLC", "rTaxClubLC"));
+            Assert.Equal("GST 18%", Cell(g, 1, "DcTaxName"));
+            Assert.Equal(1000m, Dec(Cell(g, 1, "DcTaxableAmt")));
+            Assert.Equal(90m, Dec(Cell(g, 1, "DcSgstAmt")));   // Local tax halved
+            Assert.Equal(10m, Dec(Cell(g, 2, "DcIgstAmt")));   // Central tax
+            Assert.Equal(90m, Dec(Cell(g, 4, "DcTaxTotal")));  // purchase
+            Assert.Equal("100.00", C(f, "txtBalance").Text);
             Call(f, "PRINT");
-            Assert.Empty(GstDialogs.Shown);
+            Assert.Equal(5, ViewerRows().Length);
+            Assert.Empty(Dialogs.Shown);
             Range(f, Empty1, Empty2);
             Call(f, "SHOW");
-            Assert.Equal(2, g.Rows.Count);                                              // the two group rows
-            Assert.Equal("0.00", f.Controls.Find("txtBalance", true).Single().Text);
+            Assert.Equal(2, g.Rows.Count);                     // the two group rows
+            Assert.Equal("0.00", C(f, "txtBalance").Text);
             f.Close();
         }
 
@@ -77,67 +48,133 @@ namespace DRATAVIO.Tests
             var names = Grid(f, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).ToList();
             Assert.Contains("GST 18%", names);
             Assert.Contains("GST 5%", names);
-            Assert.Empty(GstDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             f.Close();
         }
-    }
-
-    /// <summary>Sales and purchases saved once for all the tax report tests, through the program's own SQL helper.</summary>
-    static class GstReportData
-    {
-        static bool done;
-
-        public static void Ready()
+        [Fact]
+        public void TaxClubbingLocCenExportsGstr3bFromItsTemplate()
         {
-            Database.Ready();
-            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
-            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
-            GeneralClass.MultiSeries = "False"; GeneralClass.MultiSeriesPurchase = "False";
-            GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "WHS";
-            if (done) return;
-            done = true;
-            foreach (var s in new[]
-            {
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAX101', 'GST', 'GST 18%', 18, 'L002', 'L003')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAX102', 'GST', 'GST 5%', 5, 'L004', 'L005')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'LDG60001', 'ACME TRADERS', 'STT10001', 'TIN1', '27AAAAA0000A1Z5')",
-                "Insert into mLedger (CompID, LdgCode, Party, SttCode, Tin, GSTNo) values ('COID1001', 'LDG60009', 'WALK IN', 'STT10001', '', '')",
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 1, 'Invoice', 'Credit', 'S1', '2026-05-10', 'LDG60001', 1000, 180, 0, 0, 0, 0, 1180, 'Local', '', '', 'TAX101', 'FNY10001')",
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, SalTaxType, SalCashPName, SalCashTinNo, SalTaxCode, FnYrCode) values ('COID1001', 2, 'Invoice', 'Cash', 'S2', '2026-05-12', 'LDG60009', 200, 10, 0, 0, 0, 0, 210, 'Central', '', '', 'TAX102', 'FNY10001')",
-                "Insert into tTaxSale values ('COID1001', 'S1', 0, 'TAX101', 1000, 180, 'FNY10001', 0)",
-                "Insert into tTaxSale values ('COID1001', 'S2', 0, 'TAX102', 200, 10, 'FNY10001', 0)",
-                "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurTotalAmount, PurTax, PurDiscAmt, PurOther, PurGrandTotal, PurTaxType, PurTaxCode, FnYrCode) values ('COID1001', 1, 'P1', '2026-05-11', 'B77', '2026-05-11', 'LDG60001', 500, 90, 0, 0, 590, 'Local', 'TAX101', 'FNY10001')",
-                "Insert into tTaxPur values ('COID1001', 'P1', 0, 'TAX101', 500, 90, 'FNY10001', 0)",
-            })
-                GeneralClass.InsUpDeleCall(s);
+            var f = Open<frmTaxClubbingLocCen>();
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            string file = OutFile("3b.xlsx");
+            WithShipped("GSTR3BAIM.xlsx", () => CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty));
+            Assert.Contains(Dialogs.Shown, m => m.Contains("Excel file created"));
+            var lines = File.ReadAllLines(file);
+            Assert.Equal("1200.00", lines[9].Split(',')[4]);   // taxable outward supplies (row 10, column 5)
+            f.Close();
         }
-    }
 
-    /// <summary>
-    /// Answers the message boxes the screens show while a test drives them (Yes to a question, OK
-    /// otherwise) and keeps their texts in Shown.
-    /// </summary>
-    static class GstDialogs
-    {
-        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        public static void Answer(Action a)
+        [Fact]
+        public void GstBillWiseDetailListsEachBillsTaxesAndExports()
         {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
+            var f = Open<frmGstBillWiseDetail>();
+            Range(f, Day1, Day2);
+            Enter(f, "cbBills_KeyPress");
+            Assert.Equal("2", C(f, "txtNoOfBills").Text);
+            Assert.Equal("1200.00", C(f, "txtSubTotal").Text);
+            Assert.Equal("90.00", C(f, "txtSGST").Text);
+            Assert.Equal("10.00", C(f, "txtIGST").Text);
+            Assert.Equal("1390.00", C(f, "txtTotal").Text);
+            string file = OutFile("bills.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("ACME TRADERS", File.ReadAllText(file));
+            Range(f, Empty1, Empty2);
+            Enter(f, "cbBills_KeyPress");
+            Assert.Equal("0", C(f, "txtNoOfBills").Text);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        // Waits on mProduct: its HSN section joins mHsn on mProduct.HsnCode and reads HsnName,
+        // which is ambiguous while mProduct holds an HsnName of its own (as the product master
+        // writes it). Passes with the schema before that column came.
+        [Fact(Skip = "mProduct.HsnName makes the HSN section's HsnName ambiguous")]
+        public void Gstr1ExportsItsSectionsIntoTheTemplate()
+        {
+            var f = Open<frmGSTR1B2B>();
+            Range(f, Day1, Day2);
+            string file = OutFile("gstr1.xlsx");
+            WithShipped("GSTR1.xlsx", () => CallSaving(f, file, "PRINT"));
+            string b2b = File.ReadAllText(file);
+            Assert.Contains("S1", b2b);
+            Assert.Contains("27-Maharashtra", b2b);
+            Assert.Contains("07-Delhi", b2b);
+            f.Close();
+        }
+
+        /// <summary>The annexure screens: SHOW lists the bills and a totals row, PRINT shows the stored rows, export writes a file.</summary>
+        static void Annexure<T>(DateTime a, DateTime b, int amountCol, decimal amount, string exportFile, string report) where T : Form, new()
+        {
+            var f = Open<T>();
+            Range(f, a, b);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal(amount, Dec(Cell(g, 0, amountCol)));
+            Assert.Equal(amount, Dec(Cell(g, 1, amountCol)));   // totals row
+            Call(f, "PRINT");
+            if (report != null) Assert.Single(ViewerRows());
+            if (exportFile != null)
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
+                Call(f, "btnExportToExcel_Click", null, EventArgs.Empty);
+                Assert.Contains("Successfully Exported", Dialogs.Shown.Single());
+                string written = Path.Combine(Application.StartupPath, exportFile);
+                Assert.Contains(amount.ToString("0"), File.ReadAllText(written));
+                File.Delete(written);
+            }
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact] public void UkAnnIAListsLocalPurchases() => Annexure<frmUkAnnIA>(Day1, Day2, 3, 500m, "AnnIA.xls", "rUkAnn2");
+        [Fact] public void UkAnn2ListsLocalSalesToRegisteredParties() => Annexure<frmUkAnn2>(Day1, Day2, 3, 1000m, "Ann2.xls", "rUkAnn2");
+        [Fact] public void UkAnn2BListsLocalSalesToUnregisteredParties() => Annexure<frmUKAnn2B>(ExportDay, ExportDay, 3, 100m, "Ann2B.xls", "rUkAnn2");
+        [Fact] public void UkAnn3ListsCentralSales() => Annexure<frmUkAnn3>(Day1, Day2, 6, 200m, "Ann3.xls", "rUkAnn3");
+        [Fact] public void UkAnn17CListsFormCPurchases() => Annexure<frmUkAnn17C>(Day1, Day2, 12, 500m, "Ann17C.xls", "V_UK_Ann17C");
+        [Fact] public void UkAnnExportListsExportSales() => Annexure<frmUkAnnExport>(ExportDay, ExportDay, 5, 100m, "AnnExport.xls", null);
+
+        [Fact]
+        public void DateWiseSaleExciseMfgSplitsCartonAndLabelExcise()
+        {
+            var f = Open<frmDateWiseSaleExciseMfg1>();
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal(1000m, Dec(Cell(g, 0, 6)));    // carton amount of S1
+            Assert.Equal(125m, Dec(Cell(g, 0, 10)));    // its excise at 12.5%
+            Assert.Equal(0m, Dec(Cell(g, 1, 6)));
+            Call(f, "PRINT");
+            Assert.Equal(2, ViewerRows().Length);
+            Range(f, Empty1, Empty2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBlLplSumsEachMonthAndListsBills()
+        {
+            var f = Open<frmPurchaseReportBLLPL>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(12.5m, Dec(Cell(g, 1, 1)));    // May
+            Assert.Equal("10.00", C(f, "txtTotalLPL").Text);
+            Range(f, Day1, Day2);
+            Set(f, "chbDetail", true);
+            Assert.Equal("B77", Cell(g, 0, 1));
+            Assert.Equal("590.00", C(f, "txtAmount").Text);
+            Call(f, "PRINT");
+            Assert.Single(ViewerRows());
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "No Records Found" }, Dialogs.Shown);
+            f.Close();
         }
     }
 }

@@ -25,13 +25,13 @@ namespace DRATAVIO.Tests
                 GeneralClass.InsUpDeleCall(s);
 
             var f = new frmUkAnn17C();
-            ViewerDialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             f.Controls.Find("dtpBillsFrom", true).OfType<DateTimePicker>().Single().Value = new DateTime(2026, 6, 1);
             f.Controls.Find("dtpBillsTo", true).OfType<DateTimePicker>().Single().Value = new DateTime(2026, 6, 30);
-            ViewerDialogs.Answer(() => f.SHOW());
+            Dialogs.Answer(() => f.SHOW());
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             var t = GeneralClass.SelectionQuery("Select LdgCode, PoNo, InvoiceNo, Amount, Other, SaleAmt from rUkAnn17C");
             Assert.Equal(1, t.Rows.Count);
             Assert.Equal("B17C", t.Rows[0]["InvoiceNo"].ToString());

@@ -18,7 +18,7 @@ namespace DRATAVIO.Tests
         {
             Database.Ready();
             T f = new T();
-            ViewerDialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -48,7 +48,7 @@ namespace DRATAVIO.Tests
             Database.Ready();
             // Ledger codes as the program makes them (LDG and a number): frmLedger numbers the
             // next ledger from the highest code.
-            string ldg = "LDG9" + no.Substring(no.IndexOf('-') + 1).PadLeft(4, '0');
+            string ldg = "LDG5" + no.Substring(no.IndexOf('-') + 1).PadLeft(4, '0');
             Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', '" + ldg + "', 'Party " + no + "')");
             Sql("Insert into tSale (CompId, FnYrCode, SalSaleType, SalInvoiceNo, SalInvoiceDate, SalLdgCode) values ('COID1001', 'FNY10001', 'WholeSale', '" + no + "', '" + day.ToString("yyyy-MM-dd") + "', '" + ldg + "')");
             Sql("Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalQty) values ('COID1001', 'WholeSale', '" + no + "', 1, 'PRD1', 2)");
@@ -68,7 +68,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.Equal(Count("Select count(*) from V_SalRep Where SalInvoiceNo='RV-1'"), rows.Length);
             Assert.All(rows, r => Assert.Equal("RV-1", r["SalInvoiceNo"].ToString()));
@@ -106,7 +106,7 @@ namespace DRATAVIO.Tests
             f.Close();
 
             Assert.Empty(rows);
-            Assert.Contains(ViewerDialogs.Shown, m => m.IndexOf("V_TptCoverNote", StringComparison.OrdinalIgnoreCase) >= 0);
+            Assert.Contains(Dialogs.Shown, m => m.IndexOf("V_TptCoverNote", StringComparison.OrdinalIgnoreCase) >= 0);
         }
 
         [Fact]
@@ -126,7 +126,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.Equal(Count("Select count(*) from V_UK_Ann17C Where PurInwardDate >= '2026-04-01' and PurInwardDate < '2026-05-01'"), rows.Length);
             Assert.Contains(rows, r => r["PurInwardNo"].ToString() == "UK-0430");
             Assert.All(rows, r => Assert.Equal(4, Convert.ToDateTime(r["PurInwardDate"]).Month));
@@ -149,7 +149,7 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Equal("REC-1", r["RecNo"].ToString()));
         }
@@ -171,36 +171,9 @@ namespace DRATAVIO.Tests
             var rows = Rows(f);
             f.Close();
 
-            Assert.Empty(ViewerDialogs.Shown);
+            Assert.Empty(Dialogs.Shown);
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Equal("PO-2", r["PoOrderNo"].ToString()));
-        }
-    }
-
-    /// <summary>
-    /// Answers the message boxes a viewer shows while a test drives it (OK) and keeps their texts.
-    /// </summary>
-    static class ViewerDialogs
-    {
-        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        public static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
         }
     }
 }
