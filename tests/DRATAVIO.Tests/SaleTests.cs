@@ -16,33 +16,11 @@ namespace DRATAVIO.Tests
 
         public void Dispose() { SaleData.Restore(); }
 
-        static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        /// <summary>Runs a, answering the message boxes it shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
-
         static frmSale Open()
         {
             SaleData.Ready();
             var f = new frmSale();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -51,12 +29,12 @@ namespace DRATAVIO.Tests
         static object Call(Form f, string method, params object[] args)
         {
             object r = null; Exception ex = null;
-            Answer(() =>
+            Dialogs.Answer(() =>
             {
                 try { r = f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args); }
                 catch (System.Reflection.TargetInvocationException e) { ex = e.InnerException; }
             });
-            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Shown), ex);
+            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Dialogs.Shown), ex);
             return r;
         }
 
@@ -96,7 +74,7 @@ namespace DRATAVIO.Tests
             string inv = Ctl<TextBox>(f, "txtInvoice").Text;
             Call(f, "SAVE");
             f.Close();
-            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", inv + ": " + string.Join(" | ", Shown));
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", inv + ": " + string.Join(" | ", Dialogs.Shown));
             return inv;
         }
 
@@ -115,8 +93,8 @@ namespace DRATAVIO.Tests
             Assert.Equal("Credit", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
             Assert.Equal("LDG70001", One("Select SalLdgCode from tSale where SalInvoiceNo='" + inv + "'"));
             Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
-            Assert.Equal(2m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10001'")));
-            Assert.Equal(1m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD10002'")));
+            Assert.Equal(2m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD70001'")));
+            Assert.Equal(1m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD70002'")));
             // 2 x 100 + 1 x 50 and 12% tax on it
             Assert.Equal(250m, Convert.ToDecimal(One("Select SalTotalAmount from tSale where SalInvoiceNo='" + inv + "'")));
             Assert.Equal(30m, Convert.ToDecimal(One("Select SalTax from tSale where SalInvoiceNo='" + inv + "'")));
@@ -152,7 +130,7 @@ namespace DRATAVIO.Tests
             Ctl<TextBox>(f, "txtRemarks").Text = "CHANGED";
             Call(f, "MODIFY");
             f.Close();
-            Assert.True(One("Select SalRemarks from tSale where SalInvoiceNo='" + inv + "'") == "CHANGED", string.Join(" | ", Shown));
+            Assert.True(One("Select SalRemarks from tSale where SalInvoiceNo='" + inv + "'") == "CHANGED", string.Join(" | ", Dialogs.Shown));
             Assert.Equal("1", One("Select SalModifyNo from tSale where SalInvoiceNo='" + inv + "'"));
             Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
         }
@@ -169,7 +147,7 @@ namespace DRATAVIO.Tests
                 Call(f, "txtReasonOfDelete_KeyDown", null, new KeyEventArgs(Keys.Return));
             }
             f.Close();
-            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "0", string.Join(" | ", Shown));
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "0", string.Join(" | ", Dialogs.Shown));
             Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
         }
 
@@ -198,7 +176,7 @@ namespace DRATAVIO.Tests
             AddProduct(f, "SALE PROD A", "1", "100");
             Call(f, "SAVE");
             f.Close();
-            Assert.Contains("Select Party Properly", Shown);
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
         }
 
         [Fact]
@@ -210,7 +188,7 @@ namespace DRATAVIO.Tests
             Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
             Call(f, "SAVE");
             f.Close();
-            Assert.Contains("No Items Entered", Shown);
+            Assert.Contains("No Items Entered", Dialogs.Shown);
         }
     }
 
@@ -225,7 +203,7 @@ namespace DRATAVIO.Tests
 
         public static void Ready()
         {
-            SaleReportData.Ready();
+            ReportData.Ready();
             if (!done)
             {
                 done = true;
@@ -258,15 +236,15 @@ namespace DRATAVIO.Tests
             foreach (var q in new[]
             {
                 "Insert into mStore (StorCode, Store) values ('STR70001', 'SALE STORE')",
-                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT10001', 'PCS')",
-                "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMK10001', 'MAKER')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX10001', 'Sales', 'GST 12% SALE', 12, 'LDG70005', 'LDG70006', 6, 6, 12, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT70001', 'PCS')",
+                "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMK70001', 'MAKER')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX70001', 'Sales', 'GST 12% SALE', 12, 'LDG70005', 'LDG70006', 6, 6, 12, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70001', 'SALE PARTY', 'STT10001', 'Dr', 0)",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70002', 'CASH', 'STT10001', 'Dr', 0)",
-                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10001', 'SALE PROD A', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
-                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD10002', 'SALE PROD B', '1', 'UNT10001', 'PCS', 'CMK10001', 'TAX10001', 'TAX10001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')",
-                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD10002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD70001', 'SALE PROD A', '1', 'UNT70001', 'PCS', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD70002', 'SALE PROD B', '1', 'UNT70001', 'PCS', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Invoice')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Challan')",
             })
