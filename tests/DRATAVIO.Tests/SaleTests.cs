@@ -12,9 +12,20 @@ namespace DRATAVIO.Tests
     /// </summary>
     public class SaleTests : IDisposable
     {
+        // The program's settings live in static fields; the sale tests load the company's own and
+        // give back what the other tests had set.
+        static readonly Type[] SettingTypes = { typeof(GeneralClass), typeof(GeneralClass2), typeof(ClassForLocVar) };
+        readonly System.Collections.Generic.List<Tuple<System.Reflection.FieldInfo, object>> settings =
+            SettingTypes.SelectMany(t => t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                .Where(x => !x.IsInitOnly && !x.IsLiteral).Select(x => Tuple.Create(x, x.GetValue(null))).ToList();
+
         public SaleTests() { SaleData.Ready(); }
 
-        public void Dispose() { SaleData.Restore(); }
+        public void Dispose()
+        {
+            SaleData.Restore();
+            foreach (var s in settings) s.Item1.SetValue(null, s.Item2);
+        }
 
         static frmSale Open()
         {
@@ -193,8 +204,8 @@ namespace DRATAVIO.Tests
     }
 
     /// <summary>
-    /// The company's settings as a login loads them (SettingClass.CtrlSetting, the mail and SMS
-    /// fields holding the program's own encryption of an empty text), a party and two products
+    /// The company's settings as a login loads them (SettingClass.CtrlSetting; wholesale by
+    /// default, products searched by name), a party, a tax, a store, a series and two products
     /// with opening stock.
     /// </summary>
     static class SaleData
@@ -228,7 +239,6 @@ namespace DRATAVIO.Tests
             Func<object, string> q = v => v == null || v is DBNull ? "NULL" : "'" + v.ToString().Replace("'", "''") + "'";
             GeneralClass.InsUpDeleCall("Update mCtrl set DefaultSaleType=" + q(ctrl[0]) + ", CashSaleLedgerCode=" + q(ctrl[1]) + ", RoundOffLedgerCode=" + q(ctrl[2]) + ", DiscountLedgerCode=" + q(ctrl[3]) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
             GeneralClass.InsUpDeleCall("Update mCtrlOther set DefaultProductSearchModeInSale=" + q(mode) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
-            SettingClass.CtrlSetting();
         }
 
         static void Seed0()
