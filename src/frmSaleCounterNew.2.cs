@@ -39,8 +39,8 @@ namespace DRATAVIO
                         // First() throws when no master row matches, and the exception stops the
                         // save in the middle of the transaction. The same holds for every First()
                         // lookup below.
-                        dblTaxDet = dtTaxMasters.AsEnumerable().Where(d => Convert.ToString(d["TaxCode"]) == dgvTaxDetails.Rows[i].Cells[0].Value).Select(d => d["Amount"]).First().ToString();
-                        dblExcDet = dtTaxMasters.AsEnumerable().Where(d => Convert.ToString(d["TaxCode"]) == dgvTaxDetails.Rows[i].Cells[0].Value).Select(d => d["Tax"]).First().ToString();
+                        dblTaxDet = dtTaxMasters.AsEnumerable().Where(d => Convert.ToString(d["TaxName"]) == Convert.ToString(dgvTaxDetails.Rows[i].Cells[0].Value)).Select(d => d["Amount"]).First().ToString();
+                        dblExcDet = dtTaxMasters.AsEnumerable().Where(d => Convert.ToString(d["TaxName"]) == Convert.ToString(dgvTaxDetails.Rows[i].Cells[0].Value)).Select(d => d["Tax"]).First().ToString();
                         AcTranType = "Sale Amount";
                         SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
                         cmdSave.CommandText = SQL;
@@ -62,10 +62,10 @@ namespace DRATAVIO
                 {
                     if (Convert.ToSingle(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                     {
-                        dblExcDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExcCode"]) == dgvExciseDetails.Rows[i].Cells[0].Value).Select(d => d["ExciseAmount"]).First().ToString();
-                        dblCessDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExcCode"]) == dgvExciseDetails.Rows[i].Cells[0].Value).Select(d => d["CessAmount"]).First().ToString();
-                        dblHECessDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExcCode"]) == dgvExciseDetails.Rows[i].Cells[0].Value).Select(d => d["HECessAmount"]).First().ToString();
-                        string Taxper = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExcCode"]) == dgvExciseDetails.Rows[i].Cells[0].Value).Select(d => d["ExcisePer"]).First().ToString();
+                        dblExcDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExciseName"]) == Convert.ToString(dgvExciseDetails.Rows[i].Cells[0].Value)).Select(d => d["ExciseAmount"]).First().ToString();
+                        dblCessDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExciseName"]) == Convert.ToString(dgvExciseDetails.Rows[i].Cells[0].Value)).Select(d => d["CessAmount"]).First().ToString();
+                        dblHECessDet = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExciseName"]) == Convert.ToString(dgvExciseDetails.Rows[i].Cells[0].Value)).Select(d => d["HECessAmount"]).First().ToString();
+                        string Taxper = dtExcMasters.AsEnumerable().Where(d => Convert.ToString(d["ExciseName"]) == Convert.ToString(dgvExciseDetails.Rows[i].Cells[0].Value)).Select(d => d["ExcisePer"]).First().ToString();
                         // The excise is the row amount times the master's ExcisePer, divided by
                         // 100. For example, 1000 at 12.5 gives 125.
                         decimal decExcise = Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(Taxper) / 100;
@@ -101,7 +101,7 @@ namespace DRATAVIO
                 // tTaxSale line.
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
-                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => Convert.ToString(p["TaxCode"]) == dgvTaxDetails.Rows[i].Cells[0].Value).Select(p => p["TaxCode"]).First().ToString();
+                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => Convert.ToString(p["TaxName"]) == Convert.ToString(dgvTaxDetails.Rows[i].Cells[0].Value)).Select(p => p["TaxCode"]).First().ToString();
                     SQL = " Insert into tTaxSale values (?,?,?,?,?,?,?,?)";
                     cmdSave.CommandText = SQL;
                     // The loop index i is stored as the line serial, so serials start at 0 and
@@ -114,7 +114,7 @@ namespace DRATAVIO
                 // rows too.
                 for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
                 {
-                    CodeExcise = dtExcMasters.AsEnumerable().Where(p => Convert.ToString(p["ExcCode"]) == dgvExciseDetails.Rows[i].Cells[0].Value).Select(p => p["ExcCode"]).First().ToString();
+                    CodeExcise = dtExcMasters.AsEnumerable().Where(p => Convert.ToString(p["ExciseName"]) == Convert.ToString(dgvExciseDetails.Rows[i].Cells[0].Value)).Select(p => p["ExcCode"]).First().ToString();
                     SQL = " Insert into tExcSale values (?,?,?,?,?,?,?)";
                     cmdSave.CommandText = SQL;
                     SetSaveParameters(cmdSave, GeneralClass.CompID, txtInvoice.Text.Trim(), i, CodeExcise, dgvExciseDetails.Rows[i].Cells[1].Value, dgvExciseDetails.Rows[i].Cells[2].Value,

@@ -459,8 +459,8 @@ namespace DRATAVIO
                     {
                         // First() throws when the tax or excise code has no master row. The catch
                         // below then reports the error, and any rows not yet loaded stay missing.
-                        dgv1.Rows[i].Cells[13].Value = (dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["TaxName"].ToString())).First();
-                        dgv1.Rows[i].Cells[15].Value = (dtExcMasters.AsEnumerable().Where(r => r["ExcCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["ExciseName"].ToString())).First();
+                        dgv1.Rows[i].Cells[13].Value = (dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString())).First();
+                        dgv1.Rows[i].Cells[15].Value = (dtExcMasters.AsEnumerable().Where(r => r["ExcCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString())).First();
                     }
                     else
                     {
@@ -476,9 +476,9 @@ namespace DRATAVIO
                     dgv1.Rows[i].Cells[22].Value = dt.Rows[i][22];
                     dgv1.Rows[i].Cells[23].Value = dt.Rows[i][23];
                     dgv1.Rows[i].Cells[24].Value = dt.Rows[i][24];
-                    // Store names come from dtStores by StCode. As above, an unknown code throws
+                    // Store names come from dtStores by StorCode. As above, an unknown code throws
                     // and stops the loop.
-                    dgv1.Rows[i].Cells[25].Value = (dtStores.AsEnumerable().Where(r => r["StCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString())).First();
+                    dgv1.Rows[i].Cells[25].Value = (dtStores.AsEnumerable().Where(r => r["StorCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString())).First();
                     dgv1.Rows[i].Cells[26].Value = dt.Rows[i][27];
                     dgv1.Rows[i].Cells[27].Value = dt.Rows[i][28];
                     dgv1.Rows[i].Cells[28].Value = dt.Rows[i][29];

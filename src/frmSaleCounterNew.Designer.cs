@@ -256,7 +256,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dgvBatchDetails);
             // dgvExciseDetails
             this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.AllowUserToAddRows = false;
+            this.dgvExciseDetails.AllowUserToAddRows = true;
             this.dgvExciseDetails.Columns.Add("dcExciseDetails0", "Excise");
             this.dgvExciseDetails.Columns.Add("dcExciseDetails1", "Amount");
             this.dgvExciseDetails.Columns.Add("dcExciseDetails2", "Excise Amount");
@@ -283,7 +283,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dgvProductDetails);
             // dgvTaxDetails
             this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.AllowUserToAddRows = false;
+            this.dgvTaxDetails.AllowUserToAddRows = true;
             this.dgvTaxDetails.Columns.Add("dcTaxDetails0", "Tax");
             this.dgvTaxDetails.Columns.Add("dcTaxDetails1", "Amount");
             this.dgvTaxDetails.Columns.Add("dcTaxDetails2", "Tax Amount");

@@ -163,8 +163,8 @@ namespace DRATAVIO
                     CodeExcise = "";CodeTax = "";DateMfg = "";DateExp = "";Mfg= "";Exp= "";
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].Equals(dgv1.Rows[i].Cells[12].Value.ToString())).Select(d => d["ExcCode"]).First().ToString();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].Equals(dgv1.Rows[i].Cells[13].Value.ToString())).Select(d => d["TaxCode"]).First().ToString();
+                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].Equals(dgv1.Rows[i].Cells[15].Value.ToString())).Select(d => d["ExcCode"]).First().ToString();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].Equals(dgv1.Rows[i].Cells[13].Value.ToString())).Select(d => d["TaxCode"]).First().ToString();
                     }
 
                     if (dgv1.Rows[i].Cells[5].Value.ToString().CompareTo(Mfg) == 0)

@@ -34,13 +34,14 @@ namespace DRATAVIO.Tests
             foreach (var p in new[] { "PRC1|Tea Cup|10", "PRC2|Coffee Mug|25" })
             {
                 var a = p.Split('|');
-                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, QtyBox, QtyCase, SerialNo, SaleRate, MRP) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'PCS', 1, 1, 'N', " + a[2] + ", " + a[2] + ")");
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'PCS', 1, 1, 'N', " + a[2] + ", " + a[2] + ", 'TAXC1', 'Trade', 'Exclusive', 'EXC1', 'Trade', 'Exclusive')");
             }
         }
 
-        static T Open<T>() where T : Form, new()
+        static T Open<T>(Action settings = null) where T : Form, new()
         {
             Data();
+            settings?.Invoke();
             T f = null;
             Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
             return f;
@@ -70,20 +71,38 @@ namespace DRATAVIO.Tests
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).FirstOrDefault();
 
-        [Fact(Skip = "frmSaleCounter's own SaleTaxExcSAVE writes tTaxSale with 7 positional values; the table has 8 (SalTaxCess, which the program's own update adds), so the save rolls back (README)")]
-        public void CounterSale_TwoItems_IsSavedListedOpenedModifiedAndDeleted()
+        /// <summary>One item as picked from the product list of frmSaleCounterNew: its details and rate, then quantity, then the row is added.</summary>
+        static void NewItem(Form f, string code, string product, string qty)
         {
-            var f = Open<frmSaleCounter>();
+            SetField(f, "CodePrd", code);
+            Call(f, "fillProductDetails", code);
+            Call(f, "fillSaleRate");
+            C(f, "txtProduct").Text = product;
+            C(f, "txtQty").Text = qty;
+            Call(f, "ProductRowAddModify");
+        }
+
+        [Fact]
+        public void CounterSaleNew_TwoItems_IsSavedListedOpenedModifiedPrintedAndDeleted()
+        {
+            // the seeded company's settings as a login loads them, for a retail counter whose cash sales go to its cash ledger
+            var f = Open<frmSaleCounterNew>(() =>
+            {
+                Sql("Update mCtrl set CashSaleLedgerCode='LDGC0001' Where CompId='COID1001' and FnYrCode='FNY10001'");
+                SettingClass.CtrlSetting();
+                GeneralClass.CompType = "RTL";
+            });
             string no = C(f, "txtInvoice").Text;
             Assert.Equal("C-0001", no);
-            Item(f, "PRC1", "Tea Cup", "2", "10");
-            Item(f, "PRC2", "Coffee Mug", "1", "25");
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            Assert.Empty(Dialogs.Shown);
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
             Call(f, "SAVE");
-            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
-            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
-            Assert.Equal("45.00", One("Select SalTotalAmount from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalTaxCode='TAXC1' and SalExcCode='EXC1'"));
+            Assert.Equal("47.00", One("Select SalGrandTotal from tSale Where SalInvoiceNo='" + no + "'"));   // 45 + 5% tax, auto-rounded
+            Assert.Equal("45.00|2.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "' and SalTaxCode='TAXC1'"));
 
             Call(f, "LIST");
             var list = (DataGridView)C(f, "dgvList");
@@ -93,7 +112,15 @@ namespace DRATAVIO.Tests
             Assert.Equal(no, C(f, "txtInvoice").Text);
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
 
+            C(f, "txtDiscountPer").Text = "10";
+            Call(f, "MODIFY");
+            Assert.Contains(" BILL Updated", Dialogs.Shown);
+            Assert.Equal("4.50", One("Select SalDiscAmt from tSale Where SalInvoiceNo='" + no + "'"));
+
+            Call(f, "BillOpen", no);
             Call(f, "PRINT");
+            Assert.Equal("2", One("Select SalPrintNo from tSale Where SalInvoiceNo='" + no + "'"));   // printed once after the save, once here
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptSaleRetail);
             Call(f, "DELETE");
             Assert.Contains(" SALE BILL Deleted", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tSale Where SalInvoiceNo='" + no + "'"));
