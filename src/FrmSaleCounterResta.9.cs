@@ -604,7 +604,7 @@ namespace DRATAVIO
                 Array.ForEach(Lst.ToArray(),
                     a => 
                     { 
-                        DataTable dt = GeneralClass.SelectionQuery(" Select * from tKotDetails Where KotPQty > 0 and KotNo='" + OrNo + "' "); 
+                        DataTable dt = GeneralClass.SelectionQuery(" Select * from tKotDetails Where KotPQty > 0 and KotNo='" + a.Replace("'", "''") + "' "); 
                         if (dt.Rows.Count > 0) 
                         { 
                             // Only the first pending row of each order is added. The argument

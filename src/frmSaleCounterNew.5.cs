@@ -522,6 +522,7 @@ namespace DRATAVIO
                  dgv1.Rows[rno].Cells[16].Value = 0;
                  dgv1.Rows[rno].Cells[21].Value = 0;
                  dgv1.Rows[rno].Cells[22].Value = 0;
+                 dgv1.Rows[rno].Cells["DcCessAmt"].Value = 0;
              }
              dgv1.Rows[rno].Cells[17].Value = CodePrd;
              if (GeneralClass.CompSubType == "Icecream" || GeneralClass.CompSubType == "Woolen")

@@ -328,10 +328,10 @@ namespace DRATAVIO
             {
                 // When tax is not product-wise, the line's tax, excise and base cells are zeroed
                 // so the totals treat it as untaxed.
-                dgv1.Rows[rno].Cells[14].Value = 0;
-                dgv1.Rows[rno].Cells[16].Value = 0;
-                dgv1.Rows[rno].Cells[21].Value = 0;
-                dgv1.Rows[rno].Cells[22].Value = 0;
+                dgv1.Rows[rowno].Cells[14].Value = 0;
+                dgv1.Rows[rowno].Cells[16].Value = 0;
+                dgv1.Rows[rowno].Cells[21].Value = 0;
+                dgv1.Rows[rowno].Cells[22].Value = 0;
             }
             #endregion
             dgv1.Rows[rowno].Cells[17].Value = CodePrd;

@@ -191,14 +191,30 @@ CREATE TABLE `tFormsIssue` (
 
 -- added at run time (frmSettings): KotType
 CREATE TABLE `tKot` (
-  `KotNo` VARCHAR(100) NULL
+  `KotNo` VARCHAR(100) NULL,
+  `KotTableNo` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tKotDetails` (
   `KotNo` VARCHAR(100) NULL,
   `KotPQty` DECIMAL(18,3) NULL,
   `CompId` VARCHAR(100) NULL,
-  `KotPrdCode` VARCHAR(100) NULL
+  `KotPrdCode` VARCHAR(100) NULL,
+  `KotJobCode` VARCHAR(100) NULL,
+  `KotBatchNo` VARCHAR(100) NULL,
+  `KotMfgDate` DATETIME NULL,
+  `KotExpDate` DATETIME NULL,
+  `KotSQty` DECIMAL(18,3) NULL,
+  `KotMRP` DECIMAL(18,2) NULL,
+  `KotRate` DECIMAL(18,2) NULL,
+  `KotRate2` DECIMAL(18,2) NULL,
+  `KotDiscount` DECIMAL(18,2) NULL,
+  `KotTaxId` VARCHAR(100) NULL,
+  `KotTaxPer` DECIMAL(18,2) NULL,
+  `KotExcId` VARCHAR(100) NULL,
+  `KotExcPer` DECIMAL(18,2) NULL,
+  `KotRemark1` VARCHAR(100) NULL,
+  `KotRemark2` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)

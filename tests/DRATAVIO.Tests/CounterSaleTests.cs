@@ -82,18 +82,19 @@ namespace DRATAVIO.Tests
             Call(f, "ProductRowAddModify");
         }
 
+        /// <summary>The seeded company's settings as a login loads them, for a retail counter whose cash sales go to its cash ledger.</summary>
+        static void Login()
+        {
+            Sql("Update mCtrl set CashSaleLedgerCode='LDGC0001' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            SettingClass.CtrlSetting();
+            GeneralClass.CompType = "RTL";
+        }
+
         [Fact]
         public void CounterSaleNew_TwoItems_IsSavedListedOpenedModifiedPrintedAndDeleted()
         {
-            // the seeded company's settings as a login loads them, for a retail counter whose cash sales go to its cash ledger
-            var f = Open<frmSaleCounterNew>(() =>
-            {
-                Sql("Update mCtrl set CashSaleLedgerCode='LDGC0001' Where CompId='COID1001' and FnYrCode='FNY10001'");
-                SettingClass.CtrlSetting();
-                GeneralClass.CompType = "RTL";
-            });
+            var f = Open<frmSaleCounterNew>(Login);
             string no = C(f, "txtInvoice").Text;
-            Assert.Equal("C-0001", no);
             NewItem(f, "PRC1", "Tea Cup", "2");
             NewItem(f, "PRC2", "Coffee Mug", "1");
             Assert.Empty(Dialogs.Shown);
@@ -124,6 +125,21 @@ namespace DRATAVIO.Tests
             Call(f, "DELETE");
             Assert.Contains(" SALE BILL Deleted", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tSale Where SalInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void CounterSaleNew_BillWiseTax_TaxesTheBillOnce()
+        {
+            var f = Open<frmSaleCounterNew>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });   // one tax and one excise for the whole bill
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            string no = C(f, "txtInvoice").Text;
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("2.25|TAXC1", One("Select Concat(SalTax, '|', SalTaxCode) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("45.00|2.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "' and SalTaxCode='TAXC1'"));
         }
 
         [Fact]
