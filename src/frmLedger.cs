@@ -696,6 +696,10 @@ namespace DRATAVIO
             this.dataGridView1.Size = new Size(767, 14);
             this.dataGridView1.TabIndex = 40;
             this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
+            this.dataGridView1.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
+            this.dataGridView1.CellPainting += new DataGridViewCellPaintingEventHandler(this.dataGridView1_CellPainting);
+            this.dataGridView1.CurrentCellChanged += new EventHandler(this.dataGridView1_CurrentCellChanged);
+            this.dataGridView1.KeyPress += new KeyPressEventHandler(this.dataGridView1_KeyPress);
             // 
             // lblCode
             // 
@@ -737,6 +741,7 @@ namespace DRATAVIO
             this.txtPrintAs.Size = new Size(639, 26);
             this.txtPrintAs.TabIndex = 3;
             this.toolTip1.SetToolTip(this.txtPrintAs, "In Print This name will come");
+            this.txtPrintAs.KeyPress += new KeyPressEventHandler(this.txtPrintAs_KeyPress);
             // 
             // lblUnderGrp
             // 
@@ -761,6 +766,7 @@ namespace DRATAVIO
             this.cbUnderGrp.Size = new Size(411, 26);
             this.cbUnderGrp.TabIndex = 5;
             this.cbUnderGrp.SelectedIndexChanged += new EventHandler(this.cbUnderGrp_SelectedIndexChanged);
+            this.cbUnderGrp.KeyDown += new KeyEventHandler(this.cbUnderGrp_KeyDown);
             // 
             // lblName
             // 
@@ -786,6 +792,7 @@ namespace DRATAVIO
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new Size(767, 484);
             this.tabControl1.TabIndex = 14;
+            this.tabControl1.KeyPress += new KeyPressEventHandler(this.tabControl1_KeyPress);
             // 
             // tbPgCorp
             // 
@@ -894,6 +901,8 @@ namespace DRATAVIO
             this.cbPin.Name = "cbPin";
             this.cbPin.Size = new Size(73, 24);
             this.cbPin.TabIndex = 10;
+            this.cbPin.KeyDown += new KeyEventHandler(this.cbPin_KeyDown);
+            this.cbPin.Leave += new EventHandler(this.cbPin_Leave);
             // 
             // lblTptType
             // 
@@ -924,6 +933,8 @@ namespace DRATAVIO
             this.cbTypeGST.Name = "cbTypeGST";
             this.cbTypeGST.Size = new Size(240, 24);
             this.cbTypeGST.TabIndex = 38;
+            this.cbTypeGST.KeyDown += new KeyEventHandler(this.cbTypeGST_KeyDown);
+            this.cbTypeGST.Leave += new EventHandler(this.cbTypeGST_Leave);
             // 
             // label19
             // 
@@ -944,6 +955,8 @@ namespace DRATAVIO
             this.txtGSTNo.Name = "txtGSTNo";
             this.txtGSTNo.Size = new Size(255, 26);
             this.txtGSTNo.TabIndex = 36;
+            this.txtGSTNo.KeyDown += new KeyEventHandler(this.txtGSTNo_KeyDown);
+            this.txtGSTNo.Leave += new EventHandler(this.txtGSTNo_Leave);
             // 
             // label14
             // 
@@ -996,6 +1009,8 @@ namespace DRATAVIO
             this.cbTptType.Name = "cbTptType";
             this.cbTptType.Size = new Size(255, 24);
             this.cbTptType.TabIndex = 48;
+            this.cbTptType.SelectedIndexChanged += new EventHandler(this.cbTptType_SelectedIndexChanged);
+            this.cbTptType.KeyPress += new KeyPressEventHandler(this.cbTptType_KeyPress);
             // 
             // txtAddress3
             // 
@@ -1006,6 +1021,7 @@ namespace DRATAVIO
             this.txtAddress3.Name = "txtAddress3";
             this.txtAddress3.Size = new Size(616, 26);
             this.txtAddress3.TabIndex = 3;
+            this.txtAddress3.KeyPress += new KeyPressEventHandler(this.txtAddress3_KeyPress);
             // 
             // txtAddress2
             // 
@@ -1016,6 +1032,7 @@ namespace DRATAVIO
             this.txtAddress2.Name = "txtAddress2";
             this.txtAddress2.Size = new Size(616, 26);
             this.txtAddress2.TabIndex = 2;
+            this.txtAddress2.KeyPress += new KeyPressEventHandler(this.txtAddress2_KeyPress);
             // 
             // txtMobile2
             // 
@@ -1026,6 +1043,8 @@ namespace DRATAVIO
             this.txtMobile2.Name = "txtMobile2";
             this.txtMobile2.Size = new Size(240, 26);
             this.txtMobile2.TabIndex = 34;
+            this.txtMobile2.KeyPress += new KeyPressEventHandler(this.txtMobile2_KeyPress);
+            this.txtMobile2.Leave += new EventHandler(this.txtMobile2_Leave);
             // 
             // txtMobile
             // 
@@ -1036,6 +1055,8 @@ namespace DRATAVIO
             this.txtMobile.Name = "txtMobile";
             this.txtMobile.Size = new Size(240, 26);
             this.txtMobile.TabIndex = 26;
+            this.txtMobile.KeyPress += new KeyPressEventHandler(this.txtMobile_KeyPress);
+            this.txtMobile.Leave += new EventHandler(this.txtMobile_Leave);
             // 
             // txtAddress
             // 
@@ -1046,6 +1067,7 @@ namespace DRATAVIO
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new Size(616, 26);
             this.txtAddress.TabIndex = 1;
+            this.txtAddress.KeyPress += new KeyPressEventHandler(this.txtAddress_KeyPress);
             // 
             // txtFax
             // 
@@ -1056,6 +1078,7 @@ namespace DRATAVIO
             this.txtFax.Name = "txtFax";
             this.txtFax.Size = new Size(240, 26);
             this.txtFax.TabIndex = 18;
+            this.txtFax.KeyPress += new KeyPressEventHandler(this.txtFax_KeyPress);
             // 
             // txtPhone
             // 
@@ -1066,6 +1089,7 @@ namespace DRATAVIO
             this.txtPhone.Name = "txtPhone";
             this.txtPhone.Size = new Size(255, 26);
             this.txtPhone.TabIndex = 16;
+            this.txtPhone.KeyPress += new KeyPressEventHandler(this.txtPhone_KeyPress);
             // 
             // lbl_CConMobile2
             // 
@@ -1085,6 +1109,7 @@ namespace DRATAVIO
             this.txtConPerson2.Name = "txtConPerson2";
             this.txtConPerson2.Size = new Size(255, 26);
             this.txtConPerson2.TabIndex = 32;
+            this.txtConPerson2.KeyPress += new KeyPressEventHandler(this.txtConPerson2_KeyPress);
             // 
             // lblDL2exiry
             // 
@@ -1137,6 +1162,8 @@ namespace DRATAVIO
             this.cbPlace.Name = "cbPlace";
             this.cbPlace.Size = new Size(278, 24);
             this.cbPlace.TabIndex = 14;
+            this.cbPlace.KeyDown += new KeyEventHandler(this.cbPlace_KeyDown);
+            this.cbPlace.KeyPress += new KeyPressEventHandler(this.cbPlace_KeyPress);
             this.cbPlace.Leave += new EventHandler(this.cbPlace_Leave);
             // 
             // txtDLNo2
@@ -1148,6 +1175,7 @@ namespace DRATAVIO
             this.txtDLNo2.Name = "txtDLNo2";
             this.txtDLNo2.Size = new Size(255, 26);
             this.txtDLNo2.TabIndex = 44;
+            this.txtDLNo2.KeyPress += new KeyPressEventHandler(this.txtDLNo2_KeyPress);
             // 
             // lblPlace
             // 
@@ -1168,6 +1196,7 @@ namespace DRATAVIO
             this.txtDLNo.Name = "txtDLNo";
             this.txtDLNo.Size = new Size(255, 26);
             this.txtDLNo.TabIndex = 40;
+            this.txtDLNo.KeyPress += new KeyPressEventHandler(this.txtDLNo_KeyPress);
             // 
             // lblDLNo
             // 
@@ -1187,6 +1216,7 @@ namespace DRATAVIO
             this.txtConEmail.Name = "txtConEmail";
             this.txtConEmail.Size = new Size(240, 26);
             this.txtConEmail.TabIndex = 30;
+            this.txtConEmail.KeyPress += new KeyPressEventHandler(this.txtConEmail_KeyPress);
             // 
             // lblConEmail
             // 
@@ -1206,6 +1236,7 @@ namespace DRATAVIO
             this.txtDesig.Name = "txtDesig";
             this.txtDesig.Size = new Size(255, 26);
             this.txtDesig.TabIndex = 28;
+            this.txtDesig.KeyPress += new KeyPressEventHandler(this.txtDesig_KeyPress);
             // 
             // lblDesig
             // 
@@ -1236,6 +1267,7 @@ namespace DRATAVIO
             this.txtConPerson.Name = "txtConPerson";
             this.txtConPerson.Size = new Size(255, 26);
             this.txtConPerson.TabIndex = 24;
+            this.txtConPerson.KeyPress += new KeyPressEventHandler(this.txtConPerson_KeyPress);
             // 
             // lblCountry
             // 
@@ -1260,6 +1292,8 @@ namespace DRATAVIO
             this.cbCountry.Name = "cbCountry";
             this.cbCountry.Size = new Size(255, 24);
             this.cbCountry.TabIndex = 5;
+            this.cbCountry.SelectedIndexChanged += new EventHandler(this.cbCountry_SelectedIndexChanged);
+            this.cbCountry.KeyDown += new KeyEventHandler(this.cbCountry_KeyDown);
             this.cbCountry.Leave += new EventHandler(this.cbCountry_Leave);
             // 
             // lblConPerson
@@ -1291,6 +1325,7 @@ namespace DRATAVIO
             this.txtWeb.Name = "txtWeb";
             this.txtWeb.Size = new Size(240, 26);
             this.txtWeb.TabIndex = 22;
+            this.txtWeb.KeyPress += new KeyPressEventHandler(this.txtWeb_KeyPress);
             // 
             // cbState
             // 
@@ -1307,6 +1342,9 @@ namespace DRATAVIO
             this.cbState.Name = "cbState";
             this.cbState.Size = new Size(174, 24);
             this.cbState.TabIndex = 7;
+            this.cbState.SelectedIndexChanged += new EventHandler(this.cbState_SelectedIndexChanged);
+            this.cbState.KeyDown += new KeyEventHandler(this.cbState_KeyDown);
+            this.cbState.KeyPress += new KeyPressEventHandler(this.cbState_KeyPress);
             this.cbState.Leave += new EventHandler(this.cbState_Leave);
             // 
             // lblWeb
@@ -1338,6 +1376,7 @@ namespace DRATAVIO
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new Size(255, 26);
             this.txtEmail.TabIndex = 20;
+            this.txtEmail.KeyPress += new KeyPressEventHandler(this.txtEmail_KeyPress);
             // 
             // lblEmail
             // 
@@ -1371,6 +1410,9 @@ namespace DRATAVIO
             this.cbDist.Name = "cbDist";
             this.cbDist.Size = new Size(255, 24);
             this.cbDist.TabIndex = 12;
+            this.cbDist.SelectedIndexChanged += new EventHandler(this.cbDist_SelectedIndexChanged);
+            this.cbDist.KeyDown += new KeyEventHandler(this.cbDist_KeyDown);
+            this.cbDist.KeyPress += new KeyPressEventHandler(this.cbDist_KeyPress);
             this.cbDist.Leave += new EventHandler(this.cbDist_Leave);
             // 
             // lblPin
@@ -1480,6 +1522,7 @@ namespace DRATAVIO
             this.txtAadharNo.Name = "txtAadharNo";
             this.txtAadharNo.Size = new Size(255, 26);
             this.txtAadharNo.TabIndex = 117;
+            this.txtAadharNo.KeyDown += new KeyEventHandler(this.txtAadharNo_KeyDown);
             // 
             // label21
             // 
@@ -1501,6 +1544,7 @@ namespace DRATAVIO
             this.dtpCstDate.ShowCheckBox = true;
             this.dtpCstDate.Size = new Size(115, 21);
             this.dtpCstDate.TabIndex = 113;
+            this.dtpCstDate.KeyDown += new KeyEventHandler(this.dtpCstDate_KeyDown);
             // 
             // dtpTinDate
             // 
@@ -1512,6 +1556,7 @@ namespace DRATAVIO
             this.dtpTinDate.ShowCheckBox = true;
             this.dtpTinDate.Size = new Size(115, 21);
             this.dtpTinDate.TabIndex = 53;
+            this.dtpTinDate.KeyDown += new KeyEventHandler(this.dtpTinDate_KeyDown);
             // 
             // txtTinHeading
             // 
@@ -1562,6 +1607,7 @@ namespace DRATAVIO
             this.txtTin.Name = "txtTin";
             this.txtTin.Size = new Size(322, 26);
             this.txtTin.TabIndex = 51;
+            this.txtTin.KeyDown += new KeyEventHandler(this.txtTin_KeyDown);
             // 
             // txtCst
             // 
@@ -1572,6 +1618,7 @@ namespace DRATAVIO
             this.txtCst.Name = "txtCst";
             this.txtCst.Size = new Size(322, 26);
             this.txtCst.TabIndex = 111;
+            this.txtCst.KeyDown += new KeyEventHandler(this.txtCst_KeyDown);
             // 
             // lblCst
             // 
@@ -1602,6 +1649,7 @@ namespace DRATAVIO
             this.txtExciseRegNo.Name = "txtExciseRegNo";
             this.txtExciseRegNo.Size = new Size(240, 26);
             this.txtExciseRegNo.TabIndex = 66;
+            this.txtExciseRegNo.KeyDown += new KeyEventHandler(this.txtExciseRegNo_KeyDown);
             // 
             // label13
             // 
@@ -1646,6 +1694,7 @@ namespace DRATAVIO
             this.cbStockIssueRate.Name = "cbStockIssueRate";
             this.cbStockIssueRate.Size = new Size(71, 24);
             this.cbStockIssueRate.TabIndex = 97;
+            this.cbStockIssueRate.KeyPress += new KeyPressEventHandler(this.cbStockIssueRate_KeyPress);
             // 
             // cbView
             // 
@@ -1662,6 +1711,7 @@ namespace DRATAVIO
             this.cbView.Name = "cbView";
             this.cbView.Size = new Size(64, 24);
             this.cbView.TabIndex = 96;
+            this.cbView.KeyPress += new KeyPressEventHandler(this.cbView_KeyPress);
             // 
             // label12
             // 
@@ -1683,6 +1733,7 @@ namespace DRATAVIO
             this.txtCreditBills.RightToLeft = RightToLeft.Yes;
             this.txtCreditBills.Size = new Size(59, 26);
             this.txtCreditBills.TabIndex = 94;
+            this.txtCreditBills.KeyPress += new KeyPressEventHandler(this.txtCreditBills_KeyPress);
             this.txtCreditBills.Leave += new EventHandler(this.txtCreditBills_Leave);
             // 
             // lblCreditBills
@@ -1715,6 +1766,7 @@ namespace DRATAVIO
             this.txtBillDiscPer.RightToLeft = RightToLeft.Yes;
             this.txtBillDiscPer.Size = new Size(63, 26);
             this.txtBillDiscPer.TabIndex = 91;
+            this.txtBillDiscPer.KeyPress += new KeyPressEventHandler(this.txtBillDiscPer_KeyPress);
             this.txtBillDiscPer.Leave += new EventHandler(this.txtBillDiscPer_Leave);
             // 
             // grpDelivery
@@ -1748,6 +1800,7 @@ namespace DRATAVIO
             this.txtDelvState.Name = "txtDelvState";
             this.txtDelvState.Size = new Size(212, 26);
             this.txtDelvState.TabIndex = 73;
+            this.txtDelvState.KeyDown += new KeyEventHandler(this.txtDelvState_KeyDown);
             // 
             // label18
             // 
@@ -1768,6 +1821,7 @@ namespace DRATAVIO
             this.txtDelvGstNo.Name = "txtDelvGstNo";
             this.txtDelvGstNo.Size = new Size(146, 26);
             this.txtDelvGstNo.TabIndex = 71;
+            this.txtDelvGstNo.KeyDown += new KeyEventHandler(this.txtDelvGstNo_KeyDown);
             // 
             // label17
             // 
@@ -1796,6 +1850,7 @@ namespace DRATAVIO
             this.cbPartyBillingType.Size = new Size(33, 24);
             this.cbPartyBillingType.TabIndex = 69;
             this.cbPartyBillingType.Visible = false;
+            this.cbPartyBillingType.KeyPress += new KeyPressEventHandler(this.cbPartyType_KeyPress);
             // 
             // txtDName
             // 
@@ -1806,6 +1861,7 @@ namespace DRATAVIO
             this.txtDName.Name = "txtDName";
             this.txtDName.Size = new Size(648, 26);
             this.txtDName.TabIndex = 65;
+            this.txtDName.KeyPress += new KeyPressEventHandler(this.txtDName_KeyPress);
             // 
             // lblDName
             // 
@@ -1826,6 +1882,7 @@ namespace DRATAVIO
             this.txtDPhone.Name = "txtDPhone";
             this.txtDPhone.Size = new Size(155, 26);
             this.txtDPhone.TabIndex = 68;
+            this.txtDPhone.KeyPress += new KeyPressEventHandler(this.txtDPhone_KeyPress);
             // 
             // lblDAdd
             // 
@@ -1856,6 +1913,7 @@ namespace DRATAVIO
             this.txtDAdd.Name = "txtDAdd";
             this.txtDAdd.Size = new Size(647, 26);
             this.txtDAdd.TabIndex = 66;
+            this.txtDAdd.KeyPress += new KeyPressEventHandler(this.txtDAdd_KeyPress);
             // 
             // txtDAdd2
             // 
@@ -1866,6 +1924,7 @@ namespace DRATAVIO
             this.txtDAdd2.Name = "txtDAdd2";
             this.txtDAdd2.Size = new Size(647, 26);
             this.txtDAdd2.TabIndex = 67;
+            this.txtDAdd2.KeyPress += new KeyPressEventHandler(this.txtDAdd2_KeyPress);
             // 
             // cbArea
             // 
@@ -1879,6 +1938,7 @@ namespace DRATAVIO
             this.cbArea.Name = "cbArea";
             this.cbArea.Size = new Size(164, 22);
             this.cbArea.TabIndex = 64;
+            this.cbArea.KeyPress += new KeyPressEventHandler(this.cbArea_KeyPress);
             // 
             // chbSunday
             // 
@@ -1893,6 +1953,7 @@ namespace DRATAVIO
             this.chbSunday.TabIndex = 56;
             this.chbSunday.Text = "Sun";
             this.chbSunday.UseVisualStyleBackColor = true;
+            this.chbSunday.KeyPress += new KeyPressEventHandler(this.chbSunday_KeyPress);
             // 
             // lblArea
             // 
@@ -1917,6 +1978,7 @@ namespace DRATAVIO
             this.chbSaturday.TabIndex = 55;
             this.chbSaturday.Text = "Sat";
             this.chbSaturday.UseVisualStyleBackColor = true;
+            this.chbSaturday.KeyPress += new KeyPressEventHandler(this.chbSaturday_KeyPress);
             // 
             // chbFriday
             // 
@@ -1931,6 +1993,7 @@ namespace DRATAVIO
             this.chbFriday.TabIndex = 54;
             this.chbFriday.Text = "Fri";
             this.chbFriday.UseVisualStyleBackColor = true;
+            this.chbFriday.KeyPress += new KeyPressEventHandler(this.chbFriday_KeyPress);
             // 
             // chbThursday
             // 
@@ -1945,6 +2008,7 @@ namespace DRATAVIO
             this.chbThursday.TabIndex = 53;
             this.chbThursday.Text = "Thu";
             this.chbThursday.UseVisualStyleBackColor = true;
+            this.chbThursday.KeyPress += new KeyPressEventHandler(this.chbThursday_KeyPress);
             // 
             // cbRoute
             // 
@@ -1958,6 +2022,7 @@ namespace DRATAVIO
             this.cbRoute.Name = "cbRoute";
             this.cbRoute.Size = new Size(155, 22);
             this.cbRoute.TabIndex = 63;
+            this.cbRoute.KeyPress += new KeyPressEventHandler(this.cbRoute_KeyPress);
             // 
             // chbWednesday
             // 
@@ -1972,6 +2037,7 @@ namespace DRATAVIO
             this.chbWednesday.TabIndex = 52;
             this.chbWednesday.Text = "Wed";
             this.chbWednesday.UseVisualStyleBackColor = true;
+            this.chbWednesday.KeyPress += new KeyPressEventHandler(this.chbWednesday_KeyPress);
             // 
             // cbMR
             // 
@@ -1985,6 +2051,7 @@ namespace DRATAVIO
             this.cbMR.Name = "cbMR";
             this.cbMR.Size = new Size(209, 22);
             this.cbMR.TabIndex = 62;
+            this.cbMR.KeyPress += new KeyPressEventHandler(this.cbMR_KeyPress);
             // 
             // lblRoute
             // 
@@ -2009,6 +2076,7 @@ namespace DRATAVIO
             this.chbTuesday.TabIndex = 51;
             this.chbTuesday.Text = "Tue";
             this.chbTuesday.UseVisualStyleBackColor = true;
+            this.chbTuesday.KeyPress += new KeyPressEventHandler(this.chbTuesday_KeyPress);
             // 
             // chbMonday
             // 
@@ -2024,6 +2092,7 @@ namespace DRATAVIO
             this.chbMonday.TabIndex = 50;
             this.chbMonday.Text = "Mon";
             this.chbMonday.UseVisualStyleBackColor = true;
+            this.chbMonday.KeyPress += new KeyPressEventHandler(this.chbMonday_KeyPress);
             // 
             // lblMR
             // 
@@ -2065,6 +2134,8 @@ namespace DRATAVIO
             this.txtIntPer.RightToLeft = RightToLeft.Yes;
             this.txtIntPer.Size = new Size(63, 26);
             this.txtIntPer.TabIndex = 45;
+            this.txtIntPer.KeyPress += new KeyPressEventHandler(this.txtIntPer_KeyPress);
+            this.txtIntPer.Leave += new EventHandler(this.txtIntPer_Leave);
             // 
             // txtCrDaysForInt
             // 
@@ -2076,6 +2147,8 @@ namespace DRATAVIO
             this.txtCrDaysForInt.RightToLeft = RightToLeft.Yes;
             this.txtCrDaysForInt.Size = new Size(63, 26);
             this.txtCrDaysForInt.TabIndex = 44;
+            this.txtCrDaysForInt.KeyPress += new KeyPressEventHandler(this.txtCrDaysForInt_KeyPress);
+            this.txtCrDaysForInt.Leave += new EventHandler(this.txtCrDaysForInt_Leave);
             // 
             // lblCrDaysForInt
             // 
@@ -2108,6 +2181,7 @@ namespace DRATAVIO
             this.cbCategory.Name = "cbCategory";
             this.cbCategory.Size = new Size(239, 24);
             this.cbCategory.TabIndex = 49;
+            this.cbCategory.KeyPress += new KeyPressEventHandler(this.cbCategory_KeyPress);
             // 
             // cbSalesRate
             // 
@@ -2132,6 +2206,7 @@ namespace DRATAVIO
             this.cbSalesRate.Name = "cbSalesRate";
             this.cbSalesRate.Size = new Size(71, 24);
             this.cbSalesRate.TabIndex = 47;
+            this.cbSalesRate.KeyPress += new KeyPressEventHandler(this.cbSalesRate_KeyPress);
             // 
             // lblSalesRate
             // 
@@ -2155,6 +2230,7 @@ namespace DRATAVIO
             this.cbTransport.Name = "cbTransport";
             this.cbTransport.Size = new Size(255, 24);
             this.cbTransport.TabIndex = 48;
+            this.cbTransport.KeyPress += new KeyPressEventHandler(this.cbTransport_KeyPress);
             // 
             // lblCategory
             // 
@@ -2186,6 +2262,8 @@ namespace DRATAVIO
             this.txtCrLimit.RightToLeft = RightToLeft.Yes;
             this.txtCrLimit.Size = new Size(110, 26);
             this.txtCrLimit.TabIndex = 43;
+            this.txtCrLimit.KeyPress += new KeyPressEventHandler(this.txtCrLimit_KeyPress);
+            this.txtCrLimit.Leave += new EventHandler(this.txtCrLimit_Leave);
             // 
             // txtCrDays
             // 
@@ -2197,6 +2275,8 @@ namespace DRATAVIO
             this.txtCrDays.RightToLeft = RightToLeft.Yes;
             this.txtCrDays.Size = new Size(59, 26);
             this.txtCrDays.TabIndex = 42;
+            this.txtCrDays.KeyPress += new KeyPressEventHandler(this.txtCrDays_KeyPress);
+            this.txtCrDays.Leave += new EventHandler(this.txtCrDays_Leave);
             // 
             // cbFollowUp
             // 
@@ -2213,6 +2293,7 @@ namespace DRATAVIO
             this.cbFollowUp.Name = "cbFollowUp";
             this.cbFollowUp.Size = new Size(110, 24);
             this.cbFollowUp.TabIndex = 46;
+            this.cbFollowUp.KeyPress += new KeyPressEventHandler(this.cbFollowUp_KeyPress);
             // 
             // lblFollowUp
             // 
@@ -2253,6 +2334,7 @@ namespace DRATAVIO
             this.txtSerTaxNo.Name = "txtSerTaxNo";
             this.txtSerTaxNo.Size = new Size(240, 26);
             this.txtSerTaxNo.TabIndex = 41;
+            this.txtSerTaxNo.KeyPress += new KeyPressEventHandler(this.txtSerTaxNo_KeyPress);
             // 
             // lblSerTaxNo
             // 
@@ -2273,6 +2355,7 @@ namespace DRATAVIO
             this.txtPan.Name = "txtPan";
             this.txtPan.Size = new Size(255, 26);
             this.txtPan.TabIndex = 40;
+            this.txtPan.KeyPress += new KeyPressEventHandler(this.txtPan_KeyPress);
             // 
             // lblPan
             // 
@@ -2367,6 +2450,7 @@ namespace DRATAVIO
             this.txtFitnessCertificateNo.Name = "txtFitnessCertificateNo";
             this.txtFitnessCertificateNo.Size = new Size(196, 26);
             this.txtFitnessCertificateNo.TabIndex = 130;
+            this.txtFitnessCertificateNo.KeyDown += new KeyEventHandler(this.txtFitnessCertificateNo_KeyDown);
             // 
             // label29
             // 
@@ -2388,6 +2472,7 @@ namespace DRATAVIO
             this.dtpFitnessValidUpto.ShowCheckBox = true;
             this.dtpFitnessValidUpto.Size = new Size(158, 22);
             this.dtpFitnessValidUpto.TabIndex = 131;
+            this.dtpFitnessValidUpto.KeyDown += new KeyEventHandler(this.dtpFitnessValidUpto_KeyDown);
             // 
             // label27
             // 
@@ -2426,6 +2511,7 @@ namespace DRATAVIO
             this.cbTdsType.Name = "cbTdsType";
             this.cbTdsType.Size = new Size(127, 24);
             this.cbTdsType.TabIndex = 129;
+            this.cbTdsType.KeyDown += new KeyEventHandler(this.cbTdsType_KeyDown);
             // 
             // lblTds
             // 
@@ -2456,6 +2542,7 @@ namespace DRATAVIO
             this.txtVehModel.Name = "txtVehModel";
             this.txtVehModel.Size = new Size(79, 26);
             this.txtVehModel.TabIndex = 126;
+            this.txtVehModel.KeyDown += new KeyEventHandler(this.txtVehModel_KeyDown);
             // 
             // label22
             // 
@@ -2476,6 +2563,7 @@ namespace DRATAVIO
             this.txtVehPerValidInStates.Name = "txtVehPerValidInStates";
             this.txtVehPerValidInStates.Size = new Size(240, 26);
             this.txtVehPerValidInStates.TabIndex = 124;
+            this.txtVehPerValidInStates.KeyDown += new KeyEventHandler(this.txtVehPerValidInStates_KeyDown);
             // 
             // dtpVehPerValidFromDate
             // 
@@ -2487,6 +2575,7 @@ namespace DRATAVIO
             this.dtpVehPerValidFromDate.ShowCheckBox = true;
             this.dtpVehPerValidFromDate.Size = new Size(115, 22);
             this.dtpVehPerValidFromDate.TabIndex = 122;
+            this.dtpVehPerValidFromDate.KeyPress += new KeyPressEventHandler(this.dtpVehPerValidFromDate_KeyPress);
             // 
             // label20
             // 
@@ -2508,6 +2597,7 @@ namespace DRATAVIO
             this.dtpVehPerValidUptoDate.ShowCheckBox = true;
             this.dtpVehPerValidUptoDate.Size = new Size(115, 22);
             this.dtpVehPerValidUptoDate.TabIndex = 119;
+            this.dtpVehPerValidUptoDate.KeyDown += new KeyEventHandler(this.dtpVehPerValidUptoDate_KeyDown);
             // 
             // dtpDrivLivValidUpto
             // 
@@ -2519,6 +2609,7 @@ namespace DRATAVIO
             this.dtpDrivLivValidUpto.ShowCheckBox = true;
             this.dtpDrivLivValidUpto.Size = new Size(158, 22);
             this.dtpDrivLivValidUpto.TabIndex = 109;
+            this.dtpDrivLivValidUpto.KeyDown += new KeyEventHandler(this.dtpDrivLivValidUpto_KeyDown);
             // 
             // dtpInsuValidUpto
             // 
@@ -2530,6 +2621,7 @@ namespace DRATAVIO
             this.dtpInsuValidUpto.ShowCheckBox = true;
             this.dtpInsuValidUpto.Size = new Size(115, 22);
             this.dtpInsuValidUpto.TabIndex = 103;
+            this.dtpInsuValidUpto.KeyDown += new KeyEventHandler(this.dtpInsuValidUpto_KeyDown);
             // 
             // label9
             // 
@@ -2560,6 +2652,7 @@ namespace DRATAVIO
             this.txtVehPermitIssuedFrom.Name = "txtVehPermitIssuedFrom";
             this.txtVehPermitIssuedFrom.Size = new Size(158, 26);
             this.txtVehPermitIssuedFrom.TabIndex = 118;
+            this.txtVehPermitIssuedFrom.KeyPress += new KeyPressEventHandler(this.txtVehPermitIssuedFrom_KeyPress);
             // 
             // txtVehPermitNo
             // 
@@ -2570,6 +2663,7 @@ namespace DRATAVIO
             this.txtVehPermitNo.Name = "txtVehPermitNo";
             this.txtVehPermitNo.Size = new Size(196, 26);
             this.txtVehPermitNo.TabIndex = 116;
+            this.txtVehPermitNo.KeyPress += new KeyPressEventHandler(this.txtVehPermitNo_KeyPress);
             // 
             // label11
             // 
@@ -2600,6 +2694,7 @@ namespace DRATAVIO
             this.txtVehMake.Name = "txtVehMake";
             this.txtVehMake.Size = new Size(116, 26);
             this.txtVehMake.TabIndex = 114;
+            this.txtVehMake.KeyPress += new KeyPressEventHandler(this.txtVehMake_KeyPress);
             // 
             // label7
             // 
@@ -2620,6 +2715,7 @@ namespace DRATAVIO
             this.txtDriverLicenseNo.Name = "txtDriverLicenseNo";
             this.txtDriverLicenseNo.Size = new Size(196, 26);
             this.txtDriverLicenseNo.TabIndex = 108;
+            this.txtDriverLicenseNo.KeyPress += new KeyPressEventHandler(this.txtDriverLicenseNo_KeyPress);
             // 
             // lblOpen
             // 
@@ -2631,6 +2727,7 @@ namespace DRATAVIO
             this.lblOpen.Size = new Size(55, 18);
             this.lblOpen.TabIndex = 52;
             this.lblOpen.Text = "Open";
+            this.lblOpen.Click += new EventHandler(this.lblOpen_Click);
             // 
             // label1
             // 
@@ -2662,6 +2759,7 @@ namespace DRATAVIO
             this.txtSize.RightToLeft = RightToLeft.Yes;
             this.txtSize.Size = new Size(79, 26);
             this.txtSize.TabIndex = 109;
+            this.txtSize.KeyPress += new KeyPressEventHandler(this.txtSize_KeyPress);
             // 
             // txtBehtiWebsiteLink
             // 
@@ -2672,6 +2770,7 @@ namespace DRATAVIO
             this.txtBehtiWebsiteLink.Name = "txtBehtiWebsiteLink";
             this.txtBehtiWebsiteLink.Size = new Size(523, 26);
             this.txtBehtiWebsiteLink.TabIndex = 50;
+            this.txtBehtiWebsiteLink.KeyPress += new KeyPressEventHandler(this.txtBehtiWebsiteLink_KeyPress);
             // 
             // lblSize
             // 
@@ -2692,6 +2791,7 @@ namespace DRATAVIO
             this.txtBehtiPassword.Name = "txtBehtiPassword";
             this.txtBehtiPassword.Size = new Size(240, 26);
             this.txtBehtiPassword.TabIndex = 48;
+            this.txtBehtiPassword.KeyPress += new KeyPressEventHandler(this.txtBehtiPassword_KeyPress);
             // 
             // txtVehType
             // 
@@ -2702,6 +2802,7 @@ namespace DRATAVIO
             this.txtVehType.Name = "txtVehType";
             this.txtVehType.Size = new Size(196, 26);
             this.txtVehType.TabIndex = 106;
+            this.txtVehType.KeyPress += new KeyPressEventHandler(this.txtVehType_KeyPress);
             // 
             // lblBehtiPassword
             // 
@@ -2732,6 +2833,7 @@ namespace DRATAVIO
             this.txtBehtiId.Name = "txtBehtiId";
             this.txtBehtiId.Size = new Size(255, 26);
             this.txtBehtiId.TabIndex = 46;
+            this.txtBehtiId.KeyPress += new KeyPressEventHandler(this.txtBehtiId_KeyPress);
             // 
             // lblValidUptu
             // 
@@ -2772,6 +2874,7 @@ namespace DRATAVIO
             this.txtUnionAddress2.Name = "txtUnionAddress2";
             this.txtUnionAddress2.Size = new Size(616, 26);
             this.txtUnionAddress2.TabIndex = 45;
+            this.txtUnionAddress2.KeyPress += new KeyPressEventHandler(this.txtUnionAddress2_KeyPress);
             // 
             // txtChairPersonMobile
             // 
@@ -2782,6 +2885,8 @@ namespace DRATAVIO
             this.txtChairPersonMobile.Name = "txtChairPersonMobile";
             this.txtChairPersonMobile.Size = new Size(240, 26);
             this.txtChairPersonMobile.TabIndex = 38;
+            this.txtChairPersonMobile.KeyPress += new KeyPressEventHandler(this.txtChairPersonMobile_KeyPress);
+            this.txtChairPersonMobile.Leave += new EventHandler(this.txtChairPersonMobile_Leave);
             // 
             // txtInsuranceCompany
             // 
@@ -2792,6 +2897,7 @@ namespace DRATAVIO
             this.txtInsuranceCompany.Name = "txtInsuranceCompany";
             this.txtInsuranceCompany.Size = new Size(158, 26);
             this.txtInsuranceCompany.TabIndex = 102;
+            this.txtInsuranceCompany.KeyPress += new KeyPressEventHandler(this.txtInsuranceCompany_KeyPress);
             // 
             // txtUnionOffPhone
             // 
@@ -2802,6 +2908,7 @@ namespace DRATAVIO
             this.txtUnionOffPhone.Name = "txtUnionOffPhone";
             this.txtUnionOffPhone.Size = new Size(255, 26);
             this.txtUnionOffPhone.TabIndex = 32;
+            this.txtUnionOffPhone.KeyPress += new KeyPressEventHandler(this.txtUnionOffPhone_KeyPress);
             // 
             // txtInsuranceNo
             // 
@@ -2812,6 +2919,7 @@ namespace DRATAVIO
             this.txtInsuranceNo.Name = "txtInsuranceNo";
             this.txtInsuranceNo.Size = new Size(196, 26);
             this.txtInsuranceNo.TabIndex = 99;
+            this.txtInsuranceNo.KeyPress += new KeyPressEventHandler(this.txtInsuranceNo_KeyPress);
             // 
             // txtUnionName
             // 
@@ -2822,6 +2930,7 @@ namespace DRATAVIO
             this.txtUnionName.Name = "txtUnionName";
             this.txtUnionName.Size = new Size(616, 26);
             this.txtUnionName.TabIndex = 30;
+            this.txtUnionName.KeyPress += new KeyPressEventHandler(this.txtUnionName_KeyPress);
             // 
             // lblInsuranceNo
             // 
@@ -2842,6 +2951,8 @@ namespace DRATAVIO
             this.txtExecutiveMobile.Name = "txtExecutiveMobile";
             this.txtExecutiveMobile.Size = new Size(240, 26);
             this.txtExecutiveMobile.TabIndex = 40;
+            this.txtExecutiveMobile.KeyPress += new KeyPressEventHandler(this.txtExecutiveMobile_KeyPress);
+            this.txtExecutiveMobile.Leave += new EventHandler(this.txtExecutiveMobile_Leave);
             // 
             // txtPanNo
             // 
@@ -2853,6 +2964,7 @@ namespace DRATAVIO
             this.txtPanNo.Size = new Size(127, 26);
             this.txtPanNo.TabIndex = 98;
             this.txtPanNo.Visible = false;
+            this.txtPanNo.KeyPress += new KeyPressEventHandler(this.txtPanNo_KeyPress);
             // 
             // lblPanNo
             // 
@@ -2884,6 +2996,7 @@ namespace DRATAVIO
             this.txtChasisNo.Name = "txtChasisNo";
             this.txtChasisNo.Size = new Size(158, 26);
             this.txtChasisNo.TabIndex = 95;
+            this.txtChasisNo.KeyPress += new KeyPressEventHandler(this.txtChasisNo_KeyPress);
             // 
             // txtExecutiveName
             // 
@@ -2894,6 +3007,7 @@ namespace DRATAVIO
             this.txtExecutiveName.Name = "txtExecutiveName";
             this.txtExecutiveName.Size = new Size(255, 26);
             this.txtExecutiveName.TabIndex = 39;
+            this.txtExecutiveName.KeyPress += new KeyPressEventHandler(this.txtExecutiveName_KeyPress);
             // 
             // lblChasisNo
             // 
@@ -2924,6 +3038,7 @@ namespace DRATAVIO
             this.txtEngineNo.Name = "txtEngineNo";
             this.txtEngineNo.Size = new Size(196, 26);
             this.txtEngineNo.TabIndex = 94;
+            this.txtEngineNo.KeyPress += new KeyPressEventHandler(this.txtEngineNo_KeyPress);
             // 
             // lblChairPersonMobile
             // 
@@ -2954,6 +3069,7 @@ namespace DRATAVIO
             this.txtChairPersonName.Name = "txtChairPersonName";
             this.txtChairPersonName.Size = new Size(255, 26);
             this.txtChairPersonName.TabIndex = 36;
+            this.txtChairPersonName.KeyPress += new KeyPressEventHandler(this.txtChairPersonName_KeyPress);
             // 
             // lblChairPersonName
             // 
@@ -2974,6 +3090,7 @@ namespace DRATAVIO
             this.txtUnionRegNo.Name = "txtUnionRegNo";
             this.txtUnionRegNo.Size = new Size(240, 26);
             this.txtUnionRegNo.TabIndex = 34;
+            this.txtUnionRegNo.KeyPress += new KeyPressEventHandler(this.txtUnionRegNo_KeyPress);
             // 
             // lblUnionRegNo
             // 
@@ -3004,6 +3121,7 @@ namespace DRATAVIO
             this.txtUnionAddress.Name = "txtUnionAddress";
             this.txtUnionAddress.Size = new Size(616, 26);
             this.txtUnionAddress.TabIndex = 33;
+            this.txtUnionAddress.KeyPress += new KeyPressEventHandler(this.txtUnionAddress_KeyPress);
             // 
             // lblUnionAddress
             // 
@@ -3065,6 +3183,7 @@ namespace DRATAVIO
             this.btnWaterMark.TabIndex = 160;
             this.btnWaterMark.Text = "Upl. Signature";
             this.btnWaterMark.UseVisualStyleBackColor = false;
+            this.btnWaterMark.Click += new EventHandler(this.btnWaterMark_Click);
             // 
             // pcbWaterMark
             // 
@@ -3087,6 +3206,7 @@ namespace DRATAVIO
             this.btnUploadLogo.TabIndex = 161;
             this.btnUploadLogo.Text = "Upload Photo";
             this.btnUploadLogo.UseVisualStyleBackColor = false;
+            this.btnUploadLogo.Click += new EventHandler(this.btnUploadLogo_Click);
             // 
             // pcbLogo
             // 
@@ -3124,6 +3244,7 @@ namespace DRATAVIO
             this.cbCalculationType.Name = "cbCalculationType";
             this.cbCalculationType.Size = new Size(241, 24);
             this.cbCalculationType.TabIndex = 128;
+            this.cbCalculationType.KeyDown += new KeyEventHandler(this.cbCalculationType_KeyDown);
             // 
             // lblAcNo
             // 
@@ -3144,6 +3265,7 @@ namespace DRATAVIO
             this.txtAcNo.Name = "txtAcNo";
             this.txtAcNo.Size = new Size(240, 26);
             this.txtAcNo.TabIndex = 125;
+            this.txtAcNo.KeyDown += new KeyEventHandler(this.txtAcNo_KeyDown);
             // 
             // lblIFSCCode
             // 
@@ -3177,6 +3299,7 @@ namespace DRATAVIO
             this.cbBank.Name = "cbBank";
             this.cbBank.Size = new Size(255, 24);
             this.cbBank.TabIndex = 122;
+            this.cbBank.KeyDown += new KeyEventHandler(this.cbBank_KeyDown);
             // 
             // txtIFSCECode
             // 
@@ -3187,6 +3310,7 @@ namespace DRATAVIO
             this.txtIFSCECode.Name = "txtIFSCECode";
             this.txtIFSCECode.Size = new Size(255, 26);
             this.txtIFSCECode.TabIndex = 124;
+            this.txtIFSCECode.KeyDown += new KeyEventHandler(this.txtIFSCECode_KeyDown);
             // 
             // txtBankAdd
             // 
@@ -3197,6 +3321,7 @@ namespace DRATAVIO
             this.txtBankAdd.Name = "txtBankAdd";
             this.txtBankAdd.Size = new Size(256, 26);
             this.txtBankAdd.TabIndex = 126;
+            this.txtBankAdd.KeyDown += new KeyEventHandler(this.txtBankAdd_KeyDown);
             // 
             // lblBankAdd
             // 
@@ -3217,6 +3342,7 @@ namespace DRATAVIO
             this.txtBranch.Name = "txtBranch";
             this.txtBranch.Size = new Size(240, 26);
             this.txtBranch.TabIndex = 123;
+            this.txtBranch.KeyDown += new KeyEventHandler(this.txtBranch_KeyDown);
             // 
             // lblBranch
             // 
@@ -3248,6 +3374,7 @@ namespace DRATAVIO
             this.dtpDOM.ShowCheckBox = true;
             this.dtpDOM.Size = new Size(127, 22);
             this.dtpDOM.TabIndex = 117;
+            this.dtpDOM.KeyDown += new KeyEventHandler(this.dtpDOM_KeyDown);
             // 
             // dtpDOB
             // 
@@ -3259,6 +3386,8 @@ namespace DRATAVIO
             this.dtpDOB.ShowCheckBox = true;
             this.dtpDOB.Size = new Size(127, 22);
             this.dtpDOB.TabIndex = 116;
+            this.dtpDOB.Enter += new EventHandler(this.dtpDOB_Enter);
+            this.dtpDOB.KeyDown += new KeyEventHandler(this.dtpDOB_KeyDown);
             // 
             // label16
             // 
@@ -3322,6 +3451,8 @@ namespace DRATAVIO
             this.txtQTDQtrPer.RightToLeft = RightToLeft.Yes;
             this.txtQTDQtrPer.Size = new Size(63, 26);
             this.txtQTDQtrPer.TabIndex = 89;
+            this.txtQTDQtrPer.KeyPress += new KeyPressEventHandler(this.txtQTDQtrPer_KeyPress);
+            this.txtQTDQtrPer.Leave += new EventHandler(this.txtQTDQtrPer_Leave);
             // 
             // label6
             // 
@@ -3343,6 +3474,8 @@ namespace DRATAVIO
             this.txtQtdBillPer.RightToLeft = RightToLeft.Yes;
             this.txtQtdBillPer.Size = new Size(63, 26);
             this.txtQtdBillPer.TabIndex = 88;
+            this.txtQtdBillPer.KeyPress += new KeyPressEventHandler(this.txtQtdBillPer_KeyPress);
+            this.txtQtdBillPer.Leave += new EventHandler(this.txtQtdBillPer_Leave);
             // 
             // label3
             // 
@@ -3364,6 +3497,8 @@ namespace DRATAVIO
             this.txtCODQtrPer.RightToLeft = RightToLeft.Yes;
             this.txtCODQtrPer.Size = new Size(63, 26);
             this.txtCODQtrPer.TabIndex = 91;
+            this.txtCODQtrPer.KeyPress += new KeyPressEventHandler(this.txtCODQtrPer_KeyPress);
+            this.txtCODQtrPer.Leave += new EventHandler(this.txtCODQtrPer_Leave);
             // 
             // label4
             // 
@@ -3385,6 +3520,8 @@ namespace DRATAVIO
             this.txtCODBillDays.RightToLeft = RightToLeft.Yes;
             this.txtCODBillDays.Size = new Size(63, 26);
             this.txtCODBillDays.TabIndex = 90;
+            this.txtCODBillDays.KeyPress += new KeyPressEventHandler(this.txtCODBillPer_KeyPress);
+            this.txtCODBillDays.Leave += new EventHandler(this.txtCODBillDays_Leave);
             // 
             // label2
             // 
@@ -3406,6 +3543,8 @@ namespace DRATAVIO
             this.txtPPDQtrPer.RightToLeft = RightToLeft.Yes;
             this.txtPPDQtrPer.Size = new Size(63, 26);
             this.txtPPDQtrPer.TabIndex = 87;
+            this.txtPPDQtrPer.KeyPress += new KeyPressEventHandler(this.txtPPDQtrPer_KeyPress);
+            this.txtPPDQtrPer.Leave += new EventHandler(this.txtPPDQtrPer_Leave);
             // 
             // lblPpdBillPer
             // 
@@ -3427,6 +3566,8 @@ namespace DRATAVIO
             this.txtPPDBillPer.RightToLeft = RightToLeft.Yes;
             this.txtPPDBillPer.Size = new Size(63, 26);
             this.txtPPDBillPer.TabIndex = 86;
+            this.txtPPDBillPer.KeyPress += new KeyPressEventHandler(this.txtPPDBillPer_KeyPress);
+            this.txtPPDBillPer.Leave += new EventHandler(this.txtPPDBillPer_Leave);
             // 
             // tbPgRCM
             // 
@@ -3510,6 +3651,7 @@ namespace DRATAVIO
             this.cbBalanceType.Name = "cbBalanceType";
             this.cbBalanceType.Size = new Size(112, 26);
             this.cbBalanceType.TabIndex = 12;
+            this.cbBalanceType.KeyDown += new KeyEventHandler(this.cbBalanceType_KeyDown);
             // 
             // lblBalType
             // 
@@ -3565,6 +3707,7 @@ namespace DRATAVIO
             this.cbStatus.Name = "cbStatus";
             this.cbStatus.Size = new Size(128, 26);
             this.cbStatus.TabIndex = 529;
+            this.cbStatus.KeyDown += new KeyEventHandler(this.cbStatus_KeyDown);
             // 
             // label26
             // 
@@ -3585,6 +3728,7 @@ namespace DRATAVIO
             this.txtShortName.Name = "txtShortName";
             this.txtShortName.Size = new Size(112, 26);
             this.txtShortName.TabIndex = 7;
+            this.txtShortName.KeyPress += new KeyPressEventHandler(this.txtShortName_KeyPress);
             // 
             // lblShortName
             // 
@@ -3609,6 +3753,8 @@ namespace DRATAVIO
             this.cbParty.Name = "cbParty";
             this.cbParty.Size = new Size(639, 26);
             this.cbParty.TabIndex = 1;
+            this.cbParty.KeyDown += new KeyEventHandler(this.cbParty_KeyDown);
+            this.cbParty.Leave += new EventHandler(this.cbParty_Leave);
             // 
             // txtOpenAmt
             // 
@@ -3620,6 +3766,8 @@ namespace DRATAVIO
             this.txtOpenAmt.RightToLeft = RightToLeft.Yes;
             this.txtOpenAmt.Size = new Size(155, 26);
             this.txtOpenAmt.TabIndex = 9;
+            this.txtOpenAmt.KeyPress += new KeyPressEventHandler(this.txtOpenAmt_KeyPress);
+            this.txtOpenAmt.Leave += new EventHandler(this.txtOpenAmt_Leave);
             // 
             // cbBalAmtType
             // 
@@ -3635,6 +3783,7 @@ namespace DRATAVIO
             this.cbBalAmtType.Name = "cbBalAmtType";
             this.cbBalAmtType.Size = new Size(58, 26);
             this.cbBalAmtType.TabIndex = 10;
+            this.cbBalAmtType.KeyDown += new KeyEventHandler(this.cbBalAmtType_KeyDown);
             // 
             // lblOpening
             // 

@@ -91,5 +91,24 @@ namespace DRATAVIO.Tests
             Assert.Equal("0", One("Select count(*) from mLedger Where LdgCode='" + code + "'"));
             f.Close();
         }
+
+        [Fact]
+        public void LedgerGstNumberIsCheckedOnLeaving()
+        {
+            var f = Open<frmLedger>();
+            bool was = GeneralClass.GstNoValidationReqrd;
+            GeneralClass.GstNoValidationReqrd = true;
+            try
+            {
+                Set(f, "txtGSTNo", "07ABCDE1234");
+                Call(f, "txtGSTNo_Leave", f, EventArgs.Empty);
+                Assert.Equal(new[] { "Check No. of Digit In GST No." }, Dialogs.Shown);
+                Set(f, "txtPan", ""); Set(f, "txtGSTNo", "07ABCDE1234F1Z5");
+                Call(f, "txtGSTNo_Leave", f, EventArgs.Empty);
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal("ABCDE1234F", C(f, "txtPan").Text);
+            }
+            finally { GeneralClass.GstNoValidationReqrd = was; f.Close(); }
+        }
     }
 }
