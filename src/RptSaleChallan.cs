@@ -1,140 +1,29 @@
-using System;
-using System.Windows.Forms;
-using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace DRATAVIO
 {
     /// <summary>
-    /// Report viewer: shows the sale challan numbered in repvar; RepSaleInvoiceType "Packing Label Challan" prints its packing label (layout file SalePackingLabel.rpt). The caller sets the GeneralClass values before it shows the
-    /// form; RptSaleChallan_Load reads them once.
+    /// Report viewer: shows the sale challan numbered in repvar; RepSaleInvoiceType "Packing Label Challan" prints its packing label (layout file SalePackingLabel.rpt).
     /// </summary>
-    public partial class RptSaleChallan : Form, ICommon
+    public class RptSaleChallan : RptViewerBase
     {
-        public RptSaleChallan()
+        public RptSaleChallan() : base("Sale Challan Report")
         {
-            InitializeComponent();
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void LoadReport()
         {
-            switch (keyData)
+            if (GeneralClass.RepSaleInvoiceType == "Packing Label Challan")
             {
-                case Keys.F5:
-                    RefreshForm();
-                    break;
-                case Keys.Control | Keys.S:
-                    SAVE();
-                    break;
-                case Keys.Control | Keys.M:
-                    MODIFY();
-                    break;
-                case Keys.Control | Keys.D:
-                    DELETE();
-                    break;
-                case Keys.Control | Keys.X:
-                    CLOSE();
-                    break;
-                case Keys.Control | Keys.L:
-                    LIST();
-                    break;
-                case Keys.Control | Keys.H:
-                    SHOW();
-                    break;
-                case Keys.Control | Keys.P:
-                    PRINT();
-                    break;
-                default:
-                    return base.ProcessCmdKey(ref msg, keyData);
+                ReportDocument rpt = new ReportDocument();
+                rpt.Load("SalePackingLabel.rpt");
+                ShowReport(rpt, "{V_SaleChRep.SchChallanNo}='" + FormulaText(GeneralClass.repvar) + "'");
             }
-            return true;
-        }
-
-        /// <summary>
-        /// Doubles every single quote so the number stays inside the formula's quoted string.
-        /// </summary>
-        private static string FormulaText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Logs every table of the report on to the program's database, then hands the report
-        /// and its selection formula to the viewer.
-        /// </summary>
-        private void ShowReport(ReportDocument rpt, string formula)
-        {
-            ConnectionInfo crConnectionInfo = new ConnectionInfo();
-            crConnectionInfo.ServerName = GeneralClass.ServerNameReport;
-            crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
-            crConnectionInfo.UserID = GeneralClass.DataBaseUser;
-            crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            foreach (CrystalDecisions.CrystalReports.Engine.Table table in rpt.Database.Tables)
+            else
             {
-                TableLogOnInfo tableLogonInfo = table.LogOnInfo;
-                tableLogonInfo.ConnectionInfo = crConnectionInfo;
-                table.ApplyLogOnInfo(tableLogonInfo);
+                SaleChallan1 rpt = new SaleChallan1();
+                ShowReport(rpt, "{V_SaleChRep.SchChallanNo}='" + FormulaText(GeneralClass.repvar) + "'");
             }
-            if (formula != null) crystalReportViewer1.SelectionFormula = formula;
-            crystalReportViewer1.ReportSource = rpt;
-        }
-
-        private void RptSaleChallan_Load(object sender, EventArgs e)
-        {
-            this.Top = 3;
-            this.Left = 65;
-            try
-            {
-                if (GeneralClass.RepSaleInvoiceType == "Packing Label Challan")
-                {
-                    ReportDocument rpt = new ReportDocument();
-                    rpt.Load("SalePackingLabel.rpt");
-                    ShowReport(rpt, "{V_SaleChRep.SchChallanNo}='" + FormulaText(GeneralClass.repvar) + "'");
-                }
-                else
-                {
-                    SaleChallan1 rpt = new SaleChallan1();
-                    ShowReport(rpt, "{V_SaleChRep.SchChallanNo}='" + FormulaText(GeneralClass.repvar) + "'");
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        public void RefreshForm()
-        {
-        }
-
-        public void SAVE()
-        {
-        }
-
-        public void MODIFY()
-        {
-        }
-
-        public void DELETE()
-        {
-        }
-
-        public void CLOSE()
-        {
-            this.Close();
-        }
-
-        public void LIST()
-        {
-        }
-
-        public void SHOW()
-        {
-        }
-
-        public void PRINT()
-        {
-            this.crystalReportViewer1.PrintReport();
         }
     }
 }

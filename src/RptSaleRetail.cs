@@ -1,132 +1,19 @@
-using System;
-using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace DRATAVIO
 {
     /// <summary>
-    /// Report viewer: shows the retail sale invoice numbered in repvar (V_SaleRepProd when CompTaxType is "PROD", else V_SalRep). The caller sets the GeneralClass values before it shows the
-    /// form; RptSaleRetail_Load reads them once.
+    /// Report viewer: shows the retail sale invoice numbered in repvar (V_SaleRepProd when CompTaxType is "PROD", else V_SalRep).
     /// </summary>
-    public partial class RptSaleRetail : Form, ICommon
+    public class RptSaleRetail : RptViewerBase
     {
-        public RptSaleRetail()
-        {
-            InitializeComponent();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            switch (keyData)
-            {
-                case Keys.F5:
-                    RefreshForm();
-                    break;
-                case Keys.Control | Keys.S:
-                    SAVE();
-                    break;
-                case Keys.Control | Keys.M:
-                    MODIFY();
-                    break;
-                case Keys.Control | Keys.D:
-                    DELETE();
-                    break;
-                case Keys.Control | Keys.X:
-                    CLOSE();
-                    break;
-                case Keys.Control | Keys.L:
-                    LIST();
-                    break;
-                case Keys.Control | Keys.H:
-                    SHOW();
-                    break;
-                case Keys.Control | Keys.P:
-                    PRINT();
-                    break;
-                default:
-                    return base.ProcessCmdKey(ref msg, keyData);
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Doubles every single quote so the number stays inside the formula's quoted string.
-        /// </summary>
-        private static string FormulaText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Logs every table of the report on to the program's database, then hands the report
-        /// and its selection formula to the viewer.
-        /// </summary>
-        private void ShowReport(ReportDocument rpt, string formula)
-        {
-            ConnectionInfo crConnectionInfo = new ConnectionInfo();
-            crConnectionInfo.ServerName = GeneralClass.ServerNameReport;
-            crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
-            crConnectionInfo.UserID = GeneralClass.DataBaseUser;
-            crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            foreach (CrystalDecisions.CrystalReports.Engine.Table table in rpt.Database.Tables)
-            {
-                TableLogOnInfo tableLogonInfo = table.LogOnInfo;
-                tableLogonInfo.ConnectionInfo = crConnectionInfo;
-                table.ApplyLogOnInfo(tableLogonInfo);
-            }
-            if (formula != null) crystalReportViewer1.SelectionFormula = formula;
-            crystalReportViewer1.ReportSource = rpt;
-        }
-
-        private void RptSaleRetail_Load(object sender, EventArgs e)
-        {
-            this.Top = 3;
-            this.Left = 65;
-            try
-            {
-                SaleRetail rpt = new SaleRetail();
-                if (GeneralClass.CompTaxType == "PROD") ShowReport(rpt, "{V_SaleRepProd.SalInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "'");
-                else ShowReport(rpt, "{V_SalRep.SalInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "'");
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        public void RefreshForm()
+        public RptSaleRetail() : base("Sale Invoice Report (Retail)")
         {
         }
 
-        public void SAVE()
+        protected override void LoadReport()
         {
-        }
-
-        public void MODIFY()
-        {
-        }
-
-        public void DELETE()
-        {
-        }
-
-        public void CLOSE()
-        {
-            this.Close();
-        }
-
-        public void LIST()
-        {
-        }
-
-        public void SHOW()
-        {
-        }
-
-        public void PRINT()
-        {
-            this.crystalReportViewer1.PrintReport();
+            SaleRetail rpt = new SaleRetail();
+            if (GeneralClass.CompTaxType == "PROD") ShowReport(rpt, "{V_SaleRepProd.SalInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "'");
+            else ShowReport(rpt, "{V_SalRep.SalInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "'");
         }
     }
 }

@@ -1,123 +1,18 @@
-using System;
-using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace DRATAVIO
 {
     /// <summary>
-    /// Report viewer: shows the stock and sales statement frmWrbStockAndSalesAnalysis left in its report table. The caller sets the GeneralClass values before it shows the
-    /// form; RptStockAndSalesStateWRB_Load reads them once.
+    /// Report viewer: shows the stock and sales statement frmWrbStockAndSalesAnalysis left in its report table.
     /// </summary>
-    public partial class RptStockAndSalesStateWRB : Form, ICommon
+    public class RptStockAndSalesStateWRB : RptViewerBase
     {
-        public RptStockAndSalesStateWRB()
-        {
-            InitializeComponent();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            switch (keyData)
-            {
-                case Keys.F5:
-                    RefreshForm();
-                    break;
-                case Keys.Control | Keys.S:
-                    SAVE();
-                    break;
-                case Keys.Control | Keys.M:
-                    MODIFY();
-                    break;
-                case Keys.Control | Keys.D:
-                    DELETE();
-                    break;
-                case Keys.Control | Keys.X:
-                    CLOSE();
-                    break;
-                case Keys.Control | Keys.L:
-                    LIST();
-                    break;
-                case Keys.Control | Keys.H:
-                    SHOW();
-                    break;
-                case Keys.Control | Keys.P:
-                    PRINT();
-                    break;
-                default:
-                    return base.ProcessCmdKey(ref msg, keyData);
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Logs every table of the report on to the program's database, then hands the report
-        /// and its selection formula to the viewer.
-        /// </summary>
-        private void ShowReport(ReportDocument rpt, string formula)
-        {
-            ConnectionInfo crConnectionInfo = new ConnectionInfo();
-            crConnectionInfo.ServerName = GeneralClass.ServerNameReport;
-            crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
-            crConnectionInfo.UserID = GeneralClass.DataBaseUser;
-            crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            foreach (CrystalDecisions.CrystalReports.Engine.Table table in rpt.Database.Tables)
-            {
-                TableLogOnInfo tableLogonInfo = table.LogOnInfo;
-                tableLogonInfo.ConnectionInfo = crConnectionInfo;
-                table.ApplyLogOnInfo(tableLogonInfo);
-            }
-            if (formula != null) crystalReportViewer1.SelectionFormula = formula;
-            crystalReportViewer1.ReportSource = rpt;
-        }
-
-        private void RptStockAndSalesStateWRB_Load(object sender, EventArgs e)
-        {
-            this.Top = 3;
-            this.Left = 65;
-            try
-            {
-                repStockAndSalesStateWRB rpt = new repStockAndSalesStateWRB();
-                ShowReport(rpt, null);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        public void RefreshForm()
+        public RptStockAndSalesStateWRB() : base("Stock And Sales Statement")
         {
         }
 
-        public void SAVE()
+        protected override void LoadReport()
         {
-        }
-
-        public void MODIFY()
-        {
-        }
-
-        public void DELETE()
-        {
-        }
-
-        public void CLOSE()
-        {
-            this.Close();
-        }
-
-        public void LIST()
-        {
-        }
-
-        public void SHOW()
-        {
-        }
-
-        public void PRINT()
-        {
-            this.crystalReportViewer1.PrintReport();
+            repStockAndSalesStateWRB rpt = new repStockAndSalesStateWRB();
+            ShowReport(rpt, null);
         }
     }
 }

@@ -1,126 +1,21 @@
-using System;
-using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace DRATAVIO
 {
     /// <summary>
-    /// Report viewer: shows the report RepVoucName names ("GrossProfitSummary": the gross profit summary frmGrossProfit left in its report table). The caller sets the GeneralClass values before it shows the
-    /// form; RptStockReports_Load reads them once.
+    /// Report viewer: shows the report RepVoucName names ("GrossProfitSummary": the gross profit summary frmGrossProfit left in its report table).
     /// </summary>
-    public partial class RptStockReports : Form, ICommon
+    public class RptStockReports : RptViewerBase
     {
-        public RptStockReports()
+        public RptStockReports() : base("Stock Reports")
         {
-            InitializeComponent();
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void LoadReport()
         {
-            switch (keyData)
+            if (GeneralClass.RepVoucName == "GrossProfitSummary")
             {
-                case Keys.F5:
-                    RefreshForm();
-                    break;
-                case Keys.Control | Keys.S:
-                    SAVE();
-                    break;
-                case Keys.Control | Keys.M:
-                    MODIFY();
-                    break;
-                case Keys.Control | Keys.D:
-                    DELETE();
-                    break;
-                case Keys.Control | Keys.X:
-                    CLOSE();
-                    break;
-                case Keys.Control | Keys.L:
-                    LIST();
-                    break;
-                case Keys.Control | Keys.H:
-                    SHOW();
-                    break;
-                case Keys.Control | Keys.P:
-                    PRINT();
-                    break;
-                default:
-                    return base.ProcessCmdKey(ref msg, keyData);
+                repGPsummary rpt = new repGPsummary();
+                ShowReport(rpt, null);
             }
-            return true;
-        }
-
-        /// <summary>
-        /// Logs every table of the report on to the program's database, then hands the report
-        /// and its selection formula to the viewer.
-        /// </summary>
-        private void ShowReport(ReportDocument rpt, string formula)
-        {
-            ConnectionInfo crConnectionInfo = new ConnectionInfo();
-            crConnectionInfo.ServerName = GeneralClass.ServerNameReport;
-            crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
-            crConnectionInfo.UserID = GeneralClass.DataBaseUser;
-            crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            foreach (CrystalDecisions.CrystalReports.Engine.Table table in rpt.Database.Tables)
-            {
-                TableLogOnInfo tableLogonInfo = table.LogOnInfo;
-                tableLogonInfo.ConnectionInfo = crConnectionInfo;
-                table.ApplyLogOnInfo(tableLogonInfo);
-            }
-            if (formula != null) crystalReportViewer1.SelectionFormula = formula;
-            crystalReportViewer1.ReportSource = rpt;
-        }
-
-        private void RptStockReports_Load(object sender, EventArgs e)
-        {
-            this.Top = 3;
-            this.Left = 65;
-            try
-            {
-                if (GeneralClass.RepVoucName == "GrossProfitSummary")
-                {
-                    repGPsummary rpt = new repGPsummary();
-                    ShowReport(rpt, null);
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
-        }
-
-        public void RefreshForm()
-        {
-        }
-
-        public void SAVE()
-        {
-        }
-
-        public void MODIFY()
-        {
-        }
-
-        public void DELETE()
-        {
-        }
-
-        public void CLOSE()
-        {
-            this.Close();
-        }
-
-        public void LIST()
-        {
-        }
-
-        public void SHOW()
-        {
-        }
-
-        public void PRINT()
-        {
-            this.crystalReportViewer1.PrintReport();
         }
     }
 }

@@ -318,35 +318,11 @@ namespace DRATAVIO
 
         #region Boxes whose choice sets a code SAVE writes
 
-        private void cbBank_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter) CodeBnk = CodeOf(dtBank, "Bank", "BnkCode", cbBank.Text);
-            EnterNext(sender, e);
-        }
-
-        private void cbTransport_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == 13) CodeTpt = CodeOf(dtTransporter, "Transporter", "TptCode", cbTransport.Text);
-            EnterNext(sender, e);
-        }
-
-        private void cbMR_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == 13) MRcode = CodeOf(dtMR, "Party", "LdgCode", cbMR.Text);
-            EnterNext(sender, e);
-        }
-
-        private void cbRoute_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == 13) RouteCode = CodeOf(dtRoute, "Route", "RutCode", cbRoute.Text);
-            EnterNext(sender, e);
-        }
-
-        private void cbArea_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == 13) AreaCode = CodeOf(dtArea, "Area", "AreCode", cbArea.Text);
-            EnterNext(sender, e);
-        }
+        private void cbBank_KeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) CodeBnk = CodeOf(dtBank, "Bank", "BnkCode", cbBank.Text); EnterNext(sender, e); }
+        private void cbTransport_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) CodeTpt = CodeOf(dtTransporter, "Transporter", "TptCode", cbTransport.Text); EnterNext(sender, e); }
+        private void cbMR_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) MRcode = CodeOf(dtMR, "Party", "LdgCode", cbMR.Text); EnterNext(sender, e); }
+        private void cbRoute_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) RouteCode = CodeOf(dtRoute, "Route", "RutCode", cbRoute.Text); EnterNext(sender, e); }
+        private void cbArea_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) AreaCode = CodeOf(dtArea, "Area", "AreCode", cbArea.Text); EnterNext(sender, e); }
 
         #endregion
 
