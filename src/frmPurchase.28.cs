@@ -110,7 +110,7 @@ namespace DRATAVIO
             if (txtParty.Text.Trim() == "" && RetCustMode == false)
             {
                 txtParty.Focus();
-                throw new Exception("Party Not Selected");
+                throw new Exception("You Have Not Selected Any Party");
             }
             if (dgv1.Rows.Count == 0)
             {
@@ -139,7 +139,7 @@ namespace DRATAVIO
                 t.Text = "";
             foreach (TextBox t in new[] { txtTotalAmount, txtTax, txtExcise, txtFreight, txtOther, txtMisc, txtRound, txtDiscountBill, txtDiscountPer, txtGrand, txtTotalQty, txtCess, txtTaxTCS, txtRate, txtMRP, txtDisc, txtQty2, txtDiscInRs, txtTradeRate, txtTaxPer, txtExcisePer, txtCashDiscPer, txtCashDiscAmt, txtOtherDiscPer, txtOtherDiscAmt, txtDisc2Per, txtDisc3Per })
                 t.Text = "0.00";
-            txtFree.Text = "0"; txtCase.Text = "0"; txtDueDays.Text = "0";
+            txtFree.Text = "0"; txtCase.Text = "0"; txtDueDays.Text = "0"; txtTotalBL.Text = "0"; txtTotalLPL.Text = "0";
             rtbPartyDetails.Text = "";
             cbTransporter.Text = ""; cbFreight.Text = ""; cbOther.Text = ""; cbMisc.Text = ""; cbTCS.Text = ""; cbBatch.Text = "";
             chbAgOrder.Checked = false; chbAgOrder.Enabled = true;
@@ -150,6 +150,7 @@ namespace DRATAVIO
             dtStores = SelectionQuery(" Select Store, StorCode, StorCode as Code, Store as StorDesc from mStore Order by Store ");
             cbStore.Items.Clear();
             foreach (DataRow r in dtStores.Rows) cbStore.Items.Add(r["Store"].ToString());
+            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
             cbCompany.Items.Clear();
             cbCompany.Items.Add("All");
             foreach (DataRow r in SelectionQuery(" Select CompanyMkt from mCompanyMkt Order by CompanyMkt ").Rows) cbCompany.Items.Add(r[0].ToString());
@@ -178,31 +179,75 @@ namespace DRATAVIO
             SelectionQuery("Delete from tProductLedger Where PrdlTranNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
         }
 
+        /// <summary>
+        /// The bills (or challans) of this company and year in the list grid, laid over the entry
+        /// area, as the sibling screens list theirs; Enter or a double click opens one.
+        /// </summary>
         public void LIST()
         {
-            if (cbPurcType.SelectedIndex == 1)
-                dgvList.DataSource = SelectionQuery("Select PchInwardNo as InwardNo, PchInvoiceNo as BillNo, PchInvoiceDate as BillDate, Party, PchGrandTotal as Amount from tPurChallan Join mLedger on tPurChallan.PchLdgCode=mLedger.LdgCode Where tPurChallan.CompId=? and tPurChallan.FnYrCode=? order by PchSno", GeneralClass.CompID, GeneralClass.FnYrCode);
-            else
-                dgvList.DataSource = SelectionQuery("Select PurInwardNo as InwardNo, PurInvoiceNo as BillNo, PurInvoiceDate as BillDate, Party, PurGrandTotal as Amount from tPurchase Join mLedger on tPurchase.PurLdgCode=mLedger.LdgCode Where tPurchase.CompId=? and tPurchase.FnYrCode=? order by PurSno", GeneralClass.CompID, GeneralClass.FnYrCode);
-            dgvList.Visible = true;
-            dgvList.BringToFront();
-            dgvList.Focus();
+            try
+            {
+                if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
+                {
+                    DataRow dr1 = null;
+                    try
+                    {
+                        dr1 = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
+                    }
+                    catch (Exception)
+                    {
+                        throw new Exception("User Rights Not Set For Current User");
+                    }
+                    if (Convert.ToBoolean(dr1["OpShow"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
+                }
+                dgv1.Rows.Clear();
+                dgvSerialNoS.Rows.Clear();
+                dgvList.Visible = true;
+                fillGrid();
+                dgvList.Top = 18;
+                dgvList.Height = 601;
+                dgvList.Width = 954;
+                dgvList.BringToFront();
+                dgvList.Focus();
+                pnlLedger.Visible = false;
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show("Error In List \n\n" + Ex.Message, "DRATAVIO-Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         public void SHOW()
         {
-            if (dgvList.CurrentRow == null) return;
-            InwardNoForOpen = dgvList.CurrentRow.Cells[0].Value.ToString();
-            BillChhOpen(InwardNoForOpen);
-            dgvList.Visible = false;
+
         }
 
+        /// <summary>
+        /// Prints the bill on screen, or the one selected in the list: straight to the purchase
+        /// voucher report, or through the print-format panel when the setting asks for it.
+        /// </summary>
         public void PRINT()
         {
-            panelPrint.Visible = true;
-            panelPrint.BringToFront();
-            cbPrintFormat.SelectedIndex = 0;
-            cbPrintFormat.Focus();
+            DialogResult dlgRslt = MessageBox.Show("Are you sure to take PRINT ?", "Confirm for PRINT", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dlgRslt == DialogResult.Yes)
+            {
+                if (dgvList.Visible) GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
+                else GeneralClass.repvar = txtInwardNo.Text;
+                if (GeneralClass.AskPrintDetailReqrd == "False")
+                {
+                    GeneralClass.RepVoucName = "Purchase";
+                    RptVouchers rvs = new RptVouchers();
+                    rvs.MdiParent = MdiParent;
+                    rvs.Show();
+                }
+                else
+                {
+                    panelPrint.Visible = true;
+                    panelPrint.BringToFront();
+                    cbPrintFormat.SelectedIndex = 0;
+                    cbPrintFormat.Focus();
+                }
+            }
         }
 
         public void CLOSE()

@@ -198,8 +198,8 @@ namespace DRATAVIO
         private void dgvList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            dgvList.CurrentCell = dgvList.Rows[e.RowIndex].Cells[0];
-            SHOW();
+            InwardNoForOpen = dgvList.Rows[e.RowIndex].Cells[0].Value.ToString();
+            BillChhOpen(InwardNoForOpen);
         }
 
         private void dgvList_KeyPress(object sender, KeyPressEventArgs e)
@@ -210,8 +210,8 @@ namespace DRATAVIO
                 int SelectIndex = 0;
                 if (dgvList.Rows.Count > 1 && dgvList.CurrentRow.Index > 0)
                     SelectIndex = dgvList.CurrentRow.Index - 1;
-                dgvList.CurrentCell = dgvList.Rows[SelectIndex].Cells[0];
-                SHOW();
+                InwardNoForOpen = dgvList.Rows[SelectIndex].Cells[0].Value.ToString();
+                BillChhOpen(InwardNoForOpen);
             }
             else if (e.KeyChar == 27)
             {
@@ -239,7 +239,7 @@ namespace DRATAVIO
             {
                 if (CodeParty == "")
                 {
-                    MessageBox.Show("Party Not Selected", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("You Have Not Selected Any Party", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     chbAgOrder.Checked = false;
                     txtParty.Focus();
                     return;

@@ -216,7 +216,73 @@ namespace DRATAVIO.Tests
             var f = OpenPurchase();
             Line(f, "ASPIRIN", "AS09", "12/2028", "1", "0", "30", "20");
             Call(f, "SAVE");
-            Assert.Contains("ERROR Party Not Selected", Dialogs.Shown);
+            Assert.Contains("ERROR You Have Not Selected Any Party", Dialogs.Shown);
+            f.Close();
+        }
+
+        /// <summary>The screen's list (Ctrl+L) with the bill opened from it as a double click does.</summary>
+        static frmPurchase OpenListed(string inward)
+        {
+            var f = OpenPurchase();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            int row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == inward).Index;
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row));
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+            return f;
+        }
+
+        [Fact]
+        public void PurchaseBillIsListedAndOpened()
+        {
+            string inward = SaveBill("KP-501");
+            var f = OpenListed(inward);
+            Assert.Equal("KRISHNA PHARMA", C(f, "txtParty").Text);
+            Assert.Equal("KP-501", C(f, "txtInvoiceNo").Text);
+            Assert.Equal(2, ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.False(C(f, "dgvList").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsModified()
+        {
+            string inward = SaveBill("KP-601");
+            var f = OpenListed(inward);
+            Set(f, "txtInvoiceNo", "KP-601A");
+            Call(f, "MODIFY");
+            Assert.True(Dialogs.Shown.Contains("Updated"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("KP-601A", One("Select PurInvoiceNo from tPurchase Where PurInwardNo='" + inward + "'"));
+            Assert.Equal("12.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsDeleted()
+        {
+            string inward = SaveBill("KP-701");
+            var f = OpenListed(inward);
+            Call(f, "DELETE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Deleted")), string.Join("|", Dialogs.Shown));
+            Assert.Equal("0", One("Select count(*) from tPurchase Where PurInwardNo='" + inward + "'"));
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where PrdlTranNo='" + inward + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsPrinted()
+        {
+            string inward = SaveBill("KP-801");
+            var f = OpenPurchase();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == inward).Cells[0];
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.NotEmpty(rows.Rows);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(inward, r["PurInwardNo"].ToString()));
+            rep.Close();
             f.Close();
         }
     }
