@@ -219,7 +219,7 @@ namespace DRATAVIO
                                             if (GeneralClass.CompTaxType == "PROD")
                                             {
                                                 TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()).Select(d => d["TaxCode"].ToString()).First();
-                                                ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString().Trim()).Select(d => d["ExcCode"].ToString()).First();
+                                                ExciseCode = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == dgv1.Rows[i].Cells[12].Value.ToString().Trim()).Select(d => d["ExcCode"].ToString()).First();
                                             }
                                             else
                                             {

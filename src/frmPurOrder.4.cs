@@ -93,7 +93,7 @@ namespace DRATAVIO
                         // master tables, or First() throws and the save rolls back. In other modes
                         // both codes are saved as empty strings.
                         TaxCode = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[x].Cells["DcTax"].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
-                        ExciseCode = dtExcMasters.AsEnumerable().Where(d => d["ExcName"].ToString() == dgv1.Rows[x].Cells[14].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        ExciseCode = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[x].Cells[12].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
                     }
                     else
                     {

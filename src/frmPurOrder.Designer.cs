@@ -493,7 +493,7 @@ namespace DRATAVIO
             this.btnItemRemarks.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.btnItemRemarks);
             this.dgv1.Name = "dgv1";
-            this.dgv1.AllowUserToAddRows = false;
+            this.dgv1.AllowUserToAddRows = true;
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.Quantity, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.DcTax, this.DcTaxAmt, this.Excise, this.ExciseA, this.ProdCode, this.Remark1, this.Remark2, this.DgvMfgBy, this.DcTaxOnAmt, this.DcExcOnAmt });
             this.txtParty.Name = "txtParty";
             this.txtParty.Location = new System.Drawing.Point(8, 316);
@@ -745,7 +745,7 @@ namespace DRATAVIO
             this.cbProductExcise.Size = new System.Drawing.Size(180, 22);
             this.Controls.Add(this.cbProductExcise);
             this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.AllowUserToAddRows = false;
+            this.dgvExciseDetails.AllowUserToAddRows = true;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.ExcName.HeaderText = "Exc Name";
             this.ExcName.Name = "ExcName";
@@ -754,7 +754,7 @@ namespace DRATAVIO
             this.ExcValue.HeaderText = "Exc Value";
             this.ExcValue.Name = "ExcValue";
             this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.AllowUserToAddRows = false;
+            this.dgvTaxDetails.AllowUserToAddRows = true;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.TaxName.HeaderText = "Tax Name";
             this.TaxName.Name = "TaxName";

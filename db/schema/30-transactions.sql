@@ -542,57 +542,61 @@ CREATE TABLE `tPurchaseOtherCharges` (
   `PurOthTaxCess` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries, FnYrCode
+-- in the order of frmPurOrder's insert (37 values): FnYrCode stands here where the insert puts it;
+-- added at run time (frmSettings) after it: PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries
 CREATE TABLE `tPurOrder` (
   `CompId` VARCHAR(100) NULL,
-  `PoLdgCode` VARCHAR(100) NULL,
-  `PoTaxCode` VARCHAR(100) NULL,
+  `PoSno` VARCHAR(100) NULL,
   `PoOrderNo` VARCHAR(100) NULL,
+  `PoOrderDate` VARCHAR(100) NULL,
   `PoQuoteNo` VARCHAR(100) NULL,
+  `PoQuoteDate` VARCHAR(100) NULL,
+  `PoLdgCode` VARCHAR(100) NULL,
   `PoWayBill` VARCHAR(100) NULL,
   `PoTptCode` VARCHAR(100) NULL,
   `PoTerms` VARCHAR(100) NULL,
   `PoRemarks` VARCHAR(100) NULL,
+  `PoDiscPer` VARCHAR(100) NULL,
+  `PoDiscAmt` VARCHAR(100) NULL,
+  `PoTotalAmount` VARCHAR(100) NULL,
   `PoExcise` VARCHAR(100) NULL,
+  `PoTax` VARCHAR(100) NULL,
+  `PoFreight` VARCHAR(100) NULL,
   `PoOther` VARCHAR(100) NULL,
   `PoMisc` VARCHAR(100) NULL,
+  `PoRoundOff` VARCHAR(100) NULL,
+  `PoGrandTotal` VARCHAR(100) NULL,
   `PoExcCode` VARCHAR(100) NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
   `PoFreightCode` VARCHAR(100) NULL,
   `PoOtherCode` VARCHAR(100) NULL,
   `PoMiscCode` VARCHAR(100) NULL,
   `PoExciseName` VARCHAR(100) NULL,
   `PoTaxName` VARCHAR(100) NULL,
-  `PoOrderDate` VARCHAR(100) NULL,
-  `PoQuoteDate` VARCHAR(100) NULL,
-  `PoDiscPer` VARCHAR(100) NULL,
-  `PoDiscAmt` VARCHAR(100) NULL,
-  `PoTotalAmount` VARCHAR(100) NULL,
-  `PoTax` VARCHAR(100) NULL,
-  `PoFreight` VARCHAR(100) NULL,
-  `PoRoundOff` VARCHAR(100) NULL,
-  `PoGrandTotal` VARCHAR(100) NULL,
-  `PoSno` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
+-- in the order of frmPurOrder's insert (21 values; the literal 0 is PoExciseAmt, the second quantity PoPQty):
+-- FnYrCode stands here where the insert puts it; added at run time (frmSettings) after it: PoMfgBy, PoAmtOnTax, PoAmtOnExc
 CREATE TABLE `tPurOrderDetail` (
-  `PoPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
   `PoOrderNo` VARCHAR(100) NULL,
   `PoSerial` VARCHAR(100) NULL,
-  `PoFree` VARCHAR(100) NULL,
-  `PoMRP` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `PoExcCode` VARCHAR(100) NULL,
-  `PoTaxCode` VARCHAR(100) NULL,
-  `PoRemark1` VARCHAR(100) NULL,
-  `PoRemark2` VARCHAR(100) NULL,
+  `PoPrdCode` VARCHAR(100) NULL,
   `PoQty` VARCHAR(100) NULL,
-  `PoPQty` DECIMAL(18,3) NULL,
+  `PoFree` VARCHAR(100) NULL,
   `PoDisc` VARCHAR(100) NULL,
+  `PoMRP` VARCHAR(100) NULL,
   `PoRate` VARCHAR(100) NULL,
   `PoAmount` VARCHAR(100) NULL,
+  `PoExcCode` VARCHAR(100) NULL,
   `PoExciseAmt` VARCHAR(100) NULL,
-  `PoTaxAmt` VARCHAR(100) NULL
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoTaxAmt` VARCHAR(100) NULL,
+  `PoRemark1` VARCHAR(100) NULL,
+  `PoRemark2` VARCHAR(100) NULL,
+  `PoPQty` DECIMAL(18,3) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode

@@ -111,6 +111,17 @@ namespace DRATAVIO.Tests
         /// </summary>
         static frmPurchase OpenPurchase()
         {
+            PurchaseData();
+            // as the login takes them from the company
+            GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
+            var f = new frmPurchase();
+            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static void PurchaseData()
+        {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
@@ -123,22 +134,18 @@ namespace DRATAVIO.Tests
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70003','INPUT SGST 6%','ACG10001')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','STRIP')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP','UNT70001',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL','UNT70001',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
-                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')" })
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70002','Purchase Order','PO/','',4,1,'PO/0001','FNY10001')" })
                     GeneralClass.SelectionQuery(s);
                 purchaseData = true;
             }
             SettingClass.CtrlSetting();
-            // as the login takes them from the company
-            GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
-            var f = new frmPurchase();
-            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
-            return f;
         }
 
         /// <summary>One line keyed in as a user does: product picked from the list, then batch to rate.</summary>
@@ -285,5 +292,90 @@ namespace DRATAVIO.Tests
             rep.Close();
             f.Close();
         }
-    }
+    
+        static frmPurOrder OpenOrder()
+        {
+            PurchaseData();
+            var f = new frmPurOrder();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        /// <summary>
+        /// One order line keyed in as a user does: the product as its list's row sets it (name and
+        /// code; the list's own query names Unit of both mProduct and mUnit, which the schema's
+        /// mProduct also holds), then quantity and rate, and the last detail box's Enter adds it.
+        /// </summary>
+        static void OrderLine(frmPurOrder f, string product, string code, string qty, string rate)
+        {
+            Dialogs.Answer(() =>
+            {
+                typeof(frmPurOrder).GetField("PrdName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, product);
+                typeof(frmPurOrder).GetField("CodePrd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, code);
+                Invoke(f, "txtProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Invoke(f, "txtProduct_Leave", null, EventArgs.Empty);
+                Set(f, "txtQty", qty); Set(f, "txtRate", rate);
+                Invoke(f, "txtProdRemark2_KeyDown", null, new KeyEventArgs(Keys.Return));
+            });
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+        }
+
+        static string SaveOrder()
+        {
+            var f = OpenOrder();
+            string no = C(f, "txtOrderNo").Text;
+            Set(f, "txtParty", "KRISHNA PHARMA");
+            Invoke(f, "txtParty_Leave", null, EventArgs.Empty);
+            OrderLine(f, "ASPIRIN", "PRD70001", "10", "20");
+            OrderLine(f, "BANDAGE", "PRD70002", "5", "40");
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Purchase Order Saved")), string.Join("|", Dialogs.Shown));
+            f.Close();
+            return no;
+        }
+
+        [Fact]
+        public void PurchaseOrderIsSaved()
+        {
+            string no = SaveOrder();
+            Assert.Equal("LDG70001", One("Select PoLdgCode from tPurOrder Where PoOrderNo='" + no + "'"));
+            Assert.Equal("2", One("Select count(*) from tPurOrderDetail Where PoOrderNo='" + no + "'"));
+            Assert.Equal("10.000", One("Select PoPQty from tPurOrderDetail Where PoOrderNo='" + no + "' and PoPrdCode='PRD70001'"));
+            Assert.Equal("448", One("Select PoGrandTotal from tPurOrder Where PoOrderNo='" + no + "'"));
+            Assert.Equal("48.00", One("Select PoTaxTax from tTaxPo Where PoOrderNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void PurchaseOrderIsListedAndPrinted()
+        {
+            string no = SaveOrder();
+            var f = OpenOrder();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            Assert.True(g.Visible);
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == no);
+            Assert.Equal("KRISHNA PHARMA", row.Cells[3].Value.ToString());
+            g.CurrentCell = row.Cells[0];
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptPurOrder>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(no, r["PoOrderNo"].ToString()));
+            rep.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseOrderWithoutSupplierGivesTheCodesMessage()
+        {
+            var f = OpenOrder();
+            string no = C(f, "txtOrderNo").Text;
+            OrderLine(f, "ASPIRIN", "PRD70001", "1", "20");
+            Call(f, "SAVE");
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from tPurOrder Where PoOrderNo='" + no + "'"));
+            f.Close();
+        }
+}
 }
