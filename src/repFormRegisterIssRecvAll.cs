@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repFormRegisterIssRecvAll()
 		{
+            Database.Tables[0].Name = "rFormRegister"; // the table the layout reads (frmFormRegisters fills it)
 		}
 		#endregion
 

@@ -137,7 +137,7 @@ namespace DRATAVIO.Tests
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','STRIP')",
                     "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP','UNT70001',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
                     "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL','UNT70001',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004')",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, Form) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004','C FORM')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')",
@@ -375,6 +375,48 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.Contains("Select Party Properly", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tPurOrder Where PoOrderNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>The forms register for a range: issuable forms (purchases), all parties, as Enter in the party box loads it.</summary>
+        static DataGridView FormRegister(frmFormRegisters f, string from, string to)
+        {
+            ((DateTimePicker)C(f, "dtpBillsFrom")).Value = DateTime.Parse(from);
+            ((DateTimePicker)C(f, "dtpBillsTo")).Value = DateTime.Parse(to);
+            Call(f, "dtpBillsTo_Leave", null, EventArgs.Empty);
+            ((ComboBox)C(f, "cbParty")).SelectedIndex = 0;
+            Call(f, "cbParty_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+            return (DataGridView)C(f, "dgvDetail");
+        }
+
+        [Fact]
+        public void FormRegisterShowsTheRangesPurchasesAndPrints()
+        {
+            string inward = SaveBill("KP-901");
+            // the register reads its grid's dates day first, as the regional setting it is made for does
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try { FormRegisterShows(inward); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        static void FormRegisterShows(string inward)
+        {
+            var f = Open<frmFormRegisters>();
+            Dialogs.Answer(() => ((ComboBox)C(f, "cbType")).SelectedIndex = 0);
+            Assert.Equal("C FORM", C(f, "cbForms").Text);
+            var g = FormRegister(f, "2026-04-01", "2027-03-31");
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "KP-901");
+            Assert.Equal("KRISHNA PHARMA", row.Cells[1].Value);
+            Assert.Equal(Convert.ToDecimal(One("Select round(PurTaxAmount+PurTaxTax,0) from tTaxPur Where PurTaxInwardNo='" + inward + "'")), Convert.ToDecimal(row.Cells[5].Value));
+            Assert.Equal(g.Rows.Count.ToString(), One("Select count(*) from rFormRegister"));
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["InvoiceNo"].ToString() == "KP-901");
+            rep.Close();
+            Assert.Equal(0, FormRegister(f, "2026-04-01", "2026-04-02").Rows.Count);
             f.Close();
         }
 }
