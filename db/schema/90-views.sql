@@ -4,8 +4,36 @@
 -- mProduct.CatCode = mCategory.CatCode.
 -- (Loaded after 85-program-updates.sql, so mLedger.* holds the columns the program adds.)
 
+-- V_ParMas: every column of mLedger (as 85-program-updates.sql leaves it) but AcgCode, which the
+-- registers and balance sheet join it with mAcGroup by GroupName and ask for AcgCode unqualified.
 CREATE VIEW V_ParMas AS
-SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
+SELECT mLedger.CompID, mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mLedger.Address,
+       mLedger.CntCode, mLedger.SttCode, mLedger.Pin, mLedger.DstCode, mLedger.PlcCode,
+       mLedger.Phone, mLedger.Fax, mLedger.Email, mLedger.Web, mLedger.ConPerson, mLedger.Mobile,
+       mLedger.Designation, mLedger.ConEMail, mLedger.ConPerson2, mLedger.Mobile2, mLedger.Tin,
+       mLedger.Cst, mLedger.Pan, mLedger.ServiceTax, mLedger.DLNo, mLedger.CrLimit, mLedger.CrDays,
+       mLedger.FollowUp, mLedger.BalanceType, mLedger.SaleRate, mLedger.TptCode, mLedger.Category,
+       mLedger.BnkCode, mLedger.Branch, mLedger.BankAdd, mLedger.IFSCCode, mLedger.BankAcNo,
+       mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mLedger.Address2,
+       mLedger.Address3, mLedger.TinHeading, mLedger.TinDate, mLedger.CstHeading, mLedger.CstDate,
+       mLedger.DlExpiry, mLedger.DLNo2, mLedger.Dl2expiry, mLedger.CrDaysForInt,
+       mLedger.InterestPer, mLedger.cdMonday, mLedger.cdTuesday, mLedger.cdWednesday,
+       mLedger.cdThursday, mLedger.cdFriday, mLedger.cdSaturday, mLedger.cdSunday, mLedger.MR,
+       mLedger.Route, mLedger.Area, mLedger.PartyBillingType, mLedger.TptType, mLedger.EngineNo,
+       mLedger.ChasisNo, mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo,
+       mLedger.InsuValidUpto, mLedger.BillDiscPer, mLedger.CreditBills, mLedger.PPDBillPer,
+       mLedger.PPDQtrPer, mLedger.QTDBillPer, mLedger.QTDQtrPer, mLedger.CODBillDay,
+       mLedger.CODQtrPer, mLedger.CalcType, mLedger.VehType, mLedger.VehSize, mLedger.UnionName,
+       mLedger.UnionAddress, mLedger.UnionAddress2, mLedger.UnionChairmanName,
+       mLedger.UnionChairmanMobile, mLedger.UnionExecutiveName, mLedger.UnionExecutiveMobile,
+       mLedger.UnionOfficePhoneNo, mLedger.UnionRegdNo, mLedger.BehtiWebsiteLink, mLedger.BehtiId,
+       mLedger.BehtiPass, mLedger.DriverLicenseNo, mLedger.DriverLicenseValidUpto, mLedger.VehMake,
+       mLedger.VehPermitNo, mLedger.VehPerIssuedFrom, mLedger.VehPerValidUpto, mLedger.LedgView,
+       mLedger.StIssueRate, mLedger.ShortNameCode, mLedger.GSTNo, mLedger.ExciseRegNo,
+       mLedger.LdgDateOfBirth, mLedger.LdgDateOfMarriage, mLedger.DelvGstNo, mLedger.DelvState,
+       mLedger.LdgGstType, mLedger.LdgAadharNo, mLedger.VehPerValidFrom,
+       mLedger.VehPerValidInStates, mLedger.VehModel, mLedger.LdgStatus, mLedger.TdsType,
+       mLedger.VehFitnessCertNo, mLedger.VehFitnessValidUpto, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
        mPlace.Place, mTransporter.Transporter, mDistrict.District
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
@@ -456,8 +484,17 @@ FROM tPrnFinishTransfer;
 -- Ledgers and stock.
 
 -- the party ledger; PlSerial puts a day's opening entry before its other entries
+-- The ledgers, registers and balance sheet read a posting's debit as PLsTotal and its credit as
+-- PLpTotal from this view alone (never PLDebit/PLCredit), while the screens' own balances take
+-- (PLsTotal+PLDebit)-(PLpTotal+PLCredit) from tPartyLedger: so the view folds the voucher
+-- columns into the bill columns.
 CREATE VIEW V_ParLed3 AS
-SELECT tPartyLedger.*, CASE WHEN tPartyLedger.PLTranType = 'Opening' THEN 0 ELSE 1 END AS PlSerial
+SELECT tPartyLedger.CompId, tPartyLedger.PLTranType, tPartyLedger.PLLdgCode, tPartyLedger.PLInvoiceNo,
+       tPartyLedger.PLInwardNo, tPartyLedger.PLTranNo, tPartyLedger.PLTranDate,
+       IFNULL(tPartyLedger.PLpTotal, 0) + IFNULL(tPartyLedger.PLCredit, 0) AS PLpTotal,
+       IFNULL(tPartyLedger.PLsTotal, 0) + IFNULL(tPartyLedger.PLDebit, 0) AS PLsTotal,
+       tPartyLedger.PLCredit, tPartyLedger.PLDebit, tPartyLedger.FnYrCode,
+       CASE WHEN tPartyLedger.PLTranType = 'Opening' THEN 0 ELSE 1 END AS PlSerial
 FROM tPartyLedger;
 
 -- stock in hand of each product

@@ -130,7 +130,8 @@ namespace DRATAVIO.Tests
                 foreach (var s in new[] {
                     "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70001','SUNDRY CREDITORS','CURRENT LIABILITIES')",
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) values ('COID1001','LDG70001','KRISHNA PHARMA','STT10001','ACG70001','On Account',0)",
-                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG10001')",
+                    "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70002','Purchase','PRIMARY')",
+                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG70002')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70003','INPUT SGST 6%','ACG10001')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
@@ -417,6 +418,27 @@ namespace DRATAVIO.Tests
             Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["InvoiceNo"].ToString() == "KP-901");
             rep.Close();
             Assert.Equal(0, FormRegister(f, "2026-04-01", "2026-04-02").Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseRegisterShowsTheMonthsPurchasesAndPrints()
+        {
+            SaveBill("KP-951");
+            DateTime day = Convert.ToDateTime(One("Select PurInwardDate from tPurchase Where PurInvoiceNo='KP-951'"));
+            var f = Open<frmPurchaseRegister>();
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            Assert.Equal(12, g.Rows.Count);
+            // what the purchase accounts were debited with in the bill's month (the bills of this class), and nothing in the others
+            decimal debit = Convert.ToDecimal(One("Select sum(PLDebit) from tPartyLedger Where PLLdgCode='LDG70002' and month(PLTranDate)=" + day.Month));
+            int month = (day.Month - GeneralClass.FinYrSt.Month + 12) % 12;
+            Assert.Equal(debit, Convert.ToDecimal(g.Rows[month].Cells["Debit"].Value));
+            Assert.All(g.Rows.Cast<DataGridViewRow>().Where(r => r.Index != month), r => Assert.Equal(0m, Convert.ToDecimal(r.Cells["Debit"].Value)));
+            Assert.Equal(debit, Convert.ToDecimal(C(f, "txtTotalDr").Text));
+            Call(f, "PRINT");
+            Assert.Equal("12", One("Select count(*) from rSaleReg"));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptMasters);
             f.Close();
         }
 }
