@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repSaleRegAc()
 		{
+            Database.Tables[0].Name = "rSaleReg"; // the table the layout reads (the sales and purchase registers fill it)
 		}
 		#endregion
 

@@ -166,5 +166,28 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+
+        [Fact]
+        public void SalesRegisterShowsTheMonthsSalesAndPrints()
+        {
+            ReportData.Ready();
+            // the Sales accounts and what S1's sale amount posted to its tax's sales ledger (as frmSale writes it)
+            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10009", "GroupName", "Sales", "UnderGroup", "PRIMARY");
+            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40009", "Party", "SALES GST 18%", "AcgCode", "ACG10009");
+            Row("tPartyLedger", "CompId", "COID1001", "PLTranType", "Sale Amount", "PLLdgCode", "LDG40009", "PLInvoiceNo", "S1", "PLTranNo", "S1", "PLTranDate", Day1, "PLCredit", 1000, "FnYrCode", "FNY10001");
+            var f = Open<frmSalesRegister>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(12, g.Rows.Count);
+            Assert.Equal("May, 2026", Cell(g, 1, 0));
+            Assert.Equal(1000m, Dec(Cell(g, 1, 2)));
+            Assert.All(g.Rows.Cast<DataGridViewRow>().Where(r => r.Index != 1), r => Assert.Equal(0m, Dec(r.Cells[2].Value)));
+            Assert.Equal(1000m, Dec(C(f, "txtTotalCr").Text));
+            Call(f, "PRINT");
+            var rows = ViewerRows();
+            Assert.Equal(12, rows.Length);
+            Assert.Equal(1000m, Dec(rows.Single(r => r["Particulars"].ToString() == "May, 2026")["Credit"]));
+            f.Close();
+        }
     }
 }
