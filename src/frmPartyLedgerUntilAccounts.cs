@@ -14,6 +14,10 @@ namespace DRATAVIO
     {
         private Label lblParty = new Label { Name = "lblParty", Dock = DockStyle.Fill };
 
+        public delegate void DoubleClickBtn(String Bno);
+        /// <summary>Hands a booking number to the booking form opened from the ledger.</summary>
+        public static event DoubleClickBtn jif;
+
         public frmPartyLedger()
         {
             Controls.Add(lblParty);
