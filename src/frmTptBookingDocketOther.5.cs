@@ -1,0 +1,137 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// Members of this docket screen that stand in no piece (gaps, written from their callers and
+    /// from the sibling docket and vehicle booking screens): the form's fields, its constructor and
+    /// Load, fillCombos, fillBookingNos, MakeTotalAndGrandTotal and ValidationCheck.
+    /// </summary>
+    public partial class frmTptBookingDocketOther
+    {
+        string SQL = "", AcTranType = "", CodeParty = "";
+        OleDbTransaction OlTrSave = null;
+        string BrokCode = "", CashBankCode = "", CatCode = "", ConsigneeCode = "", ConsignorCode = "", FromStnCode = "", FromStnName = "";
+        string PHDCode = "", PName = "", TaxCode = "", ToStnCode = "", ToStnName = "", UnitCode = "", Vcode = "", Vname = "";
+        bool StatusCheck = false, CancelMode = false;
+        decimal OldGrGrandTotal = 0;
+        DataTable dtCashBank, dtCategorys, dtPhoneDir, dtTax, dtUnits;
+
+        public frmTptBookingDocketOther()
+        {
+            InitializeComponent();
+        }
+
+        private void frmTptBookingDocketOther_Load(object sender, EventArgs e)
+        {
+            this.Top = 5;
+            this.Left = 65;
+            if (DateTime.Now < GeneralClass.FinyrEnd)
+            {
+                dtpBookingDate.Value = DateTime.Now;
+                dtpGRDate.Value = DateTime.Now;
+                dtpChallan.Value = DateTime.Now;
+            }
+            else
+            {
+                dtpBookingDate.Value = GeneralClass.FinyrEnd;
+                dtpGRDate.Value = GeneralClass.FinyrEnd;
+                dtpChallan.Value = GeneralClass.FinyrEnd;
+            }
+            RefreshForm();
+            // opened from a list or ledger double click: the chosen booking is loaded over the new screen
+            if (GeneralClass.isfromDoubleclick)
+                fillBookedEntry(GeneralClass.BillChhNoForOpen);
+        }
+
+        private void fillCombos()
+        {
+            SQL = " Select LdgCode, Party, GroupName, LdgCode as PLLdgCode from V_ParMas Where GroupName IN ('CASH-IN-HAND','BANK ACCOUNTS') Order by Party ";
+            dtCashBank = GeneralClass.SelectionQuery(SQL);
+            cbCashBank.Items.Clear();
+            foreach (DataRow r in dtCashBank.Rows) cbCashBank.Items.Add(r["Party"].ToString());
+
+            SQL = " Select CatCode, Category from mCategory Where CompId='" + GeneralClass.CompID + "' Order by Category ";
+            dtCategorys = GeneralClass.SelectionQuery(SQL);
+            cbCategory.Items.Clear();
+            foreach (DataRow r in dtCategorys.Rows) cbCategory.Items.Add(r["Category"].ToString());
+
+            if (GeneralClass.JointMastersReqrd == "True")
+                SQL = " Select Unit, UntCode from mUnit Where CompId='" + GeneralClass.CompID + "' Order by Unit ";
+            else
+                SQL = " Select Unit, UntCode from mUnit Order by Unit ";
+            dtUnits = GeneralClass.SelectionQuery(SQL);
+            cbUnit.Items.Clear();
+            foreach (DataRow r in dtUnits.Rows) cbUnit.Items.Add(r["Unit"].ToString());
+
+            SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType NOT IN ('TDS') Order by TaxName ";
+            dtTax = GeneralClass.SelectionQuery(SQL);
+            cbTax.Items.Clear();
+            foreach (DataRow r in dtTax.Rows) cbTax.Items.Add(r["TaxName"].ToString());
+
+            SQL = " Select PhdCode, PhdName from mPhoneDirectory Order by PhdName ";
+            dtPhoneDir = GeneralClass.SelectionQuery(SQL);
+            cbPhoneDirectory.Items.Clear();
+            foreach (DataRow r in dtPhoneDir.Rows) cbPhoneDirectory.Items.Add(r["PhdName"].ToString());
+
+            SQL = " Select Party from mLedger Where TptType IN ('Vehicle','Self Vehicle') Order by Party ";
+            DataTable dtVeh = GeneralClass.SelectionQuery(SQL);
+            cbVehicle.Items.Clear();
+            foreach (DataRow r in dtVeh.Rows) cbVehicle.Items.Add(r["Party"].ToString());
+        }
+
+        private void fillBookingNos()
+        {
+            SQL = " Select DocBookingNo from tptBookingDocket Where DocBookType='OTHER' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' order by DocBookingNo Desc ";
+            DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+            cbBookingNo.DataSource = (from DataRow dr in dt1.AsEnumerable() select dr["DocBookingNo"].ToString()).ToList();
+            cbBookingNo.Text = null;
+        }
+
+        /// <summary>
+        /// Total = freight + the charges of the GR; tax is the selected rate on the total; grand total
+        /// = total + tax (rounded when the setting asks).
+        /// </summary>
+        private void MakeTotalAndGrandTotal()
+        {
+            decimal total = Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtHamali.Text) + Convert.ToDecimal(txtLocal.Text)
+                + Convert.ToDecimal(txtLrCharges.Text) + Convert.ToDecimal(txtDoorDelivery.Text) + Convert.ToDecimal(txtPackAndForwrd.Text)
+                + Convert.ToDecimal(txtCod.Text);
+            txtTotal.Text = Math.Round(total, 2).ToString();
+            DataRow taxRow = dtTax == null ? null : dtTax.AsEnumerable().FirstOrDefault(r => r["TaxName"].ToString() == cbTax.Text);
+            if (taxRow != null)
+                txtTax.Text = Math.Round((Convert.ToDecimal(taxRow["TaxPer"]) / 100) * total, 2).ToString();
+            txtGrandTotal.Text = Math.Round(total + Convert.ToDecimal(txtTax.Text), 2).ToString();
+            AutoRound();
+        }
+
+        void ValidationCheck()
+        {
+            if (txtFromStation.Text.Trim() == "" || FromStnCode == "")
+                throw new ArgumentException("From Station Not Selected");
+            if (txtToStation.Text.Trim() == "" || ToStnCode == "")
+                throw new ArgumentException("To Station Not Selected");
+            if (txtConsignor.Text.Trim() == "" || ConsignorCode == "")
+                throw new ArgumentException("Consignor Not Selected");
+            if (txtConsignee.Text.Trim() == "" || ConsigneeCode == "")
+                throw new ArgumentException("Consignee Not Selected");
+            if (txtGRNo.Text.Trim() == "")
+                throw new ArgumentException("Enter G.R. No.");
+            if (!StatusCheck)
+            {
+                SQL = " Select DocBookingNo from tptBookingDocket Where DocBookingNo='" + cbBookingNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
+                if (GeneralClass.DataCheck(SQL))
+                    throw new ArgumentException("This Booking No. is Already Saved");
+                SQL = " Select DocBookingNo from tptBookingDocket Where DocLrNo='" + txtGRNo.Text.Trim().Replace("'", "''") + "' and DocBookType='OTHER' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                if (GeneralClass.DataCheck(SQL))
+                    throw new ArgumentException("This G.R.No. is Already Saved");
+            }
+            if (dtpBookingDate.Value < GeneralClass.FinYrSt || dtpBookingDate.Value > GeneralClass.FinyrEnd)
+                throw new ArgumentException("Booking Date is Out of Financial Year ! Can't Save !!");
+        }
+    }
+}
