@@ -111,7 +111,7 @@ namespace DRATAVIO
                 cbPhoneDirectory.SelectedIndex = -1;
                 try
                 {
-                    cbPhoneDirectory.Text = dtPhoneDir.AsEnumerable().Where(d => (d["PhdCode"].ToString() == Convert.ToString(dt.Rows[0][47]))).Select(d => d["PhdName"].ToString()).First();
+                    cbPhoneDirectory.Text = dtPhoneDir.AsEnumerable().Where(d => (d["PhdCode"].ToString() == Convert.ToString(dt.Rows[0]["DocPHD"]))).Select(d => d["PhdName"].ToString()).First();
                     cbPhoneDirectory.Visible = true;
                     lblPhoneDirectory.Visible = true;
                 }
@@ -150,7 +150,7 @@ namespace DRATAVIO
                 {
                     // An unknown or null transport mode leaves the combo unchanged instead of
                     // stopping the load.
-                    cbModeOfTransport.Text = dtTransMode.AsEnumerable().Where(d => (d["MotCode"].ToString() == Convert.ToString(dt.Rows[0]["DocModeOfTranspot"]))).Select(d => d["MotName"].ToString()).First();
+                    cbModeOfTransport.Text = dtTransMode.AsEnumerable().Where(d => (d["MotCode"].ToString() == Convert.ToString(dt.Rows[0]["DocMotCode"]))).Select(d => d["MotName"].ToString()).First();
                 }
                 catch (Exception) { }
                 // The detail rows for multiple categories are shared through ClassForLocVar. Other

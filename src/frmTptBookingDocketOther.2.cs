@@ -103,7 +103,7 @@ namespace DRATAVIO
                             // this form does not set, and the last column marks the docket as
                             // OTHER.
                             SQL = "" +
-                            " Insert into tptBookingDocket Values(?,?,?, ?," +
+                            " Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocFromStn, DocToStn, DocPartyBillNo, DocPartyBillDate, DocDeleveryMode, DocPayMode, DocConsignee, DocConsignor, DocCatCode, DocNoOfCase, DocBillingOn, DocActualWeight, DocChargedWeight, DocUntCode, DocRate, DocFreight, DocHamali, DocLocal, DocLrCharges, DocDoorDeleveryCharge, DocPackAndForw, DocCOD, DocTotalAmount, DocTaxCode, DocTax, DocGrandTotal, DocChallan, DocInvoice, DocDelevery, DocDeleveryDoneBy, DocOther1, DocOther2, DocOther3, DocDeleveryDate, DocInvoiceNo, DocPartyRefNo, DocPartyBillValue, DocChallanNo, DocType, DocArrivalDate, DocUnloadingDate, DocRemarks, DocServiceTaxPaidBy, DocRemark1, DocRemark2, DocCCAttached, DocPHD, DocCancel, DocSuppleInvGen, DocSuppleInvNo, DocVehRate, DocAdvParty, DocBookType) Values(?,?,?, ?," +
                             "?,?,?, ?," +
                             " ?,?,?,?, ?," +
                             "?,?,?,?,?,  ?, ?, ?,?,?,?,  ?,?,?,?,?,  ?,?,?,?," + 0 + "," + 0 + "," + 0 + ",  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + ",?,' ',?,  ?,?,?,'1900-01-01','1900-01-01',' ', ?" +
@@ -138,26 +138,26 @@ namespace DRATAVIO
                                 // so the lorry receipt insert would run a second time.
                                 if (cbPayMode.SelectedIndex == 0)
                                 {
-                                    SQL = " Insert into tptDocChallan Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?," + "0" + "," + "0" + ",  ?,?,?,?,'ToBePaid' ," + "0" + ",'','',?) "; 
+                                    SQL = " Insert into tptDocChallan (CompId, FnYrCode, tSchSno, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchVehCode, tSchGrandTotal, tSchRemarks, tSchRoadPermit, tSchTotalCase, tSchTotalWeight, tSchFreightVeh, tSchAdvanceVeh, tSchChequeNo, tSchChequeDate, tSchBrokCode, tSchTotToPay, tSchTotPaid, tSchTotToBB, tSchVasuli, tSchFromStn, tSchToStn, tSchVehBalanceMode, tSchCancel, tSchLoadingSlipNo, tSchChallanType, tSchExpecDelv) Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?," + "0" + "," + "0" + ",  ?,?,?,?,'ToBePaid' ," + "0" + ",'','',?) "; 
                                     // The argument count here must match the ? count of every
                                     // variant, since each branch passes the same list.
                                     AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtSno.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), ConsigneeCode, Vcode, txtGrandTotal.Text, txtNoOfCase.Text, txtChargedWeight.Text, txtFreightVeh.Text, txtAdvancePaid.Text, txtChequeNo.Text, dtpCheque.Value.ToString("yyyy-MM-dd"), BrokCode, txtGrandTotal.Text, txtVasuli.Text, FromStnCode, ToStnCode, dtpDelevery.Value.ToString("yyyy-MM-dd"));
                                 }
                                 else if (cbPayMode.SelectedIndex == 1)
                                 {
-                                    SQL = " Insert into tptDocChallan Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?,?,  " + "0" + "," + "0" + ",?,?,?,'ToBePaid'," + "0" + ",'','',?) ";
+                                    SQL = " Insert into tptDocChallan (CompId, FnYrCode, tSchSno, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchVehCode, tSchGrandTotal, tSchRemarks, tSchRoadPermit, tSchTotalCase, tSchTotalWeight, tSchFreightVeh, tSchAdvanceVeh, tSchChequeNo, tSchChequeDate, tSchBrokCode, tSchTotToPay, tSchTotPaid, tSchTotToBB, tSchVasuli, tSchFromStn, tSchToStn, tSchVehBalanceMode, tSchCancel, tSchLoadingSlipNo, tSchChallanType, tSchExpecDelv) Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?,?,  " + "0" + "," + "0" + ",?,?,?,'ToBePaid'," + "0" + ",'','',?) ";
                                     AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtSno.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), ConsigneeCode, Vcode, txtGrandTotal.Text, txtNoOfCase.Text, txtChargedWeight.Text, txtFreightVeh.Text, txtAdvancePaid.Text, txtChequeNo.Text, dtpCheque.Value.ToString("yyyy-MM-dd"), BrokCode, txtGrandTotal.Text, txtVasuli.Text, FromStnCode, ToStnCode, dtpDelevery.Value.ToString("yyyy-MM-dd"));
                                 }
                                 else if (cbPayMode.SelectedIndex == 2)
                                 {
-                                    SQL = " Insert into tptDocChallan Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?," + "0" + ",?,  " + "0" + ",?,?,?,'ToBePaid'," + "0" + " ,'','',?) ";
+                                    SQL = " Insert into tptDocChallan (CompId, FnYrCode, tSchSno, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchVehCode, tSchGrandTotal, tSchRemarks, tSchRoadPermit, tSchTotalCase, tSchTotalWeight, tSchFreightVeh, tSchAdvanceVeh, tSchChequeNo, tSchChequeDate, tSchBrokCode, tSchTotToPay, tSchTotPaid, tSchTotToBB, tSchVasuli, tSchFromStn, tSchToStn, tSchVehBalanceMode, tSchCancel, tSchLoadingSlipNo, tSchChallanType, tSchExpecDelv) Values(?,?,?,?, ?,?,?,?,'', ' ',?,?,?, ?, ?,?,?," + "0" + ",?,  " + "0" + ",?,?,?,'ToBePaid'," + "0" + " ,'','',?) ";
                                     AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtSno.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), ConsigneeCode, Vcode, txtGrandTotal.Text, txtNoOfCase.Text, txtChargedWeight.Text, txtFreightVeh.Text, txtAdvancePaid.Text, txtChequeNo.Text, dtpCheque.Value.ToString("yyyy-MM-dd"), BrokCode, txtGrandTotal.Text, txtVasuli.Text, FromStnCode, ToStnCode, dtpDelevery.Value.ToString("yyyy-MM-dd"));
                                 }
 
                                 cmd.CommandText = SQL;
                                 cmd.ExecuteNonQuery();
 
-                                SQL = " Insert Into tptDocChallanDetails Values(?,?,?, ?,?,' ') ";
+                                SQL = " Insert Into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo, tSchAmount, tSchItem) Values(?,?,?, ?,?,' ') ";
                                 cmd.CommandText = SQL;
                                 AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtChallanNo.Text, txtGRNo.Text, txtGrandTotal.Text);
                                 cmd.ExecuteNonQuery();

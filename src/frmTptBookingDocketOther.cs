@@ -110,7 +110,7 @@ namespace DRATAVIO
                 try
                 {
                     cbPhoneDirectory.Text = (from DataRow d in dtPhoneDir.AsEnumerable()
-                                             where d["PhdCode"].ToString() == dt.Rows[0]["DocPhoneDir"].ToString()
+                                             where d["PhdCode"].ToString() == dt.Rows[0]["DocPHD"].ToString()
                                              select d["PhdName"].ToString()).First();
                     cbPhoneDirectory.Visible = true;
                     lblPhoneDirectory.Visible = true;

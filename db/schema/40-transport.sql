@@ -2,51 +2,53 @@
 -- Column order follows the positional inserts of the code; columns the program adds itself
 -- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
 
--- positional insert widths differ: 60 values (frmTptBookingDocketOther.2.cs), 72 values (frmTptBookingDocket.3.cs)
--- added at run time (frmSettings): DocPartyRefNo, DocPartyBillValue, DocChallanNo, DocType, DocArrivalDate, DocUnloadingDate, DocRemarks, DocServiceTaxPaidBy, DocRemark1, DocRemark2, DocCCAttached, DocPHD, DocCancel, DocSuppleInvGen, DocSuppleInvNo, DocVehRate, DocAdvParty, DocBookType, DocToStn2, DocImpExpType, DocContainerNo, DocSealNo, DocEwayBillNo, DocRevCharge, DocMotCode, DocAdvPartyCashBank, DocAdvPartyChequeNo, DocAdvPartyChequeDate, DocSerial, DocSeries
+-- Column order follows the positional inserts (frmTptBookingDocket.3.cs: 72 values; the program adds
+-- DocPartyRefNo … DocSeries in 85-program-updates.sql). DocId is an identity: a positional insert
+-- leaves it out, as in SQL Server, and `Select *` reads it first (the screens read from index 3).
 CREATE TABLE `tptBookingDocket` (
-  `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `DocLrNo` VARCHAR(100) NULL,
+  `DocId` INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `DocBookingNo` VARCHAR(20) NULL,
   `DocBookingDate` DATETIME NULL,
-  `DocBookingNo` VARCHAR(100) NULL,
+  `DocLrNo` VARCHAR(20) NULL,
   `DocLrDate` DATETIME NULL,
-  `DocParty` VARCHAR(100) NULL,
-  `DocFromStn` VARCHAR(100) NULL,
-  `DocToStn` VARCHAR(100) NULL,
-  `DocChallan` VARCHAR(100) NULL,
+  `DocParty` VARCHAR(10) NULL,
+  `DocFromStn` VARCHAR(10) NULL,
+  `DocToStn` VARCHAR(10) NULL,
+  `DocPartyBillNo` VARCHAR(50) NULL,
   `DocPartyBillDate` DATETIME NULL,
-  `DocInvoice` VARCHAR(100) NULL,
-  `DocDoorDeleveryCharge` VARCHAR(100) NULL,
-  `DocConsignee` VARCHAR(100) NULL,
-  `DocConsignor` VARCHAR(100) NULL,
-  `DocCatCode` VARCHAR(100) NULL,
-  `DocLrCharges` DECIMAL(18,2) NULL,
-  `DocHamali` VARCHAR(100) NULL,
-  `DocTotalAmount` DECIMAL(18,2) NULL,
-  `DocTax` DECIMAL(18,2) NULL,
-  `DocUntCode` VARCHAR(100) NULL,
-  `DocGrandTotal` DECIMAL(18,2) NULL,
-  `DocActualWeight` DECIMAL(18,3) NULL,
-  `DocChargedWeight` DECIMAL(18,3) NULL,
-  `DocRate` DECIMAL(18,4) NULL,
-  `DocFreight` DECIMAL(18,2) NULL,
-  `DocPackAndForw` DECIMAL(18,2) NULL,
-  `DocCOD` DECIMAL(18,2) NULL,
-  `DocPayMode` DECIMAL(18,2) NULL,
-  `DocPartyBillNo` DECIMAL(18,2) NULL,
-  `DocTaxCode` VARCHAR(100) NULL,
-  `DocDeleveryMode` DECIMAL(18,2) NULL,
-  `DocNoOfCase` DECIMAL(18,2) NULL,
-  `DocBillingOn` DECIMAL(18,2) NULL,
-  `DocDelevery` DECIMAL(18,2) NULL,
-  `Col36` DECIMAL(18,2) NULL,
-  `Col37` DECIMAL(18,2) NULL,
-  `Col38` DECIMAL(18,2) NULL,
-  `Col39` DECIMAL(18,2) NULL,
-  `Col40` DECIMAL(18,2) NULL,
+  `DocDeleveryMode` VARCHAR(20) NULL,
+  `DocPayMode` VARCHAR(20) NULL,
+  `DocConsignee` VARCHAR(10) NULL,
+  `DocConsignor` VARCHAR(10) NULL,
+  `DocCatCode` VARCHAR(10) NULL,
+  `DocNoOfCase` BIGINT NOT NULL DEFAULT 0,
+  `DocBillingOn` VARCHAR(20) NULL,
+  `DocActualWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `DocChargedWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `DocUntCode` VARCHAR(10) NULL,
+  `DocRate` DECIMAL(12,4) NOT NULL DEFAULT 0,
+  `DocFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocHamali` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocLocal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocLrCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocDoorDeleveryCharge` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocPackAndForw` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocCOD` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocTotalAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocTaxCode` VARCHAR(10) NULL,
+  `DocTax` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocChallan` BOOLEAN NOT NULL DEFAULT 0,
+  `DocInvoice` BOOLEAN NOT NULL DEFAULT 0,
+  `DocDelevery` BOOLEAN NOT NULL DEFAULT 0,
+  `DocDeleveryDoneBy` VARCHAR(50) NULL,
+  `DocOther1` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocOther2` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocOther3` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `DocDeleveryDate` DATETIME NULL,
-  `DocLocal` VARCHAR(100) NULL
+  `DocInvoiceNo` VARCHAR(20) NULL
 );
 
 -- added at run time (frmSettings): DocUrOthCharges, DocUrLoadingAmt, DocUrExtraAmt
@@ -56,16 +58,17 @@ CREATE TABLE `tptBookingDocketDelvDet` (
   `FnYrCode` VARCHAR(100) NULL
 );
 
+-- the categories of a GR when more than one is booked (frmTptBookingDocket.3.cs)
 CREATE TABLE `tptBookingDocketDetail` (
-  `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `DocActualWeight` DECIMAL(18,3) NULL,
-  `DocCatCode` VARCHAR(100) NULL,
-  `DocUntCode` VARCHAR(100) NULL,
-  `DocBookingNo` VARCHAR(100) NULL,
-  `DocSerial` VARCHAR(100) NULL,
-  `DocNoOfCase` VARCHAR(100) NULL,
-  `DocChargedWeight` VARCHAR(100) NULL
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `DocSerial` INT NOT NULL DEFAULT 0,
+  `DocBookingNo` VARCHAR(20) NULL,
+  `DocCatCode` VARCHAR(10) NULL,
+  `DocUntCode` VARCHAR(10) NULL,
+  `DocNoOfCase` BIGINT NOT NULL DEFAULT 0,
+  `DocActualWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `DocChargedWeight` DECIMAL(12,3) NOT NULL DEFAULT 0
 );
 
 -- added at run time (frmSettings): DorTdsCode, DorTdsAmt
@@ -75,40 +78,80 @@ CREATE TABLE `tptBookingRecvdDocketDelvDet` (
   `CompId` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): LhcNo, Size, BillingOn, LoadingSlipNo, LsSno, EntryTaxTpt, BehtiCharge, EntryTaxVeh, UnloadingDate, UntCode, VasuliTpt, VasuliVeh, VasuliMode, OrderNo, EGPNo, UnloadingTpt, UnloadingVeh, DeleveryMode, ChallanDone, FeulVeh, AdvanceBankTpt, AdvanceBankLdgCodeTpt, AdvanceBankChequeNoTpt, AdvanceBankChequeDateTpt, TdsTpt, TdsTptCode, TdsVeh, TdsVehCode, FnYrCode
+-- the booking screen (frmTptBooking) writes it naming its columns; the program adds LhcNo …
+-- TdsVehCode in 85-program-updates.sql. V_TptBooking gives the columns in the order the screen reads them.
 CREATE TABLE `tptBookingRegister` (
-  `BookingNo` VARCHAR(100) NULL,
-  `ToStation` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `LrNo` VARCHAR(100) NULL,
-  `Consignee` VARCHAR(100) NULL,
-  `Consignor` VARCHAR(100) NULL,
-  `BookingDate` DATETIME NULL
+  `BookingNo` VARCHAR(20) NULL,
+  `BookingDate` DATETIME NULL,
+  `LrNo` VARCHAR(20) NULL,
+  `LrDate` DATETIME NULL,
+  `Party` VARCHAR(10) NULL,
+  `FromStation` VARCHAR(10) NULL,
+  `GrossAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `AdvanceRecv` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `MamulPaid` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `LoadingTpt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `RemarksTpt` VARCHAR(100) NULL,
+  `Freight` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `AdvancePaid` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `Commission` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `CommMode` VARCHAR(10) NULL,
+  `MamulRecd` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `LoadingVeh` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `Broker` VARCHAR(10) NULL,
+  `VehCode` VARCHAR(10) NULL,
+  `ReachDate` DATETIME NULL,
+  `ReceivingDate` DATETIME NULL,
+  `CompId` VARCHAR(8) NULL,
+  `DeleveryDate` DATETIME NULL,
+  `RemarksVeh` VARCHAR(100) NULL,
+  `Particulars` VARCHAR(100) NULL,
+  `NoOfCase` BIGINT NOT NULL DEFAULT 0,
+  `Weight` VARCHAR(20) NULL,
+  `PayMode` VARCHAR(20) NULL,
+  `BillNo` VARCHAR(50) NULL,
+  `BillDate` DATETIME NULL,
+  `AdvanceRecvType` VARCHAR(10) NULL,
+  `ExtraDaysTpt` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `ExtraRateTpt` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `ExtraAmountTpt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `ExtraTypeTpt` VARCHAR(20) NULL,
+  `ShortAmtTpt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `ExtraDaysVeh` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `ExtraRateVeh` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `ExtraAmountVeh` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `ExtraTypeVeh` VARCHAR(20) NULL,
+  `ShortAmtVeh` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `FnYrCode` VARCHAR(8) NULL,
+  `VehType` VARCHAR(50) NULL,
+  `ToStation` VARCHAR(10) NULL,
+  `Consignee` VARCHAR(20) NULL,
+  `Consignor` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 28 values (frmTptBookingDocketOther.2.cs), 49 values (frmTptBookingDocket.3.cs, frmTptDocketChallan.cs)
--- added at run time (frmSettings): tSchRoadPermit, tSchTotalCase, tSchTotalWeight, tSchFreightVeh, tSchAdvanceVeh, tSchChequeNo, tSchChequeDate, tSchBrokCode, tSchTotToPay, tSchTotPaid, tSchTotToBB, tSchVasuli, tSchFromStn, tSchToStn, tSchVehBalanceMode, tSchCancel, tSchLoadingSlipNo, tSchChallanType, tSchExpecDelv, tSchLateDays, tSchFine, tSchAdvanceVehCash, tSchBookingType, tSchVasuliRecdType, tSchrChallanEntryType, tSchBaseOn, tSchChargedWeight, tSchRate, tSchFeulPaid, tSchDeductionVeh, tSchTdsCode, tSchTdsVeh, tSchDoorDelvChrgsTot, tSchOtherChrgsTot, tSchCommPer, tSchComission, tSchCommBaseOn, tSchAmtEffectOf, tSchChallanMode, tSchChallanRecvNo
+-- Column order follows the positional inserts (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs: 49 values;
+-- the program adds tSchRoadPermit … tSchChallanRecvNo in 85-program-updates.sql).
 CREATE TABLE `tptDocChallan` (
-  `tSchChallanNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `tSchGrandTotal` DECIMAL(18,2) NULL,
-  `CompId` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `tSchSno` INT NOT NULL DEFAULT 0,
+  `tSchChallanNo` VARCHAR(20) NULL,
   `tSchChallanDate` DATETIME NULL,
-  `tSchLdgCode` VARCHAR(100) NULL,
-  `tSchVehCode` VARCHAR(100) NULL,
-  `tSchSno` INT NULL,
-  `Col9` VARCHAR(100) NULL
+  `tSchLdgCode` VARCHAR(10) NULL,
+  `tSchVehCode` VARCHAR(10) NULL,
+  `tSchGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchRemarks` VARCHAR(100) NULL
 );
 
--- positional insert widths differ: 6 values (frmTptBookingDocketOther.2.cs), 12 values (frmTptBookingDocket.3.cs, frmTptDocketChallan.cs)
--- added at run time (frmSettings): tSchEntType, tSchBookingNo, tSchFromPur, tSchPurInwNo, tSchDoorDelvChrgs, tSchOtherChrgs
+-- positional inserts of 12 values (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs); the program adds
+-- tSchEntType … tSchOtherChrgs in 85-program-updates.sql.
 CREATE TABLE `tptDocChallanDetails` (
-  `tSchChallanNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `tSchLrNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `tSchAmount` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `tSchChallanNo` VARCHAR(20) NULL,
+  `tSchLrNo` VARCHAR(20) NULL,
+  `tSchAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchItem` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): tSchrFreightTot, tSchrDoorDelvTot, tSchrOtherChrgsTot, tSchrPhdCode
@@ -248,18 +291,18 @@ CREATE TABLE `tptGrTrackStatus` (
   `ExpctDelvDate` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- positional inserts of 11 values (frmTptBookingDocket.3.cs, frmTptBookingDocketOther.2.cs); the program adds FnYrCode.
 CREATE TABLE `tptLRdetail` (
-  `InvoiceNo` VARCHAR(100) NULL,
-  `BookingNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `LRNo` VARCHAR(20) NULL,
   `LRDate` DATETIME NULL,
-  `Party` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
-  `LRAmount` DECIMAL(18,2) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `LRNo` VARCHAR(100) NULL,
-  `ToStnCode` VARCHAR(100) NULL,
-  `VehCode` VARCHAR(100) NULL
+  `Party` VARCHAR(10) NULL,
+  `BookingNo` VARCHAR(20) NULL,
+  `LRAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `InvoiceNo` VARCHAR(20) NULL,
+  `Available` INT NOT NULL DEFAULT 1,
+  `ToStnCode` VARCHAR(10) NULL,
+  `VehCode` VARCHAR(10) NULL
 );
 
 -- added at run time (frmSettings): ThrPurBookingNo
@@ -555,3 +598,8 @@ CREATE TABLE `tptVehOtherDetailSelf` (
   `CompID` VARCHAR(100) NULL
 );
 
+-- modes of transport a GR can name (frmTptBookingDocket, when TptTransportModeInBoookingReqrd)
+CREATE TABLE `mModeOfTransport` (
+  `MotCode` VARCHAR(10) NULL,
+  `MotName` VARCHAR(50) NULL
+);

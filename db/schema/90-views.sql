@@ -591,10 +591,34 @@ LEFT JOIN mLedger AS VehLedger ON tptLRdetail.VehCode = VehLedger.LdgCode
 LEFT JOIN mDistrict ON tptLRdetail.ToStnCode = mDistrict.DstCode;
 
 -- a booking of the register
+-- a booking (frmTptBooking): frmTptBooking.fillBookedEntry reads the columns by position, 0 … 76
 CREATE VIEW V_TptBooking AS
-SELECT tptBookingRegister.*, ToDst.District AS ToStn
-FROM tptBookingRegister
-LEFT JOIN mDistrict AS ToDst ON tptBookingRegister.ToStation = ToDst.DstCode;
+SELECT B.BookingNo, B.BookingDate, B.LrNo, B.LrDate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       B.GrossAmount, B.AdvanceRecv, B.MamulPaid, B.LoadingTpt, B.RemarksTpt,
+       B.Freight, B.AdvancePaid, B.Commission, B.CommMode, B.MamulRecd, B.LoadingVeh,
+       B.Broker, B.VehCode, B.ReachDate, B.ReceivingDate, B.CompId,
+       B.DeleveryDate, B.RemarksVeh, B.Particulars, B.NoOfCase, B.Weight, B.PayMode, B.BillNo, B.BillDate, B.AdvanceRecvType,
+       B.ExtraDaysTpt, B.ExtraRateTpt, B.ExtraAmountTpt, B.ExtraTypeTpt, B.ShortAmtTpt,
+       B.ExtraDaysVeh, B.ExtraRateVeh, B.ExtraAmountVeh, B.ExtraTypeVeh, B.ShortAmtVeh,
+       B.LhcNo, B.FnYrCode, B.VehType, B.Size, B.BillingOn, B.ToStation, B.LoadingSlipNo, B.LsSno,
+       B.EntryTaxTpt, B.BehtiCharge, B.EntryTaxVeh, B.UnloadingDate, B.UntCode,
+       VehLedger.Party AS Vehicle, ToDst.District AS ToStn, ConsigneeMas.ConName AS Consignee, ConsignorMas.ConName AS Consignor,
+       mUnit.Unit, B.VasuliTpt, B.VasuliVeh, B.VasuliMode,
+       PartyLedger.Address, PartyLedger.Mobile, PartyLedger.Mobile2, VehLedger.Mobile AS MobileVehOwner,
+       B.Consignee AS ConsigneeCode, B.Consignor AS ConsignorCode, B.Party AS PartyCode, mPlace.Place,
+       B.ChallanDone, B.AdvanceRecv AS AdvanceRecvd,
+       B.OrderNo, B.EGPNo, B.UnloadingTpt, B.UnloadingVeh, B.DeleveryMode,
+       B.FeulVeh, B.AdvanceBankTpt, B.AdvanceBankLdgCodeTpt, B.AdvanceBankChequeNoTpt, B.AdvanceBankChequeDateTpt,
+       B.TdsTpt, B.TdsTptCode, B.TdsVeh, B.TdsVehCode
+FROM tptBookingRegister AS B
+LEFT JOIN mLedger AS PartyLedger ON B.Party = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON B.VehCode = VehLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON B.FromStation = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON B.ToStation = ToDst.DstCode
+LEFT JOIN mConsignee AS ConsigneeMas ON B.Consignee = ConsigneeMas.ConCode
+LEFT JOIN mConsignee AS ConsignorMas ON B.Consignor = ConsignorMas.ConCode
+LEFT JOIN mUnit ON B.UntCode = mUnit.UntCode
+LEFT JOIN mPlace ON PartyLedger.PlcCode = mPlace.PlcCode;
 
 -- a transport bill, one row a GR
 CREATE VIEW V_TptSaleRep AS

@@ -44,6 +44,14 @@ namespace System.Data.OleDb
             m.CommandText = CommandType == CommandType.StoredProcedure
                 ? "CALL " + CommandText + "(" + string.Join(",", Enumerable.Repeat("?", parameters.Count)) + ")"
                 : TSql.Rewrite(CommandText, connection.IsCharColumn);
+            // INSERT INTO t VALUES (…) into a table with an identity column: the identity is left out
+            // by naming the other columns, as SQL Server does.
+            var ins = System.Text.RegularExpressions.Regex.Match(m.CommandText, @"^\s*insert\s+into\s+([\w\[\]`.]+)\s+values\s*\(", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            if (ins.Success)
+            {
+                string cols = connection.IdentityInsertColumns(ins.Groups[1].Value.Trim('[', ']', '`'));
+                if (cols != null) m.CommandText = m.CommandText.Insert(ins.Groups[1].Index + ins.Groups[1].Length, " " + cols);
+            }
             foreach (OleDbParameter p in parameters)
                 m.Parameters.Add(new MySqlParameter { Value = p.Value ?? DBNull.Value });
             return m;

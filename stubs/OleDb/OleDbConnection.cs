@@ -106,6 +106,33 @@ namespace System.Data.OleDb
                 return charColumns[name] = Convert.ToInt64(c.ExecuteScalar()) > 0;
             }
         }
+
+        private readonly Dictionary<string, string> identityInsertColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// For a table with an identity (AUTO_INCREMENT) column: its other columns, in order, as an
+        /// insert column list; null for any other table. SQL Server leaves an identity column out of
+        /// an INSERT … VALUES that names no columns, MariaDB does not.
+        /// </summary>
+        internal string IdentityInsertColumns(string table)
+        {
+            if (identityInsertColumns.TryGetValue(table, out string known)) return known;
+            var names = new List<string>();
+            bool identity = false;
+            using (var c = new MySqlCommand("SELECT COLUMN_NAME, EXTRA FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t ORDER BY ORDINAL_POSITION", Inner, Current?.Inner))
+            {
+                c.Parameters.AddWithValue("@t", table);
+                using (var r = c.ExecuteReader())
+                    while (r.Read())
+                    {
+                        string extra = r.GetString(1);
+                        if (extra.IndexOf("INVISIBLE", StringComparison.OrdinalIgnoreCase) >= 0) continue;
+                        if (extra.IndexOf("auto_increment", StringComparison.OrdinalIgnoreCase) >= 0) identity = true;
+                        else names.Add("`" + r.GetString(0) + "`");
+                    }
+            }
+            return identityInsertColumns[table] = identity ? "(" + string.Join(",", names) + ")" : null;
+        }
     }
 
     public sealed class OleDbTransaction : DbTransaction
