@@ -61,6 +61,7 @@ namespace DRATAVIO
             dtCategorys = GeneralClass.SelectionQuery(SQL);
             cbCategory.Items.Clear();
             foreach (DataRow r in dtCategorys.Rows) cbCategory.Items.Add(r["Category"].ToString());
+            if (cbCategory.Items.Count > 0) cbCategory.SelectedIndex = 0;
 
             if (GeneralClass.JointMastersReqrd == "True")
                 SQL = " Select Unit, UntCode from mUnit Where CompId='" + GeneralClass.CompID + "' Order by Unit ";
@@ -89,6 +90,7 @@ namespace DRATAVIO
             dtTransMode = GeneralClass.SelectionQuery(SQL);
             cbModeOfTransport.Items.Clear();
             foreach (DataRow r in dtTransMode.Rows) cbModeOfTransport.Items.Add(r["MotName"].ToString());
+            if (cbModeOfTransport.Items.Count > 0) cbModeOfTransport.SelectedIndex = 0;
 
             cbCashBankPartyAdvRecd.Items.Clear();
             foreach (DataRow r in dtCashBank.Rows) cbCashBankPartyAdvRecd.Items.Add(r["Party"].ToString());
@@ -130,6 +132,10 @@ namespace DRATAVIO
                 throw new ArgumentException("From Station Not Selected");
             if (txtToStation.Text.Trim() == "" || ToStnCode == "")
                 throw new ArgumentException("To Station Not Selected");
+            // the consignor is a consignee-master name and the consignee a ledger party, as
+            // fillBookedEntry reads them back
+            ConsignorCode = GeneralClass.FindCode("Select ConCode from mConsignee Where ConName='" + txtConsignor.Text.Trim().Replace("'", "''") + "' ", "mConsignee");
+            ConsigneeCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + txtConsignee.Text.Trim().Replace("'", "''") + "' ", "mLedger");
             if (txtConsignor.Text.Trim() == "" || ConsignorCode == "")
                 throw new ArgumentException("Consignor Not Selected");
             if (txtConsignee.Text.Trim() == "" || ConsigneeCode == "")

@@ -169,11 +169,11 @@ CREATE TABLE mConsignee (
     ConType varchar(100) NULL
 );
 
+-- (no State: the station lists join mState and read its State unqualified)
 CREATE TABLE mDistrict (
     DstCode varchar(20) NULL,
     SttCode varchar(20) NULL,
-    District varchar(100) NULL,
-    State varchar(100) NULL
+    District varchar(100) NULL
 );
 
 CREATE TABLE mExcise (
