@@ -36,6 +36,11 @@ namespace DRATAVIO
             StatusCheck = false; CancelMode = false;
             foreach (Control c in Controls)
                 if (c is TextBox) c.Text = "";
+            // the amount boxes start at zero: the totals and SAVE convert them to numbers
+            foreach (TextBox t in new[] { txtAmount, txtDoorDelvCharges, txtOtherCharges, txtFreightVeh, txtAdvancePaid, txtAdvInCashOnly,
+                txtVasuli, txtFeul, txtDeduction, txtTDS, txtRateVeh, txtWeightVeh, txtCommPer, txtCommAmt, txtFine, txtLateDays,
+                txtGrandTotal, txtTotalCase, txtTotalWeight, txtToPay, txtPaid, txtToBB, txtDoorDelvTotal, txtOtherChargesTotal })
+                t.Text = "0";
             dgv1.Rows.Clear(); dgv2.Rows.Clear();
             dtpChallanDate.Value = DateTime.Today;
             cbEntryType.SelectedIndex = 0;

@@ -23,6 +23,9 @@ namespace DRATAVIO
         {
             InitializeComponent();
             fillCombos();
+            // the consignor and consignee lists ProductAdd picks from
+            fillConsignor();
+            fillConsignee();
             RefreshForm();
         }
 
@@ -32,6 +35,11 @@ namespace DRATAVIO
             StatusCheck = false; flag = false;
             foreach (Control c in Controls)
                 if (c is TextBox) c.Text = "";
+            // the amount boxes start at zero: the totals and SAVE convert them to numbers
+            foreach (TextBox t in new[] { txtNoOfCase, txtActualWeight, txtChargedWeight, txtFreight, txtRate, txtDoorDelvCharges, txtOtherCharges,
+                txtNoOfCaseShortage, txtQtyShortage, txtNoOfCaseDiamage, txtQtyDiamage, txtGrandTotal, txtTotalCase, txtTotalWeight,
+                txtFreightTotal, txtDoorDelvTotal, txtOtherTotal })
+                t.Text = "0";
             dgv1.Rows.Clear(); dgv2.Rows.Clear();
             dtpReceive.Value = DateTime.Today;
             fillSeries();

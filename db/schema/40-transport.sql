@@ -154,58 +154,60 @@ CREATE TABLE `tptDocChallanDetails` (
   `tSchItem` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): tSchrFreightTot, tSchrDoorDelvTot, tSchrOtherChrgsTot, tSchrPhdCode
+-- positional inserts of 23 values (frmTptDocketChallanReceive.SAVE); the program adds tSchrFreightTot …
+-- tSchrPhdCode in 85-program-updates.sql.
 CREATE TABLE `tptDocChallanReceive` (
-  `tSchrChallanNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `tSchrChallanDate` DATETIME NULL,
-  `tSchrLdgCode` VARCHAR(100) NULL,
-  `tSchrRecvNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `tSchrGrandTotal` DECIMAL(18,2) NULL,
-  `tSchrVehCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `tSchrSno` INT NOT NULL DEFAULT 0,
+  `tSchrRecvNo` VARCHAR(20) NULL,
   `tSchrRecvDate` DATETIME NULL,
-  `tSchrRemarks` VARCHAR(500) NULL,
-  `tSchrTotalCase` DECIMAL(18,2) NULL,
-  `tSchrTotalWeight` DECIMAL(18,3) NULL,
-  `tSchrNoOfCaseShort` VARCHAR(100) NULL,
-  `tSchrWeightShort` DECIMAL(18,3) NULL,
-  `tSchrUnitShort` VARCHAR(100) NULL,
-  `tSchrNoOfCaseDiamage` VARCHAR(100) NULL,
-  `tSchrWeightDiamage` DECIMAL(18,3) NULL,
-  `tSchrUnitDiamage` VARCHAR(100) NULL,
-  `tSchrSno` INT NULL
+  `tSchrChallanNo` VARCHAR(20) NULL,
+  `tSchrChallanDate` DATETIME NULL,
+  `tSchrLdgCode` VARCHAR(10) NULL,
+  `tSchrVehCode` VARCHAR(10) NULL,
+  `tSchrGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchrRemarks` VARCHAR(100) NULL,
+  `tSchrTotalCase` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchrTotalWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `tSchrNoOfCaseShort` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchrWeightShort` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `tSchrUnitShort` VARCHAR(10) NULL,
+  `tSchrNoOfCaseDiamage` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchrWeightDiamage` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `tSchrUnitDiamage` VARCHAR(10) NULL
 );
 
--- added at run time (frmSettings): DorBookingNo, DorTransitLRNo, DorBilledConsignee, DorBilledParty, DorBilledConsigneeInvNo, DorBilledPartyInvNo, DorAgentCode, DorRate, DorPrivateMark, DorDoorDelvChrg, DorOtherChrg, DorThrRecvNo
+-- positional inserts of 39 values (frmTptDocketChallanReceive.SAVE); the program adds DorBookingNo …
+-- DorThrRecvNo in 85-program-updates.sql. The delivery register reads DorDemmurage … DorDeleveryDate.
 CREATE TABLE `tptDocChallanReceiveDetails` (
-  `DorLrNo` VARCHAR(100) NULL,
-  `tSchrRecvNo` VARCHAR(100) NULL,
-  `DorNoOfCase` VARCHAR(100) NULL,
-  `DorFreight` DECIMAL(18,2) NULL,
-  `DorDeleveryMode` VARCHAR(100) NULL,
-  `DorPayMode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `DorConsignee` VARCHAR(100) NULL,
-  `DorConsignor` VARCHAR(100) NULL,
-  `DorToStation` VARCHAR(100) NULL,
-  `DorCatCode` VARCHAR(100) NULL,
-  `DorUntCode` VARCHAR(100) NULL,
-  `DorFromStn` VARCHAR(100) NULL,
-  `DorSerial` VARCHAR(100) NULL,
-  `DorBillingOn` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `tSchrRecvNo` VARCHAR(20) NULL,
+  `DorSerial` INT NOT NULL DEFAULT 0,
+  `DorLrNo` VARCHAR(20) NULL,
+  `DorLrDate` DATETIME NULL,
+  `DorToStation` VARCHAR(10) NULL,
+  `DorConsignee` VARCHAR(10) NULL,
+  `DorConsignor` VARCHAR(10) NULL,
+  `DorCatCode` VARCHAR(10) NULL,
+  `DorNoOfCase` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorActualWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `DorChargedWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `DorUntCode` VARCHAR(10) NULL,
+  `DorBillingOn` VARCHAR(20) NULL,
+  `DorDeleveryMode` VARCHAR(20) NULL,
+  `DorPayMode` VARCHAR(20) NULL,
+  `DorFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `DorRemarks` VARCHAR(100) NULL,
-  `DorLrDate` VARCHAR(100) NULL,
-  `GRDate` VARCHAR(100) NULL,
-  `DorActualWeight` DECIMAL(18,3) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `DorChargedWeight` DECIMAL(18,3) NULL,
-  `Col23` DECIMAL(18,2) NULL,
-  `Col24` DECIMAL(18,2) NULL,
-  `Col25` DECIMAL(18,2) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL
+  `DorDeleveryCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorFromStn` VARCHAR(10) NULL,
+  `DorDemmurage` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorTotalAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorTax` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorDeleveryDate` DATETIME NULL,
+  `DorDeleveryDoneBy` VARCHAR(50) NULL
 );
 
 -- added at run time (frmSettings): tSchcCommBaseOn
@@ -316,14 +318,15 @@ CREATE TABLE `tptLRdetailThrPur` (
   `ThrPurRecvNo` DECIMAL(18,2) NULL
 );
 
+-- positional insert of 7 values (frmTptVehBooking.SaveData, vehicle entry on billing)
 CREATE TABLE `tptLrDetailVehBookSelf` (
-  `VehBookingNo` VARCHAR(100) NULL,
-  `Party` VARCHAR(100) NULL,
-  `InvoiceNo` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `LRNo` VARCHAR(100) NULL
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `Party` VARCHAR(10) NULL,
+  `VehBookingNo` VARCHAR(20) NULL,
+  `LRNo` VARCHAR(20) NULL,
+  `InvoiceNo` VARCHAR(20) NULL,
+  `Available` INT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE `tptMoneyReceipt` (

@@ -11,9 +11,15 @@ namespace DRATAVIO.Tests
     /// The transport screens (booking, docket, other-loader docket, vehicle booking, challan and its
     /// receipt), each driven through its own code under Xvfb against the scratch database.
     /// </summary>
-    public class TransportTests
+    public class TransportTests : IDisposable
     {
         static bool seeded;
+
+        // the screens write dates as dd/MM/yyyy and read them back with the machine's culture, as
+        // on the machines the program is made for
+        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        public TransportTests() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        public void Dispose() => System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
         static void Seed()
         {
@@ -30,15 +36,23 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPP01', 'TPT SHIPPER', 'TAG02', 'Party')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType, VehType, VehSize) values ('COID1001', 'TPV01', 'MH12AB1234', 'TAG03', 'Vehicle', 'TRUCK', 20)",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPB01', 'TPT BROKER', 'TAG03', 'Broker')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPF01', 'FREIGHT PURCHASE', 'TAG03', 'General')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS01', 'STT10001', 'PUNE')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS02', 'STT10001', 'NAGPUR')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPN01', 'RECEIVER STORES', 'TAG02', 'Consignee')",
                 "Insert into mModeOfTransport (MotCode, MotName) values ('TMT01', 'ROAD')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR02', 'Tpt Challan (Docket)', 'CH-', '', 3, 1, 'CH-001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR03', 'Tpt Challan Receive', 'RC-', '', 3, 1, 'RC-001', 'FNY10001')",
+                // opening rows: the party and vehicle lists show ledgers that have entries
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPP01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPV01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPV02', 'MH12SV0001', 'TAG03', 'Self Vehicle')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPV02', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR01', 'G.R. No.', 'D-', '', 3, 701, 'D-701', 'FNY10001')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'TUN01', 'KGS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
-                "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE')",
+                "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
                 GeneralClass.InsUpDeleCall(s);
             seeded = true;
@@ -47,8 +61,9 @@ namespace DRATAVIO.Tests
         static T Open<T>() where T : Form, new()
         {
             Seed();
-            var f = new T();
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            T f = null;
+            // the challan screens fill their lists in the constructor, which may ask or warn
+            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -158,5 +173,110 @@ namespace DRATAVIO.Tests
 
         [Fact]
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
+    
+        /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
+        static frmTptVehBooking FillVehicleBooking(bool withStations)
+        {
+            GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";
+            var f = Open<frmTptVehBooking>();
+            if (withStations)
+            {
+                C<TextBox>(f, "txtFromStation").Text = "PUNE";
+                Call(f, "dgvFromStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+                Call(f, "dgvToStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            }
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            Call(f, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12SV0001";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtGRNo").Text = "V-301";
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtFreightVeh").Text = "12000";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            return f;
+        }
+
+        [Fact]
+        public void VehicleBooking_IsSaved()
+        {
+            var f = FillVehicleBooking(true);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPV02", One("Select VehVehicleNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            Assert.Equal("12000.00", One("Select VehFreight from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleBooking_WithoutStation_GivesTheCodesMessage()
+        {
+            var f = FillVehicleBooking(false);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("From Station Not Selected", Dialogs.Shown);
+            Assert.Null(One("Select VehBookingNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Challan_LoadsSavedDocketsOntoAVehicle_AndIsReceivedAtTheDestination()
+        {
+            GeneralClass.CompSubType = "Logistics";
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";   // Settings › Transport: freight ledger (purchase)
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                var d = Open<frmTptBookingDocket>();
+                FillDocket(d, gr, "1000");
+                Call(d, "SAVE");
+                Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+                d.Close();
+            }
+
+            var f = Open<frmTptDocketChallan>();
+            string challan = C<TextBox>(f, "txtChallanNo").Text;
+            Assert.Equal("CH-001", challan);
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<ComboBox>(f, "cbBroker").Text = "TPT BROKER";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            C<ComboBox>(f, "cbFromStnChallan").Text = "PUNE";
+            C<ComboBox>(f, "cbToStnChallan").Text = "NAGPUR";
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                C<TextBox>(f, "txtProduct").Text = gr;
+                Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal(2000m, Convert.ToDecimal(C<TextBox>(f, "txtGrandTotal").Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            Assert.Equal("2", One("Select count(*) from tptDocChallanDetails Where tSchChallanNo='" + challan + "'"));
+            Assert.Equal("True", One("Select DocChallan from tptBookingDocket Where DocLrNo='C-902'"));
+            f.Close();
+
+            // the receiving branch enters the challan and its two GRs
+            frmTptDocketChallanReceive r = null;
+            Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
+            string recv = C<TextBox>(r, "txtReceiveNo").Text;
+            C<TextBox>(r, "txtChallanNo").Text = challan;
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                C<TextBox>(r, "txtGRNo").Text = gr;
+                C<ComboBox>(r, "cbConsignee").Text = "RECEIVER STORES";
+                C<ComboBox>(r, "cbConsignor").Text = "SENDER MILLS";
+                C<ComboBox>(r, "cbUnit").Text = "KGS";
+                C<ComboBox>(r, "cbCategory").Text = "GENERAL GOODS";
+                C<TextBox>(r, "txtNoOfCase").Text = "1";
+                C<TextBox>(r, "txtFreight").Text = "1000";
+                Call(r, "ProductAdd");
+            }
+            Call(r, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal(challan, One("Select tSchrChallanNo from tptDocChallanReceive Where tSchrRecvNo='" + recv + "'"));
+            Assert.Equal("2", One("Select count(*) from tptDocChallanReceiveDetails Where tSchrRecvNo='" + recv + "'"));
+            r.Close();
+        }
     }
 }
