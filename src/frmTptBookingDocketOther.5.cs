@@ -69,7 +69,10 @@ namespace DRATAVIO
             cbUnit.Items.Clear();
             foreach (DataRow r in dtUnits.Rows) cbUnit.Items.Add(r["Unit"].ToString());
 
-            SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType NOT IN ('TDS') Order by TaxName ";
+            if (GeneralClass.JointMastersReqrd == "True")
+                SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' and CompId='" + GeneralClass.CompID + "' Order by TaxName ";
+            else
+                SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' Order by TaxName ";
             dtTax = GeneralClass.SelectionQuery(SQL);
             cbTax.Items.Clear();
             foreach (DataRow r in dtTax.Rows) cbTax.Items.Add(r["TaxName"].ToString());
