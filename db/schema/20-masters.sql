@@ -166,7 +166,12 @@ CREATE TABLE mConsignee (
     ConName varchar(100) NULL,
     ConPhone varchar(100) NULL,
     ConTinNo varchar(100) NULL,
-    ConType varchar(100) NULL
+    ConType varchar(100) NULL,
+    ConAdd2 varchar(100) NULL,
+    ConMobile decimal(12,0) NULL,
+    ConContPerson varchar(100) NULL,
+    ConConPerMob decimal(12,0) NULL,
+    ConCstNo varchar(20) NULL
 );
 
 -- (no State: the station lists join mState and read its State unqualified)
@@ -369,7 +374,10 @@ CREATE TABLE mProduct (
     HsnName varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
     Status varchar(20) NULL,
-    UntCode2 varchar(20) NULL
+    UntCode2 varchar(20) NULL,
+    ExcCode varchar(20) NULL,
+    ExciseOn varchar(20) NULL,
+    ExciseMrpType varchar(20) NULL
 );
 
 CREATE TABLE mProductBarCode (

@@ -2,67 +2,66 @@
 -- Column order follows the positional inserts of the code; columns the program adds itself
 -- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
 
+-- the cheque's Dr/Cr side and a blank narration follow the cheque number and the clear date (1900-01-01 until cleared)
 CREATE TABLE `tBankReconciliation` (
-  `BrTranNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `BrLdgCode` VARCHAR(100) NULL,
   `BrTranType` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
+  `BrTranNo` VARCHAR(100) NULL,
   `BrTranDate` DATETIME NULL,
   `BrTranAmount` DECIMAL(18,2) NULL,
-  `BrClearDate` VARCHAR(100) NULL,
-  `BrChequeNo` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL
+  `BrDrCr` VARCHAR(2) NULL,
+  `BrChequeNo` VARCHAR(20) NULL,
+  `BrClearDate` DATETIME NULL,
+  `BrNarration` VARCHAR(100) NULL
 );
 
+-- frmPurchase's positional insert: batch, its purchase figures, where it came from ('Purchase'), sale rate and discount, inward date
 CREATE TABLE `tBatchRegister` (
+  `CompId` VARCHAR(100) NULL,
+  `BatchCode` VARCHAR(100) NULL,
   `PrdCode` VARCHAR(100) NULL,
   `BatchNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `Cost` VARCHAR(100) NULL,
-  `BatchCode` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
+  `MfgDate` VARCHAR(20) NULL,
+  `ExpDate` VARCHAR(20) NULL,
   `MRP` DECIMAL(18,2) NULL,
-  `Col8` DECIMAL(18,2) NULL,
+  `Cost` DECIMAL(18,2) NULL,
   `PurRate` DECIMAL(18,4) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `SaleDiscPer` DECIMAL(18,2) NULL,
+  `BatchFrom` VARCHAR(20) NULL,
   `SaleRate` DECIMAL(18,4) NULL,
-  `Col13` VARCHAR(100) NULL
+  `SaleDiscPer` DECIMAL(18,2) NULL,
+  `BatchDate` DATETIME NULL
 );
 
 CREATE TABLE `tExcPo` (
-  `PoOrderNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoExcSerial` INT NULL,
+  `PoExcCode` VARCHAR(100) NULL,
+  `PoExcAmount` DECIMAL(18,2) NULL,
+  `PoExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 7 values (frmPurchase.14.cs, frmPurchase.17.cs, frmPurchase.2.cs, frmSale.9.cs), 8 values (frmPurchase.2.cs)
--- added at run time (frmSettings): 
+-- FnYrCode is added after these (85); frmPurchase.2's challan path writes an eighth value, the other inserts seven
 CREATE TABLE `tExcPur` (
-  `PurExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `PurExcInwardNo` VARCHAR(100) NULL,
+  `PurExcSerial` INT NULL,
+  `PurExcCode` VARCHAR(100) NULL,
+  `PurExcAmount` DECIMAL(18,2) NULL,
+  `PurExcTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcPurCh` (
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchExcSerial` INT NULL,
   `ExcCode` VARCHAR(100) NULL,
-  `PchExcAmount` VARCHAR(100) NULL,
-  `PchExcTax` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PchExcAmount` DECIMAL(18,2) NULL,
+  `PchExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -77,43 +76,42 @@ CREATE TABLE `tExcPurRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcPurRet` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PrtExcSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `PrtExcSerial` INT NULL,
+  `PrtExcCode` VARCHAR(100) NULL,
+  `PrtExcAmount` DECIMAL(18,2) NULL,
+  `PrtExcExcise` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tExcPurRetCh` (
-  `PrcPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PrcExcSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `PrcExcSerial` INT NULL,
+  `PrcExcCode` VARCHAR(100) NULL,
+  `PrcExcAmount` DECIMAL(18,2) NULL,
+  `PrcExcExcise` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tExcReplRec` (
-  `RprExcInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `RprExcInwardNo` VARCHAR(100) NULL,
+  `RprExcSerial` INT NULL,
+  `RprExcCode` VARCHAR(100) NULL,
+  `RprExcAmount` DECIMAL(18,2) NULL,
+  `RprExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSale.13.cs, frmSale.5.cs, frmSaleCounter..cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs)
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85); frmSaleHotel's inserts still write six values
 CREATE TABLE `tExcSale` (
-  `SalExcInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SalExcCode` DECIMAL(18,2) NULL,
-  `SalExcSerial` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL
+  `SalExcInvoiceNo` VARCHAR(100) NULL,
+  `SalExcSerial` INT NULL,
+  `SalExcCode` VARCHAR(100) NULL,
+  `SalExcAmount` DECIMAL(18,2) NULL,
+  `SalExcTax` DECIMAL(18,2) NULL
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 7 values (frmSale.16.cs)
@@ -149,44 +147,44 @@ CREATE TABLE `tExcSaleRateDiffDN` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcSaleRet` (
-  `SrtExcSaleRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SrtExcSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `SrtExcSaleRetNo` VARCHAR(100) NULL,
+  `SrtExcSerial` INT NULL,
+  `SrtExcCode` VARCHAR(100) NULL,
+  `SrtExcAmount` DECIMAL(18,2) NULL,
+  `SrtExcExcise` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcStIssue` (
-  `StiExcStIssueNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StiExcSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `StiExcStIssueNo` VARCHAR(100) NULL,
+  `StiExcSerial` INT NULL,
+  `StiExcCode` VARCHAR(100) NULL,
+  `StiExcAmount` DECIMAL(18,2) NULL,
+  `StiExcExcise` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcStRec` (
-  `StrExcStRecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StrExcSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `StrExcStRecNo` VARCHAR(100) NULL,
+  `StrExcSerial` INT NULL,
+  `StrExcCode` VARCHAR(100) NULL,
+  `StrExcAmount` DECIMAL(18,2) NULL,
+  `StrExcExcise` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tFormsIssue` (
-  `FormNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
-  `FormName` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `FormName` VARCHAR(100) NULL,
+  `EntryDate` DATETIME NULL,
+  `FormNo` VARCHAR(100) NULL,
   `IssueDate` DATETIME NULL,
-  `InvoiceNos` VARCHAR(100) NULL,
-  `ValueOn` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL,
+  `InvoiceNos` VARCHAR(500) NULL,
+  `ValueOn` VARCHAR(20) NULL,
+  `Available` BOOLEAN default 0 NOT NULL,
   `LdgCode` VARCHAR(100) NULL
 );
 
@@ -250,32 +248,38 @@ CREATE TABLE `tPartyLedger` (
   `PLDebit` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85)
 CREATE TABLE `tPpdQpdCodLedgAdjust` (
+  `CompId` VARCHAR(100) NULL,
   `PlqpcTranType` VARCHAR(100) NULL,
-  `PlqpcTranNo` VARCHAR(100) NULL,
   `PlqpcLdgCode` VARCHAR(100) NULL,
   `PlqpcInvoiceNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
+  `PlqpcTranNo` VARCHAR(100) NULL,
   `PlqpcInwardNo` VARCHAR(100) NULL,
   `PlqpcTranDate` DATETIME NULL,
-  `PlqpcCredit` DECIMAL(18,2) NULL,
   `PlqpcDebit` DECIMAL(18,2) NULL,
+  `PlqpcCredit` DECIMAL(18,2) NULL,
   `PlqpcNarration` VARCHAR(500) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL
+  `PlqpcRemark` VARCHAR(100) NULL,
+  `PlqpcInvoiceDate` DATETIME NULL
 );
 
 CREATE TABLE `tPrnFinishTransfer` (
   `FgtNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): FgtRemarks
 CREATE TABLE `tPrnFinishTransferDetails` (
   `FgtPrdCode` VARCHAR(100) NULL,
   `FgtBatchNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FgtNo` VARCHAR(100) NULL,
+  `JcNo` VARCHAR(100) NULL,
+  `FgtTransferQty` DECIMAL(18,3) NULL,
+  `FgtRejectQty` DECIMAL(18,3) NULL,
+  `FgtProcessLossQty` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tPrnFormulationDetails` (
@@ -324,13 +328,13 @@ CREATE TABLE `tProductLedger` (
   `PrdlPrdCode` VARCHAR(100) NULL,
   `prdlTranNo` VARCHAR(100) NULL,
   `PrdlTranDate` DATETIME NULL,
-  `PrdlPurRate` DECIMAL(18,4) NULL,
   `PrdlPurQty` DECIMAL(18,3) NULL,
   `PrdlSaleQty` DECIMAL(18,3) NULL,
+  `PrdlBalQty` DECIMAL(18,3) NULL,
   `PrdlBatchNo` VARCHAR(100) NULL,
   `PrdlMfg` VARCHAR(100) NULL,
   `PrdlExp` VARCHAR(100) NULL,
-  `PrdlBalQty` DECIMAL(18,3) NULL,
+  `PrdlPurRate` DECIMAL(18,4) NULL,
   `PrdlSaleRate` DECIMAL(18,4) NULL,
   `PrdlCost` DECIMAL(18,2) NULL,
   `PrdlMRP` DECIMAL(18,2) NULL,
@@ -341,76 +345,79 @@ CREATE TABLE `tProductLedger` (
   `PrdlMfgBy` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): PchInvoiceNo, PchTotalQty, PchTcsCode, PchTcs, FnYrCode
+-- frmPurchase's insert (38 values): PchChallanNo/PchChallanDate hold the supplier's bill (the update binds the bill there), PchInvoiceNo the purchase that takes the challan (' ' until then); PchInvoiceNo, PchTotalQty and FnYrCode stand here where the insert puts them, PchTcsCode and PchTcs follow (85)
 CREATE TABLE `tPurChallan` (
+  `CompId` VARCHAR(100) NULL,
+  `PchSno` INT NULL,
   `PchInwardNo` VARCHAR(100) NULL,
+  `PchInwardDate` DATETIME NULL,
+  `PchChallanNo` VARCHAR(100) NULL,
+  `PchChallanDate` DATETIME NULL,
+  `PchLdgCode` VARCHAR(100) NULL,
+  `PchOrderNo` VARCHAR(100) NULL,
+  `PchOrderDate` DATETIME NULL,
+  `PchChNo` VARCHAR(100) NULL,
+  `PchChDate` DATETIME NULL,
+  `PchTptCode` VARCHAR(100) NULL,
+  `PchWayBill` VARCHAR(100) NULL,
   `PchBox` VARCHAR(100) NULL,
-  `PchExcise` VARCHAR(100) NULL,
-  `PchOther` VARCHAR(100) NULL,
-  `PchMisc` VARCHAR(100) NULL,
+  `PchWeight` VARCHAR(100) NULL,
+  `PchLRNo` VARCHAR(100) NULL,
+  `PchLRDate` DATETIME NULL,
+  `PchRemarks` VARCHAR(500) NULL,
+  `PchDiscPer` DECIMAL(18,2) NULL,
+  `PchDiscAmt` DECIMAL(18,2) NULL,
+  `PchTotalAmount` DECIMAL(18,2) NULL,
+  `PchExcise` DECIMAL(18,2) NULL,
+  `PchTax` DECIMAL(18,2) NULL,
+  `PchFreight` DECIMAL(18,2) NULL,
+  `PchOther` DECIMAL(18,2) NULL,
+  `PchMisc` DECIMAL(18,2) NULL,
+  `PchRoundOff` DECIMAL(18,2) NULL,
+  `PchGrandTotal` DECIMAL(18,2) NULL,
   `PchExcCode` VARCHAR(100) NULL,
   `PchTaxCode` VARCHAR(100) NULL,
   `PchFreightCode` VARCHAR(100) NULL,
   `PchOtherCode` VARCHAR(100) NULL,
   `PchMiscCode` VARCHAR(100) NULL,
-  `PchLdgCode` VARCHAR(100) NULL,
-  `PchChallanNo` VARCHAR(100) NULL,
-  `PchOrderNo` VARCHAR(100) NULL,
-  `PchChNo` VARCHAR(100) NULL,
-  `PchTptCode` VARCHAR(100) NULL,
-  `PchWayBill` VARCHAR(100) NULL,
-  `PchLRNo` VARCHAR(100) NULL,
-  `PchRemarks` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `PchInwardDate` VARCHAR(100) NULL,
-  `PchDiscAmt` VARCHAR(100) NULL,
-  `PchTotalAmount` VARCHAR(100) NULL,
-  `PchTax` VARCHAR(100) NULL,
-  `PchFreight` VARCHAR(100) NULL,
-  `PchGrandTotal` VARCHAR(100) NULL,
-  `PchChallanDate` VARCHAR(100) NULL,
-  `PchOrderDate` VARCHAR(100) NULL,
-  `PchChDate` VARCHAR(100) NULL,
-  `PchWeight` VARCHAR(100) NULL,
-  `PchLRDate` VARCHAR(100) NULL,
-  `PchDiscPer` VARCHAR(100) NULL,
-  `PchRoundOff` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `PchInvoiceNo` varchar(20) NULL,
+  `PchTotalQty` Decimal (10,2) default 0 NOT NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PchDiscRs, FnYrCode
+-- PchDiscRs and FnYrCode are added after these (85); 33 values in frmPurchase's insert
 CREATE TABLE `tPurChallanDetail` (
-  `PchPrdCode` VARCHAR(100) NULL,
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PchMfgBy` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchOrderNo` VARCHAR(100) NULL,
+  `PchSerial` INT NULL,
+  `PchPrdCode` VARCHAR(100) NULL,
   `PchBatch` VARCHAR(100) NULL,
   `PchMfg` VARCHAR(100) NULL,
   `PchExp` VARCHAR(100) NULL,
-  `PchFree` VARCHAR(100) NULL,
-  `PchMRP` VARCHAR(100) NULL,
+  `PchQty` DECIMAL(18,3) NULL,
+  `PchFree` DECIMAL(18,2) NULL,
+  `PchDisc` DECIMAL(18,2) NULL,
+  `PchMRP` DECIMAL(18,2) NULL,
+  `PchRate` DECIMAL(18,4) NULL,
+  `PchAmount` DECIMAL(18,2) NULL,
+  `PchExcCode` VARCHAR(100) NULL,
+  `PchExciseAmt` DECIMAL(18,2) NULL,
+  `PchTaxCode` VARCHAR(100) NULL,
+  `PchTaxAmt` DECIMAL(18,2) NULL,
+  `PchRemark1` VARCHAR(100) NULL,
+  `PchRemark2` VARCHAR(100) NULL,
+  `PchAmtOnTax` DECIMAL(18,2) NULL,
+  `PchAmtOnExc` DECIMAL(18,2) NULL,
+  `PchBL` DECIMAL(18,2) NULL,
+  `PchLPL` DECIMAL(18,2) NULL,
+  `PchMfgBy` VARCHAR(100) NULL,
+  `PchMomentFee` DECIMAL(18,2) NULL,
+  `PchTradeRate` DECIMAL(18,4) NULL,
+  `PchVatType` VARCHAR(100) NULL,
   `PchStoreCode` VARCHAR(100) NULL,
-  `PchQty` VARCHAR(100) NULL,
-  `PchRate` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `PchDeal` DECIMAL(18,2) NULL,
+  `PchQty2` DECIMAL(18,3) NULL
 );
 
 -- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
@@ -461,11 +468,11 @@ CREATE TABLE `tPurchaseDetail` (
   `CompId` VARCHAR(100) NULL,
   `PurInwardNo` VARCHAR(100) NULL,
   `PurOrderNo` VARCHAR(100) NULL,
-  `PurSno` INT NULL,
-  `PurPrdCode` DECIMAL(18,2) NULL,
-  `PurBatch` DECIMAL(18,2) NULL,
-  `PurMfg` DECIMAL(18,2) NULL,
-  `PurExp` DECIMAL(18,2) NULL,
+  `PurSerial` INT NULL,
+  `PurPrdCode` VARCHAR(100) NULL,
+  `PurBatch` VARCHAR(100) NULL,
+  `PurMfg` VARCHAR(100) NULL,
+  `PurExp` VARCHAR(100) NULL,
   `PurQty` DECIMAL(18,3) NULL,
   `PurFree` DECIMAL(18,2) NULL,
   `PurDisc` DECIMAL(18,2) NULL,
@@ -476,10 +483,10 @@ CREATE TABLE `tPurchaseDetail` (
   `PurExciseAmt` DECIMAL(18,2) NULL,
   `PurTaxCode` VARCHAR(100) NULL,
   `PurTaxAmt` DECIMAL(18,2) NULL,
-  `PurRemarks1` DECIMAL(18,2) NULL,
-  `PurRemarks2` DECIMAL(18,2) NULL,
-  `PurTaxOnAmt` DECIMAL(18,2) NULL,
-  `PurExcOnAmt` DECIMAL(18,2) NULL,
+  `PurRemark1` VARCHAR(100) NULL,
+  `PurRemark2` VARCHAR(100) NULL,
+  `PurAmtOnTax` DECIMAL(18,2) NULL,
+  `PurAmtOnExc` DECIMAL(18,2) NULL,
   `PurBL` DECIMAL(18,2) NULL,
   `PurLPL` DECIMAL(18,2) NULL,
   `PurMfgBy` VARCHAR(100) NULL,
@@ -493,45 +500,45 @@ CREATE TABLE `tPurchaseDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PurOwnerSrNo, PurMeterReading, PurInsuranceValidUpto, PurMakeYear, PurColor
+-- PurOwnerLdgCode is the name the program's sp_rename gives PurOwnerName; PurOwnerSrNo … PurColor follow (85)
 CREATE TABLE `tPurchaseDetail2` (
-  `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurPrdCode` VARCHAR(100) NULL,
+  `PurSerial2` INT NULL,
+  `PurBatch` VARCHAR(100) NULL,
+  `PurEngineNo` VARCHAR(100) NULL,
+  `PurChesisNo` VARCHAR(100) NULL,
+  `PurInsuranceNo` VARCHAR(100) NULL,
+  `PurPermitNo` VARCHAR(100) NULL,
+  `PurPermitValidUpto` DATETIME NULL,
+  `PurPollutionCertificateNo` VARCHAR(100) NULL,
+  `PurOwnerLdgCode` VARCHAR(100) NULL,
+  `PurOwnerIdNo` VARCHAR(100) NULL,
+  `PurOwnerAadharNo` VARCHAR(100) NULL,
+  `PurOwnerDrivingLicNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tPurchaseDetailBllPl` (
-  `PurInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PurInwardDate` VARCHAR(100) NULL,
-  `TotalBL` VARCHAR(100) NULL,
-  `TotalLPL` VARCHAR(100) NULL
+  `PurInwardNo` VARCHAR(100) NULL,
+  `PurInwardDate` DATETIME NULL,
+  `TotalBL` DECIMAL(18,2) NULL,
+  `TotalLPL` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tPurchaseOtherCharges` (
-  `PurOthInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `PurOthInwardNo` VARCHAR(100) NULL,
+  `PurOthSerial` INT NULL,
+  `PurOthLdgCode` VARCHAR(100) NULL,
+  `PurOthLdgAmt` DECIMAL(18,2) NULL,
+  `PurOthTaxCode` VARCHAR(100) NULL,
+  `PurOthTaxAmount` DECIMAL(18,2) NULL,
+  `PurOthTaxCess` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries, FnYrCode
@@ -618,197 +625,200 @@ CREATE TABLE `tPurRetSerialDetail` (
 
 -- added at run time (frmSettings): PrtTaxType
 CREATE TABLE `tPurReturn` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PrtTaxCode` VARCHAR(100) NULL,
+  `PrtSno` INT NULL,
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `PrtPurRetDate` DATETIME NULL,
   `PrtInwardNo` VARCHAR(100) NULL,
   `PrtInvoiceNo` VARCHAR(100) NULL,
-  `PrtChallanNo` VARCHAR(100) NULL,
-  `PrtWayBill` VARCHAR(100) NULL,
+  `PrtInvoiceDate` DATETIME NULL,
   `PrtLdgCode` VARCHAR(100) NULL,
-  `PrtBox` VARCHAR(100) NULL,
-  `PrtLRNo` VARCHAR(100) NULL,
+  `PrtChallanNo` VARCHAR(100) NULL,
+  `PrtChallanDate` DATETIME NULL,
   `PrtTptCode` VARCHAR(100) NULL,
-  `PrtRemarks` VARCHAR(100) NULL,
-  `PrtExcise` VARCHAR(100) NULL,
-  `PrtOther` VARCHAR(100) NULL,
-  `PrtMisc` VARCHAR(100) NULL,
+  `PrtWayBill` VARCHAR(100) NULL,
+  `PrtBox` VARCHAR(100) NULL,
+  `PrtWeight` VARCHAR(100) NULL,
+  `PrtLRNo` VARCHAR(100) NULL,
+  `PrtLRDate` DATETIME NULL,
+  `PrtRemarks` VARCHAR(500) NULL,
+  `PrtDiscPer` DECIMAL(18,2) NULL,
+  `PrtDiscAmt` DECIMAL(18,2) NULL,
+  `PrtTotalAmount` DECIMAL(18,2) NULL,
+  `PrtExcise` DECIMAL(18,2) NULL,
+  `PrtTax` DECIMAL(18,2) NULL,
+  `PrtFreight` DECIMAL(18,2) NULL,
+  `PrtOther` DECIMAL(18,2) NULL,
+  `PrtMisc` DECIMAL(18,2) NULL,
+  `PrtRoundOff` DECIMAL(18,2) NULL,
+  `PrtGrandTotal` DECIMAL(18,2) NULL,
   `PrtExcCode` VARCHAR(100) NULL,
+  `PrtTaxCode` VARCHAR(100) NULL,
   `PrtFreightCode` VARCHAR(100) NULL,
   `PrtOtherCode` VARCHAR(100) NULL,
   `PrtMiscCode` VARCHAR(100) NULL,
   `PrtRetType` VARCHAR(100) NULL,
-  `PrtPurRetDate` VARCHAR(100) NULL,
-  `PrtSno` VARCHAR(100) NULL,
-  `PrtInvoiceDate` VARCHAR(100) NULL,
-  `PrtChallanDate` VARCHAR(100) NULL,
-  `PrtWeight` VARCHAR(100) NULL,
-  `PrtLRDate` VARCHAR(100) NULL,
-  `PrtDiscPer` VARCHAR(100) NULL,
-  `PrtDiscAmt` VARCHAR(100) NULL,
-  `PrtTotalAmount` VARCHAR(100) NULL,
-  `PrtTax` VARCHAR(100) NULL,
-  `PrtFreight` VARCHAR(100) NULL,
-  `PrtRoundOff` VARCHAR(100) NULL,
-  `PrtGrandTotal` VARCHAR(100) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): PrcTaxType
 CREATE TABLE `tPurReturnChallan` (
-  `PrcPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `PrcSno` INT NULL,
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `PrcPurRetDate` DATETIME NULL,
   `PrcInwardNo` VARCHAR(100) NULL,
+  `PrcInvoiceNo` VARCHAR(100) NULL,
+  `PrcInvoiceDate` DATETIME NULL,
   `PrcLdgCode` VARCHAR(100) NULL,
   `PrcChallanNo` VARCHAR(100) NULL,
+  `PrcChallanDate` DATETIME NULL,
   `PrcTptCode` VARCHAR(100) NULL,
   `PrcWayBill` VARCHAR(100) NULL,
   `PrcBox` VARCHAR(100) NULL,
+  `PrcWeight` VARCHAR(100) NULL,
   `PrcLRNo` VARCHAR(100) NULL,
-  `PrcRemarks` VARCHAR(100) NULL,
-  `PrcExcise` VARCHAR(100) NULL,
-  `PrcOther` VARCHAR(100) NULL,
-  `PrcMisc` VARCHAR(100) NULL,
+  `PrcLRDate` DATETIME NULL,
+  `PrcRemarks` VARCHAR(500) NULL,
+  `PrcDiscPer` DECIMAL(18,2) NULL,
+  `PrcDiscAmt` DECIMAL(18,2) NULL,
+  `PrcTotalAmount` DECIMAL(18,2) NULL,
+  `PrcExcise` DECIMAL(18,2) NULL,
+  `PrcTax` DECIMAL(18,2) NULL,
+  `PrcFreight` DECIMAL(18,2) NULL,
+  `PrcOther` DECIMAL(18,2) NULL,
+  `PrcMisc` DECIMAL(18,2) NULL,
+  `PrcRoundOff` DECIMAL(18,2) NULL,
+  `PrcGrandTotal` DECIMAL(18,2) NULL,
   `PrcExcCode` VARCHAR(100) NULL,
   `PrcTaxCode` VARCHAR(100) NULL,
   `PrcFreightCode` VARCHAR(100) NULL,
   `PrcOtherCode` VARCHAR(100) NULL,
   `PrcMiscCode` VARCHAR(100) NULL,
-  `PrcSno` VARCHAR(100) NULL,
-  `PrcPurRetDate` VARCHAR(100) NULL,
-  `PrcChallanDate` VARCHAR(100) NULL,
-  `PrcWeight` VARCHAR(100) NULL,
-  `PrcLRDate` VARCHAR(100) NULL,
-  `PrcDiscPer` VARCHAR(100) NULL,
-  `PrcDiscAmt` VARCHAR(100) NULL,
-  `PrcTotalAmount` VARCHAR(100) NULL,
-  `PrcTax` VARCHAR(100) NULL,
-  `PrcFreight` VARCHAR(100) NULL,
-  `PrcRoundOff` VARCHAR(100) NULL,
-  `PrcGrandTotal` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL,
-  `Col35` VARCHAR(100) NULL
+  `PrcRetType` VARCHAR(100) NULL,
+  `PrcRefType` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tPurReturnChallanDetail` (
-  `PrcPrdCode` VARCHAR(100) NULL,
-  `PrcPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `PrcSerial` INT NULL,
+  `PrcPrdCode` VARCHAR(100) NULL,
+  `PrcBatch` VARCHAR(100) NULL,
+  `PrcMfg` DATETIME NULL,
+  `PrcExp` DATETIME NULL,
+  `PrcQty` DECIMAL(18,2) NULL,
+  `PrcRetQty` DECIMAL(18,2) NULL,
+  `PrcFree` DECIMAL(18,2) NULL,
+  `PrcDisc` DECIMAL(18,2) NULL,
+  `PrcMRP` DECIMAL(18,2) NULL,
+  `PrcRate` DECIMAL(18,2) NULL,
+  `PrcAmount` DECIMAL(18,2) NULL,
+  `PrcExcCode` VARCHAR(100) NULL,
+  `PrcExciseAmt` DECIMAL(18,2) NULL,
+  `PrcTaxCode` VARCHAR(100) NULL,
+  `PrcTaxAmt` DECIMAL(18,2) NULL,
+  `PrcRemark1` VARCHAR(100) NULL,
+  `PrcRemark2` VARCHAR(100) NULL,
+  `PrcAmtOnExc` DECIMAL(18,2) NULL,
+  `PrcAmtOnTax` DECIMAL(18,2) NULL,
+  `PrcStoreCode` VARCHAR(100) NULL,
+  `PrcMfgBy` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tPurReturnDetail` (
-  `PrtPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `PrtBatch` VARCHAR(100) NULL,
   `PrtPurRetNo` VARCHAR(100) NULL,
-  `PrtMfg` VARCHAR(100) NULL,
-  `PrtExp` VARCHAR(100) NULL,
+  `PrtSerial` INT NULL,
+  `PrtPrdCode` VARCHAR(100) NULL,
+  `PrtBatch` VARCHAR(100) NULL,
+  `PrtMfg` DATETIME NULL,
+  `PrtExp` DATETIME NULL,
+  `PrtQty` DECIMAL(18,2) NULL,
+  `PrtRetQty` DECIMAL(18,2) NULL,
+  `PrtFree` DECIMAL(18,2) NULL,
+  `PrtDisc` DECIMAL(18,2) NULL,
+  `PrtMRP` DECIMAL(18,2) NULL,
+  `PrtRate` DECIMAL(18,2) NULL,
+  `PrtAmount` DECIMAL(18,2) NULL,
+  `PrtExcCode` VARCHAR(100) NULL,
+  `PrtExciseAmt` DECIMAL(18,2) NULL,
+  `PrtTaxCode` VARCHAR(100) NULL,
+  `PrtTaxAmt` DECIMAL(18,2) NULL,
+  `PrtRemark1` VARCHAR(100) NULL,
+  `PrtRemark2` VARCHAR(100) NULL,
+  `PrtAmtOnExc` DECIMAL(18,2) NULL,
+  `PrtAmtOnTax` DECIMAL(18,2) NULL,
   `PrtStoreCode` VARCHAR(100) NULL,
   `PrtMfgBy` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- FnYrCode is added after these (85)
 CREATE TABLE `tPurSerialDetail` (
-  `PrdCode` VARCHAR(100) NULL,
-  `PurInwardNo` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
   `CompId` VARCHAR(100) NULL,
+  `PurInwardNo` VARCHAR(100) NULL,
+  `SrNo` INT NULL,
+  `PrdCode` VARCHAR(100) NULL,
   `SerialNo` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): QtpTerms2, QtpFreightTerms, QtpDelevTerms, QtpValidityDays, QtpPaymentDays, QtpExciseTerms, QtpTaxType, FnYrCode
+-- frmQuoteSale's insert (36 values): FnYrCode stands here where the insert puts it, QtpTerms2 … QtpTaxType follow (85)
 CREATE TABLE `tQuotePur` (
-  `QtpLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `QtpSno` INT NULL,
   `QtpQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL
+  `QtpQuoteSrDate` DATETIME NULL,
+  `QtpQuoteNo` VARCHAR(100) NULL,
+  `QtpQuoteDate` DATETIME NULL,
+  `QtpLdgCode` VARCHAR(100) NULL,
+  `QtpWayBill` VARCHAR(100) NULL,
+  `QtpTptCode` VARCHAR(100) NULL,
+  `QtpTerms` VARCHAR(500) NULL,
+  `QtpRemarks` VARCHAR(500) NULL,
+  `QtpDiscPer` DECIMAL(18,2) NULL,
+  `QtpDiscAmt` DECIMAL(18,2) NULL,
+  `QtpTotalAmount` DECIMAL(18,2) NULL,
+  `QtpExcise` DECIMAL(18,2) NULL,
+  `QtpTax` DECIMAL(18,2) NULL,
+  `QtpFreight` DECIMAL(18,2) NULL,
+  `QtpOther` DECIMAL(18,2) NULL,
+  `QtpMisc` DECIMAL(18,2) NULL,
+  `QtpRoundOff` DECIMAL(18,2) NULL,
+  `QtpGrandTotal` DECIMAL(18,2) NULL,
+  `QtpExcCode` VARCHAR(100) NULL,
+  `QtpTaxCode` VARCHAR(100) NULL,
+  `QtpFreightCode` VARCHAR(100) NULL,
+  `QtpOtherCode` VARCHAR(100) NULL,
+  `QtpMiscCode` VARCHAR(100) NULL,
+  `QtpExciseName` VARCHAR(100) NULL,
+  `QtpTaxName` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): QtpMfgBy, FnYrCode
+-- frmQuoteSale's insert (19 values): FnYrCode stands here where the insert puts it, QtpMfgBy follows (85)
 CREATE TABLE `tQuotePurDetail` (
-  `QtpPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `QtpQuoteSrNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL
+  `QtpSerial` INT NULL,
+  `QtpPrdCode` VARCHAR(100) NULL,
+  `QtpQty` DECIMAL(18,3) NULL,
+  `QtpFree` DECIMAL(18,3) NULL,
+  `QtpDisc` DECIMAL(18,2) NULL,
+  `QtpMRP` DECIMAL(18,2) NULL,
+  `QtpRate` DECIMAL(18,4) NULL,
+  `QtpAmount` DECIMAL(18,2) NULL,
+  `QtpExcCode` VARCHAR(100) NULL,
+  `QtpExciseAmt` DECIMAL(18,2) NULL,
+  `QtpTaxCode` VARCHAR(100) NULL,
+  `QtpTaxAmt` DECIMAL(18,2) NULL,
+  `QtpRemark1` VARCHAR(100) NULL,
+  `QtpRemark2` VARCHAR(100) NULL,
+  `QtpBillingOn` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- Insert into tQuoteSale values (36 columns in this order) as frmQuoteSale writes it
@@ -1039,55 +1049,55 @@ CREATE TABLE `tSale` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmSale's insert (33 values); frmSale.28 reads the rows one place further on
 CREATE TABLE `tSaleBundleDetail` (
-  `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `sbBundleType` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `sbSerial` INT NULL,
+  `sbMake` VARCHAR(100) NULL,
+  `sbItems` VARCHAR(100) NULL,
+  `sbUOM` VARCHAR(100) NULL,
+  `sbBatch` VARCHAR(100) NULL,
+  `sbMfg` VARCHAR(20) NULL,
+  `sbExp` VARCHAR(20) NULL,
+  `sbQty` DECIMAL(18,3) NULL,
+  `sbFree` DECIMAL(18,3) NULL,
+  `sbDisc` DECIMAL(18,2) NULL,
+  `sbMRP` DECIMAL(18,2) NULL,
+  `sbRate` DECIMAL(18,4) NULL,
+  `sbAmount` DECIMAL(18,2) NULL,
+  `sbTaxCode` VARCHAR(100) NULL,
+  `sbTaxAmt` DECIMAL(18,2) NULL,
+  `sbExcCode` VARCHAR(100) NULL,
+  `sbExciseAmt` DECIMAL(18,2) NULL,
   `sbPrdCode` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `sbRemark1` VARCHAR(500) NULL,
+  `sbRemark2` VARCHAR(500) NULL,
+  `sbOrderNo` VARCHAR(100) NULL,
+  `sbAmtWoTax` DECIMAL(18,2) NULL,
+  `sbAmtWoExc` DECIMAL(18,2) NULL,
+  `sbNoOfBox` DECIMAL(18,2) NULL,
+  `sbNoOfCase` DECIMAL(18,2) NULL,
+  `sbStore` VARCHAR(100) NULL,
+  `sbRate2` DECIMAL(18,4) NULL,
+  `sbDiscRs` DECIMAL(18,2) NULL,
+  `sbEntryType` VARCHAR(20) NULL,
+  `sbBundleType` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 39 values (frmSaleHotel.3.cs), 57 values (frmSale.7.cs)
--- added at run time (frmSettings): SchFreightDetail, SchExtraCode, SchExtra, SchTotalQty, SchItemWiseTotDisc, SchChallanIssueDateTime, SchCessTot, SchDelvLdgCode, SchInvoiceTime, SchEntryTime, SchExitTime, SchRemarksBills2, SchRemarksBills3, SchRemarksBills4, SchRemarksBills5, SchRemarksBills6, SchRemarksBills7
+-- frmSale's insert (57 values), tSale's layout: SchInvoiceNo, SchRetAmount and FnYrCode stand here where the insert puts them, SchFreightDetail … SchRemarksBills7 follow (85); frmSaleHotel's insert still writes 39
 CREATE TABLE `tSaleChallan` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `SchSno` INT NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchSeries` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
+  `SchSno` INT NULL,
+  `SchSaleType` VARCHAR(100) NULL,
+  `SchPayType` VARCHAR(100) NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
   `SchChallanDate` DATETIME NULL,
   `SchLdgCode` VARCHAR(100) NULL,
   `SchOrderNo` VARCHAR(100) NULL,
   `SchOrderDate` DATETIME NULL,
-  `SchChNo` VARCHAR(100) NULL,
+  `SchChNo` VARCHAR(50) NULL,
   `SchChDate` DATETIME NULL,
   `SchTptCode` VARCHAR(100) NULL,
   `SchWayBill` VARCHAR(100) NULL,
@@ -1096,7 +1106,7 @@ CREATE TABLE `tSaleChallan` (
   `SchLRNo` VARCHAR(100) NULL,
   `SchLRDate` DATETIME NULL,
   `SchRemarks` VARCHAR(500) NULL,
-  `SchDiscPer` VARCHAR(100) NULL,
+  `SchDiscPer` DECIMAL(18,2) NULL,
   `SchDiscAmt` DECIMAL(18,2) NULL,
   `SchTotalAmount` DECIMAL(18,2) NULL,
   `SchExcise` DECIMAL(18,2) NULL,
@@ -1113,105 +1123,104 @@ CREATE TABLE `tSaleChallan` (
   `SchMiscCode` VARCHAR(100) NULL,
   `SchCashPName` VARCHAR(100) NULL,
   `SchCashAddress` VARCHAR(500) NULL,
-  `Col36` VARCHAR(100) NULL,
-  `Col37` VARCHAR(100) NULL,
+  `SchSeries` VARCHAR(100) NULL,
+  `SchTaxType` VARCHAR(100) NULL,
   `SchInvoiceNo` varchar(20) NULL,
   `SchRetAmount` Decimal (10,2) default 0 NOT NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmSale's insert: the job's check boxes (frmMessageBox), named as the code's variables
 CREATE TABLE `tSaleChallan2` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` DECIMAL(18,2) NULL,
-  `Col9` DECIMAL(18,2) NULL,
-  `Col10` DECIMAL(18,2) NULL,
-  `Col11` DECIMAL(18,2) NULL,
-  `Col12` DECIMAL(18,2) NULL,
-  `Col13` DECIMAL(18,2) NULL,
-  `Col14` DECIMAL(18,2) NULL,
-  `Col15` DECIMAL(18,2) NULL,
-  `Col16` DECIMAL(18,2) NULL,
-  `Col17` DECIMAL(18,2) NULL,
-  `Col18` DECIMAL(18,2) NULL,
-  `Col19` DECIMAL(18,2) NULL,
-  `Col20` DECIMAL(18,2) NULL,
-  `Col21` DECIMAL(18,2) NULL,
-  `Col22` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `CardDataType` BOOLEAN default 0 NOT NULL,
+  `DvcDataType` BOOLEAN default 0 NOT NULL,
+  `CardAndDvcDataType` BOOLEAN default 0 NOT NULL,
+  `RepairDataType` BOOLEAN default 0 NOT NULL,
+  `DubbingWorkOrder` BOOLEAN default 0 NOT NULL,
+  `CastingWorkOrder` BOOLEAN default 0 NOT NULL,
+  `HighlightWorkOrder` BOOLEAN default 0 NOT NULL,
+  `DirectWorkOrder` BOOLEAN default 0 NOT NULL,
+  `HdOutput` BOOLEAN default 0 NOT NULL,
+  `DvdOutPut` BOOLEAN default 0 NOT NULL,
+  `HdAndDvdOutPut` BOOLEAN default 0 NOT NULL,
+  `OnlyPdOutPut` BOOLEAN default 0 NOT NULL,
+  `DvdAndPdOutPut` BOOLEAN default 0 NOT NULL,
+  `OtherOutPut` BOOLEAN default 0 NOT NULL,
+  `WhatsAppDataSource` BOOLEAN default 0 NOT NULL,
+  `MailDataSource` BOOLEAN default 0 NOT NULL,
+  `PaperDataSource` BOOLEAN default 0 NOT NULL,
+  `OtherDataSource` BOOLEAN default 0 NOT NULL,
+  `DataCollectionBySelfPD` BOOLEAN default 0 NOT NULL
 );
 
+-- frmSale's insert (33 values), the layout of tSaleBundleDetail
 CREATE TABLE `tSaleChallanBundleDetail` (
-  `SchChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `scbSerial` INT NULL,
+  `scbMake` VARCHAR(100) NULL,
+  `scbItems` VARCHAR(100) NULL,
+  `scbUOM` VARCHAR(100) NULL,
+  `scbBatch` VARCHAR(100) NULL,
+  `scbMfg` VARCHAR(20) NULL,
+  `scbExp` VARCHAR(20) NULL,
+  `scbQty` DECIMAL(18,3) NULL,
+  `scbFree` DECIMAL(18,3) NULL,
+  `scbDisc` DECIMAL(18,2) NULL,
+  `scbMRP` DECIMAL(18,2) NULL,
+  `scbRate` DECIMAL(18,4) NULL,
+  `scbAmount` DECIMAL(18,2) NULL,
+  `scbTaxCode` VARCHAR(100) NULL,
+  `scbTaxAmt` DECIMAL(18,2) NULL,
+  `scbExcCode` VARCHAR(100) NULL,
+  `scbExciseAmt` DECIMAL(18,2) NULL,
+  `scbPrdCode` VARCHAR(100) NULL,
+  `scbRemark1` VARCHAR(500) NULL,
+  `scbRemark2` VARCHAR(500) NULL,
+  `scbOrderNo` VARCHAR(100) NULL,
+  `scbAmtWoTax` DECIMAL(18,2) NULL,
+  `scbAmtWoExc` DECIMAL(18,2) NULL,
+  `scbNoOfBox` DECIMAL(18,2) NULL,
+  `scbNoOfCase` DECIMAL(18,2) NULL,
+  `scbStore` VARCHAR(100) NULL,
+  `scbRate2` DECIMAL(18,4) NULL,
+  `scbDiscRs` DECIMAL(18,2) NULL,
+  `scbEntryType` VARCHAR(20) NULL,
+  `scbBundleType` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 29 values (frmSaleHotel.5.cs, frmSaleHotel.9.cs), 36 values (frmSale.16.cs)
--- pos 27: tail says SchRate2, values suggest SchQty
--- pos 28: tail says SchDiscRs, values suggest SchOrderNo
--- added at run time (frmSettings): SchRate2, SchDiscRs, SchEntryType, FnYrCode, SchBundleType, SchQty2, SchConversion, SchCessDet, SchDiscPer2, SchDiscPer3, FnYrCode
+-- frmSale's insert (36 values), tSaleDetail's layout: SchRate2 … SchDiscPer3 follow (85); frmSaleHotel's inserts still write 29
 CREATE TABLE `tSaleChallanDetail` (
-  `SchChallanNo` VARCHAR(100) NULL,
-  `SchPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchSerial` VARCHAR(100) NULL,
-  `SchAmount` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL,
+  `SchSaleType` VARCHAR(100) NULL,
+  `SchChallanNo` VARCHAR(100) NULL,
+  `SchOrderNo` VARCHAR(100) NULL,
+  `SchSerial` INT NULL,
+  `SchPrdCode` VARCHAR(100) NULL,
+  `SchBatch` VARCHAR(100) NULL,
   `SchMfg` VARCHAR(100) NULL,
   `SchExp` VARCHAR(100) NULL,
-  `SchAmtWoExc` DECIMAL(18,2) NULL,
-  `SchAmtWoTax` DECIMAL(18,2) NULL,
-  `SchDisc` DECIMAL(18,2) NULL,
-  `SchExciseAmt` DECIMAL(18,2) NULL,
+  `SchQty` DECIMAL(18,3) NULL,
   `SchFree` DECIMAL(18,2) NULL,
+  `SchDisc` DECIMAL(18,2) NULL,
   `SchMRP` DECIMAL(18,2) NULL,
+  `SchRate` DECIMAL(18,4) NULL,
+  `SchAmount` DECIMAL(18,2) NULL,
   `SchExcCode` VARCHAR(100) NULL,
-  `SchNoOfBox` DECIMAL(18,2) NULL,
+  `SchExciseAmt` DECIMAL(18,2) NULL,
   `SchTaxCode` VARCHAR(100) NULL,
-  `SchNoOfCase` DECIMAL(18,2) NULL,
-  `SchBatch` VARCHAR(100) NULL,
-  `SchOrderNo` VARCHAR(100) NULL,
+  `SchTaxAmt` DECIMAL(18,2) NULL,
   `SchRemark1` VARCHAR(500) NULL,
   `SchRemark2` VARCHAR(500) NULL,
-  `SchQty` DECIMAL(18,3) NULL,
-  `SchRate` DECIMAL(18,4) NULL,
-  `SchStore` VARCHAR(100) NULL,
-  `SchTaxAmt` DECIMAL(18,2) NULL
+  `SchAmtWoTax` DECIMAL(18,2) NULL,
+  `SchAmtWoExc` DECIMAL(18,2) NULL,
+  `SchNoOfBox` DECIMAL(7,0) NULL,
+  `SchNoOfCase` DECIMAL(7,0) NULL,
+  `SchStore` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tSaleCrNotesAdjust` (
@@ -1261,26 +1270,27 @@ CREATE TABLE `tSaleDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- the sample quantity (0 from a bill), then a blank reference and 1900-01-01
 CREATE TABLE `tSaleDetailSerialOnRetail` (
-  `SalPrdCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SerialNo` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalInvoiceNo` VARCHAR(100) NULL,
+  `SalPrdCode` VARCHAR(100) NULL,
+  `SerialNo` LONGTEXT NULL,
   `SalQty` DECIMAL(18,3) NULL,
-  `Col7` DECIMAL(18,2) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
+  `SalSampleQty` DECIMAL(18,3) NULL,
+  `SalRefNo` VARCHAR(100) NULL,
+  `SalRefDate` DATETIME NULL
 );
 
 CREATE TABLE `tSaleDetailStaffWiseInc` (
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `Serial` INT NULL,
+  `SalMrCodeInc` VARCHAR(100) NULL,
+  `SalMrIncPer` DECIMAL(18,2) NULL,
+  `SalMrIncAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tSaleInstallment` (
@@ -1300,7 +1310,9 @@ CREATE TABLE `tSaleOrder` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SoTaxCode` VARCHAR(100) NULL
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoOrderDate` DATETIME NULL,
+  `SoPONo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): SoMfgPQty, FnYrCode
@@ -1308,19 +1320,21 @@ CREATE TABLE `tSaleOrderDetail` (
   `SoOrderNo` VARCHAR(100) NULL,
   `SoPQty` DECIMAL(18,3) NULL,
   `SoPrdCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `SoQty` DECIMAL(18,3) NULL,
+  `SoFree` DECIMAL(18,3) NULL
 );
 
 CREATE TABLE `tSaleOtherCharges` (
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
   `SalInvoiceNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL,
-  `Col9` DECIMAL(18,2) NULL
+  `SalOthSerial` INT NULL,
+  `SalOthLdgCode` VARCHAR(100) NULL,
+  `SalOthLdgAmt` DECIMAL(18,2) NULL,
+  `SalOthTaxCode` VARCHAR(100) NULL,
+  `SalOthTaxAmount` DECIMAL(18,2) NULL,
+  `SalOthTaxCess` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms
@@ -1439,71 +1453,72 @@ CREATE TABLE `tSaleRateDiffDNDetail` (
 
 -- added at run time (frmSettings): SrtMRCode, SrtTaxType, SrtModifyNo, SrtPrintNo, SrtCashDiscPer, SrtCashDiscAmt, SrtOtherDiscPer, SrtOtherDiscAmt, SrtGstType, SrtCessTot
 CREATE TABLE `tSaleReturn` (
-  `SrtSaleRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SrtLdgCode` VARCHAR(100) NULL,
+  `SrtSno` DECIMAL(18,2) NULL,
+  `SrtSaleType` VARCHAR(100) NULL,
+  `SrtPayType` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `SrtSaleRetDate` DATETIME NULL,
   `SrtInvoiceNo` VARCHAR(100) NULL,
-  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtLdgCode` VARCHAR(100) NULL,
   `SrtChallanNo` VARCHAR(100) NULL,
+  `SrtChallanDate` DATETIME NULL,
   `SrtTptCode` VARCHAR(100) NULL,
   `SrtWayBill` VARCHAR(100) NULL,
   `SrtBox` VARCHAR(100) NULL,
+  `SrtWeight` VARCHAR(100) NULL,
   `SrtLRNo` VARCHAR(100) NULL,
-  `SrtRemarks` VARCHAR(100) NULL,
-  `SrtExcise` VARCHAR(100) NULL,
-  `SrtOther` VARCHAR(100) NULL,
-  `SrtMisc` VARCHAR(100) NULL,
+  `SrtLRDate` DATETIME NULL,
+  `SrtRemarks` VARCHAR(500) NULL,
+  `SrtDiscPer` DECIMAL(18,2) NULL,
+  `SrtDiscAmt` DECIMAL(18,2) NULL,
+  `SrtTotalAmount` DECIMAL(18,2) NULL,
+  `SrtExcise` DECIMAL(18,2) NULL,
+  `SrtTax` DECIMAL(18,2) NULL,
+  `SrtFreight` DECIMAL(18,2) NULL,
+  `SrtOther` DECIMAL(18,2) NULL,
+  `SrtMisc` DECIMAL(18,2) NULL,
+  `SrtRoundOff` DECIMAL(18,2) NULL,
+  `SrtGrandTotal` DECIMAL(18,2) NULL,
   `SrtExcCode` VARCHAR(100) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
   `SrtFreightCode` VARCHAR(100) NULL,
   `SrtOtherCode` VARCHAR(100) NULL,
   `SrtMiscCode` VARCHAR(100) NULL,
   `SrtCashPName` VARCHAR(100) NULL,
-  `SrtCashAddress` VARCHAR(100) NULL,
-  `SrtSaleRetDate` VARCHAR(100) NULL,
-  `SrtChallanDate` VARCHAR(100) NULL,
-  `SrtWeight` VARCHAR(100) NULL,
-  `SrtLRDate` VARCHAR(100) NULL,
-  `SrtDiscPer` VARCHAR(100) NULL,
-  `SrtDiscAmt` VARCHAR(100) NULL,
-  `SrtTotalAmount` VARCHAR(100) NULL,
-  `SrtTax` VARCHAR(100) NULL,
-  `SrtFreight` VARCHAR(100) NULL,
-  `SrtRoundOff` VARCHAR(100) NULL,
-  `SrtGrandTotal` VARCHAR(100) NULL,
-  `SrtSno` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL,
-  `Col34` VARCHAR(100) NULL,
+  `SrtCashAddress` VARCHAR(500) NULL,
   `SrtType` char(10) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): SrtPurRate, SrtCost, SrtMfgByCode, SrtCashDiscAmtDet, SrtOtherDiscAmtDet, FnYrCode
 CREATE TABLE `tSaleReturnDetail` (
+  `CompId` VARCHAR(100) NULL,
+  `SrtSaleType` VARCHAR(100) NULL,
+  `SrtSaleRetNo` VARCHAR(100) NULL,
+  `SrtSerial` INT NULL,
   `SrtPrdCode` VARCHAR(100) NULL,
   `SrtBatch` VARCHAR(100) NULL,
-  `SrtSaleRetNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SrtMfg` VARCHAR(100) NULL,
-  `SrtExp` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` DECIMAL(18,2) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL
+  `SrtMfg` DATETIME NULL,
+  `SrtExp` DATETIME NULL,
+  `SrtQty` DECIMAL(18,2) NULL,
+  `SrtReturnQty` DECIMAL(18,2) NULL,
+  `SrtFree` DECIMAL(18,2) NULL,
+  `SrtDisc` DECIMAL(18,2) NULL,
+  `SrtMRP` DECIMAL(18,2) NULL,
+  `SrtRate` DECIMAL(18,2) NULL,
+  `SrtAmount` DECIMAL(18,2) NULL,
+  `SrtExcCode` VARCHAR(100) NULL,
+  `SrtExciseAmt` DECIMAL(18,2) NULL,
+  `SrtTaxCode` VARCHAR(100) NULL,
+  `SrtTaxAmt` DECIMAL(18,2) NULL,
+  `SrtRemark1` VARCHAR(100) NULL,
+  `SrtRemark2` VARCHAR(100) NULL,
+  `SrtAmtWoTax` DECIMAL(18,2) NULL,
+  `SrtAmtWoExc` DECIMAL(18,2) NULL,
+  `SrtRetType` VARCHAR(100) NULL,
+  `SrtStoreCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1544,97 +1559,100 @@ CREATE TABLE `tStockIssue` (
   `StiMiscCode` VARCHAR(100) NULL,
   `StiCashPName` VARCHAR(100) NULL,
   `StiCashAddress` VARCHAR(100) NULL,
-  `StiSeries` VARCHAR(100) NULL,
-  `StiTaxType` VARCHAR(100) NULL
+  `StiTaxType` VARCHAR(100) NULL,
+  `StiIssueType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockIssueDetail` (
+  `CompId` VARCHAR(100) NULL,
+  `StiStIssueNo` VARCHAR(100) NULL,
+  `StiSerial` INT NULL,
   `StiPrdCode` VARCHAR(100) NULL,
   `StiBatch` VARCHAR(100) NULL,
-  `StiStIssueNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `StiMfg` VARCHAR(100) NULL,
-  `StiExp` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL
+  `StiMfg` DATETIME NULL,
+  `StiExp` DATETIME NULL,
+  `StiQty` DECIMAL(18,2) NULL,
+  `StiFree` DECIMAL(18,2) NULL,
+  `StiDisc` DECIMAL(18,2) NULL,
+  `StiMRP` DECIMAL(18,2) NULL,
+  `StiRate` DECIMAL(18,2) NULL,
+  `StiAmount` DECIMAL(18,2) NULL,
+  `StiExcCode` VARCHAR(100) NULL,
+  `StiExciseAmt` DECIMAL(18,2) NULL,
+  `StiTaxCode` VARCHAR(100) NULL,
+  `StiTaxAmt` DECIMAL(18,2) NULL,
+  `StiRemark1` VARCHAR(100) NULL,
+  `StiRemark2` VARCHAR(100) NULL,
+  `StiAmtWoTax` DECIMAL(18,2) NULL,
+  `StiAmtWoExc` DECIMAL(18,2) NULL,
+  `StiStoreFrom` VARCHAR(100) NULL,
+  `StiStoreTo` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockReceive` (
-  `StrStRecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StrLdgCode` VARCHAR(100) NULL,
+  `StrSno` INT NULL,
+  `StrStRecNo` VARCHAR(100) NULL,
+  `StrStRecDate` DATETIME NULL,
   `StrInvoiceNo` VARCHAR(100) NULL,
-  `StrStRecDate` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `StrInvoiceDate` DATETIME NULL,
+  `StrLdgCode` VARCHAR(100) NULL,
+  `StrChallanNo` VARCHAR(100) NULL,
+  `StrChallanDate` DATETIME NULL,
+  `StrTptCode` VARCHAR(100) NULL,
+  `StrWayBill` VARCHAR(100) NULL,
+  `StrBox` VARCHAR(100) NULL,
+  `StrWeight` VARCHAR(100) NULL,
+  `StrLRNo` VARCHAR(100) NULL,
+  `StrLRDate` DATETIME NULL,
+  `StrRemarks` VARCHAR(500) NULL,
+  `StrDiscPer` DECIMAL(18,2) NULL,
+  `StrDiscAmt` DECIMAL(18,2) NULL,
+  `StrTotalAmount` DECIMAL(18,2) NULL,
+  `StrExcise` DECIMAL(18,2) NULL,
+  `StrTax` DECIMAL(18,2) NULL,
+  `StrFreight` DECIMAL(18,2) NULL,
+  `StrOther` DECIMAL(18,2) NULL,
+  `StrMisc` DECIMAL(18,2) NULL,
+  `StrRoundOff` DECIMAL(18,2) NULL,
+  `StrGrandTotal` DECIMAL(18,2) NULL,
+  `StrExcCode` VARCHAR(100) NULL,
+  `StrTaxCode` VARCHAR(100) NULL,
+  `StrFreightCode` VARCHAR(100) NULL,
+  `StrOtherCode` VARCHAR(100) NULL,
+  `StrMiscCode` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tStockReceiveDetail` (
+  `CompId` VARCHAR(100) NULL,
+  `StrStRecNo` VARCHAR(100) NULL,
+  `StrSerial` INT NULL,
   `StrPrdCode` VARCHAR(100) NULL,
   `StrBatch` VARCHAR(100) NULL,
-  `CompID` VARCHAR(100) NULL,
-  `StrStRecNo` VARCHAR(100) NULL,
-  `StrMfg` VARCHAR(100) NULL,
-  `StrExp` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL
+  `StrMfg` DATETIME NULL,
+  `StrExp` DATETIME NULL,
+  `StrQty` DECIMAL(18,2) NULL,
+  `StrFree` DECIMAL(18,2) NULL,
+  `StrDisc` DECIMAL(18,2) NULL,
+  `StrMRP` DECIMAL(18,2) NULL,
+  `StrRate` DECIMAL(18,2) NULL,
+  `StrAmount` DECIMAL(18,2) NULL,
+  `StrExcCode` VARCHAR(100) NULL,
+  `StrExciseAmt` DECIMAL(18,2) NULL,
+  `StrTaxCode` VARCHAR(100) NULL,
+  `StrTaxAmt` DECIMAL(18,2) NULL,
+  `StrRemark1` VARCHAR(100) NULL,
+  `StrRemark2` VARCHAR(100) NULL,
+  `StrAmtWoTax` DECIMAL(18,2) NULL,
+  `StrAmtWoExc` DECIMAL(18,2) NULL,
+  `StrStoreCode` VARCHAR(100) NULL,
+  `StrMfgBy` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tTaxCreditNote` (
@@ -1660,24 +1678,24 @@ CREATE TABLE `tTaxDebitNote` (
 );
 
 CREATE TABLE `tTaxJorGstInw` (
-  `JvInwTaxCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `JvInwNo` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
   `CompID` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` DECIMAL(18,2) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwTaxSerial` INT NULL,
+  `JvInwTaxCode` VARCHAR(100) NULL,
+  `JvInwTaxAmount` DECIMAL(18,2) NULL,
+  `JvInwTaxTax` DECIMAL(18,2) NULL,
+  `JvInwTaxCess` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxPo` (
-  `PoOrderNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PoOrderNo` VARCHAR(100) NULL,
+  `PoTaxSerial` INT NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoTaxAmount` DECIMAL(18,2) NULL,
+  `PoTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
@@ -1693,13 +1711,13 @@ CREATE TABLE `tTaxPur` (
 );
 
 CREATE TABLE `tTaxPurCh` (
-  `PchInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `PchInwardNo` VARCHAR(100) NULL,
+  `PchTaxSerial` INT NULL,
   `TaxCode` VARCHAR(100) NULL,
-  `PchTaxAmount` VARCHAR(100) NULL,
-  `PchTaxTax` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `PchTaxAmount` DECIMAL(18,2) NULL,
+  `PchTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1716,36 +1734,39 @@ CREATE TABLE `tTaxPurRateDiffDN` (
 CREATE TABLE `tTaxPurRet` (
   `CompId` VARCHAR(100) NULL,
   `PrtPurRetNo` VARCHAR(100) NULL,
-  `PrtTaxSerial` DECIMAL(18,2) NULL,
+  `PrtTaxSerial` INT NULL,
   `PrtTaxCode` VARCHAR(100) NULL,
   `PrtTaxAmount` DECIMAL(18,2) NULL,
   `PrtTaxTax` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxPurRetCh` (
-  `PrcPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `PrcTaxSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `PrcPurRetNo` VARCHAR(100) NULL,
+  `PrcTaxSerial` INT NULL,
+  `PrcTaxCode` VARCHAR(100) NULL,
+  `PrcTaxAmount` DECIMAL(18,2) NULL,
+  `PrcTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 CREATE TABLE `tTaxPurTpt` (
   `ThrPurRecvNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurTaxCode` VARCHAR(100) NULL,
+  `ThrPurTaxOnAmt` DECIMAL(18,2) NULL,
+  `ThrPurTaxAmt` DECIMAL(18,2) NULL
 );
 
 CREATE TABLE `tTaxReplRec` (
-  `RprTaxInwardNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` DECIMAL(18,2) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `RprTaxInwardNo` VARCHAR(100) NULL,
+  `RprTaxSerial` INT NULL,
+  `RprTaxCode` VARCHAR(100) NULL,
+  `RprTaxAmount` DECIMAL(18,2) NULL,
+  `RprTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
@@ -1814,22 +1835,22 @@ CREATE TABLE `tTaxSo` (
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxStIssue` (
-  `StiTaxStIssueNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StiTaxSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `StiTaxStIssueNo` VARCHAR(100) NULL,
+  `StiTaxSerial` INT NULL,
+  `StiTaxCode` VARCHAR(100) NULL,
+  `StiTaxAmount` DECIMAL(18,2) NULL,
+  `StiTaxTax` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tTaxStRec` (
-  `StrTaxStRecNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `StrTaxSerial` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `StrTaxStRecNo` VARCHAR(100) NULL,
+  `StrTaxSerial` INT NULL,
+  `StrTaxCode` VARCHAR(100) NULL,
+  `StrTaxAmount` DECIMAL(18,2) NULL,
+  `StrTaxTax` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1916,15 +1937,15 @@ CREATE TABLE `vJorDetail` (
   `JorAmount` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): JvInwHsnCode
+-- JvInwHsnCode is added after these (85); 8 values in frmVoucherEntry's insert
 CREATE TABLE `vJorGstInwDetail` (
-  `JvInwNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwSr` INT NULL,
+  `JvInwType` VARCHAR(10) NULL,
+  `JvInwLdgCode` VARCHAR(100) NULL,
+  `JvInwAmount` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- positional insert widths differ: 12 values (frmIntrestCalc.cs), 13 values (frmVoucherEntry.4.cs)
@@ -1942,22 +1963,23 @@ CREATE TABLE `vJournal` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- frmVoucherEntry's insert (15 values): the party line's Dr/Cr, ledger and amount head the voucher
 CREATE TABLE `vJournalGstInw` (
-  `JvInwNo` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `JvInwLdgCode` VARCHAR(100) NULL,
-  `JvInwNarration` VARCHAR(100) NULL,
-  `JvInwDate` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `JvInwSno` INT NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL
+  `JvInwNo` VARCHAR(100) NULL,
+  `JvInwDate` DATETIME NULL,
+  `JvInwType` VARCHAR(10) NULL,
+  `JvInwLdgCode` VARCHAR(100) NULL,
+  `JvInwAmount` DECIMAL(18,2) NULL,
+  `JvInwNarration` VARCHAR(500) NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `JvInwCancel` BOOLEAN default 0 NOT NULL,
+  `JvInwVouEntType` VARCHAR(20) NULL,
+  `JvInwGstType` VARCHAR(20) NULL,
+  `JvInwGstLedgRegType` VARCHAR(20) NULL,
+  `JvInwTaxType` VARCHAR(20) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -2012,31 +2034,32 @@ CREATE TABLE `vReceipt` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
+-- vReceipt's layout, then the cancel flag and the voucher entry type (frmVoucherEntry's insert, 14 values)
 CREATE TABLE `vReceiptOther` (
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `VouManNo` VARCHAR(100) NULL,
-  `RecOtNo` VARCHAR(100) NULL,
-  `RecOtDate` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
   `RecOtSno` INT NULL,
-  `Col14` VARCHAR(100) NULL
+  `RecOtNo` VARCHAR(100) NULL,
+  `RecOtDate` DATETIME NULL,
+  `RecOtType` VARCHAR(10) NULL,
+  `RecOtLdgCode` VARCHAR(100) NULL,
+  `RecOtAmount` DECIMAL(18,2) NULL,
+  `RecOtNarration` VARCHAR(500) NULL,
+  `RecOtChNo` VARCHAR(20) NULL,
+  `RecOtChDate` DATETIME NULL,
+  `VouManNo` varchar(20) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `RecOtCancel` BOOLEAN default 0 NOT NULL,
+  `RecOtVouEntType` VARCHAR(20) NULL
 );
 
 CREATE TABLE `vRecOtherDetail` (
-  `Col1` VARCHAR(100) NULL,
-  `Col2` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `RecOtNo` VARCHAR(100) NULL,
+  `RecOtSr` INT NULL,
+  `RecOtType` VARCHAR(10) NULL,
+  `RecOtLdgCode` VARCHAR(100) NULL,
+  `RecOtAmount` DECIMAL(18,2) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 

@@ -282,15 +282,16 @@ CREATE TABLE `tptDocChRecIssToThrDetails` (
 
 -- added at run time (frmSettings): BookingNo
 CREATE TABLE `tptGrTrackStatus` (
-  `GRNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `CurrentStatus` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `GRNo` VARCHAR(100) NULL,
+  `BookingDate` DATETIME NULL,
   `FromStation` VARCHAR(100) NULL,
   `ToStation` VARCHAR(100) NULL,
-  `StatusDate` VARCHAR(100) NULL,
-  `BookingDate` VARCHAR(100) NULL,
-  `ExpctDelvDate` VARCHAR(100) NULL
+  `ExpctDelvDate` DATETIME NULL,
+  `CurrentStatus` VARCHAR(100) NULL,
+  `StatusDate` DATETIME NULL,
+  `BookingNo` VARCHAR(100) NULL
 );
 
 -- positional inserts of 11 values (frmTptBookingDocket.3.cs, frmTptBookingDocketOther.2.cs); the program adds FnYrCode.
@@ -309,13 +310,13 @@ CREATE TABLE `tptLRdetail` (
 
 -- added at run time (frmSettings): ThrPurBookingNo
 CREATE TABLE `tptLRdetailThrPur` (
-  `InvoiceNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Available` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `LRNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
   `Party` VARCHAR(100) NULL,
-  `ThrPurRecvNo` DECIMAL(18,2) NULL
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `LRNo` VARCHAR(100) NULL,
+  `InvoiceNo` VARCHAR(100) NULL,
+  `Available` INT NULL
 );
 
 -- positional insert of 7 values (frmTptVehBooking.SaveData, vehicle entry on billing)
@@ -368,10 +369,10 @@ CREATE TABLE `tptPurchase` (
 
 -- added at run time (frmSettings): ThrDocBookingNo
 CREATE TABLE `tptPurchaseDetail` (
-  `ThrPurRecvNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrPurRecvNo` VARCHAR(100) NULL,
+  `ThrSerial` INT NULL,
   `ThrGrNo` VARCHAR(100) NULL,
   `ThrGrDate` DATETIME NULL,
   `ThrParty` VARCHAR(100) NULL,
@@ -389,16 +390,16 @@ CREATE TABLE `tptPurchaseDetail` (
   `ThrActualWeight` DECIMAL(18,3) NULL,
   `ThrChargedWeight` DECIMAL(18,3) NULL,
   `ThrUnit` VARCHAR(100) NULL,
-  `ThrSerial` VARCHAR(100) NULL,
+  `ThrPartyBillNo` VARCHAR(100) NULL,
   `ThrBillingOn` VARCHAR(100) NULL,
   `ThrPayMode` VARCHAR(100) NULL,
   `ThrDeleveryMode` VARCHAR(100) NULL,
   `ThrImpExpType` VARCHAR(100) NULL,
   `ThrContainerNo` VARCHAR(100) NULL,
   `ThrSealNo` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `ThrExpectDelivery` DATETIME NULL,
+  `ThrArrivalDate` DATETIME NULL,
+  `ThrUnloadingDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): ThrgOtherCode, ThrgOtherAmt
@@ -407,48 +408,66 @@ CREATE TABLE `tptPurchaseGen` (
   `CompID` VARCHAR(100) NULL,
   `ThrgPurLdgCode` VARCHAR(100) NULL,
   `ThrgPurRecvNo` VARCHAR(100) NULL,
-  `ThrgPurSno` INT NULL
+  `ThrgPurSno` INT NULL,
+  `ThrgPurRecvDate` DATETIME NULL,
+  `ThrgPurInvoiceNo` VARCHAR(100) NULL,
+  `ThrgPurInvoiceDate` DATETIME NULL,
+  `ThrgVehCode` VARCHAR(100) NULL,
+  `ThrgPurRemarks1` VARCHAR(200) NULL,
+  `ThrgPurRemarks2` VARCHAR(200) NULL,
+  `ThrgPurRemarks3` VARCHAR(200) NULL,
+  `ThrgPurTotalAmount` DECIMAL(18,2) NULL,
+  `ThrgPurTax` DECIMAL(18,2) NULL,
+  `ThrgPurCessTot` DECIMAL(18,2) NULL,
+  `ThrgPurRoundOff` DECIMAL(18,2) NULL,
+  `ThrgPurGrandTotal` DECIMAL(18,2) NULL
 );
 
 -- added at run time (frmSettings): ThrgQty, ThrgAmount, ThrgDisc1Per, ThrgDisc2Per, ThrgDisc3Per, ThrgDiscInRs, ThrgTaxCode, ThrgTaxOnAmt, ThrgTaxAmt, ThrgCessAmt, ThrgRemarks2, ThrgMfgByCode, ThrgStoreCode
 CREATE TABLE `tptPurchaseGenDetail` (
   `ThrgPurRecvNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `ThrgSerial` INT NULL,
+  `ThrgPrdCode` VARCHAR(100) NULL,
+  `ThrgSerialNo` VARCHAR(100) NULL,
+  `ThrgMeter` DECIMAL(18,2) NULL,
+  `ThrgRate` DECIMAL(18,2) NULL,
+  `ThrgRemarks` VARCHAR(200) NULL
 );
 
 CREATE TABLE `tptQuoteSale` (
-  `CompId` VARCHAR(100) NULL,
+  `QtsSno` INT NULL,
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `QtsSno` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
+  `QtsQuoteDate` DATETIME NULL,
+  `QtsQuoteRefNo` VARCHAR(100) NULL,
+  `QtsQuoteRefDate` DATETIME NULL,
+  `QtsLdgCode` VARCHAR(100) NULL,
+  `QtsTerms1` VARCHAR(200) NULL,
+  `QtsTerms2` VARCHAR(200) NULL,
+  `QtsTerms3` VARCHAR(200) NULL,
+  `QtsValidityDays` INT NULL,
+  `QtsPaymentDays` INT NULL,
+  `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL
+  `QtsUserCode` VARCHAR(100) NULL,
+  `QtsEntryDate` DATETIME NULL,
+  `QtsModiUserCode` VARCHAR(100) NULL,
+  `QtsModiDate` DATETIME NULL
 );
 
 CREATE TABLE `tptQuoteSaleDetail` (
   `QtsQuoteNo` VARCHAR(100) NULL,
-  `Col2` DECIMAL(18,2) NULL,
+  `QtsSerial` INT NULL,
+  `QtsFrmStnCode` VARCHAR(100) NULL,
+  `QtsToStnCode` VARCHAR(100) NULL,
+  `QtsBillingOn` VARCHAR(100) NULL,
+  `QtsVehTypeCode` VARCHAR(100) NULL,
+  `QtsRate` DECIMAL(18,2) NULL,
+  `QtsTransitDays` INT NULL,
+  `QtsRemark1` VARCHAR(200) NULL,
+  `QtsRemark2` VARCHAR(200) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL
 );
 
@@ -463,86 +482,92 @@ CREATE TABLE `tptSale` (
 );
 
 -- added at run time (frmSettings): BillingOn, SalbDetentionDays, SalbRemarks, SalbLrCharges, SalbDoorDeliveryCharges, SalbOther1, SalbOther2, SalbEntType, SalbBookingNo
+-- frmSaleBill's positional insert (23 values): these columns up to FnYrCode, then BillingOn …
+-- SalbBookingNo as the program adds them (85-program-updates.sql). SrNo is an identity the
+-- insert leaves out (read by name, "Order By SrNo").
 CREATE TABLE `tptSaleBdetail` (
-  `SalbInvoiceNo` VARCHAR(100) NULL,
-  `SalbLRNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SalbVehCode` VARCHAR(100) NULL,
-  `SalbStnCode` VARCHAR(100) NULL,
-  `SrNo` VARCHAR(100) NULL,
-  `SalbLRDate` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `SalbInvoiceNo` VARCHAR(20) NULL,
+  `SalbLRNo` VARCHAR(20) NULL,
+  `SalbLRDate` DATETIME NULL,
+  `SalbVehCode` VARCHAR(10) NULL,
+  `SalbStnCode` VARCHAR(10) NULL,
+  `SalbCase` BIGINT NOT NULL DEFAULT 0,
+  `SalbWeight` DECIMAL(10,3) NOT NULL DEFAULT 0,
+  `SalbLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalbDetention` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalbFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `Rate` Decimal (10,2) default 0 NOT NULL,
   `Extra` Decimal (10,2) default 0 NOT NULL,
-  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SrNo` INT NOT NULL AUTO_INCREMENT INVISIBLE,
+  KEY (`SrNo`)
 );
 
--- added at run time (frmSettings): ImpExpType
+-- frmSaleBill's print copy of a bill's G.R.s, named as its query names them; ImpExpType follows (85)
 CREATE TABLE `tptsaleBdetail2` (
-  `Col1` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col3` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
+  `SalbInvoiceNo` VARCHAR(100) NULL,
+  `GrNO` VARCHAR(100) NULL,
+  `FromStn` VARCHAR(100) NULL,
+  `ToStn2` VARCHAR(100) NULL,
+  `Advance` DECIMAL(18,2) NULL,
+  `ContainerNo` VARCHAR(100) NULL,
+  `SealNo` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): SalInvoiceNoGR
+-- frmSaleBill's manual-billing insert (24 values)
 CREATE TABLE `tptSaleBdetailM` (
-  `SalbInvoiceNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `SalWeight` DECIMAL(18,3) NULL,
-  `SalVehicleNo` VARCHAR(100) NULL,
-  `SalToStn` VARCHAR(100) NULL,
-  `Serial` VARCHAR(100) NULL,
-  `SalGrNo` VARCHAR(100) NULL,
-  `SalCase` VARCHAR(100) NULL,
-  `SalLabour` VARCHAR(100) NULL,
-  `SalExtra` VARCHAR(100) NULL,
-  `SalBillingOn` VARCHAR(100) NULL,
-  `SalDetentionDay` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `SalbInvoiceNo` VARCHAR(20) NULL,
+  `Serial` INT NOT NULL DEFAULT 0,
+  `SalGrNo` VARCHAR(20) NULL,
+  `SalGrDate` DATETIME NULL,
+  `SalVehicleNo` VARCHAR(20) NULL,
+  `SalFromStn` VARCHAR(50) NULL,
+  `SalToStn` VARCHAR(50) NULL,
+  `SalCase` BIGINT NOT NULL DEFAULT 0,
+  `SalWeight` DECIMAL(12,3) NOT NULL DEFAULT 0,
+  `SalRate` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalExtra` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalDetentionDay` BIGINT NOT NULL DEFAULT 0,
+  `SalDetentionAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalGrCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalDoorDelev` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalTotalAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SalBillingOn` VARCHAR(10) NULL,
   `SalRemarks` VARCHAR(100) NULL,
-  `SalDoorDelev` VARCHAR(100) NULL,
-  `SalFromStn` VARCHAR(100) NULL,
-  `SalGrDate` VARCHAR(100) NULL,
-  `SalRate` VARCHAR(100) NULL,
-  `SalDetentionAmt` VARCHAR(100) NULL,
-  `SalTotalAmt` VARCHAR(100) NULL,
-  `SalExpDelvDate` VARCHAR(100) NULL,
-  `SalArrivalDate` VARCHAR(100) NULL,
-  `SalUnloadingDate` VARCHAR(100) NULL,
-  `SalGrCharges` VARCHAR(100) NULL
+  `SalExpDelvDate` DATETIME NULL,
+  `SalArrivalDate` DATETIME NULL,
+  `SalUnloadingDate` DATETIME NULL
 );
 
 -- added at run time (frmSettings): SdrSubTotal, SdrLabourTotal, SdrDeliveryTotal
 CREATE TABLE `tptSaleDocketRecd` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
+  `SdrSno` INT NULL,
+  `SdrLdgCode` VARCHAR(100) NULL,
   `SdrInvoiceNo` VARCHAR(100) NULL,
-  `SdrSno` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceDate` DATETIME NULL,
+  `SdrGrandTotal` DECIMAL(18,2) NULL,
+  `SdrRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): SdrLabour, SdrDelivery
 CREATE TABLE `tptSaleDocketRecdDetails` (
-  `tSchrRecvNo` VARCHAR(100) NULL,
-  `SdrGrNo` VARCHAR(100) NULL,
-  `SdrInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `SdrGrAmount` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL
+  `SdrInvoiceNo` VARCHAR(100) NULL,
+  `SdrSerial` INT NULL,
+  `tSchrRecvNo` VARCHAR(100) NULL,
+  `SdrGrNo` VARCHAR(100) NULL,
+  `SdrGrAmount` DECIMAL(18,2) NULL,
+  `SdrDetRemarks` VARCHAR(200) NULL
 );
 
 -- added at run time (frmSettings): tpSalTaxType, tpSalGstType

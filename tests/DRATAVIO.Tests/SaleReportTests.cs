@@ -1,110 +1,170 @@
 using System;
-using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static DRATAVIO.Tests.ReportData;
+using static DRATAVIO.Tests.Screen;
 
 namespace DRATAVIO.Tests
 {
     /// <summary>
     /// Sale, purchase and stock report screens: each is opened under Xvfb, given a date range that
-    /// holds the sales and purchases saved once by SaleReportData, and its grid is read.
+    /// holds the sales and purchases of ReportData, and its grid, report or export is read; an
+    /// empty range gives an empty report.
     /// </summary>
-    public class SaleReportTests
+    public class SaleReportTests : ReportTest
     {
-        static readonly DateTime Day1 = new DateTime(2026, 5, 10), Day2 = new DateTime(2026, 5, 12);
-        static readonly DateTime Empty1 = new DateTime(2026, 8, 1), Empty2 = new DateTime(2026, 8, 31);
-
-        static T Open<T>() where T : Form, new()
-        {
-            SaleReportData.Ready();
-            var f = new T();
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
-            return f;
-        }
-
-        static void Set(Form f, string name, object value)
-        {
-            var c = f.Controls.Find(name, true).Single();
-            if (c is DateTimePicker d) d.Value = (DateTime)value;
-            else if (c is CheckBox b) b.Checked = (bool)value;
-            else if (c is ComboBox cb && value is int i) cb.SelectedIndex = i;
-            else c.Text = value.ToString();
-        }
-
-        /// <summary>Runs one of the form's own handlers or methods (private ones too).</summary>
-        static void Call(Form f, string method, params object[] args) =>
-            Dialogs.Answer(() => f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args));
-
-        static DataGridView Grid(Form f, string name) => (DataGridView)f.Controls.Find(name, true).Single();
-
-        static object Cell(DataGridView g, int row, int col) => g.Rows[row].Cells[col].Value;
-
         [Fact]
         public void TodaySaleTotalsBillsByPayType()
         {
             var f = Open<frmTodaySale>();
-            Set(f, "dtpBillsFrom", Day1); Set(f, "dtpBillsTo", Day2);
+            Range(f, Day1, Day2);
             Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
             var g = Grid(f, "dgvList");
+            Assert.Equal(50m, Dec(Cell(g, 1, 1)));       // cash ledger opening
             Assert.Equal(1L, Convert.ToInt64(Cell(g, 3, 1)));      // cash bills
             Assert.Equal(1L, Convert.ToInt64(Cell(g, 3, 2)));      // credit bills
-            Assert.Equal(100m, Convert.ToDecimal(Cell(g, 5, 1)));  // cash amount
-            Assert.Equal(224m, Convert.ToDecimal(Cell(g, 13, 2))); // credit grand total
-            Set(f, "dtpBillsFrom", Empty1); Set(f, "dtpBillsTo", Empty2);
+            Assert.Equal(200m, Dec(Cell(g, 5, 1)));      // cash amount
+            Assert.Equal(1180m, Dec(Cell(g, 13, 2)));    // credit grand total
+            Range(f, Empty1, Empty2);
             Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
             Assert.Equal(0L, Convert.ToInt64(Cell(g, 3, 1)));
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
-    }
 
-    /// <summary>Rows saved once for all report tests, through the program's own SQL helper.</summary>
-    static class SaleReportData
-    {
-        static bool done;
-
-        public static void Ready()
+        [Fact]
+        public void SaleReportListsBillsWithTotals()
         {
-            Database.Ready();
-            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
-            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
-            if (done) return;
-            done = true;
-            foreach (var s in new[]
-            {
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, FnYrCode) values ('COID1001', 1, 'Invoice', 'Cash', 'S1', '2026-05-10', 'L001', 100, 12, 0, 0, 0, 0, 112, 'FNY10001')",
-                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalTotalAmount, SalTax, SalFreight, SalMisc, SalRoundOff, SalDiscAmt, SalGrandTotal, FnYrCode) values ('COID1001', 2, 'Invoice', 'Credit', 'S2', '2026-05-12', 'L001', 200, 24, 0, 0, 0, 0, 224, 'FNY10001')",
-            })
-                GeneralClass.InsUpDeleCall(s);
+            var f = Open<frmSaleReport>();
+            Range(f, Day1, Day2);
+            Set(f, "cbRemarks", 0);
+            Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var g = Grid(f, "dgvList");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal("S1", Cell(g, 0, "InvoiceNo"));
+            Assert.Equal(1390m, Dec(Cell(g, 2, "GrandTotal")));
+            Range(f, Empty1, Empty2);
+            Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(1, g.Rows.Count);
+            f.Close();
         }
-    }
 
-    /// <summary>
-    /// Answers the message boxes the screens show while a test drives them (Yes to a question, OK
-    /// otherwise) and keeps their texts in Shown.
-    /// </summary>
-    static class Dialogs
-    {
-        public static System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        public static void Answer(Action a)
+        [Fact]
+        public void MonthlyProductWiseSaleSpreadsQuantitiesOverMonthsAndExports()
         {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
+            var f = Open<frmMonthlyProductWiseSale>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["PordDes"].Value).StartsWith("RUNNER"));
+            Assert.Equal(10m, Dec(runner.Cells["May"].Value));
+            Assert.Equal(10m, Dec(runner.Cells["Total"].Value));
+            string file = OutFile("monthly.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("RUNNER", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void AreaWiseSalesSpreadsQuantitiesOverMonths()
+        {
+            var f = Open<frmAreaWiseSales>();
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value).StartsWith("RUNNER"));
+            Assert.Equal(10m, Dec(runner.Cells[3].Value));     // May
+            string file = OutFile("area.xls");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("RUNNER", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void BatchWisePurchaseSaleShowsEachBatchsBalance()
+        {
+            var f = Open<frmBatchWisePurcSaleReportShoes>();
+            Set(f, "cbType", 0);
+            Call(f, "cbProduct_Leave", null, EventArgs.Empty);   // the category's batches
+            Set(f, "cbBatch", 0);                                  // All
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value).StartsWith("RUNNER"));
+            Assert.Equal(20, Convert.ToInt32(runner.Cells["PurQty"].Value));
+            Assert.Equal(10, Convert.ToInt32(runner.Cells["Balance"].Value));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void WrbStockAndSalesAnalysisSumsPurchasesAndSalesByModeAndPrints()
+        {
+            var f = Open<frmWrbStockAndSalesAnalysis>();
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value) == "RUNNER");
+            Assert.Equal(20m, Dec(runner.Cells["Purc-Q"].Value));
+            Assert.Equal(10m, Dec(runner.Cells["Sale-Q"].Value));
+            Call(f, "PRINT");
+            Assert.NotEmpty(ViewerRows());
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.Equal(0m, Dec(g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Product"].Value) == "RUNNER").Cells["Sale-Q"].Value));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintingPendingJobsListsOrdersWithJobAndDespatchAndPrints()
+        {
+            var f = Open<frmPrintingPendingJobAgOrder>();
+            Range(f, Day1, Day2, "dtpFrom", "dtpTo");
+            Call(f, "SHOW");
+            var g = Grid(f, "dgv1");
+            Assert.Equal("SO1 (PO-77)", Cell(g, 0, 4));
+            Assert.Equal(4d, Convert.ToDouble(Cell(g, 0, 6)));   // ordered 10, 6 on the job card
+            Call(f, "PRINT");
+            Assert.NotEmpty(ViewerRows());
+            Range(f, Empty1, Empty2, "dtpFrom", "dtpTo");
+            Call(f, "SHOW");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void PrintingOrderStatusListsOrdersWithJobAndDespatch()
+        {
+            var f = Open<frmPrintingOrderStatus>();
+            Range(f, Day1, Day2, "dtpFrom", "dtpTo");
+            Enter(f, "dtpTo_KeyPress");
+            var g = Grid(f, "dgv1");
+            Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Range(f, Empty1, Empty2, "dtpFrom", "dtpTo");
+            Enter(f, "dtpTo_KeyPress");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value).StartsWith("SO1")));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void CodPendingChargesInterestForTheDaysToPayment()
+        {
+            var f = Open<frmCODpendingReportTyre>();
+            Set(f, "cbParty", "ACME TRADERS");
+            Call(f, "cbParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbType", 0);
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal("P1", Cell(g, 0, 0));
+            Assert.Equal(59m, Dec(Cell(g, 0, 7)));   // 590 at 1% for the 10 days to payment
+            Range(f, Empty1, Empty2);
+            Call(f, "SHOW");
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[0].Value) == "P1");
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
         }
     }
 }

@@ -74,46 +74,24 @@ namespace DRATAVIO.Tests
         {
             Seed();
             var f = new frmSyncData();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
-        }
-
-        static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
         }
 
         static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
 
         static void Click(Form f, string handler) =>
-            Answer(() => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+            Dialogs.Answer(() => f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
 
         [Fact]
         public void StockUploadSendsTheBalanceToTheOnlineServer()
         {
             var f = Open();
-            Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Current Stocks for Upload");
+            Dialogs.Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Current Stocks for Upload");
             var grid = C<DataGridView>(f, "dgv1");
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["DcBarcode"].Value) == "BC002" && Convert.ToString(r.Cells["DcBalance"].Value) == "10.000");
             Click(f, "btnUploadStocks_Click");
-            Assert.Contains("Stocks Uploaded !! ", Shown);
+            Assert.Contains("Stocks Uploaded !! ", Dialogs.Shown);
             Assert.Equal("B2|118.00|80.00|120.00|100.00|10", OnlineOne("Select CONCAT_WS('|', ProBatchNo, ProSellerPrice, ProCp, ProMRP, ProSp, ProQtyMax) from ProductDetail where PMID='PM2'"));
             f.Close();
         }
@@ -123,7 +101,7 @@ namespace DRATAVIO.Tests
         {
             var f = Open();
             Click(f, "btnTaxPerUpdate_Click");
-            Assert.Contains("Tax Updated Successfully !!", Shown);
+            Assert.Contains("Tax Updated Successfully !!", Dialogs.Shown);
             Assert.Equal("4", OnlineOne("Select TaxID from Product where ProductID='P1'"));
             f.Close();
         }
@@ -134,11 +112,11 @@ namespace DRATAVIO.Tests
             Seed();
             OnlineBill(501, "Delivered");
             var f = Open();
-            Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Show Bills To Save");
+            Dialogs.Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Show Bills To Save");
             var grid = C<DataGridView>(f, "dgv1");
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["BillNo"].Value) == "501");
             Click(f, "btnSaveBillsFromOnline_Click");
-            Assert.Contains("Bills Saved !!", Shown);
+            Assert.Contains("Bills Saved !!", Dialogs.Shown);
             Assert.Equal("236.00", One("Select SalGrandTotal from tSale where SalInvoiceNo='501' and CompId='COID1001'"));
             Assert.Equal("2.000", One("Select SalQty from tSaleDetail where SalInvoiceNo='501' and SalPrdCode='PRS001'"));
             f.Close();

@@ -1,0 +1,400 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The transport purchase, registers and reports, each driven through its own code under Xvfb
+    /// against the scratch database (company type TPT, as the login sets it).
+    /// </summary>
+    public class TransportReportTests : IDisposable
+    {
+        static bool seeded;
+
+        // the settings these tests change, given back afterwards for the other test classes
+        readonly string compType = GeneralClass.CompType, compTaxType = GeneralClass.CompTaxType, taxPattern = GeneralClass.TaxPattern,
+            joint = GeneralClass.JointMastersReqrd, roundOff = GeneralClass.RoundOffLedgerCode, askPrint = GeneralClass.AskPrintDetailReqrd;
+        readonly int stateNo = GeneralClass.MainCompanyStateNo;
+
+        public void Dispose()
+        {
+            GeneralClass.CompType = compType; GeneralClass.CompTaxType = compTaxType; GeneralClass.TaxPattern = taxPattern;
+            GeneralClass.JointMastersReqrd = joint; GeneralClass.RoundOffLedgerCode = roundOff; GeneralClass.AskPrintDetailReqrd = askPrint;
+            GeneralClass.MainCompanyStateNo = stateNo;
+        }
+
+        static void Seed()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            GeneralClass.MainCompanyStateNo = 27; GeneralClass.TaxPattern = "GST"; GeneralClass.CompType = "TPT";
+            GeneralClass.JointMastersReqrd = "False"; GeneralClass.RoundOffLedgerCode = "LDTROUND";
+            if (seeded) return;
+            seeded = true;
+            foreach (string s in new[] {
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001', 'SER90001', 'Quote Sale', 'QS', '', 4, 1)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
+                "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
+                "Insert into mDistrict (DstCode, SttCode, District) values ('DST951', 'STT10001', 'PUNE')",
+                "Insert into mDistrict (DstCode, SttCode, District) values ('DST952', 'STT10001', 'NAGPUR')",
+                "Insert into mConsignee (CompId, ConCode, ConName, ConType) values ('COID1001', 'CON951', 'SENDER CO', 'Consignor')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95001', 'TPT BROKER', 'STT10001', 'Broker', 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95002', 'TPT PARTY', 'STT10001', 'Party', 'Bill By Bill')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95003', 'MH12 AB 1234', 'STT10001', 'Vehicle', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95004', 'RECEIVER CO', 'STT10001', 'Consignee', 'On Account')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER954', 'Tpt Purchase (General)', 'PG/', '', 3, 1, 'PG/001', 'FNY10001')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, TaxCode, TaxOn, TaxMrpType, PurcRate) values ('COID1001', 'PRG951', 'TYRE', '10x20', 'NOS', 'TXP05', 'Trade', 'Exclusive', 1000)",
+                "Insert into mStore (StorCode, Store) values ('STR951', 'MAIN')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95005', 'OWN TRUCK', 'STT10001', 'Self Vehicle', 'On Account')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95006', 'TYRE SUPPLIER', 'STT10001', '', 'Bill By Bill')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER953', 'Tpt Sale (Docket Received)', 'DR/', '', 3, 1, 'DR/001', 'FNY10001')",
+                // saved bookings (dockets) of June 2026, one put on a challan with vasuli, one of August
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK701', '2026-06-05', 'GR701', '2026-06-05', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 1500, '1', '2026-06-09', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK702', '2026-06-06', 'GR702', '2026-06-06', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 2500, '1', '2026-06-10', '1900-01-01')",
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDeleveryDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK703', '2026-08-01', 'GR703', '2026-08-01', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 900, '1', '2026-08-04', '1900-01-01')",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH701', '2026-06-07', 'LDG95002', 1800, 'LDG95001', 'LDG95003', 'DST952', 1800, 300)",
+                "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH701', 'GR702')",
+                "Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC701', '2026-06-12', 'LDG95002')",
+                "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR711', '2026-06-11', 700, 'LDG95004', '')",
+                "Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehFreight, VehAdvance, VehAdvanceCashOnly, VehBalance) values ('COID1001', 'FNY10001', 'VB701', '2026-06-08', 'LDG95002', 'DST951', 'DST952', 'LDG95003', 4000, 1000, 500, 2500)" })
+                GeneralClass.InsUpDeleCall(s);
+        }
+
+        static T Open<T>() where T : Form, new()
+        {
+            Seed();
+            T f = null;
+            Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+
+        static void Call(Form f, string method, params object[] args) =>
+            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+
+        static void Set(Form f, string field, object value) =>
+            f.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, value);
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        /// <summary>The rows a report viewer form shows in its grid.</summary>
+        static DataRow[] ViewerRows(Form f)
+        {
+            var viewer = f.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
+            return rows == null ? new DataRow[0] : rows.Rows.Cast<DataRow>().ToArray();
+        }
+
+        static readonly List<string> Shown = new List<string>();
+
+        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
+        static void Answer(Action a)
+        {
+            Shown.Clear();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
+                {
+                    if (!f.GetType().Name.Contains("MessageBox") || f.DialogResult != DialogResult.None) continue;
+                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+            };
+            t.Start();
+            try { a(); Application.DoEvents(); }
+            finally { t.Stop(); t.Dispose(); }
+        }
+
+        /// <summary>Adds one G.R. line (freight 1000, advance 200) to the transport purchase and saves it.</summary>
+        static frmTptPurchase SaveTptPurchase(string grNo)
+        {
+            var f = Open<frmTptPurchase>();
+            C<TextBox>(f, "txtParty").Text = "TPT BROKER";
+            C<TextBox>(f, "txtInvoiceNo").Text = "BRK-" + grNo;
+            C<DateTimePicker>(f, "dtpReceive").Value = new DateTime(2026, 6, 10);
+            C<DateTimePicker>(f, "dtpChallan").Value = new DateTime(2026, 6, 9);
+            C<TextBox>(f, "txtGRNo").Text = grNo;
+            C<DateTimePicker>(f, "dtpGRDate").Value = new DateTime(2026, 6, 9);
+            C<ComboBox>(f, "cbParty").Text = "TPT PARTY";
+            C<ComboBox>(f, "cbConsignor").Text = "SENDER CO";
+            C<ComboBox>(f, "cbConsignee").Text = "RECEIVER CO";
+            C<ComboBox>(f, "cbVehicle").Text = "MH12 AB 1234";
+            C<ComboBox>(f, "cbCategory").Text = "CARTONS";
+            C<ComboBox>(f, "cbUnit").Text = "KG";
+            C<ComboBox>(f, "cbBillingOn").Text = "Weight";
+            C<ComboBox>(f, "cbPayMode").Text = "To Pay";
+            C<ComboBox>(f, "cbDeliveryMode").Text = "Door";
+            C<TextBox>(f, "txtFromStation").Text = "PUNE"; Set(f, "FrmStnCode", "DST951");
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR"; Set(f, "ToStnCode", "DST952");
+            C<TextBox>(f, "txtToStation2").Text = "NAGPUR"; Set(f, "ToStnCode2", "DST952");
+            C<TextBox>(f, "txtNoOfCase").Text = "10";
+            C<TextBox>(f, "txtChargedWeight").Text = "500";
+            C<TextBox>(f, "txtRate").Text = "2";
+            Call(f, "txtRate_KeyDown", f, new KeyEventArgs(Keys.Return));
+            C<TextBox>(f, "txtAdvance").Text = "200";
+            Call(f, "txtAdvance_KeyPress", f, new KeyPressEventArgs('\r'));
+            Answer(() => ((ICommon)f).SAVE());
+            return f;
+        }
+
+        [Fact]
+        public void TransportPurchase_SavedListedModifiedPrintedDeleted()
+        {
+            var f = SaveTptPurchase("GR951");
+            string no = One("Select ThrPurRecvNo from tptPurchase Where ThrPurInvoiceNo='BRK-GR951'");
+            Assert.Equal("TP/0001", no);
+            Assert.Equal("1050.00", One("Select ThrPurGrandTotal from tptPurchase Where ThrPurRecvNo='" + no + "'"));
+            Assert.Equal("1000.00|200.00|LDG95002", One("Select Concat(ThrFreight,'|',ThrAdvance,'|',ThrParty) from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
+            Assert.Equal("1050.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG95001'"));
+
+            Answer(() => ((ICommon)f).LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            Assert.Equal(no, list.Rows[0].Cells[0].Value.ToString());
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("GR951", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcGrNo"].Value);
+
+            C<TextBox>(f, "txtRemarks").Text = "MODIFIED";
+            Answer(() => ((ICommon)f).MODIFY());
+            Assert.Equal("MODIFIED|LDG95001", One("Select Concat(ThrPurRemarks,'|',ThrPurLdgCode) from tptPurchase Where ThrPurRecvNo='" + no + "'"));
+
+            Call(f, "BillOpen", no);
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("TptChallanRecv", GeneralClass.RepVoucName);
+            Assert.Equal(no, GeneralClass.repvar);
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptVouchers);
+
+            Answer(() => ((ICommon)f).DELETE());
+            Assert.Null(One("Select ThrPurRecvNo from tptPurchase Where ThrPurRecvNo='" + no + "'"));
+            Assert.Null(One("Select ThrPurRecvNo from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void Quotation_SavedAndPrinted()
+        {
+            var f = Open<frmTptQuotationSale>();
+            C<TextBox>(f, "txtParty").Text = "TPT PARTY";
+            Call(f, "txtParty_Leave", f, EventArgs.Empty);
+            C<DateTimePicker>(f, "dtpQuote").Value = new DateTime(2026, 7, 1);
+            C<TextBox>(f, "txtRefNo").Text = "ENQ-7";
+            C<TextBox>(f, "txtFromStation").Text = "PUNE"; Set(f, "FromStnCode", "DST951");
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR"; Set(f, "ToStnCode", "DST952");
+            C<ComboBox>(f, "cbBillingOn").SelectedIndex = 0;
+            C<TextBox>(f, "txtRate").Text = "12.5";
+            C<TextBox>(f, "txtTransistDay").Text = "3";
+            Call(f, "txtRemarks2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            C<TextBox>(f, "txtTerms1").Text = "GST EXTRA";
+            string no = C<TextBox>(f, "txtQuoteNo").Text;   // numbered from the 'Quote Sale' series
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDG95002|ENQ-7|GST EXTRA", One("Select Concat(QtsLdgCode,'|',QtsQuoteRefNo,'|',QtsTerms1) from tptQuoteSale Where QtsQuoteNo='" + no + "'"));
+            Assert.Equal("DST951|DST952|12.50|3", One("Select Concat(QtsFrmStnCode,'|',QtsToStnCode,'|',QtsRate,'|',QtsTransitDays) from tptQuoteSaleDetail Where QtsQuoteNo='" + no + "'"));
+
+            GeneralClass.AskPrintDetailReqrd = "False";
+            C<TextBox>(f, "txtQuoteNo").Text = no;
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("TptQuote", GeneralClass.RepVoucName);
+            Assert.Equal(no, GeneralClass.repvar);
+            var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
+            Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
+            f.Close();
+        }
+    
+
+        [Fact]
+        public void GeneralTransportPurchase_SavedListedModifiedDeleted()
+        {
+            GeneralClass.CompTaxType = "PROD";
+            var f = Open<frmTptPurchaseGeneral>();
+            C<TextBox>(f, "txtParty").Text = "TYRE SUPPLIER";
+            C<TextBox>(f, "txtInvoiceNo").Text = "TS-44";
+            C<DateTimePicker>(f, "dtpInwardDate").Value = new DateTime(2026, 6, 20);
+            C<ComboBox>(f, "cbVehicle").Text = "OWN TRUCK";
+            var product = C<ComboBox>(f, "cbProduct");
+            product.SelectedIndex = product.Items.IndexOf("TYRE - 10x20");
+            Assert.Equal("1000.00", C<TextBox>(f, "txtRate").Text);
+            C<TextBox>(f, "txtSerialNo").Text = "SN-1";
+            C<TextBox>(f, "txtQuantity").Text = "2";
+            C<ComboBox>(f, "cbStore").Text = "MAIN";
+            Call(f, "txtProdRemark2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal("2100.00", C<TextBox>(f, "txtGrandTotal").Text);
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDG95006|LDG95005|2000.00|100.00|2100.00", One("Select Concat(ThrgPurLdgCode,'|',ThrgVehCode,'|',ThrgPurTotalAmount,'|',ThrgPurTax,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("PRG951|SN-1|2.00|TXP05|2000.00|100.00", One("Select Concat(ThrgPrdCode,'|',ThrgSerialNo,'|',ThrgQty,'|',ThrgTaxCode,'|',ThrgTaxOnAmt,'|',ThrgTaxAmt) from tptPurchaseGenDetail Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("TXP05|2000.00|100.00", One("Select Concat(PurTaxCode,'|',PurTaxAmount,'|',PurTaxTax) from tTaxPur Where PurTaxInwardNo='PG/001'"));
+            Assert.Equal("2100.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='PG/001' and PLLdgCode='LDG95006'"));
+
+            Answer(() => ((ICommon)f).LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("SN-1", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcSerialNo"].Value);
+            C<TextBox>(f, "txtRemarksBill1").Text = "FRONT AXLE";
+            Answer(() => ((ICommon)f).MODIFY());
+            Assert.Equal("FRONT AXLE|2100.00", One("Select Concat(ThrgPurRemarks1,'|',ThrgPurGrandTotal) from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Equal("1", One("Select Count(*) from tTaxPur Where PurTaxInwardNo='PG/001'"));
+
+            Call(f, "BillOpen", "PG/001");
+            Answer(() => ((ICommon)f).DELETE());
+            Assert.Null(One("Select ThrgPurRecvNo from tptPurchaseGen Where ThrgPurRecvNo='PG/001'"));
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='PG/001'"));
+            f.Close();
+        }
+
+        static void June(Form f)
+        {
+            C<DateTimePicker>(f, "dtpBillsFrom").Value = new DateTime(2026, 6, 1);
+            C<DateTimePicker>(f, "dtpBillsTo").Value = new DateTime(2026, 6, 30);
+        }
+
+        static string[] Row(DataGridView g, int r) => g.Rows[r].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+
+        [Fact]
+        public void GrLrRegister_ShowsJuneGrsWithoutChallanAndTheirTotal()
+        {
+            var f = Open<frmTptGrLrRegister>();
+            June(f);
+            Call(f, "cbType_Leave", f, EventArgs.Empty);
+            Answer(() => ((ICommon)f).SHOW());
+            var g = C<DataGridView>(f, "dgvList");
+            Assert.Equal(new[] { "1", "GR701", "05/06/2026", "1500.00", "  TPT PARTY" }, Row(g, 0));
+            Assert.Equal(" T O T A L ", g.Rows[1].Cells[1].Value);
+            Assert.Equal("1500.00", g.Rows[1].Cells[3].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void VasuliRegister_ShowsJuneChallansWithVasuliAndTotals()
+        {
+            var f = Open<frmTptVasuliRegister>();
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                June(f);
+                Answer(() => ((ICommon)f).SHOW());
+            }
+            finally { GeneralClass.CompSubType = ""; }
+            var g = C<DataGridView>(f, "dgvDetail");
+            Assert.Equal(new[] { "1", "CH701", "07/06/2026", "GR702,", "TPT BROKER", "TPT PARTY", "MH12 AB 1234", "NAGPUR", "1800.00", "300.00" }, Row(g, 0));
+            Assert.Equal("1800", g.Rows[1].Cells[8].Value);
+            Assert.Equal("300", g.Rows[1].Cells[9].Value);
+            f.Close();
+        }
+
+        [Fact]
+        public void GrTrackStatus_SavedForAPickedGr()
+        {
+            var f = Open<frmTptGrErack_cs>();
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                C<TextBox>(f, "txtProduct").Text = "GR701";
+                Call(f, "txtProduct_KeyDown", f, new KeyEventArgs(Keys.Return));
+            }
+            finally { GeneralClass.CompSubType = ""; }
+            Assert.Equal("NAGPUR", C<TextBox>(f, "txtToStation").Text);
+            Assert.Equal("BK701", C<TextBox>(f, "txtBookingNo").Text);
+            C<TextBox>(f, "txtStatus").Text = "IN TRANSIT";
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("IN TRANSIT|PUNE|NAGPUR|2026-06-09|BK701", One("Select Concat(CurrentStatus,'|',FromStation,'|',ToStation,'|',Date(ExpctDelvDate),'|',BookingNo) from tptGrTrackStatus Where GRNo='GR701'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void OwnVehicleBookedList_ShowsJuneBookingsFromAStation()
+        {
+            var f = Open<frmTptBookedListVehSelf>();
+            C<DateTimePicker>(f, "dtpBookingFrom").Value = new DateTime(2026, 6, 1);
+            C<DateTimePicker>(f, "dtpBookingTo").Value = new DateTime(2026, 6, 30);
+            C<ComboBox>(f, "cbFromStations").Text = "PUNE";
+            Call(f, "cbFromStations_KeyPress", f, new KeyPressEventArgs('\r'));
+            var rows = ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows;
+            Assert.Equal(1, rows.Count);
+            Assert.Equal("VB701|MH12 AB 1234|TPT PARTY|NAGPUR|4000.00|1500.00|2500.00", string.Join("|", new[] { "BookingNo", "Vehicle", "Party", "Destination", "Freight", "Advance", "Balance" }.Select(c => rows[0][c].ToString())));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReceivedDocketBill_SavedListedPrinted()
+        {
+            var f = Open<frmTptDocketRecdBill>();
+            C<TextBox>(f, "txtParty").Text = "TPT PARTY";
+            C<DateTimePicker>(f, "dtpSupple").Value = new DateTime(2026, 6, 15);
+            C<ComboBox>(f, "cbBillTo").SelectedIndex = 0;
+            C<TextBox>(f, "txtChallanNo").Text = "RC701";
+            C<TextBox>(f, "txtProduct").Text = "GR711";
+            C<DateTimePicker>(f, "dtpGRDate").Value = new DateTime(2026, 6, 11);
+            C<TextBox>(f, "txtGRAmount").Text = "700";
+            C<TextBox>(f, "txtLabour").Text = "50";
+            C<TextBox>(f, "txtDelivery").Text = "25";
+            Call(f, "txtRemarkSelect_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal("775", C<TextBox>(f, "txtGrandTotal").Text.Split('.')[0]);
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("LDG95002|775.00", One("Select Concat(SdrLdgCode,'|',SdrGrandTotal) from tptSaleDocketRecd Where SdrInvoiceNo='DR/001'"));
+            Assert.Equal("1|DR/001", One("Select Concat(DorBilledParty,'|',DorBilledPartyInvNo) from tptDocChallanReceiveDetails Where DorLrNo='GR711'"));
+
+            // the list writes its dates back as dd/MM/yyyy, as a machine set to Indian dates reads them
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try { Answer(() => ((ICommon)f).LIST()); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            var list = C<DataGridView>(f, "dgvList");
+            Assert.Equal("DR/001", list.Rows[0].Cells[0].Value.ToString());
+            list.CurrentCell = list.Rows[0].Cells[0];
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("TpSaleDocketRecd", GeneralClass.RepVoucName);
+            Assert.Equal("700.00", Assert.Single(ViewerRows(Application.OpenForms.OfType<RptTransport>().Last()))["SdrGrAmount"].ToString());
+            f.Close();
+        }
+
+        [Fact]
+        public void BookingReportSetting_SavedAndReadBack()
+        {
+            GeneralClass.InsUpDeleCall("Update mCtrlTrans Set BookingRegisterSql='BookingNo' Where CompId='COID1001'");
+            var f = Open<frmTptBookingReportSetting>();
+            var sel = C<ListBox>(f, "lstSelectedFields");
+            sel.Items.Add("Party");
+            C<ComboBox>(f, "cbOrderBy").Text = "BookingDate";
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("BookingNo, Party|BookingDate", One("Select Concat(BookingRegisterSql,'|',BookingRegisterSqlOrderBy) from mCtrlTrans Where CompId='COID1001'"));
+            f.Close();
+
+            var g = Open<frmTptBookingReportSetting>();
+            Assert.Equal(new[] { "BookingNo", "Party" }, C<ListBox>(g, "lstSelectedFields").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            g.Close();
+        }
+    
+#if TRANSPORT_REPORTS_IN_BUILD
+        // frmTransportReports is left out of the build until frmSaleBill (which it opens on a
+        // double click) is in; define the symbol when it comes in.
+        [Fact]
+        public void TransportReports_ChallansOfJuneAndTheirTotal()
+        {
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 0;
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal(new[] { "All", "CH701" }, C<ComboBox>(f, "cbBills").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("CH701", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
+            Assert.Equal("1800", C<TextBox>(f, "txtTotal").Text);
+            f.Close();
+        }
+#endif
+    }
+}
