@@ -548,15 +548,31 @@ LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode
 LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode;
 
 -- a booking on an own vehicle
+-- an own-vehicle booking: frmTptVehBooking.fillBookedEntry reads columns 5 … 34 by position
+-- (booking number, date, party, stations and vehicle by name, then the amounts and dates in
+-- table order) and the rest by name
 CREATE VIEW V_TptBookingVehSelf AS
-SELECT tptVehBookingSelf.*, PartyLedger.Party AS Party, VehLedger.Party AS Vehicle,
-       VehLedger.PrintAs AS VehOwnerName, FromDst.District AS FromStn, ToDst.District AS ToStn,
-       tptVehBookingSelf.VehDriver AS VehDriverName
-FROM tptVehBookingSelf
-LEFT JOIN mLedger AS PartyLedger ON tptVehBookingSelf.VehParty = PartyLedger.LdgCode
-LEFT JOIN mLedger AS VehLedger ON tptVehBookingSelf.VehVehicleNo = VehLedger.LdgCode
-LEFT JOIN mDistrict AS FromDst ON tptVehBookingSelf.VehFromStn = FromDst.DstCode
-LEFT JOIN mDistrict AS ToDst ON tptVehBookingSelf.VehToStn = ToDst.DstCode;
+SELECT V.CompId, V.FnYrCode, V.VehParty, V.VehFromStn, V.VehToStn,
+       V.VehBookingNo, V.VehBookingDdate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       ToDst.District AS ToStn, VehLedger.Party AS Vehicle,
+       V.VehFreight, V.VehAdvance, V.VehDetention, V.VehLabour, V.VehBalance, V.VehFuel, V.VehTollTax,
+       V.VehClaim, V.VehRunExp, V.VehCommission, V.VehOthExp, V.VehDiffer, V.VehRemarks,
+       V.VehRepMaintExp, V.VehLabourExp, V.VehGuideExp, V.VehCashBank, V.VehChequeNo, V.VehChequeDate,
+       V.VehExpectDelivery, V.VehAdvanceCashOnly, V.VehPodDate, V.VehArrivalDate, V.VehUnLoadingDate,
+       V.VehGrNo, V.VehChargedWeight, V.VehPartyBillNo, V.VehNoOfCase, V.VehBillingOn, V.VehPayMode,
+       V.VehDeleveryMode, V.VehChallanNo, V.VehToStn2, V.VehImpExpType, V.VehContainerNo, V.VehSealNo,
+       V.VehChallan, V.VehCatCode, V.VehUntCode, V.VehFuelLdgCode, V.VehTripType, V.VehTripNo,
+       V.VehLedgerEntryOn, V.VehOtherExpLdgCode, V.VehOwner, V.VehDriver, V.VehVehicleNo,
+       ToDst2.District AS ToStn2, mUnit.Unit, OwnerLedger.Party AS VehOwnerName, DriverLedger.Party AS VehDriverName
+FROM tptVehBookingSelf AS V
+LEFT JOIN mLedger AS PartyLedger ON V.VehParty = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON V.VehVehicleNo = VehLedger.LdgCode
+LEFT JOIN mLedger AS OwnerLedger ON V.VehOwner = OwnerLedger.LdgCode
+LEFT JOIN mLedger AS DriverLedger ON V.VehDriver = DriverLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON V.VehFromStn = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON V.VehToStn = ToDst.DstCode
+LEFT JOIN mDistrict AS ToDst2 ON V.VehToStn2 = ToDst2.DstCode
+LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 
 -- a received GR with its delivery
 CREATE VIEW V_TptDocRecvWithDelvDetails AS

@@ -198,7 +198,7 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void VehicleBooking_IsSaved()
+        public void VehicleBooking_IsSavedAndOpened()
         {
             var f = FillVehicleBooking(true);
             string no = C<ComboBox>(f, "cbBookingNo").Text;
@@ -206,6 +206,9 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
             Assert.Equal("TPV02", One("Select VehVehicleNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
             Assert.Equal("12000.00", One("Select VehFreight from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            Call(f, "fillBookedEntry", no);
+            Assert.Equal("MH12SV0001", C<TextBox>(f, "txtVehicleNo").Text);
+            Assert.Equal("NAGPUR", C<TextBox>(f, "txtToStation").Text);
             f.Close();
         }
 
