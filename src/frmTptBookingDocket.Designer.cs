@@ -275,737 +275,737 @@ namespace DRATAVIO
             this.SuspendLayout();
             // pnlBroker
             this.pnlBroker.Name = "pnlBroker";
-            this.pnlBroker.Location = new System.Drawing.Point(10, 730);
+            this.pnlBroker.Location = new System.Drawing.Point(10, 696);
             this.pnlBroker.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.pnlBroker);
             // pnlConsignee
             this.pnlConsignee.Name = "pnlConsignee";
-            this.pnlConsignee.Location = new System.Drawing.Point(210, 730);
-            this.pnlConsignee.Size = new System.Drawing.Size(190, 24);
+            this.pnlConsignee.Location = new System.Drawing.Point(210, 696);
+            this.pnlConsignee.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlConsignee);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Location = new System.Drawing.Point(410, 730);
-            this.pnlLedger.Size = new System.Drawing.Size(190, 24);
+            this.pnlLedger.Location = new System.Drawing.Point(410, 696);
+            this.pnlLedger.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlLedger);
             // pnlVehicle
             this.pnlVehicle.Name = "pnlVehicle";
-            this.pnlVehicle.Location = new System.Drawing.Point(610, 730);
-            this.pnlVehicle.Size = new System.Drawing.Size(190, 24);
+            this.pnlVehicle.Location = new System.Drawing.Point(610, 696);
+            this.pnlVehicle.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlVehicle);
             // GrpBoxChallan
             this.GrpBoxChallan.Name = "GrpBoxChallan";
             this.GrpBoxChallan.Text = "Box Challan";
-            this.GrpBoxChallan.Location = new System.Drawing.Point(10, 730);
+            this.GrpBoxChallan.Location = new System.Drawing.Point(810, 696);
             this.GrpBoxChallan.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.GrpBoxChallan);
             // grpCashBankForPartyAdvRecd
             this.grpCashBankForPartyAdvRecd.Name = "grpCashBankForPartyAdvRecd";
             this.grpCashBankForPartyAdvRecd.Text = "Cash Bank For Party Adv Recd";
-            this.grpCashBankForPartyAdvRecd.Location = new System.Drawing.Point(210, 730);
+            this.grpCashBankForPartyAdvRecd.Location = new System.Drawing.Point(10, 726);
             this.grpCashBankForPartyAdvRecd.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.grpCashBankForPartyAdvRecd);
             // grpFreightDetailsVeh
             this.grpFreightDetailsVeh.Name = "grpFreightDetailsVeh";
             this.grpFreightDetailsVeh.Text = "Freight Details Veh";
-            this.grpFreightDetailsVeh.Location = new System.Drawing.Point(410, 730);
+            this.grpFreightDetailsVeh.Location = new System.Drawing.Point(210, 726);
             this.grpFreightDetailsVeh.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.grpFreightDetailsVeh);
             // grpParty
             this.grpParty.Name = "grpParty";
             this.grpParty.Text = "Party";
-            this.grpParty.Location = new System.Drawing.Point(610, 730);
+            this.grpParty.Location = new System.Drawing.Point(410, 726);
             this.grpParty.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.grpParty);
             // dgvConsignee
             this.dgvConsignee.Name = "dgvConsignee";
-            this.dgvConsignee.Location = new System.Drawing.Point(10, 600);
-            this.dgvConsignee.Size = new System.Drawing.Size(190, 120);
-            this.Controls.Add(this.dgvConsignee);
+            this.dgvConsignee.Location = new System.Drawing.Point(5, 5);
+            this.dgvConsignee.Size = new System.Drawing.Size(790, 220);
+            this.pnlConsignee.Controls.Add(this.dgvConsignee);
             // dgvConsignor
             this.dgvConsignor.Name = "dgvConsignor";
-            this.dgvConsignor.Location = new System.Drawing.Point(210, 600);
+            this.dgvConsignor.Location = new System.Drawing.Point(610, 726);
             this.dgvConsignor.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvConsignor);
             // dgvFromStation
             this.dgvFromStation.Name = "dgvFromStation";
-            this.dgvFromStation.Location = new System.Drawing.Point(410, 600);
+            this.dgvFromStation.Location = new System.Drawing.Point(810, 726);
             this.dgvFromStation.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvFromStation);
             // dgvPartyDetails
             this.dgvPartyDetails.Name = "dgvPartyDetails";
-            this.dgvPartyDetails.Location = new System.Drawing.Point(610, 600);
-            this.dgvPartyDetails.Size = new System.Drawing.Size(190, 120);
-            this.Controls.Add(this.dgvPartyDetails);
+            this.dgvPartyDetails.Location = new System.Drawing.Point(5, 5);
+            this.dgvPartyDetails.Size = new System.Drawing.Size(790, 220);
+            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             // dgvToStation
             this.dgvToStation.Name = "dgvToStation";
-            this.dgvToStation.Location = new System.Drawing.Point(10, 600);
+            this.dgvToStation.Location = new System.Drawing.Point(10, 756);
             this.dgvToStation.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvToStation);
             // dgvToStation2
             this.dgvToStation2.Name = "dgvToStation2";
-            this.dgvToStation2.Location = new System.Drawing.Point(210, 600);
+            this.dgvToStation2.Location = new System.Drawing.Point(210, 756);
             this.dgvToStation2.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvToStation2);
             // dgvVehicle
             this.dgvVehicle.Name = "dgvVehicle";
-            this.dgvVehicle.Location = new System.Drawing.Point(410, 600);
-            this.dgvVehicle.Size = new System.Drawing.Size(190, 120);
-            this.Controls.Add(this.dgvVehicle);
+            this.dgvVehicle.Location = new System.Drawing.Point(5, 5);
+            this.dgvVehicle.Size = new System.Drawing.Size(790, 220);
+            this.pnlVehicle.Controls.Add(this.dgvVehicle);
             // lblAddressVeh
             this.lblAddressVeh.Name = "lblAddressVeh";
             this.lblAddressVeh.Text = "Address Veh";
-            this.lblAddressVeh.Location = new System.Drawing.Point(10, 370);
+            this.lblAddressVeh.Location = new System.Drawing.Point(5, 232);
             this.lblAddressVeh.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblAddressVeh);
+            this.pnlVehicle.Controls.Add(this.lblAddressVeh);
             // lblAdvancePartyToBeDebit
             this.lblAdvancePartyToBeDebit.Name = "lblAdvancePartyToBeDebit";
             this.lblAdvancePartyToBeDebit.Text = "Advance Party To Be Debit";
-            this.lblAdvancePartyToBeDebit.Location = new System.Drawing.Point(10, 394);
-            this.lblAdvancePartyToBeDebit.Size = new System.Drawing.Size(160, 22);
+            this.lblAdvancePartyToBeDebit.Location = new System.Drawing.Point(370, 221);
+            this.lblAdvancePartyToBeDebit.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblAdvancePartyToBeDebit);
             // lblChallanDate
             this.lblChallanDate.Name = "lblChallanDate";
             this.lblChallanDate.Text = "Challan Date";
-            this.lblChallanDate.Location = new System.Drawing.Point(10, 418);
-            this.lblChallanDate.Size = new System.Drawing.Size(160, 22);
+            this.lblChallanDate.Location = new System.Drawing.Point(10, 65);
+            this.lblChallanDate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChallanDate);
             // lblChequeDate
             this.lblChequeDate.Name = "lblChequeDate";
             this.lblChequeDate.Text = "Cheque Date";
-            this.lblChequeDate.Location = new System.Drawing.Point(10, 442);
-            this.lblChequeDate.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeDate.Location = new System.Drawing.Point(730, 377);
+            this.lblChequeDate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeDate);
             // lblChequeDateParty
             this.lblChequeDateParty.Name = "lblChequeDateParty";
             this.lblChequeDateParty.Text = "Cheque Date Party";
-            this.lblChequeDateParty.Location = new System.Drawing.Point(10, 466);
-            this.lblChequeDateParty.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeDateParty.Location = new System.Drawing.Point(730, 559);
+            this.lblChequeDateParty.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeDateParty);
             // lblChequeNo
             this.lblChequeNo.Name = "lblChequeNo";
             this.lblChequeNo.Text = "Cheque No";
-            this.lblChequeNo.Location = new System.Drawing.Point(10, 490);
-            this.lblChequeNo.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeNo.Location = new System.Drawing.Point(730, 351);
+            this.lblChequeNo.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeNo);
             // lblChequeNoParty
             this.lblChequeNoParty.Name = "lblChequeNoParty";
             this.lblChequeNoParty.Text = "Cheque No Party";
-            this.lblChequeNoParty.Location = new System.Drawing.Point(10, 514);
-            this.lblChequeNoParty.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeNoParty.Location = new System.Drawing.Point(730, 221);
+            this.lblChequeNoParty.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeNoParty);
             // lblCod
             this.lblCod.Name = "lblCod";
             this.lblCod.Text = "Cod";
-            this.lblCod.Location = new System.Drawing.Point(10, 538);
-            this.lblCod.Size = new System.Drawing.Size(160, 22);
+            this.lblCod.Location = new System.Drawing.Point(10, 507);
+            this.lblCod.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblCod);
             // lblConsignor
             this.lblConsignor.Name = "lblConsignor";
             this.lblConsignor.Text = "Consignor";
-            this.lblConsignor.Location = new System.Drawing.Point(10, 562);
-            this.lblConsignor.Size = new System.Drawing.Size(160, 22);
+            this.lblConsignor.Location = new System.Drawing.Point(10, 663);
+            this.lblConsignor.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblConsignor);
             // lblDeduction
             this.lblDeduction.Name = "lblDeduction";
             this.lblDeduction.Text = "Deduction";
-            this.lblDeduction.Location = new System.Drawing.Point(180, 10);
-            this.lblDeduction.Size = new System.Drawing.Size(160, 22);
+            this.lblDeduction.Location = new System.Drawing.Point(730, 507);
+            this.lblDeduction.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblDeduction);
             // lblEwayBillNo
             this.lblEwayBillNo.Name = "lblEwayBillNo";
             this.lblEwayBillNo.Text = "Eway Bill No";
-            this.lblEwayBillNo.Location = new System.Drawing.Point(180, 34);
-            this.lblEwayBillNo.Size = new System.Drawing.Size(160, 22);
+            this.lblEwayBillNo.Location = new System.Drawing.Point(370, 325);
+            this.lblEwayBillNo.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblEwayBillNo);
             // lblExpectedDelivery
             this.lblExpectedDelivery.Name = "lblExpectedDelivery";
             this.lblExpectedDelivery.Text = "Expected Delivery";
-            this.lblExpectedDelivery.Location = new System.Drawing.Point(180, 58);
-            this.lblExpectedDelivery.Size = new System.Drawing.Size(160, 22);
+            this.lblExpectedDelivery.Location = new System.Drawing.Point(1090, 169);
+            this.lblExpectedDelivery.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblExpectedDelivery);
             // lblFreightVeh
             this.lblFreightVeh.Name = "lblFreightVeh";
             this.lblFreightVeh.Text = "Freight Veh";
-            this.lblFreightVeh.Location = new System.Drawing.Point(180, 82);
-            this.lblFreightVeh.Size = new System.Drawing.Size(160, 22);
+            this.lblFreightVeh.Location = new System.Drawing.Point(10, 351);
+            this.lblFreightVeh.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblFreightVeh);
             // lblGrandTotal
             this.lblGrandTotal.Name = "lblGrandTotal";
             this.lblGrandTotal.Text = "Grand Total";
-            this.lblGrandTotal.Location = new System.Drawing.Point(180, 106);
-            this.lblGrandTotal.Size = new System.Drawing.Size(160, 22);
+            this.lblGrandTotal.Location = new System.Drawing.Point(10, 585);
+            this.lblGrandTotal.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblGrandTotal);
             // lblGstPaidBy
             this.lblGstPaidBy.Name = "lblGstPaidBy";
             this.lblGstPaidBy.Text = "Gst Paid By";
-            this.lblGstPaidBy.Location = new System.Drawing.Point(180, 130);
-            this.lblGstPaidBy.Size = new System.Drawing.Size(160, 22);
+            this.lblGstPaidBy.Location = new System.Drawing.Point(1090, 195);
+            this.lblGstPaidBy.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblGstPaidBy);
             // lblHamali
             this.lblHamali.Name = "lblHamali";
             this.lblHamali.Text = "Hamali";
-            this.lblHamali.Location = new System.Drawing.Point(180, 154);
-            this.lblHamali.Size = new System.Drawing.Size(160, 22);
+            this.lblHamali.Location = new System.Drawing.Point(10, 377);
+            this.lblHamali.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblHamali);
             // lblLedgAddress
             this.lblLedgAddress.Name = "lblLedgAddress";
             this.lblLedgAddress.Text = "Ledg Address";
-            this.lblLedgAddress.Location = new System.Drawing.Point(180, 178);
+            this.lblLedgAddress.Location = new System.Drawing.Point(5, 232);
             this.lblLedgAddress.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblLedgAddress);
+            this.pnlLedger.Controls.Add(this.lblLedgAddress);
             // lblLedgMobile
             this.lblLedgMobile.Name = "lblLedgMobile";
             this.lblLedgMobile.Text = "Ledg Mobile";
-            this.lblLedgMobile.Location = new System.Drawing.Point(180, 202);
+            this.lblLedgMobile.Location = new System.Drawing.Point(305, 232);
             this.lblLedgMobile.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblLedgMobile);
+            this.pnlLedger.Controls.Add(this.lblLedgMobile);
             // lblLocal
             this.lblLocal.Name = "lblLocal";
             this.lblLocal.Text = "Local";
-            this.lblLocal.Location = new System.Drawing.Point(180, 226);
-            this.lblLocal.Size = new System.Drawing.Size(160, 22);
+            this.lblLocal.Location = new System.Drawing.Point(10, 403);
+            this.lblLocal.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblLocal);
             // lblMobileVeh
             this.lblMobileVeh.Name = "lblMobileVeh";
             this.lblMobileVeh.Text = "Mobile Veh";
-            this.lblMobileVeh.Location = new System.Drawing.Point(180, 250);
+            this.lblMobileVeh.Location = new System.Drawing.Point(305, 232);
             this.lblMobileVeh.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblMobileVeh);
+            this.pnlVehicle.Controls.Add(this.lblMobileVeh);
             // lblModeOfTransport
             this.lblModeOfTransport.Name = "lblModeOfTransport";
             this.lblModeOfTransport.Text = "Mode Of Transport";
-            this.lblModeOfTransport.Location = new System.Drawing.Point(180, 274);
-            this.lblModeOfTransport.Size = new System.Drawing.Size(160, 22);
+            this.lblModeOfTransport.Location = new System.Drawing.Point(10, 247);
+            this.lblModeOfTransport.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblModeOfTransport);
             // lblNoOfCase
             this.lblNoOfCase.Name = "lblNoOfCase";
             this.lblNoOfCase.Text = "No Of Case";
-            this.lblNoOfCase.Location = new System.Drawing.Point(180, 298);
-            this.lblNoOfCase.Size = new System.Drawing.Size(160, 22);
+            this.lblNoOfCase.Location = new System.Drawing.Point(370, 429);
+            this.lblNoOfCase.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblNoOfCase);
             // lblPackAndForw
             this.lblPackAndForw.Name = "lblPackAndForw";
             this.lblPackAndForw.Text = "Pack And Forw";
-            this.lblPackAndForw.Location = new System.Drawing.Point(180, 322);
-            this.lblPackAndForw.Size = new System.Drawing.Size(160, 22);
+            this.lblPackAndForw.Location = new System.Drawing.Point(10, 481);
+            this.lblPackAndForw.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPackAndForw);
             // lblPartyBillNo
             this.lblPartyBillNo.Name = "lblPartyBillNo";
             this.lblPartyBillNo.Text = "Party Bill No";
-            this.lblPartyBillNo.Location = new System.Drawing.Point(180, 346);
-            this.lblPartyBillNo.Size = new System.Drawing.Size(160, 22);
+            this.lblPartyBillNo.Location = new System.Drawing.Point(1090, 221);
+            this.lblPartyBillNo.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblPartyBillNo);
             // lblPartyComp
             this.lblPartyComp.Name = "lblPartyComp";
             this.lblPartyComp.Text = "Party Comp";
-            this.lblPartyComp.Location = new System.Drawing.Point(180, 370);
-            this.lblPartyComp.Size = new System.Drawing.Size(160, 22);
+            this.lblPartyComp.Location = new System.Drawing.Point(1090, 247);
+            this.lblPartyComp.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblPartyComp);
             // lblPayMode
             this.lblPayMode.Name = "lblPayMode";
             this.lblPayMode.Text = "Pay Mode";
-            this.lblPayMode.Location = new System.Drawing.Point(180, 394);
-            this.lblPayMode.Size = new System.Drawing.Size(160, 22);
+            this.lblPayMode.Location = new System.Drawing.Point(370, 403);
+            this.lblPayMode.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPayMode);
             // lblPhoneDirectory
             this.lblPhoneDirectory.Name = "lblPhoneDirectory";
             this.lblPhoneDirectory.Text = "Phone Directory";
-            this.lblPhoneDirectory.Location = new System.Drawing.Point(180, 418);
-            this.lblPhoneDirectory.Size = new System.Drawing.Size(160, 22);
+            this.lblPhoneDirectory.Location = new System.Drawing.Point(10, 195);
+            this.lblPhoneDirectory.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPhoneDirectory);
             // lblRemarks1
             this.lblRemarks1.Name = "lblRemarks1";
             this.lblRemarks1.Text = "Remarks1";
-            this.lblRemarks1.Location = new System.Drawing.Point(180, 442);
-            this.lblRemarks1.Size = new System.Drawing.Size(160, 22);
+            this.lblRemarks1.Location = new System.Drawing.Point(1090, 273);
+            this.lblRemarks1.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblRemarks1);
             // lblRemarks2
             this.lblRemarks2.Name = "lblRemarks2";
             this.lblRemarks2.Text = "Remarks2";
-            this.lblRemarks2.Location = new System.Drawing.Point(180, 466);
-            this.lblRemarks2.Size = new System.Drawing.Size(160, 22);
+            this.lblRemarks2.Location = new System.Drawing.Point(1090, 299);
+            this.lblRemarks2.Size = new System.Drawing.Size(340, 22);
             this.Controls.Add(this.lblRemarks2);
             // lblReverseCharge
             this.lblReverseCharge.Name = "lblReverseCharge";
             this.lblReverseCharge.Text = "Reverse Charge";
-            this.lblReverseCharge.Location = new System.Drawing.Point(180, 490);
-            this.lblReverseCharge.Size = new System.Drawing.Size(160, 22);
+            this.lblReverseCharge.Location = new System.Drawing.Point(730, 195);
+            this.lblReverseCharge.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblReverseCharge);
             // lblTds
             this.lblTds.Name = "lblTds";
             this.lblTds.Text = "Tds";
-            this.lblTds.Location = new System.Drawing.Point(180, 514);
-            this.lblTds.Size = new System.Drawing.Size(160, 22);
+            this.lblTds.Location = new System.Drawing.Point(730, 533);
+            this.lblTds.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblTds);
             // lblToStation
             this.lblToStation.Name = "lblToStation";
             this.lblToStation.Text = "To Station";
-            this.lblToStation.Location = new System.Drawing.Point(180, 538);
-            this.lblToStation.Size = new System.Drawing.Size(160, 22);
+            this.lblToStation.Location = new System.Drawing.Point(10, 637);
+            this.lblToStation.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblToStation);
             // lblToStation2
             this.lblToStation2.Name = "lblToStation2";
             this.lblToStation2.Text = "To Station2";
-            this.lblToStation2.Location = new System.Drawing.Point(180, 562);
-            this.lblToStation2.Size = new System.Drawing.Size(160, 22);
+            this.lblToStation2.Location = new System.Drawing.Point(730, 637);
+            this.lblToStation2.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblToStation2);
             // lblVasuli
             this.lblVasuli.Name = "lblVasuli";
             this.lblVasuli.Text = "Vasuli";
-            this.lblVasuli.Location = new System.Drawing.Point(350, 10);
-            this.lblVasuli.Size = new System.Drawing.Size(160, 22);
+            this.lblVasuli.Location = new System.Drawing.Point(730, 299);
+            this.lblVasuli.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblVasuli);
             // lblVasuliRecdType
             this.lblVasuliRecdType.Name = "lblVasuliRecdType";
             this.lblVasuliRecdType.Text = "Vasuli Recd Type";
-            this.lblVasuliRecdType.Location = new System.Drawing.Point(350, 34);
-            this.lblVasuliRecdType.Size = new System.Drawing.Size(160, 22);
+            this.lblVasuliRecdType.Location = new System.Drawing.Point(370, 247);
+            this.lblVasuliRecdType.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblVasuliRecdType);
             // lblVehicleRate
             this.lblVehicleRate.Name = "lblVehicleRate";
             this.lblVehicleRate.Text = "Vehicle Rate";
-            this.lblVehicleRate.Location = new System.Drawing.Point(350, 58);
-            this.lblVehicleRate.Size = new System.Drawing.Size(160, 22);
+            this.lblVehicleRate.Location = new System.Drawing.Point(370, 533);
+            this.lblVehicleRate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblVehicleRate);
             // txtActualWeight
             this.txtActualWeight.Name = "txtActualWeight";
-            this.txtActualWeight.Location = new System.Drawing.Point(350, 82);
-            this.txtActualWeight.Size = new System.Drawing.Size(160, 22);
+            this.txtActualWeight.Location = new System.Drawing.Point(515, 478);
+            this.txtActualWeight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtActualWeight);
             // txtAdvancePaid
             this.txtAdvancePaid.Name = "txtAdvancePaid";
-            this.txtAdvancePaid.Location = new System.Drawing.Point(350, 106);
-            this.txtAdvancePaid.Size = new System.Drawing.Size(160, 22);
+            this.txtAdvancePaid.Location = new System.Drawing.Point(515, 88);
+            this.txtAdvancePaid.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtAdvancePaid);
             // txtAdvancePartyToBeDebit
             this.txtAdvancePartyToBeDebit.Name = "txtAdvancePartyToBeDebit";
-            this.txtAdvancePartyToBeDebit.Location = new System.Drawing.Point(350, 130);
-            this.txtAdvancePartyToBeDebit.Size = new System.Drawing.Size(160, 22);
+            this.txtAdvancePartyToBeDebit.Location = new System.Drawing.Point(515, 218);
+            this.txtAdvancePartyToBeDebit.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtAdvancePartyToBeDebit);
             // txtAdvInCashOnly
             this.txtAdvInCashOnly.Name = "txtAdvInCashOnly";
-            this.txtAdvInCashOnly.Location = new System.Drawing.Point(350, 154);
-            this.txtAdvInCashOnly.Size = new System.Drawing.Size(160, 22);
+            this.txtAdvInCashOnly.Location = new System.Drawing.Point(515, 114);
+            this.txtAdvInCashOnly.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtAdvInCashOnly);
             // txtBalanceVeh
             this.txtBalanceVeh.Name = "txtBalanceVeh";
-            this.txtBalanceVeh.Location = new System.Drawing.Point(350, 178);
-            this.txtBalanceVeh.Size = new System.Drawing.Size(160, 22);
+            this.txtBalanceVeh.Location = new System.Drawing.Point(875, 608);
+            this.txtBalanceVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtBalanceVeh);
             // txtBillNo
             this.txtBillNo.Name = "txtBillNo";
-            this.txtBillNo.Location = new System.Drawing.Point(350, 202);
-            this.txtBillNo.Size = new System.Drawing.Size(160, 22);
+            this.txtBillNo.Location = new System.Drawing.Point(515, 322);
+            this.txtBillNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtBillNo);
             // txtBroker
             this.txtBroker.Name = "txtBroker";
-            this.txtBroker.Location = new System.Drawing.Point(350, 226);
-            this.txtBroker.Size = new System.Drawing.Size(160, 22);
+            this.txtBroker.Location = new System.Drawing.Point(515, 62);
+            this.txtBroker.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtBroker);
             // txtChallanNo
             this.txtChallanNo.Name = "txtChallanNo";
-            this.txtChallanNo.Location = new System.Drawing.Point(350, 250);
-            this.txtChallanNo.Size = new System.Drawing.Size(160, 22);
+            this.txtChallanNo.Location = new System.Drawing.Point(515, 634);
+            this.txtChallanNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChallanNo);
             // txtChargedWeight
             this.txtChargedWeight.Name = "txtChargedWeight";
-            this.txtChargedWeight.Location = new System.Drawing.Point(350, 274);
-            this.txtChargedWeight.Size = new System.Drawing.Size(160, 22);
+            this.txtChargedWeight.Location = new System.Drawing.Point(515, 504);
+            this.txtChargedWeight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChargedWeight);
             // txtChequeNo
             this.txtChequeNo.Name = "txtChequeNo";
-            this.txtChequeNo.Location = new System.Drawing.Point(350, 298);
-            this.txtChequeNo.Size = new System.Drawing.Size(160, 22);
+            this.txtChequeNo.Location = new System.Drawing.Point(875, 348);
+            this.txtChequeNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChequeNo);
             // txtChequeNoParty
             this.txtChequeNoParty.Name = "txtChequeNoParty";
-            this.txtChequeNoParty.Location = new System.Drawing.Point(350, 322);
-            this.txtChequeNoParty.Size = new System.Drawing.Size(160, 22);
+            this.txtChequeNoParty.Location = new System.Drawing.Point(875, 218);
+            this.txtChequeNoParty.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChequeNoParty);
             // txtCod
             this.txtCod.Name = "txtCod";
-            this.txtCod.Location = new System.Drawing.Point(350, 346);
-            this.txtCod.Size = new System.Drawing.Size(160, 22);
+            this.txtCod.Location = new System.Drawing.Point(155, 504);
+            this.txtCod.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtCod);
             // txtConsignee
             this.txtConsignee.Name = "txtConsignee";
-            this.txtConsignee.Location = new System.Drawing.Point(350, 370);
-            this.txtConsignee.Size = new System.Drawing.Size(160, 22);
+            this.txtConsignee.Location = new System.Drawing.Point(515, 10);
+            this.txtConsignee.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtConsignee);
             // txtConsignor
             this.txtConsignor.Name = "txtConsignor";
-            this.txtConsignor.Location = new System.Drawing.Point(350, 394);
-            this.txtConsignor.Size = new System.Drawing.Size(160, 22);
+            this.txtConsignor.Location = new System.Drawing.Point(155, 660);
+            this.txtConsignor.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtConsignor);
             // txtContainerNo
             this.txtContainerNo.Name = "txtContainerNo";
-            this.txtContainerNo.Location = new System.Drawing.Point(350, 418);
-            this.txtContainerNo.Size = new System.Drawing.Size(160, 22);
+            this.txtContainerNo.Location = new System.Drawing.Point(875, 114);
+            this.txtContainerNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtContainerNo);
             // txtDeduction
             this.txtDeduction.Name = "txtDeduction";
-            this.txtDeduction.Location = new System.Drawing.Point(350, 442);
-            this.txtDeduction.Size = new System.Drawing.Size(160, 22);
+            this.txtDeduction.Location = new System.Drawing.Point(875, 504);
+            this.txtDeduction.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtDeduction);
             // txtDoorDelivery
             this.txtDoorDelivery.Name = "txtDoorDelivery";
-            this.txtDoorDelivery.Location = new System.Drawing.Point(350, 466);
-            this.txtDoorDelivery.Size = new System.Drawing.Size(160, 22);
+            this.txtDoorDelivery.Location = new System.Drawing.Point(155, 452);
+            this.txtDoorDelivery.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtDoorDelivery);
             // txtEWayBillNo
             this.txtEWayBillNo.Name = "txtEWayBillNo";
-            this.txtEWayBillNo.Location = new System.Drawing.Point(350, 490);
-            this.txtEWayBillNo.Size = new System.Drawing.Size(160, 22);
+            this.txtEWayBillNo.Location = new System.Drawing.Point(875, 166);
+            this.txtEWayBillNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtEWayBillNo);
             // txtFeul
             this.txtFeul.Name = "txtFeul";
-            this.txtFeul.Location = new System.Drawing.Point(350, 514);
-            this.txtFeul.Size = new System.Drawing.Size(160, 22);
+            this.txtFeul.Location = new System.Drawing.Point(515, 140);
+            this.txtFeul.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFeul);
             // txtFreight
             this.txtFreight.Name = "txtFreight";
-            this.txtFreight.Location = new System.Drawing.Point(350, 538);
-            this.txtFreight.Size = new System.Drawing.Size(160, 22);
+            this.txtFreight.Location = new System.Drawing.Point(155, 348);
+            this.txtFreight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFreight);
             // txtFreightVeh
             this.txtFreightVeh.Name = "txtFreightVeh";
-            this.txtFreightVeh.Location = new System.Drawing.Point(350, 562);
-            this.txtFreightVeh.Size = new System.Drawing.Size(160, 22);
+            this.txtFreightVeh.Location = new System.Drawing.Point(515, 166);
+            this.txtFreightVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFreightVeh);
             // txtFromStation
             this.txtFromStation.Name = "txtFromStation";
-            this.txtFromStation.Location = new System.Drawing.Point(520, 10);
-            this.txtFromStation.Size = new System.Drawing.Size(160, 22);
+            this.txtFromStation.Location = new System.Drawing.Point(155, 608);
+            this.txtFromStation.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFromStation);
             // txtGrandTotal
             this.txtGrandTotal.Name = "txtGrandTotal";
-            this.txtGrandTotal.Location = new System.Drawing.Point(520, 34);
-            this.txtGrandTotal.Size = new System.Drawing.Size(160, 22);
+            this.txtGrandTotal.Location = new System.Drawing.Point(155, 582);
+            this.txtGrandTotal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtGrandTotal);
             // txtGRNo
             this.txtGRNo.Name = "txtGRNo";
-            this.txtGRNo.Location = new System.Drawing.Point(520, 58);
-            this.txtGRNo.Size = new System.Drawing.Size(160, 22);
+            this.txtGRNo.Location = new System.Drawing.Point(515, 36);
+            this.txtGRNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtGRNo);
             // txtHamali
             this.txtHamali.Name = "txtHamali";
-            this.txtHamali.Location = new System.Drawing.Point(520, 82);
-            this.txtHamali.Size = new System.Drawing.Size(160, 22);
+            this.txtHamali.Location = new System.Drawing.Point(155, 374);
+            this.txtHamali.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtHamali);
             // txtLocal
             this.txtLocal.Name = "txtLocal";
-            this.txtLocal.Location = new System.Drawing.Point(520, 106);
-            this.txtLocal.Size = new System.Drawing.Size(160, 22);
+            this.txtLocal.Location = new System.Drawing.Point(155, 400);
+            this.txtLocal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtLocal);
             // txtLrCharges
             this.txtLrCharges.Name = "txtLrCharges";
-            this.txtLrCharges.Location = new System.Drawing.Point(520, 130);
-            this.txtLrCharges.Size = new System.Drawing.Size(160, 22);
+            this.txtLrCharges.Location = new System.Drawing.Point(155, 426);
+            this.txtLrCharges.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtLrCharges);
             // txtNoOfCase
             this.txtNoOfCase.Name = "txtNoOfCase";
-            this.txtNoOfCase.Location = new System.Drawing.Point(520, 154);
-            this.txtNoOfCase.Size = new System.Drawing.Size(160, 22);
+            this.txtNoOfCase.Location = new System.Drawing.Point(515, 426);
+            this.txtNoOfCase.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtNoOfCase);
             // txtPackAndForwrd
             this.txtPackAndForwrd.Name = "txtPackAndForwrd";
-            this.txtPackAndForwrd.Location = new System.Drawing.Point(520, 178);
-            this.txtPackAndForwrd.Size = new System.Drawing.Size(160, 22);
+            this.txtPackAndForwrd.Location = new System.Drawing.Point(155, 478);
+            this.txtPackAndForwrd.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPackAndForwrd);
             // txtParty
             this.txtParty.Name = "txtParty";
-            this.txtParty.Location = new System.Drawing.Point(520, 202);
-            this.txtParty.Size = new System.Drawing.Size(160, 22);
+            this.txtParty.Location = new System.Drawing.Point(875, 556);
+            this.txtParty.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtParty);
             // txtPartyBillValue
             this.txtPartyBillValue.Name = "txtPartyBillValue";
-            this.txtPartyBillValue.Location = new System.Drawing.Point(520, 226);
-            this.txtPartyBillValue.Size = new System.Drawing.Size(160, 22);
+            this.txtPartyBillValue.Location = new System.Drawing.Point(515, 608);
+            this.txtPartyBillValue.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPartyBillValue);
             // txtPartyRefNo
             this.txtPartyRefNo.Name = "txtPartyRefNo";
-            this.txtPartyRefNo.Location = new System.Drawing.Point(520, 250);
-            this.txtPartyRefNo.Size = new System.Drawing.Size(160, 22);
+            this.txtPartyRefNo.Location = new System.Drawing.Point(515, 582);
+            this.txtPartyRefNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPartyRefNo);
             // txtRate
             this.txtRate.Name = "txtRate";
-            this.txtRate.Location = new System.Drawing.Point(520, 274);
-            this.txtRate.Size = new System.Drawing.Size(160, 22);
+            this.txtRate.Location = new System.Drawing.Point(515, 530);
+            this.txtRate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRate);
             // txtRateVeh
             this.txtRateVeh.Name = "txtRateVeh";
-            this.txtRateVeh.Location = new System.Drawing.Point(520, 298);
-            this.txtRateVeh.Size = new System.Drawing.Size(160, 22);
+            this.txtRateVeh.Location = new System.Drawing.Point(875, 478);
+            this.txtRateVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRateVeh);
             // txtRemark1
             this.txtRemark1.Name = "txtRemark1";
-            this.txtRemark1.Location = new System.Drawing.Point(520, 322);
-            this.txtRemark1.Size = new System.Drawing.Size(160, 22);
+            this.txtRemark1.Location = new System.Drawing.Point(875, 10);
+            this.txtRemark1.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRemark1);
             // txtRemark2
             this.txtRemark2.Name = "txtRemark2";
-            this.txtRemark2.Location = new System.Drawing.Point(520, 346);
-            this.txtRemark2.Size = new System.Drawing.Size(160, 22);
+            this.txtRemark2.Location = new System.Drawing.Point(875, 36);
+            this.txtRemark2.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRemark2);
             // txtSealNo
             this.txtSealNo.Name = "txtSealNo";
-            this.txtSealNo.Location = new System.Drawing.Point(520, 370);
-            this.txtSealNo.Size = new System.Drawing.Size(160, 22);
+            this.txtSealNo.Location = new System.Drawing.Point(875, 140);
+            this.txtSealNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtSealNo);
             // txtSerial
             this.txtSerial.Name = "txtSerial";
-            this.txtSerial.Location = new System.Drawing.Point(520, 394);
-            this.txtSerial.Size = new System.Drawing.Size(160, 22);
+            this.txtSerial.Location = new System.Drawing.Point(875, 270);
+            this.txtSerial.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtSerial);
             // txtSno
             this.txtSno.Name = "txtSno";
-            this.txtSno.Location = new System.Drawing.Point(520, 418);
-            this.txtSno.Size = new System.Drawing.Size(160, 22);
+            this.txtSno.Location = new System.Drawing.Point(875, 322);
+            this.txtSno.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtSno);
             // txtTax
             this.txtTax.Name = "txtTax";
-            this.txtTax.Location = new System.Drawing.Point(520, 442);
-            this.txtTax.Size = new System.Drawing.Size(160, 22);
+            this.txtTax.Location = new System.Drawing.Point(155, 556);
+            this.txtTax.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtTax);
             // txtTDS
             this.txtTDS.Name = "txtTDS";
-            this.txtTDS.Location = new System.Drawing.Point(520, 466);
-            this.txtTDS.Size = new System.Drawing.Size(160, 22);
+            this.txtTDS.Location = new System.Drawing.Point(875, 530);
+            this.txtTDS.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtTDS);
             // txtToStation
             this.txtToStation.Name = "txtToStation";
-            this.txtToStation.Location = new System.Drawing.Point(520, 490);
-            this.txtToStation.Size = new System.Drawing.Size(160, 22);
+            this.txtToStation.Location = new System.Drawing.Point(155, 634);
+            this.txtToStation.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtToStation);
             // txtToStation2
             this.txtToStation2.Name = "txtToStation2";
-            this.txtToStation2.Location = new System.Drawing.Point(520, 514);
-            this.txtToStation2.Size = new System.Drawing.Size(160, 22);
+            this.txtToStation2.Location = new System.Drawing.Point(875, 634);
+            this.txtToStation2.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtToStation2);
             // txtTotal
             this.txtTotal.Name = "txtTotal";
-            this.txtTotal.Location = new System.Drawing.Point(520, 538);
-            this.txtTotal.Size = new System.Drawing.Size(160, 22);
+            this.txtTotal.Location = new System.Drawing.Point(155, 530);
+            this.txtTotal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtTotal);
             // txtVasuli
             this.txtVasuli.Name = "txtVasuli";
-            this.txtVasuli.Location = new System.Drawing.Point(520, 562);
-            this.txtVasuli.Size = new System.Drawing.Size(160, 22);
+            this.txtVasuli.Location = new System.Drawing.Point(875, 296);
+            this.txtVasuli.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVasuli);
             // txtVehicleNo
             this.txtVehicleNo.Name = "txtVehicleNo";
-            this.txtVehicleNo.Location = new System.Drawing.Point(690, 10);
-            this.txtVehicleNo.Size = new System.Drawing.Size(160, 22);
+            this.txtVehicleNo.Location = new System.Drawing.Point(515, 192);
+            this.txtVehicleNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVehicleNo);
             // txtVehicleRate
             this.txtVehicleRate.Name = "txtVehicleRate";
-            this.txtVehicleRate.Location = new System.Drawing.Point(690, 34);
-            this.txtVehicleRate.Size = new System.Drawing.Size(160, 22);
+            this.txtVehicleRate.Location = new System.Drawing.Point(875, 62);
+            this.txtVehicleRate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVehicleRate);
             // txtWeightVeh
             this.txtWeightVeh.Name = "txtWeightVeh";
-            this.txtWeightVeh.Location = new System.Drawing.Point(690, 58);
-            this.txtWeightVeh.Size = new System.Drawing.Size(160, 22);
+            this.txtWeightVeh.Location = new System.Drawing.Point(875, 452);
+            this.txtWeightVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtWeightVeh);
             // cbBaseOnVeh
             this.cbBaseOnVeh.Name = "cbBaseOnVeh";
             this.cbBaseOnVeh.Items.AddRange(new object[] { "Weight", "No Of Case", "Fixed" });
-            this.cbBaseOnVeh.Location = new System.Drawing.Point(690, 82);
-            this.cbBaseOnVeh.Size = new System.Drawing.Size(160, 22);
+            this.cbBaseOnVeh.Location = new System.Drawing.Point(875, 426);
+            this.cbBaseOnVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbBaseOnVeh);
             // cbBillingOn
             this.cbBillingOn.Name = "cbBillingOn";
             this.cbBillingOn.Items.AddRange(new object[] { "Weight", "No Of Case", "Fixed" });
-            this.cbBillingOn.Location = new System.Drawing.Point(690, 106);
-            this.cbBillingOn.Size = new System.Drawing.Size(160, 22);
+            this.cbBillingOn.Location = new System.Drawing.Point(515, 452);
+            this.cbBillingOn.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbBillingOn);
             // cbBookingNo
             this.cbBookingNo.Name = "cbBookingNo";
-            this.cbBookingNo.Location = new System.Drawing.Point(690, 130);
-            this.cbBookingNo.Size = new System.Drawing.Size(160, 22);
+            this.cbBookingNo.Location = new System.Drawing.Point(155, 322);
+            this.cbBookingNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbBookingNo);
             // cbCashBank
             this.cbCashBank.Name = "cbCashBank";
-            this.cbCashBank.Location = new System.Drawing.Point(690, 154);
-            this.cbCashBank.Size = new System.Drawing.Size(160, 22);
+            this.cbCashBank.Location = new System.Drawing.Point(155, 88);
+            this.cbCashBank.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbCashBank);
             // cbCashBankPartyAdvRecd
             this.cbCashBankPartyAdvRecd.Name = "cbCashBankPartyAdvRecd";
-            this.cbCashBankPartyAdvRecd.Location = new System.Drawing.Point(690, 178);
-            this.cbCashBankPartyAdvRecd.Size = new System.Drawing.Size(160, 22);
+            this.cbCashBankPartyAdvRecd.Location = new System.Drawing.Point(155, 270);
+            this.cbCashBankPartyAdvRecd.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbCashBankPartyAdvRecd);
             // cbCategory
             this.cbCategory.Name = "cbCategory";
-            this.cbCategory.Location = new System.Drawing.Point(690, 202);
-            this.cbCategory.Size = new System.Drawing.Size(160, 22);
+            this.cbCategory.Location = new System.Drawing.Point(155, 114);
+            this.cbCategory.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbCategory);
             // cbDeliveryMode
             this.cbDeliveryMode.Name = "cbDeliveryMode";
             this.cbDeliveryMode.Items.AddRange(new object[] { "Godown", "Door" });
-            this.cbDeliveryMode.Location = new System.Drawing.Point(690, 226);
-            this.cbDeliveryMode.Size = new System.Drawing.Size(160, 22);
+            this.cbDeliveryMode.Location = new System.Drawing.Point(515, 374);
+            this.cbDeliveryMode.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbDeliveryMode);
             // cbModeOfTransport
             this.cbModeOfTransport.Name = "cbModeOfTransport";
-            this.cbModeOfTransport.Location = new System.Drawing.Point(690, 250);
-            this.cbModeOfTransport.Size = new System.Drawing.Size(160, 22);
+            this.cbModeOfTransport.Location = new System.Drawing.Point(155, 244);
+            this.cbModeOfTransport.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbModeOfTransport);
             // cbPayMode
             this.cbPayMode.Name = "cbPayMode";
             this.cbPayMode.Items.AddRange(new object[] { "To Be Billed", "To Pay", "Paid" });
-            this.cbPayMode.Location = new System.Drawing.Point(690, 274);
-            this.cbPayMode.Size = new System.Drawing.Size(160, 22);
+            this.cbPayMode.Location = new System.Drawing.Point(515, 400);
+            this.cbPayMode.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbPayMode);
             // cbPhoneDirectory
             this.cbPhoneDirectory.Name = "cbPhoneDirectory";
-            this.cbPhoneDirectory.Location = new System.Drawing.Point(690, 298);
-            this.cbPhoneDirectory.Size = new System.Drawing.Size(160, 22);
+            this.cbPhoneDirectory.Location = new System.Drawing.Point(155, 192);
+            this.cbPhoneDirectory.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbPhoneDirectory);
             // cbReverseCharge
             this.cbReverseCharge.Name = "cbReverseCharge";
             this.cbReverseCharge.Items.AddRange(new object[] { "No", "Yes" });
-            this.cbReverseCharge.Location = new System.Drawing.Point(690, 322);
-            this.cbReverseCharge.Size = new System.Drawing.Size(160, 22);
+            this.cbReverseCharge.Location = new System.Drawing.Point(875, 192);
+            this.cbReverseCharge.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbReverseCharge);
             // cbServiceTaxPaidBy
             this.cbServiceTaxPaidBy.Name = "cbServiceTaxPaidBy";
             this.cbServiceTaxPaidBy.Items.AddRange(new object[] { "Consignor", "Consignee", "Transporter" });
-            this.cbServiceTaxPaidBy.Location = new System.Drawing.Point(690, 346);
-            this.cbServiceTaxPaidBy.Size = new System.Drawing.Size(160, 22);
+            this.cbServiceTaxPaidBy.Location = new System.Drawing.Point(515, 660);
+            this.cbServiceTaxPaidBy.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbServiceTaxPaidBy);
             // cbTax
             this.cbTax.Name = "cbTax";
-            this.cbTax.Location = new System.Drawing.Point(690, 370);
-            this.cbTax.Size = new System.Drawing.Size(160, 22);
+            this.cbTax.Location = new System.Drawing.Point(155, 166);
+            this.cbTax.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbTax);
             // cbTDS
             this.cbTDS.Name = "cbTDS";
-            this.cbTDS.Location = new System.Drawing.Point(690, 394);
-            this.cbTDS.Size = new System.Drawing.Size(160, 22);
+            this.cbTDS.Location = new System.Drawing.Point(155, 218);
+            this.cbTDS.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbTDS);
             // cbType
             this.cbType.Name = "cbType";
             this.cbType.Items.AddRange(new object[] { "Full", "Partial" });
-            this.cbType.Location = new System.Drawing.Point(690, 418);
-            this.cbType.Size = new System.Drawing.Size(160, 22);
+            this.cbType.Location = new System.Drawing.Point(515, 244);
+            this.cbType.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbType);
             // cbTypeImpExpReg
             this.cbTypeImpExpReg.Name = "cbTypeImpExpReg";
             this.cbTypeImpExpReg.Items.AddRange(new object[] { "Import", "Export", "Regular" });
-            this.cbTypeImpExpReg.Location = new System.Drawing.Point(690, 442);
-            this.cbTypeImpExpReg.Size = new System.Drawing.Size(160, 22);
+            this.cbTypeImpExpReg.Location = new System.Drawing.Point(875, 88);
+            this.cbTypeImpExpReg.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbTypeImpExpReg);
             // cbUnit
             this.cbUnit.Name = "cbUnit";
-            this.cbUnit.Location = new System.Drawing.Point(690, 466);
-            this.cbUnit.Size = new System.Drawing.Size(160, 22);
+            this.cbUnit.Location = new System.Drawing.Point(155, 140);
+            this.cbUnit.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbUnit);
             // cbVasuliRecdType
             this.cbVasuliRecdType.Name = "cbVasuliRecdType";
             this.cbVasuliRecdType.Items.AddRange(new object[] { "Cash", "Credit" });
-            this.cbVasuliRecdType.Location = new System.Drawing.Point(690, 490);
-            this.cbVasuliRecdType.Size = new System.Drawing.Size(160, 22);
+            this.cbVasuliRecdType.Location = new System.Drawing.Point(875, 400);
+            this.cbVasuliRecdType.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbVasuliRecdType);
             // cbVehicle
             this.cbVehicle.Name = "cbVehicle";
-            this.cbVehicle.Location = new System.Drawing.Point(690, 514);
-            this.cbVehicle.Size = new System.Drawing.Size(160, 22);
+            this.cbVehicle.Location = new System.Drawing.Point(155, 296);
+            this.cbVehicle.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbVehicle);
             // dtpBillDate
             this.dtpBillDate.Name = "dtpBillDate";
-            this.dtpBillDate.Location = new System.Drawing.Point(690, 538);
-            this.dtpBillDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpBillDate.Location = new System.Drawing.Point(515, 348);
+            this.dtpBillDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpBillDate);
             // dtpBookingDate
             this.dtpBookingDate.Name = "dtpBookingDate";
-            this.dtpBookingDate.Location = new System.Drawing.Point(690, 562);
-            this.dtpBookingDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpBookingDate.Location = new System.Drawing.Point(155, 10);
+            this.dtpBookingDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpBookingDate);
             // dtpChallan
             this.dtpChallan.Name = "dtpChallan";
-            this.dtpChallan.Location = new System.Drawing.Point(860, 10);
-            this.dtpChallan.Size = new System.Drawing.Size(160, 22);
+            this.dtpChallan.Location = new System.Drawing.Point(155, 62);
+            this.dtpChallan.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpChallan);
             // dtpCheque
             this.dtpCheque.Name = "dtpCheque";
-            this.dtpCheque.Location = new System.Drawing.Point(860, 34);
-            this.dtpCheque.Size = new System.Drawing.Size(160, 22);
+            this.dtpCheque.Location = new System.Drawing.Point(875, 374);
+            this.dtpCheque.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpCheque);
             // dtpChequeParty
             this.dtpChequeParty.Name = "dtpChequeParty";
-            this.dtpChequeParty.Location = new System.Drawing.Point(860, 58);
-            this.dtpChequeParty.Size = new System.Drawing.Size(160, 22);
+            this.dtpChequeParty.Location = new System.Drawing.Point(875, 244);
+            this.dtpChequeParty.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpChequeParty);
             // dtpDelevery
             this.dtpDelevery.Name = "dtpDelevery";
-            this.dtpDelevery.Location = new System.Drawing.Point(860, 82);
-            this.dtpDelevery.Size = new System.Drawing.Size(160, 22);
+            this.dtpDelevery.Location = new System.Drawing.Point(515, 556);
+            this.dtpDelevery.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpDelevery);
             // dtpGRDate
             this.dtpGRDate.Name = "dtpGRDate";
-            this.dtpGRDate.Location = new System.Drawing.Point(860, 106);
-            this.dtpGRDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpGRDate.Location = new System.Drawing.Point(155, 36);
+            this.dtpGRDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpGRDate);
             // chbFromPurcchaseNotEffectInLedger
             this.chbFromPurcchaseNotEffectInLedger.Name = "chbFromPurcchaseNotEffectInLedger";
             this.chbFromPurcchaseNotEffectInLedger.Text = "From Purcchase Not Effect In Ledger";
-            this.chbFromPurcchaseNotEffectInLedger.Location = new System.Drawing.Point(860, 130);
-            this.chbFromPurcchaseNotEffectInLedger.Size = new System.Drawing.Size(160, 22);
+            this.chbFromPurcchaseNotEffectInLedger.Location = new System.Drawing.Point(515, 296);
+            this.chbFromPurcchaseNotEffectInLedger.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.chbFromPurcchaseNotEffectInLedger);
             // chkCCAttached
             this.chkCCAttached.Name = "chkCCAttached";
             this.chkCCAttached.Text = "CCAttached";
-            this.chkCCAttached.Location = new System.Drawing.Point(860, 154);
-            this.chkCCAttached.Size = new System.Drawing.Size(160, 22);
+            this.chkCCAttached.Location = new System.Drawing.Point(515, 270);
+            this.chkCCAttached.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.chkCCAttached);
             // rtbBrokerDetails
             this.rtbBrokerDetails.Name = "rtbBrokerDetails";
-            this.rtbBrokerDetails.Location = new System.Drawing.Point(860, 178);
-            this.rtbBrokerDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbBrokerDetails.Location = new System.Drawing.Point(1235, 140);
+            this.rtbBrokerDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbBrokerDetails);
             // rtbConsigneeDetails
             this.rtbConsigneeDetails.Name = "rtbConsigneeDetails";
-            this.rtbConsigneeDetails.Location = new System.Drawing.Point(860, 202);
-            this.rtbConsigneeDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbConsigneeDetails.Location = new System.Drawing.Point(1235, 88);
+            this.rtbConsigneeDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbConsigneeDetails);
             // rtbConsignorDetails
             this.rtbConsignorDetails.Name = "rtbConsignorDetails";
-            this.rtbConsignorDetails.Location = new System.Drawing.Point(860, 226);
-            this.rtbConsignorDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbConsignorDetails.Location = new System.Drawing.Point(1235, 114);
+            this.rtbConsignorDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbConsignorDetails);
             // rtbPartyDetails
             this.rtbPartyDetails.Name = "rtbPartyDetails";
-            this.rtbPartyDetails.Location = new System.Drawing.Point(860, 250);
-            this.rtbPartyDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbPartyDetails.Location = new System.Drawing.Point(875, 582);
+            this.rtbPartyDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbPartyDetails);
             // btnAddForBankOrCashForPartyAdvRecd
             this.btnAddForBankOrCashForPartyAdvRecd.Name = "btnAddForBankOrCashForPartyAdvRecd";
             this.btnAddForBankOrCashForPartyAdvRecd.Text = "Add For Bank Or Cash For Party Adv Recd";
-            this.btnAddForBankOrCashForPartyAdvRecd.Location = new System.Drawing.Point(860, 274);
-            this.btnAddForBankOrCashForPartyAdvRecd.Size = new System.Drawing.Size(160, 22);
+            this.btnAddForBankOrCashForPartyAdvRecd.Location = new System.Drawing.Point(1235, 62);
+            this.btnAddForBankOrCashForPartyAdvRecd.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.btnAddForBankOrCashForPartyAdvRecd);
             // btnAddForCategories
             this.btnAddForCategories.Name = "btnAddForCategories";
             this.btnAddForCategories.Text = "Add For Categories";
-            this.btnAddForCategories.Location = new System.Drawing.Point(860, 298);
-            this.btnAddForCategories.Size = new System.Drawing.Size(160, 22);
+            this.btnAddForCategories.Location = new System.Drawing.Point(875, 660);
+            this.btnAddForCategories.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.btnAddForCategories);
             // btnAddForChallanDetails
             this.btnAddForChallanDetails.Name = "btnAddForChallanDetails";
             this.btnAddForChallanDetails.Text = "Add For Challan Details";
-            this.btnAddForChallanDetails.Location = new System.Drawing.Point(860, 322);
-            this.btnAddForChallanDetails.Size = new System.Drawing.Size(160, 22);
+            this.btnAddForChallanDetails.Location = new System.Drawing.Point(1235, 10);
+            this.btnAddForChallanDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.btnAddForChallanDetails);
             // btnAddImportDetaails
             this.btnAddImportDetaails.Name = "btnAddImportDetaails";
             this.btnAddImportDetaails.Text = "Add Import Detaails";
-            this.btnAddImportDetaails.Location = new System.Drawing.Point(860, 346);
-            this.btnAddImportDetaails.Size = new System.Drawing.Size(160, 22);
+            this.btnAddImportDetaails.Location = new System.Drawing.Point(1235, 36);
+            this.btnAddImportDetaails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.btnAddImportDetaails);
             // rectangleShapeVeh
             this.rectangleShapeVeh.Name = "rectangleShapeVeh";
-            this.rectangleShapeVeh.Location = new System.Drawing.Point(610, 730);
+            this.rectangleShapeVeh.Location = new System.Drawing.Point(410, 756);
             this.rectangleShapeVeh.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.rectangleShapeVeh);
             this.txtFromStation.Enter += new System.EventHandler(this.txtFromStation_Enter);
@@ -1080,7 +1080,7 @@ namespace DRATAVIO
             this.txtActualWeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress_WeightType);
             this.txtChargedWeight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress_WeightType);
             this.txtRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress_RateType);
-            this.ClientSize = new System.Drawing.Size(1000, 780);
+            this.ClientSize = new System.Drawing.Size(1450, 806);
             this.Name = "frmTptBookingDocket";
             this.Text = "GR Entry";
             this.ResumeLayout(false);

@@ -179,432 +179,432 @@ namespace DRATAVIO
             this.SuspendLayout();
             // pnlBroker
             this.pnlBroker.Name = "pnlBroker";
-            this.pnlBroker.Location = new System.Drawing.Point(10, 730);
+            this.pnlBroker.Location = new System.Drawing.Point(10, 696);
             this.pnlBroker.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.pnlBroker);
             // pnlConsignee
             this.pnlConsignee.Name = "pnlConsignee";
-            this.pnlConsignee.Location = new System.Drawing.Point(210, 730);
-            this.pnlConsignee.Size = new System.Drawing.Size(190, 24);
+            this.pnlConsignee.Location = new System.Drawing.Point(210, 696);
+            this.pnlConsignee.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlConsignee);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Location = new System.Drawing.Point(410, 730);
-            this.pnlLedger.Size = new System.Drawing.Size(190, 24);
+            this.pnlLedger.Location = new System.Drawing.Point(410, 696);
+            this.pnlLedger.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlLedger);
             // pnlVehicle
             this.pnlVehicle.Name = "pnlVehicle";
-            this.pnlVehicle.Location = new System.Drawing.Point(610, 730);
-            this.pnlVehicle.Size = new System.Drawing.Size(190, 24);
+            this.pnlVehicle.Location = new System.Drawing.Point(610, 696);
+            this.pnlVehicle.Size = new System.Drawing.Size(800, 260);
             this.Controls.Add(this.pnlVehicle);
             // GrpBoxChallan
             this.GrpBoxChallan.Name = "GrpBoxChallan";
             this.GrpBoxChallan.Text = "Box Challan";
-            this.GrpBoxChallan.Location = new System.Drawing.Point(10, 730);
+            this.GrpBoxChallan.Location = new System.Drawing.Point(810, 696);
             this.GrpBoxChallan.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.GrpBoxChallan);
             // dgvConsignor
             this.dgvConsignor.Name = "dgvConsignor";
-            this.dgvConsignor.Location = new System.Drawing.Point(210, 600);
+            this.dgvConsignor.Location = new System.Drawing.Point(10, 726);
             this.dgvConsignor.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvConsignor);
             // dgvFromStation
             this.dgvFromStation.Name = "dgvFromStation";
-            this.dgvFromStation.Location = new System.Drawing.Point(410, 600);
+            this.dgvFromStation.Location = new System.Drawing.Point(210, 726);
             this.dgvFromStation.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvFromStation);
             // dgvPartyDetails
             this.dgvPartyDetails.Name = "dgvPartyDetails";
-            this.dgvPartyDetails.Location = new System.Drawing.Point(610, 600);
-            this.dgvPartyDetails.Size = new System.Drawing.Size(190, 120);
-            this.Controls.Add(this.dgvPartyDetails);
+            this.dgvPartyDetails.Location = new System.Drawing.Point(5, 5);
+            this.dgvPartyDetails.Size = new System.Drawing.Size(790, 220);
+            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             // dgvToStation
             this.dgvToStation.Name = "dgvToStation";
-            this.dgvToStation.Location = new System.Drawing.Point(10, 600);
+            this.dgvToStation.Location = new System.Drawing.Point(410, 726);
             this.dgvToStation.Size = new System.Drawing.Size(190, 120);
             this.Controls.Add(this.dgvToStation);
             // dgvVehicle
             this.dgvVehicle.Name = "dgvVehicle";
-            this.dgvVehicle.Location = new System.Drawing.Point(210, 600);
-            this.dgvVehicle.Size = new System.Drawing.Size(190, 120);
-            this.Controls.Add(this.dgvVehicle);
+            this.dgvVehicle.Location = new System.Drawing.Point(5, 5);
+            this.dgvVehicle.Size = new System.Drawing.Size(790, 220);
+            this.pnlVehicle.Controls.Add(this.dgvVehicle);
             // lblAddressVeh
             this.lblAddressVeh.Name = "lblAddressVeh";
             this.lblAddressVeh.Text = "Address Veh";
-            this.lblAddressVeh.Location = new System.Drawing.Point(10, 250);
+            this.lblAddressVeh.Location = new System.Drawing.Point(5, 232);
             this.lblAddressVeh.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblAddressVeh);
+            this.pnlVehicle.Controls.Add(this.lblAddressVeh);
             // lblChallanDate
             this.lblChallanDate.Name = "lblChallanDate";
             this.lblChallanDate.Text = "Challan Date";
-            this.lblChallanDate.Location = new System.Drawing.Point(10, 274);
-            this.lblChallanDate.Size = new System.Drawing.Size(160, 22);
+            this.lblChallanDate.Location = new System.Drawing.Point(370, 377);
+            this.lblChallanDate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChallanDate);
             // lblChequeDate
             this.lblChequeDate.Name = "lblChequeDate";
             this.lblChequeDate.Text = "Cheque Date";
-            this.lblChequeDate.Location = new System.Drawing.Point(10, 298);
-            this.lblChequeDate.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeDate.Location = new System.Drawing.Point(370, 481);
+            this.lblChequeDate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeDate);
             // lblChequeNo
             this.lblChequeNo.Name = "lblChequeNo";
             this.lblChequeNo.Text = "Cheque No";
-            this.lblChequeNo.Location = new System.Drawing.Point(10, 322);
-            this.lblChequeNo.Size = new System.Drawing.Size(160, 22);
+            this.lblChequeNo.Location = new System.Drawing.Point(370, 455);
+            this.lblChequeNo.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblChequeNo);
             // lblConsignor
             this.lblConsignor.Name = "lblConsignor";
             this.lblConsignor.Text = "Consignor";
-            this.lblConsignor.Location = new System.Drawing.Point(10, 346);
-            this.lblConsignor.Size = new System.Drawing.Size(160, 22);
+            this.lblConsignor.Location = new System.Drawing.Point(730, 39);
+            this.lblConsignor.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblConsignor);
             // lblLedgAddress
             this.lblLedgAddress.Name = "lblLedgAddress";
             this.lblLedgAddress.Text = "Ledg Address";
-            this.lblLedgAddress.Location = new System.Drawing.Point(10, 370);
+            this.lblLedgAddress.Location = new System.Drawing.Point(5, 232);
             this.lblLedgAddress.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblLedgAddress);
+            this.pnlLedger.Controls.Add(this.lblLedgAddress);
             // lblLedgMobile
             this.lblLedgMobile.Name = "lblLedgMobile";
             this.lblLedgMobile.Text = "Ledg Mobile";
-            this.lblLedgMobile.Location = new System.Drawing.Point(10, 394);
+            this.lblLedgMobile.Location = new System.Drawing.Point(305, 232);
             this.lblLedgMobile.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblLedgMobile);
+            this.pnlLedger.Controls.Add(this.lblLedgMobile);
             // lblMobileVeh
             this.lblMobileVeh.Name = "lblMobileVeh";
             this.lblMobileVeh.Text = "Mobile Veh";
-            this.lblMobileVeh.Location = new System.Drawing.Point(10, 418);
+            this.lblMobileVeh.Location = new System.Drawing.Point(305, 232);
             this.lblMobileVeh.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblMobileVeh);
+            this.pnlVehicle.Controls.Add(this.lblMobileVeh);
             // lblPartyBillNo
             this.lblPartyBillNo.Name = "lblPartyBillNo";
             this.lblPartyBillNo.Text = "Party Bill No";
-            this.lblPartyBillNo.Location = new System.Drawing.Point(10, 442);
-            this.lblPartyBillNo.Size = new System.Drawing.Size(160, 22);
+            this.lblPartyBillNo.Location = new System.Drawing.Point(10, 299);
+            this.lblPartyBillNo.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPartyBillNo);
             // lblPartyComp
             this.lblPartyComp.Name = "lblPartyComp";
             this.lblPartyComp.Text = "Party Comp";
-            this.lblPartyComp.Location = new System.Drawing.Point(10, 466);
-            this.lblPartyComp.Size = new System.Drawing.Size(160, 22);
+            this.lblPartyComp.Location = new System.Drawing.Point(370, 585);
+            this.lblPartyComp.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPartyComp);
             // lblPhoneDirectory
             this.lblPhoneDirectory.Name = "lblPhoneDirectory";
             this.lblPhoneDirectory.Text = "Phone Directory";
-            this.lblPhoneDirectory.Location = new System.Drawing.Point(10, 490);
-            this.lblPhoneDirectory.Size = new System.Drawing.Size(160, 22);
+            this.lblPhoneDirectory.Location = new System.Drawing.Point(10, 91);
+            this.lblPhoneDirectory.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblPhoneDirectory);
             // lblToStation
             this.lblToStation.Name = "lblToStation";
             this.lblToStation.Text = "To Station";
-            this.lblToStation.Location = new System.Drawing.Point(10, 514);
-            this.lblToStation.Size = new System.Drawing.Size(160, 22);
+            this.lblToStation.Location = new System.Drawing.Point(370, 559);
+            this.lblToStation.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblToStation);
             // lblVehicleRate
             this.lblVehicleRate.Name = "lblVehicleRate";
             this.lblVehicleRate.Text = "Vehicle Rate";
-            this.lblVehicleRate.Location = new System.Drawing.Point(10, 538);
-            this.lblVehicleRate.Size = new System.Drawing.Size(160, 22);
+            this.lblVehicleRate.Location = new System.Drawing.Point(10, 507);
+            this.lblVehicleRate.Size = new System.Drawing.Size(140, 22);
             this.Controls.Add(this.lblVehicleRate);
             // txtActualWeight
             this.txtActualWeight.Name = "txtActualWeight";
-            this.txtActualWeight.Location = new System.Drawing.Point(10, 562);
-            this.txtActualWeight.Size = new System.Drawing.Size(160, 22);
+            this.txtActualWeight.Location = new System.Drawing.Point(155, 452);
+            this.txtActualWeight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtActualWeight);
             // txtAdvancePaid
             this.txtAdvancePaid.Name = "txtAdvancePaid";
-            this.txtAdvancePaid.Location = new System.Drawing.Point(180, 10);
-            this.txtAdvancePaid.Size = new System.Drawing.Size(160, 22);
+            this.txtAdvancePaid.Location = new System.Drawing.Point(515, 426);
+            this.txtAdvancePaid.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtAdvancePaid);
             // txtAdvancePartyToBeDebit
             this.txtAdvancePartyToBeDebit.Name = "txtAdvancePartyToBeDebit";
-            this.txtAdvancePartyToBeDebit.Location = new System.Drawing.Point(180, 34);
-            this.txtAdvancePartyToBeDebit.Size = new System.Drawing.Size(160, 22);
+            this.txtAdvancePartyToBeDebit.Location = new System.Drawing.Point(515, 322);
+            this.txtAdvancePartyToBeDebit.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtAdvancePartyToBeDebit);
             // txtBillNo
             this.txtBillNo.Name = "txtBillNo";
-            this.txtBillNo.Location = new System.Drawing.Point(180, 58);
-            this.txtBillNo.Size = new System.Drawing.Size(160, 22);
+            this.txtBillNo.Location = new System.Drawing.Point(155, 296);
+            this.txtBillNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtBillNo);
             // txtBroker
             this.txtBroker.Name = "txtBroker";
-            this.txtBroker.Location = new System.Drawing.Point(180, 82);
-            this.txtBroker.Size = new System.Drawing.Size(160, 22);
+            this.txtBroker.Location = new System.Drawing.Point(875, 62);
+            this.txtBroker.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtBroker);
             // txtChallanNo
             this.txtChallanNo.Name = "txtChallanNo";
-            this.txtChallanNo.Location = new System.Drawing.Point(180, 106);
-            this.txtChallanNo.Size = new System.Drawing.Size(160, 22);
+            this.txtChallanNo.Location = new System.Drawing.Point(515, 192);
+            this.txtChallanNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChallanNo);
             // txtChargedWeight
             this.txtChargedWeight.Name = "txtChargedWeight";
-            this.txtChargedWeight.Location = new System.Drawing.Point(180, 130);
-            this.txtChargedWeight.Size = new System.Drawing.Size(160, 22);
+            this.txtChargedWeight.Location = new System.Drawing.Point(155, 478);
+            this.txtChargedWeight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChargedWeight);
             // txtChequeNo
             this.txtChequeNo.Name = "txtChequeNo";
-            this.txtChequeNo.Location = new System.Drawing.Point(180, 154);
-            this.txtChequeNo.Size = new System.Drawing.Size(160, 22);
+            this.txtChequeNo.Location = new System.Drawing.Point(515, 452);
+            this.txtChequeNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtChequeNo);
             // txtCod
             this.txtCod.Name = "txtCod";
-            this.txtCod.Location = new System.Drawing.Point(180, 178);
-            this.txtCod.Size = new System.Drawing.Size(160, 22);
+            this.txtCod.Location = new System.Drawing.Point(515, 10);
+            this.txtCod.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtCod);
             // txtConsignee
             this.txtConsignee.Name = "txtConsignee";
-            this.txtConsignee.Location = new System.Drawing.Point(180, 202);
-            this.txtConsignee.Size = new System.Drawing.Size(160, 22);
+            this.txtConsignee.Location = new System.Drawing.Point(875, 10);
+            this.txtConsignee.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtConsignee);
             // txtConsignor
             this.txtConsignor.Name = "txtConsignor";
-            this.txtConsignor.Location = new System.Drawing.Point(180, 226);
-            this.txtConsignor.Size = new System.Drawing.Size(160, 22);
+            this.txtConsignor.Location = new System.Drawing.Point(875, 36);
+            this.txtConsignor.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtConsignor);
             // txtDoorDelivery
             this.txtDoorDelivery.Name = "txtDoorDelivery";
-            this.txtDoorDelivery.Location = new System.Drawing.Point(180, 250);
-            this.txtDoorDelivery.Size = new System.Drawing.Size(160, 22);
+            this.txtDoorDelivery.Location = new System.Drawing.Point(155, 634);
+            this.txtDoorDelivery.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtDoorDelivery);
             // txtFreight
             this.txtFreight.Name = "txtFreight";
-            this.txtFreight.Location = new System.Drawing.Point(180, 274);
-            this.txtFreight.Size = new System.Drawing.Size(160, 22);
+            this.txtFreight.Location = new System.Drawing.Point(155, 530);
+            this.txtFreight.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFreight);
             // txtFreightVeh
             this.txtFreightVeh.Name = "txtFreightVeh";
-            this.txtFreightVeh.Location = new System.Drawing.Point(180, 298);
-            this.txtFreightVeh.Size = new System.Drawing.Size(160, 22);
+            this.txtFreightVeh.Location = new System.Drawing.Point(515, 400);
+            this.txtFreightVeh.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFreightVeh);
             // txtFromStation
             this.txtFromStation.Name = "txtFromStation";
-            this.txtFromStation.Location = new System.Drawing.Point(180, 322);
-            this.txtFromStation.Size = new System.Drawing.Size(160, 22);
+            this.txtFromStation.Location = new System.Drawing.Point(515, 530);
+            this.txtFromStation.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtFromStation);
             // txtGrandTotal
             this.txtGrandTotal.Name = "txtGrandTotal";
-            this.txtGrandTotal.Location = new System.Drawing.Point(180, 346);
-            this.txtGrandTotal.Size = new System.Drawing.Size(160, 22);
+            this.txtGrandTotal.Location = new System.Drawing.Point(515, 88);
+            this.txtGrandTotal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtGrandTotal);
             // txtGRNo
             this.txtGRNo.Name = "txtGRNo";
-            this.txtGRNo.Location = new System.Drawing.Point(180, 370);
-            this.txtGRNo.Size = new System.Drawing.Size(160, 22);
+            this.txtGRNo.Location = new System.Drawing.Point(155, 244);
+            this.txtGRNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtGRNo);
             // txtHamali
             this.txtHamali.Name = "txtHamali";
-            this.txtHamali.Location = new System.Drawing.Point(180, 394);
-            this.txtHamali.Size = new System.Drawing.Size(160, 22);
+            this.txtHamali.Location = new System.Drawing.Point(155, 556);
+            this.txtHamali.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtHamali);
             // txtLocal
             this.txtLocal.Name = "txtLocal";
-            this.txtLocal.Location = new System.Drawing.Point(180, 418);
-            this.txtLocal.Size = new System.Drawing.Size(160, 22);
+            this.txtLocal.Location = new System.Drawing.Point(155, 582);
+            this.txtLocal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtLocal);
             // txtLrCharges
             this.txtLrCharges.Name = "txtLrCharges";
-            this.txtLrCharges.Location = new System.Drawing.Point(180, 442);
-            this.txtLrCharges.Size = new System.Drawing.Size(160, 22);
+            this.txtLrCharges.Location = new System.Drawing.Point(155, 608);
+            this.txtLrCharges.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtLrCharges);
             // txtNoOfCase
             this.txtNoOfCase.Name = "txtNoOfCase";
-            this.txtNoOfCase.Location = new System.Drawing.Point(180, 466);
-            this.txtNoOfCase.Size = new System.Drawing.Size(160, 22);
+            this.txtNoOfCase.Location = new System.Drawing.Point(155, 400);
+            this.txtNoOfCase.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtNoOfCase);
             // txtPackAndForwrd
             this.txtPackAndForwrd.Name = "txtPackAndForwrd";
-            this.txtPackAndForwrd.Location = new System.Drawing.Point(180, 490);
-            this.txtPackAndForwrd.Size = new System.Drawing.Size(160, 22);
+            this.txtPackAndForwrd.Location = new System.Drawing.Point(155, 660);
+            this.txtPackAndForwrd.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPackAndForwrd);
             // txtParty
             this.txtParty.Name = "txtParty";
-            this.txtParty.Location = new System.Drawing.Point(180, 514);
-            this.txtParty.Size = new System.Drawing.Size(160, 22);
+            this.txtParty.Location = new System.Drawing.Point(515, 582);
+            this.txtParty.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtParty);
             // txtPartyBillValue
             this.txtPartyBillValue.Name = "txtPartyBillValue";
-            this.txtPartyBillValue.Location = new System.Drawing.Point(180, 538);
-            this.txtPartyBillValue.Size = new System.Drawing.Size(160, 22);
+            this.txtPartyBillValue.Location = new System.Drawing.Point(515, 166);
+            this.txtPartyBillValue.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPartyBillValue);
             // txtPartyRefNo
             this.txtPartyRefNo.Name = "txtPartyRefNo";
-            this.txtPartyRefNo.Location = new System.Drawing.Point(180, 562);
-            this.txtPartyRefNo.Size = new System.Drawing.Size(160, 22);
+            this.txtPartyRefNo.Location = new System.Drawing.Point(515, 140);
+            this.txtPartyRefNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtPartyRefNo);
             // txtRate
             this.txtRate.Name = "txtRate";
-            this.txtRate.Location = new System.Drawing.Point(350, 10);
-            this.txtRate.Size = new System.Drawing.Size(160, 22);
+            this.txtRate.Location = new System.Drawing.Point(155, 504);
+            this.txtRate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRate);
             // txtRemark1
             this.txtRemark1.Name = "txtRemark1";
-            this.txtRemark1.Location = new System.Drawing.Point(350, 34);
-            this.txtRemark1.Size = new System.Drawing.Size(160, 22);
+            this.txtRemark1.Location = new System.Drawing.Point(515, 244);
+            this.txtRemark1.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRemark1);
             // txtRemark2
             this.txtRemark2.Name = "txtRemark2";
-            this.txtRemark2.Location = new System.Drawing.Point(350, 58);
-            this.txtRemark2.Size = new System.Drawing.Size(160, 22);
+            this.txtRemark2.Location = new System.Drawing.Point(515, 270);
+            this.txtRemark2.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtRemark2);
             // txtSno
             this.txtSno.Name = "txtSno";
-            this.txtSno.Location = new System.Drawing.Point(350, 82);
-            this.txtSno.Size = new System.Drawing.Size(160, 22);
+            this.txtSno.Location = new System.Drawing.Point(515, 348);
+            this.txtSno.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtSno);
             // txtTax
             this.txtTax.Name = "txtTax";
-            this.txtTax.Location = new System.Drawing.Point(350, 106);
-            this.txtTax.Size = new System.Drawing.Size(160, 22);
+            this.txtTax.Location = new System.Drawing.Point(515, 62);
+            this.txtTax.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtTax);
             // txtToStation
             this.txtToStation.Name = "txtToStation";
-            this.txtToStation.Location = new System.Drawing.Point(350, 130);
-            this.txtToStation.Size = new System.Drawing.Size(160, 22);
+            this.txtToStation.Location = new System.Drawing.Point(515, 556);
+            this.txtToStation.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtToStation);
             // txtTotal
             this.txtTotal.Name = "txtTotal";
-            this.txtTotal.Location = new System.Drawing.Point(350, 154);
-            this.txtTotal.Size = new System.Drawing.Size(160, 22);
+            this.txtTotal.Location = new System.Drawing.Point(515, 36);
+            this.txtTotal.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtTotal);
             // txtVasuli
             this.txtVasuli.Name = "txtVasuli";
-            this.txtVasuli.Location = new System.Drawing.Point(350, 178);
-            this.txtVasuli.Size = new System.Drawing.Size(160, 22);
+            this.txtVasuli.Location = new System.Drawing.Point(515, 504);
+            this.txtVasuli.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVasuli);
             // txtVehicleNo
             this.txtVehicleNo.Name = "txtVehicleNo";
-            this.txtVehicleNo.Location = new System.Drawing.Point(350, 202);
-            this.txtVehicleNo.Size = new System.Drawing.Size(160, 22);
+            this.txtVehicleNo.Location = new System.Drawing.Point(515, 660);
+            this.txtVehicleNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVehicleNo);
             // txtVehicleRate
             this.txtVehicleRate.Name = "txtVehicleRate";
-            this.txtVehicleRate.Location = new System.Drawing.Point(350, 226);
-            this.txtVehicleRate.Size = new System.Drawing.Size(160, 22);
+            this.txtVehicleRate.Location = new System.Drawing.Point(515, 296);
+            this.txtVehicleRate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.txtVehicleRate);
             // cbBillingOn
             this.cbBillingOn.Name = "cbBillingOn";
             this.cbBillingOn.Items.AddRange(new object[] { "Weight", "No Of Case", "Fixed" });
-            this.cbBillingOn.Location = new System.Drawing.Point(350, 250);
-            this.cbBillingOn.Size = new System.Drawing.Size(160, 22);
+            this.cbBillingOn.Location = new System.Drawing.Point(155, 426);
+            this.cbBillingOn.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbBillingOn);
             // cbBookingNo
             this.cbBookingNo.Name = "cbBookingNo";
-            this.cbBookingNo.Location = new System.Drawing.Point(350, 274);
-            this.cbBookingNo.Size = new System.Drawing.Size(160, 22);
+            this.cbBookingNo.Location = new System.Drawing.Point(155, 192);
+            this.cbBookingNo.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbBookingNo);
             // cbCashBank
             this.cbCashBank.Name = "cbCashBank";
-            this.cbCashBank.Location = new System.Drawing.Point(350, 298);
-            this.cbCashBank.Size = new System.Drawing.Size(160, 22);
+            this.cbCashBank.Location = new System.Drawing.Point(155, 62);
+            this.cbCashBank.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbCashBank);
             // cbCategory
             this.cbCategory.Name = "cbCategory";
-            this.cbCategory.Location = new System.Drawing.Point(350, 322);
-            this.cbCategory.Size = new System.Drawing.Size(160, 22);
+            this.cbCategory.Location = new System.Drawing.Point(155, 36);
+            this.cbCategory.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbCategory);
             // cbDeliveryMode
             this.cbDeliveryMode.Name = "cbDeliveryMode";
             this.cbDeliveryMode.Items.AddRange(new object[] { "Godown", "Door" });
-            this.cbDeliveryMode.Location = new System.Drawing.Point(350, 346);
-            this.cbDeliveryMode.Size = new System.Drawing.Size(160, 22);
+            this.cbDeliveryMode.Location = new System.Drawing.Point(155, 348);
+            this.cbDeliveryMode.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbDeliveryMode);
             // cbPayMode
             this.cbPayMode.Name = "cbPayMode";
             this.cbPayMode.Items.AddRange(new object[] { "To Be Billed", "To Pay", "Paid" });
-            this.cbPayMode.Location = new System.Drawing.Point(350, 370);
-            this.cbPayMode.Size = new System.Drawing.Size(160, 22);
+            this.cbPayMode.Location = new System.Drawing.Point(155, 374);
+            this.cbPayMode.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbPayMode);
             // cbPhoneDirectory
             this.cbPhoneDirectory.Name = "cbPhoneDirectory";
-            this.cbPhoneDirectory.Location = new System.Drawing.Point(350, 394);
-            this.cbPhoneDirectory.Size = new System.Drawing.Size(160, 22);
+            this.cbPhoneDirectory.Location = new System.Drawing.Point(155, 88);
+            this.cbPhoneDirectory.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbPhoneDirectory);
             // cbServiceTaxPaidBy
             this.cbServiceTaxPaidBy.Name = "cbServiceTaxPaidBy";
             this.cbServiceTaxPaidBy.Items.AddRange(new object[] { "Consignor", "Consignee", "Transporter" });
-            this.cbServiceTaxPaidBy.Location = new System.Drawing.Point(350, 418);
-            this.cbServiceTaxPaidBy.Size = new System.Drawing.Size(160, 22);
+            this.cbServiceTaxPaidBy.Location = new System.Drawing.Point(515, 218);
+            this.cbServiceTaxPaidBy.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbServiceTaxPaidBy);
             // cbTax
             this.cbTax.Name = "cbTax";
-            this.cbTax.Location = new System.Drawing.Point(350, 442);
-            this.cbTax.Size = new System.Drawing.Size(160, 22);
+            this.cbTax.Location = new System.Drawing.Point(515, 634);
+            this.cbTax.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbTax);
             // cbType
             this.cbType.Name = "cbType";
             this.cbType.Items.AddRange(new object[] { "Full", "Partial" });
-            this.cbType.Location = new System.Drawing.Point(350, 466);
-            this.cbType.Size = new System.Drawing.Size(160, 22);
+            this.cbType.Location = new System.Drawing.Point(155, 114);
+            this.cbType.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbType);
             // cbUnit
             this.cbUnit.Name = "cbUnit";
-            this.cbUnit.Location = new System.Drawing.Point(350, 490);
-            this.cbUnit.Size = new System.Drawing.Size(160, 22);
+            this.cbUnit.Location = new System.Drawing.Point(155, 10);
+            this.cbUnit.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbUnit);
             // cbVehicle
             this.cbVehicle.Name = "cbVehicle";
-            this.cbVehicle.Location = new System.Drawing.Point(350, 514);
-            this.cbVehicle.Size = new System.Drawing.Size(160, 22);
+            this.cbVehicle.Location = new System.Drawing.Point(155, 140);
+            this.cbVehicle.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.cbVehicle);
             // dtpBillDate
             this.dtpBillDate.Name = "dtpBillDate";
-            this.dtpBillDate.Location = new System.Drawing.Point(350, 538);
-            this.dtpBillDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpBillDate.Location = new System.Drawing.Point(155, 322);
+            this.dtpBillDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpBillDate);
             // dtpBookingDate
             this.dtpBookingDate.Name = "dtpBookingDate";
-            this.dtpBookingDate.Location = new System.Drawing.Point(350, 562);
-            this.dtpBookingDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpBookingDate.Location = new System.Drawing.Point(155, 218);
+            this.dtpBookingDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpBookingDate);
             // dtpChallan
             this.dtpChallan.Name = "dtpChallan";
-            this.dtpChallan.Location = new System.Drawing.Point(520, 10);
-            this.dtpChallan.Size = new System.Drawing.Size(160, 22);
+            this.dtpChallan.Location = new System.Drawing.Point(515, 374);
+            this.dtpChallan.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpChallan);
             // dtpCheque
             this.dtpCheque.Name = "dtpCheque";
-            this.dtpCheque.Location = new System.Drawing.Point(520, 34);
-            this.dtpCheque.Size = new System.Drawing.Size(160, 22);
+            this.dtpCheque.Location = new System.Drawing.Point(515, 478);
+            this.dtpCheque.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpCheque);
             // dtpDelevery
             this.dtpDelevery.Name = "dtpDelevery";
-            this.dtpDelevery.Location = new System.Drawing.Point(520, 58);
-            this.dtpDelevery.Size = new System.Drawing.Size(160, 22);
+            this.dtpDelevery.Location = new System.Drawing.Point(515, 114);
+            this.dtpDelevery.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpDelevery);
             // dtpGRDate
             this.dtpGRDate.Name = "dtpGRDate";
-            this.dtpGRDate.Location = new System.Drawing.Point(520, 82);
-            this.dtpGRDate.Size = new System.Drawing.Size(160, 22);
+            this.dtpGRDate.Location = new System.Drawing.Point(155, 270);
+            this.dtpGRDate.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.dtpGRDate);
             // chkCCAttached
             this.chkCCAttached.Name = "chkCCAttached";
             this.chkCCAttached.Text = "CCAttached";
-            this.chkCCAttached.Location = new System.Drawing.Point(520, 106);
-            this.chkCCAttached.Size = new System.Drawing.Size(160, 22);
+            this.chkCCAttached.Location = new System.Drawing.Point(155, 166);
+            this.chkCCAttached.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.chkCCAttached);
             // rtbBrokerDetails
             this.rtbBrokerDetails.Name = "rtbBrokerDetails";
-            this.rtbBrokerDetails.Location = new System.Drawing.Point(520, 130);
-            this.rtbBrokerDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbBrokerDetails.Location = new System.Drawing.Point(875, 140);
+            this.rtbBrokerDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbBrokerDetails);
             // rtbConsigneeDetails
             this.rtbConsigneeDetails.Name = "rtbConsigneeDetails";
-            this.rtbConsigneeDetails.Location = new System.Drawing.Point(520, 154);
-            this.rtbConsigneeDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbConsigneeDetails.Location = new System.Drawing.Point(875, 88);
+            this.rtbConsigneeDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbConsigneeDetails);
             // rtbConsignorDetails
             this.rtbConsignorDetails.Name = "rtbConsignorDetails";
-            this.rtbConsignorDetails.Location = new System.Drawing.Point(520, 178);
-            this.rtbConsignorDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbConsignorDetails.Location = new System.Drawing.Point(875, 114);
+            this.rtbConsignorDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbConsignorDetails);
             // rtbPartyDetails
             this.rtbPartyDetails.Name = "rtbPartyDetails";
-            this.rtbPartyDetails.Location = new System.Drawing.Point(520, 202);
-            this.rtbPartyDetails.Size = new System.Drawing.Size(160, 22);
+            this.rtbPartyDetails.Location = new System.Drawing.Point(515, 608);
+            this.rtbPartyDetails.Size = new System.Drawing.Size(200, 22);
             this.Controls.Add(this.rtbPartyDetails);
             // rectangleShapeVeh
             this.rectangleShapeVeh.Name = "rectangleShapeVeh";
-            this.rectangleShapeVeh.Location = new System.Drawing.Point(210, 730);
+            this.rectangleShapeVeh.Location = new System.Drawing.Point(610, 726);
             this.rectangleShapeVeh.Size = new System.Drawing.Size(190, 24);
             this.Controls.Add(this.rectangleShapeVeh);
             this.txtFromStation.TextChanged += new System.EventHandler(this.txtFromStation_TextChanged);
@@ -661,7 +661,7 @@ namespace DRATAVIO
             this.txtCod.Leave += new System.EventHandler(this.txt_Leave);
             this.txtCod.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmTptBookingDocket_KeyPress);
-            this.ClientSize = new System.Drawing.Size(1000, 780);
+            this.ClientSize = new System.Drawing.Size(1090, 776);
             this.Name = "frmTptBookingDocketOther";
             this.Text = "GR Entry (By Other Transport)";
             this.ResumeLayout(false);
