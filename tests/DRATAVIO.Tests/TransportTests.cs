@@ -13,7 +13,7 @@ namespace DRATAVIO.Tests
     /// </summary>
     public class TransportTests : IDisposable
     {
-        static bool seeded;
+        static int seededFor = -1;   // the database (Database.Made) the rows below were put in
 
         // the screens write dates as dd/MM/yyyy and read them back with the machine's culture, as
         // on the machines the program is made for
@@ -27,7 +27,7 @@ namespace DRATAVIO.Tests
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.CompType = "TPT";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
-            if (seeded) return;
+            if (seededFor == Database.Made) return;
             foreach (string s in new[] {
                 "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'TAG01', 'CASH-IN-HAND')",
                 "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'TAG02', 'SUNDRY DEBTORS')",
@@ -55,7 +55,7 @@ namespace DRATAVIO.Tests
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
                 GeneralClass.InsUpDeleCall(s);
-            seeded = true;
+            seededFor = Database.Made;
         }
 
         static T Open<T>() where T : Form, new()
