@@ -14,8 +14,7 @@ namespace DRATAVIO
     {
         private Label lblParty = new Label { Name = "lblParty", Dock = DockStyle.Fill };
 
-        public delegate void DoubleClickBtn(String Bno);
-        /// <summary>Hands a booking number to the booking form opened from the ledger.</summary>
+        /// <summary>Hands a booking number to the booking form opened from the ledger (frmTptBooking listens).</summary>
         public static event DoubleClickBtn jif;
 
         public frmPartyLedger()
@@ -23,6 +22,11 @@ namespace DRATAVIO
             Controls.Add(lblParty);
             Text = "Party Ledger";
         }
+
+        // frmPurchase listens here for a bill number to reopen (frmPurchase.starteventclickbutton);
+        // the ledger's own pieces declare DoubleClickBtn but no ClickFired.
+        public delegate void DoubleClickBtn(String Bno);
+        public static event DoubleClickBtn ClickFired;
 
         public void fillGridPartyDetail(String s1, DateTime d1, DateTime d2)
         {

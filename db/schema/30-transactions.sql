@@ -125,14 +125,15 @@ CREATE TABLE `tExcSaleCh` (
   `SchExcCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's insert and of fillExciseGrid's reads by position
 CREATE TABLE `tExcSalePerf` (
-  `SalpExcInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `SalpExcSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalpExcInvoiceNo` VARCHAR(100) NULL,
+  `SalpExcSerial` INT NULL,
+  `SalpExcCode` VARCHAR(100) NULL,
+  `SalpExcAmount` DECIMAL(18,2) NULL,
+  `SalpExcTax` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -886,113 +887,192 @@ CREATE TABLE `tQuoteSaleDetail` (
   `QtsMfgBy` VARCHAR(8) NULL
 );
 
--- added at run time (frmSettings): RpiType, RpiRetCustCode
+-- in the order of frmReplacementIssue's insert (SaveReplacement) and of fillReplacement's reads by
+-- position: the sale's header layout with the issue's type after the company
 CREATE TABLE `tRepIssue` (
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `RpiTranType` VARCHAR(100) NULL,
+  `RpiSno` INT NULL,
+  `RpiSaleType` VARCHAR(100) NULL,
+  `RpiBillNo` VARCHAR(100) NULL,
   `RpiInvoiceNo` VARCHAR(100) NULL,
-  `RpiSno` INT NULL
+  `RpiInvoiceDate` DATETIME NULL,
+  `RpiLdgCode` VARCHAR(100) NULL,
+  `RpiOrderNo` VARCHAR(100) NULL,
+  `RpiOrderDate` DATETIME NULL,
+  `RpiChallanNo` VARCHAR(100) NULL,
+  `RpiChallanDate` DATETIME NULL,
+  `RpiTptCode` VARCHAR(100) NULL,
+  `RpiWayBill` VARCHAR(100) NULL,
+  `RpiBox` VARCHAR(100) NULL,
+  `RpiWeight` VARCHAR(100) NULL,
+  `RpiLRNo` VARCHAR(100) NULL,
+  `RpiLRDate` DATETIME NULL,
+  `RpiRemarks` VARCHAR(500) NULL,
+  `RpiDiscPer` DECIMAL(18,2) NULL,
+  `RpiDiscAmt` DECIMAL(18,2) NULL,
+  `RpiTotalAmount` DECIMAL(18,2) NULL,
+  `RpiExcise` DECIMAL(18,2) NULL,
+  `RpiTax` DECIMAL(18,2) NULL,
+  `RpiFreight` DECIMAL(18,2) NULL,
+  `RpiOther` DECIMAL(18,2) NULL,
+  `RpiMisc` DECIMAL(18,2) NULL,
+  `RpiRoundOff` DECIMAL(18,2) NULL,
+  `RpiGrandTotal` DECIMAL(18,2) NULL,
+  `RpiExcCode` VARCHAR(100) NULL,
+  `RpiTaxCode` VARCHAR(100) NULL,
+  `RpiFreightCode` VARCHAR(100) NULL,
+  `RpiOtherCode` VARCHAR(100) NULL,
+  `RpiMiscCode` VARCHAR(100) NULL,
+  `RpiCashPName` VARCHAR(100) NULL,
+  `RpiCashAddress` VARCHAR(500) NULL,
+  `RpiBillDate` DATETIME NULL,
+  `RpiTaxType` VARCHAR(100) NULL,
+  `RpiDoctCode` VARCHAR(100) NULL,
+  `RpiDueDate` DATETIME NULL,
+  `RpiMRCode` VARCHAR(100) NULL,
+  `RpiCashMobile` VARCHAR(10) NULL,
+  `RpiRetAmount` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `RpiModifyNo` BIGINT NOT NULL DEFAULT 0,
+  `RpiPrintNo` BIGINT NOT NULL DEFAULT 0,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `RpiTotalQty` DECIMAL(18,3) NULL,
+  `RpiStoreCode` VARCHAR(100) NULL,
+  `RpiDiscCode` VARCHAR(100) NULL,
+  `RpiRoffCode` VARCHAR(100) NULL,
+  `RpiType` VARCHAR(10) NULL,
+  `RpiRetCustCode` BIGINT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE `tRepIssueDetail` (
   `RpiPrdCode` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): RprProdRemFromRecv1, RprProdRemFromRecv2, RprProdDateOfSaleFromRecv1
+-- in the order of frmReplacementIssue's insert (SaveDetail); the received line's dates are dates,
+-- the issued batch's MM/yyyy as the grid shows them
 CREATE TABLE `tReplacement` (
-  `RepIssTranNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `RepIssTranNo` VARCHAR(100) NULL,
+  `RepIssDate` DATETIME NULL,
+  `RepTranType` VARCHAR(100) NULL,
   `RepRecTranNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `RepRecPrdCode` VARCHAR(100) NULL,
+  `RepRecBatchNo` VARCHAR(100) NULL,
+  `RepRecMfg` DATETIME NULL,
+  `RepRecExp` DATETIME NULL,
+  `RepRecQty` DECIMAL(18,3) NULL,
+  `RepIssPrdCode` VARCHAR(100) NULL,
+  `RepIssBatchNo` VARCHAR(100) NULL,
+  `RepIssMfg` VARCHAR(100) NULL,
+  `RepIssExp` VARCHAR(100) NULL,
+  `RepRemark` VARCHAR(250) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `RprProdRemFromRecv1` VARCHAR(100) NULL,
+  `RprProdRemFromRecv2` VARCHAR(100) NULL,
+  `RprProdDateOfSaleFromRecv1` DATETIME NULL
 );
 
--- added at run time (frmSettings): RprType, RprRetCustCode, RprWarrantyCard, RprBillCopy, RprServiceBuyRep, RprDisttBillCopy, RprBatteryTestReport, RprDepositor, RprReceiver
+-- in the order of the purchase screen's replacement insert (47 values) and of its reads
 CREATE TABLE `tReplReceive` (
-  `RprInwardNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `RprLdgCode` VARCHAR(100) NULL,
+  `RprSno` INT NULL,
+  `RprInwardNo` VARCHAR(100) NULL,
+  `RprInwardDate` DATETIME NULL,
   `RprInvoiceNo` VARCHAR(100) NULL,
+  `RprInvoiceDate` DATETIME NULL,
+  `RprLdgCode` VARCHAR(100) NULL,
   `RprOrderNo` VARCHAR(100) NULL,
+  `RprOrderDate` DATETIME NULL,
   `RprChallanNo` VARCHAR(100) NULL,
+  `RprChallanDate` DATETIME NULL,
   `RprTptCode` VARCHAR(100) NULL,
   `RprWayBill` VARCHAR(100) NULL,
   `RprBox` VARCHAR(100) NULL,
+  `RprWeight` VARCHAR(100) NULL,
   `RprLRNo` VARCHAR(100) NULL,
-  `RprRemarks` VARCHAR(100) NULL,
-  `RprExcise` VARCHAR(100) NULL,
-  `RprOther` VARCHAR(100) NULL,
-  `RprMisc` VARCHAR(100) NULL,
+  `RprLRDate` DATETIME NULL,
+  `RprRemarks` VARCHAR(500) NULL,
+  `RprDiscPer` DECIMAL(18,2) NULL,
+  `RprDiscAmt` DECIMAL(18,2) NULL,
+  `RprTotalAmount` DECIMAL(18,2) NULL,
+  `RprExcise` DECIMAL(18,2) NULL,
+  `RprTax` DECIMAL(18,2) NULL,
+  `RprFreight` DECIMAL(18,2) NULL,
+  `RprOther` DECIMAL(18,2) NULL,
+  `RprMisc` DECIMAL(18,2) NULL,
+  `RprRoundOff` DECIMAL(18,2) NULL,
+  `RprGrandTotal` DECIMAL(18,2) NULL,
   `RprExcCode` VARCHAR(100) NULL,
   `RprTaxCode` VARCHAR(100) NULL,
   `RprFreightCode` VARCHAR(100) NULL,
   `RprOtherCode` VARCHAR(100) NULL,
   `RprMiscCode` VARCHAR(100) NULL,
   `RprTaxType` VARCHAR(100) NULL,
-  `RprCOD` VARCHAR(100) NULL,
-  `RprInwardDate` VARCHAR(100) NULL,
-  `RprSno` VARCHAR(100) NULL,
-  `RprInvoiceDate` VARCHAR(100) NULL,
-  `RprOrderDate` VARCHAR(100) NULL,
-  `RprChallanDate` VARCHAR(100) NULL,
-  `RprWeight` VARCHAR(100) NULL,
-  `RprLRDate` VARCHAR(100) NULL,
-  `RprDiscPer` VARCHAR(100) NULL,
-  `RprDiscAmt` VARCHAR(100) NULL,
-  `RprTotalAmount` VARCHAR(100) NULL,
-  `RprTax` VARCHAR(100) NULL,
-  `RprFreight` VARCHAR(100) NULL,
-  `RprRoundOff` VARCHAR(100) NULL,
-  `RprGrandTotal` VARCHAR(100) NULL,
-  `RprDueDate` VARCHAR(100) NULL,
-  `RprTotalQty` VARCHAR(100) NULL
+  `RprDueDate` DATETIME NULL,
+  `RprCOD` INT NULL,
+  `RprTotalQty` DECIMAL(18,3) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `RprType` VARCHAR(10) NULL,
+  `RprRetCustCode` BIGINT NOT NULL DEFAULT 0,
+  `RprWarrantyCard` BOOLEAN NOT NULL DEFAULT 0,
+  `RprBillCopy` BOOLEAN NOT NULL DEFAULT 0,
+  `RprServiceBuyRep` BOOLEAN NOT NULL DEFAULT 0,
+  `RprDisttBillCopy` BOOLEAN NOT NULL DEFAULT 0,
+  `RprBatteryTestReport` BOOLEAN NOT NULL DEFAULT 0,
+  `RprDepositor` VARCHAR(50) NULL,
+  `RprReceiver` VARCHAR(50) NULL
 );
 
--- added at run time (frmSettings): RprPQty, RprSentToDealer, RprDateOfSale, RprSameBack
+-- in the order of the purchase screen's replacement line insert (37 values)
 CREATE TABLE `tReplReceiveDetail` (
-  `RprInwardNo` VARCHAR(100) NULL,
-  `RprPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `RprInwardNo` VARCHAR(100) NULL,
   `RprOrderNo` VARCHAR(100) NULL,
+  `RprSerial` INT NULL,
+  `RprPrdCode` VARCHAR(100) NULL,
   `RprBatch` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `Col30` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL,
-  `Col32` VARCHAR(100) NULL,
-  `Col33` VARCHAR(100) NULL
+  `RprMfg` DATETIME NULL,
+  `RprExp` DATETIME NULL,
+  `RprQty` DECIMAL(18,3) NULL,
+  `RprFree` DECIMAL(18,3) NULL,
+  `RprDisc` DECIMAL(18,2) NULL,
+  `RprMRP` DECIMAL(18,2) NULL,
+  `RprRate` DECIMAL(18,2) NULL,
+  `RprAmount` DECIMAL(18,2) NULL,
+  `RprExcCode` VARCHAR(100) NULL,
+  `RprExciseAmt` DECIMAL(18,2) NULL,
+  `RprTaxCode` VARCHAR(100) NULL,
+  `RprTaxAmt` DECIMAL(18,2) NULL,
+  `RprRemark1` VARCHAR(100) NULL,
+  `RprRemark2` VARCHAR(100) NULL,
+  `RprAmtOnTax` DECIMAL(18,2) NULL,
+  `RprAmtOnExc` DECIMAL(18,2) NULL,
+  `RprBL` VARCHAR(100) NULL,
+  `RprLPL` VARCHAR(100) NULL,
+  `RprMfgBy` VARCHAR(100) NULL,
+  `RprMomentFee` VARCHAR(100) NULL,
+  `RprTradeRate` DECIMAL(18,2) NULL,
+  `RprVatType` VARCHAR(100) NULL,
+  `RprStoreCode` VARCHAR(100) NULL,
+  `RprDeal` VARCHAR(100) NULL,
+  `RprQty2` DECIMAL(18,3) NULL,
+  `RprDiscRs` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `RprPQty` DECIMAL(10,3) NOT NULL DEFAULT 0,
+  `RprSentToDealer` BOOLEAN NOT NULL DEFAULT 0,
+  `RprDateOfSale` DATETIME NOT NULL DEFAULT '1900-01-01',
+  `RprSameBack` BOOLEAN NOT NULL DEFAULT 0
 );
 
--- added at run time (frmSettings): RprOrderNo
+-- in the order of the purchase screen's serial insert (7 values)
 CREATE TABLE `tRprSerialDetail` (
-  `PrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `RprInwardNo` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
+  `RprSerial` INT NULL,
+  `PrdCode` VARCHAR(100) NULL,
   `SerialNo` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `RprOrderNo` VARCHAR(20) NULL
 );
 
 -- positional insert widths differ: 42 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs), 79 values (frmSyncData.3.cs), 81 values (ClassForAutoSync.cs, frmSale.5.cs, frmSale.7.cs, frmSaleCounterNew.cs, frmSyncData.2.cs, frmSyncData.5.cs)
@@ -1305,24 +1385,62 @@ CREATE TABLE `tSaleInstallmentDetails` (
   `FnYrCode` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): SoExciseName, SoTaxName, SoTaxType, FnYrCode
+-- in the order of frmSaleOrder's insert and of fillSale's reads by position; the transporter and
+-- the freight/other/misc ledgers are kept by name, as fillSale finds them
 CREATE TABLE `tSaleOrder` (
-  `SoOrderNo` VARCHAR(100) NULL,
-  `SoLdgCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SoTaxCode` VARCHAR(100) NULL,
+  `SoSno` INT NULL,
+  `SoOrderNo` VARCHAR(100) NULL,
   `SoOrderDate` DATETIME NULL,
-  `SoPONo` VARCHAR(100) NULL
+  `SoPONo` VARCHAR(100) NULL,
+  `SoPODate` DATETIME NULL,
+  `SoLdgCode` VARCHAR(100) NULL,
+  `SoWayBill` VARCHAR(100) NULL,
+  `SoTransporter` VARCHAR(100) NULL,
+  `SoTerms` VARCHAR(250) NULL,
+  `SoRemarks` VARCHAR(250) NULL,
+  `SoDiscPer` DECIMAL(18,2) NULL,
+  `SoDiscAmt` DECIMAL(18,2) NULL,
+  `SoTotalAmount` DECIMAL(18,2) NULL,
+  `SoExcise` DECIMAL(18,2) NULL,
+  `SoTax` DECIMAL(18,2) NULL,
+  `SoFreight` DECIMAL(18,2) NULL,
+  `SoOther` DECIMAL(18,2) NULL,
+  `SoMisc` DECIMAL(18,2) NULL,
+  `SoRoundOff` DECIMAL(18,2) NULL,
+  `SoGrandTotal` DECIMAL(18,2) NULL,
+  `SoExcCode` VARCHAR(100) NULL,
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoFreightParty` VARCHAR(100) NULL,
+  `SoOtherParty` VARCHAR(100) NULL,
+  `SoMiscParty` VARCHAR(100) NULL,
+  `SoExciseName` VARCHAR(30) NULL,
+  `SoTaxName` VARCHAR(30) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SoTaxType` VARCHAR(10) NOT NULL DEFAULT 'Local'
 );
 
--- added at run time (frmSettings): SoMfgPQty, FnYrCode
+-- in the order of frmSaleOrder's insert; SoPQty is the quantity still to be sold
 CREATE TABLE `tSaleOrderDetail` (
-  `SoOrderNo` VARCHAR(100) NULL,
-  `SoPQty` DECIMAL(18,3) NULL,
-  `SoPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `SoOrderNo` VARCHAR(100) NULL,
+  `SoSerial` INT NULL,
+  `SoPrdCode` VARCHAR(100) NULL,
   `SoQty` DECIMAL(18,3) NULL,
-  `SoFree` DECIMAL(18,3) NULL
+  `SoFree` DECIMAL(18,3) NULL,
+  `SoDisc` DECIMAL(18,2) NULL,
+  `SoMRP` DECIMAL(18,2) NULL,
+  `SoRate` DECIMAL(18,2) NULL,
+  `SoAmount` DECIMAL(18,2) NULL,
+  `SoExcCode` VARCHAR(100) NULL,
+  `SoExciseAmt` DECIMAL(18,2) NULL,
+  `SoTaxCode` VARCHAR(100) NULL,
+  `SoTaxAmt` DECIMAL(18,2) NULL,
+  `SoRemark1` VARCHAR(100) NULL,
+  `SoRemark2` VARCHAR(100) NULL,
+  `SoPQty` DECIMAL(18,3) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SoMfgPQty` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE `tSaleOtherCharges` (
@@ -1337,58 +1455,60 @@ CREATE TABLE `tSaleOtherCharges` (
   `SalOthTaxCess` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): SalpDelevTerms, SalpExciseTerms
+-- in the order of frmSalePerforma's insert (52 values) and of fillSale's reads by position
 CREATE TABLE `tSalePerf` (
   `CompId` VARCHAR(100) NULL,
-  `SalpLdgCode` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `SalpInvoiceNo` VARCHAR(100) NULL,
-  `SalpSeries` VARCHAR(100) NULL,
+  `SalpSno` INT NULL,
   `SalpSaleType` VARCHAR(100) NULL,
+  `SalpPayType` VARCHAR(100) NULL,
+  `SalpInvoiceNo` VARCHAR(100) NULL,
+  `SalpInvoiceDate` DATETIME NULL,
+  `SalpLdgCode` VARCHAR(100) NULL,
   `SalpOrderNo` VARCHAR(100) NULL,
+  `SalpOrderDate` DATETIME NULL,
   `SalpChallanNo` VARCHAR(100) NULL,
+  `SalpChallanDate` DATETIME NULL,
   `SalpTptCode` VARCHAR(100) NULL,
   `SalpWayBill` VARCHAR(100) NULL,
   `SalpBox` VARCHAR(100) NULL,
+  `SalpWeight` VARCHAR(100) NULL,
   `SalpLRNo` VARCHAR(100) NULL,
-  `SalpRemarks` VARCHAR(100) NULL,
-  `SalpExcise` VARCHAR(100) NULL,
-  `SalpOther` VARCHAR(100) NULL,
-  `SalpMisc` VARCHAR(100) NULL,
+  `SalpLRDate` DATETIME NULL,
+  `SalpRemarks` VARCHAR(500) NULL,
+  `SalpDiscPer` DECIMAL(18,2) NULL,
+  `SalpDiscAmt` DECIMAL(18,2) NULL,
+  `SalpTotalAmount` DECIMAL(18,2) NULL,
+  `SalpExcise` DECIMAL(18,2) NULL,
+  `SalpTax` DECIMAL(18,2) NULL,
+  `SalpFreight` DECIMAL(18,2) NULL,
+  `SalpOther` DECIMAL(18,2) NULL,
+  `SalpMisc` DECIMAL(18,2) NULL,
+  `SalpRoundOff` DECIMAL(18,2) NULL,
+  `SalpGrandTotal` DECIMAL(18,2) NULL,
   `SalpExcCode` VARCHAR(100) NULL,
   `SalpTaxCode` VARCHAR(100) NULL,
   `SalpFreightCode` VARCHAR(100) NULL,
   `SalpOtherCode` VARCHAR(100) NULL,
   `SalpMiscCode` VARCHAR(100) NULL,
   `SalpCashPName` VARCHAR(100) NULL,
-  `SalpCashAddress` VARCHAR(100) NULL,
+  `SalpCashAddress` VARCHAR(500) NULL,
+  `SalpSeries` VARCHAR(100) NULL,
   `SalpTaxType` VARCHAR(100) NULL,
   `SalpDoctCode` VARCHAR(100) NULL,
+  `SalpDueDate` DATETIME NULL,
   `SalpMRCode` VARCHAR(100) NULL,
-  `SalpCashMobile` VARCHAR(100) NULL,
-  `SalpExtraCode` VARCHAR(100) NULL,
-  `SalpExtra` VARCHAR(100) NULL,
-  `SalpInvoiceDate` VARCHAR(100) NULL,
-  `SalpOrderDate` VARCHAR(100) NULL,
-  `SalpChallanDate` VARCHAR(100) NULL,
-  `SalpLRDate` VARCHAR(100) NULL,
-  `SalpDiscAmt` VARCHAR(100) NULL,
-  `SalpTotalAmount` VARCHAR(100) NULL,
-  `SalpTax` VARCHAR(100) NULL,
-  `SalpFreight` VARCHAR(100) NULL,
-  `SalpRoundOff` VARCHAR(100) NULL,
-  `SalpGrandTotal` VARCHAR(100) NULL,
-  `SalpDueDate` VARCHAR(100) NULL,
-  `SalpRetAmount` VARCHAR(100) NULL,
-  `SalpModifyNo` VARCHAR(100) NULL,
-  `SalpWeight` DECIMAL(18,3) NULL,
-  `SalpDiscPer` DECIMAL(18,2) NULL,
+  `SalpCashMobile` VARCHAR(10) NULL,
+  `SalpRetAmount` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `SalpModifyNo` BIGINT NOT NULL DEFAULT 0,
+  `SalpPrintNo` BIGINT NOT NULL DEFAULT 0,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
   `SalpFreightDetail` VARCHAR(100) NULL,
-  `SalpTotalQty` VARCHAR(100) NULL,
-  `SalpItemWiseTotDisc` VARCHAR(100) NULL,
-  `SalpSno` VARCHAR(100) NULL,
-  `Col49` VARCHAR(100) NULL,
-  `Col50` VARCHAR(100) NULL
+  `SalpExtraCode` VARCHAR(100) NULL,
+  `SalpExtra` DECIMAL(18,2) NULL,
+  `SalpTotalQty` DECIMAL(18,3) NULL,
+  `SalpItemWiseTotDisc` DECIMAL(18,2) NULL,
+  `SalpDelevTerms` VARCHAR(100) NULL,
+  `SalpExciseTerms` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tSalePerfBundleDetail` (
@@ -1397,38 +1517,39 @@ CREATE TABLE `tSalePerfBundleDetail` (
   `FnYrCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's line insert (31 values)
 CREATE TABLE `tSalePerfDetail` (
-  `SalpPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
+  `SalpSaleType` VARCHAR(100) NULL,
   `SalpInvoiceNo` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` DECIMAL(18,2) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `Col7` VARCHAR(100) NULL,
-  `Col8` VARCHAR(100) NULL,
-  `Col9` VARCHAR(100) NULL,
-  `Col10` VARCHAR(100) NULL,
-  `Col11` VARCHAR(100) NULL,
-  `Col12` VARCHAR(100) NULL,
-  `Col13` VARCHAR(100) NULL,
-  `Col14` VARCHAR(100) NULL,
-  `Col15` VARCHAR(100) NULL,
-  `Col16` VARCHAR(100) NULL,
-  `Col17` VARCHAR(100) NULL,
-  `Col18` VARCHAR(100) NULL,
-  `Col19` VARCHAR(100) NULL,
-  `Col20` VARCHAR(100) NULL,
-  `Col21` VARCHAR(100) NULL,
-  `Col22` VARCHAR(100) NULL,
-  `Col23` VARCHAR(100) NULL,
-  `Col24` VARCHAR(100) NULL,
-  `Col25` VARCHAR(100) NULL,
-  `Col26` VARCHAR(100) NULL,
-  `Col27` VARCHAR(100) NULL,
-  `Col28` VARCHAR(100) NULL,
-  `Col29` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col31` VARCHAR(100) NULL
+  `SalpOrderNo` VARCHAR(100) NULL,
+  `SalpSerial` INT NULL,
+  `SalpPrdCode` VARCHAR(100) NULL,
+  `SalpBatch` VARCHAR(100) NULL,
+  `SalpMfg` DATETIME NULL,
+  `SalpExp` DATETIME NULL,
+  `SalpQty` DECIMAL(18,3) NULL,
+  `SalpFree` DECIMAL(18,3) NULL,
+  `SalpDisc` DECIMAL(18,2) NULL,
+  `SalpMRP` DECIMAL(18,2) NULL,
+  `SalpRate` DECIMAL(18,2) NULL,
+  `SalpAmount` DECIMAL(18,2) NULL,
+  `SalpExcCode` VARCHAR(100) NULL,
+  `SalpExciseAmt` DECIMAL(18,2) NULL,
+  `SalpTaxCode` VARCHAR(100) NULL,
+  `SalpTaxAmt` DECIMAL(18,2) NULL,
+  `SalpRemark1` VARCHAR(100) NULL,
+  `SalpRemark2` VARCHAR(100) NULL,
+  `AmtWoTax` DECIMAL(18,2) NULL,
+  `AmtWoExc` DECIMAL(18,2) NULL,
+  `SalpNoOfBox` DECIMAL(18,3) NULL,
+  `SalpNoOfCase` DECIMAL(18,3) NULL,
+  `SalpStore` VARCHAR(100) NULL,
+  `SalpRate2` DECIMAL(18,2) NULL,
+  `SalpDiscRs` DECIMAL(18,2) NULL,
+  `SalpEntryType` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001',
+  `SalpBundleType` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -1792,14 +1913,15 @@ CREATE TABLE `tTaxSaleCh` (
   `SchTaxCode` VARCHAR(100) NULL
 );
 
+-- in the order of frmSalePerforma's insert and of fillTaxGrid's reads by position
 CREATE TABLE `tTaxSalePerf` (
-  `SalpTaxInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `Col3` DECIMAL(18,2) NULL,
-  `SalpTaxSerial` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `SalpTaxInvoiceNo` VARCHAR(100) NULL,
+  `SalpTaxSerial` INT NULL,
+  `SalpTaxCode` VARCHAR(100) NULL,
+  `SalpTaxAmount` DECIMAL(18,2) NULL,
+  `SalpTaxTax` DECIMAL(18,2) NULL,
+  `FnYrCode` VARCHAR(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 -- added at run time (frmSettings): FnYrCode

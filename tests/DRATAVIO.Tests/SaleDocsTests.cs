@@ -30,8 +30,17 @@ namespace DRATAVIO.Tests
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90002','INK','CMK90001','PCS',60,50,40)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90003','Sale Order','SO','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90004','RepCust(Issue)','RI','',4,1)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90005','Performa Invoice','PI','',4,1)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
+                    // a battery in stock, and a pen received back from the customer for replacement
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90003','BATTERY','12V','CMK90001','PCS',900,800,700)",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode) values ('COID1001','PRD90003','OP9001','2026-04-01',5,0,5,'B7','2026-01-01','2028-01-01','Opening','STR90001','FNY10001')",
+                    "Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',1,'RC9001','2026-05-01','LDG90001','FNY10001','Customer')",
+                    "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
+                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC90001','NIL',0)",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
@@ -100,12 +109,93 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SaleOrderSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmSaleOrder>();
+            Assert.True("SO0001" == C(f, "txtSONo").Text, string.Join("|", Dialogs.Shown));
+            Set(f, "txtParty", "RAM TRADERS");
+            foreach (var p in new[] { "PRD90001", "PRD90002" })
+            {
+                Call(f, "fillProductDetails", p);
+                Set(f, "cbProductTax", "GST 12%");
+                Call(f, "cbProductTax_Leave", null, EventArgs.Empty);
+                Set(f, "txtQty", "2");
+                Call(f, "ProdRowAddModify");
+            }
+            Assert.Equal("134.4", C(f, "txtGrand").Text);
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "SAVE");
+            Assert.Equal("2", One("Select count(*) from tSaleOrderDetail Where SoOrderNo='SO0001'"));
+            Assert.Equal("12.00", One("Select SoTaxAmt from tSaleOrderDetail Where SoOrderNo='SO0001' and SoPrdCode='PRD90002'"));
+            Assert.Equal("120.00", One("Select SoTaxAmount from tTaxSo Where SoTaxOrderNo='SO0001'"));
+
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            Assert.Equal("SO0001", list.Rows[0].Cells[0].Value.ToString());
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, string.Join("|", Dialogs.Shown));
+            Assert.Equal("GST 12%", ((DataGridView)C(f, "dgvTaxDetails")).Rows[0].Cells[0].Value);
+            Set(f, "txtRemarks", "REVISED");
+            Call(f, "MODIFY");
+            Assert.Equal("REVISED", One("Select SoRemarks from tSaleOrder Where SoOrderNo='SO0001'"));
+            Assert.Equal("2", One("Select count(*) from tSaleOrderDetail Where SoOrderNo='SO0001'"));
+
+            Call(f, "OrderOpen", "SO0001");
+            GeneralClass.AskPrintDetailReqrd = "True";
+            Call(f, "PRINT");
+            Call(f, "cbPrintFormat_KeyPress", C(f, "cbPrintFormat"), new KeyPressEventArgs('\r'));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptPurOrder);
+            Call(f, "DELETE");
+            Assert.Equal("0", One("Select count(*) from tSaleOrder Where SoOrderNo='SO0001'"));
+            f.Close();
+        }
+
+        [Fact]
         public void QuotationWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmQuoteSale>();
             Call(f, "SAVE");
             Assert.Contains("Select Party Properly", Dialogs.Shown);
             f.Close();
+        }
+
+        [Fact]
+        public void ProformaSavedListedOpenedModifiedPrintedDeleted()
+        {
+            var f = Open<frmSalePerforma>();
+            string roff = GeneralClass.RoundOffLedgerCode, disc = GeneralClass.DiscountLedgerCode;
+            GeneralClass.RoundOffLedgerCode = "LDG90001"; GeneralClass.DiscountLedgerCode = "LDG90001";
+            try
+            {
+                string no = C(f, "txtInvoice").Text;
+                Assert.Equal("PI0001", no);
+                Set(f, "txtParty", "RAM TRADERS");
+                Lines((DataGridView)C(f, "dgv1"),
+                    new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "GST 12%", 2.4, "NIL", 0, "PRD90001", "", "", "", 20, 20, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" },
+                    new object[] { 2, "ACME", "INK", "PCS", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "GST 12%", 6, "NIL", 0, "PRD90002", "", "", "", 50, 50, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" });
+                Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
+                Lines((DataGridView)C(f, "dgvExciseDetails"), new object[] { "NIL", 70, 0 });
+                Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+                GeneralClass.AskPrintDetailReqrd = "False";
+                Call(f, "SAVE");
+                Assert.True("2" == One("Select count(*) from tSalePerfDetail Where SalpInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+                Assert.Equal("TAX90001", One("Select SalpTaxCode from tTaxSalePerf Where SalpTaxInvoiceNo='" + no + "'"));
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptSale);
+
+                Call(f, "LIST");
+                Assert.Equal(no, ((DataGridView)C(f, "dgvList")).Rows[0].Cells[0].Value.ToString());
+                Call(f, "BillOpen", no);
+                Assert.True("RAM TRADERS" == C(f, "txtParty").Text, string.Join("|", Dialogs.Shown));
+                Assert.Equal("MAIN", ((DataGridView)C(f, "dgv1")).Rows[1].Cells[25].Value);
+                Set(f, "txtRemarks", "REVISED");
+                Call(f, "MODIFY");
+                Assert.True("REVISED" == One("Select SalpRemarks from tSalePerf Where SalpInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+
+                Call(f, "BillOpen", no);
+                Call(f, "DELETE");
+                Assert.Equal("0", One("Select count(*) from tSalePerf Where SalpInvoiceNo='" + no + "'"));
+            }
+            finally { GeneralClass.RoundOffLedgerCode = roff; GeneralClass.DiscountLedgerCode = disc; f.Close(); }
         }
 
         [Fact]
@@ -131,6 +221,7 @@ namespace DRATAVIO.Tests
         public void SaleReturnAgainstInvoiceAddsStockAndCreditsParty()
         {
             var f = Open<frmSaleReturn>();
+            string no = C(f, "txtSaleRetNo").Text;
             Set(f, "txtParty", "RAM TRADERS");
             Call(f, "txtParty_Leave", null, EventArgs.Empty);
             Set(f, "cbAgainstInvoice", "SI9001");
@@ -142,9 +233,56 @@ namespace DRATAVIO.Tests
             Set(f, "txtTotalAmount", "50");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
-            Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='SR0001'"));
-            Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='SR0001' and PrdlPrdCode='PRD90002'"));
-            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='SR0001' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='" + no + "'"));
+            Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90002'"));
+            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ManualSaleReturnAddsStockAndCreditsParty()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
+            Lines((DataGridView)C(f, "dgv1"),
+                new object[] { 1, "ACME", "PEN", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "NIL", 0, "GST 12%", 2.4, "PRD90001", "", "", 20, 20, "1.Saleable", "MAIN", 8, 8, "" },
+                new object[] { 2, "ACME", "INK", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "NIL", 0, "GST 12%", 6, "PRD90002", "", "", 50, 50, "1.Saleable", "MAIN", 40, 40, "" });
+            Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
+            Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("2.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90001'"));
+            Assert.Equal("TAX90001", One("Select SrtTaxCode from tSaleReturnDetail Where SrtSaleRetNo='" + no + "' and SrtPrdCode='PRD90002'"));
+            Assert.NotNull(One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReplacementIssuedToCustomer()
+        {
+            var f = Open<frmReplacementIssue>();
+            f.Text = "ISSUE TO CUSTOMER";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Select Party Properly"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("RI0001", C(f, "txtRepNo").Text);
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Call(f, "fillReceiveGridCust");
+            var g = (DataGridView)C(f, "dgv1");
+            Assert.Equal(1, g.Rows.Count);
+            g.Rows[0].Cells["ProductSelect"].Value = "BATTERY - 12V";
+            g.CurrentCell = g.Rows[0].Cells["BatchSelect"];
+            g.Rows[0].Cells["BatchSelect"].Value = "B7";
+            g.CurrentCell = g.Rows[0].Cells["DcRemarks"];
+            Assert.Equal("01/2028", g.Rows[0].Cells["DcExpSelect"].Value);
+            Call(f, "SAVE");
+            Assert.True("LDG90001" == One("Select RpiLdgCode from tRepIssue Where RpiInvoiceNo='RI0001'"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("PRD90003", One("Select RepIssPrdCode from tReplacement Where RepIssTranNo='RI0001' and RepRecTranNo='RC9001'"));
+            Assert.Equal("0.000", One("Select RprPQty from tReplReceiveDetail Where RprInwardNo='RC9001'"));
+            Assert.Equal("1.000", One("Select PrdlSaleQty from tProductLedger Where prdlTranNo='RI0001' and PrdlTranType='RepCust(Issue)' and PrdlPrdCode='PRD90003'"));
             f.Close();
         }
 

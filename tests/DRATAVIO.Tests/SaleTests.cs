@@ -1,0 +1,264 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The sale invoice screen (frmSale) under Xvfb: its controls are filled as a user fills them
+    /// and its own handlers and ICommon methods run against the scratch database.
+    /// </summary>
+    public class SaleTests : IDisposable
+    {
+        // The program's settings live in static fields; the sale tests load the company's own and
+        // give back what the other tests had set.
+        static readonly Type[] SettingTypes = { typeof(GeneralClass), typeof(GeneralClass2), typeof(ClassForLocVar) };
+        readonly System.Collections.Generic.List<Tuple<System.Reflection.FieldInfo, object>> settings =
+            SettingTypes.SelectMany(t => t.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                .Where(x => !x.IsInitOnly && !x.IsLiteral).Select(x => Tuple.Create(x, x.GetValue(null))).ToList();
+
+        public SaleTests() { SaleData.Ready(); }
+
+        public void Dispose()
+        {
+            SaleData.Restore();
+            foreach (var s in settings) s.Item1.SetValue(null, s.Item2);
+        }
+
+        static frmSale Open()
+        {
+            SaleData.Ready();
+            var f = new frmSale();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+
+        static object Call(Form f, string method, params object[] args)
+        {
+            object r = null; Exception ex = null;
+            Dialogs.Answer(() =>
+            {
+                try { r = f.GetType().GetMethod(method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, args); }
+                catch (System.Reflection.TargetInvocationException e) { ex = e.InnerException; }
+            });
+            if (ex != null) throw new Exception(method + ": " + string.Join(" | ", Dialogs.Shown), ex);
+            return r;
+        }
+
+        /// <summary>Picks a product as the user does: its name typed, the product row, then its batch.</summary>
+        static void AddProduct(frmSale f, string name, string qty, string rate)
+        {
+            Ctl<TextBox>(f, "txtProduct").Text = name;
+            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
+            bd.CurrentCell = bd.Rows[0].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Ctl<TextBox>(f, "txtQty").Text = qty;
+            Ctl<TextBox>(f, "txtRate").Text = rate;
+            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+        }
+
+        static frmSale NewInvoice(string payType)
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = payType;
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddProduct(f, "SALE PROD B", "1", "50");
+            return f;
+        }
+
+        static string One(string sql) => GeneralClass.FindCode(sql, "t");
+
+        /// <summary>Saves a wholesale invoice of the two products for the party; returns its number.</summary>
+        static string SaveInvoice(string payType)
+        {
+            var f = NewInvoice(payType);
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            f.Close();
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", inv + ": " + string.Join(" | ", Dialogs.Shown));
+            return inv;
+        }
+
+        static frmSale OpenInvoice(string inv)
+        {
+            var f = Open();
+            GeneralClass.BillChallanMode = "Invoice";
+            Call(f, "BillOpen", inv);
+            return f;
+        }
+
+        [Fact]
+        public void CreditInvoiceWritesDetailStockAndPartyLedger()
+        {
+            string inv = SaveInvoice("Credit");
+            Assert.Equal("Credit", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("LDG70001", One("Select SalLdgCode from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal(2m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD70001'")));
+            Assert.Equal(1m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + inv + "' and PrdlPrdCode='PRD70002'")));
+            // 2 x 100 + 1 x 50 and 12% tax on it
+            Assert.Equal(250m, Convert.ToDecimal(One("Select SalTotalAmount from tSale where SalInvoiceNo='" + inv + "'")));
+            Assert.Equal(30m, Convert.ToDecimal(One("Select SalTax from tSale where SalInvoiceNo='" + inv + "'")));
+            Assert.Equal(Convert.ToDecimal(One("Select SalGrandTotal from tSale where SalInvoiceNo='" + inv + "'")),
+                Convert.ToDecimal(One("Select SUM(PLsTotal) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode='LDG70001'")));
+        }
+
+        [Fact]
+        public void CashInvoiceIsSaved()
+        {
+            string inv = SaveInvoice("Cash");
+            Assert.Equal("Cash", One("Select SalPayType from tSale where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsListed()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = Open();
+            Call(f, "LIST");
+            var list = Ctl<DataGridView>(f, "dgvList");
+            Assert.Contains(inv, list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
+            f.Close();
+        }
+
+        [Fact]
+        public void InvoiceIsOpenedAndModified()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Assert.Equal(2, Ctl<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["DcPrdCode"].Value != null));
+            Assert.Equal("SALE PARTY", Ctl<TextBox>(f, "txtParty").Text);
+            Ctl<TextBox>(f, "txtRemarks").Text = "CHANGED";
+            Call(f, "MODIFY");
+            f.Close();
+            Assert.True(One("Select SalRemarks from tSale where SalInvoiceNo='" + inv + "'") == "CHANGED", string.Join(" | ", Dialogs.Shown));
+            Assert.Equal("1", One("Select SalModifyNo from tSale where SalInvoiceNo='" + inv + "'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsDeleted()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Call(f, "DELETE");
+            if (Ctl<Panel>(f, "pnlReasonOfDeletion").Visible)
+            {
+                Ctl<TextBox>(f, "txtReasonOfDelete").Text = "WRONG PARTY";
+                Call(f, "txtReasonOfDelete_KeyDown", null, new KeyEventArgs(Keys.Return));
+            }
+            f.Close();
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "0", string.Join(" | ", Dialogs.Shown));
+            Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InvoiceIsPrinted()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            Call(f, "PRINT");
+            var rpt = Application.OpenForms.OfType<RptSale>().Last();
+            var viewer = rpt.Controls.Find("crystalReportViewer1", true).Single();
+            var rows = ((DataGridView)viewer.Controls["rows"]).DataSource as DataTable;
+            rpt.Close(); f.Close();
+            Assert.NotNull(rows);
+            Assert.NotEmpty(rows.Rows);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(inv, r["SalInvoiceNo"].ToString()));
+        }
+
+        [Fact]
+        public void EmptyPartyGivesTheCodesMessage()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            AddProduct(f, "SALE PROD A", "1", "100");
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
+        }
+
+        [Fact]
+        public void NoProductRowGivesTheCodesMessage()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("No Items Entered", Dialogs.Shown);
+        }
+    }
+
+    /// <summary>
+    /// The company's settings as a login loads them (SettingClass.CtrlSetting; wholesale by
+    /// default, products searched by name), a party, a tax, a store, a series and two products
+    /// with opening stock.
+    /// </summary>
+    static class SaleData
+    {
+        static bool done;
+
+        public static void Ready()
+        {
+            ReportData.Ready();
+            if (!done)
+            {
+                done = true;
+                Seed0();
+            }
+            if (ctrl == null)
+            {
+                ctrl = GeneralClass.SelectionQuery("Select DefaultSaleType, CashSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode from mCtrl Where CompId='COID1001' and FnYrCode='FNY10001'").Rows[0].ItemArray;
+                mode = GeneralClass.FindCode("Select DefaultProductSearchModeInSale from mCtrlOther Where CompId='COID1001' and FnYrCode='FNY10001'", "mCtrlOther");
+            }
+            GeneralClass.InsUpDeleCall("Update mCtrl set DefaultSaleType='WholeSale', CashSaleLedgerCode='LDG70002', RoundOffLedgerCode='LDG70003', DiscountLedgerCode='LDG70004' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            GeneralClass.InsUpDeleCall("Update mCtrlOther set DefaultProductSearchModeInSale='Name' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            SettingClass.CtrlSetting();
+        }
+
+        static object[] ctrl;
+        static string mode;
+
+        /// <summary>Gives the company's settings back as they were before the sale tests.</summary>
+        public static void Restore()
+        {
+            Func<object, string> q = v => v == null || v is DBNull ? "NULL" : "'" + v.ToString().Replace("'", "''") + "'";
+            GeneralClass.InsUpDeleCall("Update mCtrl set DefaultSaleType=" + q(ctrl[0]) + ", CashSaleLedgerCode=" + q(ctrl[1]) + ", RoundOffLedgerCode=" + q(ctrl[2]) + ", DiscountLedgerCode=" + q(ctrl[3]) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
+            GeneralClass.InsUpDeleCall("Update mCtrlOther set DefaultProductSearchModeInSale=" + q(mode) + " Where CompId='COID1001' and FnYrCode='FNY10001'");
+        }
+
+        static void Seed0()
+        {
+            foreach (var q in new[]
+            {
+                "Insert into mStore (StorCode, Store) values ('STR70001', 'SALE STORE')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT70001', 'PCS')",
+                "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMK70001', 'MAKER')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX70001', 'Sales', 'GST 12% SALE', 12, 'LDG70005', 'LDG70006', 6, 6, 12, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008')",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70001', 'SALE PARTY', 'STT10001', 'Dr', 0)",
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70002', 'CASH', 'STT10001', 'Dr', 0)",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD70001', 'SALE PROD A', '1', 'UNT70001', 'PCS', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, Unit, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, Status) values ('COID1001', 'PRD70002', 'SALE PROD B', '1', 'UNT70001', 'PCS', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')",
+                "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70002', 'OP', '2026-04-01', 40, 1000, 0, 'B2', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70001', 'Sale Invoice', 'S/', '', '4', 1, 'S/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Invoice')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, `Starting`, Preview) Select 'COID1001', 'SER70002', 'Sale Challan', 'C/', '', '4', 1, 'C/0001' From dual Where Not Exists (Select 1 From mSeries Where Type='Sale Challan')",
+            })
+                GeneralClass.InsUpDeleCall(q);
+        }
+    }
+}
