@@ -585,15 +585,31 @@ LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode
 LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode;
 
 -- a booking on an own vehicle
+-- an own-vehicle booking: frmTptVehBooking.fillBookedEntry reads columns 5 … 34 by position
+-- (booking number, date, party, stations and vehicle by name, then the amounts and dates in
+-- table order) and the rest by name
 CREATE VIEW V_TptBookingVehSelf AS
-SELECT tptVehBookingSelf.*, PartyLedger.Party AS Party, VehLedger.Party AS Vehicle,
-       VehLedger.PrintAs AS VehOwnerName, FromDst.District AS FromStn, ToDst.District AS ToStn,
-       tptVehBookingSelf.VehDriver AS VehDriverName
-FROM tptVehBookingSelf
-LEFT JOIN mLedger AS PartyLedger ON tptVehBookingSelf.VehParty = PartyLedger.LdgCode
-LEFT JOIN mLedger AS VehLedger ON tptVehBookingSelf.VehVehicleNo = VehLedger.LdgCode
-LEFT JOIN mDistrict AS FromDst ON tptVehBookingSelf.VehFromStn = FromDst.DstCode
-LEFT JOIN mDistrict AS ToDst ON tptVehBookingSelf.VehToStn = ToDst.DstCode;
+SELECT V.CompId, V.FnYrCode, V.VehParty, V.VehFromStn, V.VehToStn,
+       V.VehBookingNo, V.VehBookingDdate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       ToDst.District AS ToStn, VehLedger.Party AS Vehicle,
+       V.VehFreight, V.VehAdvance, V.VehDetention, V.VehLabour, V.VehBalance, V.VehFuel, V.VehTollTax,
+       V.VehClaim, V.VehRunExp, V.VehCommission, V.VehOthExp, V.VehDiffer, V.VehRemarks,
+       V.VehRepMaintExp, V.VehLabourExp, V.VehGuideExp, V.VehCashBank, V.VehChequeNo, V.VehChequeDate,
+       V.VehExpectDelivery, V.VehAdvanceCashOnly, V.VehPodDate, V.VehArrivalDate, V.VehUnLoadingDate,
+       V.VehGrNo, V.VehChargedWeight, V.VehPartyBillNo, V.VehNoOfCase, V.VehBillingOn, V.VehPayMode,
+       V.VehDeleveryMode, V.VehChallanNo, V.VehToStn2, V.VehImpExpType, V.VehContainerNo, V.VehSealNo,
+       V.VehChallan, V.VehCatCode, V.VehUntCode, V.VehFuelLdgCode, V.VehTripType, V.VehTripNo,
+       V.VehLedgerEntryOn, V.VehOtherExpLdgCode, V.VehOwner, V.VehDriver, V.VehVehicleNo,
+       ToDst2.District AS ToStn2, mUnit.Unit, OwnerLedger.Party AS VehOwnerName, DriverLedger.Party AS VehDriverName
+FROM tptVehBookingSelf AS V
+LEFT JOIN mLedger AS PartyLedger ON V.VehParty = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON V.VehVehicleNo = VehLedger.LdgCode
+LEFT JOIN mLedger AS OwnerLedger ON V.VehOwner = OwnerLedger.LdgCode
+LEFT JOIN mLedger AS DriverLedger ON V.VehDriver = DriverLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON V.VehFromStn = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON V.VehToStn = ToDst.DstCode
+LEFT JOIN mDistrict AS ToDst2 ON V.VehToStn2 = ToDst2.DstCode
+LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 
 -- a received GR with its delivery
 CREATE VIEW V_TptDocRecvWithDelvDetails AS
@@ -667,10 +683,34 @@ LEFT JOIN mLedger AS VehLedger ON tptLRdetail.VehCode = VehLedger.LdgCode
 LEFT JOIN mDistrict ON tptLRdetail.ToStnCode = mDistrict.DstCode;
 
 -- a booking of the register
+-- a booking (frmTptBooking): frmTptBooking.fillBookedEntry reads the columns by position, 0 … 76
 CREATE VIEW V_TptBooking AS
-SELECT tptBookingRegister.*, ToDst.District AS ToStn
-FROM tptBookingRegister
-LEFT JOIN mDistrict AS ToDst ON tptBookingRegister.ToStation = ToDst.DstCode;
+SELECT B.BookingNo, B.BookingDate, B.LrNo, B.LrDate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       B.GrossAmount, B.AdvanceRecv, B.MamulPaid, B.LoadingTpt, B.RemarksTpt,
+       B.Freight, B.AdvancePaid, B.Commission, B.CommMode, B.MamulRecd, B.LoadingVeh,
+       B.Broker, B.VehCode, B.ReachDate, B.ReceivingDate, B.CompId,
+       B.DeleveryDate, B.RemarksVeh, B.Particulars, B.NoOfCase, B.Weight, B.PayMode, B.BillNo, B.BillDate, B.AdvanceRecvType,
+       B.ExtraDaysTpt, B.ExtraRateTpt, B.ExtraAmountTpt, B.ExtraTypeTpt, B.ShortAmtTpt,
+       B.ExtraDaysVeh, B.ExtraRateVeh, B.ExtraAmountVeh, B.ExtraTypeVeh, B.ShortAmtVeh,
+       B.LhcNo, B.FnYrCode, B.VehType, B.Size, B.BillingOn, B.ToStation, B.LoadingSlipNo, B.LsSno,
+       B.EntryTaxTpt, B.BehtiCharge, B.EntryTaxVeh, B.UnloadingDate, B.UntCode,
+       VehLedger.Party AS Vehicle, ToDst.District AS ToStn, ConsigneeMas.ConName AS Consignee, ConsignorMas.ConName AS Consignor,
+       mUnit.Unit, B.VasuliTpt, B.VasuliVeh, B.VasuliMode,
+       PartyLedger.Address, PartyLedger.Mobile, PartyLedger.Mobile2, VehLedger.Mobile AS MobileVehOwner,
+       B.Consignee AS ConsigneeCode, B.Consignor AS ConsignorCode, B.Party AS PartyCode, mPlace.Place,
+       B.ChallanDone, B.AdvanceRecv AS AdvanceRecvd,
+       B.OrderNo, B.EGPNo, B.UnloadingTpt, B.UnloadingVeh, B.DeleveryMode,
+       B.FeulVeh, B.AdvanceBankTpt, B.AdvanceBankLdgCodeTpt, B.AdvanceBankChequeNoTpt, B.AdvanceBankChequeDateTpt,
+       B.TdsTpt, B.TdsTptCode, B.TdsVeh, B.TdsVehCode
+FROM tptBookingRegister AS B
+LEFT JOIN mLedger AS PartyLedger ON B.Party = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON B.VehCode = VehLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON B.FromStation = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON B.ToStation = ToDst.DstCode
+LEFT JOIN mConsignee AS ConsigneeMas ON B.Consignee = ConsigneeMas.ConCode
+LEFT JOIN mConsignee AS ConsignorMas ON B.Consignor = ConsignorMas.ConCode
+LEFT JOIN mUnit ON B.UntCode = mUnit.UntCode
+LEFT JOIN mPlace ON PartyLedger.PlcCode = mPlace.PlcCode;
 
 -- a transport bill, one row a GR
 CREATE VIEW V_TptSaleRep AS
@@ -824,7 +864,7 @@ SELECT tptDocChallanReceive.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorUntCode, tptDocChallanReceiveDetails.DorFromStn,
        tptDocChallanReceiveDetails.DorSerial, tptDocChallanReceiveDetails.DorBillingOn,
        tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorLrDate,
-       tptDocChallanReceiveDetails.GRDate, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorActualWeight,
        tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorBookingNo,
        tptDocChallanReceiveDetails.DorTransitLRNo, tptDocChallanReceiveDetails.DorBilledConsignee,
        tptDocChallanReceiveDetails.DorBilledParty,
@@ -884,7 +924,7 @@ SELECT tptBookingRecvdDocketDelvDet.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorUntCode, tptDocChallanReceiveDetails.DorFromStn,
        tptDocChallanReceiveDetails.DorSerial, tptDocChallanReceiveDetails.DorBillingOn,
        tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorLrDate,
-       tptDocChallanReceiveDetails.GRDate, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorActualWeight,
        tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorTransitLRNo,
        tptDocChallanReceiveDetails.DorBilledConsignee, tptDocChallanReceiveDetails.DorBilledParty,
        tptDocChallanReceiveDetails.DorBilledConsigneeInvNo,

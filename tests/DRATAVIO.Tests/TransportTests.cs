@@ -1,0 +1,285 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The transport screens (booking, docket, other-loader docket, vehicle booking, challan and its
+    /// receipt), each driven through its own code under Xvfb against the scratch database.
+    /// </summary>
+    public class TransportTests : IDisposable
+    {
+        static int seededFor = -1;   // the database (Database.Made) the rows below were put in
+
+        // the screens write dates as dd/MM/yyyy and read them back with the machine's culture, as
+        // on the machines the program is made for
+        readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        public TransportTests() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+        public void Dispose() => System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+
+        static void Seed()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.CompType = "TPT";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            if (seededFor == Database.Made) return;
+            foreach (string s in new[] {
+                "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'TAG01', 'CASH-IN-HAND')",
+                "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'TAG02', 'SUNDRY DEBTORS')",
+                "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'TAG03', 'SUNDRY CREDITORS')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPC01', 'TPT CASH', 'TAG01', 'General')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPP01', 'TPT SHIPPER', 'TAG02', 'Party')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType, VehType, VehSize) values ('COID1001', 'TPV01', 'MH12AB1234', 'TAG03', 'Vehicle', 'TRUCK', 20)",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPB01', 'TPT BROKER', 'TAG03', 'Broker')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPF01', 'FREIGHT PURCHASE', 'TAG03', 'General')",
+                "Insert into mDistrict (DstCode, SttCode, District) values ('TDS01', 'STT10001', 'PUNE')",
+                "Insert into mDistrict (DstCode, SttCode, District) values ('TDS02', 'STT10001', 'NAGPUR')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPN01', 'RECEIVER STORES', 'TAG02', 'Consignee')",
+                "Insert into mModeOfTransport (MotCode, MotName) values ('TMT01', 'ROAD')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR02', 'Tpt Challan (Docket)', 'CH-', '', 3, 1, 'CH-001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR03', 'Tpt Challan Receive', 'RC-', '', 3, 1, 'RC-001', 'FNY10001')",
+                // opening rows: the party and vehicle lists show ledgers that have entries
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPP01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPV01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPV02', 'MH12SV0001', 'TAG03', 'Self Vehicle')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPV02', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR01', 'G.R. No.', 'D-', '', 3, 701, 'D-701', 'FNY10001')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'TUN01', 'KGS')",
+                "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
+                "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
+                "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
+                GeneralClass.InsUpDeleCall(s);
+            seededFor = Database.Made;
+        }
+
+        static T Open<T>() where T : Form, new()
+        {
+            Seed();
+            T f = null;
+            // the challan screens fill their lists in the constructor, which may ask or warn
+            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).First();
+
+        static void Call(Form f, string method, params object[] args) =>
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+
+        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+        [Fact]
+        public void Booking_IsSavedListedOpenedModifiedPrintedAndDeleted()
+        {
+            var f = Open<frmTptBooking>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<TextBox>(f, "txtGRNo").Text = "GR-501";
+            C<TextBox>(f, "txtTransporter").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            C<TextBox>(f, "txtFromStation").Text = "PUNE";
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+            C<ComboBox>(f, "cbConsignor").Text = "SENDER MILLS";
+            C<ComboBox>(f, "cbConsignee").Text = "RECEIVER STORES";
+            C<TextBox>(f, "txtParticulars").Text = "MACHINE PARTS";
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtGrossAmount").Text = "5000";
+            C<TextBox>(f, "txtFreight").Text = "4000";
+            Call(f, "SAVE");
+            Assert.Contains("Booking Saved", Dialogs.Shown);
+            Assert.Equal("2", One("Select NoOfCase from V_TptBooking Where BookingNo='" + no + "'"));
+            Assert.Equal("RECEIVER STORES", One("Select Consignee from V_TptBooking Where BookingNo='" + no + "'"));
+
+            Call(f, "LIST");
+            Assert.Contains(no, C<ComboBox>(f, "cbBookingNo").Items.Cast<string>());
+            Call(f, "fillBookedEntry", no);
+            Assert.Equal("GR-501", C<TextBox>(f, "txtGRNo").Text);
+            Assert.Equal("SENDER MILLS", C<ComboBox>(f, "cbConsignor").Text);
+
+            C<TextBox>(f, "txtGrossAmount").Text = "5500";
+            Call(f, "MODIFY");
+            Assert.Contains("Booking Modified", Dialogs.Shown);
+            Assert.Equal("5500.00", One("Select GrossAmount from tptBookingRegister Where BookingNo='" + no + "'"));
+
+            Call(f, "fillBookedEntry", no);
+            Call(f, "PRINT");
+            var rpt = Application.OpenForms.OfType<RptVouchers>().Last();
+            rpt.Close();
+
+            Call(f, "fillBookedEntry", no);
+            Call(f, "DELETE");
+            Assert.Contains("Booking Deleted", Dialogs.Shown);
+            Assert.Null(One("Select BookingNo from tptBookingRegister Where BookingNo='" + no + "'"));
+            f.Close();
+        }
+    
+        /// <summary>Fills a GR on a docket screen: stations picked from their lists, consignor, consignee, two articles.</summary>
+        static void FillDocket(Form f, string grNo, string freight)
+        {
+            C<ComboBox>(f, "cbType").Text = "Partial";
+            C<TextBox>(f, "txtGRNo").Text = grNo;
+            C<TextBox>(f, "txtFromStation").Text = "PUNE";
+            Call(f, "dgvFromStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+            Call(f, "dgvToStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtConsignor").Text = "SENDER MILLS";
+            C<TextBox>(f, "txtConsignee").Text = "RECEIVER STORES";
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtChargedWeight").Text = "100";
+            C<TextBox>(f, "txtFreight").Text = freight;
+            Call(f, "MakeTotalAndGrandTotal");
+        }
+
+        /// <summary>A docket screen's whole round: save, list, open, modify, print, delete.</summary>
+        static void DocketRound<T>(string grNo) where T : Form, new()
+        {
+            var f = Open<T>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            FillDocket(f, grNo, "1500");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Docket Booking Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("2", One("Select DocNoOfCase from tptBookingDocket Where DocBookingNo='" + no + "'"));
+            Assert.Equal("TCN01", One("Select DocConsignor from tptBookingDocket Where DocBookingNo='" + no + "'"));
+
+            Call(f, "LIST");
+            Assert.Contains(no, C<ComboBox>(f, "cbBookingNo").Items.Cast<string>());
+            Call(f, "fillBookedEntry", no);
+            Assert.Equal(grNo, C<TextBox>(f, "txtGRNo").Text);
+            Assert.Equal("SENDER MILLS", C<TextBox>(f, "txtConsignor").Text);
+
+            C<TextBox>(f, "txtFreight").Text = "1800";
+            Call(f, "MakeTotalAndGrandTotal");
+            Call(f, "MODIFY");
+            Assert.Contains("Docket Booking Updated Successfully", Dialogs.Shown);
+            Assert.Equal("1800.00", One("Select DocGrandTotal from tptBookingDocket Where DocBookingNo='" + no + "'"));
+
+            Call(f, "PRINT");
+            Assert.NotEmpty(Dialogs.Shown);
+
+            Call(f, "fillBookedEntry", no);
+            Call(f, "DELETE");
+            Assert.Contains("Docket Booking Deleted Successfully", Dialogs.Shown);
+            Assert.Null(One("Select DocBookingNo from tptBookingDocket Where DocBookingNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void DocketBooking_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocket>("D-701");
+
+        [Fact]
+        public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
+    
+        /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
+        static frmTptVehBooking FillVehicleBooking(bool withStations)
+        {
+            GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";
+            var f = Open<frmTptVehBooking>();
+            if (withStations)
+            {
+                C<TextBox>(f, "txtFromStation").Text = "PUNE";
+                Call(f, "dgvFromStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+                Call(f, "dgvToStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            }
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            Call(f, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12SV0001";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtGRNo").Text = "V-301";
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtFreightVeh").Text = "12000";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            return f;
+        }
+
+        [Fact]
+        public void VehicleBooking_IsSavedAndOpened()
+        {
+            var f = FillVehicleBooking(true);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPV02", One("Select VehVehicleNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            Assert.Equal("12000.00", One("Select VehFreight from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            Call(f, "fillBookedEntry", no);
+            Assert.Equal("MH12SV0001", C<TextBox>(f, "txtVehicleNo").Text);
+            Assert.Equal("NAGPUR", C<TextBox>(f, "txtToStation").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleBooking_WithoutStation_GivesTheCodesMessage()
+        {
+            var f = FillVehicleBooking(false);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("From Station Not Selected", Dialogs.Shown);
+            Assert.Null(One("Select VehBookingNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Challan_LoadsSavedDocketsOntoAVehicle_AndIsReceivedAtTheDestination()
+        {
+            GeneralClass.CompSubType = "Logistics";
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";   // Settings › Transport: freight ledger (purchase)
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                var d = Open<frmTptBookingDocket>();
+                FillDocket(d, gr, "1000");
+                Call(d, "SAVE");
+                Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+                d.Close();
+            }
+
+            var f = Open<frmTptDocketChallan>();
+            string challan = C<TextBox>(f, "txtChallanNo").Text;
+            Assert.Equal("CH-001", challan);
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<ComboBox>(f, "cbBroker").Text = "TPT BROKER";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            C<ComboBox>(f, "cbFromStnChallan").Text = "PUNE";
+            C<ComboBox>(f, "cbToStnChallan").Text = "NAGPUR";
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                C<TextBox>(f, "txtProduct").Text = gr;
+                Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal(2000m, Convert.ToDecimal(C<TextBox>(f, "txtGrandTotal").Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            Assert.Equal("2", One("Select count(*) from tptDocChallanDetails Where tSchChallanNo='" + challan + "'"));
+            Assert.Equal("True", One("Select DocChallan from tptBookingDocket Where DocLrNo='C-902'"));
+            f.Close();
+
+            // the receiving branch enters the challan and its two GRs
+            frmTptDocketChallanReceive r = null;
+            Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
+            string recv = C<TextBox>(r, "txtReceiveNo").Text;
+            C<TextBox>(r, "txtChallanNo").Text = challan;
+            foreach (string gr in new[] { "C-901", "C-902" })
+            {
+                C<TextBox>(r, "txtGRNo").Text = gr;
+                C<ComboBox>(r, "cbConsignee").Text = "RECEIVER STORES";
+                C<ComboBox>(r, "cbConsignor").Text = "SENDER MILLS";
+                C<ComboBox>(r, "cbUnit").Text = "KGS";
+                C<ComboBox>(r, "cbCategory").Text = "GENERAL GOODS";
+                C<TextBox>(r, "txtNoOfCase").Text = "1";
+                C<TextBox>(r, "txtFreight").Text = "1000";
+                Call(r, "ProductAdd");
+            }
+            Call(r, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal(challan, One("Select tSchrChallanNo from tptDocChallanReceive Where tSchrRecvNo='" + recv + "'"));
+            Assert.Equal("2", One("Select count(*) from tptDocChallanReceiveDetails Where tSchrRecvNo='" + recv + "'"));
+            r.Close();
+        }
+    }
+}
