@@ -378,9 +378,6 @@ namespace DRATAVIO.Tests
             g.Close();
         }
     
-#if TRANSPORT_REPORTS_IN_BUILD
-        // frmTransportReports is left out of the build until frmSaleBill (which it opens on a
-        // double click) is in; define the symbol when it comes in.
         [Fact]
         public void TransportReports_ChallansOfJuneAndTheirTotal()
         {
@@ -395,6 +392,5 @@ namespace DRATAVIO.Tests
             Assert.Equal("1800", C<TextBox>(f, "txtTotal").Text);
             f.Close();
         }
-#endif
     }
 }
