@@ -71,11 +71,15 @@ CREATE TABLE `tptBookingDocketDetail` (
   `DocChargedWeight` DECIMAL(12,3) NOT NULL DEFAULT 0
 );
 
--- added at run time (frmSettings): DorTdsCode, DorTdsAmt
+-- added at run time (frmSettings): DorTdsCode, DorTdsAmt. DorLabour, DorCartage, DorOtherCharges: the
+-- delivery charges frmTptBookedListDelivery reads of a received GR (V_TptDocRecvWithDelvDetails)
 CREATE TABLE `tptBookingRecvdDocketDelvDet` (
   `DorBookingNo` VARCHAR(100) NULL,
   `DorUrNo` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `DorLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorCartage` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DorOtherCharges` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 -- the booking screen (frmTptBooking) writes it naming its columns; the program adds LhcNo …

@@ -615,15 +615,18 @@ LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 CREATE VIEW V_TptDocRecvWithDelvDetails AS
 SELECT tptDocChallanReceiveDetails.*, tptBookingRecvdDocketDelvDet.DorUrNo,
        tptBookingRecvdDocketDelvDet.DorTdsCode, tptBookingRecvdDocketDelvDet.DorTdsAmt,
+       tptBookingRecvdDocketDelvDet.DorLabour, tptBookingRecvdDocketDelvDet.DorCartage,
+       tptBookingRecvdDocketDelvDet.DorOtherCharges,
        PartyLedger.Party AS PartyMain, FrmSt.District AS FromStation, ToSt.District AS ToStation,
-       Consignor.ConName AS Consignor, Consignee.ConName AS Consignee, mUnit.Unit
+       Consignor.ConName AS Consignor, Consignee.Party AS Consignee, mUnit.Unit
 FROM tptDocChallanReceiveDetails
 LEFT JOIN tptBookingRecvdDocketDelvDet ON tptBookingRecvdDocketDelvDet.DorBookingNo = tptDocChallanReceiveDetails.DorBookingNo
-LEFT JOIN mLedger AS PartyLedger ON tptDocChallanReceiveDetails.DorBilledParty = PartyLedger.LdgCode
+LEFT JOIN tptDocChallanReceive AS RecvHead ON RecvHead.tSchrRecvNo = tptDocChallanReceiveDetails.tSchrRecvNo AND RecvHead.CompId = tptDocChallanReceiveDetails.CompId
+LEFT JOIN mLedger AS PartyLedger ON RecvHead.tSchrLdgCode = PartyLedger.LdgCode
 LEFT JOIN mDistrict AS FrmSt ON tptDocChallanReceiveDetails.DorFromStn = FrmSt.DstCode
 LEFT JOIN mDistrict AS ToSt ON tptDocChallanReceiveDetails.DorToStation = ToSt.DstCode
 LEFT JOIN mConsignee AS Consignor ON tptDocChallanReceiveDetails.DorConsignor = Consignor.ConCode
-LEFT JOIN mConsignee AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.ConCode
+LEFT JOIN mLedger AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.LdgCode
 LEFT JOIN mUnit ON tptDocChallanReceiveDetails.DorUntCode = mUnit.UntCode;
 
 -- a GR of a booking, for billing

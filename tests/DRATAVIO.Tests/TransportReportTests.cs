@@ -392,5 +392,91 @@ namespace DRATAVIO.Tests
             Assert.Equal("1800", C<TextBox>(f, "txtTotal").Text);
             f.Close();
         }
+
+        /// <summary>Saves the booked list's columns and order through the booking report setting screen, then loads them as a login does.</summary>
+        static void SaveBookingReportSetting(string orderBy, params string[] fields)
+        {
+            GeneralClass.InsUpDeleCall("Update mCtrlTrans Set BookingRegisterSql='BookingNo' Where CompId='COID1001'");   // the screen reads a saved list on opening
+            var s = Open<frmTptBookingReportSetting>();
+            var sel = C<ListBox>(s, "lstSelectedFields");
+            sel.Items.Clear();
+            sel.Items.AddRange(fields);
+            C<ComboBox>(s, "cbOrderBy").Text = orderBy;
+            Answer(() => ((ICommon)s).SAVE());
+            s.Close();
+            SettingClass.CtrlSetting();
+        }
+
+        static DataGridView ShowBookedList(DateTime from, DateTime to)
+        {
+            var f = Open<frmTptBookedList>();
+            C<DateTimePicker>(f, "dtpBookingFrom").Value = from;
+            C<DateTimePicker>(f, "dtpBookingTo").Value = to;
+            Call(f, "dtpBookingTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            return C<DataGridView>(f, "dgvList");
+        }
+
+        [Fact]
+        public void BookedList_ShowsSeptemberBookingsInTheSavedColumnsAndOrder()
+        {
+            Seed();
+            const string cols = "Insert into tptBookingRegister (BookingNo, BookingDate, LrNo, LrDate, Party, FromStation, ToStation, Freight, VehCode, VasuliVeh, ReceivingDate, CompId, FnYrCode) values ";
+            GeneralClass.InsUpDeleCall(cols + "('B901', '2026-09-02', 'L902', '2026-09-02', 'LDG95002', 'DST951', 'DST952', 3000, 'LDG95003', 250, '1900-01-01', 'COID1001', 'FNY10001')");
+            GeneralClass.InsUpDeleCall(cols + "('B902', '2026-09-03', 'L901', '2026-09-03', 'LDG95002', 'DST951', 'DST952', 2000, 'LDG95003', 0, '2026-09-05', 'COID1001', 'FNY10001')");
+            GeneralClass.InsUpDeleCall(cols + "('B903', '2026-10-01', 'L903', '2026-10-01', 'LDG95002', 'DST951', 'DST952', 900, 'LDG95003', 0, '1900-01-01', 'COID1001', 'FNY10001')");
+            SaveBookingReportSetting("LRNo", "BookingNo", "LrNo", "Party", "Vehicle", "Freight", "VasuliVeh");
+            Assert.Equal("BookingNo, LrNo, Party, Vehicle, Freight, VasuliVeh", GeneralClass.BookingRegisterSql);
+
+            var g = ShowBookedList(new DateTime(2026, 9, 1), new DateTime(2026, 9, 30));
+            Assert.Equal(new[] { "BookingNo", "LrNo", "Party", "Vehicle", "Freight", "VasuliVeh", "InvoiceNo" }, g.Columns.Cast<DataGridViewColumn>().Select(c => c.Name).ToArray());
+            Assert.Equal(new[] { "B902", "L901", "TPT PARTY", "MH12 AB 1234", "2000.00", "0.00", "" }, Row(g, 0));
+            Assert.Equal(new[] { "B901", "L902", "TPT PARTY", "MH12 AB 1234", "3000.00", "250.00", "" }, Row(g, 1));
+            Assert.Equal(2, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            g.FindForm().Close();
+        }
+
+        [Fact]
+        public void LogisticsBookedList_ShowsJuneDocketsWithTheirChallanAndTotals()
+        {
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                Seed();
+                SaveBookingReportSetting("BookingNo", "BookingNo", "LrNo", "Party", "Vehicle", "GrandTotal");
+                var g = ShowBookedList(new DateTime(2026, 6, 1), new DateTime(2026, 6, 30));
+                var rows = ((DataTable)g.DataSource).Rows;
+                Assert.Equal("BK701|GR701|TPT PARTY||1500.00", string.Join("|", rows[0].ItemArray));
+                Assert.Equal("BK702|GR702|TPT PARTY|MH12 AB 1234|2500.00", string.Join("|", rows[1].ItemArray));
+                Assert.Equal("4000", Convert.ToDecimal(rows[2]["DocGrandTotal"]).ToString("0"));
+                Assert.Equal(3, rows.Count);
+                g.FindForm().Close();
+            }
+            finally { GeneralClass.CompSubType = ""; }
+        }
+
+        [Fact]
+        public void BookedListDelivery_ShowsSeptemberReceivedGrsPendingAndDelivered()
+        {
+            Seed();
+            const string cols = "Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFromStn, DorToStation, DorConsignor, DorConsignee, DorUntCode, DorPayMode, DorFreight, DorTotalAmount, DorGrandTotal, DorBookingNo, DorDeleveryDoneBy, DorDeleveryDate) values ";
+            GeneralClass.InsUpDeleCall(cols + "('COID1001', 'FNY10001', 'RC901', 'GR901', '2026-09-04', 'DST951', 'DST952', 'CON951', 'LDG95004', 'UNT951', 'To Pay', 800, 800, 800, 'BK901', ' ', '1900-01-01')");
+            GeneralClass.InsUpDeleCall(cols + "('COID1001', 'FNY10001', 'RC901', 'GR902', '2026-09-05', 'DST951', 'DST952', 'CON951', 'LDG95004', 'UNT951', 'Paid', 600, 600, 600, 'BK902', 'RAMU', '2026-09-08')");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC901', '2026-09-06', 'LDG95002')");
+            var f = Open<frmTptBookedListDelivery>();
+            C<DateTimePicker>(f, "dtpBookingFrom").Value = new DateTime(2026, 9, 1);
+            C<DateTimePicker>(f, "dtpBookingTo").Value = new DateTime(2026, 9, 30);
+            Call(f, "dtpBookingTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            var g = C<DataGridView>(f, "dgvList");
+            Assert.Equal(2, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            var r0 = Row(g, 0);
+            Assert.Equal(new[] { "1", "BK901", "GR901", "04/09/2026", "", "PUNE", "NAGPUR" }, r0.Take(7).ToArray());
+            Assert.Equal(new[] { "TPT PARTY", "SENDER CO", "RECEIVER CO", "To Pay" }, r0.Skip(7).Take(4).ToArray());
+            Assert.Equal(new[] { "KG", "800.00" }, r0.Skip(13).Take(2).ToArray());
+            Assert.Equal("01/01/1900", r0[24]);
+            Assert.Equal(System.Drawing.Color.Orange, g.Rows[0].DefaultCellStyle.BackColor);
+            Assert.Equal(new[] { "RAMU", "08/09/2026" }, Row(g, 1).Skip(23).ToArray());
+            Assert.Equal(System.Drawing.Color.YellowGreen, g.Rows[1].DefaultCellStyle.BackColor);
+            f.Close();
+        }
     }
 }
