@@ -635,13 +635,14 @@ CREATE TABLE `tPurRateDiffDNDetail` (
   `CompID` VARCHAR(100) NULL
 );
 
+-- frmPurReturn's insert: as tPurSerialDetail (serial grid's row number, product, serial), then FnYrCode
 CREATE TABLE `tPurRetSerialDetail` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `SrNo` INT NULL,
+  `PrdCode` VARCHAR(100) NULL,
+  `SerialNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PrtTaxType
