@@ -63,7 +63,7 @@ namespace DRATAVIO
                 " insert into #tmpDrCr" +
                 " select CompID, FnYrCode, LdgCode, Sum(Dr-Cr), DrCr = (case when  Sum(Dr-Cr) >=0 then 'Dr' else 'Cr' end), 0 from tPartyLedger " +
                 " where tPartyLedger.ledgcode not in ('ACD141') And FnYrCode ='" + GeneralClass.FnYrCode + "' and  CompID='" + GeneralClass.CompID + "' Group by CompID, FnYrCode, LdgCode " +
-                " Update #tmpDrCr Set OpBalance = O.OplAmount, DrCr=O.OplDrCr From mOpLedger O Where O.LdgCode=#tmpDrCr.LdgCode And O.FnYrCode=#tmpDrCr.FnYrCode And O.CompID=#tmpDrCr.CompID";
+                " Update #tmpDrCr Set OpBalance = O.Opening, DrCr=O.BalType From mOpLedger O Where O.LdgCode=#tmpDrCr.LdgCode And O.FnYrCode=#tmpDrCr.FnYrCode And O.CompID=#tmpDrCr.CompID";
 
             // This only builds the SQL text and runs nothing. BtnPartyBalance_Click executes it
             // afterwards. Every LdgOpBal is reset to 0 before the join sets it, so a party with no

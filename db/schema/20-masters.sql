@@ -14,13 +14,13 @@ CREATE TABLE mTax (
     Form varchar(20) NULL
 );
 
--- Insert into mOpLedger values (CompId, OplCode, LdgCode, OplAmount, OplDrCr, OpenDate, FnYrCode)
+-- Insert into mOpLedger values (CompId, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode)
 CREATE TABLE mOpLedger (
     CompID varchar(8) NOT NULL,
     OplCode varchar(10) NOT NULL,
     LdgCode varchar(10) NOT NULL,
-    OplAmount decimal(18,2) NOT NULL DEFAULT 0,
-    OplDrCr varchar(2) NULL,
+    Opening decimal(18,2) NOT NULL DEFAULT 0,
+    BalType varchar(2) NULL,
     OpenDate DATETIME NULL
 );
 

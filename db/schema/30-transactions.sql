@@ -283,13 +283,16 @@ CREATE TABLE `tPrnFinishTransferDetails` (
 );
 
 CREATE TABLE `tPrnFormulationDetails` (
-  `FrmPrdCode` VARCHAR(100) NULL
+  `FrmPrdCode` VARCHAR(100) NULL,
+  `FrmQty` decimal(12,3) NULL
 );
 
 CREATE TABLE `tPrnIssueDetails` (
   `IssPrdCode` VARCHAR(100) NULL,
   `IssBatchNo` VARCHAR(100) NULL,
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `IssReqQty` decimal(12,3) NULL,
+  `IssueQty` decimal(12,3) NULL
 );
 
 -- added at run time (frmSettings): JcMrCode
@@ -2096,7 +2099,7 @@ CREATE TABLE `rPrnPendingJob` (
   `Sno` INT NULL,
   `LdgCode` VARCHAR(100) NULL,
   `PrdCode` VARCHAR(100) NULL,
-  `OrderNo` VARCHAR(200) NULL,
+  `PjOrderNo` VARCHAR(200) NULL,
   `OrderDate` DATETIME NULL,
   `PendingQty` DECIMAL(18,3) NULL
 );

@@ -83,7 +83,9 @@ CREATE TABLE `tptBookingRegister` (
   `LrNo` VARCHAR(100) NULL,
   `Consignee` VARCHAR(100) NULL,
   `Consignor` VARCHAR(100) NULL,
-  `BookingDate` DATETIME NULL
+  `BookingDate` DATETIME NULL,
+  `RemarksTpt` LONGTEXT NULL,
+  `RemarksVeh` LONGTEXT NULL
 );
 
 -- positional insert widths differ: 28 values (frmTptBookingDocketOther.2.cs), 49 values (frmTptBookingDocket.3.cs, frmTptDocketChallan.cs)
@@ -287,7 +289,8 @@ CREATE TABLE `tptLrDetailVehBookSelf` (
 CREATE TABLE `tptMoneyReceipt` (
   `LdgCode` VARCHAR(100) NULL,
   `MrcTaxCode` VARCHAR(100) NULL,
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `MrcGstType` varchar(20) NULL
 );
 
 -- added at run time (frmSettings): TpwrFromRange, TpwrToRange
@@ -580,3 +583,16 @@ CREATE TABLE `tptVehOtherDetailSelf` (
   `CompID` VARCHAR(100) NULL
 );
 
+
+-- cover notes: the settings screen's database update makes CvnInvoiceNo the key; its year-data
+-- delete and copy (LstTables) pick rows by CompId and FnYrCode
+CREATE TABLE `tptCoverNote` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL,
+  `CvnInvoiceNo` VARCHAR(100) NOT NULL
+);
+
+CREATE TABLE `tptCoverNoteDetails` (
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
+);

@@ -217,7 +217,7 @@ namespace DRATAVIO.Tests
             again.Close();
         }
 
-        [Fact(Skip = "db/ lacks columns the update alters (tptSaleBdetail.SalbWeight, mConsignee.ConCstNo and others)")]
+        [Fact]
         public void SettingsDatabaseUpdateRunsTwice()
         {
             var f = Open<frmSettings>();
