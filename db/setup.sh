@@ -29,9 +29,13 @@ if ! client -e 'select 1' >/dev/null 2>&1; then
     client -e 'select 1' >/dev/null
 fi
 
-# The program's login: user sa, password as in GeneralClass.
+# The program's login: user sa, password as in GeneralClass, or as the settings screen's
+# year-transfer connections (frmSettings) write it.
+sa_auth="IDENTIFIED VIA mysql_native_password USING PASSWORD('YOUR_DB_PASSWORD') OR mysql_native_password USING PASSWORD('<password>')"
 client -e "CREATE USER IF NOT EXISTS 'sa'@'%' IDENTIFIED BY 'YOUR_DB_PASSWORD';
            CREATE USER IF NOT EXISTS 'sa'@'localhost' IDENTIFIED BY 'YOUR_DB_PASSWORD';
+           ALTER USER 'sa'@'%' $sa_auth;
+           ALTER USER 'sa'@'localhost' $sa_auth;
            GRANT ALL PRIVILEGES ON *.* TO 'sa'@'%' WITH GRANT OPTION;
            GRANT ALL PRIVILEGES ON *.* TO 'sa'@'localhost' WITH GRANT OPTION;"
 

@@ -103,6 +103,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void ChangingBillNoRenumbersASavedBill()
         {
+            Database.Ready();
             GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN";
             SaleBill("CB001", DateTime.Now.ToString("yyyy-MM-dd"));
             var f = Open<frmChangingBillNo>();
@@ -119,6 +120,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void ChangingBillNoRefusesANumberInUse()
         {
+            Database.Ready();
             GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN";
             SaleBill("CB201", DateTime.Now.ToString("yyyy-MM-dd"));
             SaleBill("CB202", DateTime.Now.ToString("yyyy-MM-dd"));
@@ -134,6 +136,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void MultiEditingWidensTheNumbersOfSavedBills()
         {
+            Database.Ready();
             Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, Starting, Preview, FnYrCode) values ('COID1001', 'SERME1', 'Sale Invoice', 'ME', '', 3, 1, 'ME001', 'FNY10001')");
             SaleBill("ME001", "2026-05-01"); SaleBill("ME002", "2026-05-02");
             var f = Open<frmMultiEditing>();
@@ -147,9 +150,10 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        [Fact(Skip = "the sale print reads the view V_SalRep, which db/ does not have yet")]
+        [Fact]
         public void MultiPrintingPrintsARangeOfBills()
         {
+            Database.Ready();
             GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN"; GeneralClass.CompTaxType = "";
             GeneralClass.SaleReportFileNameWHS = "SaleMultiPrint.rpt";
             SaleBill("MP001", "2026-06-01"); SaleBill("MP002", "2026-06-02"); SaleBill("MP003", "2026-06-03");
@@ -215,6 +219,40 @@ namespace DRATAVIO.Tests
             var again = Open<frmSettings>();
             Assert.Equal(!was, ((CheckBox)C(again, "chbMultiSeries")).Checked);
             again.Close();
+        }
+
+        /// <summary>
+        /// The year-end copy (Fin. Year tab, "1.Create New DB"): the next year's database, made as
+        /// the README's script makes one, gets this year's masters.
+        /// </summary>
+        [Fact]
+        public void YearEndCopyTakesTheMastersIntoTheNextYearsDatabase()
+        {
+            Database.Ready();
+            Sql("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG19903', 'NEXT YEAR PARTY')");
+            var psi = new System.Diagnostics.ProcessStartInfo("bash", "db/setup.sh") { WorkingDirectory = Database.Root, UseShellExecute = false };
+            psi.EnvironmentVariables["DRATAVIO_DB_NAME"] = "DratavioData2021";
+            using (var p = System.Diagnostics.Process.Start(psi)) p.WaitForExit();
+            var f = Open<frmSettings>();
+            try
+            {
+                Set(f, "txtFinYearName", "2020-21");
+                ((DateTimePicker)C(f, "dtpFinYrFrom")).Value = new DateTime(2020, 4, 1);
+                ((DateTimePicker)C(f, "dtpFinYrTo")).Value = new DateTime(2021, 3, 31);
+                Call(f, "btnCreateNewDB_Click", null, EventArgs.Empty);
+                Assert.Contains("Database Created Successfully", Shown);
+                Assert.Equal("NEXT YEAR PARTY", One("Select Party from DratavioData2021.mLedger Where LdgCode='LDG19903'"));
+                Assert.Equal(One("Select count(*) from DratavioData.mProduct"), One("Select count(*) from DratavioData2021.mProduct"));
+            }
+            finally
+            {
+                f.Close();
+                GeneralClass.con.Close();
+                GeneralClass.con = (dynamic)Activator.CreateInstance(GeneralClass.con.GetType(), GeneralClass.gstr);
+                GeneralClass.con.Open();
+                GeneralClass.DataBaseName = "DratavioData";
+                Sql("Drop Database if exists DratavioData2021");
+            }
         }
 
         [Fact]
