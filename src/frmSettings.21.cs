@@ -435,31 +435,36 @@ namespace DRATAVIO
 
         private void btnBillToProd_Click(object sender, EventArgs e)
         {
-            // Its job is written nowhere in the program.
+            // Its job is written nowhere in the program; the code's own message for an unfinished
+            // job (as frmChangingBillNo gives for a transport challan number).
             MessageBox.Show("Not In Working !!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnBundleSysOldToNewUpdate_Click(object sender, EventArgs e)
         {
-            // Its job is written nowhere in the program.
+            // Its job is written nowhere in the program; the code's own message for an unfinished
+            // job (as frmChangingBillNo gives for a transport challan number).
             MessageBox.Show("Not In Working !!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnDeliveryAtImport_Click(object sender, EventArgs e)
         {
-            // Its job is written nowhere in the program.
+            // Its job is written nowhere in the program; the code's own message for an unfinished
+            // job (as frmChangingBillNo gives for a transport challan number).
             MessageBox.Show("Not In Working !!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnTptChallanToStn_Click(object sender, EventArgs e)
         {
-            // Its job is written nowhere in the program.
+            // Its job is written nowhere in the program; the code's own message for an unfinished
+            // job (as frmChangingBillNo gives for a transport challan number).
             MessageBox.Show("Not In Working !!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnRunScripts_Click(object sender, EventArgs e)
         {
-            // Its job is written nowhere in the program.
+            // Its job is written nowhere in the program; the code's own message for an unfinished
+            // job (as frmChangingBillNo gives for a transport challan number).
             MessageBox.Show("Not In Working !!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
