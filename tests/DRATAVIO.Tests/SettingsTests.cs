@@ -28,7 +28,7 @@ namespace DRATAVIO.Tests
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
             var f = new T();
-            Answer(() => { f.Show(); Application.DoEvents(); });
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
 
@@ -39,31 +39,9 @@ namespace DRATAVIO.Tests
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
         static void Call(Form f, string method, params object[] args) =>
-            Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
+            Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
-        static readonly List<string> Shown = new List<string>();
-
-        /// <summary>Answers the message boxes a screen shows (Yes to a question, OK otherwise).</summary>
-        static void Answer(Action a)
-        {
-            Shown.Clear();
-            var t = new Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).ToList())
-                {
-                    if (!f.GetType().Name.Contains("MessageBox") || f is frmMessageBox || f.DialogResult != DialogResult.None) continue;
-                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                }
-            };
-            t.Start();
-            try { a(); Application.DoEvents(); }
-            finally { t.Stop(); t.Dispose(); }
-        }
 
         [Fact]
         public void MessageBoxReturnsTheChoice()
@@ -110,7 +88,7 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbSelectBill")).SelectedItem = "CB001";
             Set(f, "txtConvetInBillNo", "CB101");
             Call(f, "btnGenSave_Click", null, EventArgs.Empty);
-            Assert.Contains("Bill No. Updated", Shown);
+            Assert.Contains("Bill No. Updated", Dialogs.Shown);
             Assert.Equal("1", One("Select count(*) from tSale Where SalInvoiceNo='CB101'"));
             Assert.Equal("1", One("Select count(*) from tSaleDetail Where SalInvoiceNo='CB101'"));
             Assert.Equal("CB101", One("Select NewBillNo from tBillChangeHistory Where OldBillNo='CB001'"));
@@ -128,7 +106,7 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbSelectBill")).SelectedItem = "CB201";
             Set(f, "txtConvetInBillNo", "CB202");
             Call(f, "btnGenSave_Click", null, EventArgs.Empty);
-            Assert.Contains("This Bill No. Already Entered", Shown);
+            Assert.Contains("This Bill No. Already Entered", Dialogs.Shown);
             Assert.Equal("1", One("Select count(*) from tSale Where SalInvoiceNo='CB201'"));
             f.Close();
         }
@@ -143,7 +121,7 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbType")).SelectedIndex = 0;
             Call(f, "cbType_Leave", null, EventArgs.Empty);
             Call(f, "btnProceed_Click", null, EventArgs.Empty);
-            Assert.Contains("Successfully Updated", Shown);
+            Assert.Contains("Successfully Updated", Dialogs.Shown);
             Assert.Equal("2", One("Select count(*) from tSale Where SalInvoiceNo in ('ME0001','ME0002')"));
             Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo in ('ME0001','ME0002')"));
             Assert.Equal("4", One("Select Digit from mSeries Where SerCode='SERME1'"));
@@ -240,7 +218,7 @@ namespace DRATAVIO.Tests
                 ((DateTimePicker)C(f, "dtpFinYrFrom")).Value = new DateTime(2020, 4, 1);
                 ((DateTimePicker)C(f, "dtpFinYrTo")).Value = new DateTime(2021, 3, 31);
                 Call(f, "btnCreateNewDB_Click", null, EventArgs.Empty);
-                Assert.Contains("Database Created Successfully", Shown);
+                Assert.Contains("Database Created Successfully", Dialogs.Shown);
                 Assert.Equal("NEXT YEAR PARTY", One("Select Party from DratavioData2021.mLedger Where LdgCode='LDG19903'"));
                 Assert.Equal(One("Select count(*) from DratavioData.mProduct"), One("Select count(*) from DratavioData2021.mProduct"));
             }
@@ -260,9 +238,9 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmSettings>();
             Call(f, "btnDataBaseUpdate_Click", null, EventArgs.Empty);
-            Assert.Contains("DataBase Updated", Shown);
+            Assert.Contains("DataBase Updated", Dialogs.Shown);
             Call(f, "btnDataBaseUpdate_Click", null, EventArgs.Empty);
-            Assert.Contains("DataBase Updated", Shown);
+            Assert.Contains("DataBase Updated", Dialogs.Shown);
             f.Close();
         }
     }
