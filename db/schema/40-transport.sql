@@ -85,7 +85,6 @@ CREATE TABLE `tptBookingRecvdDocketDelvDet` (
 -- the booking screen (frmTptBooking) writes it naming its columns; the program adds LhcNo …
 -- TdsVehCode in 85-program-updates.sql. V_TptBooking gives the columns in the order the screen reads them.
 CREATE TABLE `tptBookingRegister` (
-<<<<<<< HEAD
   `BookingNo` VARCHAR(20) NULL,
   `BookingDate` DATETIME NULL,
   `LrNo` VARCHAR(20) NULL,
@@ -132,17 +131,6 @@ CREATE TABLE `tptBookingRegister` (
   `ToStation` VARCHAR(10) NULL,
   `Consignee` VARCHAR(20) NULL,
   `Consignor` VARCHAR(20) NULL
-=======
-  `BookingNo` VARCHAR(100) NULL,
-  `ToStation` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `LrNo` VARCHAR(100) NULL,
-  `Consignee` VARCHAR(100) NULL,
-  `Consignor` VARCHAR(100) NULL,
-  `BookingDate` DATETIME NULL,
-  `RemarksTpt` LONGTEXT NULL,
-  `RemarksVeh` LONGTEXT NULL
->>>>>>> settings2
 );
 
 -- Column order follows the positional inserts (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs: 49 values;
@@ -658,12 +646,11 @@ CREATE TABLE `tptVehOtherDetailSelf` (
   `CompID` VARCHAR(100) NULL
 );
 
-<<<<<<< HEAD
 -- modes of transport a GR can name (frmTptBookingDocket, when TptTransportModeInBoookingReqrd)
 CREATE TABLE `mModeOfTransport` (
   `MotCode` VARCHAR(10) NULL,
   `MotName` VARCHAR(50) NULL
-=======
+);
 
 -- cover notes: the settings screen's database update makes CvnInvoiceNo the key; its year-data
 -- delete and copy (LstTables) pick rows by CompId and FnYrCode
@@ -676,5 +663,4 @@ CREATE TABLE `tptCoverNote` (
 CREATE TABLE `tptCoverNoteDetails` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL
->>>>>>> settings2
 );
