@@ -21,6 +21,10 @@ namespace DRATAVIO.Tests
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
             var f = new T();
             Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            // The product master loads its lists on a worker over the program's one connection;
+            // the test goes on only once it is done, as no two queries may share the connection.
+            var worker = f.GetType().GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as System.ComponentModel.BackgroundWorker;
+            while (worker != null && worker.IsBusy) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
             return f;
         }
 
