@@ -20,30 +20,39 @@ namespace DRATAVIO.Tests
         {
             Shown.Clear();
             var t = new Timer { Interval = 50 };
+            Exception failed = null;
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).Distinct().ToList())
-                {
-                    if (f.DialogResult != DialogResult.None || !f.Visible) continue;
-                    var buttons = f.Controls.OfType<Button>().ToList();
-                    if (f.GetType().Name.Contains("MessageBox"))
-                    {
-                        var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                        f.DialogResult = buttons.Any(b => b.Text.Replace("&", "") == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
-                    }
-                    else if (f.GetType().FullName.Contains("CommonDialog") && f.Text == "Save As")
-                    {
-                        if (saveAs == null) { buttons.Single(b => b.Text == "Cancel").PerformClick(); continue; }
-                        // The file name box is the editable one; the file type box is a drop-down list.
-                        f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name == "DirComboBox")).Text = saveAs;
-                        buttons.Single(b => b.Text == "Save").PerformClick();
-                    }
-                }
+                // A throw here would stop the timer for good and leave the box open: keep it for later.
+                try { AnswerOpenDialogs(saveAs); }
+                catch (Exception ex) { if (failed == null) failed = ex; }
             };
             t.Start();
             try { a(); Application.DoEvents(); }
             finally { t.Stop(); t.Dispose(); }
+            if (failed != null) throw new InvalidOperationException("answering a dialog failed", failed);
+        }
+
+        private static void AnswerOpenDialogs(string saveAs)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(new[] { Form.ActiveForm }).Where(x => x != null).Distinct().ToList())
+            {
+                if (f.DialogResult != DialogResult.None || !f.Visible) continue;
+                var buttons = f.Controls.OfType<Button>().ToList();
+                if (f.GetType().Name.Contains("MessageBox"))
+                {
+                    var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
+                    f.DialogResult = buttons.Any(b => b.Text.Replace("&", "") == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (f.GetType().FullName.Contains("CommonDialog") && f.Text == "Save As")
+                {
+                    if (saveAs == null) { buttons.Single(b => b.Text == "Cancel").PerformClick(); continue; }
+                    // The file name box is the editable one; the file type box is a drop-down list.
+                    f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name == "DirComboBox")).Text = saveAs;
+                    buttons.Single(b => b.Text == "Save").PerformClick();
+                }
+            }
         }
     }
 }
