@@ -747,7 +747,7 @@ namespace DRATAVIO
                 String nature = "Journal";
                 // The '?' placeholders are positional in OLE DB. Parameters must be added in the
                 // table's column order, and a changed table layout needs matching changes here.
-                SQL = " Insert into vJournal values (?, ?, ?, ?, 'Cr', ?, ?, ?, ?, ?," + 0 + ",'')";
+                SQL = " Insert into vJournal values (?, ?, ?, ?, 'Cr', ?, ?, ?, ?, ?," + 0 + ",'', ?)";
                 cmd.CommandText = SQL;
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
@@ -759,6 +759,7 @@ namespace DRATAVIO
                 cmd.Parameters.AddWithValue("?", "Interest From " + dtpBillsFrom.Value.ToString("dd/MM/yyyy") + "To" + dtpBillsTo.Value.ToString("dd/MM/yyyy"));
                 cmd.Parameters.AddWithValue("?", vManNo);
                 cmd.Parameters.AddWithValue("?", GeneralClass.FnYrCode);
+                cmd.Parameters.AddWithValue("?", nature);
                 cmd.ExecuteNonQuery();
 
                 // Party ledger row for the credit side. Its amount sits in the position filled by

@@ -129,11 +129,10 @@ CREATE TABLE mDoctors (
     Doctor varchar(100) NULL
 );
 
+-- no LdgCode or BalanceType: the code reads both unqualified from mAcGroup join mLedger
 CREATE TABLE mAcGroup (
     CompId varchar(8) NOT NULL,
     AcgCode varchar(20) NULL,
-    LdgCode varchar(20) NULL,
-    BalanceType varchar(100) NULL,
     GroupName varchar(100) NULL,
     UnderGroup varchar(100) NULL
 );

@@ -2073,7 +2073,7 @@ CREATE TABLE `vJorGstInwDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 12 values (frmIntrestCalc.cs), 13 values (frmVoucherEntry.4.cs)
+-- positional inserts give 13 values (frmVoucherEntry.4.cs, frmIntrestCalc.cs), JournalType last
 -- added at run time (frmSettings): JorCancel, JorVouEntType, JournalType
 CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,

@@ -19,6 +19,7 @@ LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode;
 -- so those 51 columns come first, in that order, names where the screen shows names; the rest
 -- of mLedger follows (listed: a column added to mLedger must be added here too).
 CREATE VIEW V_Led AS
+-- frmLedger opens a saved ledger by position (0-103, FrmLedgerCastAccounting.cs), then by name
 SELECT mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mAcGroup.GroupName, mLedger.Address,
        mCountry.Country, mState.State, mLedger.Pin, mDistrict.District, mPlace.Place, mLedger.Phone,
        mLedger.Fax, mLedger.Email, mLedger.Web, mLedger.ConPerson, mLedger.Mobile,
@@ -29,25 +30,25 @@ SELECT mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mAcGroup.GroupName, mLed
        mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mLedger.MR,
        mLedger.Route, mLedger.Area, mLedger.Address2, mLedger.Address3, mLedger.TptType,
        mLedger.DLNo2, mLedger.CrDaysForInt, mLedger.InterestPer, mLedger.BankAcNo, mLedger.EngineNo,
-       mLedger.CompID, mLedger.AcgCode, mLedger.CntCode, mLedger.SttCode, mLedger.DstCode,
-       mLedger.PlcCode, mLedger.TptCode, mLedger.BnkCode, mLedger.TinHeading, mLedger.TinDate,
-       mLedger.CstHeading, mLedger.CstDate, mLedger.DlExpiry, mLedger.Dl2expiry, mLedger.cdMonday,
-       mLedger.cdTuesday, mLedger.cdWednesday, mLedger.cdThursday, mLedger.cdFriday,
-       mLedger.cdSaturday, mLedger.cdSunday, mLedger.PartyBillingType, mLedger.ChasisNo,
-       mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo, mLedger.InsuValidUpto,
+       mLedger.ChasisNo, mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo, mLedger.InsuValidUpto,
        mLedger.BillDiscPer, mLedger.CreditBills, mLedger.PPDBillPer, mLedger.PPDQtrPer,
        mLedger.QTDBillPer, mLedger.QTDQtrPer, mLedger.CODBillDay, mLedger.CODQtrPer,
-       mLedger.CalcType, mLedger.VehType, mLedger.VehSize, mLedger.UnionName, mLedger.UnionAddress,
+       mLedger.CompID, mLedger.AcgCode, mLedger.CntCode, mLedger.SttCode, mLedger.DstCode,
+       mLedger.PlcCode, mLedger.TptCode, mLedger.CalcType, mLedger.BnkCode,
+       mLedger.VehType, mLedger.VehSize, mLedger.UnionName, mLedger.UnionAddress,
        mLedger.UnionAddress2, mLedger.UnionChairmanName, mLedger.UnionChairmanMobile,
        mLedger.UnionExecutiveName, mLedger.UnionExecutiveMobile, mLedger.UnionOfficePhoneNo,
        mLedger.UnionRegdNo, mLedger.BehtiWebsiteLink, mLedger.BehtiId, mLedger.BehtiPass,
-       mLedger.DriverLicenseNo, mLedger.DriverLicenseValidUpto, mLedger.VehMake,
+       mLedger.DriverLicenseNo, mLedger.TinDate, mLedger.CstDate, mLedger.DlExpiry, mLedger.Dl2expiry,
+       mLedger.TinHeading, mLedger.CstHeading, mLedger.DriverLicenseValidUpto, mLedger.VehMake,
        mLedger.VehPermitNo, mLedger.VehPerIssuedFrom, mLedger.VehPerValidUpto, mLedger.LedgView,
        mLedger.StIssueRate, mLedger.ShortNameCode, mLedger.GSTNo, mLedger.ExciseRegNo,
        mLedger.LdgDateOfBirth, mLedger.LdgDateOfMarriage, mLedger.DelvGstNo, mLedger.DelvState,
        mLedger.LdgGstType, mLedger.LdgAadharNo, mLedger.VehPerValidFrom,
        mLedger.VehPerValidInStates, mLedger.VehModel, mLedger.LdgStatus, mLedger.TdsType,
-       mLedger.VehFitnessCertNo, mLedger.VehFitnessValidUpto, mAcGroup.UnderGroup
+       mLedger.VehFitnessCertNo, mLedger.VehFitnessValidUpto, mLedger.cdMonday,
+       mLedger.cdTuesday, mLedger.cdWednesday, mLedger.cdThursday, mLedger.cdFriday,
+       mLedger.cdSaturday, mLedger.cdSunday, mLedger.PartyBillingType, mAcGroup.UnderGroup
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
 LEFT JOIN mCountry ON mLedger.CntCode = mCountry.CntCode

@@ -62,6 +62,169 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        static int dataMade;
+
+        /// <summary>
+        /// Ledgers under their groups, a debtor with a sale bill of 10000 (due 30 days ago) and a
+        /// receipt of 4000 against it in the party and bill-by-bill ledgers, a purchase and a
+        /// payment, the journal series and the interest account.
+        /// </summary>
+        static void Data()
+        {
+            Database.Ready();
+            if (dataMade == Database.Made) return;
+            dataMade = Database.Made;
+            foreach (var g in new[] { "AG101|SUNDRY DEBTORS|", "AG102|Duties & Taxes|", "AG103|Sales|", "AG104|INDIRECT INCOMES|" })
+            {
+                var p = g.Split('|');
+                Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
+            }
+            foreach (var l in new[] { "LDG10101|RAM STORES|AG101|Bill By Bill", "LDG10102|SGST OUTPUT|AG102|On Account", "LDG10103|CGST OUTPUT|AG102|On Account", "LDG10104|IGST OUTPUT|AG102|On Account", "LDG10105|SALES GST|AG103|On Account", "LDG10106|INTREST A/C|AG104|On Account", "LDG10107|GOPAL AGENCIES|AG101|On Account" })
+            {
+                var p = l.Split('|');
+                Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, InterestPer, CrDaysForInt) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 18, '0')");
+            }
+            string due = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd");
+            Sql("Insert into tSale (CompId, SalInvoiceNo, SalInvoiceDate, SalDueDate, SalLdgCode, SalGrandTotal) values ('COID1001', 'INV-1', '2026-05-10', '" + due + "', 'LDG10101', 10000)");
+            Sql("Insert into tPurchase (CompId, PurInwardNo, PurInwardDate, PurLdgCode, PurGrandTotal) values ('COID1001', 'PI-1', '2026-05-10', 'LDG10107', 3000)");
+            Sql("Insert into vReceipt (CompId, RecNo, RecDate, RecLdgCode, RecAmount) values ('COID1001', 'RC-1', '2026-05-12', 'LDG10101', 4000)");
+            Sql("Insert into vPayment (CompId, PayNo, PayDate, PayLdgCode, PayAmount, PayChNo) values ('COID1001', 'PY-1', '2026-05-12', 'LDG10107', 1500, '000123')");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('COID1001', 'Sale', 'LDG10101', 'INV-1', 'INV-1', '2026-04-01', 0, 10000, 0, 0)");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('COID1001', 'Receipt', 'LDG10101', '', 'RC-1', '2026-05-01', 0, 0, 4000, 0)");
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaInvoiceDate) values ('COID1001', 'Sale', 'LDG10101', 'INV-1', 'INV-1', '2026-05-10', 0, 10000, '2026-05-10')");
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaInvoiceDate) values ('COID1001', 'Receipt', 'LDG10101', 'INV-1', 'RC-1', '2026-05-12', 4000, 0, '2026-05-10')");
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'JV', 'Journal', 'JV-', '', 4, 1, 'JV-0001', 'FNY10001')");
+        }
+
+        static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
+
+        static string Cell(Form f, string grid, int row, int col) => Convert.ToString(((DataGridView)C(f, grid)).Rows[row].Cells[col].Value);
+
+        [Fact]
+        public void TaxIsAdded()
+        {
+            Data();
+            string was = GeneralClass.TaxPattern;
+            GeneralClass.TaxPattern = "GST";
+            var f = Open<frmTaxMaster>();
+            Set(f, "cbTaxType", 1);
+            Set(f, "txtTaxName", "GST 18%"); Set(f, "txtTaxPer", "18");
+            Set(f, "txtSGSTper", "9"); Set(f, "txtCGSTper", "9"); Set(f, "txtIGSTper", "18");
+            Set(f, "cbAmount", "SALES GST"); Set(f, "cbTax", "SGST OUTPUT");
+            Set(f, "cbCgstAmount", "SALES GST"); Set(f, "cbCgstTax", "CGST OUTPUT");
+            Set(f, "cbIgstAmount", "SALES GST"); Set(f, "cbIgstTax", "IGST OUTPUT");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save Tax Master ?", "Tax Master Saved" }, Dialogs.Shown);
+            Assert.Equal("Sales|LDG10105|LDG10102|LDG10103|LDG10104|18.00", One("Select concat_ws('|', TaxType, Amount, Tax, CgstTaxCode, IgstTaxCode, TaxPerIgst) from mTax Where TaxName='GST 18%'"));
+            f.Close();
+            GeneralClass.TaxPattern = was;
+        }
+
+        [Fact]
+        public void OpeningBalanceIsEntered()
+        {
+            Data();
+            var f = Open<frmOpeningLedger>();
+            Dialogs.Answer(() => Set(f, "cbLedger", "GOPAL AGENCIES"));
+            Assert.Empty(Dialogs.Shown);
+            Set(f, "txtOpenAmt", "2500"); Set(f, "cbBalType", "Cr");
+            string code = C(f, "txtCode").Text;
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save OPENING LEDGER ?", "Opening Saved" }, Dialogs.Shown);
+            Assert.Equal("LDG10107|2500.00|Cr", One("Select concat_ws('|', LdgCode, Opening, BalType) from mOpLedger Where OplCode='" + code + "'"));
+            Assert.Equal("2500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + code + "' and PLTranType='Opening'"));
+            Assert.Equal("GOPAL AGENCIES", Cell(f, "dataGridView1", 0, 2));
+            f.Close();
+        }
+
+        [Fact]
+        public void InterestIsCalculatedForAPartyAndPosted()
+        {
+            Data();
+            var f = Open<frmIntrestCalc>();
+            Set(f, "cbParty", "RAM STORES");
+            Set(f, "dtpBillsFrom", new DateTime(2026, 4, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 5, 31));
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            // 10000 for 30 days and 6000 for 30 days at 24% over 365 days: 197.26 + 118.36
+            Assert.Equal("197.26", Cell(f, "dgvDetail", 0, 7));
+            Assert.Equal("315.62", C(f, "txtPayable").Text);
+            Call(f, "btnSaveInAc_Click", f, EventArgs.Empty);
+            Assert.Equal(new[] { "Are You Sure to Post Interest in Account Ledger ?", "Intrest Successfully Posted" }, Dialogs.Shown);
+            Assert.Equal("JV-0001|LDG10101|315.62|Journal", One("Select concat_ws('|', JorNo, JorLdgCode, JorAmount, JournalType) from vJournal"));
+            Assert.Equal("315.62", One("Select PLDebit from tPartyLedger Where PLTranNo='JV-0001' and PLLdgCode='LDG10106'"));
+            Assert.Equal("2", One("Select count(*) from vJorDetail Where JorNo='JV-0001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void InterestIsCalculatedAgainstOpenBills()
+        {
+            Data();
+            var f = Open<frmInterestCalcAgainstBills>();
+            Set(f, "cbParty", "RAM STORES");
+            Call(f, "cbParty_Leave", f, EventArgs.Empty);
+            // the open 6000 of INV-1, due 30 days ago, at the party's 18%
+            Assert.Equal(new[] { "INV-1", "10000.00", "6000.00", "30", "88.77" }, new[] { 0, 3, 4, 5, 6 }.Select(i => Cell(f, "dgvDetail", 0, i)));
+            Assert.Equal("88.77", C(f, "textBox1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void BillByBillAdjustedOutstandingShowsEachBillWithItsReceipts()
+        {
+            Data();
+            var f = Open<frmOutstandingBillByBillAdjusted>();
+            Set(f, "cbType", 1);
+            Set(f, "cbParty", "RAM STORES");
+            Call(f, "cbParty_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "1", " Sale", "INV-1", "10/05/2026", "10000.00" }, Enumerable.Range(0, 5).Select(i => Cell(f, "dgvDetail", 0, i)));
+            Assert.Equal(new[] { " Receipt", "RC-1", "12/05/2026", "4000.00", "6000.00" }, Enumerable.Range(5, 5).Select(i => Cell(f, "dgvDetail", 1, i)));
+            Assert.Equal("6000.00 Dr", C(f, "txtBalance").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void SalePurchaseReceiptPaymentSummaryForADateRange()
+        {
+            Data();
+            var f = Open<frmSalePurcPaymRecp>();
+            Set(f, "dtpBillsFrom", new DateTime(2026, 5, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 5, 31));
+            Call(f, "dtpBillsTo_KeyDown", f, new KeyEventArgs(Keys.Return));
+            var g = (DataGridView)C(f, "dgv1");
+            var rows = g.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+            Assert.Equal(new[] { "10/05/2026|10000.00|0|3000.00|0", "12/05/2026|0|4000.00|0|1500.00", " T O T A L |10000.00|4000.00|3000.00|1500.00" }, rows);
+            f.Close();
+        }
+
+        [Fact]
+        public void LedgerIsOpenedFromTheListAndModified()
+        {
+            Data();
+            var f = Open<frmLedger>();
+            Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
+            Set(f, "cbParty", "HARI BROTHERS"); Set(f, "txtMobile", "9876543210");
+            Set(f, "txtOpenAmt", "500"); Set(f, "cbBalAmtType", "Dr");
+            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
+            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
+            Call(f, "SAVE");
+            string code = One("Select LdgCode from mLedger Where Party='HARI BROTHERS'");
+
+            var g = (DataGridView)C(f, "dataGridView1");
+            int r = g.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == code).Index;
+            Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, r));
+            Assert.Equal(new[] { "HARI BROTHERS", "SUNDRY DEBTORS", "9876543210", "500.00", "Dr" }, new[] { "cbParty", "cbUnderGrp", "txtMobile", "txtOpenAmt", "cbBalAmtType" }.Select(n => C(f, n).Text));
+
+            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
+            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
+            Set(f, "txtMobile", "9123456780"); Set(f, "txtOpenAmt", "800"); Set(f, "cbBalAmtType", "Cr");
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY LEDGER ?", "Ledger Master Updated" }, Dialogs.Shown);
+            Assert.Equal("9123456780", One("Select Mobile from mLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("800.00|Cr", One("Select concat_ws('|', Opening, BalType) from mOpLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("800.00|0.00", One("Select concat_ws('|', PLCredit, PLDebit) from tPartyLedger Where PLLdgCode='" + code + "' and PLTranType='Opening'"));
+            f.Close();
+        }
+
         [Fact]
         public void LedgerAccountIsCreatedListedAndDeleted()
         {
