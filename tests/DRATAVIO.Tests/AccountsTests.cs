@@ -138,6 +138,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void BillByBillOpeningMustMatchItsBills()
+        {
+            Data();
+            var f = Open<frmOpeningLedger>();
+            Dialogs.Answer(() => Set(f, "cbLedger", "RAM STORES"));
+            Set(f, "txtOpenAmt", "1000"); Set(f, "cbBalType", "Dr");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save OPENING LEDGER ?", "Opening Amount && Bills Amount Not Matched !!" }, Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from mOpLedger Where LdgCode='LDG10101'"));
+            f.Close();
+        }
+
+        [Fact]
         public void InterestIsCalculatedForAPartyAndPosted()
         {
             Data();
