@@ -14,6 +14,9 @@ namespace DRATAVIO
     {
         private Label lblParty = new Label { Name = "lblParty", Dock = DockStyle.Fill };
 
+        /// <summary>Hands a booking number to the booking form opened from the ledger (frmTptBooking listens).</summary>
+        public static event DoubleClickBtn jif;
+
         public frmPartyLedger()
         {
             Controls.Add(lblParty);

@@ -191,14 +191,30 @@ CREATE TABLE `tFormsIssue` (
 
 -- added at run time (frmSettings): KotType
 CREATE TABLE `tKot` (
-  `KotNo` VARCHAR(100) NULL
+  `KotNo` VARCHAR(100) NULL,
+  `KotTableNo` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tKotDetails` (
   `KotNo` VARCHAR(100) NULL,
   `KotPQty` DECIMAL(18,3) NULL,
   `CompId` VARCHAR(100) NULL,
-  `KotPrdCode` VARCHAR(100) NULL
+  `KotPrdCode` VARCHAR(100) NULL,
+  `KotJobCode` VARCHAR(100) NULL,
+  `KotBatchNo` VARCHAR(100) NULL,
+  `KotMfgDate` DATETIME NULL,
+  `KotExpDate` DATETIME NULL,
+  `KotSQty` DECIMAL(18,3) NULL,
+  `KotMRP` DECIMAL(18,2) NULL,
+  `KotRate` DECIMAL(18,2) NULL,
+  `KotRate2` DECIMAL(18,2) NULL,
+  `KotDiscount` DECIMAL(18,2) NULL,
+  `KotTaxId` VARCHAR(100) NULL,
+  `KotTaxPer` DECIMAL(18,2) NULL,
+  `KotExcId` VARCHAR(100) NULL,
+  `KotExcPer` DECIMAL(18,2) NULL,
+  `KotRemark1` VARCHAR(100) NULL,
+  `KotRemark2` VARCHAR(100) NULL
 );
 
 -- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
@@ -545,57 +561,61 @@ CREATE TABLE `tPurchaseOtherCharges` (
   `PurOthTaxCess` DECIMAL(18,2) NULL
 );
 
--- added at run time (frmSettings): PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries, FnYrCode
+-- in the order of frmPurOrder's insert (37 values): FnYrCode stands here where the insert puts it;
+-- added at run time (frmSettings) after it: PoTerms2, PoFreightTerms, PoDelevTerms, PoValidityDays, PoPaymentDays, PoExciseTerms, PoTaxType, PoSeries
 CREATE TABLE `tPurOrder` (
   `CompId` VARCHAR(100) NULL,
-  `PoLdgCode` VARCHAR(100) NULL,
-  `PoTaxCode` VARCHAR(100) NULL,
+  `PoSno` VARCHAR(100) NULL,
   `PoOrderNo` VARCHAR(100) NULL,
+  `PoOrderDate` VARCHAR(100) NULL,
   `PoQuoteNo` VARCHAR(100) NULL,
+  `PoQuoteDate` VARCHAR(100) NULL,
+  `PoLdgCode` VARCHAR(100) NULL,
   `PoWayBill` VARCHAR(100) NULL,
   `PoTptCode` VARCHAR(100) NULL,
   `PoTerms` VARCHAR(100) NULL,
   `PoRemarks` VARCHAR(100) NULL,
+  `PoDiscPer` VARCHAR(100) NULL,
+  `PoDiscAmt` VARCHAR(100) NULL,
+  `PoTotalAmount` VARCHAR(100) NULL,
   `PoExcise` VARCHAR(100) NULL,
+  `PoTax` VARCHAR(100) NULL,
+  `PoFreight` VARCHAR(100) NULL,
   `PoOther` VARCHAR(100) NULL,
   `PoMisc` VARCHAR(100) NULL,
+  `PoRoundOff` VARCHAR(100) NULL,
+  `PoGrandTotal` VARCHAR(100) NULL,
   `PoExcCode` VARCHAR(100) NULL,
+  `PoTaxCode` VARCHAR(100) NULL,
   `PoFreightCode` VARCHAR(100) NULL,
   `PoOtherCode` VARCHAR(100) NULL,
   `PoMiscCode` VARCHAR(100) NULL,
   `PoExciseName` VARCHAR(100) NULL,
   `PoTaxName` VARCHAR(100) NULL,
-  `PoOrderDate` VARCHAR(100) NULL,
-  `PoQuoteDate` VARCHAR(100) NULL,
-  `PoDiscPer` VARCHAR(100) NULL,
-  `PoDiscAmt` VARCHAR(100) NULL,
-  `PoTotalAmount` VARCHAR(100) NULL,
-  `PoTax` VARCHAR(100) NULL,
-  `PoFreight` VARCHAR(100) NULL,
-  `PoRoundOff` VARCHAR(100) NULL,
-  `PoGrandTotal` VARCHAR(100) NULL,
-  `PoSno` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): PoMfgBy, PoAmtOnTax, PoAmtOnExc, FnYrCode
+-- in the order of frmPurOrder's insert (21 values; the literal 0 is PoExciseAmt, the second quantity PoPQty):
+-- FnYrCode stands here where the insert puts it; added at run time (frmSettings) after it: PoMfgBy, PoAmtOnTax, PoAmtOnExc
 CREATE TABLE `tPurOrderDetail` (
-  `PoPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(100) NULL,
   `PoOrderNo` VARCHAR(100) NULL,
   `PoSerial` VARCHAR(100) NULL,
-  `PoFree` VARCHAR(100) NULL,
-  `PoMRP` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL,
-  `PoExcCode` VARCHAR(100) NULL,
-  `PoTaxCode` VARCHAR(100) NULL,
-  `PoRemark1` VARCHAR(100) NULL,
-  `PoRemark2` VARCHAR(100) NULL,
+  `PoPrdCode` VARCHAR(100) NULL,
   `PoQty` VARCHAR(100) NULL,
-  `PoPQty` DECIMAL(18,3) NULL,
+  `PoFree` VARCHAR(100) NULL,
   `PoDisc` VARCHAR(100) NULL,
+  `PoMRP` VARCHAR(100) NULL,
   `PoRate` VARCHAR(100) NULL,
   `PoAmount` VARCHAR(100) NULL,
+  `PoExcCode` VARCHAR(100) NULL,
   `PoExciseAmt` VARCHAR(100) NULL,
-  `PoTaxAmt` VARCHAR(100) NULL
+  `PoTaxCode` VARCHAR(100) NULL,
+  `PoTaxAmt` VARCHAR(100) NULL,
+  `PoRemark1` VARCHAR(100) NULL,
+  `PoRemark2` VARCHAR(100) NULL,
+  `PoPQty` DECIMAL(18,3) NULL,
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- added at run time (frmSettings): FnYrCode
@@ -618,13 +638,14 @@ CREATE TABLE `tPurRateDiffDNDetail` (
   `CompID` VARCHAR(100) NULL
 );
 
+-- frmPurReturn's insert: as tPurSerialDetail (serial grid's row number, product, serial), then FnYrCode
 CREATE TABLE `tPurRetSerialDetail` (
-  `PrtPurRetNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL,
-  `Col4` VARCHAR(100) NULL,
-  `Col5` VARCHAR(100) NULL,
-  `Col6` VARCHAR(100) NULL
+  `PrtPurRetNo` VARCHAR(100) NULL,
+  `SrNo` INT NULL,
+  `PrdCode` VARCHAR(100) NULL,
+  `SerialNo` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): PrtTaxType

@@ -4,8 +4,36 @@
 -- mProduct.CatCode = mCategory.CatCode.
 -- (Loaded after 85-program-updates.sql, so mLedger.* holds the columns the program adds.)
 
+-- V_ParMas: every column of mLedger (as 85-program-updates.sql leaves it) but AcgCode, which the
+-- registers and balance sheet join it with mAcGroup by GroupName and ask for AcgCode unqualified.
 CREATE VIEW V_ParMas AS
-SELECT mLedger.*, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
+SELECT mLedger.CompID, mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mLedger.Address,
+       mLedger.CntCode, mLedger.SttCode, mLedger.Pin, mLedger.DstCode, mLedger.PlcCode,
+       mLedger.Phone, mLedger.Fax, mLedger.Email, mLedger.Web, mLedger.ConPerson, mLedger.Mobile,
+       mLedger.Designation, mLedger.ConEMail, mLedger.ConPerson2, mLedger.Mobile2, mLedger.Tin,
+       mLedger.Cst, mLedger.Pan, mLedger.ServiceTax, mLedger.DLNo, mLedger.CrLimit, mLedger.CrDays,
+       mLedger.FollowUp, mLedger.BalanceType, mLedger.SaleRate, mLedger.TptCode, mLedger.Category,
+       mLedger.BnkCode, mLedger.Branch, mLedger.BankAdd, mLedger.IFSCCode, mLedger.BankAcNo,
+       mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mLedger.Address2,
+       mLedger.Address3, mLedger.TinHeading, mLedger.TinDate, mLedger.CstHeading, mLedger.CstDate,
+       mLedger.DlExpiry, mLedger.DLNo2, mLedger.Dl2expiry, mLedger.CrDaysForInt,
+       mLedger.InterestPer, mLedger.cdMonday, mLedger.cdTuesday, mLedger.cdWednesday,
+       mLedger.cdThursday, mLedger.cdFriday, mLedger.cdSaturday, mLedger.cdSunday, mLedger.MR,
+       mLedger.Route, mLedger.Area, mLedger.PartyBillingType, mLedger.TptType, mLedger.EngineNo,
+       mLedger.ChasisNo, mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo,
+       mLedger.InsuValidUpto, mLedger.BillDiscPer, mLedger.CreditBills, mLedger.PPDBillPer,
+       mLedger.PPDQtrPer, mLedger.QTDBillPer, mLedger.QTDQtrPer, mLedger.CODBillDay,
+       mLedger.CODQtrPer, mLedger.CalcType, mLedger.VehType, mLedger.VehSize, mLedger.UnionName,
+       mLedger.UnionAddress, mLedger.UnionAddress2, mLedger.UnionChairmanName,
+       mLedger.UnionChairmanMobile, mLedger.UnionExecutiveName, mLedger.UnionExecutiveMobile,
+       mLedger.UnionOfficePhoneNo, mLedger.UnionRegdNo, mLedger.BehtiWebsiteLink, mLedger.BehtiId,
+       mLedger.BehtiPass, mLedger.DriverLicenseNo, mLedger.DriverLicenseValidUpto, mLedger.VehMake,
+       mLedger.VehPermitNo, mLedger.VehPerIssuedFrom, mLedger.VehPerValidUpto, mLedger.LedgView,
+       mLedger.StIssueRate, mLedger.ShortNameCode, mLedger.GSTNo, mLedger.ExciseRegNo,
+       mLedger.LdgDateOfBirth, mLedger.LdgDateOfMarriage, mLedger.DelvGstNo, mLedger.DelvState,
+       mLedger.LdgGstType, mLedger.LdgAadharNo, mLedger.VehPerValidFrom,
+       mLedger.VehPerValidInStates, mLedger.VehModel, mLedger.LdgStatus, mLedger.TdsType,
+       mLedger.VehFitnessCertNo, mLedger.VehFitnessValidUpto, mAcGroup.GroupName, mAcGroup.UnderGroup, mState.State, mState.SttNo,
        mPlace.Place, mTransporter.Transporter, mDistrict.District
 FROM mLedger
 LEFT JOIN mAcGroup ON mLedger.AcgCode = mAcGroup.AcgCode
@@ -457,8 +485,17 @@ FROM tPrnFinishTransfer;
 -- Ledgers and stock.
 
 -- the party ledger; PlSerial puts a day's opening entry before its other entries
+-- The ledgers, registers and balance sheet read a posting's debit as PLsTotal and its credit as
+-- PLpTotal from this view alone (never PLDebit/PLCredit), while the screens' own balances take
+-- (PLsTotal+PLDebit)-(PLpTotal+PLCredit) from tPartyLedger: so the view folds the voucher
+-- columns into the bill columns.
 CREATE VIEW V_ParLed3 AS
-SELECT tPartyLedger.*, CASE WHEN tPartyLedger.PLTranType = 'Opening' THEN 0 ELSE 1 END AS PlSerial
+SELECT tPartyLedger.CompId, tPartyLedger.PLTranType, tPartyLedger.PLLdgCode, tPartyLedger.PLInvoiceNo,
+       tPartyLedger.PLInwardNo, tPartyLedger.PLTranNo, tPartyLedger.PLTranDate,
+       IFNULL(tPartyLedger.PLpTotal, 0) + IFNULL(tPartyLedger.PLCredit, 0) AS PLpTotal,
+       IFNULL(tPartyLedger.PLsTotal, 0) + IFNULL(tPartyLedger.PLDebit, 0) AS PLsTotal,
+       tPartyLedger.PLCredit, tPartyLedger.PLDebit, tPartyLedger.FnYrCode,
+       CASE WHEN tPartyLedger.PLTranType = 'Opening' THEN 0 ELSE 1 END AS PlSerial
 FROM tPartyLedger;
 
 -- stock in hand of each product
@@ -549,29 +586,48 @@ LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode
 LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode;
 
 -- a booking on an own vehicle
+-- an own-vehicle booking: frmTptVehBooking.fillBookedEntry reads columns 5 … 34 by position
+-- (booking number, date, party, stations and vehicle by name, then the amounts and dates in
+-- table order) and the rest by name
 CREATE VIEW V_TptBookingVehSelf AS
-SELECT tptVehBookingSelf.*, PartyLedger.Party AS Party, VehLedger.Party AS Vehicle,
-       VehLedger.PrintAs AS VehOwnerName, FromDst.District AS FromStn, ToDst.District AS ToStn,
-       tptVehBookingSelf.VehDriver AS VehDriverName
-FROM tptVehBookingSelf
-LEFT JOIN mLedger AS PartyLedger ON tptVehBookingSelf.VehParty = PartyLedger.LdgCode
-LEFT JOIN mLedger AS VehLedger ON tptVehBookingSelf.VehVehicleNo = VehLedger.LdgCode
-LEFT JOIN mDistrict AS FromDst ON tptVehBookingSelf.VehFromStn = FromDst.DstCode
-LEFT JOIN mDistrict AS ToDst ON tptVehBookingSelf.VehToStn = ToDst.DstCode;
+SELECT V.CompId, V.FnYrCode, V.VehParty, V.VehFromStn, V.VehToStn,
+       V.VehBookingNo, V.VehBookingDdate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       ToDst.District AS ToStn, VehLedger.Party AS Vehicle,
+       V.VehFreight, V.VehAdvance, V.VehDetention, V.VehLabour, V.VehBalance, V.VehFuel, V.VehTollTax,
+       V.VehClaim, V.VehRunExp, V.VehCommission, V.VehOthExp, V.VehDiffer, V.VehRemarks,
+       V.VehRepMaintExp, V.VehLabourExp, V.VehGuideExp, V.VehCashBank, V.VehChequeNo, V.VehChequeDate,
+       V.VehExpectDelivery, V.VehAdvanceCashOnly, V.VehPodDate, V.VehArrivalDate, V.VehUnLoadingDate,
+       V.VehGrNo, V.VehChargedWeight, V.VehPartyBillNo, V.VehNoOfCase, V.VehBillingOn, V.VehPayMode,
+       V.VehDeleveryMode, V.VehChallanNo, V.VehToStn2, V.VehImpExpType, V.VehContainerNo, V.VehSealNo,
+       V.VehChallan, V.VehCatCode, V.VehUntCode, V.VehFuelLdgCode, V.VehTripType, V.VehTripNo,
+       V.VehLedgerEntryOn, V.VehOtherExpLdgCode, V.VehOwner, V.VehDriver, V.VehVehicleNo,
+       ToDst2.District AS ToStn2, mUnit.Unit, OwnerLedger.Party AS VehOwnerName, DriverLedger.Party AS VehDriverName
+FROM tptVehBookingSelf AS V
+LEFT JOIN mLedger AS PartyLedger ON V.VehParty = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON V.VehVehicleNo = VehLedger.LdgCode
+LEFT JOIN mLedger AS OwnerLedger ON V.VehOwner = OwnerLedger.LdgCode
+LEFT JOIN mLedger AS DriverLedger ON V.VehDriver = DriverLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON V.VehFromStn = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON V.VehToStn = ToDst.DstCode
+LEFT JOIN mDistrict AS ToDst2 ON V.VehToStn2 = ToDst2.DstCode
+LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 
 -- a received GR with its delivery
 CREATE VIEW V_TptDocRecvWithDelvDetails AS
 SELECT tptDocChallanReceiveDetails.*, tptBookingRecvdDocketDelvDet.DorUrNo,
        tptBookingRecvdDocketDelvDet.DorTdsCode, tptBookingRecvdDocketDelvDet.DorTdsAmt,
+       tptBookingRecvdDocketDelvDet.DorLabour, tptBookingRecvdDocketDelvDet.DorCartage,
+       tptBookingRecvdDocketDelvDet.DorOtherCharges,
        PartyLedger.Party AS PartyMain, FrmSt.District AS FromStation, ToSt.District AS ToStation,
-       Consignor.ConName AS Consignor, Consignee.ConName AS Consignee, mUnit.Unit
+       Consignor.ConName AS Consignor, Consignee.Party AS Consignee, mUnit.Unit
 FROM tptDocChallanReceiveDetails
 LEFT JOIN tptBookingRecvdDocketDelvDet ON tptBookingRecvdDocketDelvDet.DorBookingNo = tptDocChallanReceiveDetails.DorBookingNo
-LEFT JOIN mLedger AS PartyLedger ON tptDocChallanReceiveDetails.DorBilledParty = PartyLedger.LdgCode
+LEFT JOIN tptDocChallanReceive AS RecvHead ON RecvHead.tSchrRecvNo = tptDocChallanReceiveDetails.tSchrRecvNo AND RecvHead.CompId = tptDocChallanReceiveDetails.CompId
+LEFT JOIN mLedger AS PartyLedger ON RecvHead.tSchrLdgCode = PartyLedger.LdgCode
 LEFT JOIN mDistrict AS FrmSt ON tptDocChallanReceiveDetails.DorFromStn = FrmSt.DstCode
 LEFT JOIN mDistrict AS ToSt ON tptDocChallanReceiveDetails.DorToStation = ToSt.DstCode
 LEFT JOIN mConsignee AS Consignor ON tptDocChallanReceiveDetails.DorConsignor = Consignor.ConCode
-LEFT JOIN mConsignee AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.ConCode
+LEFT JOIN mLedger AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.LdgCode
 LEFT JOIN mUnit ON tptDocChallanReceiveDetails.DorUntCode = mUnit.UntCode;
 
 -- a GR of a booking, for billing
@@ -631,10 +687,34 @@ LEFT JOIN mLedger AS VehLedger ON tptLRdetail.VehCode = VehLedger.LdgCode
 LEFT JOIN mDistrict ON tptLRdetail.ToStnCode = mDistrict.DstCode;
 
 -- a booking of the register
+-- a booking (frmTptBooking): frmTptBooking.fillBookedEntry reads the columns by position, 0 … 76
 CREATE VIEW V_TptBooking AS
-SELECT tptBookingRegister.*, ToDst.District AS ToStn
-FROM tptBookingRegister
-LEFT JOIN mDistrict AS ToDst ON tptBookingRegister.ToStation = ToDst.DstCode;
+SELECT B.BookingNo, B.BookingDate, B.LrNo, B.LrDate, PartyLedger.Party AS Party, FromDst.District AS FromStn,
+       B.GrossAmount, B.AdvanceRecv, B.MamulPaid, B.LoadingTpt, B.RemarksTpt,
+       B.Freight, B.AdvancePaid, B.Commission, B.CommMode, B.MamulRecd, B.LoadingVeh,
+       B.Broker, B.VehCode, B.ReachDate, B.ReceivingDate, B.CompId,
+       B.DeleveryDate, B.RemarksVeh, B.Particulars, B.NoOfCase, B.Weight, B.PayMode, B.BillNo, B.BillDate, B.AdvanceRecvType,
+       B.ExtraDaysTpt, B.ExtraRateTpt, B.ExtraAmountTpt, B.ExtraTypeTpt, B.ShortAmtTpt,
+       B.ExtraDaysVeh, B.ExtraRateVeh, B.ExtraAmountVeh, B.ExtraTypeVeh, B.ShortAmtVeh,
+       B.LhcNo, B.FnYrCode, B.VehType, B.Size, B.BillingOn, B.ToStation, B.LoadingSlipNo, B.LsSno,
+       B.EntryTaxTpt, B.BehtiCharge, B.EntryTaxVeh, B.UnloadingDate, B.UntCode,
+       VehLedger.Party AS Vehicle, ToDst.District AS ToStn, ConsigneeMas.ConName AS Consignee, ConsignorMas.ConName AS Consignor,
+       mUnit.Unit, B.VasuliTpt, B.VasuliVeh, B.VasuliMode,
+       PartyLedger.Address, PartyLedger.Mobile, PartyLedger.Mobile2, VehLedger.Mobile AS MobileVehOwner,
+       B.Consignee AS ConsigneeCode, B.Consignor AS ConsignorCode, B.Party AS PartyCode, mPlace.Place,
+       B.ChallanDone, B.AdvanceRecv AS AdvanceRecvd,
+       B.OrderNo, B.EGPNo, B.UnloadingTpt, B.UnloadingVeh, B.DeleveryMode,
+       B.FeulVeh, B.AdvanceBankTpt, B.AdvanceBankLdgCodeTpt, B.AdvanceBankChequeNoTpt, B.AdvanceBankChequeDateTpt,
+       B.TdsTpt, B.TdsTptCode, B.TdsVeh, B.TdsVehCode
+FROM tptBookingRegister AS B
+LEFT JOIN mLedger AS PartyLedger ON B.Party = PartyLedger.LdgCode
+LEFT JOIN mLedger AS VehLedger ON B.VehCode = VehLedger.LdgCode
+LEFT JOIN mDistrict AS FromDst ON B.FromStation = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON B.ToStation = ToDst.DstCode
+LEFT JOIN mConsignee AS ConsigneeMas ON B.Consignee = ConsigneeMas.ConCode
+LEFT JOIN mConsignee AS ConsignorMas ON B.Consignor = ConsignorMas.ConCode
+LEFT JOIN mUnit ON B.UntCode = mUnit.UntCode
+LEFT JOIN mPlace ON PartyLedger.PlcCode = mPlace.PlcCode;
 
 -- a transport bill, one row a GR
 CREATE VIEW V_TptSaleRep AS
@@ -788,7 +868,7 @@ SELECT tptDocChallanReceive.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorUntCode, tptDocChallanReceiveDetails.DorFromStn,
        tptDocChallanReceiveDetails.DorSerial, tptDocChallanReceiveDetails.DorBillingOn,
        tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorLrDate,
-       tptDocChallanReceiveDetails.GRDate, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorActualWeight,
        tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorBookingNo,
        tptDocChallanReceiveDetails.DorTransitLRNo, tptDocChallanReceiveDetails.DorBilledConsignee,
        tptDocChallanReceiveDetails.DorBilledParty,
@@ -848,7 +928,7 @@ SELECT tptBookingRecvdDocketDelvDet.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorUntCode, tptDocChallanReceiveDetails.DorFromStn,
        tptDocChallanReceiveDetails.DorSerial, tptDocChallanReceiveDetails.DorBillingOn,
        tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorLrDate,
-       tptDocChallanReceiveDetails.GRDate, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorActualWeight,
        tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorTransitLRNo,
        tptDocChallanReceiveDetails.DorBilledConsignee, tptDocChallanReceiveDetails.DorBilledParty,
        tptDocChallanReceiveDetails.DorBilledConsigneeInvNo,

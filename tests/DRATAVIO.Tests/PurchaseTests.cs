@@ -111,6 +111,17 @@ namespace DRATAVIO.Tests
         /// </summary>
         static frmPurchase OpenPurchase()
         {
+            PurchaseData();
+            // as the login takes them from the company
+            GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
+            var f = new frmPurchase();
+            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static void PurchaseData()
+        {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
@@ -119,26 +130,23 @@ namespace DRATAVIO.Tests
                 foreach (var s in new[] {
                     "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70001','SUNDRY CREDITORS','CURRENT LIABILITIES')",
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) values ('COID1001','LDG70001','KRISHNA PHARMA','STT10001','ACG70001','On Account',0)",
-                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG10001')",
+                    "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70002','Purchase','PRIMARY')",
+                    "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70002','PURCHASE GST 12%','ACG70002')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70003','INPUT SGST 6%','ACG10001')",
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004')",
+                    "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','STRIP')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','STRIP','UNT70001',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','ROLL','UNT70001',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, Form) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004','C FORM')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
-                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')" })
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70002','Purchase Order','PO/','',4,1,'PO/0001','FNY10001')" })
                     GeneralClass.SelectionQuery(s);
                 purchaseData = true;
             }
             SettingClass.CtrlSetting();
-            // as the login takes them from the company
-            GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
-            var f = new frmPurchase();
-            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
-            return f;
         }
 
         /// <summary>One line keyed in as a user does: product picked from the list, then batch to rate.</summary>
@@ -216,8 +224,222 @@ namespace DRATAVIO.Tests
             var f = OpenPurchase();
             Line(f, "ASPIRIN", "AS09", "12/2028", "1", "0", "30", "20");
             Call(f, "SAVE");
-            Assert.Contains("ERROR Party Not Selected", Dialogs.Shown);
+            Assert.Contains("ERROR You Have Not Selected Any Party", Dialogs.Shown);
             f.Close();
         }
-    }
+
+        /// <summary>The screen's list (Ctrl+L) with the bill opened from it as a double click does.</summary>
+        static frmPurchase OpenListed(string inward)
+        {
+            var f = OpenPurchase();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            int row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == inward).Index;
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, row));
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+            return f;
+        }
+
+        [Fact]
+        public void PurchaseBillIsListedAndOpened()
+        {
+            string inward = SaveBill("KP-501");
+            var f = OpenListed(inward);
+            Assert.Equal("KRISHNA PHARMA", C(f, "txtParty").Text);
+            Assert.Equal("KP-501", C(f, "txtInvoiceNo").Text);
+            Assert.Equal(2, ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Assert.False(C(f, "dgvList").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsModified()
+        {
+            string inward = SaveBill("KP-601");
+            var f = OpenListed(inward);
+            Set(f, "txtInvoiceNo", "KP-601A");
+            Call(f, "MODIFY");
+            Assert.True(Dialogs.Shown.Contains("Updated"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("KP-601A", One("Select PurInvoiceNo from tPurchase Where PurInwardNo='" + inward + "'"));
+            Assert.Equal("12.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsDeleted()
+        {
+            string inward = SaveBill("KP-701");
+            var f = OpenListed(inward);
+            Call(f, "DELETE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Deleted")), string.Join("|", Dialogs.Shown));
+            Assert.Equal("0", One("Select count(*) from tPurchase Where PurInwardNo='" + inward + "'"));
+            Assert.Equal("0", One("Select count(*) from tProductLedger Where PrdlTranNo='" + inward + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseBillIsPrinted()
+        {
+            string inward = SaveBill("KP-801");
+            var f = OpenPurchase();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == inward).Cells[0];
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.NotEmpty(rows.Rows);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(inward, r["PurInwardNo"].ToString()));
+            rep.Close();
+            f.Close();
+        }
+    
+        static frmPurOrder OpenOrder()
+        {
+            PurchaseData();
+            var f = new frmPurOrder();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        /// <summary>
+        /// One order line keyed in as a user does: the product as its list's row sets it (name and
+        /// code; the list's own query names Unit of both mProduct and mUnit, which the schema's
+        /// mProduct also holds), then quantity and rate, and the last detail box's Enter adds it.
+        /// </summary>
+        static void OrderLine(frmPurOrder f, string product, string code, string qty, string rate)
+        {
+            Dialogs.Answer(() =>
+            {
+                typeof(frmPurOrder).GetField("PrdName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, product);
+                typeof(frmPurOrder).GetField("CodePrd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, code);
+                Invoke(f, "txtProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Invoke(f, "txtProduct_Leave", null, EventArgs.Empty);
+                Set(f, "txtQty", qty); Set(f, "txtRate", rate);
+                Invoke(f, "txtProdRemark2_KeyDown", null, new KeyEventArgs(Keys.Return));
+            });
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+        }
+
+        static string SaveOrder()
+        {
+            var f = OpenOrder();
+            string no = C(f, "txtOrderNo").Text;
+            Set(f, "txtParty", "KRISHNA PHARMA");
+            Invoke(f, "txtParty_Leave", null, EventArgs.Empty);
+            OrderLine(f, "ASPIRIN", "PRD70001", "10", "20");
+            OrderLine(f, "BANDAGE", "PRD70002", "5", "40");
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Purchase Order Saved")), string.Join("|", Dialogs.Shown));
+            f.Close();
+            return no;
+        }
+
+        [Fact]
+        public void PurchaseOrderIsSaved()
+        {
+            string no = SaveOrder();
+            Assert.Equal("LDG70001", One("Select PoLdgCode from tPurOrder Where PoOrderNo='" + no + "'"));
+            Assert.Equal("2", One("Select count(*) from tPurOrderDetail Where PoOrderNo='" + no + "'"));
+            Assert.Equal("10.000", One("Select PoPQty from tPurOrderDetail Where PoOrderNo='" + no + "' and PoPrdCode='PRD70001'"));
+            Assert.Equal("448", One("Select PoGrandTotal from tPurOrder Where PoOrderNo='" + no + "'"));
+            Assert.Equal("48.00", One("Select PoTaxTax from tTaxPo Where PoOrderNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void PurchaseOrderIsListedAndPrinted()
+        {
+            string no = SaveOrder();
+            var f = OpenOrder();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            Assert.True(g.Visible);
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == no);
+            Assert.Equal("KRISHNA PHARMA", row.Cells[3].Value.ToString());
+            g.CurrentCell = row.Cells[0];
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptPurOrder>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(no, r["PoOrderNo"].ToString()));
+            rep.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseOrderWithoutSupplierGivesTheCodesMessage()
+        {
+            var f = OpenOrder();
+            string no = C(f, "txtOrderNo").Text;
+            OrderLine(f, "ASPIRIN", "PRD70001", "1", "20");
+            Call(f, "SAVE");
+            Assert.Contains("Select Party Properly", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from tPurOrder Where PoOrderNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>The forms register for a range: issuable forms (purchases), all parties, as Enter in the party box loads it.</summary>
+        static DataGridView FormRegister(frmFormRegisters f, string from, string to)
+        {
+            ((DateTimePicker)C(f, "dtpBillsFrom")).Value = DateTime.Parse(from);
+            ((DateTimePicker)C(f, "dtpBillsTo")).Value = DateTime.Parse(to);
+            Call(f, "dtpBillsTo_Leave", null, EventArgs.Empty);
+            ((ComboBox)C(f, "cbParty")).SelectedIndex = 0;
+            Call(f, "cbParty_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+            return (DataGridView)C(f, "dgvDetail");
+        }
+
+        [Fact]
+        public void FormRegisterShowsTheRangesPurchasesAndPrints()
+        {
+            string inward = SaveBill("KP-901");
+            // the register reads its grid's dates day first, as the regional setting it is made for does
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try { FormRegisterShows(inward); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        static void FormRegisterShows(string inward)
+        {
+            var f = Open<frmFormRegisters>();
+            Dialogs.Answer(() => ((ComboBox)C(f, "cbType")).SelectedIndex = 0);
+            Assert.Equal("C FORM", C(f, "cbForms").Text);
+            var g = FormRegister(f, "2026-04-01", "2027-03-31");
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "KP-901");
+            Assert.Equal("KRISHNA PHARMA", row.Cells[1].Value);
+            Assert.Equal(Convert.ToDecimal(One("Select round(PurTaxAmount+PurTaxTax,0) from tTaxPur Where PurTaxInwardNo='" + inward + "'")), Convert.ToDecimal(row.Cells[5].Value));
+            Assert.Equal(g.Rows.Count.ToString(), One("Select count(*) from rFormRegister"));
+            Call(f, "PRINT");
+            var rep = Application.OpenForms.OfType<RptVouchers>().Last();
+            var rows = (DataTable)((DataGridView)rep.Controls.Find("crystalReportViewer1", true).Single().Controls["rows"]).DataSource;
+            Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["InvoiceNo"].ToString() == "KP-901");
+            rep.Close();
+            Assert.Equal(0, FormRegister(f, "2026-04-01", "2026-04-02").Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseRegisterShowsTheMonthsPurchasesAndPrints()
+        {
+            SaveBill("KP-951");
+            DateTime day = Convert.ToDateTime(One("Select PurInwardDate from tPurchase Where PurInvoiceNo='KP-951'"));
+            var f = Open<frmPurchaseRegister>();
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            Assert.Equal(12, g.Rows.Count);
+            // what the purchase accounts were debited with in the bill's month (the bills of this class), and nothing in the others
+            decimal debit = Convert.ToDecimal(One("Select sum(PLDebit) from tPartyLedger Where PLLdgCode='LDG70002' and month(PLTranDate)=" + day.Month));
+            int month = (day.Month - GeneralClass.FinYrSt.Month + 12) % 12;
+            Assert.Equal(debit, Convert.ToDecimal(g.Rows[month].Cells["Debit"].Value));
+            Assert.All(g.Rows.Cast<DataGridViewRow>().Where(r => r.Index != month), r => Assert.Equal(0m, Convert.ToDecimal(r.Cells["Debit"].Value)));
+            Assert.Equal(debit, Convert.ToDecimal(C(f, "txtTotalDr").Text));
+            Call(f, "PRINT");
+            Assert.Equal("12", One("Select count(*) from rSaleReg"));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptMasters);
+            f.Close();
+        }
+}
 }
