@@ -33,6 +33,10 @@ namespace DRATAVIO
         /// Hands a booking number to the booking form opened from the ledger.
         /// </summary>
         public static event DoubleClickBtn jif;
+        /// <summary>
+        /// Hands a bill number to a screen that reopens it (frmPurchase listens).
+        /// </summary>
+        public static event DoubleClickBtn ClickFired;
 
         public frmPartyLedger()
         {
