@@ -110,5 +110,106 @@ namespace DRATAVIO.Tests
             }
             finally { GeneralClass.GstNoValidationReqrd = was; f.Close(); }
         }
+
+        static int booksMade = -1;
+
+        /// <summary>
+        /// A debtor with an opening of 100 Dr, sold 1180 on 10 May, bought from for 590 on 11 May
+        /// and paid 500 in cash on 12 May: the tPartyLedger rows the sale, purchase and receipt
+        /// screens write (twelve values in their order).
+        /// </summary>
+        static void Books()
+        {
+            Database.Ready();
+            if (booksMade == Database.Made) return;
+            booksMade = Database.Made;
+            foreach (var g in new[] { "ACG20001|SUNDRY DEBTORS|CURRENT ASSETS", "ACG20002|CASH-IN-HAND|CURRENT ASSETS", "ACG20003|SALES|REVENUE", "ACG20004|PURCHASE|REVENUE", "ACG20005|CURRENT ASSETS|" })
+            {
+                var p = g.Split('|');
+                GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
+            }
+            foreach (var l in new[] { "LDG50001|GOPAL STORES|ACG20001", "LDG50002|CASH|ACG20002", "LDG50003|SALES A/C|ACG20003", "LDG50004|PURCHASE A/C|ACG20004" })
+            {
+                var p = l.Split('|');
+                GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', 'STT10001')");
+            }
+            foreach (var r in new[] {
+                "Opening|LDG50001|OP|OP|2026-04-01|0|0|0|100",
+                "Sale|LDG50001|S501|S501|2026-05-10|0|1180|0|0", "Sale|LDG50003|S501|S501|2026-05-10|0|0|1180|0",
+                "Purchase|LDG50001|B88|P501|2026-05-11|590|0|0|0", "Purchase|LDG50004|B88|P501|2026-05-11|0|0|0|590",
+                "Receipt|LDG50001|RC501|RC501|2026-05-12|0|0|500|0", "Receipt|LDG50002|RC501|RC501|2026-05-12|0|0|0|500" })
+            {
+                var p = r.Split('|');
+                GeneralClass.InsUpDeleCall("Insert into tPartyLedger values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '0', '" + p[3] + "', '" + p[4] + "', " + p[5] + ", " + p[6] + ", " + p[7] + ", " + p[8] + ", 'FNY10001')");
+            }
+            GeneralClass.InsUpDeleCall("Insert into vReceipt (CompId, RecSno, RecNo, RecDate, RecType, RecLdgCode, RecAmount, RecNarration, RecChNo) values ('COID1001', 1, 'RC501', '2026-05-12', 'Dr', 'LDG50002', 500, 'CASH RECEIVED', ''), ('COID1001', 2, 'RC501', '2026-05-12', 'Cr', 'LDG50001', 500, 'CASH RECEIVED', '')");
+            GeneralClass.InsUpDeleCall("Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurGrandTotal) values ('COID1001', 1, 'P501', '2026-05-11', 'B88', '2026-05-09', 'LDG50001', 590)");
+        }
+
+        static readonly DateTime May1 = new DateTime(2026, 5, 1), May31 = new DateTime(2026, 5, 31);
+
+        static string[] Row(DataGridView g, int r, params int[] cols) => cols.Select(c => Convert.ToString(g.Rows[r].Cells[c].Value).Trim()).ToArray();
+
+        [Fact]
+        public void PartyLedgerShowsTheRangeWithItsOpeningAndOpensTheReceipt()
+        {
+            Books();
+            var f = Open<frmPartyLedger>();
+            Set(f, "txtParty", "GOPAL STORES"); Set(f, "dtpBillsFrom", May1); Set(f, "dtpBillsTo", May31);
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal(new[] { "OPENING", "100", "0", "100  Dr" }, Row(g, 0, 3, 4, 5, 7));
+            Assert.Equal(new[] { "P501", "Purchase", "590.00", "690  Dr", "Invoice Date : 09/05/2026" }, Row(g, 2, 1, 3, 5, 7, 8));
+            Assert.Equal(new[] { "RC501", "Receipt", "500.00", "190  Dr", "CASH RECEIVED" }, Row(g, 3, 1, 3, 5, 7, 8));
+
+            g.CurrentCell = g.Rows[3].Cells[1];
+            Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(1, 3));
+            Assert.Equal("RC501", GeneralClass.BillChhNoForOpen);
+            var v = Application.OpenForms.OfType<frmVoucherEntry>().Single();
+            Assert.Equal("Receipt", GeneralClass.VoucherType);
+            v.Close(); f.Close();
+        }
+
+        [Fact]
+        public void CashLedgerShowsTheReceiptWithItsNarration()
+        {
+            Books();
+            var f = Open<frmCashBankLedger>();
+            Set(f, "cb_PartyName", "CASH"); Set(f, "dtp_BillsFrom", May1); Set(f, "dtp_BillsTo", May31);
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal(new[] { "RC501", "Receipt", "500.00", "500.00  Dr", "CASH RECEIVED" }, Row(g, 1, 0, 2, 3, 5, 8));
+            Assert.Equal(new[] { "500", "0", "500.00  Dr" }, Row(g, 2, 3, 4, 5));
+            f.Close();
+        }
+
+        [Fact]
+        public void DayBookShowsTheReceiptOfTheDay()
+        {
+            Books();
+            var f = Open<frmDayBook>();
+            Set(f, "dtpBillsFrom", new DateTime(2026, 5, 12)); Set(f, "dtpBillsTo", new DateTime(2026, 5, 12));
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            Assert.Equal(new[] { "RC501", "GOPAL STORES", "Receipt", "0", "500.00", "500.00  Cr" }, Row(g, 0, 1, 2, 3, 4, 5, 6));
+            Assert.Equal(new[] { "0", "500" }, Row(g, 1, 4, 5));
+            f.Close();
+        }
+
+        [Fact]
+        public void OutstandingsShowTheDebtorsBalance()
+        {
+            Books();
+            GeneralClass.OutStandingType = "Customers";
+            var f = Open<frmOutstandings>();
+            Set(f, "dtpBillsTo", May31);
+            Call(f, "SHOW");
+            var g = (DataGridView)C(f, "dgvDetail");
+            var r = g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "GOPAL STORES")).Index;
+            Assert.Equal(new[] { "190.00", "190.00  Dr", "LDG50001" }, Row(g, r, 3, 4, 5));
+            f.Close();
+        }
     }
 }
