@@ -52,6 +52,7 @@ namespace System.Data.OleDb
                 string cols = connection.IdentityInsertColumns(ins.Groups[1].Value.Trim('[', ']', '`'));
                 if (cols != null) m.CommandText = m.CommandText.Insert(ins.Groups[1].Index + ins.Groups[1].Length, " " + cols);
             }
+            if (CommandType != CommandType.StoredProcedure) m.CommandText = TSql.Booleans(m.CommandText, connection.BooleanColumns);
             foreach (OleDbParameter p in parameters)
                 m.Parameters.Add(new MySqlParameter { Value = p.Value ?? DBNull.Value });
             return m;

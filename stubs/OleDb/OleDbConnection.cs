@@ -107,6 +107,21 @@ namespace System.Data.OleDb
             }
         }
 
+        /// <summary>table's columns in order (invisible ones left out), each with whether it is BOOLEAN (tinyint(1)).</summary>
+        internal List<KeyValuePair<string, bool>> BooleanColumns(string table)
+        {
+            var cols = new List<KeyValuePair<string, bool>>();
+            using (var c = new MySqlCommand("SELECT COLUMN_NAME, COLUMN_TYPE, EXTRA FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = @t ORDER BY ORDINAL_POSITION", Inner, Current?.Inner))
+            {
+                c.Parameters.AddWithValue("@t", table);
+                using (var r = c.ExecuteReader())
+                    while (r.Read())
+                        if (r.GetString(2).IndexOf("INVISIBLE", StringComparison.OrdinalIgnoreCase) < 0)
+                            cols.Add(new KeyValuePair<string, bool>(r.GetString(0), r.GetString(1).StartsWith("tinyint(1)", StringComparison.OrdinalIgnoreCase)));
+            }
+            return cols;
+        }
+
         private readonly Dictionary<string, string> identityInsertColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>

@@ -268,6 +268,46 @@ namespace System.Data.OleDb
             }
         }
 
-        private static string Bare(string word) => word.Substring(word.LastIndexOf('.') + 1).Trim('[', ']');
+        private static string Bare(string word) => word.Substring(word.LastIndexOf('.') + 1).Trim().Trim('[', ']', '`');
+
+        private static readonly Regex BoolValue = new Regex(@"^(\s*)'(true|false)'(\s*)$", I);
+
+        /// <summary>
+        /// SQL Server's bit takes the text 'True'/'False' (bool.ToString(), as the screens write it);
+        /// MariaDB's BOOLEAN does not. In INSERT … VALUES and UPDATE … SET such a literal bound for a
+        /// BOOLEAN column becomes 1/0. columns(table) gives the table's columns in order, each with
+        /// whether it is BOOLEAN.
+        /// </summary>
+        internal static string Booleans(string sql, Func<string, List<KeyValuePair<string, bool>>> columns)
+        {
+            if (sql == null || !Regex.IsMatch(sql, "'(true|false)'", I)) return sql;
+            string Bit(string v) => BoolValue.Replace(v, x => x.Groups[1].Value + (x.Groups[2].Value.Equals("true", StringComparison.OrdinalIgnoreCase) ? "1" : "0") + x.Groups[3].Value);
+            bool IsBool(List<KeyValuePair<string, bool>> cols, string name) => cols.Any(c => c.Value && c.Key.Equals(name, StringComparison.OrdinalIgnoreCase));
+            var m = Regex.Match(sql, @"^(?<head>\s*insert\s+into\s+(?<t>[\w\[\]`.]+)\s*(?:\((?<cols>[^()]*)\))?\s*values\s*\()(?<vals>.*)(?<tail>\)\s*)$", I);
+            if (m.Success)
+            {
+                var vals = SplitTop(m.Groups["vals"].Value, x => x.Text == ",");
+                if (vals.Any(v => v.Count(c => c == '(') != v.Count(c => c == ')'))) return sql;
+                var cols = columns(Bare(m.Groups["t"].Value));
+                var names = m.Groups["cols"].Success ? m.Groups["cols"].Value.Split(',').Select(Bare).ToList() : cols.Select(c => c.Key).ToList();
+                for (int i = 0; i < vals.Count && i < names.Count; i++)
+                    if (IsBool(cols, names[i])) vals[i] = Bit(vals[i]);
+                return m.Groups["head"].Value + string.Join(",", vals) + m.Groups["tail"].Value;
+            }
+            m = Regex.Match(sql, @"^(?<head>\s*update\s+(?<t>[\w\[\]`.]+)\s+set\s)(?<rest>.*)$", I);
+            if (m.Success)
+            {
+                string rest = m.Groups["rest"].Value;
+                string set = SplitTop(rest, x => x.Kind == 'w' && x.Text.Equals("where", StringComparison.OrdinalIgnoreCase))[0];
+                var cols = columns(Bare(m.Groups["t"].Value));
+                var items = SplitTop(set, x => x.Text == ",").Select(x =>
+                {
+                    var a = Regex.Match(x, @"^(\s*([\w\[\]`.]+)\s*=)(.*)$", I);
+                    return a.Success && IsBool(cols, Bare(a.Groups[2].Value)) ? a.Groups[1].Value + Bit(a.Groups[3].Value) : x;
+                });
+                return m.Groups["head"].Value + string.Join(",", items) + rest.Substring(set.Length);
+            }
+            return sql;
+        }
     }
 }

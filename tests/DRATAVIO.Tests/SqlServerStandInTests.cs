@@ -34,6 +34,17 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TrueFalseTextGoesIntoBooleanColumnsAsBits()
+        {
+            Table("sFlags", "Code varchar(10), Reqrd BOOLEAN, Note varchar(10)", "'A', 'True', 'False'");
+            GeneralClass.InsUpDeleCall("insert into sFlags (Note, Reqrd, Code) values ('True', 'false', 'B')");
+            GeneralClass.InsUpDeleCall("update sFlags set Reqrd='TRUE', Note='True' where Code='B' and Note='True'");
+            DataTable dt = GeneralClass.SelectionQuery("select Code, Reqrd, Note from sFlags order by Code");
+            Assert.Equal(new object[] { "A", true, "False" }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "B", true, "True" }, dt.Rows[1].ItemArray);
+        }
+
+        [Fact]
         public void FunctionsTopAndSchemaNamesAreTranslated()
         {
             Table("sVoucher", "VouManNo varchar(10), BillDate datetime, Remarks varchar(20), Qty decimal(12,2), PrintNo int",
