@@ -82,7 +82,8 @@ namespace DRATAVIO
         private object[] ProductValues()
         {
             return new object[] {
-                txtProductCode.Text.Trim(), cbProduct.Text.Trim(), txtPackSize.Text.Trim(), cbUnit1.Text.Trim(),
+                txtProductCode.Text.Trim(), cbProduct.Text.Trim(), txtPackSize.Text.Trim(),
+                GeneralClass.FindCode("Select UntCode from mUnit where Unit='" + cbUnit1.Text.Trim().Replace("'", "''") + "'", "mUnit"),
                 GeneralClass.FindCode("Select PtyCode from mProductType where ProductType='" + cbType.Text.Trim().Replace("'", "''") + "'", "mProductType"),
                 cbGeneric.Text.Trim(),
                 GeneralClass.FindCode("Select ComMktCode from mCompanyMkt where CompanyMkt='" + cbMkt.Text.Trim().Replace("'", "''") + "'", "mCompanyMkt"),
@@ -95,13 +96,14 @@ namespace DRATAVIO
                 Num(txtPurRate.Text), Num(txtSaleRate.Text), Num(txtMRP.Text), Num(txtMinQty.Text), Num(txtMaxQty.Text),
                 txtRack.Text.Trim(), Num(txtQtyInBox.Text), Num(txtQtyInCase.Text), cbDivision.Text.Trim(), cbProdMode.Text.Trim(),
                 Num(txtMarginPer.Text), cbSchedule.Text.Trim(), rbtYes.Checked ? "True" : "False", txtBLLpl.Text.Trim(), txtMomentFee.Text.Trim(),
-                Num(txtReorderQty.Text), chkSerialReqrd.Checked ? "True" : "False", txtTarrif.Text.Trim(), cbHsnCodes.Text.Trim(),
+                Num(txtReorderQty.Text), chkSerialReqrd.Checked ? "True" : "False", txtTarrif.Text.Trim(),
+                GeneralClass.FindCode("Select HsnCode from mHsn where HsnName='" + cbHsnCodes.Text.Trim().Replace("'", "''") + "'", "mHsn"),
                 Num(txtShelfLife.Text), cbStatus.Text.Trim() };
         }
 
         private static decimal Num(string s) { decimal d; return decimal.TryParse(s, out d) ? d : 0; }
 
-        const string ProductColumns = "ProdUsrCode, Product, PackSize, Unit, PtyCode, Generic, CompMkt, CompMfg, CatCode, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, Rack, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnName, ShelfLife, Status";
+        const string ProductColumns = "ProdUsrCode, Product, PackSize, UntCode, PtyCode, Generic, CompMkt, CompMfg, CatCode, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, RackNo, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnCode, ShelfLife, Status";
 
         public void SAVE()
         {

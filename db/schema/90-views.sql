@@ -86,15 +86,20 @@ LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
 LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode
 LEFT JOIN mBanks ON mLedger.BnkCode = mBanks.BnkCode;
 
+-- V_ProMas: the product with the names of its codes. Unit and HsnName are mUnit's and mHsn's (the
+-- code joins mProduct.UntCode = mUnit.UntCode and mProduct.HsnCode = mHsn.HsnCode and reads them
+-- unqualified), and the stock screens read both, with RackNo, from this view.
 CREATE VIEW V_ProMas AS
 SELECT mProduct.*, mCompanyMkt.CompanyMkt, mProductType.ProductType, mTax.TaxName, mCategory.Category,
-       mExcise.ExciseName
+       mExcise.ExciseName, mUnit.Unit, mHsn.HsnName
 FROM mProduct
 LEFT JOIN mCompanyMkt ON mProduct.CompMkt = mCompanyMkt.ComMktCode
 LEFT JOIN mProductType ON mProduct.PtyCode = mProductType.PtyCode
 LEFT JOIN mTax ON mProduct.TaxCode = mTax.TaxCode
 LEFT JOIN mCategory ON mProduct.CatCode = mCategory.CatCode
-LEFT JOIN mExcise ON mProduct.ExcCode = mExcise.ExcCode;
+LEFT JOIN mExcise ON mProduct.ExcCode = mExcise.ExcCode
+LEFT JOIN mUnit ON mProduct.UntCode = mUnit.UntCode
+LEFT JOIN mHsn ON mProduct.HsnCode = mHsn.HsnCode;
 
 -- Invoice and voucher prints: one row a detail line, with its header, party (V_ParMas) and
 -- product (V_ProMas); the report's SelectionFormula picks the document by its number.

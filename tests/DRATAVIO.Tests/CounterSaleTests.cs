@@ -31,10 +31,11 @@ namespace DRATAVIO.Tests
             Sql("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001', 'EXC1', 'NIL', 0)");
             Sql("Insert into mStore (StorCode, Store) values ('01', 'MAIN')");
             Sql("Insert into mLedger (CompID, LdgCode, Party, BalanceType) values ('COID1001', 'LDGC0001', 'Cash Sale', 'On Account')");
+            Sql("Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNTC1', 'PCS')");
             foreach (var p in new[] { "PRC1|Tea Cup|10", "PRC2|Coffee Mug|25" })
             {
                 var a = p.Split('|');
-                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'PCS', 1, 1, 'N', " + a[2] + ", " + a[2] + ", 'TAXC1', 'Trade', 'Exclusive', 'EXC1', 'Trade', 'Exclusive')");
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'UNTC1', 1, 1, 'N', " + a[2] + ", " + a[2] + ", 'TAXC1', 'Trade', 'Exclusive', 'EXC1', 'Trade', 'Exclusive')");
             }
         }
 

@@ -86,10 +86,7 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        // Waits on mProduct: its HSN section joins mHsn on mProduct.HsnCode and reads HsnName,
-        // which is ambiguous while mProduct holds an HsnName of its own (as the product master
-        // writes it). Passes with the schema before that column came.
-        [Fact(Skip = "mProduct.HsnName makes the HSN section's HsnName ambiguous")]
+        [Fact]
         public void Gstr1ExportsItsSectionsIntoTheTemplate()
         {
             var f = Open<frmGSTR1B2B>();

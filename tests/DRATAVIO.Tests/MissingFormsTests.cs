@@ -29,7 +29,8 @@ namespace DRATAVIO.Tests
                 "Insert into mState (SttCode, State, CntCode, SttNo) values ('STT10009', 'Gujarat', 'CNT10001', 24)",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60001', 'LOADER PARTY', 'STT10001', 10, 'Bill By Bill')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60002', 'OUTSTATE PARTY', 'STT10009', 0, 'On Account')",
-                "Insert into mProduct (CompId, PrdCode, Product, PackSize, Unit) values ('COID7001', 'PSV001', 'VALUATION ITEM', '1', 'NOS')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID7001', 'UNT601', 'NOS')",
+                "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode) values ('COID7001', 'PSV001', 'VALUATION ITEM', '1', 'UNT601')",
                 "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlCost) values ('COID7001', 'STOR1001', 'PSV001', 'P1', '2026-04-10', 'Purchase', 'B1', 10, 0, 5, 5.5)",
                 "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlCost) values ('COID7001', 'STOR1001', 'PSV001', 'P2', '2026-05-10', 'Purchase', 'B2', 10, 0, 7, 7.7)",
                 "Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlSaleRate) values ('COID7001', 'STOR1001', 'PSV001', 'S1', '2026-06-01', 'Sale', 'B1', 0, 5, 9)" })

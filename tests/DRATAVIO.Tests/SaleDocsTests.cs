@@ -26,8 +26,9 @@ namespace DRATAVIO.Tests
                 foreach (var s in new[] {
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode) values ('COID1001','LDG90001','RAM TRADERS','STT10001','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK90001','ACME')",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90001','PEN','CMK90001','PCS',12,10,8)",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90002','INK','CMK90001','PCS',60,50,40)",
+                    "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT90001','PCS')",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, MRP, SaleRate, PurcRate) values ('COID1001','PRD90001','PEN','CMK90001','UNT90001',12,10,8)",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, MRP, SaleRate, PurcRate) values ('COID1001','PRD90002','INK','CMK90001','UNT90001',60,50,40)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90001','Quote Sale','QS','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90002','Sale Return','SR','',4,1)",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90003','Sale Order','SO','',4,1)",
@@ -35,7 +36,7 @@ namespace DRATAVIO.Tests
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90005','Performa Invoice','PI','',4,1)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90001','Sales','GST 12%',12)",
                     // a battery in stock, and a pen received back from the customer for replacement
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, Unit, MRP, SaleRate, PurcRate) values ('COID1001','PRD90003','BATTERY','12V','CMK90001','PCS',900,800,700)",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, MRP, SaleRate, PurcRate) values ('COID1001','PRD90003','BATTERY','12V','CMK90001','UNT90001',900,800,700)",
                     "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode) values ('COID1001','PRD90003','OP9001','2026-04-01',5,0,5,'B7','2026-01-01','2028-01-01','Opening','STR90001','FNY10001')",
                     "Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',1,'RC9001','2026-05-01','LDG90001','FNY10001','Customer')",
                     "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
