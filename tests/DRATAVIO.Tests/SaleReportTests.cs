@@ -16,6 +16,47 @@ namespace DRATAVIO.Tests
     public class SaleReportTests : ReportTest
     {
         [Fact]
+        public void CategoryWiseStockShowsEachProductsBalanceUpToTheDateAndPrints()
+        {
+            var f = Open<frmCategoryWiseStock>();
+            Set(f, "cbCategory", "SHOES"); Set(f, "cbCompany", 0); Set(f, "cbHsn", 0);
+            Set(f, "chbSelectAllStore", true);
+            Set(f, "dtpUpTo", Day2);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal(new object[] { "6403", "RUNNER", 10m, "PCS" }, new[] { Cell(g, 0, 0), Cell(g, 0, 2), Dec(Cell(g, 0, 4)), Cell(g, 0, 5) });
+            Assert.Equal(-4m, Dec(Cell(g, 1, 4)));        // SANDAL: S2 sold, nothing bought
+            Assert.Equal("6.00", C(f, "txtTotal").Text);
+            Call(f, "PRINT");
+            Assert.Equal(2, ViewerRows().Length);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void DateWiseRateSavesARangesRatesThenListsAndOpensThem()
+        {
+            var f = Open<frmDateWiseRate>();
+            Set(f, "dtpFrom", Day1); Set(f, "dtpTo", Day2);
+            Set(f, "cbProduct", ((ComboBox)C(f, "cbProduct")).Items.IndexOf("RUNNER - "));
+            Assert.Equal("PCS", C(f, "txtUnit").Text);
+            Set(f, "txtRate", "95");
+            Call(f, "btnADD_Click", null, EventArgs.Empty);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE RATES of This Date Range ?", "Saved" }, Dialogs.Shown);
+            Call(f, "LIST");
+            var list = Grid(f, "dgvList");
+            Assert.Equal(new object[] { "10/5/2026", "12/5/2026", "1" }, new[] { Cell(list, 0, 2), Cell(list, 0, 3), Cell(list, 0, 4) });
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            var g = Grid(f, "dgv1");
+            Assert.Equal(new object[] { "RUNNER - ", "PCS", 95m }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Dec(Cell(g, 0, 6)) });
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
         public void TodaySaleTotalsBillsByPayType()
         {
             var f = Open<frmTodaySale>();
