@@ -308,8 +308,7 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// One order line keyed in as a user does: the product as its list's row sets it (name and
-        /// code; the list's own query names Unit of both mProduct and mUnit, which the schema's
-        /// mProduct also holds), then quantity and rate, and the last detail box's Enter adds it.
+        /// code), then quantity and rate, and the last detail box's Enter adds it.
         /// </summary>
         static void OrderLine(frmPurOrder f, string product, string code, string qty, string rate)
         {
