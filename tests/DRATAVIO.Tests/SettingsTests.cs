@@ -243,5 +243,40 @@ namespace DRATAVIO.Tests
             Assert.Contains("DataBase Updated", Dialogs.Shown);
             f.Close();
         }
+    
+        /// <summary>Fin. Year tab: the new year's name and dates, the password typed, then "Create".</summary>
+        static frmSettings NewFinYear(string name, int from, string password)
+        {
+            var f = Open<frmSettings>();
+            Set(f, "txtFinYearName", name);
+            ((DateTimePicker)C(f, "dtpFinYrFrom")).Value = new DateTime(from, 4, 1);
+            ((DateTimePicker)C(f, "dtpFinYrTo")).Value = new DateTime(from + 1, 3, 31);
+            Set(f, "txtPassForCreateFinYear", password);
+            Call(f, "btnCreateNewFinYear_Click", null, EventArgs.Empty);
+            f.Close();
+            return f;
+        }
+
+        [Fact]
+        public void NewFinancialYearGetsThisYearsSettings()
+        {
+            Database.Ready();
+            Sql("Update mCtrlOther2 Set MultiSeriesInPurOrder=1 Where CompId='COID1001' and FnYrCode='FNY10001'");
+            NewFinYear("2027-28", 2027, "DratavioFin2020");
+            Assert.Contains("Financial Year Created Successfully, Please Close & Re-Open Software", Dialogs.Shown);
+            Assert.Equal("FNY10002", One("Select FinCode from mFinYear Where FinYearName='2027-28' and StartDate='2027-04-01' and EndDate='2028-03-31'"));
+            Assert.Equal(One("Select SaleBillAutoRound from mCtrl Where FnYrCode='FNY10001'"), One("Select SaleBillAutoRound from mCtrl Where FnYrCode='FNY10002'"));
+            Assert.Equal("True", One("Select MultiSeriesInPurOrder from mCtrlOther2 Where FnYrCode='FNY10002'"));
+            foreach (string t in new[] { "mCtrlTrans", "mCtrlOther", "mCtrlTrans2" })
+                Assert.Equal("1", One("Select count(*) from " + t + " Where CompId='COID1001' and FnYrCode='FNY10002'"));
+        }
+
+        [Fact]
+        public void NewFinancialYearNeedsThePassword()
+        {
+            NewFinYear("2028-29", 2028, "wrong");
+            Assert.Contains("Password Not Mathed", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from mFinYear Where FinYearName='2028-29'"));
+        }
     }
 }
