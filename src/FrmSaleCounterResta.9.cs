@@ -607,37 +607,7 @@ namespace DRATAVIO
                         DataTable dt = GeneralClass.SelectionQuery(" Select * from tKotDetails Where KotPQty > 0 and KotNo='" + a.Replace("'", "''") + "' "); 
                         if (dt.Rows.Count > 0) 
                         { 
-                            // Only the first pending row of each order is added. The argument
-                            // order must follow the grid column order, as in the column list given
-                            // above CellDoubleClick.
-                            dgv1.Rows.Add(rr, 
-                            dt.Rows[0]["KotPrdCode"].ToString(),
-                            GeneralClass.FindCode("Select Product from mProduct Where PrdCode='" + dt.Rows[0]["KotPrdCode"].ToString().Replace("'", "''") + "' ", "mProduct"),
-                            dt.Rows[0]["KotJobCode"].ToString(),
-                            GeneralClass.FindCode("Select Product from mProduct Where PrdCode='" + dt.Rows[0]["KotPrdCode"].ToString().Replace("'", "''") + "' ", "mProduct"),
-                            dt.Rows[0]["KotBatchNo"].ToString(), 
-                            Convert.ToDateTime(dt.Rows[0]["KotMfgDate"].ToString()).ToString("dd-MMM-yyyy"),
-                            Convert.ToDateTime(dt.Rows[0]["KotExpDate"].ToString()).ToString("dd-MMM-yyyy"),
-                            dt.Rows[0]["KotPQty"].ToString(), 
-                            dt.Rows[0]["KotSQty"].ToString(), 
-                            dt.Rows[0]["KotMRP"].ToString(),
-                            dt.Rows[0]["KotRate"].ToString(),
-                            Convert.ToDecimal(dt.Rows[0]["KotPQty"].ToString()) * Convert.ToDecimal(dt.Rows[0]["KotRate"].ToString()), 
-                            dt.Rows[0]["KotTaxId"].ToString(), 
-                            dt.Rows[0]["KotTaxPer"].ToString(),
-                            dt.Rows[0]["KotExcId"].ToString(), 
-                            dt.Rows[0]["KotExcPer"].ToString(), 
-                            GeneralClass.CompID, 
-                            
-
-
-                             
-                            dt.Rows[0]["KotPrdCode"].ToString(), 
-                            dt.Rows[0]["KotRemark1"].ToString(), 
-                            dt.Rows[0]["KotRemark2"].ToString(),  
-                            null, 
-                            dt.Rows[0]["KotRate2"].ToString(), 
-                            dt.Rows[0]["KotDiscount"].ToString() ); 
+                            insertKOT(null, a);
                         } 
                         OrNo = "";
                         

@@ -213,7 +213,7 @@ namespace DRATAVIO
 
         private void fillStore()
         {
-            SQL = " Select Store, StorCode from mStore ";
+            SQL = " Select Store, StorCode, StorType, StorRetailer from mStore ";
             dtStores = GeneralClass.SelectionQuery(SQL);
             cbStoreSelection.Items.Clear();
             cbStore.Items.Clear();

@@ -331,7 +331,6 @@ CREATE TABLE mPlace (
 CREATE TABLE mProduct (
     CompId varchar(8) NOT NULL,
     CatCode varchar(20) NULL,
-    KotPrdCode varchar(20) NULL,
     PrdCode varchar(20) NULL,
     ProdUsrCode varchar(20) NULL,
     PtyCode varchar(20) NULL,
@@ -420,7 +419,10 @@ CREATE TABLE mSchCustomer (
 CREATE TABLE mStore (
     StorCode varchar(20) NULL,
     DcStore varchar(100) NULL,
-    Store varchar(100) NULL
+    Store varchar(100) NULL,
+    -- the restaurant's save takes the first store of type 'Counter' that is not a retailer's
+    StorType varchar(20) NULL,
+    StorRetailer varchar(1) NULL
 );
 
 CREATE TABLE mTransporter (

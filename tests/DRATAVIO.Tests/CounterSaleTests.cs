@@ -143,6 +143,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void RestaurantBilling_TickedTablesKot_IsSavedAndPrinted()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant"; GeneralClass.CompTaxType = "BILL";
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K1', 'T1')");   // a kitchen order of table T1, as the KOT screen leaves it
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K1', 'COID1001', 'PRC1', 2, 10), ('K1', 'COID1001', 'PRC2', 1, 25)");
+            });
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.Items.Add("T1");
+            tables.SetItemChecked(0, true);
+            Call(f, "ProcessForFillProductsOfKot");
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalOrderNo='K1' and SalStore='01'"));
+            Assert.Equal("45.00|2.25|T1", One("Select Concat(SalTotalAmount, '|', SalTax, '|', SalRemarks) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("0.000", One("Select Max(KotPQty) from tKotDetails Where KotNo='K1'"));   // the order is billed in full
+
+            Call(f, "BillOpen", no);
+            Call(f, "PRINT");
+            Assert.Equal("1", One("Select SalPrintNo from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptSaleRetail);
+        }
+
+        [Fact]
         public void CounterSale_EmptyItemOrZeroQuantity_GivesTheScreensMessage()
         {
             var f = Open<frmSaleCounter>();
