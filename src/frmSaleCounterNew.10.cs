@@ -126,44 +126,12 @@ namespace DRATAVIO
             }
         }
 
-        private void DiscCalc()
-        {
-            try
-            {
-                txtDiscountBill.Text = (Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(txtDiscountPer.Text) / 100).ToString();
-                fillGrandTotal();
-            }
-            catch (Exception) { }
-        }
+        private void DiscCalc() => CounterBill.DiscCalc(txtTotalAmount, txtDiscountPer, txtDiscountBill, fillGrandTotal);
 
-        /// <summary>With the auto-round setting, the grand total goes to whole rupees and the difference to txtRound.</summary>
-        private void AutoRound()
-        {
-            if (GeneralClass.SaleBillAutoRound != "True") return;
-            decimal grand = Convert.ToDecimal(txtGrand.Text) - Convert.ToDecimal(txtRound.Text);
-            txtRound.Text = (Math.Round(grand, 0) - grand).ToString();
-            txtGrand.Text = Math.Round(grand, 0).ToString();
-        }
+        private void AutoRound() => CounterBill.AutoRound(txtGrand, txtRound);
 
-        private void validation()
-        {
-            if (dgv1.Rows[0].Cells[0].Value == null)
-                throw new Exception("No Items Entered");
-            if (!StatusCheck && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
-                throw new Exception("This Bill No. is Already Entered");
-        }
+        private void validation() => CounterBill.Validate(dgv1, StatusCheck, txtInvoice.Text);
 
-        /// <summary>The retail customer's address, mobile and registration number for the name picked.</summary>
-        private void fillCustRetDetail()
-        {
-            OleDbCommand cmd = new OleDbCommand("Select CustAddress, CustMobile, CustTinNo from mCustomersRetail where CustName=? and CompId=? ", GeneralClass.con);
-            SetSaveParameters(cmd, cbCashParty.Text, GeneralClass.CompID);
-            DataTable dt = new DataTable();
-            new OleDbDataAdapter(cmd).Fill(dt);
-            if (dt.Rows.Count == 0) return;
-            txtCashAddress.Text = dt.Rows[0][0].ToString();
-            txtMobile.Text = dt.Rows[0][1].ToString();
-            txtRegTinNo.Text = dt.Rows[0][2].ToString();
-        }
+        private void fillCustRetDetail() => CounterBill.FillRetailCustomer(cbCashParty.Text, txtCashAddress, txtMobile, txtRegTinNo);
     }
 }

@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    /// <summary>
+    /// The small bill steps the three counter screens (frmSaleCounter, frmSaleCounterNew,
+    /// frmSaleCounterResta) call by the same names and do alike, written once from those callers:
+    /// the bill discount, the auto-round, the check before a save and the retail customer's details.
+    /// </summary>
+    internal static class CounterBill
+    {
+        /// <summary>The bill discount from its percentage, then the screen's grand total; a non-number leaves both as they are.</summary>
+        public static void DiscCalc(TextBox total, TextBox discountPer, TextBox discountBill, Action fillGrandTotal)
+        {
+            try
+            {
+                discountBill.Text = (Convert.ToDecimal(total.Text) * Convert.ToDecimal(discountPer.Text) / 100).ToString();
+                fillGrandTotal();
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>With the auto-round setting, the grand total goes to whole rupees and the difference to the round-off box.</summary>
+        public static void AutoRound(TextBox grandTotal, TextBox roundOff)
+        {
+            if (GeneralClass.SaleBillAutoRound != "True") return;
+            decimal grand = Convert.ToDecimal(grandTotal.Text) - Convert.ToDecimal(roundOff.Text);
+            roundOff.Text = (Math.Round(grand, 0) - grand).ToString();
+            grandTotal.Text = Math.Round(grand, 0).ToString();
+        }
+
+        /// <summary>A bill with no item, or a new bill whose number is taken, stops the save with the screens' message.</summary>
+        public static void Validate(DataGridView bill, bool modifying, string invoiceNo)
+        {
+            if (bill.Rows[0].Cells[0].Value == null)
+                throw new Exception("No Items Entered");
+            if (!modifying && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + invoiceNo.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+                throw new Exception("This Bill No. is Already Entered");
+        }
+
+        /// <summary>The retail customer's address, mobile and registration number for the name picked.</summary>
+        public static void FillRetailCustomer(string name, TextBox address, TextBox mobile, TextBox regTinNo)
+        {
+            OleDbCommand cmd = new OleDbCommand("Select CustAddress, CustMobile, CustTinNo from mCustomersRetail where CustName=? and CompId=? ", GeneralClass.con);
+            cmd.Parameters.AddWithValue("?", name);
+            cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            if (dt.Rows.Count == 0) return;
+            address.Text = dt.Rows[0][0].ToString();
+            mobile.Text = dt.Rows[0][1].ToString();
+            regTinNo.Text = dt.Rows[0][2].ToString();
+        }
+    }
+}
