@@ -383,7 +383,8 @@ CREATE TABLE mProduct (
 
 CREATE TABLE mProductBarCode (
     CompId varchar(8) NOT NULL,
-    PrdCode varchar(20) NULL
+    PrdCode varchar(20) NULL,
+    FnYrCode VARCHAR(8) NULL
 );
 
 CREATE TABLE mProductMode (

@@ -192,7 +192,9 @@ CREATE TABLE `tFormsIssue` (
 -- added at run time (frmSettings): KotType
 CREATE TABLE `tKot` (
   `KotNo` VARCHAR(100) NULL,
-  `KotTableNo` VARCHAR(100) NULL
+  `KotTableNo` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 CREATE TABLE `tKotDetails` (
@@ -214,7 +216,8 @@ CREATE TABLE `tKotDetails` (
   `KotExcId` VARCHAR(100) NULL,
   `KotExcPer` DECIMAL(18,2) NULL,
   `KotRemark1` VARCHAR(100) NULL,
-  `KotRemark2` VARCHAR(100) NULL
+  `KotRemark2` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
@@ -284,7 +287,8 @@ CREATE TABLE `tPpdQpdCodLedgAdjust` (
 CREATE TABLE `tPrnFinishTransfer` (
   `FgtNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FgtDate` DATETIME NULL
+  `FgtDate` DATETIME NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): FgtRemarks
@@ -296,12 +300,15 @@ CREATE TABLE `tPrnFinishTransferDetails` (
   `JcNo` VARCHAR(100) NULL,
   `FgtTransferQty` DECIMAL(18,3) NULL,
   `FgtRejectQty` DECIMAL(18,3) NULL,
-  `FgtProcessLossQty` DECIMAL(18,3) NULL
+  `FgtProcessLossQty` DECIMAL(18,3) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 CREATE TABLE `tPrnFormulationDetails` (
   `FrmPrdCode` VARCHAR(100) NULL,
-  `FrmQty` decimal(12,3) NULL
+  `FrmQty` decimal(12,3) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 CREATE TABLE `tPrnIssueDetails` (
@@ -309,12 +316,14 @@ CREATE TABLE `tPrnIssueDetails` (
   `IssBatchNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
   `IssReqQty` decimal(12,3) NULL,
-  `IssueQty` decimal(12,3) NULL
+  `IssueQty` decimal(12,3) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): JcMrCode
 CREATE TABLE `tPrnJobCard` (
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): JcProdRemarks1, JcProdRemarks2
@@ -323,20 +332,23 @@ CREATE TABLE `tPrnJobCardDetails` (
   `SoOrderNo` VARCHAR(100) NULL,
   `JcNo` VARCHAR(100) NULL,
   `JcQuantity` DECIMAL(18,3) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 CREATE TABLE `tPrnReturnDetails` (
   `RetPrdCode` VARCHAR(100) NULL,
   `RetBatchNo` VARCHAR(100) NULL,
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): StmRemarks1, StmRemarks2
 CREATE TABLE `tPrnSingleToMultiTransferDetails` (
   `StmBatchNo` VARCHAR(100) NULL,
   `StmPrdCode` VARCHAR(100) NULL,
-  `CompId` VARCHAR(100) NULL
+  `CompId` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- positional insert widths differ: 19 values (frmSaleHotel.10.cs, frmSaleHotel.3.cs, frmSaleHotel.5.cs, frmSaleHotel.8.cs, frmSaleHotel.9.cs), 20 values (ClassForAutoSync.cs, FrmPurchase.12.cs, frmPurReturn.cs, frmPurReturnManual.2.cs, frmPurchase.10.cs, frmPurchase.11.cs, frmPurchase.19.cs, frmSale.12.cs, frmSale.16.cs, frmSale.19.cs, frmSale.39.cs, frmSale.9.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.Designer.cs, frmStockIssue.2.cs, frmStockIssue.3.cs, frmStockReceive.3.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
@@ -969,7 +981,9 @@ CREATE TABLE `tRepIssue` (
 );
 
 CREATE TABLE `tRepIssueDetail` (
-  `RpiPrdCode` VARCHAR(100) NULL
+  `RpiPrdCode` VARCHAR(100) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- in the order of frmReplacementIssue's insert (SaveDetail); the received line's dates are dates,
@@ -2261,4 +2275,63 @@ CREATE TABLE `tRansact` (
   `Amount` VARCHAR(500) NULL,
   `UserCode` VARCHAR(500) NULL,
   `EntryTime` VARCHAR(500) NULL
+);
+
+-- Tables the code names only in the settings screen's year-data delete and year copy
+-- (frmSettings LstTables: `Delete from X Where CompId=… and FnYrCode=…`, `Insert Into … Select *`);
+-- no screen of the program writes them. The job issue's print picks by IssueNo.
+CREATE TABLE `tExcRepIssue` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tMfgCnvr` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tMfgCnvrDetail` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tMfgCnvrMainDetail` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tMfgConversion` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tPrnFormulation` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tPrnIssue` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `IssueNo` VARCHAR(20) NULL
+);
+
+CREATE TABLE `tPrnJobProcess` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tPrnReturn` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tPrnSingleToMultiTransfer` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tTaxRepIssue` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );

@@ -55,7 +55,14 @@ CREATE TABLE `tptBookingDocket` (
 CREATE TABLE `tptBookingDocketDelvDet` (
   `DocBookingNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  -- the docket's unloading report (UR), as the GR/LR register's delivered GRs read it
+  `DocUrNo` VARCHAR(20) NULL,
+  `DocUrDate` DATETIME NULL,
+  `DocUrUnLoadAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocUrDetenAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocUrDeducAmtShort` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `DocUrDeducAmtDiamage` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 -- the categories of a GR when more than one is booked (frmTptBookingDocket.3.cs)
@@ -79,7 +86,8 @@ CREATE TABLE `tptBookingRecvdDocketDelvDet` (
   `CompId` VARCHAR(100) NULL,
   `DorLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `DorCartage` DECIMAL(12,2) NOT NULL DEFAULT 0,
-  `DorOtherCharges` DECIMAL(12,2) NOT NULL DEFAULT 0
+  `DorOtherCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- the booking screen (frmTptBooking) writes it naming its columns; the program adds LhcNo …
@@ -349,11 +357,21 @@ CREATE TABLE `tptLrDetailVehBookSelf` (
   `Available` INT NOT NULL DEFAULT 1
 );
 
+-- money receipts: GSTR-1's B2B list (frmGSTR1B2B, company subtype ReceiptOnly) reads them by
+-- date; the receipt print picks one by MrcNo; the year-data delete and copy by CompId, FnYrCode
 CREATE TABLE `tptMoneyReceipt` (
   `LdgCode` VARCHAR(100) NULL,
   `MrcTaxCode` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `MrcGstType` varchar(20) NULL
+  `MrcGstType` varchar(20) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `MrcNo` VARCHAR(20) NULL,
+  `MrcDate` DATETIME NULL,
+  `MrcGRNo` VARCHAR(20) NULL,
+  `MrcTaxType` VARCHAR(20) NULL,
+  `MrcFreight` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `MrcTaxAmt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `MrcGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 -- added at run time (frmSettings): TpwrFromRange, TpwrToRange
@@ -613,7 +631,9 @@ CREATE TABLE `tptSaleLoaderDetail` (
   `tpSalNoOfDays` DECIMAL(12,2) NULL,
   `tpSalRate` DECIMAL(12,2) NULL,
   `tpSalProdRemarks` VARCHAR(100) NULL,
-  `tpSalAmount` DECIMAL(12,2) NULL
+  `tpSalAmount` DECIMAL(12,2) NULL,
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- added at run time (frmSettings): VehRepMaintExp, VehLabourExp, VehGuideExp, VehCashBank, VehChequeNo, VehChequeDate, VehExpectDelivery, VehAdvanceCashOnly, VehPodDate, VehArrivalDate, VehUnLoadingDate, VehGrNo, VehChargedWeight, VehPartyBillNo, VehNoOfCase, VehBillingOn, VehPayMode, VehDeleveryMode, VehChallanNo, VehToStn2, VehImpExpType, VehContainerNo, VehSealNo, VehChallan, VehCatCode, VehUntCode, VehFuelLdgCode, VehTripType, VehTripNo, VehLedgerEntryOn, VehOtherExpLdgCode, VehOwner, VehDriver
@@ -643,7 +663,8 @@ CREATE TABLE `tptVehBookingSelf` (
 
 -- added at run time (frmSettings): VehEMI, VehRoadTax, VehMaintenance, VehSpareParts, VehSparParLdgCode, InsurLdgCode, PermitLdgCode, TyreLdgCode, SalaryLdgCode, EmiLdgCode, FitnessLdgCode, RoadTaxLdgCode, MaintenLdgCode
 CREATE TABLE `tptVehOtherDetailSelf` (
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );
 
 -- modes of transport a GR can name (frmTptBookingDocket, when TptTransportModeInBoookingReqrd)
@@ -663,4 +684,28 @@ CREATE TABLE `tptCoverNote` (
 CREATE TABLE `tptCoverNoteDetails` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL
+);
+
+-- Tables the code names only in the settings screen's year-data delete and year copy
+-- (frmSettings LstTables: `Delete from X Where CompId=… and FnYrCode=…`, `Insert Into … Select *`);
+-- no screen of the program writes them. The supplementary invoice's print picks by SppInvoiceNo.
+CREATE TABLE `tptSupplementryInvoice` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `SppInvoiceNo` VARCHAR(20) NULL
+);
+
+CREATE TABLE `tptSupplementryInvoiceDetails` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tptTripManage` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
+);
+
+CREATE TABLE `tptTripManageDetail` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL
 );

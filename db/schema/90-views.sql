@@ -922,7 +922,7 @@ CREATE VIEW V_TptDocRecvdDeleveryRep AS
 SELECT tptBookingRecvdDocketDelvDet.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.tSchrRecvNo, tptDocChallanReceiveDetails.DorNoOfCase,
        tptDocChallanReceiveDetails.DorFreight, tptDocChallanReceiveDetails.DorDeleveryMode,
-       tptDocChallanReceiveDetails.DorPayMode, tptDocChallanReceiveDetails.FnYrCode,
+       tptDocChallanReceiveDetails.DorPayMode,
        tptDocChallanReceiveDetails.DorConsignee, tptDocChallanReceiveDetails.DorConsignor,
        tptDocChallanReceiveDetails.DorToStation, tptDocChallanReceiveDetails.DorCatCode,
        tptDocChallanReceiveDetails.DorUntCode, tptDocChallanReceiveDetails.DorFromStn,
@@ -938,3 +938,44 @@ SELECT tptBookingRecvdDocketDelvDet.*, tptDocChallanReceiveDetails.DorLrNo,
        tptDocChallanReceiveDetails.DorThrRecvNo
 FROM tptBookingRecvdDocketDelvDet
 JOIN tptDocChallanReceiveDetails ON tptDocChallanReceiveDetails.DorBookingNo = tptBookingRecvdDocketDelvDet.DorBookingNo;
+
+-- Prints that pick their rows only by the report's selection formula (RptSale, RptTransport,
+-- RptVouchers). Each holds its table's columns and the joins the code makes for that kind of row.
+
+-- a cover note, picked by CvnInvoiceNo
+CREATE VIEW V_TptCoverNote AS
+SELECT tptCoverNote.*
+FROM tptCoverNote;
+
+-- a money receipt, picked by MrcNo; its party and tax as GSTR-1's B2B list joins them
+CREATE VIEW V_TptMoneyReceipt AS
+SELECT tptMoneyReceipt.*, V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address,
+       V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State, V_ParMas.SttNo,
+       V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Pan,
+       V_ParMas.GSTNo, V_ParMas.GroupName, mTax.TaxName, mTax.TaxPer
+FROM tptMoneyReceipt
+LEFT JOIN V_ParMas ON tptMoneyReceipt.LdgCode = V_ParMas.LdgCode
+LEFT JOIN mTax ON tptMoneyReceipt.MrcTaxCode = mTax.TaxCode;
+
+-- a supplementary invoice, picked by SppInvoiceNo
+CREATE VIEW V_TptSuppleInvoiceRep AS
+SELECT tptSupplementryInvoice.*
+FROM tptSupplementryInvoice;
+
+-- a docket's unloading report, picked by DocUrNo: the docket (V_TptBookingDocket, with its party,
+-- stations, consignor and consignee) and the unloading figures of its delivery details, joined
+-- as the GR/LR register joins them (tptBookingDocket.DocBookingNo)
+CREATE VIEW V_TptDocUnloadingRep AS
+SELECT V_TptBookingDocket.*, tptBookingDocketDelvDet.DocUrNo, tptBookingDocketDelvDet.DocUrDate,
+       tptBookingDocketDelvDet.DocUrUnLoadAmt, tptBookingDocketDelvDet.DocUrDetenAmt,
+       tptBookingDocketDelvDet.DocUrDeducAmtShort, tptBookingDocketDelvDet.DocUrDeducAmtDiamage,
+       tptBookingDocketDelvDet.DocUrOthCharges, tptBookingDocketDelvDet.DocUrLoadingAmt,
+       tptBookingDocketDelvDet.DocUrExtraAmt
+FROM tptBookingDocketDelvDet
+JOIN V_TptBookingDocket ON V_TptBookingDocket.DocBookingNo = tptBookingDocketDelvDet.DocBookingNo
+ AND V_TptBookingDocket.CompId = tptBookingDocketDelvDet.CompId;
+
+-- a printing job's material issue, picked by IssueNo
+CREATE VIEW V_PrnJob_Issue AS
+SELECT tPrnIssue.*
+FROM tPrnIssue;

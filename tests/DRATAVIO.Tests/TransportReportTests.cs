@@ -277,6 +277,39 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GrLrRegister_ShowsDeliveredGrsWithTheirUnloadingReport()
+        {
+            Seed();
+            foreach (string s in new[] {
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocConsignee, DocConsignor, DocFromStn, DocToStn, DocUntCode, DocGrandTotal, DocChallan, DocDelevery, DocDeleveryDoneBy, DocArrivalDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK704', '2026-07-02', 'GR704', '2026-07-02', 'LDG95002', 'LDG95004', 'CON951', 'DST951', 'DST952', 'UNT951', 3000, '1', '1', 'SELF', '2026-07-04 10:00', '2026-07-05 09:30')",
+                "Insert into tptBookingDocketDelvDet (CompId, FnYrCode, DocBookingNo, DocUrNo, DocUrDate, DocUrLoadingAmt, DocUrUnLoadAmt, DocUrOthCharges, DocUrDeducAmtShort) values ('COID1001', 'FNY10001', 'BK704', 'UR704', '2026-07-05', 100, 50, 25, 40)",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchAdvanceVeh, tSchFeulPaid) values ('COID1001', 'FNY10001', 'CH704', '2026-07-03', 'LDG95001', 'LDG95003', 'DST952', 1200, 300, 200)",
+                "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH704', 'GR704')" })
+                GeneralClass.InsUpDeleCall(s);
+            var f = Open<frmTptGrLrRegister>();
+            try
+            {
+                C<DateTimePicker>(f, "dtpBillsFrom").Value = new DateTime(2026, 7, 1);
+                C<DateTimePicker>(f, "dtpBillsTo").Value = new DateTime(2026, 7, 31);
+                Call(f, "cbType_Leave", f, EventArgs.Empty);
+                C<ComboBox>(f, "cbType").SelectedIndex = 5;   // GR Which Delivered
+                C<ComboBox>(f, "cbParty").SelectedIndex = 0;
+                Answer(() => ((ICommon)f).SHOW());
+                var g = C<DataGridView>(f, "dgvList");
+                Assert.Equal(new[] { "1", "UR704", "05/07/2026", "GR704", "02/07/2026", "3000.00", "04/07/2026 10:00", "05/07/2026 09:30", "SELF",
+                    "  TPT PARTY", "CH704", "MH12 AB 1234", "", "TPT BROKER", "", "NAGPUR", "1200.00", "500.00", "175.00", "40.00" }, Row(g, 0));
+            }
+            finally
+            {
+                f.Close();
+                GeneralClass.InsUpDeleCall("Delete from tptDocChallanDetails Where tSchChallanNo='CH704'");
+                GeneralClass.InsUpDeleCall("Delete from tptDocChallan Where tSchChallanNo='CH704'");
+                GeneralClass.InsUpDeleCall("Delete from tptBookingDocketDelvDet Where DocBookingNo='BK704'");
+                GeneralClass.InsUpDeleCall("Delete from tptBookingDocket Where DocBookingNo='BK704'");
+            }
+        }
+
+        [Fact]
         public void VasuliRegister_ShowsJuneChallansWithVasuliAndTotals()
         {
             var f = Open<frmTptVasuliRegister>();
