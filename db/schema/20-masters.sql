@@ -142,8 +142,11 @@ CREATE TABLE mArea (
     Area varchar(100) NULL
 );
 
+-- a bundle's products (the sale and proforma screens' bundle lists read BprdCode, ProdQty)
 CREATE TABLE mBundleProdDet (
-    ProdCode varchar(20) NULL
+    ProdCode varchar(20) NULL,
+    BprdCode varchar(20) NULL,
+    ProdQty decimal(18,3) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE mBundleProduct (

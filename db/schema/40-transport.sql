@@ -138,7 +138,10 @@ CREATE TABLE `tptBookingRegister` (
   `VehType` VARCHAR(50) NULL,
   `ToStation` VARCHAR(10) NULL,
   `Consignee` VARCHAR(20) NULL,
-  `Consignor` VARCHAR(20) NULL
+  `Consignor` VARCHAR(20) NULL,
+  -- the labour of a booking, as the receipt/payment bill lists and the transport bill read it
+  `LabourTpt` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `LabourVeh` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 -- Column order follows the positional inserts (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs: 49 values;
