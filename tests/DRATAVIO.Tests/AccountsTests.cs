@@ -13,7 +13,7 @@ namespace DRATAVIO.Tests
     /// </summary>
     public class AccountsTests
     {
-        static T Open<T>() where T : Form, new()
+        internal static T Open<T>() where T : Form, new()
         {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
@@ -23,9 +23,9 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        static Control C(Form f, string name) => f.Controls.Find(name, true).Single();
+        internal static Control C(Form f, string name) => f.Controls.Find(name, true).Single();
 
-        static void Set(Form f, string name, object value)
+        internal static void Set(Form f, string name, object value)
         {
             var c = C(f, name);
             if (c is DateTimePicker d) d.Value = (DateTime)value;
@@ -35,7 +35,7 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
-        static void Call(Form f, string method, params object[] args) =>
+        internal static void Call(Form f, string method, params object[] args) =>
             Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
@@ -294,12 +294,12 @@ namespace DRATAVIO.Tests
         /// and paid 500 in cash on 12 May: the tPartyLedger rows the sale, purchase and receipt
         /// screens write (twelve values in their order).
         /// </summary>
-        static void Books()
+        internal static void Books()
         {
             Database.Ready();
             if (booksMade == Database.Made) return;
             booksMade = Database.Made;
-            foreach (var g in new[] { "ACG20001|SUNDRY DEBTORS|CURRENT ASSETS", "ACG20002|CASH-IN-HAND|CURRENT ASSETS", "ACG20003|SALES|REVENUE", "ACG20004|PURCHASE|REVENUE", "ACG20005|CURRENT ASSETS|" })
+            foreach (var g in new[] { "ACG20001|SUNDRY DEBTORS|CURRENT ASSETS", "ACG20002|CASH-IN-HAND|CURRENT ASSETS", "ACG20003|SALES|REVENUE", "ACG20004|PURCHASE|REVENUE", "ACG20005|CURRENT ASSETS|MAIN GROUPS" })
             {
                 var p = g.Split('|');
                 GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
@@ -322,9 +322,9 @@ namespace DRATAVIO.Tests
             GeneralClass.InsUpDeleCall("Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurGrandTotal) values ('COID1001', 1, 'P501', '2026-05-11', 'B88', '2026-05-09', 'LDG50001', 590)");
         }
 
-        static readonly DateTime May1 = new DateTime(2026, 5, 1), May31 = new DateTime(2026, 5, 31);
+        internal static readonly DateTime May1 = new DateTime(2026, 5, 1), May31 = new DateTime(2026, 5, 31);
 
-        static string[] Row(DataGridView g, int r, params int[] cols) => cols.Select(c => Convert.ToString(g.Rows[r].Cells[c].Value).Trim()).ToArray();
+        internal static string[] Row(DataGridView g, int r, params int[] cols) => cols.Select(c => Convert.ToString(g.Rows[r].Cells[c].Value).Trim()).ToArray();
 
         [Fact]
         public void PartyLedgerShowsTheRangeWithItsOpeningAndOpensTheReceipt()
@@ -385,6 +385,32 @@ namespace DRATAVIO.Tests
             var g = (DataGridView)C(f, "dgvDetail");
             var r = g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "GOPAL STORES")).Index;
             Assert.Equal(new[] { "190.00", "190.00  Dr", "LDG50001" }, Row(g, r, 3, 4, 5));
+            f.Close();
+        }
+}
+
+    /// <summary>
+    /// The balance sheet, on a database of its own: the books of AccountsTests (the sale,
+    /// purchase and receipt also feed that class's day summary, which expects none of them).
+    /// </summary>
+    public class BalanceSheetTests
+    {
+        [Fact]
+        public void BalanceSheetShowsTheBalancesForTheRangeAndOpensAGroup()
+        {
+            AccountsTests.Books();
+            var f = AccountsTests.Open<frmBalanceSheet>();
+            AccountsTests.Set(f, "dtpBillsFrom", AccountsTests.May1); AccountsTests.Set(f, "dtpBillsTo", AccountsTests.May31);
+            Dialogs.Answer(() => AccountsTests.Set(f, "cbFormatType", 0));
+            var g = (DataGridView)AccountsTests.C(f, "dgvDetail");
+            // debtors 100 + 1180 - 590 - 500 and cash 500, carried from the year's start to 31 May
+            Assert.Equal(new[] { "CURRENT ASSETS", "0", "690.00" }, AccountsTests.Row(g, 0, 0, 1, 2));
+            Assert.Equal("No Profit / No Loss", AccountsTests.Row(g, 1, 0)[0]);
+            Assert.Equal(new[] { "0", "690.00" }, new[] { "txtTotalDr", "txtTotalCr" }.Select(n => AccountsTests.C(f, n).Text));
+
+            g.CurrentCell = g.Rows[0].Cells[0];
+            AccountsTests.Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(new[] { "SUNDRY DEBTORS|0|190.00", "CASH-IN-HAND|0|500.00" }, Enumerable.Range(0, g.RowCount).Select(r => string.Join("|", AccountsTests.Row(g, r, 0, 1, 2))));
             f.Close();
         }
     }
