@@ -387,11 +387,13 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "190.00", "190.00  Dr", "LDG50001" }, Row(g, r, 3, 4, 5));
             f.Close();
         }
-}
+    }
 
     /// <summary>
     /// The balance sheet, on a database of its own: the books of AccountsTests (the sale,
     /// purchase and receipt also feed that class's day summary, which expects none of them).
+    /// Its Load puts the login's financial year into the date pickers (Open sets it as a login
+    /// does): without one the picker refuses 01/01/0001 and Mono's Show disposes the form.
     /// </summary>
     public class BalanceSheetTests
     {
