@@ -142,8 +142,11 @@ CREATE TABLE mArea (
     Area varchar(100) NULL
 );
 
+-- a bundle's products (the sale and proforma screens' bundle lists read BprdCode, ProdQty)
 CREATE TABLE mBundleProdDet (
-    ProdCode varchar(20) NULL
+    ProdCode varchar(20) NULL,
+    BprdCode varchar(20) NULL,
+    ProdQty decimal(18,3) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE mBundleProduct (
@@ -331,7 +334,6 @@ CREATE TABLE mPlace (
 CREATE TABLE mProduct (
     CompId varchar(8) NOT NULL,
     CatCode varchar(20) NULL,
-    KotPrdCode varchar(20) NULL,
     PrdCode varchar(20) NULL,
     ProdUsrCode varchar(20) NULL,
     PtyCode varchar(20) NULL,
@@ -381,7 +383,8 @@ CREATE TABLE mProduct (
 
 CREATE TABLE mProductBarCode (
     CompId varchar(8) NOT NULL,
-    PrdCode varchar(20) NULL
+    PrdCode varchar(20) NULL,
+    FnYrCode VARCHAR(8) NULL
 );
 
 CREATE TABLE mProductMode (
@@ -418,7 +421,10 @@ CREATE TABLE mSchCustomer (
 CREATE TABLE mStore (
     StorCode varchar(20) NULL,
     DcStore varchar(100) NULL,
-    Store varchar(100) NULL
+    Store varchar(100) NULL,
+    -- the restaurant's save takes the first store of type 'Counter' that is not a retailer's
+    StorType varchar(20) NULL,
+    StorRetailer varchar(1) NULL
 );
 
 CREATE TABLE mTransporter (
