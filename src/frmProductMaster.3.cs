@@ -98,12 +98,17 @@ namespace DRATAVIO
                 Num(txtMarginPer.Text), cbSchedule.Text.Trim(), rbtYes.Checked ? "True" : "False", txtBLLpl.Text.Trim(), txtMomentFee.Text.Trim(),
                 Num(txtReorderQty.Text), chkSerialReqrd.Checked ? "True" : "False", txtTarrif.Text.Trim(),
                 GeneralClass.FindCode("Select HsnCode from mHsn where HsnName='" + cbHsnCodes.Text.Trim().Replace("'", "''") + "'", "mHsn"),
-                Num(txtShelfLife.Text), cbStatus.Text.Trim() };
+                Num(txtShelfLife.Text), cbStatus.Text.Trim() == "" ? "Active" : cbStatus.Text.Trim(),
+                GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + cbExcise.Text.Trim().Replace("'", "''") + "'", "mExcise"),
+                cbExciseOn.Text, cbExciseMRPType.Text,
+                GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + cbExciseSale.Text.Trim().Replace("'", "''") + "'", "mExcise"),
+                cbExciseOnSale.Text, cbExciseMrpTypeSale.Text,
+                GeneralClass.FindCode("Select UntCode from mUnit where Unit='" + cbUnit2.Text.Trim().Replace("'", "''") + "'", "mUnit") };
         }
 
         private static decimal Num(string s) { decimal d; return decimal.TryParse(s, out d) ? d : 0; }
 
-        const string ProductColumns = "ProdUsrCode, Product, PackSize, UntCode, PtyCode, Generic, CompMkt, CompMfg, CatCode, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, RackNo, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnCode, ShelfLife, Status";
+        const string ProductColumns = "ProdUsrCode, Product, PackSize, UntCode, PtyCode, Generic, CompMkt, CompMfg, CatCode, TaxCode, TaxOn, TaxMrpType, TaxCodeS, TaxOnS, TaxMrpTypeS, PurcRate, SaleRate, MRP, MinQty, MaxQty, RackNo, QtyBox, QtyCase, Division, ProductMode, MinMarginPer, Schedule, Narcotic, BLLPL, MomentFee, ReorderQty, SerialNo, Tarrif, HsnCode, ShelfLife, PrdStatus, ExcCode, ExciseOn, ExciseMrpType, ExcCodeS, ExciseOnS, ExciseMrpTypeS, UntCode2";
 
         public void SAVE()
         {

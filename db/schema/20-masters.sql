@@ -156,8 +156,7 @@ CREATE TABLE mBundleProduct (
     BprdUsrCode varchar(20) NULL,
     BprdPackSize varchar(100) NULL,
     BprdSaleRate decimal(18,2) NOT NULL DEFAULT 0,
-    BundleProduct varchar(100) NULL,
-    Unit varchar(100) NULL
+    BundleProduct varchar(100) NULL
 );
 
 CREATE TABLE mConsignee (
@@ -372,7 +371,6 @@ CREATE TABLE mProduct (
     SerialNo varchar(10) NULL,
     Tarrif varchar(50) NULL,
     ShelfLife decimal(18,0) NOT NULL DEFAULT 0,
-    Status varchar(20) NULL,
     UntCode2 varchar(20) NULL,
     ExcCode varchar(20) NULL,
     ExciseOn varchar(20) NULL,

@@ -88,10 +88,23 @@ LEFT JOIN mBanks ON mLedger.BnkCode = mBanks.BnkCode;
 
 -- V_ProMas: the product with the names of its codes. Unit and HsnName are mUnit's and mHsn's (the
 -- code joins mProduct.UntCode = mUnit.UntCode and mProduct.HsnCode = mHsn.HsnCode and reads them
--- unqualified), and the stock screens read both, with RackNo, from this view.
+-- unqualified), and the stock screens read both, with RackNo, from this view. The product master
+-- (fillProductDetailforModify) reads columns 1 to 45 by position, so their order is its order:
+-- unit, type, company, category, purchase tax and excise as names, sale tax, sale excise and the
+-- second unit as codes; column 39 it does not read. The other columns follow, read by name.
 CREATE VIEW V_ProMas AS
-SELECT mProduct.*, mCompanyMkt.CompanyMkt, mProductType.ProductType, mTax.TaxName, mCategory.Category,
-       mExcise.ExciseName, mUnit.Unit, mHsn.HsnName
+SELECT mProduct.CompId, mProduct.PrdCode, mProduct.ProdUsrCode, mProduct.Product, mProduct.PackSize,
+       mUnit.Unit, mProductType.ProductType, mProduct.Generic, mCompanyMkt.CompanyMkt,
+       mProduct.CompMfg, mCategory.Category, mTax.TaxName, mProduct.TaxOn, mProduct.TaxMrpType,
+       mExcise.ExciseName, mProduct.ExciseOn, mProduct.ExciseMrpType, mProduct.PurcRate,
+       mProduct.SaleRate, mProduct.MRP, mProduct.MinQty, mProduct.MaxQty, mProduct.RackNo,
+       mProduct.QtyBox, mProduct.QtyCase, mProduct.TaxCodeS, mProduct.TaxOnS, mProduct.TaxMrpTypeS,
+       mProduct.ExcCodeS, mProduct.ExciseOnS, mProduct.ExciseMrpTypeS, mProduct.UntCode2,
+       mProduct.ProductMode, mProduct.Division, mProduct.MinMarginPer, mProduct.Schedule,
+       mProduct.Narcotic, mProduct.BLLPL, mProduct.MomentFee, mProduct.Cost, mProduct.ReorderQty,
+       mProduct.SerialNo, mProduct.Tarrif, mHsn.HsnName, mProduct.ShelfLife, mProduct.PrdStatus,
+       mProduct.CatCode, mProduct.PtyCode, mProduct.TaxCode, mProduct.UntCode, mProduct.CompMkt,
+       mProduct.ExcCode, mProduct.HsnCode, mProduct.BUNDLE, mProduct.MMM
 FROM mProduct
 LEFT JOIN mCompanyMkt ON mProduct.CompMkt = mCompanyMkt.ComMktCode
 LEFT JOIN mProductType ON mProduct.PtyCode = mProductType.PtyCode

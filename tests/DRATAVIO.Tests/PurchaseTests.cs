@@ -73,6 +73,26 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProductIsReopenedWithItsMasters()
+        {
+            PurchaseData();
+            GeneralClass.SelectionQuery("Insert into mCategory (CompId, CatCode, Category) values ('COID1001','CAT71001','TONIC')");
+            GeneralClass.SelectionQuery("Insert into mHsn (CompId, HsnCode, HsnName) values ('COID1001','HSN71001','3004')");
+            var f = Open<frmProductMaster>();
+            Set(f, "cbProduct", "ORSL"); Set(f, "txtPackSize", "200 ML"); Set(f, "cbUnit1", "STRIP");
+            Set(f, "cbCategory", "TONIC"); Set(f, "cbTax", "GST 12%"); Set(f, "cbHsnCodes", "3004"); Set(f, "txtRack", "R-12");
+            Call(f, "SAVE");
+            f.Close();
+            string code = One("Select PrdCode from mProduct Where Product='ORSL'");
+            // as the list's double-click opens it
+            f = Open<frmProductMaster>();
+            Call(f, "fillProductDetailforModify", code);
+            Assert.Equal(new[] { code, "ORSL", "200 ML", "STRIP", "TONIC", "GST 12%", "3004", "R-12", "Active" },
+                new[] { "txtCode", "cbProduct", "txtPackSize", "cbUnit1", "cbCategory", "cbTax", "cbHsnCodes", "txtRack", "cbStatus" }.Select(n => C(f, n).Text));
+            f.Close();
+        }
+
+        [Fact]
         public void ProductIsListed()
         {
             AddProduct("CETIRIZINE");
