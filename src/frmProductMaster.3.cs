@@ -83,27 +83,33 @@ namespace DRATAVIO
         {
             return new object[] {
                 txtProductCode.Text.Trim(), cbProduct.Text.Trim(), txtPackSize.Text.Trim(),
-                GeneralClass.FindCode("Select UntCode from mUnit where Unit='" + cbUnit1.Text.Trim().Replace("'", "''") + "'", "mUnit"),
-                GeneralClass.FindCode("Select PtyCode from mProductType where ProductType='" + cbType.Text.Trim().Replace("'", "''") + "'", "mProductType"),
+                Code("Select UntCode from mUnit where Unit=?", cbUnit1),
+                Code("Select PtyCode from mProductType where ProductType=?", cbType),
                 cbGeneric.Text.Trim(),
-                GeneralClass.FindCode("Select ComMktCode from mCompanyMkt where CompanyMkt='" + cbMkt.Text.Trim().Replace("'", "''") + "'", "mCompanyMkt"),
+                Code("Select ComMktCode from mCompanyMkt where CompanyMkt=?", cbMkt),
                 cbMfg.Text.Trim(),
-                GeneralClass.FindCode("Select CatCode from mCategory where Category='" + cbCategory.Text.Trim().Replace("'", "''") + "'", "mCategory"),
-                GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTax.Text.Trim().Replace("'", "''") + "'", "mTax"),
+                Code("Select CatCode from mCategory where Category=?", cbCategory),
+                Code("Select TaxCode from mTax where TaxName=?", cbTax),
                 cbTaxOn.Text, cbTaxMrpType.Text,
-                GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTaxSale.Text.Trim().Replace("'", "''") + "'", "mTax"),
+                Code("Select TaxCode from mTax where TaxName=?", cbTaxSale),
                 cbTaxOnSale.Text, cbTaxMrpTypeSale.Text,
                 Num(txtPurRate.Text), Num(txtSaleRate.Text), Num(txtMRP.Text), Num(txtMinQty.Text), Num(txtMaxQty.Text),
                 txtRack.Text.Trim(), Num(txtQtyInBox.Text), Num(txtQtyInCase.Text), cbDivision.Text.Trim(), cbProdMode.Text.Trim(),
                 Num(txtMarginPer.Text), cbSchedule.Text.Trim(), rbtYes.Checked ? "True" : "False", txtBLLpl.Text.Trim(), txtMomentFee.Text.Trim(),
                 Num(txtReorderQty.Text), chkSerialReqrd.Checked ? "True" : "False", txtTarrif.Text.Trim(),
-                GeneralClass.FindCode("Select HsnCode from mHsn where HsnName='" + cbHsnCodes.Text.Trim().Replace("'", "''") + "'", "mHsn"),
+                Code("Select HsnCode from mHsn where HsnName=?", cbHsnCodes),
                 Num(txtShelfLife.Text), cbStatus.Text.Trim() == "" ? "Active" : cbStatus.Text.Trim(),
-                GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + cbExcise.Text.Trim().Replace("'", "''") + "'", "mExcise"),
+                Code("Select ExcCode from mExcise where ExciseName=?", cbExcise),
                 cbExciseOn.Text, cbExciseMRPType.Text,
-                GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + cbExciseSale.Text.Trim().Replace("'", "''") + "'", "mExcise"),
+                Code("Select ExcCode from mExcise where ExciseName=?", cbExciseSale),
                 cbExciseOnSale.Text, cbExciseMrpTypeSale.Text,
-                GeneralClass.FindCode("Select UntCode from mUnit where Unit='" + cbUnit2.Text.Trim().Replace("'", "''") + "'", "mUnit") };
+                Code("Select UntCode from mUnit where Unit=?", cbUnit2) };
+        }
+
+        private string Code(string sql, ComboBox name)
+        {
+            DataTable dt = SelectionQuery(sql, name.Text.Trim());
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
         }
 
         private static decimal Num(string s) { decimal d; return decimal.TryParse(s, out d) ? d : 0; }
