@@ -37,7 +37,12 @@ namespace DRATAVIO
         {
             if (bill.Rows[0].Cells[0].Value == null)
                 throw new Exception("No Items Entered");
-            if (!modifying && GeneralClass.DataCheck("Select SalInvoiceNo from tSale where SalInvoiceNo='" + invoiceNo.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "))
+            if (modifying) return;
+            OleDbCommand cmd = new OleDbCommand("Select count(*) from tSale where SalInvoiceNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+            cmd.Parameters.AddWithValue("?", invoiceNo.Trim());
+            cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+            cmd.Parameters.AddWithValue("?", GeneralClass.FnYrCode);
+            if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
                 throw new Exception("This Bill No. is Already Entered");
         }
 
