@@ -34,8 +34,15 @@ namespace DRATAVIO.Tests
 
         public static void Ready()
         {
+            // Forms the last test left behind are finalized here, while no test thread draws:
+            // libgdiplus frees their fonts on Mono's finalizer thread, and doing that beside
+            // drawing corrupts its heap now and then.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Type testClass = TestClass();
             if (testClass == owner) { if (GeneralClass.con.State != ConnectionState.Open) GeneralClass.con.Open(); return; }
+            foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                f.Dispose();   // forms the previous test class left open, so few are left at shutdown
             ProgramState();
             if (Environment.GetEnvironmentVariable("DRATAVIO_DB_PORT") == null)
                 Environment.SetEnvironmentVariable("DRATAVIO_DB_PORT", "3307");
