@@ -1,6 +1,6 @@
 -- The rows a first login needs: user ADMIN (password ADMIN), one company, its financial year
 -- 2026-04-01 .. 2027-03-31 and that year's settings rows. Settings columns not named here take
--- the defaults the program's own ALTER statements give them (95-program-updates.sql), which
+-- the defaults the program's own ALTER statements give them (85-program-updates.sql), which
 -- are the values a new company starts with.
 
 INSERT INTO UserMaster (usrId, UserName, UsrPassword) VALUES ('USR10001', 'ADMIN', 'ADMIN');

@@ -1,7 +1,7 @@
 -- Company, users, rights, financial years, settings (mCtrl…), series, states and other
 -- control tables. The settings tables hold only the columns that come before the ones the
 -- program adds itself (frmLoginFormNew.DBalterForCtrlandCompany, frmSettings DBalter /
--- MakeFinYear); those are added in the program's order by 95-program-updates.sql.
+-- MakeFinYear); those are added in the program's order by 85-program-updates.sql.
 
 CREATE TABLE Company (
     CompID varchar(8) NOT NULL PRIMARY KEY,

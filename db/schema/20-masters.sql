@@ -1,6 +1,6 @@
 -- Masters (m*): columns as the code reads and writes them. Where the code inserts without a
 -- column list, the order is that insert's order, up to the columns the program adds itself
--- (95-program-updates.sql adds those after, in its own order).
+-- (85-program-updates.sql adds those after, in its own order).
 
 -- Insert into mTax values (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, Form, + 9 added)
 CREATE TABLE mTax (

@@ -35,7 +35,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         public virtual string ResourceName { get { return fileName; } set { fileName = value; } }
         public virtual bool NewGenerator { get; set; }
         public virtual string FullResourceName { get; set; }
-        public string FileName { get { return fileName; } set { fileName = value; } }
         internal DataSet Data;
 
         /// <summary>Keeps the layout file's name; the layout itself is not read (it may not be there).</summary>
@@ -88,17 +87,7 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class Tables : IEnumerable
     {
         private readonly List<Table> list = new List<Table>();
-        public int Count { get { return list.Count; } }
         public Table this[int index] { get { while (list.Count <= index) list.Add(new Table()); return list[index]; } }
-        public Table this[string name]
-        {
-            get
-            {
-                var t = list.Find(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
-                if (t == null) { t = new Table { Name = name }; list.Add(t); }
-                return t;
-            }
-        }
         public IEnumerator GetEnumerator() { if (list.Count == 0) list.Add(new Table()); return list.GetEnumerator(); }
     }
 
@@ -118,7 +107,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class FormulaFieldDefinitions : IEnumerable
     {
         internal readonly List<FormulaFieldDefinition> List = new List<FormulaFieldDefinition>();
-        public int Count { get { return List.Count; } }
         public FormulaFieldDefinition this[string name]
         {
             get
@@ -128,7 +116,6 @@ namespace CrystalDecisions.CrystalReports.Engine
                 return f;
             }
         }
-        public FormulaFieldDefinition this[int index] { get { while (List.Count <= index) List.Add(new FormulaFieldDefinition { Name = "Formula" + (List.Count + 1) }); return List[index]; } }
         public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
     }
 
@@ -143,16 +130,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         public Sections Sections { get; } = new Sections();
     }
 
-    public class Sections : IEnumerable
+    public class Sections
     {
         private readonly List<Section> list = new List<Section>();
-        public Section this[int index] { get { while (list.Count <= index) list.Add(new Section { Name = "Section" + (list.Count + 1) }); return list[index]; } }
-        public int Count { get { return list.Count; } }
-        public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+        public Section this[int index] { get { while (list.Count <= index) list.Add(new Section()); return list[index]; } }
     }
 
     public class Section
     {
-        public string Name { get; set; }
     }
 }

@@ -48,13 +48,10 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbooks
     {
         private readonly Application app;
-        private readonly List<Workbook> list = new List<Workbook>();
         internal Workbooks(Application app) { this.app = app; }
         public Workbook Add(object template)
         {
-            var wb = new Workbook(app);
-            list.Add(wb);
-            return wb;
+            return new Workbook(app);
         }
         /// <summary>Opens a workbook to be written and saved again under the same name.</summary>
         public Workbook Open(string Filename, params object[] rest)
@@ -69,11 +66,9 @@ namespace Microsoft.Office.Interop.Excel
     {
         internal Workbook(Application app)
         {
-            Application = app;
             Worksheets = new Sheets(this);
             app.Active = Worksheets.get_Item(1) as Worksheet;
         }
-        public Application Application { get; private set; }
         public Sheets Worksheets { get; private set; }
         internal string FileName;
 
@@ -227,7 +222,6 @@ namespace Microsoft.Office.Interop.Excel
                         sheet.Set(row + i, col + j, block[i, j]);
             }
         }
-        public object Value { get { return Value2; } set { Value2 = value; } }
         public Font Font { get; } = new Font();
         public Range EntireRow { get { return this; } }
         public object NumberFormat { get; set; }

@@ -155,11 +155,13 @@ namespace System.Data.OleDb
         private readonly OleDbConnection connection;
         internal readonly MySqlTransaction Inner;
         internal OleDbTransaction(OleDbConnection connection, MySqlTransaction inner) { this.connection = connection; Inner = inner; }
-        public new OleDbConnection Connection => connection;
-        protected override DbConnection DbConnection => connection;
+        private bool ended;
+        // As SQL Server's, a transaction that is committed or rolled back has no connection.
+        public new OleDbConnection Connection => ended ? null : connection;
+        protected override DbConnection DbConnection => Connection;
         public override IsolationLevel IsolationLevel => Inner.IsolationLevel;
-        public override void Commit() { Inner.Commit(); connection.Current = null; }
-        public override void Rollback() { Inner.Rollback(); connection.Current = null; }
+        public override void Commit() { Inner.Commit(); connection.Current = null; ended = true; }
+        public override void Rollback() { Inner.Rollback(); connection.Current = null; ended = true; }
     }
 
     /// <summary>A database error, carrying MariaDB's message.</summary>

@@ -121,8 +121,6 @@ namespace System.Data.OleDb
             // SELECT TOP n ... becomes ... LIMIT n.
             m = Regex.Match(s, @"^(\s*select\s+(?:distinct\s+)?)top\s+(\d+)\s+(.*?)(\s*)$", I);
             if (m.Success) s = m.Groups[1].Value + m.Groups[3].Value + " LIMIT " + m.Groups[2].Value + m.Groups[4].Value;
-            // mSeries.Starting: a reserved word in MariaDB, a plain name in SQL Server.
-            s = Regex.Replace(s, @"(?<![\w\[.`])starting(?![\w\]`])", "[Starting]", I);
             s = SelectAliases(s);
             s = Expr(s);
             // starting (mSeries.Starting) is a plain name in SQL Server but a reserved word in MariaDB.

@@ -30,20 +30,11 @@ namespace Microsoft.VisualBasic.PowerPacks
     }
 }
 
+// The printing namespaces, which the code imports but whose classes it does not use.
 namespace Microsoft.VisualBasic.PowerPacks.Printing
 {
-    /// <summary>Prints a form: here it does nothing, as no printer is at hand.</summary>
-    public class PrintForm : System.ComponentModel.Component
-    {
-        public Form Form { get; set; }
-        public void Print() { }
-    }
 }
 
 namespace Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6
 {
-    /// <summary>The VB6 printer object: no printer is at hand, so it keeps nothing.</summary>
-    public class Printer
-    {
-    }
 }

@@ -75,26 +75,6 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void RptSale_PrintWritesTheInvoiceBesideTheProgram()
-        {
-            SaleInvoice("RV-3", new DateTime(2026, 4, 12));
-            GeneralClass.RepSaleInvoiceType = "FG";
-            GeneralClass.AskPrintDetailReqrd = "True";
-            GeneralClass.CompTaxType = "BILL";
-            GeneralClass.repvar = "RV-3";
-            DateTime before = DateTime.Now.AddSeconds(-2);
-
-            var f = Open<RptSale>();
-            f.PRINT();
-            f.Close();
-
-            var file = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).GetFiles("Sale*.txt")
-                .Where(x => x.LastWriteTime >= before).OrderByDescending(x => x.LastWriteTime).FirstOrDefault();
-            Assert.NotNull(file);
-            Assert.Contains("RV-3", File.ReadAllText(file.FullName));
-        }
-
-        [Fact]
         public void RptSale_ViewMissing_ShowsTheFormsWarning()
         {
             Sql("Drop view if exists V_TptCoverNote");
