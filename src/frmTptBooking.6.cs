@@ -30,6 +30,24 @@ namespace DRATAVIO
             return GeneralClass.SelectionQuery(query);
         }
 
+        /// <summary>sql on the program's connection, its '?' marks bound in order to values.</summary>
+        DataTable Query(string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            for (int i = 0; i < values.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
+        /// <summary>The first row's first value as text, or "" when there is no row or it is NULL (as GeneralClass.FindCode).</summary>
+        string FirstValue(string sql, params object[] values)
+        {
+            DataTable dt = Query(sql, values);
+            return dt.Rows.Count == 0 || dt.Rows[0][0] is DBNull ? "" : dt.Rows[0][0].ToString();
+        }
+
         /// <summary>The ledger screen hands a booking number to this form through its jif event.</summary>
         void starteventclickbutton()
         {
@@ -38,8 +56,7 @@ namespace DRATAVIO
 
         private void fillBookingNos()
         {
-            SQL = " Select BookingNo from tptBookingRegister Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' order by BookingNo Desc ";
-            DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable dt1 = Query(" Select BookingNo from tptBookingRegister Where CompId=? and FnYrCode=? order by BookingNo Desc ", GeneralClass.CompID, GeneralClass.FnYrCode);
             cbBookingNo.DataSource = (from DataRow dr in dt1.AsEnumerable() select dr["BookingNo"].ToString()).ToList();
             cbBookingNo.Text = null;
         }
@@ -54,7 +71,7 @@ namespace DRATAVIO
             cbCashBank.Items.Clear();
             foreach (DataRow r in dtCashBank.Rows) cbCashBank.Items.Add(r["Party"].ToString());
 
-            dtConsignor = GeneralClass.SelectionQuery(" Select ConCode, ConName, ConAdd1, ConPhone, ConTinNo from mConsignee Where CompId='" + GeneralClass.CompID + "' Order by ConName ");
+            dtConsignor = Query(" Select ConCode, ConName, ConAdd1, ConPhone, ConTinNo from mConsignee Where CompId=? Order by ConName ", GeneralClass.CompID);
             dtConsignee = dtConsignor;
             cbConsignor.Items.Clear(); cbConsignee.Items.Clear();
             cbConsignor.Items.Add(""); cbConsignee.Items.Add("");
@@ -100,7 +117,7 @@ namespace DRATAVIO
             // Booking numbers run "BK100001", "BK100002", … within the company.
             cbBookingNo.DataSource = null;
             cbBookingNo.DropDownStyle = ComboBoxStyle.DropDown;
-            string last = GeneralClass.FindCode(" Select right(max(BookingNo),6) from tptBookingRegister Where CompId='" + GeneralClass.CompID + "' ", "tptBookingRegister");
+            string last = FirstValue(" Select right(max(BookingNo),6) from tptBookingRegister Where CompId=? ", GeneralClass.CompID);
             int n = last.Trim() == "" ? 100001 : Convert.ToInt32(last) + 1;
             cbBookingNo.Text = "BK" + n;
             cbBookingNo.Enabled = false;
@@ -132,10 +149,10 @@ namespace DRATAVIO
                     DialogResult dr = MessageBox.Show("Are you sure to Save ? ", "Confirm for Save ", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
-                        PartyCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + SqlText(txtTransporter.Text) + "' ", "mLedger");
-                        VehCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + SqlText(txtVehicleNo.Text) + "' ", "mLedger");
-                        FromStnCode = GeneralClass.FindCode("Select DstCode from mDistrict Where District='" + SqlText(txtFromStation.Text) + "' ", "mDistrict");
-                        ToStnCode = GeneralClass.FindCode("Select DstCode from mDistrict Where District='" + SqlText(txtToStation.Text) + "' ", "mDistrict");
+                        PartyCode = FirstValue("Select LdgCode from mLedger Where Party=? ", txtTransporter.Text);
+                        VehCode = FirstValue("Select LdgCode from mLedger Where Party=? ", txtVehicleNo.Text);
+                        FromStnCode = FirstValue("Select DstCode from mDistrict Where District=? ", txtFromStation.Text);
+                        ToStnCode = FirstValue("Select DstCode from mDistrict Where District=? ", txtToStation.Text);
                         if (cbBroker.Text.Trim() != "")
                             BrokCode = (from r in dtBrokers.AsEnumerable() where r["Party"].ToString() == cbBroker.Text select r["LdgCode"].ToString()).First();
                         CashCode = GeneralClass.CashSaleLedgerCode;

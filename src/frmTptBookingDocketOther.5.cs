@@ -55,25 +55,22 @@ namespace DRATAVIO
             cbCashBank.Items.Clear();
             foreach (DataRow r in dtCashBank.Rows) cbCashBank.Items.Add(r["Party"].ToString());
 
-            SQL = " Select CatCode, Category from mCategory Where CompId='" + GeneralClass.CompID + "' Order by Category ";
-            dtCategorys = GeneralClass.SelectionQuery(SQL);
+            dtCategorys = Query(" Select CatCode, Category from mCategory Where CompId=? Order by Category ", GeneralClass.CompID);
             cbCategory.Items.Clear();
             foreach (DataRow r in dtCategorys.Rows) cbCategory.Items.Add(r["Category"].ToString());
             if (cbCategory.Items.Count > 0) cbCategory.SelectedIndex = 0;
 
             if (GeneralClass.JointMastersReqrd == "True")
-                SQL = " Select Unit, UntCode from mUnit Where CompId='" + GeneralClass.CompID + "' Order by Unit ";
+                dtUnits = Query(" Select Unit, UntCode from mUnit Where CompId=? Order by Unit ", GeneralClass.CompID);
             else
-                SQL = " Select Unit, UntCode from mUnit Order by Unit ";
-            dtUnits = GeneralClass.SelectionQuery(SQL);
+                dtUnits = Query(" Select Unit, UntCode from mUnit Order by Unit ");
             cbUnit.Items.Clear();
             foreach (DataRow r in dtUnits.Rows) cbUnit.Items.Add(r["Unit"].ToString());
 
             if (GeneralClass.JointMastersReqrd == "True")
-                SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' and CompId='" + GeneralClass.CompID + "' Order by TaxName ";
+                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' and CompId=? Order by TaxName ", GeneralClass.CompID);
             else
-                SQL = " Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' Order by TaxName ";
-            dtTax = GeneralClass.SelectionQuery(SQL);
+                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' Order by TaxName ");
             cbTax.Items.Clear();
             foreach (DataRow r in dtTax.Rows) cbTax.Items.Add(r["TaxName"].ToString());
 
@@ -90,8 +87,7 @@ namespace DRATAVIO
 
         private void fillBookingNos()
         {
-            SQL = " Select DocBookingNo from tptBookingDocket Where DocBookType='OTHER' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' order by DocBookingNo Desc ";
-            DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable dt1 = Query(" Select DocBookingNo from tptBookingDocket Where DocBookType='OTHER' and CompId=? and FnYrCode=? order by DocBookingNo Desc ", GeneralClass.CompID, GeneralClass.FnYrCode);
             cbBookingNo.DataSource = (from DataRow dr in dt1.AsEnumerable() select dr["DocBookingNo"].ToString()).ToList();
             cbBookingNo.Text = null;
         }
@@ -121,8 +117,8 @@ namespace DRATAVIO
                 throw new ArgumentException("To Station Not Selected");
             // the consignor is a consignee-master name and the consignee a ledger party, as
             // fillBookedEntry reads them back
-            ConsignorCode = GeneralClass.FindCode("Select ConCode from mConsignee Where ConName='" + txtConsignor.Text.Trim().Replace("'", "''") + "' ", "mConsignee");
-            ConsigneeCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + txtConsignee.Text.Trim().Replace("'", "''") + "' ", "mLedger");
+            ConsignorCode = FirstValue("Select ConCode from mConsignee Where ConName=? ", txtConsignor.Text.Trim()) ?? "";
+            ConsigneeCode = FirstValue("Select LdgCode from mLedger Where Party=? ", txtConsignee.Text.Trim()) ?? "";
             if (txtConsignor.Text.Trim() == "" || ConsignorCode == "")
                 throw new ArgumentException("Consignor Not Selected");
             if (txtConsignee.Text.Trim() == "" || ConsigneeCode == "")
@@ -131,15 +127,33 @@ namespace DRATAVIO
                 throw new ArgumentException("Enter G.R. No.");
             if (!StatusCheck)
             {
-                SQL = " Select DocBookingNo from tptBookingDocket Where DocBookingNo='" + cbBookingNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
-                if (GeneralClass.DataCheck(SQL))
+                if (FirstValue(" Select DocBookingNo from tptBookingDocket Where DocBookingNo=? and CompId=? ", cbBookingNo.Text, GeneralClass.CompID) != null)
                     throw new ArgumentException("This Booking No. is Already Saved");
-                SQL = " Select DocBookingNo from tptBookingDocket Where DocLrNo='" + txtGRNo.Text.Trim().Replace("'", "''") + "' and DocBookType='OTHER' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                if (GeneralClass.DataCheck(SQL))
+                if (FirstValue(" Select DocBookingNo from tptBookingDocket Where DocLrNo=? and DocBookType='OTHER' and CompId=? and FnYrCode=? ", txtGRNo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode) != null)
                     throw new ArgumentException("This G.R.No. is Already Saved");
             }
             if (dtpBookingDate.Value < GeneralClass.FinYrSt || dtpBookingDate.Value > GeneralClass.FinyrEnd)
                 throw new ArgumentException("Booking Date is Out of Financial Year ! Can't Save !!");
+        }
+
+        /// <summary>sql on the program's connection, its '?' marks bound in order to values.</summary>
+        private DataTable Query(string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            AddParams(cmd, values);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
+        /// <summary>
+        /// The first row's first value as text, or null when there is no row or it is NULL (as
+        /// GeneralClass.FindCode gives "" and GeneralClass.DataCheck false for them).
+        /// </summary>
+        private string FirstValue(string sql, params object[] values)
+        {
+            DataTable dt = Query(sql, values);
+            return dt.Rows.Count == 0 || dt.Rows[0][0] is DBNull ? null : dt.Rows[0][0].ToString();
         }
     }
 }

@@ -77,7 +77,10 @@ namespace DRATAVIO
                         return;
 
                     PartyCode = "";
-                    DataTable dt = GeneralClass.SelectionQuery(" Select LdgCode, CrDays, BalanceType, SttNo from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where Party='" + txtParty.Text.Replace("'", "''") + "' ");
+                    OleDbCommand cmdParty = new OleDbCommand(" Select LdgCode, CrDays, BalanceType, SttNo from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where Party=? ", GeneralClass.con);
+                    AddParams(cmdParty, txtParty.Text);
+                    DataTable dt = new DataTable();
+                    new OleDbDataAdapter(cmdParty).Fill(dt);
                     if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != "")
                     {
                         PartyCode = dt.Rows[0][0].ToString();

@@ -76,7 +76,14 @@ namespace DRATAVIO
                 throw new Exception("No Product Added");
             if (dtpInwardDate.Value < GeneralClass.FinYrSt || dtpInwardDate.Value > GeneralClass.FinyrEnd)
                 throw new Exception("Date is Out of Financial Year ! Can't Save !!");
-            OtherCode = cbOther.Text.Trim() == "" ? "" : GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + cbOther.Text.Replace("'", "''") + "'", "mLedger");
+            OtherCode = "";
+            if (cbOther.Text.Trim() != "")
+            {
+                OleDbCommand cmdOther = new OleDbCommand("Select LdgCode from mLedger Where Party=?", GeneralClass.con);
+                SetParams(cmdOther, cbOther.Text);
+                // the first row's code, "" when there is none (as GeneralClass.FindCode)
+                OtherCode = Convert.ToString(cmdOther.ExecuteScalar());
+            }
             TaxType = GeneralClass.MainCompanyStateNo.Equals(StateNo) ? "Local" : "Central";
         }
 
@@ -94,7 +101,10 @@ namespace DRATAVIO
                     if (Convert.ToBoolean(dr["OpSave"]) == false)
                         throw new Exception("You Are Not Authorised To Use This Option");
                 }
-                DataTable dtParty = GeneralClass.SelectionQuery(" Select LdgCode, SttNo from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where Party='" + txtParty.Text.Replace("'", "''") + "' ");
+                OleDbCommand cmdParty = new OleDbCommand(" Select LdgCode, SttNo from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where Party=? ", GeneralClass.con);
+                SetParams(cmdParty, txtParty.Text);
+                DataTable dtParty = new DataTable();
+                new OleDbDataAdapter(cmdParty).Fill(dtParty);
                 CodeParty = "";
                 if (dtParty.Rows.Count > 0 && dtParty.Rows[0][0].ToString() != "")
                 {
