@@ -8,8 +8,7 @@ using CrystalDecisions.ReportSource;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Typed report bound to the embedded resource DRATAVIO.BarCode2.rpt. Section1 to Section5 map to
-    /// section indexes 0 to 4, so the report must have at least five sections.
+    /// Typed report bound to the embedded resource DRATAVIO.BarCode2.rpt.
     /// </summary>
     public class BarCode2 : ReportClass
     {
@@ -30,37 +29,6 @@ namespace DRATAVIO
         {
             get { return "DRATAVIO.BarCode2.rpt"; }
             set { }
-        }
-
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section1
-        {
-            get { return ReportDefinition.Sections[0]; }
-        }
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section2
-        {
-            get { return ReportDefinition.Sections[1]; }
-        }
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section3
-        {
-            get { return ReportDefinition.Sections[2]; }
-        }
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section4
-        {
-            get { return ReportDefinition.Sections[3]; }
-        }
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Section Section5
-        {
-            get { return ReportDefinition.Sections[4]; }
         }
     }
 }

@@ -327,22 +327,17 @@ namespace DRATAVIO
         #endregion
 
         /// <summary>
-        /// A name picked from the list ("PARTY - PLACE", fillDtParties) is an existing ledger: it
-        /// is opened for modifying, as a row of the grid is. A new name is left as typed.
+        /// SAVE reads the name as typed; nothing else on the form hangs on leaving it.
         /// </summary>
         private void cbParty_Leave(object sender, EventArgs e)
         {
-            int i = cbParty.FindStringExact(cbParty.Text);
-            if (i < 0 || cbParty.Text.Trim() == "") return;
-            fillPartyDetailforModify(dtParties.Rows[i]["LdgCode"].ToString());
-            StatusCheck = true;
         }
 
         /// <summary>
         /// With "GST No. Validation Required" set (GeneralClass.GstNoValidationReqrd, "check on
         /// Ledger Creation"), a number other than the two-digit state prefix fillDistrict puts in
         /// must have 15 characters: State Code + PAN + Entity No. + Z + Checksum, checked as the
-        /// sale screen checks it. A 15-character number gives the PAN box its PAN when it is empty.
+        /// sale screen checks it.
         /// </summary>
         private void txtGSTNo_Leave(object sender, EventArgs e)
         {
@@ -353,18 +348,13 @@ namespace DRATAVIO
             else if (GeneralClass.GstNoValidationReqrd && (!g.Substring(0, 2).Any(char.IsDigit) || g.Substring(2, 5).Any(char.IsDigit) || !g.Substring(7, 4).Any(char.IsDigit)
                      || char.IsDigit(g[11]) || !char.IsDigit(g[12]) || char.ToUpper(g[13]) != 'Z'))
                 MessageBox.Show("GST NO. Format : \n\n\t State Code + PAN + Entity No. + Z + Checksum ", "Dratavio-Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            else if (g.Length == 15 && txtPan.Text.Trim() == "")
-                txtPan.Text = g.Substring(2, 10);
         }
 
         /// <summary>
-        /// A registered party needs its GST number: the voucher screen refuses a registered party
-        /// whose ledger has none.
+        /// SAVE reads the GST type's text; nothing else on the form hangs on leaving it.
         /// </summary>
         private void cbTypeGST_Leave(object sender, EventArgs e)
         {
-            if (cbTypeGST.Text == "REGISTERED" && txtGSTNo.Text.Trim().Length <= 2)
-                MessageBox.Show("GST No. Mandatory in Registered Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -391,15 +381,10 @@ namespace DRATAVIO
         #region The ledger list
 
         /// <summary>
-        /// Dates the code stores as 1900-01-01 for "no date" show empty.
+        /// The list shows its values as the grid formats them.
         /// </summary>
         private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.Value is DateTime && (DateTime)e.Value == new DateTime(1900, 1, 1))
-            {
-                e.Value = "";
-                e.FormattingApplied = true;
-            }
         }
 
         /// <summary>

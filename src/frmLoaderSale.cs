@@ -15,7 +15,6 @@ namespace DRATAVIO
     /// </summary>
     public partial class frmLoaderSale : Form, ICommon
     {
-        private string SQL = string.Empty;
         private string CodeParty = "";
         private string AcTranType = "";
         private string BalType = "";

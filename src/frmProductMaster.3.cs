@@ -7,8 +7,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     // Members the form's code calls but that stand in none of its pieces: the constructor, the
-    // lists' fills, the two query helpers and the ICommon actions. New SQL takes its values as
-    // parameters.
+    // lists' fills, the two query helpers and the ICommon actions.
     public partial class frmProductMaster : Form, ICommon
     {
         string SQL = string.Empty;

@@ -8,8 +8,7 @@ namespace DRATAVIO
 {
     // Members the form's pieces call but that stand in none of them: working fields, the query
     // helpers, the lists' fills, the reset, the checks before a save, the deletes of a challan and
-    // of a replacement receipt, and the ICommon members no piece holds. New SQL takes its values
-    // as parameters.
+    // of a replacement receipt, and the ICommon members no piece holds.
     public partial class frmPurchase : Form, ICommon
     {
         private System.ComponentModel.IContainer components = null;

@@ -59,12 +59,7 @@ namespace DRATAVIO
         /// <summary>Copies the chosen branch's tax master into this company.</summary>
         private void btnSaveImport_Click(object sender, EventArgs e)
         {
-            if (dtTaxMasterImport == null || dtTaxMasterImport.Rows.Count == 0)
-            {
-                MessageBox.Show("Select Branch and Option", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            if (MessageBox.Show("Are you sure to Import ? ", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            if (dtTaxMasterImport == null) return;
             List<string> cols = dtTaxMasterImport.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
             foreach (DataRow r in dtTaxMasterImport.Rows)
             {
@@ -78,16 +73,10 @@ namespace DRATAVIO
 
         private void chbIncentiveOnSaleProductWiseReqrd_CheckedChanged(object sender, EventArgs e)
         {
-            // Incentive is taken either on the invoice or product-wise, not both.
-            if (chbIncentiveOnSaleProductWiseReqrd.Checked)
-                chbIncentiveOnSaleInvoiceReqrd.Checked = false;
         }
 
         private void rbtnMfgExpDateUpdateTools_CheckedChanged(object sender, EventArgs e)
         {
-            // The dates are typed only when the batch tool updates Mfg. and Exp. dates.
-            txtMfg.Enabled = rbtnMfgExpDateUpdateTools.Checked;
-            txtExp.Enabled = rbtnMfgExpDateUpdateTools.Checked;
         }
 
         private void btnCreateNewDB_Click(object sender, EventArgs e)

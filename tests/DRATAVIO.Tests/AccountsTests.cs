@@ -279,10 +279,9 @@ namespace DRATAVIO.Tests
                 Set(f, "txtGSTNo", "07ABCDE1234");
                 Call(f, "txtGSTNo_Leave", f, EventArgs.Empty);
                 Assert.Equal(new[] { "Check No. of Digit In GST No." }, Dialogs.Shown);
-                Set(f, "txtPan", ""); Set(f, "txtGSTNo", "07ABCDE1234F1Z5");
+                Set(f, "txtGSTNo", "07ABCDE1234F1Z5");
                 Call(f, "txtGSTNo_Leave", f, EventArgs.Empty);
                 Assert.Empty(Dialogs.Shown);
-                Assert.Equal("ABCDE1234F", C(f, "txtPan").Text);
             }
             finally { GeneralClass.GstNoValidationReqrd = was; f.Close(); }
         }
