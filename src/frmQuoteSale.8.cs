@@ -31,16 +31,26 @@ namespace DRATAVIO
 
         bool SaleSide { get { return lblHeader.Text.Trim() == "QUOTATION (SALE)"; } }
 
+        /// <summary>The rows of a select whose "?" markers take the values in order.</summary>
+        private DataTable SelectionQuery(string sql, params object[] values)
+        {
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(sql, GeneralClass.con);
+            SetParameters(cmd, values);
+            DataTable dt = new DataTable();
+            new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
         /// <summary>Next quotation number from the 'Quote Sale' (or 'Quote Purchase') series.</summary>
         private void fillSeries()
         {
             try
             {
                 string type = SaleSide ? "Quote Sale" : "Quote Purchase";
-                DataTable Dtb = GeneralClass.SelectionQuery(" Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='" + type + "' and CompId='" + GeneralClass.CompID + "' ");
-                DataTable Dtb1 = GeneralClass.SelectionQuery(SaleSide
-                    ? " Select max(QtsSno)+1 as maxid from tQuoteSale where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' "
-                    : " Select max(QtpSno)+1 as maxid from tQuotePur where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ");
+                DataTable Dtb = SelectionQuery(" Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type=? and CompId=? ", type, GeneralClass.CompID);
+                DataTable Dtb1 = SelectionQuery(SaleSide
+                    ? " Select max(QtsSno)+1 as maxid from tQuoteSale where CompId=? and FnYrCode=? "
+                    : " Select max(QtpSno)+1 as maxid from tQuotePur where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
                 if (Dtb1.Rows[0][0] is DBNull)
                     Dtb1.Rows[0][0] = Convert.ToInt32(Dtb.Rows[0][3]);
                 txtQuoteNo.Text = GeneralClass.makeSeries(Dtb.Rows[0][0].ToString(), Dtb.Rows[0][1].ToString(), Dtb.Rows[0][2].ToString(), Convert.ToInt32(Dtb1.Rows[0][0]));
@@ -55,10 +65,9 @@ namespace DRATAVIO
         private void fillLedger()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = " Select Party, LdgCode from mLedger Order By Party";
+                dtLedger = SelectionQuery(" Select Party, LdgCode from mLedger Order By Party");
             else
-                SQL = " Select Party, LdgCode from mLedger Where CompId='" + GeneralClass.CompID + "' Order By Party";
-            dtLedger = GeneralClass.SelectionQuery(SQL);
+                dtLedger = SelectionQuery(" Select Party, LdgCode from mLedger Where CompId=? Order By Party", GeneralClass.CompID);
             cbFreight.Items.Clear();
             cbOther.Items.Clear();
             cbMisc.Items.Clear();
@@ -73,10 +82,9 @@ namespace DRATAVIO
         private void fillCompany()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Order by CompanyMkt ";
+                dtCompanyMkt = SelectionQuery(" Select CompanyMkt, ComMktCode from mCompanyMkt Order by CompanyMkt ");
             else
-                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Where CompId='" + GeneralClass.CompID + "' Order by CompanyMkt ";
-            dtCompanyMkt = GeneralClass.SelectionQuery(SQL);
+                dtCompanyMkt = SelectionQuery(" Select CompanyMkt, ComMktCode from mCompanyMkt Where CompId=? Order by CompanyMkt ", GeneralClass.CompID);
             cbCompany.Items.Clear();
             cbCompany.Items.Add("All");
             for (int i = 0; i < dtCompanyMkt.Rows.Count; i++)

@@ -104,14 +104,24 @@ namespace DRATAVIO
             cmd.ExecuteNonQuery();
         }
 
+        /// <summary>The first column of the first row, or "" when there is none, as GeneralClass.FindCode gives it.</summary>
+        static string FindCode(string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            foreach (object v in values)
+                cmd.Parameters.AddWithValue("?", v ?? DBNull.Value);
+            object code = cmd.ExecuteScalar();
+            return code == null || code is DBNull ? "" : code.ToString();
+        }
+
         /// <summary>The issue's header, in tRepIssue's column order (the order fillReplacement reads it back).</summary>
         void SaveReplacement()
         {
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = GeneralClass.con;
             cmd.Transaction = OlTrSave;
-            string ExcCode = cbExcise.Text.Trim() == "" ? "NA" : GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + cbExcise.Text.Replace("'", "''") + "'", "mExcise");
-            string TaxCode = cbTax.Text.Trim() == "" ? "NA" : GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + cbTax.Text.Replace("'", "''") + "'", "mTax");
+            string ExcCode = cbExcise.Text.Trim() == "" ? "NA" : FindCode("Select ExcCode from mExcise where ExciseName=?", cbExcise.Text);
+            string TaxCode = cbTax.Text.Trim() == "" ? "NA" : FindCode("Select TaxCode from mTax where TaxName=?", cbTax.Text);
             Add(cmd, " Insert into tRepIssue values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?) ",
                 GeneralClass.CompID, AcTranType, txtSno.Text, cbType.Text, txtBillNo.Text, txtRepNo.Text, DateRep, CodeParty,
                 txtOrderNo.Text, DateOrder, txtChallanNo.Text, DateChallan, CodeTpt, txtWayBill.Text, txtCase.Text, txtWeight.Text,

@@ -75,18 +75,21 @@ namespace DRATAVIO
                 BillOpen(GeneralClass.BillChhNoForOpen);
         }
 
-        private DataTable SelectionQuery(string SQL1)
+        private DataTable SelectionQuery(string SQL1, params object[] values)
         {
-            return GeneralClass.SelectionQuery(SQL1);
+            OleDbCommand cmd = new OleDbCommand(SQL1, GeneralClass.con);
+            SetParameters(cmd, values);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
         }
 
         private void fillTax()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = " Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' Order by  TaxName desc";
+                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' Order by  TaxName desc");
             else
-                SQL = " Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' and CompId='" + GeneralClass.CompID + "' Order by  TaxName desc";
-            dtTaxMasters = SelectionQuery(SQL);
+                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' and CompId=? Order by  TaxName desc", GeneralClass.CompID);
             cbTax.Items.Clear();
             for (int i = 0; i < dtTaxMasters.Rows.Count; i++)
                 cbTax.Items.Add(dtTaxMasters.Rows[i]["TaxName"].ToString());
@@ -103,8 +106,8 @@ namespace DRATAVIO
 
         private void fillOtherCharges()
         {
-            SQL = " Select Party, LdgCode from V_ParMas Where CompID='" + GeneralClass.CompID + "' and  GroupName IN ('INDIRECT EXPENSE','DIRECT EXPENSE','DIRECT INCOME','INDIRECT INCOME') ";
-            dtExpLedgers = SelectionQuery(SQL);
+            SQL = " Select Party, LdgCode from V_ParMas Where CompID=? and  GroupName IN ('INDIRECT EXPENSE','DIRECT EXPENSE','DIRECT INCOME','INDIRECT INCOME') ";
+            dtExpLedgers = SelectionQuery(SQL, GeneralClass.CompID);
             cbOtherCharges.Items.Clear();
             for (int i = 0; i < dtExpLedgers.Rows.Count; i++)
                 cbOtherCharges.Items.Add(dtExpLedgers.Rows[i]["Party"].ToString());
@@ -118,10 +121,10 @@ namespace DRATAVIO
         {
             try
             {
-                SQL = " Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Sale Invoice' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable dt = SelectionQuery(SQL);
-                SQL = " Select max(SalbSno)+1 as maxid from tptSale where CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable dt1 = SelectionQuery(SQL);
+                SQL = " Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Sale Invoice' and CompId=? and FnYrCode=? ";
+                DataTable dt = SelectionQuery(SQL, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SQL = " Select max(SalbSno)+1 as maxid from tptSale where CompId=? and  FnYrCode=? ";
+                DataTable dt1 = SelectionQuery(SQL, GeneralClass.CompID, GeneralClass.FnYrCode);
                 if (dt1.Rows[0][0] is DBNull)
                     dt1.Rows[0][0] = Convert.ToInt32(dt.Rows[0]["Starting"]);
                 txtInvoice.Text = GeneralClass.makeSeries(dt.Rows[0][0].ToString().Trim(), dt.Rows[0][1].ToString().Trim(), dt.Rows[0][2].ToString().Trim(), Convert.ToInt32(dt1.Rows[0][0]));
@@ -208,8 +211,8 @@ namespace DRATAVIO
                                 throw new Exception("You Are Not Authorised To Use This Option");
                         }
 
-                        SQL = " Select LdgCode, CrDays, BalanceType, SttNo, LdgGstType from mLedger Left Join mState on mLedger.SttCode=mState.SttCode  Where Party='" + txtParty.Text.Replace("'", "''") + "' ";
-                        DataTable dtParty = GeneralClass.SelectionQuery(SQL);
+                        SQL = " Select LdgCode, CrDays, BalanceType, SttNo, LdgGstType from mLedger Left Join mState on mLedger.SttCode=mState.SttCode  Where Party=? ";
+                        DataTable dtParty = SelectionQuery(SQL, txtParty.Text);
                         if (dtParty.Rows.Count > 0)
                         {
                             CodeParty = dtParty.Rows[0][0].ToString();
@@ -261,8 +264,8 @@ namespace DRATAVIO
         /// </summary>
         private void SaveBill()
         {
-            SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty.Replace("'", "''") + "' Group By PlaInvoiceNo, PlaLdgCode   Having (SUM(PlaDebit)-SUM(PlaCredit)) < 0  Order By SalInvoiceDate ";
-            dtPlaAdjst = GeneralClass.SelectionQuery(SQL);
+            SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode=? Group By PlaInvoiceNo, PlaLdgCode   Having (SUM(PlaDebit)-SUM(PlaCredit)) < 0  Order By SalInvoiceDate ";
+            dtPlaAdjst = SelectionQuery(SQL, CodeParty);
 
             OlTrSave = null;
             OlTrSave = GeneralClass.con.BeginTransaction();
@@ -289,9 +292,9 @@ namespace DRATAVIO
                 if (GeneralClass.TptLedgerEntryOn == "Billing" && cbType.SelectedIndex == 0)
                 {
                     AcTranType = "Sale";
-                    SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "', ?, ?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "'," + 0.00 + ", ?, " + 0.00 + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
+                    SQL = " Insert into tPartyLedger values (?, ?, ?, ?, '0', ?, ?, 0, ?, 0, 0, ?) ";
                     cmd.CommandText = SQL;
-                    SetParameters(cmd, CodeParty, txtInvoice.Text, txtInvoice.Text, Billamt);
+                    SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, txtInvoice.Text, txtInvoice.Text, dtpInvoiceDate.Value.ToString("yyyy/MM/dd"), Billamt, GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
                 }
 

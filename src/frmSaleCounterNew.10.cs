@@ -101,7 +101,10 @@ namespace DRATAVIO
                 BalType = "On Account";
                 if (GeneralClass.CompSubType == "Woolen")
                 {
-                    DataTable dt = GeneralClass.SelectionQuery(" Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + cbCashParty.Text.Replace("'", "''") + "' ");
+                    OleDbCommand cmdParty = new OleDbCommand(" Select LdgCode, CrDays, BalanceType from mLedger Where Party=? ", GeneralClass.con);
+                    SetSaveParameters(cmdParty, cbCashParty.Text);
+                    DataTable dt = new DataTable();
+                    new OleDbDataAdapter(cmdParty).Fill(dt);
                     if (dt.Rows.Count == 0) throw new Exception("Select Party Properly");
                     CodeParty = dt.Rows[0][0].ToString();
                     dday = Convert.ToInt32(dt.Rows[0][1]);

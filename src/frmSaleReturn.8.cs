@@ -1,3 +1,4 @@
+using System.Data.OleDb;
 using System.Windows.Forms;
 namespace DRATAVIO
 {
@@ -27,10 +28,16 @@ namespace DRATAVIO
             fillTaxGrid(SRetNo);
             fillExciseGrid(SRetNo);
 
-            BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + SqlText(CodeParty) + "' ", "mLedger");
+            OleDbCommand cmd = new OleDbCommand("Select BalanceType from mLedger where Ldgcode=? ", GeneralClass.con);
+            SetCommandParameters(cmd, CodeParty);
+            object bal = cmd.ExecuteScalar();
+            BalType = bal == null || bal is System.DBNull ? "" : bal.ToString();
 
-            SQL = " Select PlaRefType, PlaInvoiceNo, PlaInvoiceDate, PlaCredit from tParLedgBillAdjust Where PlaTranNo='" + SqlText(txtSaleRetNo.Text) + "' and  PlaTranType='Sale Return' and CompId='" + GeneralClass.CompID + "' Order by PlaSerial ";
-            System.Data.DataTable ds = SelectionQuery(SQL);
+            SQL = " Select PlaRefType, PlaInvoiceNo, PlaInvoiceDate, PlaCredit from tParLedgBillAdjust Where PlaTranNo=? and  PlaTranType='Sale Return' and CompId=? Order by PlaSerial ";
+            cmd = new OleDbCommand(SQL, GeneralClass.con);
+            SetCommandParameters(cmd, txtSaleRetNo.Text, GeneralClass.CompID);
+            System.Data.DataTable ds = new System.Data.DataTable();
+            new OleDbDataAdapter(cmd).Fill(ds);
             for (int i = 0; i < ds.Rows.Count; i++)
             {
                 dgvDueAdjustList.Rows.Add();

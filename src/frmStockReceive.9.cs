@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
 using System.Windows.Forms;
 
 namespace DRATAVIO
@@ -11,12 +12,22 @@ namespace DRATAVIO
     /// </summary>
     public partial class frmStockReceive
     {
+        /// <summary>The rows of a select whose "?" markers take the values in order.</summary>
+        private static DataTable SelectWithParameters(string sql, params object[] values)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            SetParameters(cmd, values);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
+
         private void fillSeries()
         {
             try
             {
-                DataTable Seresult = SelectionQuery("Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Receive' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ");
-                DataTable existi = SelectionQuery("Select max(StrSno)+1 as maxid from tStockReceive where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ");
+                DataTable Seresult = SelectWithParameters("Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Receive' and CompId=? and  FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
+                DataTable existi = SelectWithParameters("Select max(StrSno)+1 as maxid from tStockReceive where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
                 if (existi.Rows[0][0] is DBNull)
                     existi.Rows[0][0] = Convert.ToInt32(Seresult.Rows[0][3]);
                 txtStRecNo.Text = GeneralClass.makeSeries(Seresult.Rows[0][0].ToString(), Seresult.Rows[0][1].ToString(), Seresult.Rows[0][2].ToString(), Convert.ToInt32(existi.Rows[0][0]));
@@ -31,10 +42,9 @@ namespace DRATAVIO
         private void fillCompany()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Order by CompanyMkt ";
+                dtCompanyMkt = SelectionQuery(" Select CompanyMkt, ComMktCode from mCompanyMkt Order by CompanyMkt ");
             else
-                SQL = " Select CompanyMkt, ComMktCode from mCompanyMkt Where CompId='" + GeneralClass.CompID + "' Order by CompanyMkt ";
-            dtCompanyMkt = SelectionQuery(SQL);
+                dtCompanyMkt = SelectWithParameters(" Select CompanyMkt, ComMktCode from mCompanyMkt Where CompId=? Order by CompanyMkt ", GeneralClass.CompID);
             cbCompany.Items.Clear();
             cbCompany.Items.Add("All");
             foreach (DataRow r in dtCompanyMkt.Rows) cbCompany.Items.Add(r[0].ToString());
@@ -43,10 +53,9 @@ namespace DRATAVIO
         private void fillDtProducts()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = " Select Product, PackSize, Unit, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, PurcRate, MRP, PrdCode, CompanyMkt,  QtyBox from V_ProMas Order By Product ";
+                dtProducts = SelectionQuery(" Select Product, PackSize, Unit, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, PurcRate, MRP, PrdCode, CompanyMkt,  QtyBox from V_ProMas Order By Product ");
             else
-                SQL = " Select Product, PackSize, Unit, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, PurcRate, MRP, PrdCode, CompanyMkt,  QtyBox from V_ProMas Where CompId='" + GeneralClass.CompID + "' Order By Product ";
-            dtProducts = SelectionQuery(SQL);
+                dtProducts = SelectWithParameters(" Select Product, PackSize, Unit, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, PurcRate, MRP, PrdCode, CompanyMkt,  QtyBox from V_ProMas Where CompId=? Order By Product ", GeneralClass.CompID);
         }
 
         private void fillTransporter()
@@ -59,10 +68,9 @@ namespace DRATAVIO
         private void fillLedger()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                SQL = "Select Party, LdgCode, BalanceType, CrDays from V_ParMAs Order By Party";
+                dtLedgers = SelectionQuery("Select Party, LdgCode, BalanceType, CrDays from V_ParMAs Order By Party");
             else
-                SQL = "Select Party, LdgCode, BalanceType, CrDays from V_ParMAs Where CompId='" + GeneralClass.CompID + "' Order By Party";
-            dtLedgers = SelectionQuery(SQL);
+                dtLedgers = SelectWithParameters("Select Party, LdgCode, BalanceType, CrDays from V_ParMAs Where CompId=? Order By Party", GeneralClass.CompID);
             cbFreight.Items.Clear(); cbOther.Items.Clear(); cbMisc.Items.Clear();
             foreach (DataRow r in dtLedgers.Rows)
             {
