@@ -598,8 +598,6 @@ namespace DRATAVIO
                 DataTable dtee = GeneralClass.SelectionQuery(SQL);
                 List<string> Lst = dtee.AsEnumerable().Select(d => d["KotNo"].ToString()).ToList<string>();
                 String OrNo = String.Empty;
-                // rr is the serial number shown in the first grid column, starting at 1 for the
-                // first order.
                 int rr = 1;
                 Array.ForEach(Lst.ToArray(),
                     a => 

@@ -439,15 +439,12 @@ namespace DRATAVIO
         /// Built once by makedt. Its columns are FrmNameOrg and MenuStripName.
         /// </summary>
         public static DataTable dtFormAndMenuStrpCL = new DataTable();
-        // purchase: fields the purchase screen reads that no piece declares
+        // read by the purchase screen
         public static string BasicTax = "";
         public static string BasicExcise = "";
-        // end purchase
-        // stock: fields the stock receive screen reads that no piece declares (names of the
-        // company's zero-amount tax and excise)
+        // read by the stock receive screen: names of the company's zero-amount tax and excise
         public static string CompAmt0TaxName = "";
         public static string CompAmt0ExciseName = "";
-        // end stock
         /// <summary>
         /// Rebuilds the shared connection string, swaps in a new shared connection and opens it.
         /// LocalServer picks the form of the string: Windows authentication (SSPI) on a local
@@ -758,11 +755,10 @@ namespace DRATAVIO
             return dataTable;
         }        
     
-        // used by frmSale (settings it reads that are set nowhere yet)
+        // settings frmSale reads
         public static bool RetSalesMrpToCustomer, DiscCalcOnDBPrice;
         public static string TaxWiseSelection = "";
 
-        // settings: members frmSettings calls (written from their callers)
         /// <summary>Runs one statement of the year-transfer code on the program's connection.</summary>
         public static int ProExecuteNonQuery(string SQL1)
         {
@@ -775,6 +771,5 @@ namespace DRATAVIO
             panel.Visible = true;
             panel.BringToFront();
         }
-        // end settings
     }
 }

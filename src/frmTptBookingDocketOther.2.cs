@@ -97,11 +97,10 @@ namespace DRATAVIO
                             cmd.Connection = GeneralClass.con;
                             cmd.Transaction = OlTrSave;
 
-                            // The inserts are positional and list no column names, so the order of
-                            // the ? markers and literals must match the table's column order
-                            // exactly. The literal zeros, blanks and 1900-01-01 dates fill columns
-                            // this form does not set, and the last column marks the docket as
-                            // OTHER.
+                            // The inserts name their columns; the order of the ? markers and
+                            // literals follows that list. The literal zeros, blanks and 1900-01-01
+                            // dates fill columns this form does not set, and the last column marks
+                            // the docket as OTHER.
                             SQL = "" +
                             " Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocFromStn, DocToStn, DocPartyBillNo, DocPartyBillDate, DocDeleveryMode, DocPayMode, DocConsignee, DocConsignor, DocCatCode, DocNoOfCase, DocBillingOn, DocActualWeight, DocChargedWeight, DocUntCode, DocRate, DocFreight, DocHamali, DocLocal, DocLrCharges, DocDoorDeleveryCharge, DocPackAndForw, DocCOD, DocTotalAmount, DocTaxCode, DocTax, DocGrandTotal, DocChallan, DocInvoice, DocDelevery, DocDeleveryDoneBy, DocOther1, DocOther2, DocOther3, DocDeleveryDate, DocInvoiceNo, DocPartyRefNo, DocPartyBillValue, DocChallanNo, DocType, DocArrivalDate, DocUnloadingDate, DocRemarks, DocServiceTaxPaidBy, DocRemark1, DocRemark2, DocCCAttached, DocPHD, DocCancel, DocSuppleInvGen, DocSuppleInvNo, DocVehRate, DocAdvParty, DocBookType) Values(?,?,?, ?," +
                             "?,?,?, ?," +
