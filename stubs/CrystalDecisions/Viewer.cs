@@ -16,7 +16,7 @@ namespace CrystalDecisions.Windows.Forms
     {
         private object source;
         private string formula;
-        private readonly Label title = new Label { Name = "title", Dock = DockStyle.Top, Height = 24, Font = new Font(FontFamily.GenericSansSerif, 11f, FontStyle.Bold) };
+        private readonly Label title = new Label { Name = "title", Dock = DockStyle.Top, Height = 24, Font = new Font("Microsoft Sans Serif", 11f, FontStyle.Bold) };
         private readonly Label fields = new Label { Name = "formulas", Dock = DockStyle.Top, AutoSize = true };
         private readonly DataGridView grid = new DataGridView
         {
