@@ -64,7 +64,8 @@ namespace System.Data.OleDb
             catch (MySqlException e) { throw new OleDbException(e); }
         }
 
-        public override int ExecuteNonQuery() => Run(m => m.ExecuteNonQuery());
+        public override int ExecuteNonQuery() =>
+            DiskBackup.Handles(CommandText) ? DiskBackup.Run(connection, CommandText, parameters) : Run(m => m.ExecuteNonQuery());
         public override object ExecuteScalar() => Run(m => m.ExecuteScalar());
         public new OleDbDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
         public new OleDbDataReader ExecuteReader(CommandBehavior behavior) => Run(m => { using (var r = m.ExecuteReader()) return new OleDbDataReader(r); });
