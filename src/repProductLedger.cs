@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repProductLedger()
 		{
+            Database.Tables[0].Name = "rProductLedger"; // the table the layout reads (frmProductLedger fills it)
 		}
 		#endregion
 

@@ -1680,9 +1680,28 @@ CREATE TABLE `tSaleReturnDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- added at run time (frmSettings): FnYrCode
+-- the scrap goods' stock ledger, in tProductLedger's layout (scrap in as PrdlPurQty, out as
+-- PrdlSaleQty); Stock In Hand (Scrap) sums it. added at run time (frmSettings): FnYrCode
 CREATE TABLE `tScrapLedger` (
-  `CompID` VARCHAR(100) NULL
+  `CompID` VARCHAR(100) NULL,
+  `PrdlPrdCode` VARCHAR(100) NULL,
+  `prdlTranNo` VARCHAR(100) NULL,
+  `PrdlTranDate` DATETIME NULL,
+  `PrdlPurQty` DECIMAL(18,3) NULL,
+  `PrdlSaleQty` DECIMAL(18,3) NULL,
+  `PrdlBalQty` DECIMAL(18,3) NULL,
+  `PrdlBatchNo` VARCHAR(100) NULL,
+  `PrdlMfg` VARCHAR(100) NULL,
+  `PrdlExp` VARCHAR(100) NULL,
+  `PrdlPurRate` DECIMAL(18,4) NULL,
+  `PrdlSaleRate` DECIMAL(18,4) NULL,
+  `PrdlCost` DECIMAL(18,2) NULL,
+  `PrdlMRP` DECIMAL(18,2) NULL,
+  `PrdlLdgCode` VARCHAR(100) NULL,
+  `PrdlOthTranType` VARCHAR(100) NULL,
+  `PrdlTranType` VARCHAR(100) NULL,
+  `StoreCode` VARCHAR(100) NULL,
+  `PrdlMfgBy` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): FnYrCode

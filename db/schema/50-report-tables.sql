@@ -44,6 +44,24 @@ CREATE TABLE rCashLedg (
     RcNarration varchar(500) NULL
 );
 
+-- frmProductLedger.ForIns: 14 values, the product ledger shown (repProductLedger reads it).
+CREATE TABLE rProductLedger (
+    CompId varchar(8) NULL,
+    RpdSno INT NULL,
+    RpdDate DATETIME NULL,
+    RpdTranNo varchar(100) NULL,
+    RpdType varchar(100) NULL,
+    RpdParty varchar(200) NULL,
+    RpdBatch varchar(100) NULL,
+    RpdExp varchar(100) NULL,
+    RpdIn decimal(18,3) NULL,
+    RpdOut decimal(18,3) NULL,
+    RpdBalance decimal(18,3) NULL,
+    RpdProduct varchar(200) NULL,
+    RpdDateFrom DATETIME NULL,
+    RpdDateTo DATETIME NULL
+);
+
 -- frmDayBook.InsData: 13 values; frmSettings adds DbBalance (the balance, last).
 CREATE TABLE rDayBook (
     CompId varchar(8) NULL,
