@@ -313,6 +313,8 @@ namespace DRATAVIO
                 tot[TotalColumns[i]] = totals[i];
             rows.Rows.Add(tot);
             totalRows.Add(rows.Rows.Count - 1);
+            if (rows.Columns.Contains("PrdCode"))
+                rows.Columns.Remove("PrdCode");
 
             dgvDetail.DataSource = rows;
             foreach (DataGridViewColumn c in dgvDetail.Columns)
@@ -324,12 +326,15 @@ namespace DRATAVIO
                 else if (Captions.TryGetValue(c.Name, out caption))
                     c.HeaderText = caption;
                 if (c.ValueType == typeof(decimal) || c.ValueType == typeof(int) || c.ValueType == typeof(double))
+                {
                     c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    c.DefaultCellStyle.Format = "0.###";
+                }
                 if (c.ValueType == typeof(DateTime))
                     c.DefaultCellStyle.Format = "dd/MM/yyyy";
                 c.FillWeight = c.Name == "Product" || c.Name == "Party" ? 250 : 100;
-                c.Visible = c.Name != "PrdCode";
             }
+            dgvDetail.ClearSelection();
             foreach (int i in totalRows)
             {
                 dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;

@@ -49,9 +49,9 @@ namespace DRATAVIO
             this.cbBatch.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cbBatch.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbBatch.FormattingEnabled = true;
-            this.cbBatch.Location = new System.Drawing.Point(470, 5);
+            this.cbBatch.Location = new System.Drawing.Point(490, 5);
             this.cbBatch.Name = "cbBatch";
-            this.cbBatch.Size = new System.Drawing.Size(180, 24);
+            this.cbBatch.Size = new System.Drawing.Size(160, 24);
             this.cbBatch.TabIndex = 2;
             // 
             // frmProductLedger

@@ -104,7 +104,7 @@ namespace DRATAVIO
             if (dgvDetail.Rows.Count == 0)
                 return;
             dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells["Balance"].Value = Closing;
-            txtTotal.Text = Closing.ToString();
+            txtTotal.Text = Math.Round(Closing, 2).ToString();
         }
 
         /// <summary>

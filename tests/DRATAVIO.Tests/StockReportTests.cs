@@ -308,7 +308,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(new object[] { "P1", "ACME TRADERS", "B1" }, new[] { "Tran No", "Party", "PrdlBatchNo" }.Select(c => g.Rows[1].Cells[c].Value));
             Assert.Equal(new[] { 20m, 10m }, new[] { "Qty In", "Balance" }.Select(c => Screen.Dec(g.Rows[1].Cells[c].Value)));
             Assert.Equal(new[] { 20m, 0m, 10m }, new[] { "Qty In", "Qty Out", "Balance" }.Select(c => Screen.Dec(Last(g).Cells[c].Value)));
-            Assert.Equal("10", Screen.C(f, "txtTotal").Text.TrimEnd('0').TrimEnd('.'));
+            Assert.Equal(10m, Screen.Dec(Screen.C(f, "txtTotal").Text));
 
             Screen.Call(f, "PRINT");
             var rows = Screen.ViewerRows();
