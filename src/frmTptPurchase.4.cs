@@ -71,6 +71,8 @@ namespace DRATAVIO
                         cmd.Parameters.Add("@ConConPerMob", OleDbType.Numeric).Value = 0;
                         cmd.Parameters.Add("@ConTinNo", OleDbType.VarChar).Value = "";
                         cmd.Parameters.Add("@ConCstNo", OleDbType.VarChar).Value = "";
+                        cmd.Parameters.Add("@ConPlace", OleDbType.VarChar).Value = "";
+                        cmd.Parameters.Add("@ConAdd3", OleDbType.VarChar).Value = "";
 
                         cmd.ExecuteNonQuery();
                         System.Windows.Forms.MessageBox.Show("Consignor Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);

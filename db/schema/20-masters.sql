@@ -117,10 +117,15 @@ CREATE TABLE mProductType (
     ProductType varchar(50) NULL
 );
 
+-- the transport quotation's inline add writes all seven: who made the row and when, who changed it last and when
 CREATE TABLE mVehicleType (
     CompId varchar(8) NOT NULL,
     VehTypeCode varchar(10) NOT NULL,
-    VehicleType varchar(50) NULL
+    VehicleType varchar(50) NULL,
+    VehTypeUserCode varchar(100) NULL,
+    VehTypeEntryDate DATETIME NULL,
+    VehTypeModiUserCode varchar(100) NULL,
+    VehTypeModiDate DATETIME NULL
 );
 
 CREATE TABLE mDoctors (
@@ -185,13 +190,14 @@ CREATE TABLE mDistrict (
 CREATE TABLE mExcise (
     CompId varchar(8) NOT NULL,
     ExcCode varchar(20) NULL,
-    CessAmount decimal(18,2) NOT NULL DEFAULT 0,
+    -- CessAmount, ExciseAmount and HECessAmount hold the codes of the ledgers they are posted to
+    CessAmount varchar(20) NULL,
     DcExcise varchar(100) NULL,
-    ExciseAmount decimal(18,2) NOT NULL DEFAULT 0,
+    ExciseAmount varchar(20) NULL,
     ExciseName varchar(100) NULL,
     ExcisePer decimal(18,2) NOT NULL DEFAULT 0,
     GST varchar(100) NULL,
-    HECessAmount decimal(18,2) NOT NULL DEFAULT 0,
+    HECessAmount varchar(20) NULL,
     TaxPer decimal(18,2) NOT NULL DEFAULT 0
 );
 
@@ -315,7 +321,9 @@ CREATE TABLE mPartyWiseTypeWiseRate (
 
 CREATE TABLE mPhoneDirectory (
     PhdCode varchar(20) NULL,
-    PhdName varchar(100) NULL
+    PhdName varchar(100) NULL,
+    PhdPhone varchar(50) NULL,
+    PhdMobile varchar(50) NULL
 );
 
 CREATE TABLE mPin (

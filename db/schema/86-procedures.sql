@@ -11,13 +11,13 @@ CREATE PROCEDURE SP_mLedger2Modi(pCompId varchar(8), pLdgCode varchar(20), pReve
 UPDATE mLedger2 SET ReverseCharge = pReverseCharge, HsnCode = pHsnCode, LdgPhoto = pLogo, LdgSignature = pWaterMark, LdgSezApplicable = pSez
 WHERE LdgCode = pLdgCode;
 
--- frmTptPurchase.cbConsignor_Leave and frmTptDocketChallanReceive: a new consignor or consignee
--- (@CompId, @ConCode, @ConType, @ConName, @ConAdd1, @ConAdd2, @ConPhone, @ConMobile,
--- @ConContPerson, @ConConPerMob, @ConTinNo, @ConCstNo); the screens read it back from mConsignee
--- by ConName and ConType.
-CREATE PROCEDURE spConsignee(pCompId varchar(8), pConCode varchar(20), pConType varchar(100), pConName varchar(100), pConAdd1 varchar(100), pConAdd2 varchar(100), pConPhone varchar(100), pConMobile decimal(12,0), pConContPerson varchar(100), pConConPerMob decimal(12,0), pConTinNo varchar(100), pConCstNo varchar(20))
-INSERT INTO mConsignee (CompId, ConCode, ConType, ConName, ConAdd1, ConAdd2, ConPhone, ConMobile, ConContPerson, ConConPerMob, ConTinNo, ConCstNo)
-VALUES (pCompId, pConCode, pConType, pConName, pConAdd1, pConAdd2, pConPhone, pConMobile, pConContPerson, pConConPerMob, pConTinNo, pConCstNo);
+-- frmTptPurchase.cbConsignor_Leave, frmTptDocketChallanReceive and frmConsignee: a new consignor or
+-- consignee (@CompId, @ConCode, @ConType, @ConName, @ConAdd1, @ConAdd2, @ConPhone, @ConMobile,
+-- @ConContPerson, @ConConPerMob, @ConTinNo, @ConCstNo, @ConPlace, @ConAdd3); the screens read it
+-- back from mConsignee by ConName and ConType.
+CREATE PROCEDURE spConsignee(pCompId varchar(8), pConCode varchar(20), pConType varchar(100), pConName varchar(100), pConAdd1 varchar(100), pConAdd2 varchar(100), pConPhone varchar(100), pConMobile decimal(12,0), pConContPerson varchar(100), pConConPerMob decimal(12,0), pConTinNo varchar(100), pConCstNo varchar(20), pConPlace varchar(50), pConAdd3 varchar(80))
+INSERT INTO mConsignee (CompId, ConCode, ConType, ConName, ConAdd1, ConAdd2, ConPhone, ConMobile, ConContPerson, ConConPerMob, ConTinNo, ConCstNo, ConPlace, ConAdd3)
+VALUES (pCompId, pConCode, pConType, pConName, pConAdd1, pConAdd2, pConPhone, pConMobile, pConContPerson, pConConPerMob, pConTinNo, pConCstNo, pConPlace, pConAdd3);
 
 -- frmPurchase.SavePurchase (a bill): the bill's header, its 46 parameters in tPurchase's column
 -- order (the columns frmSettings adds last: series, cash and other discounts, cess, TCS).
