@@ -302,11 +302,11 @@ namespace DRATAVIO
         private void cbConsignor_TextChanged(object sender, EventArgs e)
         {
             // The consignor list is refilled only when the flag is raised, and the flag is cleared
-            // afterwards. Later text changes therefore do not reload it.
+            // first: the refill changes the text itself. Later text changes therefore do not reload it.
             if (ClassForLocVar.ConsignorShouldBeFilled == true)
             {
-                fillConsignor();
                 ClassForLocVar.ConsignorShouldBeFilled = false;
+                fillConsignor();
             }
         }
         private void cbConsignee_TextChanged(object sender, EventArgs e)
