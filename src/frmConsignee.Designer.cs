@@ -81,10 +81,10 @@ namespace DRATAVIO
             // 
             this.txtGstNo.BorderStyle = BorderStyle.FixedSingle;
             this.txtGstNo.Font = this.txtName.Font;
-            this.txtGstNo.Location = new Point(420, 34);
+            this.txtGstNo.Location = new Point(450, 34);
             this.txtGstNo.MaxLength = 100;
             this.txtGstNo.Name = "txtGstNo";
-            this.txtGstNo.Size = new Size(300, 23);
+            this.txtGstNo.Size = new Size(270, 23);
             this.txtGstNo.TabIndex = 3;
             // 
             // lblAddress
@@ -155,10 +155,10 @@ namespace DRATAVIO
             // 
             this.txtCstNo.BorderStyle = BorderStyle.FixedSingle;
             this.txtCstNo.Font = this.txtName.Font;
-            this.txtCstNo.Location = new Point(420, 150);
+            this.txtCstNo.Location = new Point(450, 150);
             this.txtCstNo.MaxLength = 20;
             this.txtCstNo.Name = "txtCstNo";
-            this.txtCstNo.Size = new Size(300, 23);
+            this.txtCstNo.Size = new Size(270, 23);
             this.txtCstNo.TabIndex = 8;
             // 
             // lblPhone
@@ -191,7 +191,7 @@ namespace DRATAVIO
             // 
             this.txtMobile.BorderStyle = BorderStyle.FixedSingle;
             this.txtMobile.Font = this.txtName.Font;
-            this.txtMobile.Location = new Point(420, 179);
+            this.txtMobile.Location = new Point(450, 179);
             this.txtMobile.MaxLength = 12;
             this.txtMobile.Name = "txtMobile";
             this.txtMobile.Size = new Size(160, 23);
@@ -228,7 +228,7 @@ namespace DRATAVIO
             // 
             this.txtContMobile.BorderStyle = BorderStyle.FixedSingle;
             this.txtContMobile.Font = this.txtName.Font;
-            this.txtContMobile.Location = new Point(420, 208);
+            this.txtContMobile.Location = new Point(450, 208);
             this.txtContMobile.MaxLength = 12;
             this.txtContMobile.Name = "txtContMobile";
             this.txtContMobile.Size = new Size(160, 23);

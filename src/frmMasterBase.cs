@@ -118,8 +118,7 @@ namespace DRATAVIO
 
             // Docking goes from the last added: the fields at the top, the caption under them,
             // the list in the rest.
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(192, 192, 255);
             this.ClientSize = new Size(731, 500);
             this.Controls.Add(this.dgv1);
@@ -396,7 +395,7 @@ namespace DRATAVIO
         {
             dgv1.DataSource = ListRows();
             dgv1.Columns[0].HeaderText = "CODE";
-            dgv1.Columns[0].FillWeight = 40;
+            dgv1.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             dgv1.Columns[1].HeaderText = lblName.Text;
         }
 
