@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The categories (Master › List › Category) of the product master and of the goods on the transport GRs.
+    /// The categories (Master › List › Category) of the product master and of the goods on the
+    /// transport GRs.
     /// </summary>
     public partial class frmCategory : frmMasterBase
     {

@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The countries (Master › List › Country) that the ledger master's country box lists and the states belong to.
+    /// The countries (Master › List › Country) that the ledger master's country box lists and the
+    /// states belong to.
     /// </summary>
     public partial class frmCountry : frmMasterBase
     {

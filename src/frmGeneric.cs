@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The generics (Master › List › Generic) that the product master's generic box lists; a product keeps the generic's name, so a rename is carried to it.
+    /// The generics (Master › List › Generic) that the product master's generic box lists; a
+    /// product keeps the generic's name, so a rename is carried to it.
     /// </summary>
     public partial class frmGeneric : frmMasterBase
     {

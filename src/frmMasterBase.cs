@@ -30,8 +30,7 @@ namespace DRATAVIO
         protected string OldName = "";
         /// <summary>The master's name in messages ("Please Enter Unit").</summary>
         protected string Title;
-        protected readonly string Table, CodeColumn, NameColumn;
-        readonly string Prefix;
+        readonly string Table, CodeColumn, NameColumn, Prefix;
         readonly int Digits;
         readonly bool CompanyWise;
 
@@ -438,7 +437,7 @@ namespace DRATAVIO
             return decimal.TryParse(s, out d) ? d : 0;
         }
 
-        /// <summary>Digits only, for the mobile and number boxes.</summary>
+        /// <summary>Digits and a dot only, for the number boxes.</summary>
         protected void txtNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')

@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The product types (Master › List › Product Type) of the product master and of the party wise type wise rates.
+    /// The product types (Master › List › Product Type) of the product master and of the party wise
+    /// type wise rates.
     /// </summary>
     public partial class frmProductType : frmMasterBase
     {

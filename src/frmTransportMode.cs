@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The modes of transport (Master › List › Mode of Transport: road, rail, air …) of the GR booking's mode box.
+    /// The modes of transport (Master › List › Mode of Transport: road, rail, air …) of the GR
+    /// booking's mode box.
     /// </summary>
     public partial class frmTransportMode : frmMasterBase
     {

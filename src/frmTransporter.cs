@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The transporters (Master › List › Transporter) of the ledger master and of the sale, purchase, order and return transport boxes.
+    /// The transporters (Master › List › Transporter) of the ledger master and of the sale,
+    /// purchase, order and return transport boxes.
     /// </summary>
     public partial class frmTransporter : frmMasterBase
     {

@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// The voucher entry types (Master › List › Voucher Entry Types) of the voucher screen's entry type box.
+    /// The voucher entry types (Master › List › Voucher Entry Types) of the voucher screen's entry
+    /// type box.
     /// </summary>
     public partial class frmVoucherEntryTypes : frmMasterBase
     {
