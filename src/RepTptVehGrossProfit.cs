@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public RepTptVehGrossProfit()
 		{
+            Database.Tables[0].Name = "rTptVehGrossProfit"; // the table the layout reads
 		}
 		#endregion
 

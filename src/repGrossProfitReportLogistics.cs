@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repGrossProfitReportLogistics()
 		{
+            Database.Tables[0].Name = "rTptGrossProfit"; // the table the layout reads
 		}
 		#endregion
 

@@ -29,6 +29,7 @@ namespace DRATAVIO
 		
 		public repGrossProfitReportTransport()
 		{
+            Database.Tables[0].Name = "rTptGrossProfit"; // the table the layout reads
 		}
 		#endregion
 

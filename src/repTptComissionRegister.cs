@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptComissionRegister()
 		{
+            Database.Tables[0].Name = "rTptCommissionRegister"; // the table the layout reads
 		}
 		#endregion
 

@@ -87,7 +87,9 @@ CREATE TABLE `tptBookingRecvdDocketDelvDet` (
   `DorLabour` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `DorCartage` DECIMAL(12,2) NOT NULL DEFAULT 0,
   `DorOtherCharges` DECIMAL(12,2) NOT NULL DEFAULT 0,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  -- the delivery screen of received GRs (frmTptDocketRecvdDelevery): its unloading report's date
+  `DorUrDate` DATETIME NULL
 );
 
 -- the booking screen (frmTptBooking) writes it naming its columns; the program adds LhcNo …
@@ -225,11 +227,15 @@ CREATE TABLE `tptDocChallanReceiveDetails` (
   `DorDeleveryDoneBy` VARCHAR(50) NULL
 );
 
--- added at run time (frmSettings): tSchcCommBaseOn
+-- added at run time (frmSettings): tSchcCommBaseOn. The commission taken on a receipt
+-- (frmTptDocChallanRecvCommDetails): its % of the basis and its amount.
 CREATE TABLE `tptDocChallanRecvCommDet` (
   `tSchrRecvNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `tSchcCommPer` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchcCommission` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tSchcRemarks` VARCHAR(100) NULL
 );
 
 -- the challan receipt screen in its issue-to-third-party mode: a positional insert of 24 values
@@ -260,10 +266,15 @@ CREATE TABLE `tptDocChRecIssToThr` (
   `tIthrDestiCode` VARCHAR(10) NULL
 );
 
+-- the same for an issue to a third party
 CREATE TABLE `tptDocChRecIssToThrCommDet` (
   `tIthrRecvNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `tIthrcCommBaseOn` VARCHAR(20) NOT NULL DEFAULT 'Freight',
+  `tIthrcCommPer` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tIthrcCommission` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `tIthrcRemarks` VARCHAR(100) NULL
 );
 
 -- its GRs: the same positional insert of 39 values as tptDocChallanReceiveDetails, the last column the
@@ -664,10 +675,35 @@ CREATE TABLE `tptVehBookingSelf` (
   `VehRemarks` VARCHAR(100) NULL
 );
 
--- added at run time (frmSettings): VehEMI, VehRoadTax, VehMaintenance, VehSpareParts, VehSparParLdgCode, InsurLdgCode, PermitLdgCode, TyreLdgCode, SalaryLdgCode, EmiLdgCode, FitnessLdgCode, RoadTaxLdgCode, MaintenLdgCode
+-- an own vehicle's other expenses (frmTptVehOtherExpensesSelf): one entry a number, its amount
+-- and expense ledger by head; the program adds VehEMI … MaintenLdgCode (frmSettings) as well.
 CREATE TABLE `tptVehOtherDetailSelf` (
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `VehExpNo` VARCHAR(20) NULL,
+  `VehExpDate` DATETIME NULL,
+  `VehVehicleNo` VARCHAR(10) NULL,
+  `VehCashBank` VARCHAR(10) NULL,
+  `VehInsurance` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehPermit` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehTyre` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehSalary` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehFitness` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehEMI` DECIMAL(10,2) NOT NULL DEFAULT 0,
+  `VehRoadTax` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehMaintenance` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehSpareParts` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `InsurLdgCode` VARCHAR(10) NULL,
+  `PermitLdgCode` VARCHAR(10) NULL,
+  `TyreLdgCode` VARCHAR(10) NULL,
+  `SalaryLdgCode` VARCHAR(10) NULL,
+  `FitnessLdgCode` VARCHAR(10) NULL,
+  `EmiLdgCode` VARCHAR(10) NULL,
+  `RoadTaxLdgCode` VARCHAR(10) NULL,
+  `MaintenLdgCode` VARCHAR(10) NULL,
+  `VehSparParLdgCode` VARCHAR(10) NULL,
+  `VehTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `VehRemarks` VARCHAR(100) NULL
 );
 
 -- modes of transport a GR can name (frmTptBookingDocket, when TptTransportModeInBoookingReqrd)
@@ -677,38 +713,69 @@ CREATE TABLE `mModeOfTransport` (
 );
 
 -- cover notes: the settings screen's database update makes CvnInvoiceNo the key; its year-data
--- delete and copy (LstTables) pick rows by CompId and FnYrCode
+-- delete and copy (LstTables) pick rows by CompId and FnYrCode. A covering letter
+-- (frmTptCoverLetter): its party and text, and in its details the bills or GRs it lists.
 CREATE TABLE `tptCoverNote` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
-  `CvnInvoiceNo` VARCHAR(100) NOT NULL
+  `CvnInvoiceNo` VARCHAR(100) NOT NULL,
+  `CvnDate` DATETIME NULL,
+  `CvnLdgCode` VARCHAR(10) NULL,
+  `CvnSubject` VARCHAR(200) NULL,
+  `CvnRemarks` VARCHAR(500) NULL,
+  `CvnTotalAmount` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE `tptCoverNoteDetails` (
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `CvnInvoiceNo` VARCHAR(100) NULL,
+  `CvnSerial` INT NOT NULL DEFAULT 0,
+  `CvnDocType` VARCHAR(10) NULL,
+  `CvnDocNo` VARCHAR(20) NULL,
+  `CvnDocDate` DATETIME NULL,
+  `CvnAmount` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
--- Tables the code names only in the settings screen's year-data delete and year copy
--- (frmSettings LstTables: `Delete from X Where CompId=… and FnYrCode=…`, `Insert Into … Select *`);
--- no screen of the program writes them. The supplementary invoice's print picks by SppInvoiceNo.
+-- The settings screen's year-data delete and year copy (frmSettings LstTables) pick these by
+-- CompId and FnYrCode. A supplementary bill (frmTptSupplementryBill): the % of the GR amounts
+-- billed again to a party, its GRs in the details; its print picks by SppInvoiceNo.
 CREATE TABLE `tptSupplementryInvoice` (
   `CompId` VARCHAR(8) NULL,
   `FnYrCode` VARCHAR(8) NULL,
-  `SppInvoiceNo` VARCHAR(20) NULL
+  `SppInvoiceNo` VARCHAR(20) NULL,
+  `SppInvoiceDate` DATETIME NULL,
+  `SppLdgCode` VARCHAR(10) NULL,
+  `SppPer` DECIMAL(6,2) NOT NULL DEFAULT 0,
+  `SppGrandTotal` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SppRemarks` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tptSupplementryInvoiceDetails` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `SppInvoiceNo` VARCHAR(20) NULL,
+  `SppSerial` INT NOT NULL DEFAULT 0,
+  `SppBookingNo` VARCHAR(20) NULL,
+  `SppLrNo` VARCHAR(20) NULL,
+  `SppGrAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
+  `SppAmount` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
+-- an own vehicle's trip (frmTptTripCreation) and its bookings (tptVehBookingSelf.VehTripNo)
 CREATE TABLE `tptTripManage` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `TrpNo` VARCHAR(20) NULL,
+  `TrpDate` DATETIME NULL,
+  `TrpVehCode` VARCHAR(10) NULL,
+  `TrpRemarks` VARCHAR(100) NULL
 );
 
 CREATE TABLE `tptTripManageDetail` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `TrpNo` VARCHAR(20) NULL,
+  `TrpSerial` INT NOT NULL DEFAULT 0,
+  `TrpBookingNo` VARCHAR(20) NULL
 );

@@ -287,11 +287,52 @@ CREATE TABLE rAcGrpSummary (
 CREATE TABLE rTransactionDetailReport (
     Batch LONGTEXT NULL
 );
+-- the vehicle-wise gross profit of own vehicles (frmTptVehicleWiseGrossProfitReportSelf): a row a
+-- vehicle, its bookings' income and expenses and its other expenses by head
 CREATE TABLE rTptVehGrossProfit (
-    VgpRoadTax decimal(12,2) default 0 NOT NULL
+    VgpVehicle varchar(100) NULL,
+    VgpTrips int NOT NULL DEFAULT 0,
+    VgpFreight decimal(12,2) default 0 NOT NULL,
+    VgpDetention decimal(12,2) default 0 NOT NULL,
+    VgpFuel decimal(12,2) default 0 NOT NULL,
+    VgpTollTax decimal(12,2) default 0 NOT NULL,
+    VgpClaim decimal(12,2) default 0 NOT NULL,
+    VgpRunExp decimal(12,2) default 0 NOT NULL,
+    VgpCommission decimal(12,2) default 0 NOT NULL,
+    VgpOthExp decimal(12,2) default 0 NOT NULL,
+    VgpInsurance decimal(12,2) default 0 NOT NULL,
+    VgpPermit decimal(12,2) default 0 NOT NULL,
+    VgpTyre decimal(12,2) default 0 NOT NULL,
+    VgpSalary decimal(12,2) default 0 NOT NULL,
+    VgpFitness decimal(12,2) default 0 NOT NULL,
+    VgpEmi decimal(12,2) default 0 NOT NULL,
+    VgpRoadTax decimal(12,2) default 0 NOT NULL,
+    VgpMaintenance decimal(12,2) default 0 NOT NULL,
+    VgpSpareParts decimal(12,2) default 0 NOT NULL,
+    VgpTotalExp decimal(12,2) default 0 NOT NULL,
+    VgpProfit decimal(12,2) default 0 NOT NULL
 );
+-- the GR-wise gross profit (frmTptGrossProfitReport): a GR's freight against its vehicle's hire
 CREATE TABLE rTptGrossProfit (
-    GrNo varchar(100) NULL
+    GrNo varchar(100) NULL,
+    GrDate datetime NULL,
+    Party varchar(100) NULL,
+    ChallanNo varchar(20) NULL,
+    Vehicle varchar(100) NULL,
+    Income decimal(12,2) default 0 NOT NULL,
+    Expense decimal(12,2) default 0 NOT NULL,
+    Profit decimal(12,2) default 0 NOT NULL
+);
+-- the commission register (frmTptCommissionRegister): commission of challans, bookings and
+-- challan receipts by broker or party
+CREATE TABLE rTptCommissionRegister (
+    EntryType varchar(20) NULL,
+    EntryNo varchar(20) NULL,
+    EntryDate datetime NULL,
+    Broker varchar(100) NULL,
+    Vehicle varchar(100) NULL,
+    Freight decimal(12,2) default 0 NOT NULL,
+    Commission decimal(12,2) default 0 NOT NULL
 );
 CREATE TABLE rStInHand (
     StProd varchar(200) NULL,

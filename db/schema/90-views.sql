@@ -905,7 +905,8 @@ LEFT JOIN V_ParMas ON tptDocChallanReceive.tSchrLdgCode = V_ParMas.LdgCode
 LEFT JOIN mLedger AS VehLedger ON tptDocChallanReceive.tSchrVehCode = VehLedger.LdgCode;
 
 CREATE VIEW V_TptDocChallanRecvdCommRep AS
-SELECT tptDocChallanReceive.*, tptDocChallanRecvCommDet.tSchcCommBaseOn, V_ParMas.LdgCode,
+SELECT tptDocChallanReceive.*, tptDocChallanRecvCommDet.tSchcCommBaseOn, tptDocChallanRecvCommDet.tSchcCommPer,
+       tptDocChallanRecvCommDet.tSchcCommission, tptDocChallanRecvCommDet.tSchcRemarks, V_ParMas.LdgCode,
        V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
        V_ParMas.Place, V_ParMas.State, V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone,
        V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin, V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo,
@@ -960,10 +961,16 @@ JOIN tptDocChallanReceiveDetails ON tptDocChallanReceiveDetails.DorBookingNo = t
 -- Prints that pick their rows only by the report's selection formula (RptSale, RptTransport,
 -- RptVouchers). Each holds its table's columns and the joins the code makes for that kind of row.
 
--- a cover note, picked by CvnInvoiceNo
+-- a cover note, picked by CvnInvoiceNo: a row for each bill or GR it lists, with its party
 CREATE VIEW V_TptCoverNote AS
-SELECT tptCoverNote.*
-FROM tptCoverNote;
+SELECT tptCoverNote.*, tptCoverNoteDetails.CvnSerial, tptCoverNoteDetails.CvnDocType,
+       tptCoverNoteDetails.CvnDocNo, tptCoverNoteDetails.CvnDocDate, tptCoverNoteDetails.CvnAmount,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.GSTNo
+FROM tptCoverNote
+LEFT JOIN tptCoverNoteDetails ON tptCoverNoteDetails.CvnInvoiceNo = tptCoverNote.CvnInvoiceNo
+ AND tptCoverNoteDetails.CompId = tptCoverNote.CompId
+LEFT JOIN V_ParMas ON tptCoverNote.CvnLdgCode = V_ParMas.LdgCode;
 
 -- a money receipt, picked by MrcNo; its party and tax as GSTR-1's B2B list joins them
 CREATE VIEW V_TptMoneyReceipt AS
@@ -975,10 +982,17 @@ FROM tptMoneyReceipt
 LEFT JOIN V_ParMas ON tptMoneyReceipt.LdgCode = V_ParMas.LdgCode
 LEFT JOIN mTax ON tptMoneyReceipt.MrcTaxCode = mTax.TaxCode;
 
--- a supplementary invoice, picked by SppInvoiceNo
+-- a supplementary invoice, picked by SppInvoiceNo: a row for each GR it bills, with its party
 CREATE VIEW V_TptSuppleInvoiceRep AS
-SELECT tptSupplementryInvoice.*
-FROM tptSupplementryInvoice;
+SELECT tptSupplementryInvoice.*, tptSupplementryInvoiceDetails.SppSerial,
+       tptSupplementryInvoiceDetails.SppBookingNo, tptSupplementryInvoiceDetails.SppLrNo,
+       tptSupplementryInvoiceDetails.SppGrAmount, tptSupplementryInvoiceDetails.SppAmount,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.GSTNo
+FROM tptSupplementryInvoice
+LEFT JOIN tptSupplementryInvoiceDetails ON tptSupplementryInvoiceDetails.SppInvoiceNo = tptSupplementryInvoice.SppInvoiceNo
+ AND tptSupplementryInvoiceDetails.CompId = tptSupplementryInvoice.CompId
+LEFT JOIN V_ParMas ON tptSupplementryInvoice.SppLdgCode = V_ParMas.LdgCode;
 
 -- a docket's unloading report, picked by DocUrNo: the docket (V_TptBookingDocket, with its party,
 -- stations, consignor and consignee) and the unloading figures of its delivery details, joined
