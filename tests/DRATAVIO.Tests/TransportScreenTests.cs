@@ -49,6 +49,7 @@ namespace DRATAVIO.Tests
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS01', 'STT10001', 'PUNE')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS02', 'STT10001', 'NAGPUR')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType, SttCode, BalanceType) values ('COID1001', 'TPN01', 'RECEIVER STORES', 'TAG02', 'Consignee', 'STT10001', 'Bill By Bill')",
+                "Insert into mModeOfTransport (MotCode, MotName) values ('TMT01', 'ROAD')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR02', 'Tpt Challan (Docket)', 'CH-', '', 3, 1, 'CH-001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR03', 'Tpt Challan Receive', 'RC-', '', 3, 1, 'RC-001', 'FNY10001')",
                 "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPP01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
@@ -82,6 +83,245 @@ namespace DRATAVIO.Tests
         static void Do(Form f, Action<ICommon> a) => Dialogs.Answer(() => a((ICommon)f));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+
+
+        /// <summary>A GR of TPT SHIPPER saved through the docket screen; gives its booking number.</summary>
+        static string SaveDocket(string grNo, string freight)
+        {
+            var f = Open<frmTptBookingDocket>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<ComboBox>(f, "cbType").Text = "Partial";
+            C<TextBox>(f, "txtGRNo").Text = grNo;
+            C<TextBox>(f, "txtFromStation").Text = "PUNE";
+            Call(f, "dgvFromStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+            Call(f, "dgvToStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtConsignor").Text = "SENDER MILLS";
+            C<TextBox>(f, "txtConsignee").Text = "RECEIVER STORES";
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtChargedWeight").Text = "100";
+            C<TextBox>(f, "txtFreight").Text = freight;
+            Call(f, "MakeTotalAndGrandTotal");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Docket Booking Saved Successfully"), string.Join("|", Dialogs.Shown));
+            f.Close();
+            return no;
+        }
+
+        /// <summary>
+        /// Dockets for the GRs loaded on a challan (vehicle MH12AB1234, broker TPT BROKER) and
+        /// received at the destination, each GR To Pay at 1000 for RECEIVER STORES, through the
+        /// docket, challan and challan receive screens; gives the challan and receive numbers.
+        /// </summary>
+        static string[] Receive(params string[] grs)
+        {
+            Seed();
+            GeneralClass.CompSubType = "Logistics";
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";
+            foreach (string gr in grs) SaveDocket(gr, "1000");
+
+            var f = Open<frmTptDocketChallan>();
+            string challan = C<TextBox>(f, "txtChallanNo").Text;
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<ComboBox>(f, "cbBroker").Text = "TPT BROKER";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            C<ComboBox>(f, "cbFromStnChallan").Text = "PUNE";
+            C<ComboBox>(f, "cbToStnChallan").Text = "NAGPUR";
+            foreach (string gr in grs)
+            {
+                C<TextBox>(f, "txtProduct").Text = gr;
+                Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+            C<TextBox>(f, "txtFreightVeh").Text = "1500";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            f.Close();
+
+            frmTptDocketChallanReceive r = null;
+            Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
+            string recv = C<TextBox>(r, "txtReceiveNo").Text;
+            C<TextBox>(r, "txtChallanNo").Text = challan;
+            foreach (string gr in grs)
+            {
+                C<TextBox>(r, "txtGRNo").Text = gr;
+                C<ComboBox>(r, "cbConsignee").Text = "RECEIVER STORES";
+                C<ComboBox>(r, "cbConsignor").Text = "SENDER MILLS";
+                C<ComboBox>(r, "cbUnit").Text = "KGS";
+                C<ComboBox>(r, "cbCategory").Text = "GENERAL GOODS";
+                C<ComboBox>(r, "cbPayMode").Text = "To Pay";
+                C<TextBox>(r, "txtNoOfCase").Text = "1";
+                C<TextBox>(r, "txtChargedWeight").Text = "50";
+                C<TextBox>(r, "txtFreight").Text = "1000";
+                Call(r, "ProductAdd");
+            }
+            Call(r, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
+            r.Close();
+            return new[] { challan, recv };
+        }
+
+        [Fact]
+        public void CoverLetter_ListsThePartysGRs_IsSavedOpenedModifiedPrintedAndDeleted()
+        {
+            SaveDocket("CL-901", "1200");
+            SaveDocket("CL-902", "800");
+            var f = Open<frmTptCoverLetter>();
+            string no = C<ComboBox>(f, "cbCvnNo").Text;
+            C<ComboBox>(f, "cbParty").Text = "TPT SHIPPER";
+            C<ComboBox>(f, "cbDocType").Text = "G.R.";
+            C<TextBox>(f, "txtSubject").Text = "GRS FOR JUNE";
+            Call(f, "btnGetList_Click", null, EventArgs.Empty);
+            var grid = C<DataGridView>(f, "dgvDocuments");
+            foreach (DataGridViewRow r in grid.Rows) r.Cells["Select"].Value = new[] { "CL-901", "CL-902" }.Contains(r.Cells["DocNo"].Value);
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Covering Letter Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPP01|2100.00", One("Select Concat(CvnLdgCode,'|',CvnTotalAmount) from tptCoverNote Where CvnInvoiceNo='" + no + "'"));
+            Assert.Equal("CL-901,CL-902", One("Select Group_Concat(CvnDocNo Order By CvnSerial) from tptCoverNoteDetails Where CvnInvoiceNo='" + no + "'"));
+
+            Do(f, c => c.LIST());
+            Assert.Contains(no, C<ComboBox>(f, "cbCvnNo").Items.Cast<string>());
+            Call(f, "fillLetter", no);
+            Assert.Equal("GRS FOR JUNE", C<TextBox>(f, "txtSubject").Text);
+            grid.Rows[1].Cells["Select"].Value = false;
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Covering Letter Modified Successfully", Dialogs.Shown);
+            Assert.Equal("1260.00", One("Select CvnTotalAmount from tptCoverNote Where CvnInvoiceNo='" + no + "'"));
+
+            Call(f, "fillLetter", no);
+            Do(f, c => c.PRINT());
+            Assert.Equal("CL-901", Screen.ViewerRows().Single()["CvnDocNo"]);
+
+            Call(f, "fillLetter", no);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Covering Letter Deleted Successfully", Dialogs.Shown);
+            Assert.Null(One("Select CvnDocNo from tptCoverNoteDetails Where CvnInvoiceNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void CoverLetter_WithNothingTicked_GivesTheCodesMessage()
+        {
+            var f = Open<frmTptCoverLetter>();
+            C<ComboBox>(f, "cbParty").Text = "TPT SHIPPER";
+            Do(f, c => c.SAVE());
+            Assert.Contains("Select Bills / G.R.s to Send", Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void SupplementryBill_BillsThePercentOfBilledGRs_PostsTheParty_AndIsUndoneOnDelete()
+        {
+            string billed = SaveDocket("SB-901", "2000"), unbilled = SaveDocket("SB-902", "3000");
+            // the transport bill marks the GRs it bills
+            GeneralClass.InsUpDeleCall("Update tptBookingDocket set DocInvoice=1, DocInvoiceNo='TB/001' Where DocBookingNo='" + billed + "'");
+            GeneralClass.TptSupplementryGrAmtPer = "10";
+            var f = Open<frmTptSupplementryBill>();
+            string no = C<ComboBox>(f, "cbSppNo").Text;
+            C<ComboBox>(f, "cbParty").Text = "TPT SHIPPER";
+            Call(f, "btnGetGRs_Click", null, EventArgs.Empty);
+            var grid = C<DataGridView>(f, "dgvGRs");
+            Assert.Equal(new[] { "SB-901" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["LrNo"].Value.ToString()).ToArray());
+            Assert.Equal("210.00", grid.Rows[0].Cells["Amount"].Value);   // 10% of 2000 and its GST of 5%
+            grid.Rows[0].Cells["Select"].Value = true;
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Supplementry Bill Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("210.00", One("Select SppGrandTotal from tptSupplementryInvoice Where SppInvoiceNo='" + no + "'"));
+            Assert.Equal("1|" + no, One("Select Concat(DocSuppleInvGen,'|',DocSuppleInvNo) from tptBookingDocket Where DocBookingNo='" + billed + "'"));
+            Assert.Equal("210.00", One("Select PLsTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='TPP01'"));
+            Assert.Equal("210.00", One("Select PlaDebit from tParLedgBillAdjust Where PlaTranNo='" + no + "' and PlaLdgCode='TPP01'"));
+
+            Do(f, c => c.LIST());
+            Assert.Contains(no, C<ComboBox>(f, "cbSppNo").Items.Cast<string>());
+            Call(f, "fillBill", no);
+            Do(f, c => c.PRINT());
+            Assert.Equal("SB-901", Screen.ViewerRows().Single()["SppLrNo"]);
+
+            Call(f, "fillBill", no);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Supplementry Bill Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("False", One("Select DocSuppleInvGen from tptBookingDocket Where DocBookingNo='" + billed + "'"));
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='" + no + "'"));
+            Assert.Null(One("Select SppLrNo from tptSupplementryInvoiceDetails Where SppInvoiceNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void UploadDocuments_PodIsCopiedWhereShowDocumentsFindsIt_AndDeleted()
+        {
+            SaveDocket("UP-901", "1000");
+            string image = Path.Combine(Path.GetTempPath(), "dratavio-pod.jpg");
+            using (var b = new Bitmap(20, 10)) b.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var f = Open<frmUploadDocuments>();
+            C<ComboBox>(f, "cbVehicleNo").Text = "UP-901";
+            C<TextBox>(f, "txtDocName").Text = "SIGNED POD";
+            C<TextBox>(f, "txtFilePath").Text = image;
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Document Uploaded Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("SIGNED POD", C<DataGridView>(f, "dgvDocuments").Rows[0].Cells["DocName"].Value);
+
+            var show = Open<frmShowDocuments>();
+            C<ComboBox>(show, "cbType").SelectedIndex = 0;
+            C<ComboBox>(show, "cbVehicleNo").Text = "UP-901";
+            Call(show, "cbConsumerNo_Leave", null, EventArgs.Empty);
+            var docs = C<ComboBox>(show, "cbDocuments");
+            Assert.Equal("SIGNED POD", docs.Text);
+            Call(show, "cbDocuments_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.Equal(20, C<PictureBox>(show, "pcbImage").Image.Width);
+            C<PictureBox>(show, "pcbImage").Image.Dispose();
+            show.Close();
+
+            string stored = C<DataGridView>(f, "dgvDocuments").Rows[0].Cells["DocPath"].Value.ToString();
+            Do(f, c => c.DELETE());
+            Assert.Contains("Document Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from mVehicleDetail Where VehdDocName='SIGNED POD'"));
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "Images", stored + ".Jpg")));
+            f.Close();
+        }
+
+        [Fact]
+        public void UploadDocuments_WithoutName_GivesTheCodesMessage()
+        {
+            var f = Open<frmUploadDocuments>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 1;
+            C<ComboBox>(f, "cbVehicleNo").Text = "MH12AB1234";
+            Do(f, c => c.SAVE());
+            Assert.Contains("Enter Document Name", Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void ChallanCommission_OpensAfterTheReceiveSave_IsSavedModifiedPrintedAndDeleted()
+        {
+            GeneralClass.TptChallanRecdCommDetAfterSave = true;
+            GeneralClass.TptChallanReceiveOrIssToThrMode = null;
+            string recv;
+            try { recv = Receive("CM-901", "CM-902")[1]; }
+            finally { GeneralClass.TptChallanRecdCommDetAfterSave = false; }
+            // the receive opened it with the number alone: it found the receipt's GRs and totals
+            var f = Application.OpenForms.OfType<frmTptDocChallanRecvCommDetails>().Single();
+            Assert.Equal(2, C<DataGridView>(f, "dgvGRs").Rows.Count);
+            Assert.Equal("2000.00", C<TextBox>(f, "txtToPay").Text);
+            C<TextBox>(f, "txtCommPer").Text = "5";
+            Call(f, "txtCommPer_Leave", null, EventArgs.Empty);
+            Assert.Equal("100.00", C<TextBox>(f, "txtCommAmt").Text);
+            Do(f, c => c.SAVE());
+            Assert.Contains("Commission Details Saved Successfully", Dialogs.Shown);
+            Assert.Equal("Freight|5.00|100.00", One("Select Concat(tSchcCommBaseOn,'|',tSchcCommPer,'|',tSchcCommission) from tptDocChallanRecvCommDet Where tSchrRecvNo='" + recv + "'"));
+
+            C<ComboBox>(f, "cbCommBaseOn").Text = "Weight";   // 5% of the weight of 100
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Commission Details Modified Successfully", Dialogs.Shown);
+            Assert.Equal("5.00", One("Select tSchcCommission from tptDocChallanRecvCommDet Where tSchrRecvNo='" + recv + "'"));
+            Do(f, c => c.PRINT());
+            Assert.Equal(5m, Screen.ViewerRows().Single()["tSchcCommission"]);
+
+            Do(f, c => c.DELETE());
+            Assert.Contains("Commission Details Deleted Successfully", Dialogs.Shown);
+            Assert.Null(One("Select tSchrRecvNo from tptDocChallanRecvCommDet Where tSchrRecvNo='" + recv + "'"));
+            f.Close();
+        }
 
         [Fact]
         public void MoneyReceipt_IsSavedListedOpenedModifiedPrintedAndDeleted()
