@@ -61,6 +61,8 @@ namespace DRATAVIO.Tests
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX05', 'Sales', 'TPT GST 5%', 5)",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPT01', 'TDS RECEIVABLE', 'TAG04', 'General')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Tax) values ('COID1001', 'TTD02', 'TDS', 'TDS 2%', 2, 'TPT01')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
                 GeneralClass.InsUpDeleCall(s);
@@ -83,7 +85,6 @@ namespace DRATAVIO.Tests
         static void Do(Form f, Action<ICommon> a) => Dialogs.Answer(() => a((ICommon)f));
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-
 
         /// <summary>A GR of TPT SHIPPER saved through the docket screen; gives its booking number.</summary>
         static string SaveDocket(string grNo, string freight)
@@ -108,12 +109,8 @@ namespace DRATAVIO.Tests
             return no;
         }
 
-        /// <summary>
-        /// Dockets for the GRs loaded on a challan (vehicle MH12AB1234, broker TPT BROKER) and
-        /// received at the destination, each GR To Pay at 1000 for RECEIVER STORES, through the
-        /// docket, challan and challan receive screens; gives the challan and receive numbers.
-        /// </summary>
-        static string[] Receive(params string[] grs)
+        /// <summary>The challan (vehicle MH12AB1234, hire 1500, broker TPT BROKER) of dockets saved for the GRs.</summary>
+        static string Challan(params string[] grs)
         {
             Seed();
             GeneralClass.CompSubType = "Logistics";
@@ -138,7 +135,16 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
             f.Close();
+            return challan;
+        }
 
+        /// <summary>
+        /// The challan of the GRs received at the destination, each GR To Pay at 1000 for
+        /// RECEIVER STORES, through the challan receive screen; gives the challan and receive numbers.
+        /// </summary>
+        static string[] Receive(params string[] grs)
+        {
+            string challan = Challan(grs);
             frmTptDocketChallanReceive r = null;
             Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
             string recv = C<TextBox>(r, "txtReceiveNo").Text;
@@ -320,6 +326,161 @@ namespace DRATAVIO.Tests
             Do(f, c => c.DELETE());
             Assert.Contains("Commission Details Deleted Successfully", Dialogs.Shown);
             Assert.Null(One("Select tSchrRecvNo from tptDocChallanRecvCommDet Where tSchrRecvNo='" + recv + "'"));
+            f.Close();
+        }
+
+        static DataGridViewRow GridRow(DataGridView g, string column, string value) =>
+            g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[column].Value).Trim() == value);
+
+        [Fact]
+        public void DocketDelivery_RecordsThePodAndUnloadingReport_WhichTheGrLrRegisterShows()
+        {
+            Challan("DD-901");
+            var f = Open<frmTptDocketDelevery>();
+            string ur = C<ComboBox>(f, "cbUrNo").Text;
+            C<DateTimePicker>(f, "dtpUrDate").Value = new DateTime(2026, 7, 5);
+            C<ComboBox>(f, "cbGRNo").Text = "DD-901";
+            Call(f, "cbGRNo_Leave", null, EventArgs.Empty);
+            C<DateTimePicker>(f, "dtpArrival").Value = new DateTime(2026, 7, 4, 10, 0, 0);
+            C<DateTimePicker>(f, "dtpUnloading").Value = new DateTime(2026, 7, 5, 9, 30, 0);
+            C<TextBox>(f, "txtDeliveryBy").Text = "DRIVER RAM";
+            C<TextBox>(f, "txtLoadingAmt").Text = "100";
+            C<TextBox>(f, "txtUnloadAmt").Text = "50";
+            C<TextBox>(f, "txtOthCharges").Text = "25";
+            C<TextBox>(f, "txtDeducShort").Text = "40";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Unloading Report Saved Successfully"), string.Join("|", Dialogs.Shown));
+
+            var reg = Open<frmTptGrLrRegister>();
+            C<DateTimePicker>(reg, "dtpBillsFrom").Value = new DateTime(2026, 7, 1);
+            C<DateTimePicker>(reg, "dtpBillsTo").Value = new DateTime(2026, 7, 31);
+            Call(reg, "cbType_Leave", reg, EventArgs.Empty);
+            C<ComboBox>(reg, "cbType").SelectedIndex = 5;   // GR Which Delivered
+            C<ComboBox>(reg, "cbParty").SelectedIndex = 0;
+            Do(reg, c => c.SHOW());
+            var row = GridRow(C<DataGridView>(reg, "dgvList"), "DcGRNo", "DD-901");
+            Assert.Equal(new[] { ur, "04/07/2026 10:00", "05/07/2026 09:30", "DRIVER RAM", "175.00", "40.00" },
+                new[] { "DcUrNo", "DcArrival", "DcUnloading", "DcDeliveryDoneBy", "DcAdditionInUR", "DcDeductInUR" }.Select(c => Convert.ToString(row.Cells[c].Value)).ToArray());
+            reg.Close();
+
+            Do(f, c => c.LIST());
+            Assert.Contains(ur, C<ComboBox>(f, "cbUrNo").Items.Cast<string>());
+            Call(f, "fillUr", ur);
+            Assert.Equal("DRIVER RAM", C<TextBox>(f, "txtDeliveryBy").Text);
+            C<TextBox>(f, "txtDeducShort").Text = "60";
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Unloading Report Modified Successfully", Dialogs.Shown);
+            Assert.Equal("60.00", One("Select DocUrDeducAmtShort from tptBookingDocketDelvDet Where DocUrNo='" + ur + "'"));
+
+            Call(f, "fillUr", ur);
+            Do(f, c => c.PRINT());
+            Assert.Equal("DD-901", Screen.ViewerRows().Single()["DocLrNo"]);
+
+            Call(f, "fillUr", ur);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Unloading Report Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("0|1900-01-01", One("Select Concat(DocDelevery,'|',Date(DocUnloadingDate)) from tptBookingDocket Where DocLrNo='DD-901'"));
+            Assert.Null(One("Select DocUrNo from tptBookingDocketDelvDet Where DocUrNo='" + ur + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void DocketDelivery_WithoutDeliveryBy_GivesTheCodesMessage()
+        {
+            SaveDocket("DD-902", "1000");
+            var f = Open<frmTptDocketDelevery>();
+            C<ComboBox>(f, "cbGRNo").Text = "DD-902";
+            Call(f, "cbGRNo_Leave", null, EventArgs.Empty);
+            Do(f, c => c.SAVE());
+            Assert.Contains("Enter Delivery Done By", Dialogs.Shown);
+            Assert.Equal("False", One("Select DocDelevery from tptBookingDocket Where DocLrNo='DD-902'"));
+            f.Close();
+        }
+
+        /// <summary>The delivery register's rows of the year's received GRs.</summary>
+        static DataGridView DeliveryRegister(out Form reg)
+        {
+            reg = Open<frmTptBookedListDelivery>();
+            C<DateTimePicker>(reg, "dtpBookingFrom").Value = GeneralClass.FinYrSt;
+            C<DateTimePicker>(reg, "dtpBookingTo").Value = GeneralClass.FinyrEnd;
+            Call(reg, "dtpBookingTo_KeyPress", null, new KeyPressEventArgs('\r'));
+            return C<DataGridView>(reg, "dgvList");
+        }
+
+        [Fact]
+        public void ReceivedGrDelivery_ChargesAndBillsTheConsignee_AsTheDeliveryRegisterShows()
+        {
+            string recv = Receive("RD-901")[1];
+            var f = Open<frmTptDocketRecvdDelevery>();
+            string ur = C<ComboBox>(f, "cbUrNo").Text;
+            C<ComboBox>(f, "cbGRNo").Text = recv + " (RD-901)";
+            Call(f, "cbGRNo_Leave", null, EventArgs.Empty);
+            Assert.Equal("1000.00", C<TextBox>(f, "txtFreight").Text);   // To Pay: the consignee pays the freight
+            C<TextBox>(f, "txtDeliveryBy").Text = "GODOWN";
+            C<TextBox>(f, "txtLabour").Text = "100";
+            C<TextBox>(f, "txtDeleveryCharges").Text = "50";
+            C<ComboBox>(f, "cbTds").Text = "TDS 2%";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Delivery Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("1150.00|23.00", One("Select Concat(PLsTotal,'|',PLCredit) from tPartyLedger Where PLTranNo='" + ur + "' and PLLdgCode='TPN01'"));
+            Assert.Equal("23.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + ur + "' and PLLdgCode='TPT01'"));
+            Assert.Equal("1127.00", One("Select PlaDebit from tParLedgBillAdjust Where PlaInvoiceNo='" + ur + "' and PlaLdgCode='TPN01'"));
+
+            var row = GridRow(DeliveryRegister(out Form reg), "DcGRNo", "RD-901");
+            Assert.Equal(new[] { 100m, 50m, 1150m }, new[] { "DcLabour", "DcDDLCharges", "DcGrand" }.Select(c => Convert.ToDecimal(row.Cells[c].Value)).ToArray());
+            Assert.Equal("GODOWN", row.Cells["DcDeleverBy"].Value.ToString().Trim());
+            reg.Close();
+
+            Do(f, c => c.LIST());
+            Assert.Contains(ur, C<ComboBox>(f, "cbUrNo").Items.Cast<string>());
+            Call(f, "fillUr", ur);
+            C<TextBox>(f, "txtLabour").Text = "200";
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Delivery Modified Successfully", Dialogs.Shown);
+            Assert.Equal("1250.00", One("Select DorGrandTotal from tptDocChallanReceiveDetails Where DorLrNo='RD-901'"));
+            Assert.Equal("1", One("Select count(*) from tPartyLedger Where PLTranNo='" + ur + "' and PLLdgCode='TPN01'"));
+
+            Call(f, "fillUr", ur);
+            Do(f, c => c.PRINT());
+            Assert.Equal("RD-901", Screen.ViewerRows().Single()["DorLrNo"]);
+
+            Call(f, "fillUr", ur);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Delivery Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("1900-01-01", One("Select Concat(Date(DorDeleveryDate),'') from tptDocChallanReceiveDetails Where DorLrNo='RD-901'"));
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='" + ur + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ChallanDelivery_MarksTheTickedGRsDelivered_AndMakesThemPendingAgain()
+        {
+            string recv = Receive("CD-901", "CD-902")[1];
+            var f = Open<frmTptChallanDelevery>();
+            C<ComboBox>(f, "cbRecvNo").Text = recv;
+            Call(f, "cbRecvNo_KeyPress", null, new KeyPressEventArgs('\r'));
+            var grid = C<DataGridView>(f, "dgvGRs");
+            Assert.Equal(2, grid.Rows.Count);
+            var first = GridRow(grid, "LrNo", "CD-901");
+            first.Cells["Select"].Value = true;
+            first.Cells["DeleveryCharges"].Value = "30";
+            C<DateTimePicker>(f, "dtpDeliveryDate").Value = new DateTime(2026, 7, 10);
+            C<TextBox>(f, "txtDeliveryBy").Text = "DRIVER";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Delivery Status Saved Successfully"), string.Join("|", Dialogs.Shown));
+
+            var g = DeliveryRegister(out Form reg);
+            Assert.Equal(1030m, Convert.ToDecimal(GridRow(g, "DcGRNo", "CD-901").Cells["DcGrand"].Value));
+            Call(reg, "fillPendingLogisticFull");
+            var pending = g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["DcGRNo"].Value)).ToList();
+            Assert.Contains("CD-902", pending);
+            Assert.DoesNotContain("CD-901", pending);
+            reg.Close();
+
+            Assert.True((bool)GridRow(grid, "LrNo", "CD-901").Cells["Select"].Value);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Delivery Status Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("1900-01-01|0.00", One("Select Concat(Date(DorDeleveryDate),'|',DorGrandTotal) from tptDocChallanReceiveDetails Where DorLrNo='CD-901'"));
             f.Close();
         }
 
