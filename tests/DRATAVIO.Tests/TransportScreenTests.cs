@@ -484,6 +484,218 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A booking of the own vehicle MH12SV0001 for TPT SHIPPER saved through the vehicle booking screen.</summary>
+        static string SaveVehicleBooking(string grNo, string freight)
+        {
+            GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";
+            var f = Open<frmTptVehBooking>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<TextBox>(f, "txtFromStation").Text = "PUNE";
+            Call(f, "dgvFromStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+            Call(f, "dgvToStation_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            Call(f, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12SV0001";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtGRNo").Text = grNo;
+            C<TextBox>(f, "txtNoOfCase").Text = "2";
+            C<TextBox>(f, "txtFreightVeh").Text = freight;
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            f.Close();
+            return no;
+        }
+
+        [Fact]
+        public void TripCreation_PutsTheVehiclesBookingsOnATrip_AsTheTripRegisterShows()
+        {
+            string b1 = SaveVehicleBooking("TV-901", "12000"), b2 = SaveVehicleBooking("TV-902", "8000");
+            var f = Open<frmTptTripCreation>();
+            string trip = C<ComboBox>(f, "cbTripNo").Text;
+            C<ComboBox>(f, "cbVehicle").Text = "MH12SV0001";
+            Call(f, "btnGetBookings_Click", null, EventArgs.Empty);
+            var grid = C<DataGridView>(f, "dgvBookings");
+            foreach (DataGridViewRow r in grid.Rows) r.Cells["Select"].Value = new[] { b1, b2 }.Contains(r.Cells["BookingNo"].Value);
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Trip Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal(trip, One("Select VehTripNo from tptVehBookingSelf Where VehBookingNo='" + b2 + "'"));
+
+            var reg = Open<frmTptTripRegister>();
+            Do(reg, c => c.SHOW());
+            var rows = C<DataGridView>(reg, "dgvDetail").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["TripNo"].Value) == trip).ToList();
+            Assert.Equal(new[] { b1, b2 }, rows.Select(r => r.Cells["BookingNo"].Value.ToString()).OrderBy(x => x).ToArray());
+            Assert.Equal(20000m, rows.Sum(r => Convert.ToDecimal(r.Cells["Freight"].Value)));
+            reg.Close();
+
+            Do(f, c => c.LIST());
+            Assert.Contains(trip, C<ComboBox>(f, "cbTripNo").Items.Cast<string>());
+            Call(f, "fillTrip", trip);
+            Assert.Equal(2, grid.Rows.Count);
+            GridRow(grid, "BookingNo", b2).Cells["Select"].Value = false;
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Trip Modified Successfully", Dialogs.Shown);
+            Assert.Equal("", One("Select VehTripNo from tptVehBookingSelf Where VehBookingNo='" + b2 + "'"));
+
+            Call(f, "fillTrip", trip);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Trip Deleted Successfully", Dialogs.Shown);
+            Assert.Equal("", One("Select VehTripNo from tptVehBookingSelf Where VehBookingNo='" + b1 + "'"));
+            Assert.Null(One("Select TrpNo from tptTripManage Where TrpNo='" + trip + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleExpenses_ArePostedByHead_AndCountInTheVehicleGrossProfit()
+        {
+            SaveVehicleBooking("VE-901", "20000");
+            var f = Open<frmTptVehOtherExpensesSelf>();
+            string no = C<ComboBox>(f, "cbExpNo").Text;
+            C<ComboBox>(f, "cbVehicle").Text = "MH12SV0001";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            var heads = C<DataGridView>(f, "dgvHeads");
+            GridRow(heads, "Head", "Insurance").Cells["Ledger"].Value = "VEHICLE INSURANCE";
+            GridRow(heads, "Head", "Insurance").Cells["Amount"].Value = "12000";
+            GridRow(heads, "Head", "Road Tax").Cells["Ledger"].Value = "ROAD TAX PAID";
+            GridRow(heads, "Head", "Road Tax").Cells["Amount"].Value = "3000";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Expenses Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPV02|12000.00|TPE01|3000.00|15000.00", One("Select Concat(VehVehicleNo,'|',VehInsurance,'|',InsurLdgCode,'|',VehRoadTax,'|',VehTotal) from tptVehOtherDetailSelf Where VehExpNo='" + no + "'"));
+            Assert.Equal("12000.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='TPE01'"));
+            Assert.Equal("15000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='TPC01'"));
+
+            var rep = Open<frmTptVehicleWiseGrossProfitReportSelf>();
+            Do(rep, c => c.SHOW());
+            var row = GridRow(C<DataGridView>(rep, "dgvDetail"), "VgpVehicle", "MH12SV0001");
+            Assert.Equal(new[] { 12000m, 3000m }, new[] { "VgpInsurance", "VgpRoadTax" }.Select(c => Convert.ToDecimal(row.Cells[c].Value)).ToArray());
+            decimal freight = Convert.ToDecimal(row.Cells["VgpFreight"].Value), profit = Convert.ToDecimal(row.Cells["VgpProfit"].Value);
+            Assert.Equal(freight - Convert.ToDecimal(row.Cells["VgpTotalExp"].Value), profit);
+            Do(rep, c => c.PRINT());
+            Assert.Equal(12000m, Screen.ViewerRows().Single(r => r["VgpVehicle"].ToString() == "MH12SV0001")["VgpInsurance"]);
+            rep.Close();
+
+            Do(f, c => c.LIST());
+            Assert.Contains(no, C<ComboBox>(f, "cbExpNo").Items.Cast<string>());
+            Call(f, "fillExpenses", no);
+            Assert.Equal("ROAD TAX PAID", GridRow(heads, "Head", "Road Tax").Cells["Ledger"].Value);
+            GridRow(heads, "Head", "Road Tax").Cells["Amount"].Value = "4000";
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Expenses Modified Successfully", Dialogs.Shown);
+            Assert.Equal("16000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='TPC01'"));
+
+            Call(f, "fillExpenses", no);
+            Do(f, c => c.DELETE());
+            Assert.Contains("Expenses Deleted Successfully", Dialogs.Shown);
+            Assert.Null(One("Select PLTranNo from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleExpenses_WithoutTheHeadsLedger_GivesTheCodesMessage()
+        {
+            var f = Open<frmTptVehOtherExpensesSelf>();
+            C<ComboBox>(f, "cbVehicle").Text = "MH12SV0001";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            GridRow(C<DataGridView>(f, "dgvHeads"), "Head", "Tyres").Cells["Amount"].Value = "5000";
+            Do(f, c => c.SAVE());
+            Assert.Contains("Select Ledger of Tyres", Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void BrokerWiseBooking_ListsTheBrokersChallanGRs()
+        {
+            Challan("BW-901");
+            var f = Open<frmTptBrokerWiseBooking>();
+            C<ComboBox>(f, "cbFilter").Text = "TPT BROKER";
+            Do(f, c => c.SHOW());
+            var g = C<DataGridView>(f, "dgvDetail");
+            var row = GridRow(g, "GRNo", "BW-901");
+            Assert.Equal("TPT BROKER", row.Cells["Broker"].Value);
+            Assert.Equal("MH12AB1234", row.Cells["Vehicle"].Value);
+            Assert.Equal(" T O T A L ", g.Rows[g.Rows.Count - 1].Cells[0].Value);
+            Assert.Equal(g.Rows.Cast<DataGridViewRow>().Take(g.Rows.Count - 1).Sum(r => Convert.ToDecimal(r.Cells["GRAmount"].Value)),
+                Convert.ToDecimal(g.Rows[g.Rows.Count - 1].Cells["GRAmount"].Value));
+            f.Close();
+        }
+
+        [Fact]
+        public void GrossProfit_SharesTheVehicleHireAmongTheChallansGRs_AndPrints()
+        {
+            Challan("GP-901", "GP-902");
+            var f = Open<frmTptGrossProfitReport>();
+            Do(f, c => c.SHOW());
+            var g = C<DataGridView>(f, "dgvDetail");
+            foreach (string gr in new[] { "GP-901", "GP-902" })
+            {
+                var row = GridRow(g, "GrNo", gr);
+                // each GR 1000 and its 5% GST; the hire of 1500 shared half and half
+                Assert.Equal(new[] { 1050m, 750m, 300m }, new[] { "Income", "Expense", "Profit" }.Select(c => Convert.ToDecimal(row.Cells[c].Value)).ToArray());
+            }
+            Do(f, c => c.PRINT());
+            var rows = Screen.ViewerRows();
+            Assert.Equal(300m, rows.Single(r => r["GrNo"].ToString() == "GP-901")["Profit"]);
+            f.Close();
+        }
+
+        [Fact]
+        public void CommissionRegister_ShowsTheCommissionTakenOnAReceipt_AndPrints()
+        {
+            string recv = Receive("CR-901")[1];
+            GeneralClass.TptChallanReceiveOrIssToThrMode = "ChallanReceived";
+            var d = Open<frmTptDocChallanRecvCommDetails>();
+            C<ComboBox>(d, "cbRecvNo").Text = recv;
+            Call(d, "cbRecvNo_KeyPress", null, new KeyPressEventArgs('\r'));
+            C<TextBox>(d, "txtCommPer").Text = "10";
+            Call(d, "txtCommPer_Leave", null, EventArgs.Empty);
+            Do(d, c => c.SAVE());
+            Assert.Contains("Commission Details Saved Successfully", Dialogs.Shown);
+            d.Close();
+
+            var f = Open<frmTptCommissionRegister>();
+            Do(f, c => c.SHOW());
+            var row = GridRow(C<DataGridView>(f, "dgvDetail"), "EntryNo", recv);
+            Assert.Equal("Challan Receipt", row.Cells["EntryType"].Value);
+            Assert.Equal(100m, Convert.ToDecimal(row.Cells["Commission"].Value));
+            Do(f, c => c.PRINT());
+            Assert.Equal(100m, Screen.ViewerRows().Single(r => r["EntryNo"].ToString() == recv)["Commission"]);
+            f.Close();
+        }
+
+        [Fact]
+        public void GstGrWiseBooking_ListsEachGRsTaxableValueAndGst_AndExportsIt()
+        {
+            SaveDocket("GS-901", "1000");
+            var f = Open<frmGstGrWiseBooking>();
+            C<ComboBox>(f, "cbFilter").Text = "TPT SHIPPER";
+            Do(f, c => c.SHOW());
+            var row = GridRow(C<DataGridView>(f, "dgvDetail"), "GRNo", "GS-901");
+            Assert.Equal("27AAAAA0000A1Z5", row.Cells["GSTNo"].Value);
+            Assert.Equal(new[] { 1000m, 5m, 50m, 1050m }, new[] { "Taxable", "TaxPer", "Tax", "GrandTotal" }.Select(c => Convert.ToDecimal(row.Cells[c].Value)).ToArray());
+            string file = Screen.OutFile("gr-wise.xls");
+            Screen.CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            Assert.Contains("GS-901", File.ReadAllText(file));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseGeneralRegister_ListsThePartysPurchasesWithTotals()
+        {
+            Seed();
+            // a general purchase for the own vehicle, as frmTptPurchaseGeneral saves it
+            GeneralClass.InsUpDeleCall("Insert into tptPurchaseGen (FnYrCode, CompID, ThrgPurLdgCode, ThrgPurRecvNo, ThrgPurSno, ThrgPurRecvDate, ThrgPurInvoiceNo, ThrgPurInvoiceDate, ThrgVehCode, ThrgPurRemarks1, ThrgPurRemarks2, ThrgPurRemarks3, ThrgPurTotalAmount, ThrgPurTax, ThrgPurCessTot, ThrgPurRoundOff, ThrgPurGrandTotal) " +
+                                       "values ('FNY10001', 'COID1001', 'TPF01', 'PG/901', 1, '2026-06-20', 'TS-44', '2026-06-19', 'TPV02', '', '', '', 2000, 100, 0, 0, 2100)");
+            var f = Open<frmTptPurchaseGeneralRegister>();
+            C<ComboBox>(f, "cbFilter").Text = "FREIGHT PURCHASE";
+            Do(f, c => c.SHOW());
+            var g = C<DataGridView>(f, "dgvDetail");
+            Assert.Equal(new[] { "PG/901", "20/06/2026", "TS-44", "19/06/2026", "FREIGHT PURCHASE", "MH12SV0001" },
+                g.Rows[0].Cells.Cast<DataGridViewCell>().Take(6).Select(c => Convert.ToString(c.Value)).ToArray());
+            Assert.Equal(2100m, Convert.ToDecimal(g.Rows[1].Cells["GrandTotal"].Value));
+            f.Close();
+        }
+
         [Fact]
         public void MoneyReceipt_IsSavedListedOpenedModifiedPrintedAndDeleted()
         {
