@@ -131,7 +131,7 @@ namespace DRATAVIO
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
                     CodeTax = dtTaxMasters.AsEnumerable().Where(p => p["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(p => p["TaxCode"]).First().ToString();
-                    SQL = " Insert into tTaxSale values (?,?,?,?,?,?,?)";
+                    SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values (?,?,?,?,?,?,?)";
                     cmd.CommandText = SQL;
                     SetInsertParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), i, CodeTax.ToString(), dgvTaxDetails.Rows[i].Cells[1].Value, dgvTaxDetails.Rows[i].Cells[2].Value, GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
@@ -219,7 +219,7 @@ namespace DRATAVIO
 
 
                 CodeTax = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
-                SQL = " Insert into tTaxSale values (?,?,?,?,?,?,?)";
+                SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values (?,?,?,?,?,?,?)";
                 cmd.CommandText = SQL;
                 SetInsertParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), 0, CodeTax.ToString(), TaxableAmount, txtTax.Text, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();

@@ -36,10 +36,10 @@ namespace DRATAVIO
 
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        // First() throws when no master row has the grid's rate. The exception
-                        // leaves this method with the transaction uncommitted.
-                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => Convert.ToDecimal(d["ExcRate"]) == Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value)).Select(d => d["ExcCode"]).First().ToString();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => Convert.ToDecimal(d["TaxRate"]) == Convert.ToDecimal(dgv1.Rows[i].Cells[14].Value)).Select(d => d["TaxCode"]).First().ToString();
+                        // First() throws when no master row has the line's tax or excise name. The
+                        // exception leaves this method with the transaction uncommitted.
+                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == Convert.ToString(dgv1.Rows[i].Cells[15].Value)).Select(d => d["ExcCode"]).First().ToString();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == Convert.ToString(dgv1.Rows[i].Cells[13].Value)).Select(d => d["TaxCode"]).First().ToString();
                     }
 
                     // Mfg was just reset to "", so this tests for an empty cell, which is stored

@@ -91,7 +91,7 @@ namespace DRATAVIO
                         // The values are positional and must follow the column order of
                         // tSaleChallanDetail exactly; text goes through SqlEscape and numbers
                         // through SqlNumber.
-                        SQL = " Insert into tSaleChallanDetail values ('" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchOrderNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchRemark1, SchRemark2, SchAmtWoTax, SchAmtWoExc, SchNoOfBox, SchNoOfCase, SchStore, SchRate2, SchDiscRs, SchEntryType) values ('" + GeneralClass.CompID + "','" +
                             SqlEscape(cbInvoiceType.Text) + "','" + SqlEscape(txtInvoice.Text.Trim()) + "', '" +
                             SqlEscape(dgv1.Rows[lin].Cells[20].Value.ToString().Trim()) + "'," +
                             SqlNumber(dgv1.Rows[lin].Cells[0].Value) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
@@ -127,7 +127,7 @@ namespace DRATAVIO
                     if (dgv1.Rows[lin].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
                     {
                         AcTranType = "Sale Challan";
-                        SQL = " Insert into tProductLedger values ( '" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
                          SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 +
                          "," + Qty + " ," + NegQty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
@@ -139,7 +139,7 @@ namespace DRATAVIO
                     else
                     {
                         AcTranType = "Replacement";
-                        SQL = " Insert into tProductLedger values ( '" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
                          SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + Qty +
                          "," + 0 + " ," + Qty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
@@ -170,7 +170,7 @@ namespace DRATAVIO
                     {
                         string taxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEscape(dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) + "' ", "mTax");
 
-                        SQL = " Insert into tTaxSaleCh values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + taxCode + "', " +
+                        SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + taxCode + "', " +
                             SqlNumber(dgvTaxDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvTaxDetails.Rows[i].Cells[2].Value) + ")";
 
                         InsUpDeleCall(SQL);
@@ -180,7 +180,7 @@ namespace DRATAVIO
                     {
                         string excCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlEscape(dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()) + "' ", "mExcise");
 
-                        SQL = " Insert into tExcSaleCh values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + excCode + "', " +
+                        SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + excCode + "', " +
                             SqlNumber(dgvExciseDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvExciseDetails.Rows[i].Cells[2].Value) + ")";
 
                         InsUpDeleCall(SQL);
@@ -190,14 +190,14 @@ namespace DRATAVIO
                 {
                     string taxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEscape(cbTax.Text.Trim()) + "' ", "mTax");
 
-                    SQL = " Insert into tTaxSaleCh values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + taxCode + "', " +
+                    SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + taxCode + "', " +
                         SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtTax.Text) + ")";
 
                     InsUpDeleCall(SQL);
 
                     string excCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlEscape(cbExcise.Text.Trim()) + "' ", "mExcise");
 
-                    SQL = " Insert into tExcSaleCh values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + excCode + "', " +
+                    SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + excCode + "', " +
                         SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtExcise.Text) + ")";
 
                     InsUpDeleCall(SQL);

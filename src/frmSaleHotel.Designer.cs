@@ -271,7 +271,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbDoctor);
             // cbEntryType
             this.cbEntryType.Name = "cbEntryType";
-            this.cbEntryType.Items.AddRange(new object[] { "Replacement", "Sale" });
+            this.cbEntryType.Items.AddRange(new object[] { "Sale", "Replacement" });
             this.cbEntryType.Location = new System.Drawing.Point(10, 262);
             this.cbEntryType.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbEntryType);
@@ -425,7 +425,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dgvChallanListForBill);
             // dgvExciseDetails
             this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.AllowUserToAddRows = false;
+            this.dgvExciseDetails.AllowUserToAddRows = true;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.dgvExciseDetails.Location = new System.Drawing.Point(190, 590);
             this.dgvExciseDetails.Size = new System.Drawing.Size(620, 150);
@@ -463,7 +463,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dgvProductDetails);
             // dgvTaxDetails
             this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.AllowUserToAddRows = false;
+            this.dgvTaxDetails.AllowUserToAddRows = true;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.dgvTaxDetails.Location = new System.Drawing.Point(1450, 10);
             this.dgvTaxDetails.Size = new System.Drawing.Size(620, 150);

@@ -107,40 +107,30 @@ namespace DRATAVIO
                             if(dr.Length == 0)
                                 return;
 
-                            // The code is compared unquoted here, so PrdCode is matched as a
-                            // number. drr[0] requires the product to exist in the master read
-                            // above.
-                            DataRow[] drr = dtProdMas.Select("PrdCode =" + prdId);
-                            string Unit = drr[0]["Unit"].ToString();
                             // ********** Saving Opening Stock Batchwise ***********
 
-                            DataTable dtCompOpen = GeneralClass.SelectionQuery("Select * from mCompany");
-                            // The opening balance ledger comes from the first mCompany row. The
-                            // same ledger is used for every product.
-                            string OpLdgCode = dtCompOpen.Rows[0]["OpBalLedgName"].ToString();
                             if (GeneralClass.SecondUnitReqrd == "True")
                             {
                                 for (int k = 0; k < dr.Length; k++)
                                 {
                                     // Rate, MRP and Value are written as zero. Only the quantity
                                     // is carried forward.
-                                    SQL = "Insert Into mOpStock(CompId, StoreCode, OpLdgCode, PrdCode, CompanyMkt, Product, PackSize, PrdlBatchNo, PrdlMfg, PrdlExp, Qty,Unit, Rate, MRP, Value)" +
+                                    SQL = "Insert Into mOpStock(CompId, PrdCode, BatchNo, Mfg, Exp, Qty, Rate, MRP, Value, OpDate, FnYrCode)" +
                                         "Values(" +
-                                          "'" + SqlText(GeneralClass.CompID) + "','" + SqlText(StorCodeForSelect) + "','" + SqlText(OpLdgCode) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
-                                          "'" + SqlText(dr[k]["CompanyMkt"]) + "','" + SqlText(dr[k]["Product"]) + "','" + SqlText(dr[k]["PackSize"]) + "'," +
+                                          "'" + SqlText(GeneralClass.CompID) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
                                           "'" + SqlText(dr[k]["PrdlBatchNo"]) + "','" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', " +
-                                          "'" + Convert.ToDecimal(dr[k]["Balance"]) + "','" + SqlText(dr[k]["Unit"]) + "','0', " +
-                                          "'0',' 0')";
+                                          "'" + Convert.ToDecimal(dr[k]["Balance"]) + "','0', " +
+                                          "'0',' 0','2019-04-01','" + SqlText(GeneralClass.FnYrCode) + "')";
                                     // The mOpStock row and its ledger receipt are written one
                                     // after the other, with no shared transaction.
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /********* Saving Data in Product Ledger Table *************/
-                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FinCode, PrdlPrdCode, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlSrNo, PrdlMfg, PrdlExp, PrdlUnit, PrdlPurQty, PrdlSaleQty, PrdlTrantime, PrdlPurRate, PrdlSaleRate, PrdlMrp)" +
+                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FnYrCode, PrdlPrdCode, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP)" +
                                                               "Values('" + SqlText(GeneralClass.CompID) + "','" + SqlText(StorCodeForSelect) + "','" + SqlText(GeneralClass.FnYrCode) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
-                                                              GeneralFunctions.SqlDate("2019-04-01") + ",'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "',0," +
+                                                              GeneralFunctions.SqlDate("2019-04-01") + ",'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "'," +
                                                               GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + "," +
-                                                              GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ",'" + SqlText(Unit) + "','" + Convert.ToDecimal(dr[k]["Balance"]) + "',0," +
-                                                               GeneralFunctions.SqlDate("2019-04-01") + ",'0','0',0)";
+                                                              GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ",'" + Convert.ToDecimal(dr[k]["Balance"]) + "',0," +
+                                                               "'0','0',0)";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /************* End ******************************/
                                 }
@@ -151,15 +141,15 @@ namespace DRATAVIO
                                 {
                                     // Qty in this branch is read from a column named BalanceQty.
                                     // The ledger row below reads Balance.
-                                    SQL = "Insert Into mOpStock (CompId, StoreCode, OpLdgCode, PrdCode, PrdlBatchNo, PrdlMfg, PrdlExp, Qty, Unit, Rate, MRP, Value)" +
-                                        "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(StorCodeForSelect) + "', '" + SqlText(OpLdgCode) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
-                                            "'" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', '" + Convert.ToDecimal(dr[k]["BalanceQty"]) + "', '" + SqlText(Unit) + "', '0', '0', ' 0')";
+                                    SQL = "Insert Into mOpStock (CompId, PrdCode, BatchNo, Mfg, Exp, Qty, Rate, MRP, Value, OpDate, FnYrCode)" +
+                                        "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
+                                            "'" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', '" + Convert.ToDecimal(dr[k]["BalanceQty"]) + "', '0', '0', ' 0', '2019-04-01', '" + SqlText(GeneralClass.FnYrCode) + "')";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /********* Saving Data in Product Ledger Table *************/
-                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FinCode, PrdlPrdCode, PrdlTranDate, PrdlTranType,PrdlBatchNo, " +
-                                           " PrdlSrNo, PrdlMfg, PrdlExp, PrdlUnit, PrdlPurQty, PrdlSaleQty, PrdlTrantime, PrdlPurRate, PrdlSaleRate, PrdlMrp)" +
+                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FnYrCode, PrdlPrdCode, PrdlTranDate, PrdlTranType,PrdlBatchNo, " +
+                                           " PrdlMfg, PrdlExp, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP)" +
                                         "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(StorCodeForSelect) + "', '" + SqlText(GeneralClass.FnYrCode) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '2019-04-01', 'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
-                                            "0 , '" + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + "', '" + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + "', '" + SqlText(Unit) + "', '" + Convert.ToDecimal(dr[k]["Balance"]) + "', 0 , '" + GeneralFunctions.SqlDate("2019-04-01") + "', '0', '0','0')";
+                                            GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + ", " + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ", '" + Convert.ToDecimal(dr[k]["Balance"]) + "', 0 , '0', '0','0')";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /************* End ******************************/
                                 }
@@ -247,31 +237,26 @@ namespace DRATAVIO
                             if (dr.Length == 0)
                                 return;
 
-                            DataRow[] drr = dtProdMas.Select("PrdCode =" + prdId);
-                            string Unit = drr[0]["Unit"].ToString();
                             // ********** Saving Opening Stock Batchwise ***********
 
-                            DataTable dtCompOpen = GeneralClass.SelectionQuery("Select * from mCompany");
-                            string OpLdgCode = dtCompOpen.Rows[0]["OpBalLedgName"].ToString();
                             if (GeneralClass.SecondUnitReqrd == "True")
                             {
                                 for (int k = 0; k < dr.Length; k++)
                                 {
-                                    SQL = "Insert Into mOpStock(CompId, StoreCode, OpLdgCode, PrdCode, CompanyMkt, Product, PackSize, PrdlBatchNo, PrdlMfg, PrdlExp, Qty,Unit, Rate, MRP, Value)" +
+                                    SQL = "Insert Into mOpStock(CompId, PrdCode, BatchNo, Mfg, Exp, Qty, Rate, MRP, Value, OpDate, FnYrCode)" +
                                         "Values(" +
-                                          "'" + SqlText(GeneralClass.CompID) + "','" + SqlText(StorCodeForSelect) + "','" + SqlText(OpLdgCode) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
-                                          "'" + SqlText(dr[k]["CompanyMkt"]) + "','" + SqlText(dr[k]["Product"]) + "','" + SqlText(dr[k]["PackSize"]) + "'," +
+                                          "'" + SqlText(GeneralClass.CompID) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
                                           "'" + SqlText(dr[k]["PrdlBatchNo"]) + "','" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', " +
-                                          "'" + Convert.ToDecimal(dr[k]["Balance"]) + "','" + SqlText(dr[k]["Unit"]) + "','0', " +
-                                          "'0',' 0')";
+                                          "'" + Convert.ToDecimal(dr[k]["Balance"]) + "','0', " +
+                                          "'0',' 0','2020-04-01','" + SqlText(GeneralClass.FnYrCode) + "')";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /********* Saving Data in Product Ledger Table *************/
-                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FinCode, PrdlPrdCode, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlSrNo, PrdlMfg, PrdlExp, PrdlUnit, PrdlPurQty, PrdlSaleQty, PrdlTrantime, PrdlPurRate, PrdlSaleRate, PrdlMrp)" +
+                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FnYrCode, PrdlPrdCode, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP)" +
                                                               "Values('" + SqlText(GeneralClass.CompID) + "','" + SqlText(StorCodeForSelect) + "','" + SqlText(GeneralClass.FnYrCode) + "','" + SqlText(dr[k]["PrdCode"]) + "'," +
-                                                              GeneralFunctions.SqlDate("2020-04-01") + ",'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "',0," +
+                                                              GeneralFunctions.SqlDate("2020-04-01") + ",'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "'," +
                                                               GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + "," +
-                                                              GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ",'" + SqlText(Unit) + "','" + Convert.ToDecimal(dr[k]["Balance"]) + "',0," +
-                                                               GeneralFunctions.SqlDate("2020-04-01") + ",'0','0',0)";
+                                                              GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ",'" + Convert.ToDecimal(dr[k]["Balance"]) + "',0," +
+                                                               "'0','0',0)";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /************* End ******************************/
                                 }
@@ -280,15 +265,15 @@ namespace DRATAVIO
                             {
                                 for (int k = 0; k < dr.Length; k++)
                                 {
-                                    SQL = "Insert Into mOpStock (CompId, StoreCode, OpLdgCode, PrdCode, PrdlBatchNo, PrdlMfg, PrdlExp, Qty, Unit, Rate, MRP, Value)" +
-                                        "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(StorCodeForSelect) + "', '" + SqlText(OpLdgCode) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
-                                            "'" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', '" + Convert.ToDecimal(dr[k]["BalanceQty"]) + "', '" + SqlText(Unit) + "', '0', '0', ' 0')";
+                                    SQL = "Insert Into mOpStock (CompId, PrdCode, BatchNo, Mfg, Exp, Qty, Rate, MRP, Value, OpDate, FnYrCode)" +
+                                        "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
+                                            "'" + dr[k]["PrdlMfg"] + "', '" + dr[k]["PrdlExp"] + "', '" + Convert.ToDecimal(dr[k]["BalanceQty"]) + "', '0', '0', ' 0', '2020-04-01', '" + SqlText(GeneralClass.FnYrCode) + "')";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /********* Saving Data in Product Ledger Table *************/
-                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FinCode, PrdlPrdCode, PrdlTranDate, PrdlTranType,PrdlBatchNo, " +
-                                           " PrdlSrNo, PrdlMfg, PrdlExp, PrdlUnit, PrdlPurQty, PrdlSaleQty, PrdlTrantime, PrdlPurRate, PrdlSaleRate, PrdlMrp)" +
+                                    SQL = "Insert Into tProductLedger (CompId, StoreCode, FnYrCode, PrdlPrdCode, PrdlTranDate, PrdlTranType,PrdlBatchNo, " +
+                                           " PrdlMfg, PrdlExp, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP)" +
                                         "Values('" + SqlText(GeneralClass.CompID) + "', '" + SqlText(StorCodeForSelect) + "', '" + SqlText(GeneralClass.FnYrCode) + "', '" + SqlText(dr[k]["PrdCode"]) + "', '2020-04-01', 'Opening Stock','" + SqlText(dr[k]["PrdlBatchNo"]) + "', " +
-                                            "0 , '" + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + "', '" + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + "', '" + SqlText(Unit) + "', '" + Convert.ToDecimal(dr[k]["Balance"]) + "', 0 , '" + GeneralFunctions.SqlDate("2020-04-01") + "', '0', '0','0')";
+                                            GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlMfg"]).ToString("yyyy-MM-dd")) + ", " + GeneralFunctions.SqlDate(Convert.ToDateTime(dr[k]["PrdlExp"]).ToString("yyyy-MM-dd")) + ", '" + Convert.ToDecimal(dr[k]["Balance"]) + "', 0 , '0', '0','0')";
                                     GeneralClass.ProExecuteNonQuery(SQL);
                                     /************* End ******************************/
                                 }

@@ -175,6 +175,79 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_IsSavedListedAndReopened()
+        {
+            var f = Open<frmSaleHotel>(Login);
+            string no = C(f, "txtInvoice").Text;
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            C(f, "txtProduct").Text = "Tea Cup";
+            SetField(f, "CodePrd", "PRC1");
+            C(f, "txtBatchNo").Text = "B1";   // a batch as picked from the stock list, with its dates
+            C(f, "txtMfg").Text = "04/2026";
+            C(f, "txtExp").Text = "03/2028";
+            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtQty").Text = "2";
+            C(f, "txtRate").Text = "10";
+            C(f, "txtMRP").Text = "10";
+            Call(f, "ProductRowAddModify");
+            Assert.Empty(Dialogs.Shown);
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("20.00|1.00|21.00", One("Select Concat(SalTotalAmount, '|', SalTax, '|', SalGrandTotal) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("PRC1|B1|2.000", One("Select Concat(SalPrdCode, '|', SalBatch, '|', SalQty) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("-2.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlTranType='Sale'"));
+            Assert.Equal("20.00|1.00", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no).Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            Assert.Equal(no, C(f, "txtInvoice").Text);
+            Assert.Equal("Cash Sale", C(f, "txtParty").Text);
+            var line = ((DataGridView)C(f, "dgv1")).Rows[0];
+            Assert.Equal("B1|3/2028|2.000", line.Cells[4].Value + "|" + line.Cells[6].Value + "|" + line.Cells[7].Value);
+        }
+
+        [Fact]
+        public void CounterSale_IsSavedWithItsTaxRows()
+        {
+            var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            string no = C(f, "txtInvoice").Text;
+            Item(f, "PRC1", "Tea Cup", "2", "10");
+            Item(f, "PRC2", "Coffee Mug", "1", "25");
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            Assert.Equal("TAXC1|45.00|2.25|FNY10001", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax, '|', FnYrCode) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+            Assert.Equal("EXC1|45.00", One("Select Concat(SalExcCode, '|', SalExcAmount) from tExcSale Where SalExcInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void RestaurantBilling_ProductWiseTax_IsSaved()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Update mExcise set ExcisePer=0 Where ExcCode='EXC1'");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K2', 'T2')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K2', 'COID1001', 'PRC1', 2, 10), ('K2', 'COID1001', 'PRC2', 1, 25)");
+            });
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.Items.Add("T2");
+            tables.SetItemChecked(0, true);
+            Call(f, "ProcessForFillProductsOfKot");
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            Assert.Equal("TAXC1|EXC1|20.00|1.00,TAXC1|EXC1|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("TAXC1|45.00|2.25", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
         public void CounterSale_EmptyItemOrZeroQuantity_GivesTheScreensMessage()
         {
             var f = Open<frmSaleCounter>();

@@ -233,6 +233,48 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>
+        /// After the year-end copy, "4.Transfter Stocks" and "3.Transfter Ledger Balance" carry a
+        /// batch's closing stock and a party's closing balance into the next year's database.
+        /// </summary>
+        [Fact]
+        public void YearEndTransferCarriesStockAndLedgerBalancesIntoTheNextYear()
+        {
+            Database.Ready();
+            Sql("Insert into mStore (StorCode, Store) values ('01', 'MAIN')");
+            Sql("Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNTC9', 'PCS')");
+            Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode) values ('COID1001', 'PRD900001', 'CARRIED ITEM', '1 PC', 'UNTC9')");
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlTranType, StoreCode, FnYrCode) " +
+                "values ('COID1001', 'PRD900001', 'P1', '2020-01-10', 5, 0, 5, 'B7', '2019-12-01', '2021-12-31', 8, 'Purchase', '01', 'FNY10001')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party, LdgStatus) values ('COID1001', 'LDG19904', 'OLD YEAR PARTY', 'Active')");
+            Sql("Insert into tPartyLedger values ('COID1001', 'Sale', 'LDG19904', 'S1', '0', 'S1', '2020-02-01', 0, 500, 0, 0, 'FNY10001')");
+            var psi = new System.Diagnostics.ProcessStartInfo("bash", "db/setup.sh") { WorkingDirectory = Database.Root, UseShellExecute = false };
+            psi.EnvironmentVariables["DRATAVIO_DB_NAME"] = "DratavioData2021";
+            using (var p = System.Diagnostics.Process.Start(psi)) p.WaitForExit();
+            var f = Open<frmSettings>();
+            try
+            {
+                Call(f, "btnCreateNewDB_Click", null, EventArgs.Empty);
+                Call(f, "btnTransferOpeningStockTo2020_21_Click", null, EventArgs.Empty);
+                Assert.Contains("Opening Stocks Transfered Successfully", Dialogs.Shown);
+                Assert.Equal("B7|5.000", One("Select Concat(BatchNo, '|', Qty) from DratavioData2021.mOpStock Where PrdCode='PRD900001'"));
+                Assert.Equal("5.000|2020-04-01|01", One("Select Concat(Sum(PrdlPurQty)-Sum(PrdlSaleQty), '|', Date(Max(PrdlTranDate)), '|', Max(StoreCode)) from DratavioData2021.tProductLedger Where PrdlPrdCode='PRD900001' and PrdlTranType='Opening Stock'"));
+                Call(f, "btnTransferOpeningLedgerBalanceTo2020_Click", null, EventArgs.Empty);
+                Assert.Contains("Ledger Opening Transfered Successfully", Dialogs.Shown);
+                Assert.Equal("500.00|Dr", One("Select Concat(Opening, '|', BalType) from DratavioData2021.mOpLedger Where LdgCode='LDG19904'"));
+                Assert.Equal("500.00", One("Select PLDebit from DratavioData2021.tPartyLedger Where PLLdgCode='LDG19904' and PLTranType='Opening'"));
+            }
+            finally
+            {
+                f.Close();
+                GeneralClass.con.Close();
+                GeneralClass.con = (dynamic)Activator.CreateInstance(GeneralClass.con.GetType(), GeneralClass.gstr);
+                GeneralClass.con.Open();
+                GeneralClass.DataBaseName = "DratavioData";
+                Sql("Drop Database if exists DratavioData2021");
+            }
+        }
+
         [Fact]
         public void SettingsDatabaseUpdateRunsTwice()
         {
