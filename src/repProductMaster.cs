@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repProductMaster()
 		{
+            Database.Tables[0].Name = "V_ProMas"; // the view the layout reads
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repProductWiseRates()
 		{
+            Database.Tables[0].Name = "mProductWiseRate"; // the table the layout reads (frmProductWiseRate fills it)
 		}
 		#endregion
 

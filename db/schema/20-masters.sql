@@ -280,7 +280,7 @@ CREATE TABLE mLedger2 (
 );
 
 -- Insert into mOpStock values (CompId, OpsCode, PrdCode, batch, mfg, exp, stock, MRP, rate,
--- srate, 0, 0, Date, + FnYrCode, OpCost added by the program) (frmSettings.19)
+-- srate, 0, 0, Date, FnYrCode, + OpCost added by the program) (frmSettings.19, frmOpeningStock)
 CREATE TABLE mOpStock (
     CompId varchar(8) NOT NULL,
     OpsCode varchar(10) NULL,
@@ -294,7 +294,8 @@ CREATE TABLE mOpStock (
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,
     Free decimal(18,3) NOT NULL DEFAULT 0,
     Value decimal(18,2) NOT NULL DEFAULT 0,
-    OpDate DATETIME NULL
+    OpDate DATETIME NULL,
+    FnYrCode varchar(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 CREATE TABLE mPartyLastRate (
@@ -305,9 +306,10 @@ CREATE TABLE mPartyLastRate (
     LdgOpBal decimal(18,2) NOT NULL DEFAULT 0
 );
 
+-- a party's rate per product type (the sale screens join mProduct on PtwrPtyCode and read PrdCode
+-- unqualified, so this table has no PrdCode of its own)
 CREATE TABLE mPartyWiseTypeWiseRate (
     CompId varchar(8) NOT NULL,
-    PrdCode varchar(20) NULL,
     PtwrLdgCode varchar(20) NULL,
     PtwrPtyCode varchar(20) NULL,
     PtwrRate decimal(18,2) NOT NULL DEFAULT 0
@@ -396,6 +398,7 @@ CREATE TABLE mProductSaleRates (
     PrdCode varchar(20) NULL
 );
 
+-- the sale screens read the column [ProdWr + the party's rate type] (mLedger.SaleRate: Rate1 … Rate10)
 CREATE TABLE mProductWiseRate (
     CompId varchar(8) NOT NULL,
     ProdWrPrdCode varchar(20) NULL,
@@ -403,7 +406,15 @@ CREATE TABLE mProductWiseRate (
     ProdWrDealQty decimal(18,3) NOT NULL DEFAULT 0,
     ProdWrDisc decimal(18,2) NOT NULL DEFAULT 0,
     ProdWrRate1 decimal(18,2) NOT NULL DEFAULT 0,
-    ProdWrRate2 decimal(18,2) NOT NULL DEFAULT 0
+    ProdWrRate2 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate3 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate4 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate5 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate6 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate7 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate8 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate9 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate10 decimal(18,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE mRoute (
