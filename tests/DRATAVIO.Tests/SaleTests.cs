@@ -210,14 +210,14 @@ namespace DRATAVIO.Tests
     /// </summary>
     static class SaleData
     {
-        static bool done;
+        static int done = -1;
 
         public static void Ready()
         {
             ReportData.Ready();
-            if (!done)
+            if (done != Database.Made)
             {
-                done = true;
+                done = Database.Made;
                 Seed0();
             }
             if (ctrl == null)
