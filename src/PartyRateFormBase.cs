@@ -91,76 +91,33 @@ namespace DRATAVIO
 
         public override void SAVE()
         {
-            try
+            Save(Text, () =>
             {
-                if (StatusCheck)
-                {
-                    MessageBox.Show("Running in Modify Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to SAVE " + Text + " ?", "Confirm Record for SAVE", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpSave");
                 string LdgCode = Validation();
                 if (Convert.ToInt32(Query(" Select count(*) from " + RateTable + " Where " + PartyColumn + "=? and CompId=?", LdgCode, GeneralClass.CompID).Rows[0][0]) > 0)
                     throw new Exception("Rates of This Party Already Saved, Open Them from the List");
                 InTransaction(() => SaveRows(LdgCode));
-                MessageBox.Show("Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
+        /// <summary>The party's rows are written again as the grid holds them.</summary>
         public override void MODIFY()
         {
-            try
+            Modify(Text, () =>
             {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Modify " + Text + " ?", "Confirm Record for Modification", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpModify");
                 string LdgCode = Validation();
                 InTransaction(() =>
                 {
                     Exec(" Delete from " + RateTable + " Where " + PartyColumn + "=? and CompId=?", LdgCode, GeneralClass.CompID);
                     SaveRows(LdgCode);
                 });
-                MessageBox.Show("Updated", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
         public override void DELETE()
         {
-            try
-            {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Delete " + Text + " of " + cbParty.Text + " ?", "Confirm Record for Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpDelete");
-                Exec(" Delete from " + RateTable + " Where " + PartyColumn + "=? and CompId=?", CodeOf(dtParties, cbParty.Text), GeneralClass.CompID);
-                MessageBox.Show("Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            Delete(Text + " of " + cbParty.Text, () =>
+                Exec(" Delete from " + RateTable + " Where " + PartyColumn + "=? and CompId=?", CodeOf(dtParties, cbParty.Text), GeneralClass.CompID));
         }
 
         /// <summary>One line a party that has rates; a double click opens the party's rates.</summary>

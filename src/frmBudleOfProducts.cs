@@ -65,16 +65,8 @@ namespace DRATAVIO
 
         public override void SAVE()
         {
-            try
+            Save("Bundle", () =>
             {
-                if (StatusCheck)
-                {
-                    MessageBox.Show("Running in Modify Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to SAVE Bundle ?", "Confirm Record for SAVE", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpSave");
                 List<DataGridViewRow> rows = Validation();
                 InTransaction(() =>
                 {
@@ -82,27 +74,13 @@ namespace DRATAVIO
                         GeneralClass.CompID, txtCode.Text, CodeOf(dtUnits, cbUnit.Text), txtUserCode.Text.Trim(), txtPackSize.Text.Trim(), Num(txtSaleRate.Text), txtBundle.Text.Trim());
                     SaveDetails(rows);
                 });
-                MessageBox.Show("Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
         public override void MODIFY()
         {
-            try
+            Modify("Bundle", () =>
             {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Modify Bundle ?", "Confirm Record for Modification", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpModify");
                 List<DataGridViewRow> rows = Validation();
                 InTransaction(() =>
                 {
@@ -111,28 +89,14 @@ namespace DRATAVIO
                     Exec(" Delete from mBundleProdDet Where BprdCode=?", txtCode.Text);
                     SaveDetails(rows);
                 });
-                MessageBox.Show("Updated", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
         /// <summary>A bundle that a sale took stock for (its code in tProductLedger.PrdlOthTranType) stays.</summary>
         public override void DELETE()
         {
-            try
+            Delete("Bundle", () =>
             {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Delete Bundle ?", "Confirm Record for Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpDelete");
                 if (Convert.ToInt32(Query(" Select count(*) from tProductLedger Where PrdlOthTranType=?", txtCode.Text).Rows[0][0]) > 0)
                     throw new Exception("This Bundle is Used in Sale, It Can't be Deleted");
                 InTransaction(() =>
@@ -140,13 +104,7 @@ namespace DRATAVIO
                     Exec(" Delete from mBundleProdDet Where BprdCode=?", txtCode.Text);
                     Exec(" Delete from mBundleProduct Where BprdCode=? and CompId=?", txtCode.Text, GeneralClass.CompID);
                 });
-                MessageBox.Show("Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
         public override void LIST()

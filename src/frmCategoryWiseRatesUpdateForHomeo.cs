@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace DRATAVIO
@@ -65,27 +64,18 @@ namespace DRATAVIO
 
         void UpdateRates(string option)
         {
-            try
+            Run(null, "Are you sure to Update Rates of " + cbCategory.Text + " ?", "Confirm Record for Updation", option, () =>
             {
                 if (CodeOf(dtCategories, cbCategory.Text) == "")
                     throw new Exception("Select Category Properly");
                 if (dgv1.Rows.Count == 0)
                     throw new Exception("No Product in This Category");
-                if (MessageBox.Show("Are you sure to Update Rates of " + cbCategory.Text + " ?", "Confirm Record for Updation", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight(option);
                 InTransaction(() =>
                 {
                     foreach (DataGridViewRow r in dgv1.Rows)
                         Exec(" Update mProduct Set MRP=?, SaleRate=?, PurcRate=? Where PrdCode=? ", Num(r.Cells[1].Value), Num(r.Cells[2].Value), Num(r.Cells[3].Value), r.Cells[4].Value);
                 });
-                MessageBox.Show("Updated", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                SHOW();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            }, "Updated");
         }
 
         private void cbCategory_SelectedIndexChanged(object sender, EventArgs e)

@@ -80,39 +80,44 @@ namespace DRATAVIO
 
         public override void PRINT()
         {
-            if (cbMaster.Text == "Product")
+            try
             {
-                GeneralClass.RepVoucName = "Product";
-                RptMasters rptform = new RptMasters();
-                rptform.MdiParent = this.MdiParent;
-                rptform.Show();
-                return;
-            }
-            if (dgvList.Rows.Count == 0)
-            {
-                MessageBox.Show("Nothing to Print", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            SaveFileDialog dialog1 = new SaveFileDialog();
-            dialog1.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
-            if (dialog1.ShowDialog() != DialogResult.OK) return;
-            Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
-            object missing = Type.Missing;
-            Microsoft.Office.Interop.Excel._Workbook book = app.Workbooks.Add(missing);
-            Microsoft.Office.Interop.Excel._Worksheet sheet = book.Worksheets[(object)1];
-            sheet.Name = cbMaster.Text;
-            for (int c = 0; c < dgvList.Columns.Count; c++)
-                sheet.Cells[1, c + 1] = dgvList.Columns[c].HeaderText;
-            for (int r = 0; r < dgvList.Rows.Count; r++)
+                CheckRight("OpPrint");
+                if (cbMaster.Text == "Product")
+                {
+                    GeneralClass.RepVoucName = "Product";
+                    RptMasters rptform = new RptMasters();
+                    rptform.MdiParent = this.MdiParent;
+                    rptform.Show();
+                    return;
+                }
+                if (dgvList.Rows.Count == 0)
+                    throw new Exception("Nothing to Print");
+                SaveFileDialog dialog1 = new SaveFileDialog();
+                dialog1.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
+                if (dialog1.ShowDialog() != DialogResult.OK) return;
+                Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
+                object missing = Type.Missing;
+                Microsoft.Office.Interop.Excel._Workbook book = app.Workbooks.Add(missing);
+                Microsoft.Office.Interop.Excel._Worksheet sheet = book.Worksheets[(object)1];
+                sheet.Name = cbMaster.Text;
                 for (int c = 0; c < dgvList.Columns.Count; c++)
-                    sheet.Cells[r + 2, c + 1] = Convert.ToString(dgvList.Rows[r].Cells[c].Value);
-            book.SaveAs(dialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
-            book.Close(true, missing, missing);
-            app.Quit();
-            Marshal.ReleaseComObject(sheet);
-            Marshal.ReleaseComObject(book);
-            Marshal.ReleaseComObject(app);
-            MessageBox.Show("Excel file created", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    sheet.Cells[1, c + 1] = dgvList.Columns[c].HeaderText;
+                for (int r = 0; r < dgvList.Rows.Count; r++)
+                    for (int c = 0; c < dgvList.Columns.Count; c++)
+                        sheet.Cells[r + 2, c + 1] = Convert.ToString(dgvList.Rows[r].Cells[c].Value);
+                book.SaveAs(dialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                book.Close(true, missing, missing);
+                app.Quit();
+                Marshal.ReleaseComObject(sheet);
+                Marshal.ReleaseComObject(book);
+                Marshal.ReleaseComObject(app);
+                MessageBox.Show("Excel file created", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btnShow_Click(object sender, EventArgs e)

@@ -85,70 +85,26 @@ namespace DRATAVIO
 
         public override void SAVE()
         {
-            try
+            Save("Opening Stock", () =>
             {
-                if (StatusCheck)
-                {
-                    MessageBox.Show("Running in Modify Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to SAVE Opening Stock ?", "Confirm Record for SAVE", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpSave");
                 Validation();
                 InTransaction(WriteOpening);
-                MessageBox.Show("Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
+        /// <summary>The opening's rows are written again under its code.</summary>
         public override void MODIFY()
         {
-            try
+            Modify("Opening Stock", () =>
             {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Modify Opening Stock ?", "Confirm Record for Modification", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpModify");
                 Validation();
                 InTransaction(() => { DeleteOpening(); WriteOpening(); });
-                MessageBox.Show("Updated", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            });
         }
 
         public override void DELETE()
         {
-            try
-            {
-                if (!StatusCheck)
-                {
-                    MessageBox.Show("Running in SAVE Mode", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return;
-                }
-                if (MessageBox.Show("Are you sure to Delete Opening Stock ?", "Confirm Record for Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpDelete");
-                InTransaction(DeleteOpening);
-                MessageBox.Show("Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            Delete("Opening Stock", () => InTransaction(DeleteOpening));
         }
 
         /// <summary>A product picked brings its purchase rate, MRP and sale rate.</summary>

@@ -41,75 +41,61 @@ namespace DRATAVIO
 
         public override void SAVE()
         {
-            Write("Are you sure to SAVE Product Wise Rates ?", "Confirm Record for SAVE", "OpSave", "Saved");
+            Run(null, "Are you sure to SAVE Product Wise Rates ?", "Confirm Record for SAVE", "OpSave", WriteList, "Saved");
         }
 
         public override void MODIFY()
         {
-            Write("Are you sure to Modify Product Wise Rates ?", "Confirm Record for Modification", "OpModify", "Updated");
+            Run(null, "Are you sure to Modify Product Wise Rates ?", "Confirm Record for Modification", "OpModify", WriteList, "Updated");
         }
 
         /// <summary>The grid's rows become the company's list.</summary>
-        void Write(string question, string title, string option, string done)
+        void WriteList()
         {
-            try
+            List<DataGridViewRow> rows = dgv1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && Convert.ToString(r.Cells[0].Value).Trim() != "").ToList();
+            if (rows.Count == 0)
+                throw new Exception("No Items Selected");
+            if (rows.Select(r => r.Cells[0].Value.ToString()).Distinct().Count() != rows.Count)
+                throw new Exception("This Product Already Added");
+            InTransaction(() =>
             {
-                if (MessageBox.Show(question, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight(option);
-                List<DataGridViewRow> rows = dgv1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && Convert.ToString(r.Cells[0].Value).Trim() != "").ToList();
-                if (rows.Count == 0)
-                    throw new Exception("No Items Selected");
-                if (rows.Select(r => r.Cells[0].Value.ToString()).Distinct().Count() != rows.Count)
-                    throw new Exception("This Product Already Added");
-                InTransaction(() =>
+                Exec(" Delete from mProductWiseRate Where CompId=?", GeneralClass.CompID);
+                foreach (DataGridViewRow r in rows)
                 {
-                    Exec(" Delete from mProductWiseRate Where CompId=?", GeneralClass.CompID);
-                    foreach (DataGridViewRow r in rows)
-                    {
-                        List<object> values = new List<object> { GeneralClass.CompID, CodeOf(dtProducts, r.Cells[0].Value), Num(r.Cells["DcDealFree"].Value), Num(r.Cells["DcDealQty"].Value), Num(r.Cells["DcDisc"].Value) };
-                        for (int i = 1; i <= 10; i++) values.Add(Num(r.Cells[i].Value));
-                        Exec(" Insert into mProductWiseRate (CompId, ProdWrPrdCode, ProdWrDealFree, ProdWrDealQty, ProdWrDisc, ProdWrRate1, ProdWrRate2, ProdWrRate3, ProdWrRate4, ProdWrRate5, " +
-                            " ProdWrRate6, ProdWrRate7, ProdWrRate8, ProdWrRate9, ProdWrRate10) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values.ToArray());
-                    }
-                });
-                MessageBox.Show(done, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+                    List<object> values = new List<object> { GeneralClass.CompID, CodeOf(dtProducts, r.Cells[0].Value), Num(r.Cells["DcDealFree"].Value), Num(r.Cells["DcDealQty"].Value), Num(r.Cells["DcDisc"].Value) };
+                    for (int i = 1; i <= 10; i++) values.Add(Num(r.Cells[i].Value));
+                    Exec(" Insert into mProductWiseRate (CompId, ProdWrPrdCode, ProdWrDealFree, ProdWrDealQty, ProdWrDisc, ProdWrRate1, ProdWrRate2, ProdWrRate3, ProdWrRate4, ProdWrRate5, " +
+                        " ProdWrRate6, ProdWrRate7, ProdWrRate8, ProdWrRate9, ProdWrRate10) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", values.ToArray());
+                }
+            });
         }
 
+        /// <summary>The current product's rates go out of the list.</summary>
         public override void DELETE()
         {
-            try
-            {
-                if (dgv1.CurrentRow == null || dgv1.CurrentRow.IsNewRow) return;
-                string product = Convert.ToString(dgv1.CurrentRow.Cells[0].Value);
-                if (MessageBox.Show("Are you sure to Delete Rates of " + product + " ?", "Confirm Record for Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                    return;
-                CheckRight("OpDelete");
-                Exec(" Delete from mProductWiseRate Where ProdWrPrdCode=? and CompId=?", CodeOf(dtProducts, product), GeneralClass.CompID);
-                MessageBox.Show("Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                RefreshForm();
-            }
-            catch (Exception exc)
-            {
-                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            if (dgv1.CurrentRow == null || dgv1.CurrentRow.IsNewRow) return;
+            string product = Convert.ToString(dgv1.CurrentRow.Cells[0].Value);
+            Run(null, "Are you sure to Delete Rates of " + product + " ?", "Confirm Record for Deletion", "OpDelete",
+                () => Exec(" Delete from mProductWiseRate Where ProdWrPrdCode=? and CompId=?", CodeOf(dtProducts, product), GeneralClass.CompID), "Deleted");
         }
 
         /// <summary>The list at the rate picked in cbPrintRate, through RptMasters' "ProductWiseRate".</summary>
         public override void PRINT()
         {
-            GeneralClass.rptSelectionParameter = cbPrintRate.Text;
-            GeneralClass.repvar = GeneralClass.CompID;
-            GeneralClass.RepVoucName = "ProductWiseRate";
-            RptMasters rptform = new RptMasters();
-            rptform.MdiParent = this.MdiParent;
-            rptform.Show();
+            try
+            {
+                CheckRight("OpPrint");
+                GeneralClass.rptSelectionParameter = cbPrintRate.Text;
+                GeneralClass.repvar = GeneralClass.CompID;
+                GeneralClass.RepVoucName = "ProductWiseRate";
+                RptMasters rptform = new RptMasters();
+                rptform.MdiParent = this.MdiParent;
+                rptform.Show();
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void dgv1_DataError(object sender, DataGridViewDataErrorEventArgs e)
