@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTaxWiseSalePurcRegister()
 		{
+            Database.Tables[0].Name = "rTaxWiseSalePurcReg"; // the table the layout reads (frmTaxWiseSalePurcRegister fills it)
 		}
 		#endregion
 

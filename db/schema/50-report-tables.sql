@@ -83,6 +83,23 @@ CREATE TABLE rSaleReg (
     Monthly varchar(50) NULL
 );
 
+-- frmTaxWiseSalePurcRegister.PRINT: 13 values (one row a tax rate of sales or purchases).
+CREATE TABLE rTaxWiseSalePurcReg (
+    CompId varchar(8) NULL,
+    FnYrCode varchar(8) NULL,
+    Sno INT NULL,
+    RegType varchar(20) NULL,
+    TaxName varchar(100) NULL,
+    TaxPer decimal(18,2) NULL,
+    Bills INT NULL,
+    TaxableValue decimal(18,2) NULL,
+    TaxAmount decimal(18,2) NULL,
+    Cess decimal(18,2) NULL,
+    Total decimal(18,2) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL
+);
+
 -- frmDateWiseSale and frmDateWiseSale2: 5 values (party code, bill number, range).
 CREATE TABLE rDateWiseSale (
     CompId varchar(8) NULL,

@@ -35,9 +35,9 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
+        internal static T Ctl<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).Single();
 
-        static object Call(Form f, string method, params object[] args)
+        internal static object Call(Form f, string method, params object[] args)
         {
             object r = null; Exception ex = null;
             Dialogs.Answer(() =>
@@ -79,7 +79,7 @@ namespace DRATAVIO.Tests
         static string One(string sql) => GeneralClass.FindCode(sql, "t");
 
         /// <summary>Saves a wholesale invoice of the two products for the party; returns its number.</summary>
-        static string SaveInvoice(string payType)
+        internal static string SaveInvoice(string payType)
         {
             var f = NewInvoice(payType);
             string inv = Ctl<TextBox>(f, "txtInvoice").Text;
@@ -89,7 +89,7 @@ namespace DRATAVIO.Tests
             return inv;
         }
 
-        static frmSale OpenInvoice(string inv)
+        internal static frmSale OpenInvoice(string inv)
         {
             var f = Open();
             GeneralClass.BillChallanMode = "Invoice";
@@ -210,14 +210,14 @@ namespace DRATAVIO.Tests
     /// </summary>
     static class SaleData
     {
-        static bool done;
+        static int done = -1;
 
         public static void Ready()
         {
             ReportData.Ready();
-            if (!done)
+            if (done != Database.Made)
             {
-                done = true;
+                done = Database.Made;
                 Seed0();
             }
             if (ctrl == null)
