@@ -69,5 +69,129 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "SALE PROD A 1", "SALE PROD B 1" }, rows.Where(r => (string)r["Bill No"] == inv).Select(r => (string)r["Product"]).OrderBy(x => x));
             Assert.DoesNotContain(rows, r => (string)r["Bill No"] == "S1" || (string)r["Bill No"] == "P1");   // their product has one
         }
+
+        /// <summary>
+        /// Saves two invoices through the sale screen and deletes the first there with the reason
+        /// given (the second keeps its number a gap); returns the deleted invoice's number.
+        /// </summary>
+        static string DeletedInvoice(string reason)
+        {
+            GeneralClass.UserCode = "USR10001";
+            string inv = SaleTests.SaveInvoice("Credit");
+            SaleTests.SaveInvoice("Credit");
+            var f = SaleTests.OpenInvoice(inv);
+            GeneralClass.AskDeleteReasonInSaleReqrd = true;
+            SaleTests.Call(f, "DELETE");
+            SaleTests.Ctl<TextBox>(f, "txtReasonOfDelete").Text = reason;
+            SaleTests.Call(f, "txtReasonOfDelete_KeyDown", null, new KeyEventArgs(Keys.Return));
+            f.Close();
+            Assert.Equal("0", One("Select count(*) from tSale Where SalInvoiceNo='" + inv + "'"));
+            return inv;
+        }
+
+        static DataRow[] Show<T>(DateTime from, DateTime to, Action<T> filters = null) where T : Form, new()
+        {
+            var f = Open<T>();
+            Range(f, from, to, "dtpFrom", "dtpTo");
+            filters?.Invoke(f);
+            Call(f, "SHOW");
+            var rows = Rows(f);
+            f.Close();
+            return rows;
+        }
+
+        [Fact]
+        public void DeletedInvoiceIsListedWithItsReasonAndLeavesAMissingNumber()
+        {
+            string inv = DeletedInvoice("WRONG PARTY");
+            var r = Show<frmDeleteHistory>(Today, Today).Single(x => (string)x["Invoice No"] == inv);
+            Assert.Equal("WRONG PARTY", r["Reason"]);
+            Assert.Equal("ADMIN", r["User"]);
+            Assert.Equal(280m, r["Amount"]);   // 250 and 12% tax
+            Assert.Equal(Today.ToString("dd/MM/yyyy"), r["Invoice Date"]);
+            Assert.Empty(Show<frmDeleteHistory>(Today.AddDays(-1), Today.AddDays(-1)));
+
+            var gap = Show<frmMissingBillNos>(Today, Today).Single(x => (string)x["Bill No"] == inv);
+            Assert.Equal("WRONG PARTY", gap["Reason"]);
+            Assert.DoesNotContain(Show<frmMissingBillNos>(Today, Today), x => (string)x["Bill No"] == "S1");
+        }
+
+        [Fact]
+        public void ProductRemovedFromABillIsListed()
+        {
+            GeneralClass.UserCode = "USR10001";
+            string inv = SaleTests.SaveInvoice("Credit");
+            var f = SaleTests.OpenInvoice(inv);
+            GeneralClass.ProductRemovedHistoryOfSaleReqrd = true;
+            var dgv1 = SaleTests.Ctl<DataGridView>(f, "dgv1");
+            dgv1.CurrentCell = dgv1.Rows[0].Cells["DcSr"];
+            SaleTests.Call(f, "DelRow");
+            f.Close();
+            var r = Show<frmDeleteHistory>(Today, Today, h => Set(h, "cbType", 1)).Single(x => (string)x["Invoice No"] == inv);
+            Assert.Equal("SALE PROD A 1", r["Product"]);
+            Assert.Equal(2m, r["Qty"]);
+            Assert.Equal("ADMIN", r["User"]);
+        }
+
+        [Fact]
+        public void CancelledAndDeletedInvoicesAreListedForTheReturnAndExported()
+        {
+            string deleted = DeletedInvoice("DUPLICATE");
+            string cancelled = SaleTests.SaveInvoice("Credit");
+            var s = SaleTests.OpenInvoice(cancelled);
+            SaleTests.Call(s, "ProcessCmdKey", new Message(), Keys.Alt | Keys.X);
+            s.Close();
+            Assert.Equal("CANCEL", One("Select SalSaleType from tSale Where SalInvoiceNo='" + cancelled + "'"));
+
+            var f = Open<frmCancelAndDeletionRegister>();
+            Range(f, Today, Today, "dtpFrom", "dtpTo");
+            Call(f, "SHOW");
+            var rows = Rows(f);
+            Assert.Equal("SALE PARTY", rows.Single(r => (string)r["Invoice No"] == cancelled && (string)r["Status"] == "Cancelled")["Party"]);
+            Assert.Equal("DUPLICATE", rows.Single(r => (string)r["Invoice No"] == deleted && (string)r["Status"] == "Deleted")["Reason"]);
+            string file = OutFile("cancelled.xlsx");
+            CallSaving(f, file, "btnExportToExcel_Click", null, EventArgs.Empty);
+            f.Close();
+            Assert.Contains("Excel file created", Dialogs.Shown);
+            Assert.Contains(cancelled, File.ReadAllText(file));
+            Assert.Contains("DUPLICATE", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void SavedVoucherIsInTheLogRegisterByUserAndType()
+        {
+            GeneralClass.UserCode = "USR10001";
+            var v = VoucherTests.Open("Receipt");
+            string no = ((TextBox)v.Controls.Find("txtVoucherNo", true).Single()).Text;
+            VoucherTests.Line(v, "Cr", "Vparty", 500);
+            VoucherTests.Line(v, "Dr", "Vcash", 500);
+            VoucherTests.Call(v, "SAVE");
+            v.Close();
+            var r = Show<frmLogBook>(Today, Today, f => { Set(f, "cbUser", "ADMIN"); Set(f, "cbType", "Receipt"); }).Single(x => (string)x["Voucher No"] == no);
+            Assert.Equal("SAVE", r["Status"]);
+            Assert.Equal("Vparty Traders", r["Party"]);
+            Assert.Equal(500m, r["Amount"]);
+            Assert.Equal(new DateTime(2026, 5, 10).ToString("dd/MM/yyyy"), r["Voucher Date"]);
+            Assert.Empty(Show<frmLogBook>(Today, Today, f => Set(f, "cbType", "Payment")));
+        }
+
+        [Fact]
+        public void ChangedBillNumberIsInTheBillChangeRecords()
+        {
+            GeneralClass.UserCode = "USR10001";
+            string inv = SaleTests.SaveInvoice("Credit");
+            var f = Open<frmChangingBillNo>();
+            var bills = (ComboBox)C(f, "cbSelectBill");
+            Dialogs.Answer(() => bills.SelectedIndex = bills.Items.IndexOf(inv));
+            Set(f, "txtConvetInBillNo", "S/9001");
+            Set(f, "txtSerialNo", "9001");
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("Bill No. Updated", Dialogs.Shown);
+            var r = Show<frmChangeBillNosHistory>(Today, Today).Single(x => (string)x["Old Bill No"] == inv);
+            Assert.Equal("S/9001", r["New Bill No"]);
+            Assert.Equal(280m, r["Grand Total"]);
+            Assert.Equal("ADMIN", r["User"]);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace DRATAVIO.Tests
     /// </summary>
     public class VoucherTests
     {
-        static bool made;
+        static int made = -1;
 
         /// <summary>Ledgers with an opening row (the lookup lists ledgers through tPartyLedger) and a series for each voucher type.</summary>
         static void Data()
@@ -25,8 +25,8 @@ namespace DRATAVIO.Tests
             GeneralClass.BackDateAccountVoucherEntryAllowed = true;
             GeneralClass.AskPrintDetailReqrd = "False";
             GeneralClass.MainCompanyStateNo = 27;
-            if (made) return;
-            made = true;
+            if (made == Database.Made) return;
+            made = Database.Made;
             Sql("Insert into mState (SttCode, State, SttNo) values ('STV27', 'Home State', 27)");
             foreach (var g in new[] { "CASH-IN-HAND", "BANK ACCOUNTS", "SUNDRY DEBTORS", "INDIRECT EXPENSES" })
                 Sql("Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'AG " + g + "', '" + g + "')");
@@ -43,7 +43,7 @@ namespace DRATAVIO.Tests
             }
         }
 
-        static frmVoucherEntry Open(string type)
+        internal static frmVoucherEntry Open(string type)
         {
             Data();
             GeneralClass.VoucherType = type;
@@ -64,13 +64,13 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
-        static void Call(Form f, string method, params object[] args) =>
+        internal static void Call(Form f, string method, params object[] args) =>
             Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static readonly KeyPressEventArgs Enter = new KeyPressEventArgs('\r');
 
         /// <summary>One ledger line as typed: Dr/Cr, the name, Enter, the amount, Enter.</summary>
-        static void Line(Form f, string drCr, string party, decimal amount)
+        internal static void Line(Form f, string drCr, string party, decimal amount)
         {
             Set(f, "cbTypeDrCr", drCr == "Dr" ? 0 : 1);
             Dialogs.Answer(() => Set(f, "txtParty", party));
