@@ -193,5 +193,43 @@ namespace DRATAVIO.Tests
             Assert.Equal(280m, r["Grand Total"]);
             Assert.Equal("ADMIN", r["User"]);
         }
+
+        /// <summary>Saves a receipt of the amount through the voucher screen on the day; returns its number.</summary>
+        static string Receipt(DateTime day, decimal amount)
+        {
+            GeneralClass.UserCode = "USR10001";
+            var v = VoucherTests.Open("Receipt");
+            Set(v, "dtpVoucherDate", day);
+            string no = C(v, "txtVoucherNo").Text;
+            VoucherTests.Line(v, "Cr", "Vparty", amount);
+            VoucherTests.Line(v, "Dr", "Vcash", amount);
+            VoucherTests.Call(v, "SAVE");
+            v.Close();
+            Assert.Equal("1", One("Select count(*) from vReceipt Where RecNo='" + no + "'"));
+            return no;
+        }
+
+        [Fact]
+        public void VouchersAreRenumberedInDateOrderEverywhereTheirNumberIs()
+        {
+            Receipt(new DateTime(2026, 6, 20), 300);
+            string early = Receipt(new DateTime(2026, 4, 5), 200);   // numbered after the later one
+            var f = Open<frmAutoSerialization>();
+            Set(f, "cbVoucherType", "Receipt");
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("Successfully Updated", Dialogs.Shown);
+            var vouchers = GeneralClass.SelectionQuery("Select RecNo, RecSno from vReceipt Where CompId='COID1001' Order By RecDate, RecSno").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(Enumerable.Range(1, vouchers.Count).Select(i => "RC-" + i.ToString("0000")), vouchers.Select(r => (string)r["RecNo"]));
+            Assert.Equal(Enumerable.Range(1, vouchers.Count), vouchers.Select(r => Convert.ToInt32(r["RecSno"])));
+            // The early receipt is now the first: its lines, ledger rows and log row went with it.
+            Assert.Equal("200.00", One("Select RecAmount from vReceipt Where RecNo='RC-0001'"));
+            Assert.Equal("2", One("Select count(*) from vRecDetail Where RecNo='RC-0001'"));
+            Assert.Equal("200.00", One("Select PLCredit from tPartyLedger Where PLTranType='Receipt' and PLTranNo='RC-0001' and PLLdgCode='LDG30003'"));
+            Assert.Equal("RC-0001", One("Select PLInvoiceNo from tPartyLedger Where PLTranType='Receipt' and PLTranNo='RC-0001' and PLLdgCode='LDG30003'"));
+            Assert.Equal(new[] { "200.00" }, GeneralClass.SelectionQuery("Select TranNo, Amount from tRansact").Rows.Cast<DataRow>()
+                .Where(r => CryptorEngine.Decrypt((string)r["TranNo"], true) == "RC-0001").Select(r => CryptorEngine.Decrypt((string)r["Amount"], true)));
+            Assert.NotEqual("RC-0001", early);
+        }
     }
 }
