@@ -1411,16 +1411,28 @@ CREATE TABLE `tSaleDetailStaffWiseInc` (
   `SalMrIncAmt` DECIMAL(18,2) NULL
 );
 
+-- An invoice's instalment schedule (frmSaleInstallments): its balance is BillAmount less
+-- DownPayment, split into NoOfInst instalments InstInterval months apart from InstDate.
 CREATE TABLE `tSaleInstallment` (
   `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `InstDate` DATETIME NULL,
+  `BillAmount` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `DownPayment` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `NoOfInst` INT NOT NULL DEFAULT 0,
+  `InstInterval` INT NOT NULL DEFAULT 1
 );
 
+-- One row an instalment: its number, due date, amount and what has been received of it.
 CREATE TABLE `tSaleInstallmentDetails` (
   `SalInvoiceNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(100) NULL
+  `FnYrCode` VARCHAR(100) NULL,
+  `InstNo` INT NOT NULL DEFAULT 0,
+  `InstDueDate` DATETIME NULL,
+  `InstAmount` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `InstReceived` DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
 -- in the order of frmSaleOrder's insert and of fillSale's reads by position; the transporter and

@@ -204,9 +204,12 @@ CREATE VIEW V_InstallmentRep AS
 SELECT tSale.*, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address,
        V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State, V_ParMas.SttNo,
        V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin, V_ParMas.Cst,
-       V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
+       V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName,
+       tSaleInstallmentDetails.InstNo, tSaleInstallmentDetails.InstDueDate,
+       tSaleInstallmentDetails.InstAmount, tSaleInstallmentDetails.InstReceived
 FROM tSale
 JOIN tSaleInstallmentDetails ON tSaleInstallmentDetails.SalInvoiceNo = tSale.SalInvoiceNo
+     AND tSaleInstallmentDetails.CompId = tSale.CompId AND tSaleInstallmentDetails.FnYrCode = tSale.FnYrCode
 LEFT JOIN V_ParMas ON tSale.SalLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_SaleRepPerf AS

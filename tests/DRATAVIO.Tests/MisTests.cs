@@ -231,5 +231,82 @@ namespace DRATAVIO.Tests
                 .Where(r => CryptorEngine.Decrypt((string)r["TranNo"], true) == "RC-0001").Select(r => CryptorEngine.Decrypt((string)r["Amount"], true)));
             Assert.NotEqual("RC-0001", early);
         }
+
+        [Fact]
+        public void TickedPendingOrderLineIsClearedAndNoLongerListed()
+        {
+            var f = Open<frmOrderPendingClearance>();
+            Range(f, ReportData.Day1, ReportData.Day2, "dtpFrom", "dtpTo");
+            Call(f, "SAVE");
+            Assert.Contains("No Order Line Selected", Dialogs.Shown);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvList");
+            var line = g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DcOrderNo"].Value == "SO1");
+            Assert.Equal("4.000", line.Cells["DcPending"].Value);
+            line.Cells["DcSelect"].Value = true;
+            Call(f, "SAVE");
+            Assert.Contains("Pending Orders Cleared", Dialogs.Shown);
+            Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["DcOrderNo"].Value == "SO1");
+            f.Close();
+            Assert.Equal("0.000|10.000", One("Select concat(SoPQty, '|', SoQty) from tSaleOrderDetail Where SoOrderNo='SO1'"));
+        }
+
+        [Fact]
+        public void InstallmentsAreSavedOpenedModifiedPrintedAndDeleted()
+        {
+            string inv = SaleTests.SaveInvoice("Credit");   // 280 in all
+            var f = Open<frmSaleInstallments>();
+            Set(f, "cbInvoice", ((ComboBox)C(f, "cbInvoice")).Items.IndexOf(inv));
+            Set(f, "txtDownPayment", "30");
+            Set(f, "txtNoOfInst", "3");
+            Set(f, "dtpFirstDue", new DateTime(2027, 1, 10));
+            Call(f, "btnMakeSchedule_Click", null, EventArgs.Empty);
+            Call(f, "SAVE");
+            Assert.Contains("Installments Saved", Dialogs.Shown);
+            var saved = GeneralClass.SelectionQuery("Select InstDueDate, InstAmount from tSaleInstallmentDetails Where SalInvoiceNo='" + inv + "' Order By InstNo").Rows.Cast<DataRow>().ToList();
+            Assert.Equal(new[] { 83.33m, 83.33m, 83.34m }, saved.Select(r => Convert.ToDecimal(r[1])));
+            Assert.Equal(new[] { new DateTime(2027, 1, 10), new DateTime(2027, 2, 10), new DateTime(2027, 3, 10) }, saved.Select(r => Convert.ToDateTime(r[0])));
+
+            // the sale screen keeps an invoice that has instalments
+            var s = SaleTests.OpenInvoice(inv);
+            GeneralClass.AskDeleteReasonInSaleReqrd = false;
+            SaleTests.Call(s, "DELETE");
+            s.Close();
+            Assert.Contains("Installments Created Against Selected Invoice, Can't Delete", Dialogs.Shown);
+
+            var list = Grid(f, "dgvList");
+            int row = list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["InvoiceNo"].Value == inv).Index;
+            list.CurrentCell = list.Rows[row].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, row));
+            Grid(f, "dgvSchedule").Rows[0].Cells["DcReceived"].Value = "83.33";
+            Call(f, "MODIFY");
+            Assert.Contains("Installments Updated", Dialogs.Shown);
+            Assert.Equal("83.33", One("Select InstReceived from tSaleInstallmentDetails Where InstNo=1 and SalInvoiceNo='" + inv + "'"));
+
+            Set(f, "cbInvoice", ((ComboBox)C(f, "cbInvoice")).Items.IndexOf(inv));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { 1, 2, 3 }, ViewerRows().Select(r => Convert.ToInt32(r["InstNo"])).OrderBy(x => x));
+
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, row));
+            Call(f, "DELETE");
+            f.Close();
+            Assert.Contains("Installments Deleted", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from tSaleInstallmentDetails Where SalInvoiceNo='" + inv + "'"));
+        }
+
+        [Fact]
+        public void InstallmentsNotAddingUpToTheBalanceAreRefused()
+        {
+            string inv = SaleTests.SaveInvoice("Credit");
+            var f = Open<frmSaleInstallments>();
+            Set(f, "cbInvoice", ((ComboBox)C(f, "cbInvoice")).Items.IndexOf(inv));
+            Set(f, "txtNoOfInst", "2");
+            Call(f, "btnMakeSchedule_Click", null, EventArgs.Empty);
+            Grid(f, "dgvSchedule").Rows[1].Cells["DcAmount"].Value = "100";
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("Installments Total Not Equal To Balance Amount", Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from tSaleInstallment Where SalInvoiceNo='" + inv + "'"));
+        }
     }
 }
