@@ -308,5 +308,49 @@ namespace DRATAVIO.Tests
             Assert.Contains("Installments Total Not Equal To Balance Amount", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tSaleInstallment Where SalInvoiceNo='" + inv + "'"));
         }
+
+        static void Pick(Form f, string product, string refNo)
+        {
+            var g = Grid(f, "dgvDetail");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DcProduct"].Value == product && (string)r.Cells["DcRefNo"].Value == refNo).Cells[0];
+        }
+
+        [Fact]
+        public void InvoiceLinesAreSoldOnToRetailAndTheRestListedUnsold()
+        {
+            SaleData.Ready();
+            string inv;
+            GeneralClass.InsUpDeleCall("Update mCtrl Set SaleDetailOnRetailReqrd=1 Where CompId='COID1001'");
+            try { inv = SaleTests.SaveInvoice("Credit"); }   // 2 of product A, 1 of B
+            finally { GeneralClass.InsUpDeleCall("Update mCtrl Set SaleDetailOnRetailReqrd=0 Where CompId='COID1001'"); }
+            string rows = "Select concat(SalQty, '|', SalRefNo) from tSaleDetailSerialOnRetail Where SalPrdCode='PRD70001' and SalInvoiceNo='" + inv + "' Order By SalRefNo";
+
+            var f = Open<frmSaleOnRetail>();
+            Set(f, "cbInvoice", ((ComboBox)C(f, "cbInvoice")).Items.IndexOf(inv));
+            Pick(f, "SALE PROD A 1", "");
+            Set(f, "cbCustomer", "RAMESH");
+            Set(f, "txtQty", "5");
+            Call(f, "SAVE");
+            Assert.Contains("Check Quantity", Dialogs.Shown);
+            Set(f, "txtQty", "1");
+            Set(f, "dtpRefDate", new DateTime(2027, 1, 5));
+            Call(f, "SAVE");
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            Assert.Equal(new[] { "1.000|", "1.000|RAMESH" }, GeneralClass.SelectionQuery(rows).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+            Assert.Equal("2027-01-05", One("Select date_format(SalRefDate, '%Y-%m-%d') from tSaleDetailSerialOnRetail Where SalRefNo='RAMESH' and SalInvoiceNo='" + inv + "'"));
+            var unsold = Grid(f, "dgvList").Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["InvoiceNo"].Value == inv).ToList();
+            Assert.Equal(new[] { "SALE PROD A|1.000", "SALE PROD B|1.000" }, unsold.Select(r => r.Cells["Product"].Value + "|" + Convert.ToDecimal(r.Cells["Unsold"].Value).ToString("0.000")).OrderBy(x => x));
+
+            Pick(f, "SALE PROD A 1", "RAMESH");
+            Set(f, "cbCustomer", "SURESH");
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "1.000|", "1.000|SURESH" }, GeneralClass.SelectionQuery(rows).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+
+            Pick(f, "SALE PROD A 1", "SURESH");
+            Call(f, "DELETE");
+            f.Close();
+            Assert.Contains("Deleted Successfully", Dialogs.Shown);
+            Assert.Equal(new[] { "2.000|" }, GeneralClass.SelectionQuery(rows).Rows.Cast<DataRow>().Select(r => (string)r[0]));
+        }
     }
 }
