@@ -12,7 +12,10 @@ namespace DRATAVIO
     /// </summary>
     public class BarCode2 : ReportClass
     {
-        public BarCode2() { }
+        public BarCode2()
+        {
+            Database.Tables[0].Name = "rBarCode"; // the table the labels are read from (frmBarcodeCreate fills it)
+        }
 
         public override string ResourceName
         {

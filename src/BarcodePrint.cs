@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public BarcodePrint()
 		{
+            Database.Tables[0].Name = "rBarCode"; // the table the labels are read from (frmBarcodeCreate fills it)
 		}
 		#endregion
 

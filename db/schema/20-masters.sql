@@ -379,10 +379,18 @@ CREATE TABLE mProduct (
     ExciseMrpTypeS varchar(20) NULL
 );
 
+-- Labels waiting to be printed (frmBarcodeCreate): a product's barcode (mProduct.ProdUsrCode),
+-- batch, rates and how many labels.
 CREATE TABLE mProductBarCode (
     CompId varchar(8) NOT NULL,
     PrdCode varchar(20) NULL,
-    FnYrCode VARCHAR(8) NULL
+    FnYrCode VARCHAR(8) NULL,
+    Barcode varchar(20) NULL,
+    Product varchar(150) NULL,
+    Batch varchar(100) NULL,
+    MRP decimal(18,2) NOT NULL DEFAULT 0,
+    SaleRate decimal(18,2) NOT NULL DEFAULT 0,
+    Labels INT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE mProductMode (

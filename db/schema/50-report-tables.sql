@@ -83,6 +83,18 @@ CREATE TABLE rSaleReg (
     Monthly varchar(50) NULL
 );
 
+-- frmBarcodeCreate.PRINT: one row a label (BarcodePrint and BarCode2 read it).
+CREATE TABLE rBarCode (
+    CompId varchar(8) NULL,
+    Sno INT NULL,
+    PrdCode varchar(20) NULL,
+    Barcode varchar(20) NULL,
+    Product varchar(150) NULL,
+    Batch varchar(100) NULL,
+    MRP decimal(18,2) NULL,
+    SaleRate decimal(18,2) NULL
+);
+
 -- frmTaxWiseSalePurcRegister.PRINT: 13 values (one row a tax rate of sales or purchases).
 CREATE TABLE rTaxWiseSalePurcReg (
     CompId varchar(8) NULL,

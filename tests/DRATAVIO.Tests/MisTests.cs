@@ -352,5 +352,44 @@ namespace DRATAVIO.Tests
             Assert.Contains("Deleted Successfully", Dialogs.Shown);
             Assert.Equal(new[] { "2.000|" }, GeneralClass.SelectionQuery(rows).Rows.Cast<DataRow>().Select(r => (string)r[0]));
         }
+
+        static void Tick(Form f, string product, int labels)
+        {
+            var row = Grid(f, "dgvProducts").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DcProduct"].Value == product);
+            row.Cells["DcSelect"].Value = true;
+            row.Cells["DcLabels"].Value = labels.ToString();
+        }
+
+        [Fact]
+        public void BarcodeLabelsOfAPurchaseAndOfProductsAreQueuedAndPrinted()
+        {
+            var f = Open<frmBarcodeCreate>();
+            Call(f, "SAVE");
+            Assert.Contains("No Product Selected", Dialogs.Shown);
+            Set(f, "cbSource", 1);
+            Set(f, "cbPurchase", "P1");
+            Call(f, "SHOW");
+            var line = Grid(f, "dgvProducts").Rows[0];
+            Assert.Equal("B1|150.00|20", line.Cells["DcBatch"].Value + "|" + line.Cells["DcMRP"].Value + "|" + line.Cells["DcLabels"].Value);
+            Tick(f, "RUNNER", 3);
+            Call(f, "SAVE");
+            Assert.Equal("PRD10001", One("Select ProdUsrCode from mProduct Where PrdCode='PRD10001'"));   // its barcode now
+
+            Set(f, "cbSource", 0);
+            Set(f, "cbCategory", "SHOES");
+            Call(f, "SHOW");
+            Tick(f, "SANDAL", 2);
+            Call(f, "SAVE");
+            Assert.Equal(2, ((DataTable)Grid(f, "dgvList").DataSource).Rows.Count);
+
+            Set(f, "cbFormat", 1);
+            Call(f, "PRINT");
+            var labels = ViewerRows();
+            Assert.Equal(new[] { "PRD10001|B1", "PRD10001|B1", "PRD10001|B1", "PRD10002|" }, labels.Select(r => r["Barcode"] + "|" + r["Batch"]).Take(4));
+            Assert.Equal(5, labels.Length);
+            Call(f, "DELETE");
+            f.Close();
+            Assert.Equal("0", One("Select count(*) from mProductBarCode"));
+        }
     }
 }
