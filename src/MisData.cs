@@ -15,7 +15,13 @@ namespace DRATAVIO
     {
         public static DataTable Query(string sql, params object[] values)
         {
+            return Query(null, sql, values);
+        }
+
+        public static DataTable Query(OleDbTransaction tr, string sql, params object[] values)
+        {
             OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            cmd.Transaction = tr;
             foreach (object v in values) cmd.Parameters.AddWithValue("?", v ?? "");
             DataTable dt = new DataTable();
             new OleDbDataAdapter(cmd).Fill(dt);

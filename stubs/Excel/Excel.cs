@@ -1,6 +1,8 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel automation, not to be had here): the cells the
 // program writes are kept, and the workbook is saved as CSV (the first sheet written under the
-// file's own name, each further one as FILE-SheetName.csv) where the code saves it.
+// file's own name, each further one as FILE-SheetName.csv) where the code saves it. A workbook
+// the code opens that is a real Excel file (.xlsx or .xls) is read through ExcelDataReader: its
+// sheets and their cells' values (Value2: numbers as double, dates as OLE dates, text as string).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -53,12 +55,30 @@ namespace Microsoft.Office.Interop.Excel
         {
             return new Workbook(app);
         }
-        /// <summary>Opens a workbook to be written and saved again under the same name.</summary>
+        /// <summary>
+        /// Opens a workbook to be read, or written and saved again under the same name: an Excel
+        /// file's sheets and values are loaded; any other file (or none) opens empty.
+        /// </summary>
         public Workbook Open(string Filename, params object[] rest)
         {
             var wb = Add(null);
             wb.FileName = Filename;
+            if (IsExcelFile(Filename))
+            {
+                wb.Worksheets.Load(Filename);
+                app.Active = wb.Worksheets.get_Item(1) as Worksheet;
+            }
             return wb;
+        }
+
+        /// <summary>An .xlsx (a zip package, "PK") or an .xls (an OLE compound file).</summary>
+        private static bool IsExcelFile(string file)
+        {
+            if (!File.Exists(file)) return false;
+            var head = new byte[4];
+            using (var f = File.OpenRead(file))
+                if (f.Read(head, 0, 4) < 4) return false;
+            return (head[0] == 0x50 && head[1] == 0x4B) || (head[0] == 0xD0 && head[1] == 0xCF && head[2] == 0x11 && head[3] == 0xE0);
         }
     }
 
@@ -104,6 +124,31 @@ namespace Microsoft.Office.Interop.Excel
             for (int i = 1; i <= 3; i++) list.Add(new Worksheet(wb) { Name = "Sheet" + i });
         }
         public int Count { get { return list.Count; } }
+
+        /// <summary>Replaces the sheets with the file's, each with its cells' values.</summary>
+        internal void Load(string file)
+        {
+            var wb = list[0].Workbook;
+            list.Clear();
+            using (var stream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = ExcelDataReader.ExcelReaderFactory.CreateReader(stream))
+            {
+                do
+                {
+                    var ws = new Worksheet(wb) { Name = reader.Name };
+                    for (int row = 1; reader.Read(); row++)
+                        for (int col = 0; col < reader.FieldCount; col++)
+                        {
+                            object v = reader.GetValue(col);
+                            if (v is DateTime) v = ((DateTime)v).ToOADate();
+                            else if (v is int || v is long || v is decimal || v is float) v = Convert.ToDouble(v);
+                            if (v != null) ws.Set(row, col + 1, v);
+                        }
+                    list.Add(ws);
+                } while (reader.NextResult());
+            }
+            if (list.Count == 0) list.Add(new Worksheet(wb) { Name = "Sheet1" });
+        }
         public object get_Item(object index)
         {
             if (index is string)

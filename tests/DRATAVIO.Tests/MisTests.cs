@@ -391,5 +391,40 @@ namespace DRATAVIO.Tests
             f.Close();
             Assert.Equal("0", One("Select count(*) from mProductBarCode"));
         }
+
+        [Fact]
+        public void ProductsAreImportedFromAnExcelFileAndTheBadRowsSkipped()
+        {
+            string file = OutFile("products.xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Products");
+                var rows = new object[][]
+                {
+                    new object[] { "Product", "Unit", "Pack Size", "Category", "Company", "Sale Tax", "Sale Rate", "MRP", "Barcode" },
+                    new object[] { "TRAIL SHOE", "PCS", "1", "SHOES", "NEWMAKER", "GST 5%", 450, 500, "8901001" },
+                    new object[] { "RUNNER", "PCS", "", "SHOES", "", "GST 18%", 100, 150, "" },           // already a product
+                    new object[] { "FLIP FLOP", "BOX", "1", "SLIPPERS", "", "GST 5%", 40, 50, "" },     // no such unit
+                    new object[] { "CANVAS", "PCS", "1", "SLIPPERS", "", "GST 99%", 40, 50, "" },       // no such tax
+                    new object[] { "SOCKS", "PCS", "3", "HOSIERY", "", "GST 5%", 60, 75, "" },
+                };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                wb.SaveAs(file);
+            }
+            var f = Open<frmImportProducts>();
+            string next = "PRD" + (Convert.ToInt32(One("Select max(PrdCode) from mProduct Where CompId='COID1001'").Substring(3)) + 1);
+            Set(f, "txtFile", file);
+            Call(f, "SHOW");
+            var read = ((DataTable)Grid(f, "dgvPreview").DataSource).Rows.Cast<DataRow>().Select(r => r["Product"] + ":" + r["Status"]);
+            Assert.Equal(new[] { "TRAIL SHOE:OK", "RUNNER:Duplicate", "FLIP FLOP:Unknown Unit", "CANVAS:Unknown Tax", "SOCKS:OK" }, read);
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Contains("2 Products Imported, 3 Skipped", Dialogs.Shown);
+            var trail = GeneralClass.SelectionQuery("Select PrdCode, ProdUsrCode, UntCode, TaxCodeS, SaleRate, MRP, Category, CompanyMkt from V_ProMas Where Product='TRAIL SHOE'").Rows[0];
+            Assert.Equal(next + "|8901001|UNT10001|TAX10002|450.00|500.00|SHOES|NEWMAKER", string.Join("|", trail.ItemArray));
+            Assert.Equal("HOSIERY", One("Select Category from V_ProMas Where Product='SOCKS'"));   // the new category was added
+        }
     }
 }
