@@ -426,5 +426,32 @@ namespace DRATAVIO.Tests
             Assert.Equal(next + "|8901001|UNT10001|TAX10002|450.00|500.00|SHOES|NEWMAKER", string.Join("|", trail.ItemArray));
             Assert.Equal("HOSIERY", One("Select Category from V_ProMas Where Product='SOCKS'"));   // the new category was added
         }
+
+        static void TickProduct(Form f, string product) =>
+            Grid(f, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DcProduct"].Value == product).Cells["DcSelect"].Value = true;
+
+        [Fact]
+        public void MultiTaskRevisesRatesAndSetsTheStatusOfTickedProducts()
+        {
+            var f = Open<frmMultiTask>();
+            Set(f, "cbCategory", "SHOES");
+            Call(f, "SHOW");
+            TickProduct(f, "SANDAL");
+            Set(f, "cbTask", 1);
+            Set(f, "txtValue", "");
+            Call(f, "SAVE");
+            Assert.Contains("Enter Percentage", Dialogs.Shown);
+            Set(f, "txtValue", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Successfully Updated", Dialogs.Shown);
+            Assert.Equal("55.00|0.00", One("Select concat(SaleRate, '|', MRP) from mProduct Where PrdCode='PRD10002'"));   // 50 up 10%, the MRP as it was
+
+            TickProduct(f, "RUNNER");
+            Set(f, "cbTask", 0);
+            Set(f, "cbStatus", "Inactive");
+            Call(f, "SAVE");
+            f.Close();
+            Assert.Equal("Inactive|Active", One("Select group_concat(PrdStatus order by PrdCode separator '|') from mProduct Where PrdCode in ('PRD10001', 'PRD10002')"));
+        }
     }
 }
