@@ -453,5 +453,20 @@ namespace DRATAVIO.Tests
             f.Close();
             Assert.Equal("Inactive|Active", One("Select group_concat(PrdStatus order by PrdCode separator '|') from mProduct Where PrdCode in ('PRD10001', 'PRD10002')"));
         }
+
+        [Fact]
+        public void AUserWithoutTheShowRightIsRefused()
+        {
+            var f = Open<frmLogBook>();
+            var rights = new DataTable();
+            rights.Columns.Add("FormName"); rights.Columns.Add("OpShow", typeof(bool));
+            rights.Rows.Add("frmLogBook", false);
+            GeneralClass.dtUsrAuthAssigned = rights;
+            GeneralClass.CurrUser = "CLERK";
+            try { Call(f, "SHOW"); }
+            finally { GeneralClass.CurrUser = "ADMIN"; }
+            f.Close();
+            Assert.Equal(new[] { "You Are Not Authorised To Use This Option" }, Dialogs.Shown);
+        }
     }
 }
