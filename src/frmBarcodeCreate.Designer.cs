@@ -320,7 +320,7 @@ namespace DRATAVIO
             this.dgvList.RowHeadersWidth = 10;
             this.dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvList.ReadOnly = true;
-            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvList.Location = new Point(5, 308);
             this.dgvList.Name = "dgvList";
             this.dgvList.Size = new Size(880, 220);

@@ -126,7 +126,7 @@ namespace DRATAVIO
             this.dgvPreview.RowHeadersWidth = 10;
             this.dgvPreview.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvPreview.ReadOnly = true;
-            this.dgvPreview.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvPreview.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvPreview.Location = new Point(5, 78);
             this.dgvPreview.Name = "dgvPreview";
             this.dgvPreview.Size = new Size(880, 410);

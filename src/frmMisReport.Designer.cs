@@ -93,7 +93,7 @@ namespace DRATAVIO
             this.dgvList.AllowUserToAddRows = false;
             this.dgvList.AllowUserToDeleteRows = false;
             this.dgvList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvList.BackgroundColor = Color.WhiteSmoke;
             columnHeadersStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             columnHeadersStyle.BackColor = Color.White;

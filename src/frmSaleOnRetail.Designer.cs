@@ -315,7 +315,7 @@ namespace DRATAVIO
             this.dgvList.RowHeadersWidth = 10;
             this.dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvList.ReadOnly = true;
-            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+            this.dgvList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvList.Location = new Point(5, 346);
             this.dgvList.Name = "dgvList";
             this.dgvList.Size = new Size(880, 200);
