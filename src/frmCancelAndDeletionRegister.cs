@@ -47,7 +47,7 @@ namespace DRATAVIO
         /// <summary>Writes the grid, headings first, to the Excel file the user names.</summary>
         private void btnExportToExcel_Click(object sender, EventArgs e)
         {
-            if (Shown == null || Shown.Rows.Count == 0)
+            if (GridRows == null || GridRows.Rows.Count == 0)
             {
                 MessageBox.Show("No Records For Export", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -61,11 +61,11 @@ namespace DRATAVIO
             Excel.Workbook xlWorkBook = xlApp.Workbooks.Add(misValue);
             Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets.get_Item(1);
             xlWorkSheet.Name = "Cancelled-Deleted";
-            for (int j = 0; j < Shown.Columns.Count; j++)
-                xlWorkSheet.Cells[1, j + 1] = Shown.Columns[j].ColumnName;
-            for (int i = 0; i < Shown.Rows.Count; i++)
-                for (int j = 0; j < Shown.Columns.Count; j++)
-                    xlWorkSheet.Cells[i + 2, j + 1] = Shown.Rows[i][j].ToString();
+            for (int j = 0; j < GridRows.Columns.Count; j++)
+                xlWorkSheet.Cells[1, j + 1] = GridRows.Columns[j].ColumnName;
+            for (int i = 0; i < GridRows.Rows.Count; i++)
+                for (int j = 0; j < GridRows.Columns.Count; j++)
+                    xlWorkSheet.Cells[i + 2, j + 1] = GridRows.Rows[i][j].ToString();
             xlWorkBook.SaveAs(saveFileDialog1.FileName, Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
             xlWorkBook.Close(true, misValue, misValue);
             xlApp.Quit();

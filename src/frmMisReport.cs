@@ -151,7 +151,7 @@ namespace DRATAVIO
         }
 
         /// <summary>The grid's rows as shown, for a print or an export.</summary>
-        protected DataTable Shown
+        protected DataTable GridRows
         {
             get { return dgvList.DataSource as DataTable; }
         }

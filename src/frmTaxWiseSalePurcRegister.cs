@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace DRATAVIO
 {
@@ -46,10 +47,10 @@ namespace DRATAVIO
             try
             {
                 CheckRight("OpPrint");
-                if (Shown == null) SHOW();
+                if (GridRows == null) SHOW();
                 MisData.Exec(" Delete from rTaxWiseSalePurcReg ");
                 int sno = 0;
-                foreach (DataRow r in Shown.Rows)
+                foreach (DataRow r in GridRows.Rows)
                     MisData.Exec(" Insert Into rTaxWiseSalePurcReg Values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ",
                         GeneralClass.CompID, GeneralClass.FnYrCode, ++sno, r["Type"], r["Tax"], r["Rate %"], Convert.ToInt32(r["Bills"]),
                         r["Taxable Value"], r["Tax Amount"], r["Cess"], r["Total"], dtpFrom.Value.Date, dtpTo.Value.Date);
@@ -58,7 +59,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(ex.Message, "Warning", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }
