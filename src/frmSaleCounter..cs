@@ -51,11 +51,11 @@ namespace DRATAVIO
                     // cell converts to 0 and is skipped, but text that is not a number throws.
                     if (Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                     {
-                        // First() throws when no master row has this tax code, so every code in
+                        // First() throws when no master row has this tax name, so every name in
                         // the grid must exist in dtTaxMasters. The master's Amount column supplies
                         // the sales account and Tax supplies the tax account.
-                        string salesAccount = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["Amount"]).First().ToString();
-                        string taxAccount = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["Tax"]).First().ToString();
+                        string salesAccount = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["Amount"]).First().ToString();
+                        string taxAccount = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["Tax"]).First().ToString();
                      
                         AcTranType = "Sale Amount";
                         SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
@@ -81,14 +81,14 @@ namespace DRATAVIO
                 {
                     if (Convert.ToSingle(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                     {
-                        // Each excise code must exist in dtExcMasters, or First() throws.
+                        // Each excise name must exist in dtExcMasters, or First() throws.
                         // ExciseAmount, CessAmount and HECessAmount name the accounts that the
                         // three postings below go to.
-                        string exciseAccount = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["ExciseAmount"]).First().ToString();
+                        string exciseAccount = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["ExciseAmount"]).First().ToString();
                        
-                        string cessAccount = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["CessAmount"]).First().ToString();
-                        string heCessAccount = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["HECessAmount"]).First().ToString();
-                        string excisePer = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["ExcisePer"]).First().ToString();
+                        string cessAccount = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["CessAmount"]).First().ToString();
+                        string heCessAccount = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["HECessAmount"]).First().ToString();
+                        string excisePer = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(d => d["ExcisePer"]).First().ToString();
                         // Excise is the row's amount in column 1 times the master's ExcisePer over
                         // 100, so 5,000 at 10% gives 500.
                         decimal exciseValue = Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(excisePer) / 100;
@@ -130,7 +130,7 @@ namespace DRATAVIO
                 // serial number, starting at 0.
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
-                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => p["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(p => p["TaxCode"]).First().ToString();
+                    CodeTax = dtTaxMasters.AsEnumerable().Where(p => p["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(p => p["TaxCode"]).First().ToString();
                     SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values (?,?,?,?,?,?,?)";
                     cmd.CommandText = SQL;
                     SetInsertParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), i, CodeTax.ToString(), dgvTaxDetails.Rows[i].Cells[1].Value, dgvTaxDetails.Rows[i].Cells[2].Value, GeneralClass.FnYrCode);
@@ -141,7 +141,7 @@ namespace DRATAVIO
                 // loop posts every row; i is the serial number stored with each tExcSale row.
                 for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
                 {
-                    CodeExcise = dtExcMasters.AsEnumerable().Where(p => p["ExcCode"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(p => p["ExcCode"]).First().ToString();
+                    CodeExcise = dtExcMasters.AsEnumerable().Where(p => p["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()).Select(p => p["ExcCode"]).First().ToString();
                     SQL = " Insert into tExcSale values (?,?,?,?,?,?,? )";
                     cmd.CommandText = SQL;
                     SetInsertParameters(cmd, GeneralClass.CompID, txtInvoice.Text.Trim(), i, CodeExcise.ToString(), dgvExciseDetails.Rows[i].Cells[1].Value, dgvExciseDetails.Rows[i].Cells[2].Value, GeneralClass.FnYrCode);

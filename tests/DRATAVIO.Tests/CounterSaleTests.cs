@@ -226,6 +226,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSale_ProductWiseTax_IsSavedWithItsTaxRows()
+        {
+            var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "PROD"; });
+            string no = C(f, "txtInvoice").Text;
+            foreach (var p in new[] { "PRC1|Tea Cup|2|10", "PRC2|Coffee Mug|1|25" })
+            {
+                var a = p.Split('|');
+                SetField(f, "CodePrd", a[0]);
+                Call(f, "fillProductDetails", a[0]);   // the product's own tax and excise, as picking it fills them
+                Item(f, a[0], a[1], a[2], a[3]);
+            }
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            Assert.Equal("TAXC1|EXC1|20.00|1.00,TAXC1|EXC1|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("TAXC1|45.00|2.25", One("Select group_concat(Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax)) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
         public void RestaurantBilling_ProductWiseTax_IsSaved()
         {
             var f = Open<frmSaleCounterResta>(() =>
