@@ -194,7 +194,9 @@ CREATE TABLE `tKot` (
   `KotNo` VARCHAR(100) NULL,
   `KotTableNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `KotSno` INT NULL,
+  `KotDate` DATETIME NULL
 );
 
 CREATE TABLE `tKotDetails` (
@@ -288,7 +290,9 @@ CREATE TABLE `tPrnFinishTransfer` (
   `FgtNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
   `FgtDate` DATETIME NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `FgtSno` INT NULL,
+  `FgtStoreCode` VARCHAR(20) NULL
 );
 
 -- added at run time (frmSettings): FgtRemarks
@@ -308,7 +312,8 @@ CREATE TABLE `tPrnFormulationDetails` (
   `FrmPrdCode` VARCHAR(100) NULL,
   `FrmQty` decimal(12,3) NULL,
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `FrmNo` VARCHAR(20) NULL
 );
 
 CREATE TABLE `tPrnIssueDetails` (
@@ -317,13 +322,18 @@ CREATE TABLE `tPrnIssueDetails` (
   `CompID` VARCHAR(100) NULL,
   `IssReqQty` decimal(12,3) NULL,
   `IssueQty` decimal(12,3) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `IssueNo` VARCHAR(20) NULL
 );
 
 -- added at run time (frmSettings): JcMrCode
 CREATE TABLE `tPrnJobCard` (
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `JcSno` INT NULL,
+  `JcNo` VARCHAR(20) NULL,
+  `JcDate` DATETIME NULL,
+  `JcRemarks` VARCHAR(100) NULL
 );
 
 -- added at run time (frmSettings): JcProdRemarks1, JcProdRemarks2
@@ -340,7 +350,9 @@ CREATE TABLE `tPrnReturnDetails` (
   `RetPrdCode` VARCHAR(100) NULL,
   `RetBatchNo` VARCHAR(100) NULL,
   `CompID` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `RetNo` VARCHAR(20) NULL,
+  `RetQty` decimal(12,3) NULL
 );
 
 -- added at run time (frmSettings): StmRemarks1, StmRemarks2
@@ -348,7 +360,9 @@ CREATE TABLE `tPrnSingleToMultiTransferDetails` (
   `StmBatchNo` VARCHAR(100) NULL,
   `StmPrdCode` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `StmNo` VARCHAR(20) NULL,
+  `StmQty` decimal(12,3) NULL
 );
 
 -- positional insert widths differ: 19 values (frmSaleHotel.10.cs, frmSaleHotel.3.cs, frmSaleHotel.5.cs, frmSaleHotel.8.cs, frmSaleHotel.9.cs), 20 values (ClassForAutoSync.cs, FrmPurchase.12.cs, frmPurReturn.cs, frmPurReturnManual.2.cs, frmPurchase.10.cs, frmPurchase.11.cs, frmPurchase.19.cs, frmSale.12.cs, frmSale.16.cs, frmSale.19.cs, frmSale.39.cs, frmSale.9.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.Designer.cs, frmStockIssue.2.cs, frmStockIssue.3.cs, frmStockReceive.3.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
@@ -2290,30 +2304,54 @@ CREATE TABLE `tMfgCnvr` (
   `FnYrCode` VARCHAR(8) NULL
 );
 
+-- a conversion's products made (frmMfgConversion)
 CREATE TABLE `tMfgCnvrDetail` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `CnvNo` VARCHAR(20) NULL,
+  `CnvPrdCode` VARCHAR(100) NULL,
+  `CnvBatchNo` VARCHAR(100) NULL,
+  `CnvQty` decimal(12,3) NULL
 );
 
+-- a conversion's products used up (frmMfgConversion)
 CREATE TABLE `tMfgCnvrMainDetail` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `CnvNo` VARCHAR(20) NULL,
+  `CnvPrdCode` VARCHAR(100) NULL,
+  `CnvBatchNo` VARCHAR(100) NULL,
+  `CnvQty` decimal(12,3) NULL
 );
 
 CREATE TABLE `tMfgConversion` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `CnvSno` INT NULL,
+  `CnvNo` VARCHAR(20) NULL,
+  `CnvDate` DATETIME NULL,
+  `CnvStoreCode` VARCHAR(20) NULL
 );
 
+-- a finished product's raw materials per FrmBaseQty made; the lines are tPrnFormulationDetails
 CREATE TABLE `tPrnFormulation` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `FrmSno` INT NULL,
+  `FrmNo` VARCHAR(20) NULL,
+  `FrmDate` DATETIME NULL,
+  `FrmFinPrdCode` VARCHAR(100) NULL,
+  `FrmBaseQty` decimal(12,3) NULL
 );
 
 CREATE TABLE `tPrnIssue` (
   `CompId` VARCHAR(8) NULL,
   `FnYrCode` VARCHAR(8) NULL,
-  `IssueNo` VARCHAR(20) NULL
+  `IssueNo` VARCHAR(20) NULL,
+  `IssSno` INT NULL,
+  `IssueDate` DATETIME NULL,
+  `JcNo` VARCHAR(20) NULL,
+  `IssStoreCode` VARCHAR(20) NULL
 );
 
 CREATE TABLE `tPrnJobProcess` (
@@ -2323,12 +2361,25 @@ CREATE TABLE `tPrnJobProcess` (
 
 CREATE TABLE `tPrnReturn` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `RetSno` INT NULL,
+  `RetNo` VARCHAR(20) NULL,
+  `RetDate` DATETIME NULL,
+  `IssueNo` VARCHAR(20) NULL,
+  `RetStoreCode` VARCHAR(20) NULL
 );
 
+-- one product/batch (StmFrom*) split into the products/batches of tPrnSingleToMultiTransferDetails
 CREATE TABLE `tPrnSingleToMultiTransfer` (
   `CompId` VARCHAR(8) NULL,
-  `FnYrCode` VARCHAR(8) NULL
+  `FnYrCode` VARCHAR(8) NULL,
+  `StmSno` INT NULL,
+  `StmNo` VARCHAR(20) NULL,
+  `StmDate` DATETIME NULL,
+  `StmStoreCode` VARCHAR(20) NULL,
+  `StmFromPrdCode` VARCHAR(100) NULL,
+  `StmFromBatchNo` VARCHAR(100) NULL,
+  `StmFromQty` decimal(12,3) NULL
 );
 
 CREATE TABLE `tTaxRepIssue` (

@@ -258,6 +258,29 @@ CREATE TABLE rTptDetailReport (
     Total decimal(18,2) NULL
 );
 
+-- frmTransactionReports.PRINT: one row a bill line (Detail) or a bill (the summaries) of the
+-- chosen kind, with the party's place and TIN and the totals of the bills shown (Place, TinNo,
+-- NoOfBills and the Tot* columns come from 85-program-updates.sql).
+CREATE TABLE rTransactionDetailReport (
+    CompId varchar(8) NULL,
+    FnYrCode varchar(8) NULL,
+    ReportType varchar(50) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL,
+    BillNo varchar(100) NULL,
+    BillDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    Product varchar(200) NULL,
+    Batch LONGTEXT NULL,
+    Qty decimal(18,3) NULL,
+    Rate decimal(18,2) NULL,
+    Amount decimal(18,2) NULL,
+    TotalAmt decimal(18,2) NULL,
+    TaxAmt decimal(18,2) NULL,
+    GrandAmt decimal(18,2) NULL
+);
+
 -- frmTransportReports.PRINT (GR-wise types): 6 values.
 CREATE TABLE rTptDetailReportGR (
     CompId varchar(8) NULL,
@@ -283,9 +306,6 @@ CREATE TABLE rSaleInvoiceBundle (
 -- 85-program-updates.sql).
 CREATE TABLE rAcGrpSummary (
     Balance varchar(20) NULL
-);
-CREATE TABLE rTransactionDetailReport (
-    Batch LONGTEXT NULL
 );
 CREATE TABLE rTptVehGrossProfit (
     VgpRoadTax decimal(12,2) default 0 NOT NULL

@@ -496,9 +496,16 @@ FROM vJournalGstInw
 JOIN vJorGstInwDetail ON vJorGstInwDetail.JvInwNo = vJournalGstInw.JvInwNo
 LEFT JOIN V_ParMas ON vJournalGstInw.JvInwLdgCode = V_ParMas.LdgCode;
 
+-- a finish goods transfer note, one row a line, picked by FgtNo
 CREATE VIEW V_PrnFinishTransfer AS
-SELECT tPrnFinishTransfer.*
-FROM tPrnFinishTransfer;
+SELECT tPrnFinishTransfer.*, tPrnFinishTransferDetails.JcNo, tPrnFinishTransferDetails.FgtPrdCode,
+       V_ProMas.Product, V_ProMas.PackSize, tPrnFinishTransferDetails.FgtBatchNo,
+       tPrnFinishTransferDetails.FgtTransferQty, tPrnFinishTransferDetails.FgtRejectQty,
+       tPrnFinishTransferDetails.FgtProcessLossQty, tPrnFinishTransferDetails.FgtRemarks
+FROM tPrnFinishTransfer
+JOIN tPrnFinishTransferDetails ON tPrnFinishTransferDetails.FgtNo = tPrnFinishTransfer.FgtNo
+ AND tPrnFinishTransferDetails.CompId = tPrnFinishTransfer.CompId
+LEFT JOIN V_ProMas ON tPrnFinishTransferDetails.FgtPrdCode = V_ProMas.PrdCode;
 
 -- Ledgers and stock.
 
@@ -993,7 +1000,11 @@ FROM tptBookingDocketDelvDet
 JOIN V_TptBookingDocket ON V_TptBookingDocket.DocBookingNo = tptBookingDocketDelvDet.DocBookingNo
  AND V_TptBookingDocket.CompId = tptBookingDocketDelvDet.CompId;
 
--- a printing job's material issue, picked by IssueNo
+-- a printing job's material issue, one row a line, picked by IssueNo
 CREATE VIEW V_PrnJob_Issue AS
-SELECT tPrnIssue.*
-FROM tPrnIssue;
+SELECT tPrnIssue.*, tPrnIssueDetails.IssPrdCode, V_ProMas.Product, V_ProMas.PackSize,
+       tPrnIssueDetails.IssBatchNo, tPrnIssueDetails.IssReqQty, tPrnIssueDetails.IssueQty
+FROM tPrnIssue
+JOIN tPrnIssueDetails ON tPrnIssueDetails.IssueNo = tPrnIssue.IssueNo
+ AND tPrnIssueDetails.CompID = tPrnIssue.CompId
+LEFT JOIN V_ProMas ON tPrnIssueDetails.IssPrdCode = V_ProMas.PrdCode;
