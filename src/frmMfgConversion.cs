@@ -35,6 +35,7 @@ namespace DRATAVIO
 
         private void ClearLine()
         {
+            cbProduct.SelectedIndex = -1;
             cbProduct.Text = "";
             txtBatchNo.Text = "";
             txtQty.Text = "";

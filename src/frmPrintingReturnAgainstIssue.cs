@@ -42,6 +42,7 @@ namespace DRATAVIO
 
         private void ClearLine()
         {
+            cbProduct.SelectedIndex = -1;
             cbProduct.Text = "";
             txtBatchNo.Text = "";
             txtQty.Text = "";

@@ -29,6 +29,7 @@ namespace DRATAVIO
 
         protected override void ClearEntry()
         {
+            cbFromProduct.SelectedIndex = -1;
             cbFromProduct.Text = "";
             cbFromBatch.Items.Clear();
             cbFromBatch.Text = "";

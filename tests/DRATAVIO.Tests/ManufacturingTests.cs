@@ -53,6 +53,7 @@ namespace DRATAVIO.Tests
         /// <summary>A sale order of qty SANDAL for DELHI DEPOT, as the sale order screen leaves it.</summary>
         static void Order(string no, decimal qty)
         {
+            ReportData.Ready();
             ReportData.Row("tSaleOrder", "SoOrderNo", no, "SoLdgCode", "LDG40002", "CompId", "COID1001", "SoOrderDate", ReportData.Day1, "SoPONo", "PO-" + no);
             ReportData.Row("tSaleOrderDetail", "SoOrderNo", no, "SoPQty", qty, "SoPrdCode", "PRD10002", "CompId", "COID1001", "SoQty", qty);
         }
@@ -148,6 +149,198 @@ namespace DRATAVIO.Tests
             Grid(f, "dgv1").Rows[0].Cells["DcJobQty"].Value = 25;
             Call(f, "SAVE");
             Assert.Contains("Job Quantity More Than Pending Order Quantity : SANDAL", Dialogs.Shown);
+        }
+        [Fact]
+        public void ApproveAndIssue_IssuesTheFormulasMaterialsByBatch_OutOfStockAndPrinted()
+        {
+            string jc = JobCard("SO22", 40, 40);
+            decimal ink = Stock("PRD20001", "R1"), paper = Stock("PRD20002", "R2");
+            Formula();
+            var f = Make<frmPrintingJobCardApproveAndIssue>();
+            Set(f, "cbJobCard", jc);
+            var g = Grid(f, "dgv1");
+            Assert.Equal("INK|R1|8", Cell(g, 0, "DcProduct") + "|" + Cell(g, 0, "DcBatchNo") + "|" + Dec(Cell(g, 0, "DcReqQty")).ToString("0.##"));   // 2 × 40 / 10
+            Assert.Equal(20m, Dec(Cell(g, 1, "DcReqQty")));
+            g.Rows[1].Cells["DcIssueQty"].Value = 21;
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(ink - 8, Stock("PRD20001", "R1"));
+            Assert.Equal(paper - 21, Stock("PRD20002", "R2"));
+            Assert.Equal("20.000|21.000", One("Select Concat(IssReqQty, '|', IssueQty) from tPrnIssueDetails Where IssueNo='" + no + "' and IssPrdCode='PRD20002'"));
+
+            Call(f, "Open", no);
+            Call(f, "PRINT");
+            var rows = ViewerRows();
+            Assert.Equal(new[] { "INK", "PAPER" }, rows.Select(r => r["Product"].ToString()).OrderBy(p => p));
+            Assert.All(rows, r => Assert.Equal(jc, r["JcNo"]));
+
+            // an approved card is neither offered again nor changed
+            Call(f, "RefreshForm");
+            Assert.DoesNotContain(jc, ((ComboBox)C(f, "cbJobCard")).Items.Cast<string>());
+            var card = Make<frmPrintingJobCard>();
+            Call(card, "Open", jc);
+            Call(card, "DELETE");
+            Assert.Contains("Job Card Already Approved And Issued", Dialogs.Shown);
+        }
+
+        [Fact]
+        public void Issue_MoreThanTheBatchHolds_IsRefusedAndNothingIsWritten()
+        {
+            string jc = JobCard("SO23", 60, 60);
+            Formula();
+            var f = Make<frmPrintingJobCardApproveAndIssue>();
+            Set(f, "cbJobCard", jc);
+            Grid(f, "dgv1").Rows[0].Cells["DcIssueQty"].Value = 5000;
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Stock Not Available : INK Batch R1", Dialogs.Shown);
+            Assert.Null(One("Select IssueNo from tPrnIssue Where IssueNo='" + no + "'"));
+            Assert.Null(One("Select prdlTranNo from tProductLedger Where prdlTranNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void FinishGoodsTransfer_PutsTheJobsGoodsInStock_SeenByOrderStatusRegistersAndSale()
+        {
+            string jc = JobCard("SO24", 50, 30);
+            Issue(jc);
+            var inProcess = Make<frmPrintingJobInProcess>();
+            Range(inProcess, ReportData.Day1, DateTime.Now, "dtpFrom", "dtpTo");
+            Call(inProcess, "SHOW");
+            Assert.Equal(30m, Dec(Grid(inProcess, "dgv1").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["JobNo"].Value.ToString() == jc).Cells["InProcess"].Value));
+
+            var f = Make<frmPrintingFinishGoodsTransfer>();
+            Set(f, "cbJobCard", jc);
+            var g = Grid(f, "dgv1");
+            Assert.Equal(30m, Dec(Cell(g, 0, "DcPending")));
+            g.Rows[0].Cells["DcBatchNo"].Value = "FG24";
+            g.Rows[0].Cells["DcTransferQty"].Value = 20;
+            g.Rows[0].Cells["DcRejectQty"].Value = 3;
+            g.Rows[0].Cells["DcLossQty"].Value = 2;
+            g.Rows[0].Cells["DcRemarks"].Value = "BLUE";
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(20m, Stock("PRD10002", "FG24"));
+            Assert.Equal("Finish Transfer", One("Select PrdlTranType from tProductLedger Where prdlTranNo='" + no + "'"));
+
+            // the order status counts the job and its transfer against the order
+            var status = Make<frmPrintingOrderStatus>();
+            Range(status, ReportData.Day1, ReportData.Day2, "dtpFrom", "dtpTo");
+            Enter(status, "dtpTo_KeyPress");
+            var row = Grid(status, "dgv1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value).StartsWith("SO24 "));
+            Assert.Equal("30|20", Dec(row.Cells[7].Value).ToString("0") + "|" + Dec(row.Cells[8].Value).ToString("0"));
+
+            // 5 of the job are still in process; the register lists the line and prints its note
+            Call(inProcess, "SHOW");
+            Assert.Equal(5m, Dec(Grid(inProcess, "dgv1").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["JobNo"].Value.ToString() == jc).Cells["InProcess"].Value));
+            var register = Make<frmPrintingFinishTransferRegister>();
+            Range(register, ReportData.Day1, DateTime.Now, "dtpFrom", "dtpTo");
+            Call(register, "SHOW");
+            var reg = Grid(register, "dgv1");
+            var line = reg.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["FgtNo"].Value.ToString() == no);
+            Assert.Equal("SANDAL|FG24|3|2", line.Cells["Product"].Value + "|" + line.Cells["Batch"].Value + "|" + Dec(line.Cells["Rejected"].Value).ToString("0") + "|" + Dec(line.Cells["Loss"].Value).ToString("0"));
+            reg.CurrentCell = line.Cells["FgtNo"];
+            Call(register, "PRINT");
+            Assert.Equal("FG24", ViewerRows().Single()["FgtBatchNo"]);
+
+            // more than the job has left is refused
+            Call(f, "Open", no);
+            g.Rows[0].Cells["DcTransferQty"].Value = 26;
+            Call(f, "MODIFY");
+            Assert.Contains("Quantity More Than Pending Job Quantity : SANDAL", Dialogs.Shown);
+            Assert.Equal(20m, Stock("PRD10002", "FG24"));
+        }
+
+        [Fact]
+        public void ReturnAgainstIssue_BringsUnusedMaterialBack_NoMoreThanIssued()
+        {
+            string issue = Issue(JobCard("SO25", 20, 20));
+            decimal ink = Stock("PRD20001", "R1");
+            var f = Make<frmPrintingReturnAgainstIssue>();
+            Set(f, "cbIssue", issue);
+            Assert.Equal(new[] { "INK", "PAPER" }, ((ComboBox)C(f, "cbProduct")).Items.Cast<string>().OrderBy(p => p));
+            Set(f, "cbProduct", "INK");
+            Assert.Equal("R1", C(f, "txtBatchNo").Text);
+            Line(f, "txtQty", "1.5");
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(ink + 1.5m, Stock("PRD20001", "R1"));
+
+            // 4 were issued and 1.5 came back: 3 more is too many
+            Call(f, "RefreshForm");
+            Set(f, "cbIssue", issue);
+            Set(f, "cbProduct", "INK");
+            Line(f, "txtQty", "3");
+            Call(f, "SAVE");
+            Assert.Contains("Return Quantity More Than Issued Quantity : INK", Dialogs.Shown);
+
+            Call(f, "Open", no);
+            Call(f, "DELETE");
+            Assert.Equal(ink, Stock("PRD20001", "R1"));
+        }
+
+        [Fact]
+        public void SingleToMultiTransfer_SplitsOneBatchIntoSeveralWithRemarks()
+        {
+            var f = Make<frmPrintingSingleProductToMultiTransfer>();
+            decimal paper = Stock("PRD20002", "R2");
+            Set(f, "cbFromProduct", "PAPER");
+            Assert.Equal("R2", C(f, "cbFromBatch").Text);
+            Set(f, "txtFromQty", "10");
+            Line(f, "cbProduct", "RUNNER", "txtBatchNo", "SP1", "txtQty", "4", "txtRemarks1", "A4", "txtRemarks2", "WHITE");
+            Line(f, "cbProduct", "SANDAL", "txtBatchNo", "SP2", "txtQty", "6", "txtRemarks1", "A3", "txtRemarks2", "");
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(paper - 10, Stock("PRD20002", "R2"));
+            Assert.Equal(4m, Stock("PRD10001", "SP1"));
+            Assert.Equal(6m, Stock("PRD10002", "SP2"));
+            // the sale screen's batch remarks (frmSale, MFG) read these
+            Assert.Equal("A4|WHITE", One("Select distinct Concat(StmRemarks1, '|', StmRemarks2) from tPrnSingleToMultiTransferDetails Where CompId='COID1001' and StmPrdCode='PRD10001' and StmBatchNo='SP1'"));
+
+            Call(f, "RefreshForm");
+            Set(f, "cbFromProduct", "PAPER");
+            Set(f, "txtFromQty", "100000");
+            Line(f, "cbProduct", "RUNNER", "txtBatchNo", "SP3", "txtQty", "1");
+            Call(f, "SAVE");
+            Assert.Contains("Stock Not Available : PAPER Batch R2", Dialogs.Shown);
+        }
+
+        [Fact]
+        public void MfgConversion_UsesInputsAndMakesOutputs_ModifiedAndDeleted()
+        {
+            var f = Make<frmMfgConversion>();
+            decimal ink = Stock("PRD20001", "R1");
+            Set(f, "cbLineType", 0);
+            Set(f, "cbProduct", "INK");
+            Assert.Equal("R1", C(f, "txtBatchNo").Text);
+            Line(f, "txtQty", "3");
+            Call(f, "SAVE");
+            Assert.Contains("Add Input And Output Products", Dialogs.Shown);
+
+            Set(f, "cbLineType", 1);
+            Line(f, "cbProduct", "RUNNER", "txtBatchNo", "CV1", "txtQty", "12");
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(ink - 3, Stock("PRD20001", "R1"));
+            Assert.Equal(12m, Stock("PRD10001", "CV1"));
+
+            Call(f, "LIST");
+            Assert.Contains(Grid(f, "dgvList").Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == no);
+            Call(f, "Open", no);
+            Grid(f, "dgv1").Rows[1].Cells["DcQty"].Value = 10;
+            Call(f, "MODIFY");
+            Assert.Equal(10m, Stock("PRD10001", "CV1"));
+            Assert.Equal(ink - 3, Stock("PRD20001", "R1"));
+
+            Call(f, "Open", no);
+            Call(f, "DELETE");
+            Assert.Equal(ink, Stock("PRD20001", "R1"));
+            Assert.Equal(0m, Stock("PRD10001", "CV1"));
+            Assert.Null(One("Select CnvNo from tMfgCnvrDetail Where CnvNo='" + no + "'"));
         }
     }
 }
