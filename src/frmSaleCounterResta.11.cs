@@ -99,8 +99,20 @@ namespace DRATAVIO
             foreach (TextBox t in new[] { txtTotalAmount, txtDiscountPer, txtDiscountBill, txtFreight, txtTax, txtExcise, txtCess, txtRound, txtGrand, txtOldTotal, txtCashRecd, txtCashReturn })
                 t.Text = "0.00";
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
-            fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings();
+            fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings(); fillTables();
             if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
+        }
+
+        /// <summary>The tables whose kitchen orders (frmKOT) have something still to bill.</summary>
+        private void fillTables()
+        {
+            OleDbCommand cmd = new OleDbCommand(" Select Distinct KotTableNo from tKot Join tKotDetails on tKotDetails.KotNo=tKot.KotNo Where KotPQty > 0 and tKotDetails.CompId=? Order By KotTableNo ", GeneralClass.con);
+            cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            chlTable.Items.Clear();
+            foreach (DataRow r in dt.Rows)
+                chlTable.Items.Add(r["KotTableNo"].ToString());
         }
 
         /// <summary>Saves the shown bill as a new sale: the codes as MODIFY sets them, then SaleBillChhSave.</summary>

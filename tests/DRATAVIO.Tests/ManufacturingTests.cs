@@ -342,5 +342,51 @@ namespace DRATAVIO.Tests
             Assert.Equal(0m, Stock("PRD10001", "CV1"));
             Assert.Null(One("Select CnvNo from tMfgCnvrDetail Where CnvNo='" + no + "'"));
         }
+        [Fact]
+        public void Kot_SavedForATable_IsBilledByTheRestaurantScreenAndThenNoLongerChanged()
+        {
+            var f = Make<frmKOT>();
+            Set(f, "cbTable", "T7");
+            Set(f, "cbProduct", "RUNNER");
+            Assert.Equal(100m, Dec(C(f, "txtRate").Text));
+            Line(f, "txtQty", "2", "txtRemark1", "LESS SPICY");
+            Line(f, "cbProduct", "SANDAL", "txtQty", "1");
+            Line(f, "cbProduct", "RUNNER", "txtQty", "1");   // the same item again: one line of 3
+            string no = C(f, "txtNo").Text;
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("3.000|100.00|LESS SPICY", One("Select Concat(KotPQty, '|', KotRate, '|', KotRemark1) from tKotDetails Where KotNo='" + no + "' and KotPrdCode='PRD10001'"));
+            Call(f, "LIST");
+            Assert.Equal("T7", Grid(f, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == no).Cells["TableNo"].Value);
+
+            // the restaurant bill lists the table, bills its order and takes it off the pending quantity
+            ReportData.Row("mSeries", "CompId", "COID1001", "SerCode", "SI", "Type", "Sale Invoice", "Prefix", "R-", "Digit", 4, "Starting", 1, "FnYrCode", "FNY10001");
+            ReportData.Row("mTax", "CompId", "COID1001", "TaxCode", "TAXR1", "TaxType", "Sales", "TaxName", "VAT 5%", "TaxPer", 5, "Amount", "LDG40101", "Tax", "LDG40102");
+            ReportData.Row("mExcise", "CompId", "COID1001", "ExcCode", "EXCR1", "ExciseName", "NIL", "TaxPer", 0);
+            GeneralClass.InsUpDeleCall("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='STR10001'");
+            GeneralClass.CompSubType = "Restaurant"; GeneralClass.CompTaxType = "BILL"; GeneralClass.CompType = "RTL";
+            GeneralClass.AskPrintDetailReqrd = "False"; GeneralClass.SaleBillAutoRound = "False"; GeneralClass.DataFreezUpto = new DateTime(2000, 1, 1);
+            frmSaleCounterResta bill = null;
+            Dialogs.Answer(() => { bill = new frmSaleCounterResta(); bill.Show(); Application.DoEvents(); });
+            ((ComboBox)C(bill, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(bill, "cbExcise")).Text = "NIL";
+            var tables = (CheckedListBox)C(bill, "chlTable");
+            Assert.Contains("T7", tables.Items.Cast<string>());
+            tables.SetItemChecked(tables.Items.IndexOf("T7"), true);
+            Call(bill, "ProcessForFillProductsOfKot");
+            string invoice = C(bill, "txtInvoice").Text;
+            Call(bill, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("350.00", One("Select SalTotalAmount from tSale Where SalInvoiceNo='" + invoice + "'"));
+            Assert.Equal("0.000", One("Select Max(KotPQty) from tKotDetails Where KotNo='" + no + "'"));
+            Call(bill, "RefreshForm");
+            Assert.DoesNotContain("T7", tables.Items.Cast<string>());
+
+            Call(f, "Open", no);
+            Call(f, "MODIFY");
+            Assert.Contains("K.O.T. Already Billed", Dialogs.Shown);
+            Call(f, "LIST");
+            Assert.DoesNotContain(Grid(f, "dgvList").Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == no);
+        }
     }
 }
