@@ -156,8 +156,7 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
             ((ComboBox)C(f, "cbExcise")).Text = "NIL";
             var tables = (CheckedListBox)C(f, "chlTable");
-            tables.Items.Add("T1");
-            tables.SetItemChecked(0, true);
+            tables.SetItemChecked(tables.Items.IndexOf("T1"), true);   // the list holds the tables with orders to bill
             Call(f, "ProcessForFillProductsOfKot");
             Assert.Empty(Dialogs.Shown);
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);

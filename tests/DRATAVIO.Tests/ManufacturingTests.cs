@@ -388,5 +388,38 @@ namespace DRATAVIO.Tests
             Call(f, "LIST");
             Assert.DoesNotContain(Grid(f, "dgvList").Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == no);
         }
+        [Fact]
+        public void TransactionsReport_SalesLineByLineOrBillByBill_FillTheReportTableAndPrint()
+        {
+            var f = Make<frmTransactionReports>();
+            Range(f, ReportData.Day1, ReportData.Day2);
+            Set(f, "cbReportType", 0);
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvList");
+            Assert.Equal("S1|RUNNER|10|ACME TRADERS", Cell(g, 0, "BillNo") + "|" + Cell(g, 0, "Product") + "|" + Dec(Cell(g, 0, "Qty")).ToString("0") + "|" + Cell(g, 0, "Party"));
+            Assert.Equal("2|1200|190|1390", C(f, "txtNoOfBills").Text + "|" + Dec(C(f, "txtTotal").Text).ToString("0") + "|" + Dec(C(f, "txtTax").Text).ToString("0") + "|" + Dec(C(f, "txtGrandTotal").Text).ToString("0"));
+            Call(f, "PRINT");
+            Assert.Equal("TransactionReport", GeneralClass.RepVoucName);
+            var rows = ViewerRows();
+            Assert.Equal(new[] { "S1", "S2" }, rows.Select(r => r["BillNo"].ToString()).OrderBy(x => x));
+            Assert.All(rows, r => Assert.Equal(2L, Convert.ToInt64(r["NoOfBills"])));
+
+            // one party's bills, a row a bill
+            Set(f, "cbParty", "ACME TRADERS");
+            Set(f, "cbReportType", 1);
+            Call(f, "SHOW");
+            Call(f, "PRINT");
+            Assert.Equal("TransactionReportSummarySingleParty", GeneralClass.RepVoucName);
+            Assert.Equal("S1|1180.00", ViewerRows().Select(r => r["BillNo"] + "|" + r["GrandAmt"]).Single());
+
+            // purchases, with the party totals
+            Set(f, "cbType", 1);
+            Set(f, "cbReportType", 2);
+            Call(f, "SHOW");
+            Assert.Equal("P1", Cell(Grid(f, "dgvList"), 0, "BillNo"));
+            Call(f, "PRINT");
+            Assert.Equal("TransactionReportSummaryWithPartyTotal", GeneralClass.RepVoucName);
+            Assert.Equal("ACME TRADERS|590.00", ViewerRows().Select(r => r["Party"] + "|" + r["TotGrandAmt"]).Single());
+        }
     }
 }
