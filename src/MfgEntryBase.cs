@@ -484,6 +484,7 @@ namespace DRATAVIO
         {
             RefreshForm();
             dgvList.DataSource = ListRows();
+            dgvList.AutoResizeColumns();
             dgvList.Visible = true;
             dgvList.BringToFront();
             dgvList.Focus();

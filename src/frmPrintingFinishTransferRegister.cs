@@ -72,6 +72,7 @@ namespace DRATAVIO
                 + " Join V_ProMas on tPrnFinishTransferDetails.FgtPrdCode=V_ProMas.PrdCode "
                 + " Where tPrnFinishTransfer.CompId=? and FgtDate Between ? and ? and (?='' or FgtPrdCode=?) Order By FgtDate, FgtSno, Product ",
                 GeneralClass.CompID, dtpFrom.Value.ToString("yyyy-MM-dd"), dtpTo.Value.ToString("yyyy-MM-dd"), product, product);
+            dgv1.AutoResizeColumns();
         }
 
         public void SAVE()

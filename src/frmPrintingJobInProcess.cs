@@ -98,6 +98,7 @@ namespace DRATAVIO
                 dgv1.Rows.Add(dgv1.Rows.Count + 1, r["JcNo"], Convert.ToDateTime(r["JcDate"]).ToString("dd/MM/yyyy"), r["Party"], r["SoOrderNo"], r["Product"], issue,
                     r["JcQuantity"], transfer, reject, loss, inProcess);
             }
+            dgv1.AutoResizeColumns();
         }
 
         public void SAVE()

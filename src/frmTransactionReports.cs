@@ -19,11 +19,13 @@ namespace DRATAVIO
     {
         /// <summary>
         /// Each kind's header and line tables and columns: header, lines, number, date, party,
-        /// total, tax, grand total; product, batch, quantity, rate, amount. Index as cbType.
+        /// total, tax, grand total; product, batch, quantity, rate, amount. Index as cbType. A sale's
+        /// quantity is its boxes times the product's pieces a box and the loose pieces, as
+        /// frmPrintingOrderStatus reads it.
         /// </summary>
         private static readonly string[][] Kinds =
         {
-            new[] { "tSale", "tSaleDetail", "SalInvoiceNo", "SalInvoiceDate", "SalLdgCode", "SalTotalAmount", "SalTax", "SalGrandTotal", "SalPrdCode", "SalBatch", "SalQty", "SalRate", "SalAmount" },
+            new[] { "tSale", "tSaleDetail", "SalInvoiceNo", "SalInvoiceDate", "SalLdgCode", "SalTotalAmount", "SalTax", "SalGrandTotal", "SalPrdCode", "SalBatch", "(QtyBox*SalQty)+SalQty2", "SalRate", "SalAmount" },
             new[] { "tPurchase", "tPurchaseDetail", "PurInwardNo", "PurInwardDate", "PurLdgCode", "PurTotalAmount", "PurTax", "PurGrandTotal", "PurPrdCode", "PurBatch", "PurQty", "PurRate", "PurAmount" },
             new[] { "tSaleReturn", "tSaleReturnDetail", "SrtSaleRetNo", "SrtSaleRetDate", "SrtLdgCode", "SrtTotalAmount", "SrtTax", "SrtGrandTotal", "SrtPrdCode", "SrtBatch", "SrtReturnQty", "SrtRate", "SrtAmount" },
             new[] { "tPurReturn", "tPurReturnDetail", "PrtPurRetNo", "PrtPurRetDate", "PrtLdgCode", "PrtTotalAmount", "PrtTax", "PrtGrandTotal", "PrtPrdCode", "PrtBatch", "PrtRetQty", "PrtRate", "PrtAmount" }
@@ -117,6 +119,7 @@ namespace DRATAVIO
             dtDet = Query(sql, GeneralClass.CompID, GeneralClass.FnYrCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), party, party);
             dgvList.DataSource = dtDet;
             dgvList.Columns["LdgCode"].Visible = false;
+            dgvList.AutoResizeColumns();
 
             var bills = dtDet.AsEnumerable().GroupBy(r => r["BillNo"].ToString()).Select(g => g.First()).ToList();
             txtNoOfBills.Text = bills.Count.ToString();

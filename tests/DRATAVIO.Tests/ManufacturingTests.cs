@@ -130,6 +130,25 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void Formula_WithoutProductOrWithoutTheUsersSaveRight_IsRefused()
+        {
+            var f = Make<frmPrintingFormulations>();
+            Line(f, "cbMaterial", "INK", "txtQty", "1");
+            Call(f, "SAVE");
+            Assert.Contains("Select Finished Product Properly", Dialogs.Shown);
+
+            Set(f, "cbProduct", "RUNNER");
+            var rights = new DataTable();
+            foreach (var c in new[] { "FormName", "OpSave", "OpModify", "OpDelete", "OpPrint" }) rights.Columns.Add(c, c == "FormName" ? typeof(string) : typeof(bool));
+            rights.Rows.Add("frmPrintingFormulations", false, true, true, true);
+            GeneralClass.CurrUser = "CLERK"; GeneralClass.dtUsrAuthAssigned = rights;
+            try { Call(f, "SAVE"); }
+            finally { GeneralClass.CurrUser = "ADMIN"; }
+            Assert.Contains("You Are Not Authorised To Use This Option", Dialogs.Shown);
+            Assert.Null(One("Select FrmNo from tPrnFormulation Where FrmFinPrdCode='PRD10001'"));
+        }
+
+        [Fact]
         public void JobCard_TakesAnOrdersPendingLines_TheRestStaysPendingInThePendingJobReport()
         {
             string jc = JobCard("SO21", 50, 30);
