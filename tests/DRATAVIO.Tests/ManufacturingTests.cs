@@ -298,6 +298,12 @@ namespace DRATAVIO.Tests
             Call(f, "Open", no);
             Call(f, "DELETE");
             Assert.Equal(ink, Stock("PRD20001", "R1"));
+
+            // with the setting ticked every product is offered
+            GeneralClass.AllProductsShouldShowInMaterialReturnAgIssueReqrd = true;
+            try { Call(f, "RefreshForm"); Set(f, "cbIssue", issue); }
+            finally { GeneralClass.AllProductsShouldShowInMaterialReturnAgIssueReqrd = false; }
+            Assert.Contains("RUNNER", ((ComboBox)C(f, "cbProduct")).Items.Cast<string>());
         }
 
         [Fact]
