@@ -156,7 +156,7 @@ namespace DRATAVIO
                                 cmd.CommandText = SQL;
                                 cmd.ExecuteNonQuery();
 
-                                SQL = " Insert Into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo, tSchAmount, tSchItem) Values(?,?,?, ?,?,' ') ";
+                                SQL = " Insert Into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo, tSchAmount, tSchRemarks) Values(?,?,?, ?,?,' ') ";
                                 cmd.CommandText = SQL;
                                 AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtChallanNo.Text, txtGRNo.Text, txtGrandTotal.Text);
                                 cmd.ExecuteNonQuery();

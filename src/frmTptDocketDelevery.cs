@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -12,7 +13,8 @@ namespace DRATAVIO
     /// delivery (DocDelevery when the POD is received, DocDeleveryDoneBy, DocArrivalDate,
     /// DocUnloadingDate), which the G.R./L.R. register, the booked list and the bill read.
     /// Deleting the U.R. makes the G.R. pending again. PRINT shows the U.R. through
-    /// RptVouchers' "UnloadingReport".
+    /// RptVouchers' "UnloadingReport". Where the vehicle ledgers wait for the POD, the POD posts
+    /// them.
     /// </summary>
     public partial class frmTptDocketDelevery : frmTptEntryBase
     {
@@ -106,6 +108,29 @@ namespace DRATAVIO
                           chbPOD.Checked, txtDeliveryBy.Text.Trim(), dtpArrival.Value, dtpUnloading.Value, BookingNo, GeneralClass.CompID, GeneralClass.FnYrCode);
         }
 
+        /// <summary>
+        /// With the vehicle ledgers held back until the POD (Settings › Transport, Vehicle Ledger
+        /// Effect After POD), the challan carrying the G.R. posted none: the POD saved here posts
+        /// them, unless they are posted already, through the screen that issued the challan (the
+        /// docket screen for a "Full" one, issued on the docket, else the challan screen), filled
+        /// before the save's transaction. Null when nothing waits.
+        /// </summary>
+        private Action VehLedgersAfterPod()
+        {
+            if (GeneralClass.VehLedgerEffectAfterPODReqrd != "True" || !chbPOD.Checked) return null;
+            DataTable dt = SelectionQuery(" Select tptDocChallan.tSchChallanNo, tSchBookingType from tptDocChallanDetails " +
+                                          " Join tptDocChallan on tptDocChallan.tSchChallanNo=tptDocChallanDetails.tSchChallanNo and tptDocChallan.CompId=tptDocChallanDetails.CompId " +
+                                          " Where tSchBookingNo=? and tSchEntType='General' and tSchCancel=0 and tptDocChallanDetails.CompId=? and tptDocChallanDetails.FnYrCode=? and Not Exists " +
+                                          " (Select PLTranNo from tPartyLedger Where PLTranNo=tptDocChallan.tSchChallanNo and PLLdgCode In (tSchVehCode, tSchBrokCode) and tPartyLedger.CompId=tptDocChallan.CompId) ",
+                                          BookingNo, GeneralClass.CompID, GeneralClass.FnYrCode);
+            if (dt.Rows.Count == 0) return null;
+            string challan = dt.Rows[0][0].ToString();
+            Action<OleDbTransaction> post = dt.Rows[0][1].ToString() == "Full" ? new frmTptBookingDocket().VehLedgersAfterPod(BookingNo)
+                                                                               : new frmTptDocketChallan().VehLedgersAfterPod(challan, BookingNo);
+            if (post == null) return null;
+            return () => post(OlTrSave);
+        }
+
         private void DeleteDelivery()
         {
             InsUpDeleCall(" Delete from tptBookingDocketDelvDet Where DocUrNo=? and CompId=? and FnYrCode=? ", cbUrNo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
@@ -121,7 +146,8 @@ namespace DRATAVIO
                 if (MessageBox.Show("Are you sure to Save Unloading Report ?", "Confirm for Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 CheckRights("OpSave");
                 Validation();
-                InTransaction(WriteDelivery);
+                Action post = VehLedgersAfterPod();
+                InTransaction(() => { WriteDelivery(); if (post != null) post(); });
                 MessageBox.Show("Unloading Report Saved Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshForm();
             }
@@ -139,7 +165,8 @@ namespace DRATAVIO
                 if (MessageBox.Show("Are you sure to Modify Unloading Report ?", "Confirm for Modify", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 CheckRights("OpModify");
                 Validation();
-                InTransaction(() => { DeleteDelivery(); WriteDelivery(); });
+                Action post = VehLedgersAfterPod();
+                InTransaction(() => { DeleteDelivery(); WriteDelivery(); if (post != null) post(); });
                 MessageBox.Show("Unloading Report Modified Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshForm();
             }

@@ -168,7 +168,7 @@ CREATE TABLE `tptDocChallanDetails` (
   `tSchChallanNo` VARCHAR(20) NULL,
   `tSchLrNo` VARCHAR(20) NULL,
   `tSchAmount` DECIMAL(12,2) NOT NULL DEFAULT 0,
-  `tSchItem` VARCHAR(100) NULL
+  `tSchRemarks` VARCHAR(100) NULL
 );
 
 -- positional inserts of 23 values (frmTptDocketChallanReceive.SAVE); the program adds tSchrFreightTot …

@@ -86,8 +86,8 @@ namespace DRATAVIO.Tests
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
-        /// <summary>A GR of TPT SHIPPER saved through the docket screen; gives its booking number.</summary>
-        static string SaveDocket(string grNo, string freight)
+        /// <summary>A GR of TPT SHIPPER saved through the docket screen, with what more fills; gives its booking number.</summary>
+        static string SaveDocket(string grNo, string freight, Action<Form> more = null)
         {
             var f = Open<frmTptBookingDocket>();
             string no = C<ComboBox>(f, "cbBookingNo").Text;
@@ -102,11 +102,30 @@ namespace DRATAVIO.Tests
             C<TextBox>(f, "txtNoOfCase").Text = "2";
             C<TextBox>(f, "txtChargedWeight").Text = "100";
             C<TextBox>(f, "txtFreight").Text = freight;
+            more?.Invoke(f);
             Call(f, "MakeTotalAndGrandTotal");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("Docket Booking Saved Successfully"), string.Join("|", Dialogs.Shown));
             f.Close();
             return no;
+        }
+
+        /// <summary>A "Full" GR whose challan (vehicle MH12AB1234, hire 1500) the docket screen issues itself (TptChallanIssueReqrd); gives the challan.</summary>
+        static string FullDocket(string grNo)
+        {
+            string challan = null;
+            GeneralClass.CompSubType = "Logistics";
+            SaveDocket(grNo, "1000", f =>
+            {
+                C<ComboBox>(f, "cbType").Text = "Full";
+                C<ComboBox>(f, "cbPayMode").Text = "To Be Billed";
+                challan = C<TextBox>(f, "txtChallanNo").Text;
+                C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+                Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                C<TextBox>(f, "txtFreightVeh").Text = "1500";
+                C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            });
+            return challan;
         }
 
         /// <summary>The challan (vehicle MH12AB1234, hire 1500, broker TPT BROKER) of dockets saved for the GRs.</summary>
@@ -382,6 +401,65 @@ namespace DRATAVIO.Tests
             Assert.Equal("0|1900-01-01", One("Select Concat(DocDelevery,'|',Date(DocUnloadingDate)) from tptBookingDocket Where DocLrNo='DD-901'"));
             Assert.Null(One("Select DocUrNo from tptBookingDocketDelvDet Where DocUrNo='" + ur + "'"));
             f.Close();
+        }
+
+        /// <summary>The ledger and bill rows posted under a number, its own number left out.</summary>
+        static string[] Postings(string no) =>
+            GeneralClass.SelectionQuery("Select Concat(PLTranType,'|',PLLdgCode,'|',PLCredit,'|',PLDebit) from tPartyLedger Where PLTranNo='" + no + "' Union All " +
+                                        "Select Concat(PlaTranType,'|',PlaLdgCode,'|',PlaCredit,'|',PlaDebit,'|',PlaBillAmt) from tParLedgBillAdjust Where PlaTranNo='" + no + "'")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(x => x).ToArray();
+
+        /// <summary>The POD of the GR saved on the docket delivery screen; gives the unloading report number.</summary>
+        static string Pod(frmTptDocketDelevery f, string grNo)
+        {
+            string ur = C<ComboBox>(f, "cbUrNo").Text;
+            C<ComboBox>(f, "cbGRNo").Text = grNo;
+            Call(f, "cbGRNo_Leave", null, EventArgs.Empty);
+            C<TextBox>(f, "txtDeliveryBy").Text = "DRIVER";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Unloading Report Saved Successfully"), string.Join("|", Dialogs.Shown));
+            return ur;
+        }
+
+        [Fact]
+        public void DocketDelivery_PostsTheVehicleLedgersHeldBackUntilThePod_AsTheChallanOrDocketPostsThemWithoutWaiting()
+        {
+            string setting = GeneralClass.VehLedgerEffectAfterPODReqrd, maintainOf = GeneralClass.LedgerMaintainOf;
+            bool issue = GeneralClass.TptChallanIssueReqrd;
+            GeneralClass.LedgerMaintainOf = "Vehicle";
+            GeneralClass.TptChallanIssueReqrd = true;   // the docket screen issues a "Full" GR's challan
+            try
+            {
+                GeneralClass.VehLedgerEffectAfterPODReqrd = "False";
+                string[] direct = Postings(Challan("PV-900")), directFull = Postings(FullDocket("PV-910"));
+                Assert.Contains("Freight Paid|TPV01|1500.00|0.00", direct);
+                Assert.Contains("Purchase (Booking)|TPV01|1500.00|0.00|1500", direct);
+                Assert.Contains("Freight Paid|TPV01|1500.00|0.00", directFull);
+
+                GeneralClass.VehLedgerEffectAfterPODReqrd = "True";
+                string challan = Challan("PV-901"), full = FullDocket("PV-911");
+                Assert.DoesNotContain(Postings(challan), p => p.Contains("|TPV01|"));
+                Assert.DoesNotContain(Postings(full), p => p.Contains("|TPV01|"));
+
+                var f = Open<frmTptDocketDelevery>();
+                string ur = Pod(f, "PV-901");
+                Assert.Equal(direct, Postings(challan));
+                Pod(f, "PV-911");
+                Assert.Equal(directFull, Postings(full));
+
+                // modified, the report does not post them again
+                Call(f, "fillUr", ur);
+                Do(f, c => c.MODIFY());
+                Assert.Contains("Unloading Report Modified Successfully", Dialogs.Shown);
+                Assert.Equal(direct, Postings(challan));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.VehLedgerEffectAfterPODReqrd = setting;
+                GeneralClass.LedgerMaintainOf = maintainOf;
+                GeneralClass.TptChallanIssueReqrd = issue;
+            }
         }
 
         [Fact]
