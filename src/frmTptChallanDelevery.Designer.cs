@@ -40,7 +40,7 @@ namespace DRATAVIO
             this.lblRecvNo.Font = new System.Drawing.Font("Verdana", 9F);
             this.lblRecvNo.Location = new System.Drawing.Point(10, 14);
             this.lblRecvNo.Name = "lblRecvNo";
-            this.lblRecvNo.Text = "Receive No.";
+            this.lblRecvNo.Text = "Recv./Issue No.";
             // 
             // cbRecvNo
             // 

@@ -7,6 +7,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// Marks the G.R.s of a received challan (tptDocChallanReceiveDetails of one receive number)
+    /// or of a challan issued to a third party (tptDocChRecIssToThrDetails, its Dot* columns)
     /// delivered in one go: the ticked G.R.s get the delivery date, who delivered them, their
     /// delivery charges and demurrage and the totals the delivery register reads; DELETE makes
     /// the ticked ones pending again (1900-01-01). A G.R. delivered with an unloading report
@@ -16,6 +17,8 @@ namespace DRATAVIO
     {
         private static readonly DateTime Pending = new DateTime(1900, 1, 1);
         private string RecvNo = "";
+        // the details table of the number open, its key and its columns' prefix
+        private string tblDet, KeyCol, dp;
 
         public frmTptChallanDelevery()
         {
@@ -40,10 +43,12 @@ namespace DRATAVIO
             dgvGRs.Rows.Clear();
         }
 
-        /// <summary>Lists the year's receive numbers; Enter on one shows its G.R.s.</summary>
+        /// <summary>Lists the year's receive and third-party issue numbers; Enter on one shows its G.R.s.</summary>
         public override void LIST()
         {
-            DataTable dt = SelectionQuery(" Select tSchrRecvNo from tptDocChallanReceive Where CompId=? and FnYrCode=? Order By tSchrRecvDate, tSchrRecvNo ", GeneralClass.CompID, GeneralClass.FnYrCode);
+            DataTable dt = SelectionQuery(" Select tSchrRecvNo, tSchrRecvDate from tptDocChallanReceive Where CompId=? and FnYrCode=? Union All " +
+                                          " Select tIthrRecvNo, tIthrRecvDate from tptDocChRecIssToThr Where CompId=? and FnYrCode=? Order By 2, 1 ",
+                                          GeneralClass.CompID, GeneralClass.FnYrCode, GeneralClass.CompID, GeneralClass.FnYrCode);
             cbRecvNo.DataSource = dt.AsEnumerable().Select(r => r[0].ToString()).ToList();
             cbRecvNo.DroppedDown = dt.Rows.Count > 0;
         }
@@ -55,20 +60,29 @@ namespace DRATAVIO
 
         private void fillReceive(string no)
         {
-            DataTable head = SelectionQuery(" Select tSchrRecvDate, tSchrChallanNo, Party from tptDocChallanReceive Left Join mLedger on tptDocChallanReceive.tSchrVehCode=mLedger.LdgCode " +
-                                            " Where tSchrRecvNo=? and tptDocChallanReceive.CompId=? and tptDocChallanReceive.FnYrCode=? ", no.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+            // a number the receive table does not hold is a third-party issue's
+            bool thr = FindValue(" Select tSchrRecvNo from tptDocChallanReceive Where tSchrRecvNo=? and CompId=? and FnYrCode=? ", no.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode) == "";
+            string hp = thr ? "tIthr" : "tSchr", tblHead = thr ? "tptDocChRecIssToThr" : "tptDocChallanReceive";
+            DataTable head = SelectionQuery(" Select " + hp + "RecvDate, " + hp + "ChallanNo, Party from " + tblHead + " Left Join mLedger on " + tblHead + "." + hp + "VehCode=mLedger.LdgCode " +
+                                            " Where " + hp + "RecvNo=? and " + tblHead + ".CompId=? and " + tblHead + ".FnYrCode=? ", no.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
             if (head.Rows.Count == 0)
             {
-                MessageBox.Show("Receive No. Not Found", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Receive/Issue No. Not Found", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            tblDet = tblHead + "Details"; KeyCol = hp + "RecvNo"; dp = thr ? "Dot" : "Dor";
             RecvNo = no.Trim();
             cbRecvNo.DataSource = null;
             cbRecvNo.Text = RecvNo;
             lblRecvInfo.Text = "Date : " + Convert.ToDateTime(head.Rows[0][0]).ToString("dd/MM/yyyy") + ", Challan : " + head.Rows[0][1] + ", Vehicle : " + head.Rows[0][2];
             dgvGRs.Rows.Clear();
-            DataTable dt = SelectionQuery(" Select DorBookingNo, DorLrNo, Consignee, DorPayMode, DorFreight, DorDeleveryCharges, DorDemmurage, DorDeleveryDate, DorDeleveryDoneBy, DorUrNo " +
-                                          " from V_TptDocRecvWithDelvDetails Where tSchrRecvNo=? and CompId=? and FnYrCode=? Order By DorSerial ", RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode);
+            DataTable dt = thr
+                ? SelectionQuery(" Select DotBookingNo as DorBookingNo, DotLrNo as DorLrNo, Party as Consignee, DotPayMode as DorPayMode, DotFreight as DorFreight, DotDeleveryCharges as DorDeleveryCharges, " +
+                                 " DotDemmurage as DorDemmurage, DotDeleveryDate as DorDeleveryDate, DotDeleveryDoneBy as DorDeleveryDoneBy, '' as DorUrNo from tptDocChRecIssToThrDetails " +
+                                 " Left Join mLedger on tptDocChRecIssToThrDetails.DotConsignee=mLedger.LdgCode Where tIthrRecvNo=? and tptDocChRecIssToThrDetails.CompId=? and tptDocChRecIssToThrDetails.FnYrCode=? Order By DotSerial ",
+                                 RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode)
+                : SelectionQuery(" Select DorBookingNo, DorLrNo, Consignee, DorPayMode, DorFreight, DorDeleveryCharges, DorDemmurage, DorDeleveryDate, DorDeleveryDoneBy, DorUrNo " +
+                                 " from V_TptDocRecvWithDelvDetails Where tSchrRecvNo=? and CompId=? and FnYrCode=? Order By DorSerial ", RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode);
             foreach (DataRow r in dt.Rows)
             {
                 bool delivered = Convert.ToDateTime(r["DorDeleveryDate"]) != Pending;
@@ -90,7 +104,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (RecvNo == "") throw new Exception("Select Receive No. Properly");
+                if (RecvNo == "") throw new Exception("Select Receive/Issue No. Properly");
                 if (Ticked.Count == 0) throw new Exception("Tick the G.R.s Delivered");
                 if (txtDeliveryBy.Text.Trim() == "") throw new Exception("Enter Delivery Done By");
                 if (MessageBox.Show("Are you sure to Save Delivery Status ?", "Confirm for Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
@@ -102,8 +116,8 @@ namespace DRATAVIO
                         decimal charges = Dec(r.Cells["DeleveryCharges"].Value), demmurage = Dec(r.Cells["Demmurage"].Value);
                         // the consignee pays a To Pay G.R.'s freight with the charges
                         decimal total = (Convert.ToString(r.Cells["PayMode"].Value).Trim() == "To Pay" ? Dec(r.Cells["Freight"].Value) : 0) + charges + demmurage;
-                        InsUpDeleCall(" Update tptDocChallanReceiveDetails set DorDeleveryCharges=?, DorDemmurage=?, DorTotalAmount=?, DorTax=0, DorGrandTotal=?, DorDeleveryDate=?, DorDeleveryDoneBy=? " +
-                                      " Where DorBookingNo=? and tSchrRecvNo=? and CompId=? and FnYrCode=? ",
+                        InsUpDeleCall(string.Format(" Update {0} set {1}DeleveryCharges=?, {1}Demmurage=?, {1}TotalAmount=?, {1}Tax=0, {1}GrandTotal=?, {1}DeleveryDate=?, {1}DeleveryDoneBy=? " +
+                                                    " Where {1}BookingNo=? and {2}=? and CompId=? and FnYrCode=? ", tblDet, dp, KeyCol),
                                       charges, demmurage, total, total, dtpDeliveryDate.Value.Date, txtDeliveryBy.Text.Trim(), r.Cells["BookingNo"].Value.ToString(), RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode);
                     }
                 });
@@ -125,15 +139,15 @@ namespace DRATAVIO
         {
             try
             {
-                if (RecvNo == "") throw new Exception("Select Receive No. Properly");
+                if (RecvNo == "") throw new Exception("Select Receive/Issue No. Properly");
                 if (Ticked.Count == 0) throw new Exception("Tick the G.R.s to Make Pending");
                 if (MessageBox.Show("Are you sure to Delete Delivery Status ?", "Confirm for Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 CheckRights("OpDelete");
                 InTransaction(() =>
                 {
                     foreach (DataGridViewRow r in Ticked)
-                        InsUpDeleCall(" Update tptDocChallanReceiveDetails set DorDeleveryCharges=0, DorDemmurage=0, DorTotalAmount=0, DorTax=0, DorGrandTotal=0, DorDeleveryDate=?, DorDeleveryDoneBy=' ' " +
-                                      " Where DorBookingNo=? and tSchrRecvNo=? and CompId=? and FnYrCode=? ", Pending, r.Cells["BookingNo"].Value.ToString(), RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode);
+                        InsUpDeleCall(string.Format(" Update {0} set {1}DeleveryCharges=0, {1}Demmurage=0, {1}TotalAmount=0, {1}Tax=0, {1}GrandTotal=0, {1}DeleveryDate=?, {1}DeleveryDoneBy=' ' " +
+                                                    " Where {1}BookingNo=? and {2}=? and CompId=? and FnYrCode=? ", tblDet, dp, KeyCol), Pending, r.Cells["BookingNo"].Value.ToString(), RecvNo, GeneralClass.CompID, GeneralClass.FnYrCode);
                 });
                 MessageBox.Show("Delivery Status Deleted Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 fillReceive(RecvNo);

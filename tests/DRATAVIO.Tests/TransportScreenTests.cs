@@ -562,6 +562,38 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void ChallanDelivery_WritesAThirdPartyIssuesGRsDelivered_AsItShowsThemOpened()
+        {
+            Seed();
+            // a GR issued to a third party, as the issue screen's save leaves it: pending, 1900-01-01
+            GeneralClass.InsUpDeleCall("Insert into tptDocChRecIssToThr (CompId, FnYrCode, tIthrSno, tIthrRecvNo, tIthrRecvDate, tIthrChallanNo, tIthrChallanDate, tIthrLdgCode, tIthrVehCode, tIthrGrandTotal) " +
+                                       "values ('COID1001', 'FNY10001', 1, 'TH-001', '2026-07-08', 'TC-1', '2026-07-08', 'TPB01', 'TPV01', 1000)");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChRecIssToThrDetails (CompId, FnYrCode, tIthrRecvNo, DotSerial, DotLrNo, DotLrDate, DotConsignee, DotPayMode, DotFreight, " +
+                                       "DotDeleveryCharges, DotDemmurage, DotTotalAmount, DotTax, DotGrandTotal, DotDeleveryDate, DotDeleveryDoneBy, DotBookingNo) " +
+                                       "values ('COID1001', 'FNY10001', 'TH-001', 1, 'TD-901', '2026-07-01', 'TPN01', 'To Pay', 1000, 0, 0, 0, 0, 0, '1900-01-01', ' ', 'TH-001 (TD-901)')");
+
+            var f = Open<frmTptChallanDelevery>();
+            Do(f, c => c.LIST());
+            Assert.Contains("TH-001", C<ComboBox>(f, "cbRecvNo").Items.Cast<string>());
+            C<ComboBox>(f, "cbRecvNo").Text = "TH-001";
+            Call(f, "cbRecvNo_KeyPress", null, new KeyPressEventArgs('\r'));
+            var row = GridRow(C<DataGridView>(f, "dgvGRs"), "LrNo", "TD-901");
+            Assert.False((bool)row.Cells["Select"].Value);
+            row.Cells["Select"].Value = true;
+            row.Cells["Demmurage"].Value = "20";
+            C<DateTimePicker>(f, "dtpDeliveryDate").Value = new DateTime(2026, 7, 12);
+            C<TextBox>(f, "txtDeliveryBy").Text = "THIRD PARTY";
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Delivery Status Saved Successfully"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("1020.00|2026-07-12|THIRD PARTY", One("Select Concat(DotGrandTotal,'|',Date(DotDeleveryDate),'|',DotDeleveryDoneBy) from tptDocChRecIssToThrDetails Where DotLrNo='TD-901'"));
+
+            // opened again, the issue shows its GR delivered
+            row = GridRow(C<DataGridView>(f, "dgvGRs"), "LrNo", "TD-901");
+            Assert.Equal(new[] { "True", "12/07/2026", "THIRD PARTY" }, new[] { "Select", "DeliveredOn", "DoneBy" }.Select(c => Convert.ToString(row.Cells[c].Value)).ToArray());
+            f.Close();
+        }
+
         /// <summary>A booking of the own vehicle MH12SV0001 for TPT SHIPPER saved through the vehicle booking screen.</summary>
         static string SaveVehicleBooking(string grNo, string freight)
         {
