@@ -49,5 +49,28 @@ namespace DRATAVIO.Tests
             Assert.Equal("RC501", AccountsTests.Row(Grid(led, "dgvDetail"), 3, 1)[0]);
             led.Close(); f.Close();
         }
+
+        [Fact]
+        public void ProfitAndLossGivesGrossAndNetProfitAndPostsWhatTheBalanceSheetShows()
+        {
+            var f = Open<frmProfitAndLoss>();
+            Set(f, "dtpBillsFrom", AccountsTests.May1); Set(f, "dtpBillsTo", AccountsTests.May31);
+            Call(f, "SHOW");
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal(new[] { "TRADING ACCOUNT||", "OPENING STOCK||", "PURCHASE|590.00|", "SALES||1180.00", "CLOSING STOCK||", "GROSS PROFIT|590.00|",
+                "PROFIT & LOSS ACCOUNT||", "GROSS PROFIT B/D||590.00", "NET PROFIT|590.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2));
+            Assert.Equal("590.00", C(f, "txtNetProfit").Text);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Post Profit & Loss ?", "Profit & Loss Posted" }, Dialogs.Shown);
+            Call(f, "SAVE");
+            Assert.Equal("1", One("Select count(*) from tPartyLedger Where PLTranType='Profit & Loss'"));
+            f.Close();
+
+            var bs = AccountsTests.Open<frmBalanceSheet>();
+            Set(bs, "dtpBillsFrom", AccountsTests.May1); Set(bs, "dtpBillsTo", AccountsTests.May31);
+            Dialogs.Answer(() => Set(bs, "cbFormatType", 0));
+            Assert.Equal(new[] { "PROFIT", "590.00" }, AccountsTests.Row(Grid(bs, "dgvDetail"), 1, 0, 1));
+            bs.Close();
+        }
     }
 }
