@@ -278,12 +278,24 @@ CREATE TABLE rSaleInvoiceBundle (
     PrdlBatchNo varchar(100) NULL
 );
 
+-- frmGroupSummaryAc.PRINT (named columns); the group summary reports read it.
+CREATE TABLE rAcGrpSummary (
+    CompId varchar(8) NULL,
+    GroupName varchar(100) NULL,
+    FromDate DATETIME NULL,
+    ToDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    PanNo varchar(50) NULL,
+    AcOpening varchar(20) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL,
+    Balance varchar(20) NULL
+);
+
 -- Report tables no screen in src/ fills or reads; frmSettings' database update adds to or
 -- alters them, so they exist with the columns it names (the added ones come from
 -- 85-program-updates.sql).
-CREATE TABLE rAcGrpSummary (
-    Balance varchar(20) NULL
-);
 CREATE TABLE rTransactionDetailReport (
     Batch LONGTEXT NULL
 );

@@ -72,5 +72,21 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "PROFIT", "590.00" }, AccountsTests.Row(Grid(bs, "dgvDetail"), 1, 0, 1));
             bs.Close();
         }
+
+        [Fact]
+        public void GroupSummaryListsTheGroupsLedgersAndPrintsThemWithPan()
+        {
+            var f = Open<frmGroupSummaryAc>();
+            GeneralClass.InsUpDeleCall("Update mLedger Set Pan='ABCDE1234F' Where LdgCode='LDG50001'");
+            Set(f, "cbGroup", "CURRENT ASSETS"); Set(f, "dtpBillsFrom", AccountsTests.May1); Set(f, "dtpBillsTo", AccountsTests.May31);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "CASH|0.00 Dr|500.00|0.00|500.00 Dr", "GOPAL STORES|100.00 Dr|1180.00|1090.00|190.00 Dr" }, Rows(Grid(f, "dgvDetail"), 1, 3, 4, 5, 6));
+            Assert.Equal("690.00 Dr", C(f, "txtTotal").Text);
+            Set(f, "cbPrintType", 1);
+            Call(f, "PRINT");
+            var rows = Screen.ViewerRows();
+            Assert.Equal(new[] { "CASH|", "GOPAL STORES|ABCDE1234F" }, rows.Select(r => r["Party"] + "|" + r["PanNo"]).ToArray());
+            f.Close();
+        }
     }
 }
