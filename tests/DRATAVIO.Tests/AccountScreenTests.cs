@@ -16,9 +16,49 @@ namespace DRATAVIO.Tests
     {
         static T Open<T>() where T : Form, new()
         {
-            AccountsTests.Books();
+            Seed();
             return AccountsTests.Open<T>();
         }
+
+        static int seeded = -1;
+
+        /// <summary>
+        /// Beside the books of AccountsTests: a bank, tax and creditor group; a debtor and a
+        /// supplier kept bill by bill, a bank, the GST ledgers of a tax master and the Duties &amp;
+        /// Tax Adjustment ledger; the receipt, payment and journal series.
+        /// </summary>
+        static void Seed()
+        {
+            AccountsTests.Books();
+            GeneralClass.DutiesAndTaxLdgCode = "LDG70005";
+            GeneralClass.BackDateAccountVoucherEntryAllowed = true;
+            GeneralClass.AskPrintDetailReqrd = "False";
+            if (seeded == Database.Made) return;
+            seeded = Database.Made;
+            foreach (var g in new[] { "ACG27001|BANK ACCOUNTS|CURRENT ASSETS", "ACG27002|DUTIES & TAXES|MAIN GROUPS", "ACG27003|SUNDRY CREDITORS|MAIN GROUPS" })
+            {
+                var p = g.Split('|');
+                Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
+            }
+            foreach (var l in new[] { "LDG70001|SHREE TRADERS|ACG20001|Bill By Bill", "LDG70002|HDFC BANK|ACG27001|Balance Only", "LDG70003|CGST|ACG27002|Balance Only",
+                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill" })
+            {
+                var p = l.Split('|');
+                Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 'STT10001')");
+            }
+            foreach (var s in new[] { "Receipt|RC", "Payment|PY", "Journal|JV" })
+            {
+                var p = s.Split('|');
+                Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', '" + p[1] + "', '" + p[0] + "', '" + p[1] + "-', '', 4, 1, '" + p[1] + "-0001', 'FNY10001')");
+            }
+            Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Tax, CgstTaxCode) values ('COID1001', 'TAX27001', 'Sales', 'GST 18%', 18, 'LDG70004', 'LDG70003')");
+        }
+
+        static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
+
+        /// <summary>A tPartyLedger row as the sale, purchase and voucher screens write it (twelve values).</summary>
+        static void Posting(string type, string ldg, string no, string date, decimal sTotal, decimal pTotal, decimal credit, decimal debit) =>
+            Sql("Insert into tPartyLedger values ('COID1001', '" + type + "', '" + ldg + "', '" + no + "', '0', '" + no + "', '" + date + "', " + pTotal + ", " + sTotal + ", " + credit + ", " + debit + ", 'FNY10001')");
 
         static Control C(Form f, string name) => AccountsTests.C(f, name);
         static void Set(Form f, string name, object value) => AccountsTests.Set(f, name, value);
@@ -69,7 +109,7 @@ namespace DRATAVIO.Tests
             var bs = AccountsTests.Open<frmBalanceSheet>();
             Set(bs, "dtpBillsFrom", AccountsTests.May1); Set(bs, "dtpBillsTo", AccountsTests.May31);
             Dialogs.Answer(() => Set(bs, "cbFormatType", 0));
-            Assert.Equal(new[] { "PROFIT", "590.00" }, AccountsTests.Row(Grid(bs, "dgvDetail"), 1, 0, 1));
+            Assert.Contains("PROFIT|590.00", Rows(Grid(bs, "dgvDetail"), 0, 1));
             bs.Close();
         }
 
@@ -86,6 +126,33 @@ namespace DRATAVIO.Tests
             Call(f, "PRINT");
             var rows = Screen.ViewerRows();
             Assert.Equal(new[] { "CASH|", "GOPAL STORES|ABCDE1234F" }, rows.Select(r => r["Party"] + "|" + r["PanNo"]).ToArray());
+            f.Close();
+        }
+
+        [Fact]
+        public void DutiesAndTaxesGiveTheNetPayableAndPostTheAdjustmentOnce()
+        {
+            var f = Open<frmDutiesAndTaxes>();
+            // a sale's output tax and a purchase's input tax, each on CGST and SGST
+            foreach (var tax in new[] { "LDG70003", "LDG70004" })
+            {
+                Posting("Sale", tax, "S701", "2026-07-05", 0, 0, 90, 0);
+                Posting("Purchase", tax, "P701", "2026-07-06", 0, 0, 0, 30);
+            }
+            Set(f, "dtpBillsFrom", new DateTime(2026, 7, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 7, 31));
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "CGST|90.00|30.00|60.00", "SGST|90.00|30.00|60.00" }, Rows(Grid(f, "dgvDetail"), 1, 2, 3, 4));
+            Assert.Equal("120.00 Payable", C(f, "txtNet").Text);
+
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Post Tax Adjustment ?", "Tax Adjustment Posted, Journal No. JV-0001" }, Dialogs.Shown);
+            Assert.Equal("Journal (Tax Adjustment)|Cr|LDG70005|120.00", One("Select concat_ws('|', JournalType, JorType, JorLdgCode, JorAmount) from vJournal Where JorNo='JV-0001'"));
+            Assert.Equal(new[] { "LDG70003|60.00", "LDG70004|60.00", "LDG70005|-120.00" }, GeneralClass.SelectionQuery("Select concat_ws('|', PLLdgCode, PLDebit-PLCredit) from tPartyLedger Where PLTranType='Journal (Tax Adjustment)' Order by PLLdgCode").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            // the adjustment is left out of the heads, and the period's is posted once
+            Call(f, "SHOW");
+            Assert.Equal("120.00 Payable", C(f, "txtNet").Text);
+            Call(f, "SAVE");
+            Assert.Equal("Tax Adjustment Already Posted For This Period", Dialogs.Shown.Last());
             f.Close();
         }
     }
