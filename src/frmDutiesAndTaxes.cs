@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -104,20 +103,8 @@ namespace DRATAVIO
                 }
                 int sno; string manualNo;
                 string no = NextVoucherNo("Journal (Tax Adjustment)", out sno, out manualNo);
-                OleDbCommand cmd = new OleDbCommand();
-                cmd.Connection = GeneralClass.con;
-                cmd.Transaction = GeneralClass.con.BeginTransaction();
-                try
-                {
-                    WriteVoucher(cmd, "Journal (Tax Adjustment)", no, sno, manualNo, dtpBillsTo.Value, "TAX ADJUSTMENT " + dtpBillsFrom.Value.ToString("dd/MM/yyyy") + " TO " + dtpBillsTo.Value.ToString("dd/MM/yyyy"),
-                        "", dtpBillsTo.Value, lines, new List<BillLine>(), "SAVE");
-                    cmd.Transaction.Commit();
-                }
-                catch (Exception)
-                {
-                    cmd.Transaction.Rollback();
-                    throw;
-                }
+                InTransaction(cmd => WriteVoucher(cmd, "Journal (Tax Adjustment)", no, sno, manualNo, dtpBillsTo.Value,
+                    "TAX ADJUSTMENT " + dtpBillsFrom.Value.ToString("dd/MM/yyyy") + " TO " + dtpBillsTo.Value.ToString("dd/MM/yyyy"), "", dtpBillsTo.Value, lines, new List<BillLine>(), "SAVE"));
                 MessageBox.Show("Tax Adjustment Posted, Journal No. " + no, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

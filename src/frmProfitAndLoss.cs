@@ -104,21 +104,12 @@ namespace DRATAVIO
                 DateTime on = dtpBillsTo.Value.Date > GeneralClass.FinyrEnd.Date ? GeneralClass.FinyrEnd.Date : dtpBillsTo.Value.Date;
                 if (on < GeneralClass.FinYrSt.Date)
                     throw new Exception("Date is Out of Financial Year ! Can't Save !!");
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
-                cmd.Connection = GeneralClass.con;
-                cmd.Transaction = GeneralClass.con.BeginTransaction();
-                try
+                InTransaction(cmd =>
                 {
                     Run(cmd, " Delete from tPartyLedger Where PLTranType='Profit & Loss' and CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
                     Run(cmd, " Insert into tPartyLedger values (?, 'Profit & Loss', '', 'P&L', '0', 'P&L', ?, 0, 0, ?, ?, ?) ", GeneralClass.CompID, on,
                         NetProfit > 0 ? NetProfit : 0, NetProfit < 0 ? -NetProfit : 0, GeneralClass.FnYrCode);
-                    cmd.Transaction.Commit();
-                }
-                catch (Exception)
-                {
-                    cmd.Transaction.Rollback();
-                    throw;
-                }
+                });
                 MessageBox.Show("Profit & Loss Posted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)

@@ -52,7 +52,19 @@ namespace DRATAVIO.Tests
                 Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', '" + p[1] + "', '" + p[0] + "', '" + p[1] + "-', '', 4, 1, '" + p[1] + "-0001', 'FNY10001')");
             }
             Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Tax, CgstTaxCode) values ('COID1001', 'TAX27001', 'Sales', 'GST 18%', 18, 'LDG70004', 'LDG70003')");
+            // two credit sales to the debtor kept bill by bill, due 30 days after
+            foreach (var b in new[] { "S801|2026-06-01|2026-07-01|1000", "S802|2026-06-10|2026-07-10|500" })
+            {
+                var p = b.Split('|');
+                Posting("Sale", "LDG70001", p[0], p[1], decimal.Parse(p[3]), 0, 0, 0);
+                Posting("Sale", "LDG50003", p[0], p[1], 0, 0, decimal.Parse(p[3]), 0);
+                Bill("Sale", "LDG70001", p[0], p[1], p[2], decimal.Parse(p[3]), 0);
+            }
         }
+
+        /// <summary>A tParLedgBillAdjust row as the sale and purchase screens write a bill (fifteen values).</summary>
+        static void Bill(string type, string ldg, string no, string date, string due, decimal debit, decimal credit) =>
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', '" + type + "', '" + ldg + "', '" + no + "', '0', '" + no + "', '" + date + "', " + credit + ", " + debit + ", '" + no + "', 'Adj Ref', '" + date + "', 'FNY10001', " + (debit + credit) + ", '" + due + "')");
 
         static void Sql(string sql) => GeneralClass.InsUpDeleCall(sql);
 
@@ -153,6 +165,87 @@ namespace DRATAVIO.Tests
             Assert.Equal("120.00 Payable", C(f, "txtNet").Text);
             Call(f, "SAVE");
             Assert.Equal("Tax Adjustment Already Posted For This Period", Dialogs.Shown.Last());
+            f.Close();
+        }
+
+        static readonly DateTime June20 = new DateTime(2026, 6, 20);
+
+        /// <summary>Receives 1000 against S801 and 200 against S802 by cheque into the bank; returns the receipt's number.</summary>
+        static string BillWiseReceipt()
+        {
+            var f = Open<frmVoucherBillWise>();
+            Set(f, "dtpVoucherDate", June20); Set(f, "cbCashBank", "HDFC BANK"); Set(f, "txtChNo", "456789");
+            Set(f, "cbParty", "SHREE TRADERS");
+            var g = Grid(f, "dgvBills");
+            g.Rows[0].Cells[6].Value = "1000"; g.Rows[1].Cells[6].Value = "200";
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Dialogs.Shown);
+            f.Close();
+            return One("Select RecNo from vReceipt Where RecChNo='456789'");
+        }
+
+        [Fact]
+        public void BillWiseReceiptIsSavedBillByBillListedModifiedPrintedAndDeleted()
+        {
+            var f = Open<frmVoucherBillWise>();
+            Set(f, "cbParty", "SHREE TRADERS");
+            Assert.Equal(new[] { "S801|1000.00|1000.00", "S802|500.00|500.00" }, Rows(Grid(f, "dgvBills"), 1, 4, 5));
+            f.Close();
+            // the receipt series: the year's highest serial plus one
+            string next = "RC-" + (Convert.ToInt32(One("Select max(RecSno) from vReceipt")) + 1).ToString("0000");
+            string no = BillWiseReceipt();
+            Assert.Equal(next, no);
+            Assert.Equal("Cr|LDG70001|1200.00", One("Select concat_ws('|', RecType, RecLdgCode, RecAmount) from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal(new[] { "S801|1000.00", "S802|200.00" }, GeneralClass.SelectionQuery("Select concat_ws('|', PlaInvoiceNo, PlaCredit) from tParLedgBillAdjust Where PlaTranNo='" + no + "' Order by PlaInvoiceNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal("LDG70002|1200.00|Dr|456789", One("Select concat_ws('|', BrLdgCode, BrTranAmount, BrDrCr, BrChequeNo) from tBankReconciliation Where BrTranNo='" + no + "'"));
+
+            // the outstandings show S801 settled and what is left of S802
+            GeneralClass.OutStandingType = "Customers";
+            var o = AccountsTests.Open<frmOutstandings>();
+            Set(o, "dtpBillsTo", new DateTime(2026, 6, 30)); Set(o, "chbBillByBill", true);
+            Call(o, "SHOW");
+            var bills = Rows(Grid(o, "dgvDetail"), 1);
+            Assert.DoesNotContain(bills, r => r.StartsWith("S801"));
+            Assert.Contains(bills, r => r.StartsWith("S802 Date : 10/06/26 = 300.00"));
+            o.Close();
+
+            f = Open<frmVoucherBillWise>();
+            Call(f, "LIST");
+            Call(f, "dgvList_CellDoubleClick", Grid(f, "dgvList"), new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(no, C(f, "txtVoucherNo").Text);
+            var g = Grid(f, "dgvBills");
+            Assert.Equal(new[] { "S801|1000.00|1000.00", "S802|500.00|200.00" }, Rows(g, 1, 5, 6));
+            g.Rows[1].Cells[6].Value = "300";
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Dialogs.Shown);
+            Assert.Equal("1300.00|456789", One("Select concat_ws('|', RecAmount, RecChNo) from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal("1300.00", One("Select BrTranAmount from tBankReconciliation Where BrTranNo='" + no + "'"));
+
+            Call(f, "LIST");
+            Call(f, "PRINT");
+            Assert.All(Screen.ViewerRows(), r => Assert.Equal(no, r["RecNo"]));
+            Call(f, "dgvList_CellDoubleClick", Grid(f, "dgvList"), new DataGridViewCellEventArgs(0, 0));
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from vReceipt Where RecNo='" + no + "'"));
+            Assert.Equal("0", One("Select count(*) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+            Assert.Equal("0", One("Select count(*) from tBankReconciliation Where BrTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void BillWiseReceiptNeedsACashOrBankLedgerAndNoMoreThanTheBalance()
+        {
+            var f = Open<frmVoucherBillWise>();
+            string receipts = One("Select count(*) from vReceipt");
+            Set(f, "dtpVoucherDate", June20); Set(f, "cbParty", "SHREE TRADERS");
+            Grid(f, "dgvBills").Rows[1].Cells[6].Value = "600";
+            Call(f, "SAVE");
+            Assert.Equal("Select Cash / Bank Ledger", Dialogs.Shown.Last());
+            Set(f, "cbCashBank", "CASH");
+            Call(f, "SAVE");
+            Assert.Equal("Received Amount More Than Bill Balance, Bill No. S802", Dialogs.Shown.Last());
+            Assert.Equal(receipts, One("Select count(*) from vReceipt"));
             f.Close();
         }
     }
