@@ -23,9 +23,9 @@ namespace DRATAVIO.Tests
         static int seeded = -1;
 
         /// <summary>
-        /// Beside the books of AccountsTests: a bank, tax and creditor group; a debtor and a
+        /// Beside the books of AccountsTests: a bank, tax, creditor and expense group; a debtor and a
         /// supplier kept bill by bill, a bank, the GST ledgers of a tax master and the Duties &amp;
-        /// Tax Adjustment ledger; the receipt, payment and journal series.
+        /// Tax Adjustment ledger, an expense; the receipt, payment and journal series.
         /// </summary>
         static void Seed()
         {
@@ -35,13 +35,13 @@ namespace DRATAVIO.Tests
             GeneralClass.AskPrintDetailReqrd = "False";
             if (seeded == Database.Made) return;
             seeded = Database.Made;
-            foreach (var g in new[] { "ACG27001|BANK ACCOUNTS|CURRENT ASSETS", "ACG27002|DUTIES & TAXES|MAIN GROUPS", "ACG27003|SUNDRY CREDITORS|MAIN GROUPS" })
+            foreach (var g in new[] { "ACG27001|BANK ACCOUNTS|CURRENT ASSETS", "ACG27002|DUTIES & TAXES|MAIN GROUPS", "ACG27003|SUNDRY CREDITORS|MAIN GROUPS", "ACG27004|INDIRECT EXPENSE|MAIN GROUPS" })
             {
                 var p = g.Split('|');
                 Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
             }
             foreach (var l in new[] { "LDG70001|SHREE TRADERS|ACG20001|Bill By Bill", "LDG70002|HDFC BANK|ACG27001|Balance Only", "LDG70003|CGST|ACG27002|Balance Only",
-                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill" })
+                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill", "LDG70007|OFFICE RENT|ACG27004|Balance Only" })
             {
                 var p = l.Split('|');
                 Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 'STT10001')");
@@ -246,6 +246,66 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.Equal("Received Amount More Than Bill Balance, Bill No. S802", Dialogs.Shown.Last());
             Assert.Equal(receipts, One("Select count(*) from vReceipt"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SingleEntryCashBookSavesReceiptsAndPaymentsAndOpensChangesAndDeletesThem()
+        {
+            var f = Open<frmVoucherSingleEntry>();
+            var day = new DateTime(2026, 8, 5);
+            Set(f, "dtpVoucherDate", day); Set(f, "cbCashBank", "CASH");
+            var e = Grid(f, "dgvEntry");
+            e.Rows.Add("GOPAL STORES", "300", "", "bill 12 received");
+            e.Rows.Add("OFFICE RENT", "", "2000", "rent for august");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  SINGLE ENTRY ?", "Single Entry Saved" }, Dialogs.Shown);
+            string rec = One("Select RecNo from vReceipt Where RecNarration='bill 12 received'");
+            Assert.Equal("Cr|LDG50001|300.00", One("Select concat_ws('|', RecType, RecLdgCode, RecAmount) from vReceipt Where RecNo='" + rec + "'"));
+            Assert.Equal("PY-0001|Dr|LDG70007|2000.00", One("Select concat_ws('|', PayNo, PayType, PayLdgCode, PayAmount) from vPayment"));
+            Assert.Equal("2000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='PY-0001' and PLLdgCode='LDG50002'"));
+            var book = Grid(f, "dgvBook");
+            Assert.Equal(new[] { "Receipt|" + rec + "|GOPAL STORES|300.00||bill 12 received", "Payment|PY-0001|OFFICE RENT||2000.00|rent for august" }, Rows(book, 0, 1, 2, 3, 4, 5));
+            // the books' cash receipt of 500 in May, then the day's 300 in and 2000 out
+            Assert.Equal(new[] { "500.00 Dr", "1200.00 Cr" }, new[] { C(f, "txtOpening").Text, C(f, "txtClosing").Text });
+
+            Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 1));
+            Assert.Equal("PY-0001", C(f, "txtVoucherNo").Text);
+            e.Rows[0].Cells[2].Value = "1500";
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY PAYMENT ? ", "Payment Voucher Updated" }, Dialogs.Shown);
+            Assert.Equal("1500.00|rent for august", One("Select concat_ws('|', PayAmount, PayNarration) from vPayment Where PayNo='PY-0001'"));
+
+            Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 1));
+            Call(f, "PRINT");
+            Assert.All(Screen.ViewerRows(), r => Assert.Equal("PY-0001", r["PayNo"]));
+            Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 0));
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Dialogs.Shown);
+            Assert.Equal(new[] { "Payment|PY-0001|OFFICE RENT||1500.00" }, Rows(book, 0, 1, 2, 3, 4));
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + rec + "' and PLTranType='Receipt'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SingleEntryRefusesALineWithoutAnAmountAndAPaymentBeyondTheCash()
+        {
+            var f = Open<frmVoucherSingleEntry>();
+            Set(f, "dtpVoucherDate", new DateTime(2026, 8, 6)); Set(f, "cbCashBank", "CASH");
+            var e = Grid(f, "dgvEntry");
+            e.Rows.Add("OFFICE RENT", "", "", "");
+            Call(f, "SAVE");
+            Assert.Equal("Enter Receipt Or Payment Amount, Line 1", Dialogs.Shown.Last());
+            string was = GeneralClass.CashNegativeInPaymentReqrd;
+            GeneralClass.CashNegativeInPaymentReqrd = "False";
+            try
+            {
+                e.Rows[0].Cells[2].Value = "100000";
+                Call(f, "SAVE");
+                Assert.StartsWith("Can't Save !!! \n\n Cash Available : ", Dialogs.Shown.Last());
+            }
+            finally { GeneralClass.CashNegativeInPaymentReqrd = was; }
+            Assert.Equal("0", One("Select count(*) from vPayment Where PayDate='2026-08-06'"));
             f.Close();
         }
     }
