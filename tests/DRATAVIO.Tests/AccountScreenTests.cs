@@ -156,9 +156,10 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "CGST|90.00|30.00|60.00", "SGST|90.00|30.00|60.00" }, Rows(Grid(f, "dgvDetail"), 1, 2, 3, 4));
             Assert.Equal("120.00 Payable", C(f, "txtNet").Text);
 
+            string jv = "JV-" + (Convert.ToInt32(One("Select COALESCE(max(JorSno), 0) from vJournal")) + 1).ToString("0000");
             Call(f, "SAVE");
-            Assert.Equal(new[] { "Are you sure to Post Tax Adjustment ?", "Tax Adjustment Posted, Journal No. JV-0001" }, Dialogs.Shown);
-            Assert.Equal("Journal (Tax Adjustment)|Cr|LDG70005|120.00", One("Select concat_ws('|', JournalType, JorType, JorLdgCode, JorAmount) from vJournal Where JorNo='JV-0001'"));
+            Assert.Equal(new[] { "Are you sure to Post Tax Adjustment ?", "Tax Adjustment Posted, Journal No. " + jv }, Dialogs.Shown);
+            Assert.Equal("Journal (Tax Adjustment)|Cr|LDG70005|120.00", One("Select concat_ws('|', JournalType, JorType, JorLdgCode, JorAmount) from vJournal Where JorNo='" + jv + "'"));
             Assert.Equal(new[] { "LDG70003|60.00", "LDG70004|60.00", "LDG70005|-120.00" }, GeneralClass.SelectionQuery("Select concat_ws('|', PLLdgCode, PLDebit-PLCredit) from tPartyLedger Where PLTranType='Journal (Tax Adjustment)' Order by PLLdgCode").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
             // the adjustment is left out of the heads, and the period's is posted once
             Call(f, "SHOW");
@@ -170,18 +171,18 @@ namespace DRATAVIO.Tests
 
         static readonly DateTime June20 = new DateTime(2026, 6, 20);
 
-        /// <summary>Receives 1000 against S801 and 200 against S802 by cheque into the bank; returns the receipt's number.</summary>
-        static string BillWiseReceipt()
+        /// <summary>Receives 1000 against S801 and 200 against S802 by a cheque into the bank; returns the receipt's number.</summary>
+        static string BillWiseReceipt(string cheque)
         {
             var f = Open<frmVoucherBillWise>();
-            Set(f, "dtpVoucherDate", June20); Set(f, "cbCashBank", "HDFC BANK"); Set(f, "txtChNo", "456789");
+            Set(f, "dtpVoucherDate", June20); Set(f, "cbCashBank", "HDFC BANK"); Set(f, "txtChNo", cheque);
             Set(f, "cbParty", "SHREE TRADERS");
             var g = Grid(f, "dgvBills");
             g.Rows[0].Cells[6].Value = "1000"; g.Rows[1].Cells[6].Value = "200";
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Dialogs.Shown);
             f.Close();
-            return One("Select RecNo from vReceipt Where RecChNo='456789'");
+            return One("Select RecNo from vReceipt Where RecChNo='" + cheque + "'");
         }
 
         [Fact]
@@ -193,7 +194,7 @@ namespace DRATAVIO.Tests
             f.Close();
             // the receipt series: the year's highest serial plus one
             string next = "RC-" + (Convert.ToInt32(One("Select max(RecSno) from vReceipt")) + 1).ToString("0000");
-            string no = BillWiseReceipt();
+            string no = BillWiseReceipt("456789");
             Assert.Equal(next, no);
             Assert.Equal("Cr|LDG70001|1200.00", One("Select concat_ws('|', RecType, RecLdgCode, RecAmount) from vReceipt Where RecNo='" + no + "'"));
             Assert.Equal(new[] { "S801|1000.00", "S802|200.00" }, GeneralClass.SelectionQuery("Select concat_ws('|', PlaInvoiceNo, PlaCredit) from tParLedgBillAdjust Where PlaTranNo='" + no + "' Order by PlaInvoiceNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
@@ -307,6 +308,36 @@ namespace DRATAVIO.Tests
             finally { GeneralClass.CashNegativeInPaymentReqrd = was; }
             Assert.Equal("0", One("Select count(*) from vPayment Where PayDate='2026-08-06'"));
             f.Close();
+        }
+
+        [Fact]
+        public void DishonouredChequeGoesBackOnThePartyAndReopensItsBills()
+        {
+            string no = BillWiseReceipt("556677");
+            var f = Open<frmChequeBounce>();
+            Set(f, "cbParty", "SHREE TRADERS"); Set(f, "dtpBillsFrom", new DateTime(2026, 6, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 6, 30));
+            Set(f, "txtChequeNo", "5566");
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvCheques");
+            Assert.Equal(new[] { "Receipt|" + no + "|SHREE TRADERS|HDFC BANK|556677|1200.00|Pending" }, Rows(g, 0, 1, 3, 4, 5, 6, 7));
+            Set(f, "dtpBounceDate", new DateTime(2026, 6, 25));
+            Call(f, "SAVE");
+            Assert.Equal("Are you sure to Mark Cheque No. 556677 Dishonoured ?", Dialogs.Shown[0]);
+            string jv = Dialogs.Shown[1].Replace("Cheque Dishonoured, Journal No. ", "");
+            Assert.StartsWith("JV-", jv);
+            Assert.Equal("Dr|LDG70001|1200.00|CHEQUE NO. 556677 OF " + no + " DISHONOURED", One("Select concat_ws('|', JorType, JorLdgCode, JorAmount, JorNarration) from vJournal Where JorNo='" + jv + "'"));
+            Assert.Equal(new[] { "S801|1000.00", "S802|200.00" }, GeneralClass.SelectionQuery("Select concat_ws('|', PlaInvoiceNo, PlaDebit) from tParLedgBillAdjust Where PlaTranNo='" + jv + "' Order by PlaInvoiceNo").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+            Assert.Equal("2026-06-25|Dishonoured " + jv, One("Select concat_ws('|', date_format(BrClearDate, '%Y-%m-%d'), BrNarration) from tBankReconciliation Where BrTranNo='" + no + "'"));
+            Assert.Equal("Dishonoured " + jv, AccountsTests.Row(g, 0, 7)[0]);
+            Call(f, "SAVE");
+            Assert.Equal("Cheque Already Dishonoured " + jv + ", Can't Be Dishonoured", Dialogs.Shown.Last());
+            f.Close();
+
+            var led = AccountsTests.Open<frmPartyLedger>();
+            Set(led, "txtParty", "SHREE TRADERS"); Set(led, "dtpBillsFrom", new DateTime(2026, 6, 1)); Set(led, "dtpBillsTo", new DateTime(2026, 6, 30));
+            Call(led, "SHOW");
+            Assert.Contains(jv + "|Journal|1200.00", Rows(Grid(led, "dgvDetail"), 1, 3, 4));
+            led.Close();
         }
     }
 }
