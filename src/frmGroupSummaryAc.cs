@@ -43,7 +43,7 @@ namespace DRATAVIO
                 decimal total = 0;
                 foreach (DataRow r in LedgerBalances(dtpBillsFrom.Value, dtpBillsTo.Value).Rows)
                 {
-                    if (!codes.Contains(r["AcgCode"].ToString())) continue;
+                    if (!codes.Contains(r["AcgCode"].ToString()) || ((decimal)r["Opening"] == 0 && (decimal)r["Debit"] == 0 && (decimal)r["Credit"] == 0)) continue;
                     string pan = dtPan.AsEnumerable().Where(p => p["LdgCode"].ToString() == r["LdgCode"].ToString()).Select(p => p["Pan"].ToString()).FirstOrDefault();
                     dgvDetail.Rows.Add(dgvDetail.RowCount + 1, r["Party"], pan, DrCr((decimal)r["Opening"]), ((decimal)r["Debit"]).ToString("0.00"),
                         ((decimal)r["Credit"]).ToString("0.00"), DrCr((decimal)r["Closing"]), r["LdgCode"]);

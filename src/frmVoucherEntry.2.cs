@@ -217,7 +217,7 @@ namespace DRATAVIO
       
         private void fillLedgDet()
         {
-            SQL = " Select BalanceType, GroupName, LdgCode, Party from V_ParMas Where GroupName IN ('BANK ACCOUNTS','BANK OD A/c') ";
+            SQL = " Select BalanceType, GroupName, LdgCode, Party, Party as LdgName, Party as PLedgName from V_ParMas Where GroupName IN ('BANK ACCOUNTS','BANK OD A/c') ";
 
             dtLedgDet = GeneralClass.SelectionQuery(SQL);
         }

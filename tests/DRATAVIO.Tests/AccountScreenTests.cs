@@ -24,8 +24,8 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// Beside the books of AccountsTests: a bank, tax, creditor and expense group; a debtor and a
-        /// supplier kept bill by bill, a bank, the GST ledgers of a tax master and the Duties &amp;
-        /// Tax Adjustment ledger, an expense; the receipt, payment and journal series.
+        /// supplier kept bill by bill, two banks, the GST ledgers of a tax master and the Duties &amp;
+        /// Tax Adjustment ledger, an expense; the receipt, payment, contra and journal series.
         /// </summary>
         static void Seed()
         {
@@ -41,16 +41,19 @@ namespace DRATAVIO.Tests
                 Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
             }
             foreach (var l in new[] { "LDG70001|SHREE TRADERS|ACG20001|Bill By Bill", "LDG70002|HDFC BANK|ACG27001|Balance Only", "LDG70003|CGST|ACG27002|Balance Only",
-                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill", "LDG70007|OFFICE RENT|ACG27004|Balance Only" })
+                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill", "LDG70007|OFFICE RENT|ACG27004|Balance Only", "LDG70008|SBI CURRENT|ACG27001|Balance Only" })
             {
                 var p = l.Split('|');
                 Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 'STT10001')");
             }
-            foreach (var s in new[] { "Receipt|RC", "Payment|PY", "Journal|JV" })
+            foreach (var s in new[] { "Receipt|RC", "Payment|PY", "Contra|CO", "Journal|JV" })
             {
                 var p = s.Split('|');
                 Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', '" + p[1] + "', '" + p[0] + "', '" + p[1] + "-', '', 4, 1, '" + p[1] + "-0001', 'FNY10001')");
             }
+            // frmVoucherEntry's ledger lookup lists the ledgers that have rows: the banks open at nothing
+            Posting("Opening", "LDG70002", "OP", "2026-04-01", 0, 0, 0, 0);
+            Posting("Opening", "LDG70008", "OP", "2026-04-01", 0, 0, 0, 0);
             Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Tax, CgstTaxCode) values ('COID1001', 'TAX27001', 'Sales', 'GST 18%', 18, 'LDG70004', 'LDG70003')");
             // two credit sales to the debtor kept bill by bill, due 30 days after
             foreach (var b in new[] { "S801|2026-06-01|2026-07-01|1000", "S802|2026-06-10|2026-07-10|500" })
@@ -263,27 +266,28 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to SAVE  SINGLE ENTRY ?", "Single Entry Saved" }, Dialogs.Shown);
             string rec = One("Select RecNo from vReceipt Where RecNarration='bill 12 received'");
             Assert.Equal("Cr|LDG50001|300.00", One("Select concat_ws('|', RecType, RecLdgCode, RecAmount) from vReceipt Where RecNo='" + rec + "'"));
-            Assert.Equal("PY-0001|Dr|LDG70007|2000.00", One("Select concat_ws('|', PayNo, PayType, PayLdgCode, PayAmount) from vPayment"));
-            Assert.Equal("2000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='PY-0001' and PLLdgCode='LDG50002'"));
+            string pay = One("Select PayNo from vPayment Where PayNarration='rent for august'");
+            Assert.Equal("Dr|LDG70007|2000.00", One("Select concat_ws('|', PayType, PayLdgCode, PayAmount) from vPayment Where PayNo='" + pay + "'"));
+            Assert.Equal("2000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + pay + "' and PLLdgCode='LDG50002'"));
             var book = Grid(f, "dgvBook");
-            Assert.Equal(new[] { "Receipt|" + rec + "|GOPAL STORES|300.00||bill 12 received", "Payment|PY-0001|OFFICE RENT||2000.00|rent for august" }, Rows(book, 0, 1, 2, 3, 4, 5));
+            Assert.Equal(new[] { "Receipt|" + rec + "|GOPAL STORES|300.00||bill 12 received", "Payment|" + pay + "|OFFICE RENT||2000.00|rent for august" }, Rows(book, 0, 1, 2, 3, 4, 5));
             // the books' cash receipt of 500 in May, then the day's 300 in and 2000 out
             Assert.Equal(new[] { "500.00 Dr", "1200.00 Cr" }, new[] { C(f, "txtOpening").Text, C(f, "txtClosing").Text });
 
             Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 1));
-            Assert.Equal("PY-0001", C(f, "txtVoucherNo").Text);
+            Assert.Equal(pay, C(f, "txtVoucherNo").Text);
             e.Rows[0].Cells[2].Value = "1500";
             Call(f, "MODIFY");
             Assert.Equal(new[] { "Are you sure to MODIFY PAYMENT ? ", "Payment Voucher Updated" }, Dialogs.Shown);
-            Assert.Equal("1500.00|rent for august", One("Select concat_ws('|', PayAmount, PayNarration) from vPayment Where PayNo='PY-0001'"));
+            Assert.Equal("1500.00|rent for august", One("Select concat_ws('|', PayAmount, PayNarration) from vPayment Where PayNo='" + pay + "'"));
 
             Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 1));
             Call(f, "PRINT");
-            Assert.All(Screen.ViewerRows(), r => Assert.Equal("PY-0001", r["PayNo"]));
+            Assert.All(Screen.ViewerRows(), r => Assert.Equal(pay, r["PayNo"]));
             Call(f, "dgvBook_CellDoubleClick", book, new DataGridViewCellEventArgs(0, 0));
             Call(f, "DELETE");
             Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Dialogs.Shown);
-            Assert.Equal(new[] { "Payment|PY-0001|OFFICE RENT||1500.00" }, Rows(book, 0, 1, 2, 3, 4));
+            Assert.Equal(new[] { "Payment|" + pay + "|OFFICE RENT||1500.00" }, Rows(book, 0, 1, 2, 3, 4));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + rec + "' and PLTranType='Receipt'"));
             f.Close();
         }
@@ -338,6 +342,75 @@ namespace DRATAVIO.Tests
             Call(led, "SHOW");
             Assert.Contains(jv + "|Journal|1200.00", Rows(Grid(led, "dgvDetail"), 1, 3, 4));
             led.Close();
+        }
+
+        [Fact]
+        public void BankReconciliationTakesClearDatesAndShowsTheBalanceAsPerBank()
+        {
+            var s = Open<frmVoucherSingleEntry>();
+            Set(s, "dtpVoucherDate", new DateTime(2026, 9, 10)); Set(s, "cbCashBank", "SBI CURRENT"); Set(s, "txtChNo", "777001");
+            Grid(s, "dgvEntry").Rows.Add("OFFICE RENT", "5000", "", "deposit refunded");
+            Grid(s, "dgvEntry").Rows.Add("OFFICE RENT", "", "1200", "rent for september");
+            Call(s, "SAVE");
+            s.Close();
+
+            var f = Open<frmBankReconciliation>();
+            Set(f, "dtpBillsFrom", new DateTime(2026, 9, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 9, 30));
+            Set(f, "cbBank", "SBI CURRENT");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new[] { "Payment||1200.00|", "Receipt|5000.00||" }, Rows(g, 1, 4, 5, 6));
+            Assert.Equal(new[] { "3800.00 Dr", "5000.00", "1200.00", "0.00 Dr" }, new[] { "txtBookBalance", "txtUnclearedDr", "txtUnclearedCr", "txtBankBalance" }.Select(n => C(f, n).Text));
+
+            g.Rows[1].Cells[6].Value = "01/09/2026";
+            Call(f, "SAVE");
+            Assert.Equal("Clear Date Before Entry Date, No. " + g.Rows[1].Cells[2].Value, Dialogs.Shown.Last());
+            g.Rows[1].Cells[6].Value = "15/09/2026"; g.Rows[1].Cells[7].Value = "cleared";
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save Bank Reconciliation ?", "Bank Reconciliation Saved" }, Dialogs.Shown);
+            Assert.Equal("2026-09-15|cleared", One("Select concat_ws('|', date_format(BrClearDate, '%Y-%m-%d'), BrNarration) from tBankReconciliation Where BrLdgCode='LDG70008' and BrTranType='Receipt'"));
+            Assert.Equal(new[] { "0.00", "1200.00", "5000.00 Dr" }, new[] { "txtUnclearedDr", "txtUnclearedCr", "txtBankBalance" }.Select(n => C(f, n).Text));
+
+            // a clear date on or before the bank's freeze date stays as it is
+            var was = GeneralClass.BankFreezUpto;
+            GeneralClass.BankFreezUpto = new DateTime(2026, 9, 20);
+            try
+            {
+                g.Rows[1].Cells[6].Value = "";
+                Call(f, "SAVE");
+                Assert.Equal("Bank Freez Upto 20/09/2026, Can't Change No. " + g.Rows[1].Cells[2].Value, Dialogs.Shown.Last());
+            }
+            finally { GeneralClass.BankFreezUpto = was; }
+            Assert.Equal("2026-09-15", One("Select date_format(BrClearDate, '%Y-%m-%d') from tBankReconciliation Where BrLdgCode='LDG70008' and BrTranType='Receipt'"));
+            f.Close();
+        }
+
+        /// <summary>A contra of frmVoucherEntry, cash deposited into the bank, reaches the bank's entries.</summary>
+        [Fact]
+        public void ContraEnteredInTheVoucherScreenShowsInTheBankReconciliation()
+        {
+            Seed();
+            GeneralClass.VoucherType = "Contra";
+            var v = AccountsTests.Open<frmVoucherEntry>();
+            Set(v, "dtpVoucherDate", new DateTime(2026, 10, 3)); Set(v, "txtChNo", "CD-9");
+            foreach (var l in new[] { "1|CASH|txtCredit", "0|HDFC BANK|txtDebit" })
+            {
+                var p = l.Split('|');
+                Set(v, "cbTypeDrCr", int.Parse(p[0]));
+                Dialogs.Answer(() => Set(v, "txtParty", p[1]));
+                Call(v, "txtParty_KeyPress", C(v, "txtParty"), new KeyPressEventArgs('\r'));
+                Call(v, "txtParty_Leave", C(v, "txtParty"), EventArgs.Empty);
+                Set(v, p[2], "250");
+                Call(v, p[2] + "_KeyPress", C(v, p[2]), new KeyPressEventArgs('\r'));
+            }
+            Call(v, "SAVE");
+            Assert.Equal("Contra Saved", Dialogs.Shown.Last());
+            v.Close();
+
+            var f = Open<frmBankReconciliation>();
+            Set(f, "dtpBillsFrom", new DateTime(2026, 10, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 10, 31));
+            Set(f, "cbBank", "HDFC BANK");
+            Assert.Equal(new[] { "Contra|CD-9|250.00" }, Rows(Grid(f, "dgvDetail"), 1, 3, 4));
+            f.Close();
         }
     }
 }
