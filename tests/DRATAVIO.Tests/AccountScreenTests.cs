@@ -412,5 +412,28 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Contra|CD-9|250.00" }, Rows(Grid(f, "dgvDetail"), 1, 3, 4));
             f.Close();
         }
+
+        [Fact]
+        public void ChequeSearchListsTheEntriesCarryingTheNumberAndOpensOne()
+        {
+            var s = Open<frmVoucherSingleEntry>();
+            Set(s, "dtpVoucherDate", new DateTime(2026, 11, 2)); Set(s, "cbCashBank", "SBI CURRENT"); Set(s, "txtChNo", "889900");
+            Grid(s, "dgvEntry").Rows.Add("OFFICE RENT", "", "900", "rent for november");
+            Call(s, "SAVE");
+            s.Close();
+            string pay = One("Select PayNo from vPayment Where PayChNo='889900'");
+
+            var f = Open<frmChequeSearching>();
+            Set(f, "txtChequeNo", "8899");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new[] { "Payment|" + pay + "|OFFICE RENT|SBI CURRENT|889900|900.00|Not Cleared" }, Rows(g, 0, 1, 3, 4, 5, 6, 7));
+            Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
+            var v = Application.OpenForms.OfType<frmVoucherEntry>().Single();
+            Assert.Equal(new[] { "Payment", pay }, new[] { GeneralClass.VoucherType, C(v, "txtVoucherNo").Text });
+            v.Close();
+            Set(f, "txtChequeNo", "000000");
+            Assert.Equal(0, g.RowCount);
+            f.Close();
+        }
     }
 }
