@@ -435,5 +435,35 @@ namespace DRATAVIO.Tests
             Assert.Equal(0, g.RowCount);
             f.Close();
         }
+
+        [Fact]
+        public void FormsReceivedAreKeptForIssueListedAndDeletedWhileUnissued()
+        {
+            Seed();
+            Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Form) values ('COID1001', 'TAX27002', 'Purchase', 'CST 2%', 2, 'C')");
+            var f = Open<frmFormReceiving>();
+            Set(f, "cbForms", "C"); Set(f, "dtpEntryDate", new DateTime(2026, 7, 1));
+            Set(f, "txtFormNoFrom", "0098"); Set(f, "txtFormNoTo", "0101");
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to Save Forms ?", "4 Forms Saved" }, Dialogs.Shown);
+            var g = Grid(f, "dgvList");
+            Assert.Equal(new[] { "C|0098", "C|0099", "C|0100", "C|0101" }, Rows(g, 0, 1));
+            // what frmFormRegisters issues from: the form's numbers still available, not yet issued to anyone
+            Assert.Equal("4|1900-01-01||", One("Select concat_ws('|', count(*), date_format(min(IssueDate), '%Y-%m-%d'), max(InvoiceNos), max(LdgCode)) from tFormsIssue Where FormName='C' and Available=1 and CompId='COID1001'"));
+
+            Set(f, "txtFormNoFrom", "0101"); Set(f, "txtFormNoTo", "");
+            Call(f, "SAVE");
+            Assert.Equal("Form No. 0101 Already Exists", Dialogs.Shown.Last());
+            // frmFormRegisters issues 0098 against a purchase
+            Sql("Update tFormsIssue Set IssueDate='2026-07-10', InvoiceNos='B77, ', ValueOn='Taxable', Available=0, LdgCode='LDG70006' Where FormName='C' and FormNo='0098' and CompId='COID1001'");
+            Call(f, "LIST");
+            Assert.Equal(new[] { "0099", "0100", "0101" }, Rows(g, 1));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Call(f, "DELETE");
+            Assert.Equal(new[] { "Are you sure to Delete Form No. 0099 ?", "Form Deleted" }, Dialogs.Shown);
+            Assert.Equal(new[] { "0100", "0101" }, Rows(g, 1));
+            Assert.Equal("3", One("Select count(*) from tFormsIssue Where FormName='C'"));
+            f.Close();
+        }
     }
 }
