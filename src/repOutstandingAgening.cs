@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repOutstandingAgening()
 		{
+            Database.Tables[0].Name = "rOutStdAgeing"; // the table the layout reads (frmOutstandingAgeingAnalysis fills it)
 		}
 		#endregion
 

@@ -70,6 +70,20 @@ CREATE TABLE rOutStd (
     Balance varchar(50) NULL
 );
 
+-- frmOutstandingAgeingAnalysis.PRINT (named columns); the ageing report reads it.
+CREATE TABLE rOutStdAgeing (
+    CompId varchar(8) NULL,
+    OutType varchar(20) NULL,
+    AsOnDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    Total decimal(18,2) NULL,
+    Days0To30 decimal(18,2) NULL,
+    Days31To60 decimal(18,2) NULL,
+    Days61To90 decimal(18,2) NULL,
+    DaysAbove90 decimal(18,2) NULL
+);
+
 -- frmSalesRegister.PRINT and frmPurchaseRegister1.PRINT: 9 values.
 CREATE TABLE rSaleReg (
     RegName varchar(50) NULL,

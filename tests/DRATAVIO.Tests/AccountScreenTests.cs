@@ -465,5 +465,22 @@ namespace DRATAVIO.Tests
             Assert.Equal("3", One("Select count(*) from tFormsIssue Where FormName='C'"));
             f.Close();
         }
+
+        [Fact]
+        public void AgeingPutsTheOpenBillsIntoBucketsAsOnADateAndPrintsThem()
+        {
+            var f = Open<frmOutstandingAgeingAnalysis>();
+            Set(f, "cbType", 0); Set(f, "dtpAsOn", new DateTime(2026, 9, 30));
+            Call(f, "SHOW");
+            // S801 due 1 July is 91 days old, S802 due 10 July 82
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new[] { "SHREE TRADERS|1500.00|0.00|0.00|500.00|1000.00", "T O T A L|1500.00|0.00|0.00|500.00|1000.00" }, Rows(g, 0, 1, 2, 3, 4, 5));
+            Set(f, "dtpAsOn", new DateTime(2026, 6, 5));
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "SHREE TRADERS|1000.00|1000.00|0.00|0.00|0.00", "T O T A L|1000.00|1000.00|0.00|0.00|0.00" }, Rows(g, 0, 1, 2, 3, 4, 5));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "SHREE TRADERS|1000.00|1000.00" }, Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Total"] + "|" + r["Days0To30"]).ToArray());
+            f.Close();
+        }
     }
 }
