@@ -482,5 +482,37 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "SHREE TRADERS|1000.00|1000.00" }, Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Total"] + "|" + r["Days0To30"]).ToArray());
             f.Close();
         }
+
+        [Fact]
+        public void BillsNotAdjustedListsThePartyAndTheUnadjustedPaymentAndOpensIt()
+        {
+            Seed();
+            Posting("Purchase", "LDG70006", "P901", "2026-06-15", 0, 800, 0, 0);
+            Bill("Purchase", "LDG70006", "P901", "2026-06-15", "2026-07-15", 0, 800);
+            var s = Open<frmVoucherSingleEntry>();
+            Set(s, "dtpVoucherDate", new DateTime(2026, 10, 10)); Set(s, "cbCashBank", "SBI CURRENT");
+            Grid(s, "dgvEntry").Rows.Add("RAVI SUPPLIERS", "", "300", "on account");
+            Call(s, "SAVE");
+            s.Close();
+            string pay = One("Select PayNo from vPayment Where PayNarration='on account'");
+
+            var f = Open<frmOutstandingBillByBillMismatch>();
+            Set(f, "dtpAsOn", new DateTime(2026, 10, 31));
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new[] { "RAVI SUPPLIERS|500.00 Cr|800.00 Cr|300.00 Dr" }, Rows(g, 0, 1, 2, 3));
+            Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
+            var e = Grid(f, "dgvEntries");
+            Assert.Equal(new[] { "Payment|" + pay + "|300.00 Dr|0.00 Dr|300.00 Dr" }, Rows(e, 0, 1, 3, 4, 5));
+            Call(f, "dgvEntries_CellDoubleClick", e, new DataGridViewCellEventArgs(0, 0));
+            var v = Application.OpenForms.OfType<frmVoucherEntry>().Single();
+            Assert.Equal(pay, C(v, "txtVoucherNo").Text);
+            v.Close();
+            // before the payment the two balances agree
+            Set(f, "dtpAsOn", new DateTime(2026, 10, 9));
+            Call(f, "SHOW");
+            Assert.Equal(0, g.RowCount);
+            f.Close();
+        }
     }
 }
