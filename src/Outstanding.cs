@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public Outstanding()
 		{
+            Database.Tables[0].Name = "rOutStd"; // the table the layout reads (frmOutstandings fills it)
 		}
 		#endregion
 

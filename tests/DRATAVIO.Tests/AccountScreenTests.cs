@@ -514,5 +514,27 @@ namespace DRATAVIO.Tests
             Assert.Equal(0, g.RowCount);
             f.Close();
         }
+
+        [Fact]
+        public void OutstandingAfterRetailSaleIsDueOnlyForWhatTheDealerSoldOn()
+        {
+            Seed();
+            // S801: 10 pieces for 1000, 4 sold on retail in August, 3 not yet; S802: 5 for 500, all sold in October
+            Sql("Insert into tSaleDetail (CompId, SalInvoiceNo, SalPrdCode, SalQty, SalAmount) values ('COID1001', 'S801', 'PRD27001', 10, 1000), ('COID1001', 'S802', 'PRD27001', 5, 500)");
+            Sql("Insert into tSaleDetailSerialOnRetail values ('COID1001', 'FNY10001', 'S801', 'PRD27001', 'B1', 4, 0, 'R-1', '2026-08-01'), " +
+                "('COID1001', 'FNY10001', 'S801', 'PRD27001', 'B1', 3, 0, '', '1900-01-01'), ('COID1001', 'FNY10001', 'S802', 'PRD27001', 'B2', 5, 0, 'R-2', '2026-10-05')");
+            var f = Open<frmOutstandingAfterRetailSale>();
+            Set(f, "cbParty", "SHREE TRADERS"); Set(f, "dtpAsOn", new DateTime(2026, 9, 30));
+            Call(f, "SHOW");
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new[] { "SHREE TRADERS|1500.00||400.00", "S801|1000.00|400.00|400.00", "S802|500.00|0.00|0.00" }, Rows(g, 1, 4, 5, 6));
+            Set(f, "dtpAsOn", new DateTime(2026, 10, 31));
+            Call(f, "SHOW");
+            Assert.Equal("900.00", C(f, "txtTotal").Text);
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "SHREE TRADERS|900.00  Dr", "S801 Date : 01/06/26 = 1000.00  Sold : 400.00|400.00  Dr", "S802 Date : 10/06/26 = 500.00  Sold : 500.00|500.00  Dr" },
+                Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Balance"]).ToArray());
+            f.Close();
+        }
     }
 }
