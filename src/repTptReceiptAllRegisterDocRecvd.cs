@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptReceiptAllRegisterDocRecvd()
 		{
+            Database.Tables[0].Name = "rTransactionDetailReport"; // the table the layout reads (frmAccountReports fills it)
 		}
 		#endregion
 

@@ -307,12 +307,31 @@ CREATE TABLE rAcGrpSummary (
     Balance varchar(20) NULL
 );
 
+-- frmAccountReports.PRINT (named columns); the transaction reports and the docket-received
+-- register read it. Batch and the columns after it are frmSettings' (85-program-updates.sql).
+CREATE TABLE rTransactionDetailReport (
+    CompId varchar(8) NULL,
+    RepType varchar(100) NULL,
+    FromDate DATETIME NULL,
+    ToDate DATETIME NULL,
+    TranType varchar(100) NULL,
+    TranNo varchar(100) NULL,
+    TranDate DATETIME NULL,
+    Party varchar(200) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL,
+    Batch LONGTEXT NULL,
+    Place varchar(50) NULL,
+    TinNo varchar(50) NULL,
+    NoOfBills bigint NULL,
+    TotTotalAmt decimal(12,2) NULL,
+    TotTaxAmt decimal(12,2) NULL,
+    TotGrandAmt decimal(12,2) NULL
+);
+
 -- Report tables no screen in src/ fills or reads; frmSettings' database update adds to or
 -- alters them, so they exist with the columns it names (the added ones come from
 -- 85-program-updates.sql).
-CREATE TABLE rTransactionDetailReport (
-    Batch LONGTEXT NULL
-);
 CREATE TABLE rTptVehGrossProfit (
     VgpRoadTax decimal(12,2) default 0 NOT NULL
 );

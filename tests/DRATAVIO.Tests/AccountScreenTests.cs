@@ -536,5 +536,37 @@ namespace DRATAVIO.Tests
                 Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Balance"]).ToArray());
             f.Close();
         }
+
+        [Fact]
+        public void AccountReportsShowTheTransactionsByKindAndPrintThem()
+        {
+            Seed();
+            Sql("Insert into tptSaleDocketRecd (CompId, FnYrCode, SdrSno, SdrLdgCode, SdrInvoiceNo, SdrInvoiceDate, SdrGrandTotal) values ('COID1001', 'FNY10001', 1, 'LDG50001', 'TB-1', '2026-05-20', 2500)");
+            var f = Open<frmAccountReports>();
+            Set(f, "dtpBillsFrom", AccountsTests.May1); Set(f, "dtpBillsTo", AccountsTests.May31);
+            var g = Grid(f, "dgvDetail");
+            Set(f, "cbType", 2);
+            Call(f, "SHOW");
+            Assert.Equal("Select Party", Dialogs.Shown.Last());
+            Set(f, "cbParty", "GOPAL STORES");
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "Sale|S501|1180.00|0.00", "Purchase|P501|0.00|590.00", "Receipt|RC501|0.00|500.00" }, Rows(g, 0, 1, 4, 5));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "S501|1180.00", "P501|0.00", "RC501|0.00" }, Screen.ViewerRows().Select(r => r["TranNo"] + "|" + r["Debit"]).ToArray());
+
+            Set(f, "cbParty", "All"); Set(f, "cbType", 1);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "Purchase|1|590.00|590.00", "Receipt|1|500.00|500.00", "Sale|1|1180.00|1180.00" }, Rows(g, 0, 1, 4, 5));
+            Assert.Equal(new[] { "2270.00", "2270.00" }, new[] { C(f, "txtTotalDr").Text, C(f, "txtTotalCr").Text });
+            Set(f, "cbType", 3);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "CASH|500.00|0.00", "GOPAL STORES|1180.00|1090.00", "PURCHASE A/C|590.00|0.00", "SALES A/C|0.00|1180.00" }, Rows(g, 3, 4, 5));
+            Set(f, "cbType", 4);
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "Docket Recd Bill|TB-1|GOPAL STORES|2500.00" }, Rows(g, 0, 1, 3, 4));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "TPT Docket Received Bills|TB-1" }, Screen.ViewerRows().Select(r => r["RepType"] + "|" + r["TranNo"]).ToArray());
+            f.Close();
+        }
     }
 }
