@@ -72,7 +72,7 @@ namespace DRATAVIO
                 gross += closing;
                 AddRow(gross >= 0 ? "GROSS PROFIT" : "GROSS LOSS", gross, "", gross >= 0 ? Color.DarkGreen : Color.Red);
 
-                AddRow("PROFIT & LOSS ACCOUNT", 0, "", Color.Maroon);
+                AddRow("PROFIT AND LOSS ACCOUNT", 0, "", Color.Maroon);
                 AddRow(gross >= 0 ? "GROSS PROFIT B/D" : "GROSS LOSS B/D", -gross, "", Color.Black);
                 NetProfit = gross + AddHeads("INDIRECT EXPENSE", "INDIRECT INCOME");
                 AddRow(NetProfit >= 0 ? "NET PROFIT" : "NET LOSS", NetProfit, "", NetProfit >= 0 ? Color.DarkGreen : Color.Red);

@@ -82,7 +82,7 @@ namespace DRATAVIO
             }
             if (group == "")
             {
-                AddRow("PROFIT & LOSS A/c", ResultCarried(), "", "");
+                AddRow("PROFIT AND LOSS A/c", ResultCarried(), "", "");
                 decimal opening = Dec(Select(" Select SUM(PlsTotal-PlpTotal) from V_ParLed3 Join mLedger on V_ParLed3.PLLdgCode=mLedger.LdgCode Join mAcGroup on mLedger.AcgCode=mAcGroup.AcgCode " +
                     " Where V_ParLed3.CompId=? and PLTranType='Opening' and PLTranDate < ? ", GeneralClass.CompID, dtpBillsTo.Value.Date.AddDays(1)).Rows[0][0]);
                 AddRow("DIFFERENCE IN OPENING BALANCES", -opening, "", "");

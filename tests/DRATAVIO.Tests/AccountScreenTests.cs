@@ -102,7 +102,14 @@ namespace DRATAVIO.Tests
             Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
             var led = Application.OpenForms.OfType<frmPartyLedger>().Single();
             Assert.Equal("RC501", AccountsTests.Row(Grid(led, "dgvDetail"), 3, 1)[0]);
-            led.Close(); f.Close();
+            led.Close();
+
+            // from 15 May the sale and purchase of the 10th and 11th are carried in the profit and loss account
+            Set(f, "dtpBillsFrom", new DateTime(2026, 5, 15));
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "CURRENT ASSETS|690.00|", "PROFIT AND LOSS A/c||590.00", "DIFFERENCE IN OPENING BALANCES||100.00" }, Rows(g, 0, 1, 2));
+            Assert.Equal(new[] { "690.00", "690.00" }, new[] { C(f, "txtTotalDr").Text, C(f, "txtTotalCr").Text });
+            f.Close();
         }
 
         [Fact]
@@ -113,7 +120,7 @@ namespace DRATAVIO.Tests
             Call(f, "SHOW");
             Assert.Empty(Dialogs.Shown);
             Assert.Equal(new[] { "TRADING ACCOUNT||", "OPENING STOCK||", "PURCHASE|590.00|", "SALES||1180.00", "CLOSING STOCK||", "GROSS PROFIT|590.00|",
-                "PROFIT & LOSS ACCOUNT||", "GROSS PROFIT B/D||590.00", "NET PROFIT|590.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2));
+                "PROFIT AND LOSS ACCOUNT||", "GROSS PROFIT B/D||590.00", "NET PROFIT|590.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2));
             Assert.Equal("590.00", C(f, "txtNetProfit").Text);
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to Post Profit & Loss ?", "Profit & Loss Posted" }, Dialogs.Shown);
