@@ -67,13 +67,14 @@ namespace DRATAVIO
             {
                 CheckRights("OpPrint");
                 if (dgvDetail.RowCount == 0) return;
-                GeneralClass.InsUpDeleCall(" Delete from rAcGrpSummary ");
-                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand();
-                cmd.Connection = GeneralClass.con;
-                foreach (DataGridViewRow r in dgvDetail.Rows)
-                    Run(cmd, " Insert into rAcGrpSummary (CompId, GroupName, FromDate, ToDate, LdgCode, Party, PanNo, AcOpening, Debit, Credit, Balance) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ",
-                        GeneralClass.CompID, cbGroup.Text, dtpBillsFrom.Value.Date, dtpBillsTo.Value.Date, r.Cells[7].Value, r.Cells[1].Value, Convert.ToString(r.Cells[2].Value),
-                        r.Cells[3].Value, Dec(r.Cells[4].Value), Dec(r.Cells[5].Value), r.Cells[6].Value);
+                InTransaction(cmd =>
+                {
+                    Run(cmd, " Delete from rAcGrpSummary ");
+                    foreach (DataGridViewRow r in dgvDetail.Rows)
+                        Run(cmd, " Insert into rAcGrpSummary (CompId, GroupName, FromDate, ToDate, LdgCode, Party, PanNo, AcOpening, Debit, Credit, Balance) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ",
+                            GeneralClass.CompID, cbGroup.Text, dtpBillsFrom.Value.Date, dtpBillsTo.Value.Date, r.Cells[7].Value, r.Cells[1].Value, Convert.ToString(r.Cells[2].Value),
+                            r.Cells[3].Value, Dec(r.Cells[4].Value), Dec(r.Cells[5].Value), r.Cells[6].Value);
+                });
                 if (cbPrintType.SelectedIndex == 0)
                 {
                     RptAcGroupSummary frm = new RptAcGroupSummary();

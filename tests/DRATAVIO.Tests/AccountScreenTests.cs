@@ -148,6 +148,9 @@ namespace DRATAVIO.Tests
             Call(f, "PRINT");
             var rows = Screen.ViewerRows();
             Assert.Equal(new[] { "CASH|", "GOPAL STORES|ABCDE1234F" }, rows.Select(r => r["Party"] + "|" + r["PanNo"]).ToArray());
+            Set(f, "cbPrintType", 0);
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "CASH|500.00 Dr", "GOPAL STORES|190.00 Dr" }, Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Balance"]).ToArray());
             f.Close();
         }
 
