@@ -88,6 +88,20 @@ CREATE TABLE rOutStd (
     Balance varchar(50) NULL
 );
 
+-- frmOutstandingAgeingAnalysis.PRINT (named columns); the ageing report reads it.
+CREATE TABLE rOutStdAgeing (
+    CompId varchar(8) NULL,
+    OutType varchar(20) NULL,
+    AsOnDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    Total decimal(18,2) NULL,
+    Days0To30 decimal(18,2) NULL,
+    Days31To60 decimal(18,2) NULL,
+    Days61To90 decimal(18,2) NULL,
+    DaysAbove90 decimal(18,2) NULL
+);
+
 -- frmSalesRegister.PRINT and frmPurchaseRegister1.PRINT: 9 values.
 CREATE TABLE rSaleReg (
     RegName varchar(50) NULL,
@@ -307,7 +321,8 @@ CREATE TABLE rTptDetailReport (
 
 -- frmTransactionReports.PRINT: one row a bill line (Detail) or a bill (the summaries) of the
 -- chosen kind, with the party's place and TIN and the totals of the bills shown (Place, TinNo,
--- NoOfBills and the Tot* columns come from 85-program-updates.sql).
+-- NoOfBills and the Tot* columns come from 85-program-updates.sql); frmAccountReports.PRINT: one
+-- row an entry (TranType, Debit, Credit).
 CREATE TABLE rTransactionDetailReport (
     CompId varchar(8) NULL,
     FnYrCode varchar(8) NULL,
@@ -325,7 +340,10 @@ CREATE TABLE rTransactionDetailReport (
     Amount decimal(18,2) NULL,
     TotalAmt decimal(18,2) NULL,
     TaxAmt decimal(18,2) NULL,
-    GrandAmt decimal(18,2) NULL
+    GrandAmt decimal(18,2) NULL,
+    TranType varchar(100) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL
 );
 
 -- frmTransportReports.PRINT (GR-wise types): 6 values.
@@ -348,12 +366,24 @@ CREATE TABLE rSaleInvoiceBundle (
     PrdlBatchNo varchar(100) NULL
 );
 
+-- frmGroupSummaryAc.PRINT (named columns); the group summary reports read it.
+CREATE TABLE rAcGrpSummary (
+    CompId varchar(8) NULL,
+    GroupName varchar(100) NULL,
+    FromDate DATETIME NULL,
+    ToDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    PanNo varchar(50) NULL,
+    AcOpening varchar(20) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL,
+    Balance varchar(20) NULL
+);
+
 -- Report tables no screen in src/ fills or reads; frmSettings' database update adds to or
 -- alters them, so they exist with the columns it names (the added ones come from
 -- 85-program-updates.sql).
-CREATE TABLE rAcGrpSummary (
-    Balance varchar(20) NULL
-);
 -- the vehicle-wise gross profit of own vehicles (frmTptVehicleWiseGrossProfitReportSelf): a row a
 -- vehicle, its bookings' income and expenses and its other expenses by head
 CREATE TABLE rTptVehGrossProfit (
