@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repCategoryProductBillBatchWiseSaleRep()
 		{
+            Database.Tables[0].Name = "rCategoryProductBillBatchSale"; // the table the layout reads (frmCategoryProductBillWiseSaleReport fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repCompProductPartyWiseSale()
 		{
+            Database.Tables[0].Name = "rCompProductPartySale"; // the table the layout reads (frmCompanyWiseSaleReport fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repInvoicePartyProductDetails()
 		{
+            Database.Tables[0].Name = "rPartyProductDetail"; // the table the layout reads (frmSaleChallanProductDetails fills it)
 		}
 		#endregion
 

@@ -302,3 +302,51 @@ CREATE TABLE rCompWisePurchase (
     PurInwardNo varchar(50) NULL
 );
 
+
+-- The sale report screens' prints (SalePurReportBase.PRINT): the grid's columns in its order,
+-- then the period.
+-- frmCompanyWiseSaleReport (RepVoucName "CompProductPartySale", repCompProductPartyWiseSale).
+CREATE TABLE rCompProductPartySale (
+    CompanyMkt varchar(100) NULL,
+    Party varchar(50) NULL,
+    Product varchar(100) NULL,
+    PackSize varchar(100) NULL,
+    SalQty decimal(18,3) NULL,
+    SalFree decimal(18,3) NULL,
+    SalAmount decimal(18,2) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL
+);
+-- frmCategoryProductBillWiseSaleReport ("CategoryProductBillBatchSale", repCategoryProductBillBatchWiseSaleRep).
+CREATE TABLE rCategoryProductBillBatchSale (
+    Category varchar(50) NULL,
+    Product varchar(100) NULL,
+    PackSize varchar(100) NULL,
+    SalInvoiceNo varchar(100) NULL,
+    SalInvoiceDate DATETIME NULL,
+    Party varchar(50) NULL,
+    SalBatch varchar(100) NULL,
+    SalQty decimal(18,3) NULL,
+    SalRate decimal(18,4) NULL,
+    SalAmount decimal(18,2) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL
+);
+-- frmSaleChallanProductDetails: challans ("ChallanPartyProductDetail",
+-- repChallanPartyProductDetails) or invoices ("InvoicePartyProductDetail",
+-- repInvoicePartyProductDetails); RefNo is the challan's bill or the bill's challan.
+CREATE TABLE rPartyProductDetail (
+    DocNo varchar(100) NULL,
+    DocDate DATETIME NULL,
+    Party varchar(50) NULL,
+    Product varchar(100) NULL,
+    PackSize varchar(100) NULL,
+    Batch varchar(100) NULL,
+    Qty decimal(18,3) NULL,
+    Free decimal(18,3) NULL,
+    Rate decimal(18,4) NULL,
+    Amount decimal(18,2) NULL,
+    RefNo varchar(100) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL
+);
