@@ -262,7 +262,6 @@ namespace DRATAVIO
             this.Controls.Add(this.dgvDetail);
             this.Controls.Add(this.lblTotal);
             this.Controls.Add(this.txtTotal);
-            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "SalePurReportBase";
             this.Load += new System.EventHandler(this.SalePurReportBase_Load);
