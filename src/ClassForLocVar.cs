@@ -18,6 +18,8 @@ namespace DRATAVIO
         public static string MessageBoxCallType = "", MessageBoxCallTypeForGen = "", MessageBoxCallTypeForTpt = "", HelpCallFrom = "", YesNoCancelFromMsgBox = "";
         public static decimal SaleGrandTotal, SaleCashReceived, SaleIncentiveTot;
         public static DataTable dtIncFromMsg, dtBundleSale, dtProductMaster;
+        // the main window's settings worker loads dtProductMaster from it: the company's product master rows
+        public static string QueryForProductMaster { get { return " Select * from mProduct Where CompId='" + GeneralClass.CompID.Replace("'", "''") + "' "; } }
         public static int CardDataType, DvcDataType, CardAndDvcDataType, RepairDataType, DubbingWorkOrder, CastingWorkOrder, HighlightWorkOrder, DirectWorkOrder,
             HdOutput, DvdOutPut, HdAndDvdOutPut, OnlyPdOutPut, DvdAndPdOutPut, OtherOutPut, WhatsAppDataSource, MailDataSource, PaperDataSource, OtherDataSource, DataCollectionBySelfPD;
         public static int MsgRepWarrantyCard, MsgRepBillCopy, MsgRepServiceBuyRep, MsgRepDisttBillCopy, MsgRepBatteryTestReport;

@@ -419,7 +419,7 @@ namespace DRATAVIO
             objNew.Show();
         }
 
-        private void lblSrdDetail_SizeChanged(object sender, EventArgs e)
+        private void lblVeldenixDetail_SizeChanged(object sender, EventArgs e)
         {
 
         }
@@ -434,7 +434,7 @@ namespace DRATAVIO
             Size sz = this.Size;
             int ht = sz.Height;
             Point pt = new Point(3, ht - 60);
-            lblSrdDetail.Location = pt;
+            lblVeldenixDetail.Location = pt;
             pnlShortCutMenu.Location = new Point(sz.Width - 142, 29);
         }
 
@@ -448,14 +448,14 @@ namespace DRATAVIO
             // and it moves left until Left reaches 20. For example, Left 550 becomes 560, the
             // first branch then sets flg, and the second branch brings it back to 550 on the same
             // tick.
-            if (lblSrdDetail.Left <= 550 && flg == false)
-                lblSrdDetail.Left = lblSrdDetail.Left + 10;
+            if (lblVeldenixDetail.Left <= 550 && flg == false)
+                lblVeldenixDetail.Left = lblVeldenixDetail.Left + 10;
             else
                 flg = true;
             // This check runs after the first one on the same tick. At the right edge flg has just
             // become true, so the label turns around without a pause.
-            if (lblSrdDetail.Left > 20 && flg == true)
-                lblSrdDetail.Left = lblSrdDetail.Left - 10;
+            if (lblVeldenixDetail.Left > 20 && flg == true)
+                lblVeldenixDetail.Left = lblVeldenixDetail.Left - 10;
             else
                 flg = false;
 

@@ -11,6 +11,7 @@ namespace DRATAVIO
         /// unique within the class, which is why several items share a base name and differ only by
         /// a trailing number.
         /// </summary>
+        private IContainer components = null;
         private MenuStrip menuStrip;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel toolStripStatusLabel;
@@ -99,7 +100,7 @@ namespace DRATAVIO
         private ToolStripMenuItem partyWiseSaleToolStripMenuItem;
         private ToolStripMenuItem debitNoteToolStripMenuItem;
         private ToolStripMenuItem creditNoteToolStripMenuItem;
-        private Label lblSrdDetail;
+        private Label lblVeldenixDetail;
         /// <summary>
         /// The WinForms timer raises Tick through the window's message loop on the UI thread, so a
         /// Tick handler may write to labels directly. A slow handler freezes the window and holds
