@@ -117,10 +117,15 @@ CREATE TABLE mProductType (
     ProductType varchar(50) NULL
 );
 
+-- the transport quotation's inline add writes all seven: who made the row and when, who changed it last and when
 CREATE TABLE mVehicleType (
     CompId varchar(8) NOT NULL,
     VehTypeCode varchar(10) NOT NULL,
-    VehicleType varchar(50) NULL
+    VehicleType varchar(50) NULL,
+    VehTypeUserCode varchar(100) NULL,
+    VehTypeEntryDate DATETIME NULL,
+    VehTypeModiUserCode varchar(100) NULL,
+    VehTypeModiDate DATETIME NULL
 );
 
 CREATE TABLE mDoctors (
@@ -185,13 +190,14 @@ CREATE TABLE mDistrict (
 CREATE TABLE mExcise (
     CompId varchar(8) NOT NULL,
     ExcCode varchar(20) NULL,
-    CessAmount decimal(18,2) NOT NULL DEFAULT 0,
+    -- CessAmount, ExciseAmount and HECessAmount hold the codes of the ledgers they are posted to
+    CessAmount varchar(20) NULL,
     DcExcise varchar(100) NULL,
-    ExciseAmount decimal(18,2) NOT NULL DEFAULT 0,
+    ExciseAmount varchar(20) NULL,
     ExciseName varchar(100) NULL,
     ExcisePer decimal(18,2) NOT NULL DEFAULT 0,
     GST varchar(100) NULL,
-    HECessAmount decimal(18,2) NOT NULL DEFAULT 0,
+    HECessAmount varchar(20) NULL,
     TaxPer decimal(18,2) NOT NULL DEFAULT 0
 );
 
@@ -280,7 +286,7 @@ CREATE TABLE mLedger2 (
 );
 
 -- Insert into mOpStock values (CompId, OpsCode, PrdCode, batch, mfg, exp, stock, MRP, rate,
--- srate, 0, 0, Date, + FnYrCode, OpCost added by the program) (frmSettings.19)
+-- srate, 0, 0, Date, FnYrCode, + OpCost added by the program) (frmSettings.19, frmOpeningStock)
 CREATE TABLE mOpStock (
     CompId varchar(8) NOT NULL,
     OpsCode varchar(10) NULL,
@@ -294,7 +300,8 @@ CREATE TABLE mOpStock (
     SaleRate decimal(18,2) NOT NULL DEFAULT 0,
     Free decimal(18,3) NOT NULL DEFAULT 0,
     Value decimal(18,2) NOT NULL DEFAULT 0,
-    OpDate DATETIME NULL
+    OpDate DATETIME NULL,
+    FnYrCode varchar(8) NOT NULL DEFAULT 'FNY10001'
 );
 
 CREATE TABLE mPartyLastRate (
@@ -305,9 +312,10 @@ CREATE TABLE mPartyLastRate (
     LdgOpBal decimal(18,2) NOT NULL DEFAULT 0
 );
 
+-- a party's rate per product type (the sale screens join mProduct on PtwrPtyCode and read PrdCode
+-- unqualified, so this table has no PrdCode of its own)
 CREATE TABLE mPartyWiseTypeWiseRate (
     CompId varchar(8) NOT NULL,
-    PrdCode varchar(20) NULL,
     PtwrLdgCode varchar(20) NULL,
     PtwrPtyCode varchar(20) NULL,
     PtwrRate decimal(18,2) NOT NULL DEFAULT 0
@@ -315,7 +323,9 @@ CREATE TABLE mPartyWiseTypeWiseRate (
 
 CREATE TABLE mPhoneDirectory (
     PhdCode varchar(20) NULL,
-    PhdName varchar(100) NULL
+    PhdName varchar(100) NULL,
+    PhdPhone varchar(50) NULL,
+    PhdMobile varchar(50) NULL
 );
 
 CREATE TABLE mPin (
@@ -379,10 +389,18 @@ CREATE TABLE mProduct (
     ExciseMrpTypeS varchar(20) NULL
 );
 
+-- Labels waiting to be printed (frmBarcodeCreate): a product's barcode (mProduct.ProdUsrCode),
+-- batch, rates and how many labels.
 CREATE TABLE mProductBarCode (
     CompId varchar(8) NOT NULL,
     PrdCode varchar(20) NULL,
-    FnYrCode VARCHAR(8) NULL
+    FnYrCode VARCHAR(8) NULL,
+    Barcode varchar(20) NULL,
+    Product varchar(150) NULL,
+    Batch varchar(100) NULL,
+    MRP decimal(18,2) NOT NULL DEFAULT 0,
+    SaleRate decimal(18,2) NOT NULL DEFAULT 0,
+    Labels INT NOT NULL DEFAULT 1
 );
 
 CREATE TABLE mProductMode (
@@ -396,6 +414,7 @@ CREATE TABLE mProductSaleRates (
     PrdCode varchar(20) NULL
 );
 
+-- the sale screens read the column [ProdWr + the party's rate type] (mLedger.SaleRate: Rate1 … Rate10)
 CREATE TABLE mProductWiseRate (
     CompId varchar(8) NOT NULL,
     ProdWrPrdCode varchar(20) NULL,
@@ -403,7 +422,15 @@ CREATE TABLE mProductWiseRate (
     ProdWrDealQty decimal(18,3) NOT NULL DEFAULT 0,
     ProdWrDisc decimal(18,2) NOT NULL DEFAULT 0,
     ProdWrRate1 decimal(18,2) NOT NULL DEFAULT 0,
-    ProdWrRate2 decimal(18,2) NOT NULL DEFAULT 0
+    ProdWrRate2 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate3 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate4 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate5 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate6 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate7 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate8 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate9 decimal(18,2) NOT NULL DEFAULT 0,
+    ProdWrRate10 decimal(18,2) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE mRoute (

@@ -44,6 +44,24 @@ CREATE TABLE rCashLedg (
     RcNarration varchar(500) NULL
 );
 
+-- frmProductLedger.ForIns: 14 values, the product ledger shown (repProductLedger reads it).
+CREATE TABLE rProductLedger (
+    CompId varchar(8) NULL,
+    RpdSno INT NULL,
+    RpdDate DATETIME NULL,
+    RpdTranNo varchar(100) NULL,
+    RpdType varchar(100) NULL,
+    RpdParty varchar(200) NULL,
+    RpdBatch varchar(100) NULL,
+    RpdExp varchar(100) NULL,
+    RpdIn decimal(18,3) NULL,
+    RpdOut decimal(18,3) NULL,
+    RpdBalance decimal(18,3) NULL,
+    RpdProduct varchar(200) NULL,
+    RpdDateFrom DATETIME NULL,
+    RpdDateTo DATETIME NULL
+);
+
 -- frmDayBook.InsData: 13 values; frmSettings adds DbBalance (the balance, last).
 CREATE TABLE rDayBook (
     CompId varchar(8) NULL,
@@ -70,6 +88,20 @@ CREATE TABLE rOutStd (
     Balance varchar(50) NULL
 );
 
+-- frmOutstandingAgeingAnalysis.PRINT (named columns); the ageing report reads it.
+CREATE TABLE rOutStdAgeing (
+    CompId varchar(8) NULL,
+    OutType varchar(20) NULL,
+    AsOnDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    Total decimal(18,2) NULL,
+    Days0To30 decimal(18,2) NULL,
+    Days31To60 decimal(18,2) NULL,
+    Days61To90 decimal(18,2) NULL,
+    DaysAbove90 decimal(18,2) NULL
+);
+
 -- frmSalesRegister.PRINT and frmPurchaseRegister1.PRINT: 9 values.
 CREATE TABLE rSaleReg (
     RegName varchar(50) NULL,
@@ -81,6 +113,35 @@ CREATE TABLE rSaleReg (
     Credit decimal(18,2) NULL,
     Balance varchar(50) NULL,
     Monthly varchar(50) NULL
+);
+
+-- frmBarcodeCreate.PRINT: one row a label (BarcodePrint and BarCode2 read it).
+CREATE TABLE rBarCode (
+    CompId varchar(8) NULL,
+    Sno INT NULL,
+    PrdCode varchar(20) NULL,
+    Barcode varchar(20) NULL,
+    Product varchar(150) NULL,
+    Batch varchar(100) NULL,
+    MRP decimal(18,2) NULL,
+    SaleRate decimal(18,2) NULL
+);
+
+-- frmTaxWiseSalePurcRegister.PRINT: 13 values (one row a tax rate of sales or purchases).
+CREATE TABLE rTaxWiseSalePurcReg (
+    CompId varchar(8) NULL,
+    FnYrCode varchar(8) NULL,
+    Sno INT NULL,
+    RegType varchar(20) NULL,
+    TaxName varchar(100) NULL,
+    TaxPer decimal(18,2) NULL,
+    Bills INT NULL,
+    TaxableValue decimal(18,2) NULL,
+    TaxAmount decimal(18,2) NULL,
+    Cess decimal(18,2) NULL,
+    Total decimal(18,2) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL
 );
 
 -- frmDateWiseSale and frmDateWiseSale2: 5 values (party code, bill number, range).
@@ -258,6 +319,33 @@ CREATE TABLE rTptDetailReport (
     Total decimal(18,2) NULL
 );
 
+-- frmTransactionReports.PRINT: one row a bill line (Detail) or a bill (the summaries) of the
+-- chosen kind, with the party's place and TIN and the totals of the bills shown (Place, TinNo,
+-- NoOfBills and the Tot* columns come from 85-program-updates.sql); frmAccountReports.PRINT: one
+-- row an entry (TranType, Debit, Credit).
+CREATE TABLE rTransactionDetailReport (
+    CompId varchar(8) NULL,
+    FnYrCode varchar(8) NULL,
+    ReportType varchar(50) NULL,
+    DateFrom DATETIME NULL,
+    DateTo DATETIME NULL,
+    BillNo varchar(100) NULL,
+    BillDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    Product varchar(200) NULL,
+    Batch LONGTEXT NULL,
+    Qty decimal(18,3) NULL,
+    Rate decimal(18,2) NULL,
+    Amount decimal(18,2) NULL,
+    TotalAmt decimal(18,2) NULL,
+    TaxAmt decimal(18,2) NULL,
+    GrandAmt decimal(18,2) NULL,
+    TranType varchar(100) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL
+);
+
 -- frmTransportReports.PRINT (GR-wise types): 6 values.
 CREATE TABLE rTptDetailReportGR (
     CompId varchar(8) NULL,
@@ -278,20 +366,70 @@ CREATE TABLE rSaleInvoiceBundle (
     PrdlBatchNo varchar(100) NULL
 );
 
+-- frmGroupSummaryAc.PRINT (named columns); the group summary reports read it.
+CREATE TABLE rAcGrpSummary (
+    CompId varchar(8) NULL,
+    GroupName varchar(100) NULL,
+    FromDate DATETIME NULL,
+    ToDate DATETIME NULL,
+    LdgCode varchar(100) NULL,
+    Party varchar(200) NULL,
+    PanNo varchar(50) NULL,
+    AcOpening varchar(20) NULL,
+    Debit decimal(18,2) NULL,
+    Credit decimal(18,2) NULL,
+    Balance varchar(20) NULL
+);
+
 -- Report tables no screen in src/ fills or reads; frmSettings' database update adds to or
 -- alters them, so they exist with the columns it names (the added ones come from
 -- 85-program-updates.sql).
-CREATE TABLE rAcGrpSummary (
-    Balance varchar(20) NULL
-);
-CREATE TABLE rTransactionDetailReport (
-    Batch LONGTEXT NULL
-);
+-- the vehicle-wise gross profit of own vehicles (frmTptVehicleWiseGrossProfitReportSelf): a row a
+-- vehicle, its bookings' income and expenses and its other expenses by head
 CREATE TABLE rTptVehGrossProfit (
-    VgpRoadTax decimal(12,2) default 0 NOT NULL
+    VgpVehicle varchar(100) NULL,
+    VgpTrips int NOT NULL DEFAULT 0,
+    VgpFreight decimal(12,2) default 0 NOT NULL,
+    VgpDetention decimal(12,2) default 0 NOT NULL,
+    VgpFuel decimal(12,2) default 0 NOT NULL,
+    VgpTollTax decimal(12,2) default 0 NOT NULL,
+    VgpClaim decimal(12,2) default 0 NOT NULL,
+    VgpRunExp decimal(12,2) default 0 NOT NULL,
+    VgpCommission decimal(12,2) default 0 NOT NULL,
+    VgpOthExp decimal(12,2) default 0 NOT NULL,
+    VgpInsurance decimal(12,2) default 0 NOT NULL,
+    VgpPermit decimal(12,2) default 0 NOT NULL,
+    VgpTyre decimal(12,2) default 0 NOT NULL,
+    VgpSalary decimal(12,2) default 0 NOT NULL,
+    VgpFitness decimal(12,2) default 0 NOT NULL,
+    VgpEmi decimal(12,2) default 0 NOT NULL,
+    VgpRoadTax decimal(12,2) default 0 NOT NULL,
+    VgpMaintenance decimal(12,2) default 0 NOT NULL,
+    VgpSpareParts decimal(12,2) default 0 NOT NULL,
+    VgpTotalExp decimal(12,2) default 0 NOT NULL,
+    VgpProfit decimal(12,2) default 0 NOT NULL
 );
+-- the GR-wise gross profit (frmTptGrossProfitReport): a GR's freight against its vehicle's hire
 CREATE TABLE rTptGrossProfit (
-    GrNo varchar(100) NULL
+    GrNo varchar(100) NULL,
+    GrDate datetime NULL,
+    Party varchar(100) NULL,
+    ChallanNo varchar(20) NULL,
+    Vehicle varchar(100) NULL,
+    Income decimal(12,2) default 0 NOT NULL,
+    Expense decimal(12,2) default 0 NOT NULL,
+    Profit decimal(12,2) default 0 NOT NULL
+);
+-- the commission register (frmTptCommissionRegister): commission of challans, bookings and
+-- challan receipts by broker or party
+CREATE TABLE rTptCommissionRegister (
+    EntryType varchar(20) NULL,
+    EntryNo varchar(20) NULL,
+    EntryDate datetime NULL,
+    Broker varchar(100) NULL,
+    Vehicle varchar(100) NULL,
+    Freight decimal(12,2) default 0 NOT NULL,
+    Commission decimal(12,2) default 0 NOT NULL
 );
 CREATE TABLE rStInHand (
     StProd varchar(200) NULL,

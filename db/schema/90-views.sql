@@ -204,9 +204,12 @@ CREATE VIEW V_InstallmentRep AS
 SELECT tSale.*, V_ParMas.LdgCode, V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address,
        V_ParMas.Address2, V_ParMas.Address3, V_ParMas.Place, V_ParMas.State, V_ParMas.SttNo,
        V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin, V_ParMas.Cst,
-       V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName
+       V_ParMas.Pan, V_ParMas.DLNo, V_ParMas.GSTNo, V_ParMas.GroupName,
+       tSaleInstallmentDetails.InstNo, tSaleInstallmentDetails.InstDueDate,
+       tSaleInstallmentDetails.InstAmount, tSaleInstallmentDetails.InstReceived
 FROM tSale
 JOIN tSaleInstallmentDetails ON tSaleInstallmentDetails.SalInvoiceNo = tSale.SalInvoiceNo
+     AND tSaleInstallmentDetails.CompId = tSale.CompId AND tSaleInstallmentDetails.FnYrCode = tSale.FnYrCode
 LEFT JOIN V_ParMas ON tSale.SalLdgCode = V_ParMas.LdgCode;
 
 CREATE VIEW V_SaleRepPerf AS
@@ -496,9 +499,16 @@ FROM vJournalGstInw
 JOIN vJorGstInwDetail ON vJorGstInwDetail.JvInwNo = vJournalGstInw.JvInwNo
 LEFT JOIN V_ParMas ON vJournalGstInw.JvInwLdgCode = V_ParMas.LdgCode;
 
+-- a finish goods transfer note, one row a line, picked by FgtNo
 CREATE VIEW V_PrnFinishTransfer AS
-SELECT tPrnFinishTransfer.*
-FROM tPrnFinishTransfer;
+SELECT tPrnFinishTransfer.*, tPrnFinishTransferDetails.JcNo, tPrnFinishTransferDetails.FgtPrdCode,
+       V_ProMas.Product, V_ProMas.PackSize, tPrnFinishTransferDetails.FgtBatchNo,
+       tPrnFinishTransferDetails.FgtTransferQty, tPrnFinishTransferDetails.FgtRejectQty,
+       tPrnFinishTransferDetails.FgtProcessLossQty, tPrnFinishTransferDetails.FgtRemarks
+FROM tPrnFinishTransfer
+JOIN tPrnFinishTransferDetails ON tPrnFinishTransferDetails.FgtNo = tPrnFinishTransfer.FgtNo
+ AND tPrnFinishTransferDetails.CompId = tPrnFinishTransfer.CompId
+LEFT JOIN V_ProMas ON tPrnFinishTransferDetails.FgtPrdCode = V_ProMas.PrdCode;
 
 -- Ledgers and stock.
 
@@ -905,7 +915,8 @@ LEFT JOIN V_ParMas ON tptDocChallanReceive.tSchrLdgCode = V_ParMas.LdgCode
 LEFT JOIN mLedger AS VehLedger ON tptDocChallanReceive.tSchrVehCode = VehLedger.LdgCode;
 
 CREATE VIEW V_TptDocChallanRecvdCommRep AS
-SELECT tptDocChallanReceive.*, tptDocChallanRecvCommDet.tSchcCommBaseOn, V_ParMas.LdgCode,
+SELECT tptDocChallanReceive.*, tptDocChallanRecvCommDet.tSchcCommBaseOn, tptDocChallanRecvCommDet.tSchcCommPer,
+       tptDocChallanRecvCommDet.tSchcCommission, tptDocChallanRecvCommDet.tSchcRemarks, V_ParMas.LdgCode,
        V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
        V_ParMas.Place, V_ParMas.State, V_ParMas.SttNo, V_ParMas.Pin, V_ParMas.Phone,
        V_ParMas.Mobile, V_ParMas.Email, V_ParMas.Tin, V_ParMas.Cst, V_ParMas.Pan, V_ParMas.DLNo,
@@ -960,10 +971,16 @@ JOIN tptDocChallanReceiveDetails ON tptDocChallanReceiveDetails.DorBookingNo = t
 -- Prints that pick their rows only by the report's selection formula (RptSale, RptTransport,
 -- RptVouchers). Each holds its table's columns and the joins the code makes for that kind of row.
 
--- a cover note, picked by CvnInvoiceNo
+-- a cover note, picked by CvnInvoiceNo: a row for each bill or GR it lists, with its party
 CREATE VIEW V_TptCoverNote AS
-SELECT tptCoverNote.*
-FROM tptCoverNote;
+SELECT tptCoverNote.*, tptCoverNoteDetails.CvnSerial, tptCoverNoteDetails.CvnDocType,
+       tptCoverNoteDetails.CvnDocNo, tptCoverNoteDetails.CvnDocDate, tptCoverNoteDetails.CvnAmount,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.GSTNo
+FROM tptCoverNote
+LEFT JOIN tptCoverNoteDetails ON tptCoverNoteDetails.CvnInvoiceNo = tptCoverNote.CvnInvoiceNo
+ AND tptCoverNoteDetails.CompId = tptCoverNote.CompId
+LEFT JOIN V_ParMas ON tptCoverNote.CvnLdgCode = V_ParMas.LdgCode;
 
 -- a money receipt, picked by MrcNo; its party and tax as GSTR-1's B2B list joins them
 CREATE VIEW V_TptMoneyReceipt AS
@@ -975,10 +992,17 @@ FROM tptMoneyReceipt
 LEFT JOIN V_ParMas ON tptMoneyReceipt.LdgCode = V_ParMas.LdgCode
 LEFT JOIN mTax ON tptMoneyReceipt.MrcTaxCode = mTax.TaxCode;
 
--- a supplementary invoice, picked by SppInvoiceNo
+-- a supplementary invoice, picked by SppInvoiceNo: a row for each GR it bills, with its party
 CREATE VIEW V_TptSuppleInvoiceRep AS
-SELECT tptSupplementryInvoice.*
-FROM tptSupplementryInvoice;
+SELECT tptSupplementryInvoice.*, tptSupplementryInvoiceDetails.SppSerial,
+       tptSupplementryInvoiceDetails.SppBookingNo, tptSupplementryInvoiceDetails.SppLrNo,
+       tptSupplementryInvoiceDetails.SppGrAmount, tptSupplementryInvoiceDetails.SppAmount,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.GSTNo
+FROM tptSupplementryInvoice
+LEFT JOIN tptSupplementryInvoiceDetails ON tptSupplementryInvoiceDetails.SppInvoiceNo = tptSupplementryInvoice.SppInvoiceNo
+ AND tptSupplementryInvoiceDetails.CompId = tptSupplementryInvoice.CompId
+LEFT JOIN V_ParMas ON tptSupplementryInvoice.SppLdgCode = V_ParMas.LdgCode;
 
 -- a docket's unloading report, picked by DocUrNo: the docket (V_TptBookingDocket, with its party,
 -- stations, consignor and consignee) and the unloading figures of its delivery details, joined
@@ -993,7 +1017,11 @@ FROM tptBookingDocketDelvDet
 JOIN V_TptBookingDocket ON V_TptBookingDocket.DocBookingNo = tptBookingDocketDelvDet.DocBookingNo
  AND V_TptBookingDocket.CompId = tptBookingDocketDelvDet.CompId;
 
--- a printing job's material issue, picked by IssueNo
+-- a printing job's material issue, one row a line, picked by IssueNo
 CREATE VIEW V_PrnJob_Issue AS
-SELECT tPrnIssue.*
-FROM tPrnIssue;
+SELECT tPrnIssue.*, tPrnIssueDetails.IssPrdCode, V_ProMas.Product, V_ProMas.PackSize,
+       tPrnIssueDetails.IssBatchNo, tPrnIssueDetails.IssReqQty, tPrnIssueDetails.IssueQty
+FROM tPrnIssue
+JOIN tPrnIssueDetails ON tPrnIssueDetails.IssueNo = tPrnIssue.IssueNo
+ AND tPrnIssueDetails.CompID = tPrnIssue.CompId
+LEFT JOIN V_ProMas ON tPrnIssueDetails.IssPrdCode = V_ProMas.PrdCode;
