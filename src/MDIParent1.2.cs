@@ -337,6 +337,8 @@ namespace DRATAVIO
             // begins.
             CheckLicense();
             ControlSettingsAtLoad();
+            AdminFormBase.Switched += AdminSwitched;
+            Disposed += delegate { AdminFormBase.Switched -= AdminSwitched; };
             backGrndWrkrSettingAtLoad.RunWorkerAsync();
             // The reminder opens after the background worker has been started, so the two can run
             // at the same time.

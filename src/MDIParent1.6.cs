@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace DRATAVIO
@@ -14,6 +15,21 @@ namespace DRATAVIO
             UnReg = true;
             lblLicMessage.Visible = true;
             panel3.Visible = false;
+        }
+
+        /// <summary>
+        /// After an Admin screen switched the company, year or database, a new main window opens for
+        /// it as the login opens one (menus, the user's rights and the product rows follow the new
+        /// company), and this one closes without the exit its closing would bring.
+        /// </summary>
+        private void AdminSwitched(object sender, EventArgs e)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                FormClosing -= MDIParent1_FormClosing;
+                new MDIParent1().Show();
+                Close();
+            });
         }
     }
 }
