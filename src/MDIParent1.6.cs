@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+
+namespace DRATAVIO
+{
+    public partial class MDIParent1 : Form
+    {
+        /// <summary>
+        /// The licence check (called in MDIParent1_Load, written from its callers). This copy holds
+        /// no licence and none is made, so it finds none: the copy is unregistered (UnReg), the
+        /// "Unregistered Software" message stays and the "Authorised User" panel stays hidden.
+        /// </summary>
+        private void CheckLicense()
+        {
+            UnReg = true;
+            lblLicMessage.Visible = true;
+            panel3.Visible = false;
+        }
+
+        /// <summary>
+        /// After an Admin screen switched the company, year or database, a new main window opens for
+        /// it as the login opens one (menus, the user's rights and the product rows follow the new
+        /// company), and this one closes without the exit its closing would bring.
+        /// </summary>
+        private void AdminSwitched(object sender, EventArgs e)
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                FormClosing -= MDIParent1_FormClosing;
+                new MDIParent1().Show();
+                Close();
+            });
+        }
+    }
+}
