@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DRATAVIO
@@ -15,6 +16,18 @@ namespace DRATAVIO
             UnReg = true;
             lblLicMessage.Visible = true;
             panel3.Visible = false;
+        }
+
+        /// <summary>
+        /// Under Mono the MDI area's window stays stacked above the main window's own controls (the
+        /// toolbar, the licence message, the marquee), which the designer adds before it; they are
+        /// brought in front of it again, keeping their order, as Windows shows them.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            foreach (Control c in Controls.Cast<Control>().Reverse().ToArray())
+                if (!(c is MdiClient)) c.BringToFront();
         }
 
         /// <summary>

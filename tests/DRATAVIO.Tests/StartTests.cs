@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DRATAVIO.Tests
+{
+    /// <summary>
+    /// The program's start as Main joins it: the login screen signs a user in to a company and year
+    /// and opens the main window, which runs unregistered and sets its menus for the company.
+    /// </summary>
+    public class StartTests
+    {
+        static frmLoginFormNew Login(string user, string password)
+        {
+            Database.Ready();
+            var f = new frmLoginFormNew();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Screen.Set(f, "txtUserID", user); Screen.Set(f, "txtPassword", password);
+            Screen.Call(f, "btnVerify_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        static ToolStripMenuItem Menu(MDIParent1 m, string name) =>
+            (ToolStripMenuItem)typeof(MDIParent1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+
+        /// <summary>Signs in to the company; the main window it opens (closing it would end the program, so it is disposed).</summary>
+        static MDIParent1 SignIn(frmLoginFormNew login, string company)
+        {
+            Screen.Set(login, "cbCompany", ((ComboBox)Screen.C(login, "cbCompany")).Items.IndexOf(company));
+            Screen.Call(login, "btnSignIn_Click", null, EventArgs.Empty);
+            var main = Application.OpenForms.OfType<MDIParent1>().Single();
+            Assert.False(login.Visible);
+            return main;
+        }
+
+        [Fact]
+        public void SignInOpensTheUnregisteredMainWindowWithTheCompanysMenus()
+        {
+            var login = Login("admin", "ADMIN");
+            Assert.Equal("MYCOMPANY", Screen.C(login, "cbCompany").Text);
+            Assert.Equal("2026-2027", Screen.C(login, "cbFinYear").Text);
+            var main = SignIn(login, "MYCOMPANY");
+            try
+            {
+                Assert.Equal("COID1001", GeneralClass.CompID); Assert.Equal("FNY10001", GeneralClass.FnYrCode);
+                Assert.True(Screen.C(main, "lblLicMessage").Visible);
+                Assert.Equal("Unregistered Software", Screen.C(main, "lblLicMessage").Text);
+                Assert.False(Screen.C(main, "panel3").Visible);
+                Assert.False(Menu(main, "transportToolStripMenuItem").Available);
+                Assert.True(Menu(main, "transactionsToolStripMenuItem").Available);
+                Screen.Call(main, "unitToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.IsType<frmUnit>(main.ActiveMdiChild);
+                // the toolbar's Save reaches the child
+                Screen.Set(main.ActiveMdiChild, "txtName", "BOX");
+                Screen.Call(main, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal("1", GeneralClass.FindCode("Select count(*) from mUnit Where Unit='BOX'", "mUnit"));
+            }
+            finally { main.Dispose(); login.Dispose(); }
+
+            // A transport company, added as the main company screen adds one, shows the Transport menu and hides Transactions.
+            var co = Screen.Open<frmMainCompany>();
+            Screen.Set(co, "txtName", "Road Lines"); Screen.Set(co, "txtShortName", "ROADLINES"); Screen.Set(co, "cbCompType", "TPT");
+            Screen.Set(co, "cbState", ((ComboBox)Screen.C(co, "cbState")).Items.IndexOf("Maharashtra"));
+            Screen.Set(co, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(co, "dtpYearTo", new DateTime(2027, 3, 31));
+            Screen.Call(co, "SAVE");
+            Assert.Equal("Company Saved", Dialogs.Shown.Last());
+            co.Close();
+            login = Login("ADMIN", "ADMIN");
+            main = SignIn(login, "ROADLINES");
+            try
+            {
+                Assert.Equal("TPT", GeneralClass.CompType);
+                Assert.True(Menu(main, "transportToolStripMenuItem").Available);
+                Assert.False(Menu(main, "transactionsToolStripMenuItem").Available);
+            }
+            finally { main.Dispose(); login.Dispose(); }
+        }
+
+        [Fact]
+        public void LoginRefusesAnEmptyUserAndAWrongPassword()
+        {
+            var login = Login("", "ADMIN");
+            Assert.Equal(new[] { "Enter User Details" }, Dialogs.Shown);
+            Screen.Set(login, "txtUserID", "ADMIN"); Screen.Set(login, "txtPassword", "WRONG");
+            Screen.Call(login, "btnVerify_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Invalid Password" }, Dialogs.Shown);
+            Assert.False(Screen.C(login, "btnSignIn").Enabled);
+            login.Dispose();
+        }
+    }
+}
