@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 bash db/setup.sh
 dotnet build -nologo -v q
 export MONO_IOMAP=all
+# the regional setting the program is made for: its screens read dates day first (30/04/2026)
+export LANG=en_IN.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
     exec mono bin/Debug/net48/DRATAVIO.exe
 fi
