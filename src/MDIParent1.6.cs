@@ -37,12 +37,18 @@ namespace DRATAVIO
         /// </summary>
         private void AdminSwitched(object sender, EventArgs e)
         {
-            BeginInvoke((MethodInvoker)delegate
+            // A window does not close while a message box is up (the switch's own message), so the
+            // new window opens once none is.
+            Timer wait = new Timer { Interval = 100 };
+            wait.Tick += delegate
             {
+                if (Application.OpenForms.Cast<Form>().Any(f => f.Modal)) return;
+                wait.Dispose();
                 FormClosing -= MDIParent1_FormClosing;
                 new MDIParent1().Show();
                 Close();
-            });
+            };
+            wait.Start();
         }
     }
 }

@@ -56,24 +56,27 @@ namespace DRATAVIO.Tests
                 Screen.Set(main.ActiveMdiChild, "txtName", "BOX");
                 Screen.Call(main, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal("1", GeneralClass.FindCode("Select count(*) from mUnit Where Unit='BOX'", "mUnit"));
-            }
-            finally { main.Dispose(); login.Dispose(); }
 
-            // A transport company, added as the main company screen adds one, shows the Transport menu and hides Transactions.
-            var co = Screen.Open<frmMainCompany>();
-            Screen.Set(co, "txtName", "Road Lines"); Screen.Set(co, "txtShortName", "ROADLINES"); Screen.Set(co, "cbCompType", "TPT");
-            Screen.Set(co, "cbState", ((ComboBox)Screen.C(co, "cbState")).Items.IndexOf("Maharashtra"));
-            Screen.Set(co, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(co, "dtpYearTo", new DateTime(2027, 3, 31));
-            Screen.Call(co, "SAVE");
-            Assert.Equal("Company Saved", Dialogs.Shown.Last());
-            co.Close();
-            login = Login("ADMIN", "ADMIN");
-            main = SignIn(login, "ROADLINES");
-            try
-            {
+                // A transport company, added as the main company screen adds one: switching to it from
+                // Admin › Change Company opens the main window anew with the Transport menu and without Transactions.
+                var co = Screen.Open<frmMainCompany>();
+                Screen.Set(co, "txtName", "Road Lines"); Screen.Set(co, "txtShortName", "ROADLINES"); Screen.Set(co, "cbCompType", "TPT");
+                Screen.Set(co, "cbState", ((ComboBox)Screen.C(co, "cbState")).Items.IndexOf("Maharashtra"));
+                Screen.Set(co, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(co, "dtpYearTo", new DateTime(2027, 3, 31));
+                Screen.Call(co, "SAVE");
+                Assert.Equal("Company Saved", Dialogs.Shown.Last());
+                co.Close();
+                Screen.Call(main, "changeCompanyToolStripMenuItem_Click", null, EventArgs.Empty);
+                var br = (frmBranch)main.ActiveMdiChild;
+                Screen.Set(br, "cbCompany", ((ComboBox)Screen.C(br, "cbCompany")).Items.IndexOf("ROADLINES"));
+                Screen.Call(br, "SAVE");
+                for (int i = 0; i < 50 && !main.IsDisposed; i++) { System.Threading.Thread.Sleep(20); Application.DoEvents(); }
+                var tpt = Application.OpenForms.OfType<MDIParent1>().Single();
+                Assert.NotSame(main, tpt);
                 Assert.Equal("TPT", GeneralClass.CompType);
-                Assert.True(Menu(main, "transportToolStripMenuItem").Available);
-                Assert.False(Menu(main, "transactionsToolStripMenuItem").Available);
+                Assert.True(Menu(tpt, "transportToolStripMenuItem").Available);
+                Assert.False(Menu(tpt, "transactionsToolStripMenuItem").Available);
+                tpt.Dispose();
             }
             finally { main.Dispose(); login.Dispose(); }
         }
