@@ -578,12 +578,12 @@ namespace DRATAVIO
             txtChequeNo.Text = "";
             // The index is set first so that each combo has a valid selection. The default texts
             // that follow then override it where they match an item.
-            cbTax.SelectedIndex = 0;
+            if (cbTax.Items.Count > 0) cbTax.SelectedIndex = 0;
             cbDeliveryMode.SelectedIndex = 0;
             cbPayMode.SelectedIndex = 0;
             cbBillingOn.SelectedIndex = 0;
-            cbUnit.SelectedIndex = 0;
-            cbCashBank.SelectedIndex = 0;
+            if (cbUnit.Items.Count > 0) cbUnit.SelectedIndex = 0;
+            if (cbCashBank.Items.Count > 0) cbCashBank.SelectedIndex = 0;
             cbPayMode.Text = GeneralClass.TptDefaultPayMode; //TptDefaultPayMode
             cbBillingOn.Text = GeneralClass.TptDefaultBillingOn;
             cbBaseOnVeh.Text = GeneralClass.TptDefaultBillingOn;

@@ -269,12 +269,12 @@ namespace DRATAVIO
                 txtVehicleRate.Text="0.00";
                 txtAdvancePartyToBeDebit.Text="0.00";
                 txtChequeNo.Text = "";
-                cbTax.SelectedIndex = 0;
+                if (cbTax.Items.Count > 0) cbTax.SelectedIndex = 0;
                 cbDeliveryMode.SelectedIndex = 0;
                 cbPayMode.SelectedIndex = 0;
                 cbBillingOn.SelectedIndex = 0;
-                cbUnit.SelectedIndex = 0;
-                cbCashBank.SelectedIndex = 0;
+                if (cbUnit.Items.Count > 0) cbUnit.SelectedIndex = 0;
+                if (cbCashBank.Items.Count > 0) cbCashBank.SelectedIndex = 0;
                 // The default pay mode and billing basis replace the first-item selections made
                 // just above.
                 cbPayMode.Text = GeneralClass.TptDefaultPayMode;

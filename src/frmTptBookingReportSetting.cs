@@ -81,7 +81,7 @@ namespace DRATAVIO
                 {
                     // Entries are split on ',' and each piece is trimmed. This also strips the
                     // space from the ", " separator used when saving.
-                    List<string> lstsel = dtSel.Rows[0][0].ToString().Trim().Split(',').ToList();
+                    List<string> lstsel = dtSel.Rows[0][0].ToString().Trim().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
                     for (int i = 0; i < lstsel.Count; i++)
                     {
                         // A "Doc" prefix is removed so the user sees the plain field name. For

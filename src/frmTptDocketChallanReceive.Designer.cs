@@ -222,7 +222,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dgv1);
             // dgv2
             this.dgv2.Name = "dgv2";
-            this.dgv2.AllowUserToAddRows = false;
+            this.dgv2.AllowUserToAddRows = true;
             this.dgv2.Columns.Add("DcSelect", "Dc Select");
             this.dgv2.Columns.Add("Column1", "Column 1");
             this.dgv2.Columns.Add("Column2", "Column 2");
@@ -512,6 +512,8 @@ namespace DRATAVIO
             this.txtVehicleNo.KeyPress += this.txtVehicleNo_KeyPress;
             this.dgvVehicle.KeyPress += this.dgvVehicle_KeyPress;
             this.dgvVehicle.RowEnter += this.dgvVehicle_RowEnter;
+            this.txtToStation.Enter += this.txtToStation_Enter;
+            this.txtToStation.TextChanged += this.txtToStation_TextChanged;
             this.txtToStation.KeyDown += this.txtToStation_KeyDown;
             this.txtToStation.KeyPress += this.txtToStation_KeyPress;
             this.dgvToStation.KeyPress += this.dgvToStation_KeyPress;

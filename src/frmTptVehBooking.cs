@@ -263,7 +263,7 @@ namespace DRATAVIO
             fillCashBankLedgers();
             fillCombos();
 
-            cbCategory.SelectedIndex = 0;
+            if (cbCategory.Items.Count > 0) cbCategory.SelectedIndex = 0;
             lblChequeNo.Visible = false;
             txtChequeNo.Visible = false;
             lblChequeDate.Visible = false;

@@ -159,7 +159,8 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// The challan of the GRs received at the destination, each GR To Pay at 1000 for
-        /// RECEIVER STORES, through the challan receive screen; gives the challan and receive numbers.
+        /// RECEIVER STORES from PUNE to NAGPUR (typed into the station boxes, whose lists give the
+        /// codes), through the challan receive screen; gives the challan and receive numbers.
         /// </summary>
         static string[] Receive(params string[] grs)
         {
@@ -171,6 +172,8 @@ namespace DRATAVIO.Tests
             foreach (string gr in grs)
             {
                 C<TextBox>(r, "txtGRNo").Text = gr;
+                C<TextBox>(r, "txtFromStation").Text = "PUNE";
+                C<TextBox>(r, "txtToStation").Text = "NAGPUR";
                 C<ComboBox>(r, "cbConsignee").Text = "RECEIVER STORES";
                 C<ComboBox>(r, "cbConsignor").Text = "SENDER MILLS";
                 C<ComboBox>(r, "cbUnit").Text = "KGS";
@@ -345,6 +348,25 @@ namespace DRATAVIO.Tests
             Do(f, c => c.DELETE());
             Assert.Contains("Commission Details Deleted Successfully", Dialogs.Shown);
             Assert.Null(One("Select tSchrRecvNo from tptDocChallanRecvCommDet Where tSchrRecvNo='" + recv + "'"));
+            f.Close();
+        }
+
+        /// <summary>
+        /// Issue to a third party lists, in its pick grid, the GRs received for the chosen station
+        /// that no issue has taken yet.
+        /// </summary>
+        [Fact]
+        public void IssueToThirdParty_ListsTheGRsReceivedForTheStation()
+        {
+            Receive("TP-901");
+            Assert.Equal("TDS01|TDS02", One("Select Concat(DorFromStn,'|',DorToStation) from tptDocChallanReceiveDetails Where DorLrNo='TP-901'"));
+            frmTptDocketChallanReceive f = null;
+            Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Issue To Third Party (Received Docket)"; f.Show(); Application.DoEvents(); });
+            var station = C<ComboBox>(f, "cbToSation");
+            station.SelectedIndex = station.Items.IndexOf("NAGPUR");
+            Call(f, "cbToSation_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Assert.Contains("TP-901|PUNE|NAGPUR", C<DataGridView>(f, "dgv2").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells[1].Value + "|" + r.Cells[21].Value + "|" + r.Cells[5].Value));
             f.Close();
         }
 

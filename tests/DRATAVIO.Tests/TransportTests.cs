@@ -282,4 +282,72 @@ namespace DRATAVIO.Tests
             r.Close();
         }
     }
+
+    /// <summary>
+    /// The transport screens opened on a company as it is made (no masters, series or saved
+    /// settings): each opens and numbers its entry, warning only with its own messages.
+    /// </summary>
+    public class TransportOpeningTests
+    {
+        static T Open<T>() where T : Form, new()
+        {
+            Database.Ready();
+            GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
+            GeneralClass.CompType = "TPT";
+            GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
+            T f = null;
+            Dialogs.Answer(() => { f = new T(); f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
+        static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true).First();
+
+        [Fact]
+        public void BookingReportSetting_WithNoListSaved_SelectsNothing_AndReadsBackTheListItSaves()
+        {
+            var f = Open<frmTptBookingReportSetting>();
+            var selected = C<ListBox>(f, "lstSelectedFields");
+            Assert.Empty(selected.Items);
+            selected.Items.AddRange(new object[] { "BookingNo", "Party" });
+            Dialogs.Answer(() => f.SAVE());
+            Assert.Contains("Successfully Saved", Dialogs.Shown);
+            f.Close();
+            f = Open<frmTptBookingReportSetting>();
+            Assert.Equal(new[] { "BookingNo", "Party" }, C<ListBox>(f, "lstSelectedFields").Items.Cast<string>());
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleBooking_WithNoMasters_GivesItsMessages_AndClearsTheEntry()
+        {
+            var f = Open<frmTptVehBooking>();
+            Assert.Equal(new[] { "No Cash/Bank Master Available", "No Category Master Available", "No Unit Master Available" }, Dialogs.Shown);
+            Assert.Equal("VBK1000001", C<ComboBox>(f, "cbBookingNo").Text);
+            Assert.False(C<TextBox>(f, "txtChequeNo").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Dockets_WithNoMasters_NumberTheirFirstBooking()
+        {
+            var d = Open<frmTptBookingDocket>();
+            Assert.DoesNotContain(Dialogs.Shown, m => m.StartsWith("Error in Refresh"));
+            Assert.Equal("BK100001", C<ComboBox>(d, "cbBookingNo").Text);
+            d.Close();
+            var o = Open<frmTptBookingDocketOther>();
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal("BO10000001", C<ComboBox>(o, "cbBookingNo").Text);
+            o.Close();
+        }
+
+        [Fact]
+        public void PurchaseGeneral_WithNoStore_Opens_WithItsMessagesOnly()
+        {
+            var f = Open<frmTptPurchaseGeneral>();
+            Assert.Equal(4, Dialogs.Shown.Count);
+            Assert.StartsWith("Series Not Created", Dialogs.Shown.Last());
+            Assert.Empty(C<ComboBox>(f, "cbStore").Items);
+            f.Close();
+        }
+    }
 }
