@@ -27,3 +27,7 @@ INSERT INTO mCtrlOther3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans2 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
+
+-- the store the settings name as the default store for replacements (DefaultStoreCodeForReplacement
+-- defaults to STOR1001) and the stock valuation of the balance sheet reads
+INSERT INTO mStore (StorCode, DcStore, Store, StorType, StorRetailer) VALUES ('STOR1001', '', 'STORE', 'Godown', 'N');

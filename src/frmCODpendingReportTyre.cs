@@ -309,11 +309,12 @@ namespace DRATAVIO
 
         private void cbParty_Leave(object sender, EventArgs e)
         {
-            // Rates are loaded when focus leaves the party box. The lookup matches by party name,
-            // and Rows[0] needs at least one match. A rate stored as DBNull leaves the value from
+            // Rates are loaded when focus leaves the party box. The lookup matches by party name;
+            // a name with no match (an empty box) changes nothing. A rate stored as DBNull leaves the value from
             // the previously chosen party in place.
             SQL = "Select LdgCode,CodBillDay,CodQtrPer,PPDQtrPer,QTDQtrPer from V_Led Where Party=? ";
             System.Data.DataTable dtbl = SelectionQuery(SQL, cbParty.Text);
+            if (dtbl.Rows.Count == 0) return;
             CodeParty = dtbl.Rows[0][0].ToString();
             if (!(dtbl.Rows[0][1] is DBNull))
                 CodDays = Convert.ToSingle(dtbl.Rows[0][1]);

@@ -240,7 +240,8 @@ namespace DRATAVIO
         {
             SQL = "Select LdgCode, CrDaysForInt, InterestPer from V_Led Where Party=? ";
             DataTable dt = SelectionQuery(SQL, cbParty.Text);
-            // Throws when the party name returns no row, as with an empty combo.
+            // a name no ledger has (as an empty box, with no party yet) changes nothing
+            if (dt.Rows.Count == 0) return;
             CodeParty = dt.Rows[0][0].ToString();
             // A null rate or credit-day value keeps the previous party's value, not zero.
             if (!(dt.Rows[0][1] is DBNull))

@@ -339,7 +339,7 @@ namespace DRATAVIO
             // Takes the last five characters of the highest LdgCode as a number, so a code ending
             // "10042" gives a limit of 42. Convert throws if those characters are not digits.
             string vartable = GeneralClass.FindCode("Select right(max(LdgCode),5) from mLedger", "mLedger");            
-            int limit = Convert.ToInt32(vartable) - 10000;
+            int limit = (vartable == "" ? 10000 : Convert.ToInt32(vartable)) - 10000;   // no ledger yet: none
 
             decimal debitTotal = 0;
             decimal creditTotal = 0;

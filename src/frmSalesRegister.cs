@@ -344,7 +344,7 @@ namespace DRATAVIO
             }
 
             String f1 = GeneralClass.FindCode("Select right(max(LdgCode),5) from mLedger", "mLedger");
-            int grpcnt = Convert.ToInt32(f1) - 10000;
+            int grpcnt = (f1 == "" ? 10000 : Convert.ToInt32(f1)) - 10000;   // no ledger yet: none
 
             for (int i = 0; i < 12; i++)
             {

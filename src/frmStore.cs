@@ -11,7 +11,7 @@ namespace DRATAVIO
     public partial class frmStore : frmMasterBase
     {
         public frmStore()
-            : base("Store", "mStore", "StorCode", "Store", "STR", 5, false)
+            : base("Store", "mStore", "StorCode", "Store", "STOR", 4, false)
         {
             InitializeComponent();
         }

@@ -152,9 +152,11 @@ namespace DRATAVIO
             // strictly before the From date. It is not limited by FnYrCode, so it spans every year
             // for this company. It reads dtpBillsFrom rather than frm; both callers pass that same
             // value.
-            decimal openingcash = Convert.ToDecimal(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.CashSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"));
-            decimal openingcard = Convert.ToDecimal(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.CardSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"));
-            decimal openingpaytm = Convert.ToDecimal(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.PaytmSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"));
+            // an empty sum (no entry before the From date) is an opening of 0
+            decimal openingcash, openingcard, openingpaytm;
+            decimal.TryParse(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.CashSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"), out openingcash);
+            decimal.TryParse(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.CardSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"), out openingcard);
+            decimal.TryParse(GeneralClass.FindCode("Select SUM(PlDebit)-SUM(PlCredit) as Bal from tPartyLedger Where PLLdgCode='" + GeneralClass.PaytmSaleLedgerCode + "' and CompId='" + GeneralClass.CompID + "' and PlTranDate < '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' ", "tPartyLedger"), out openingpaytm);
 
             dgvList.Rows[1].Cells[1].Value = Math.Round(openingcash, 2);
             // Credit sales have no ledger opening here, so their opening is always shown as 0.

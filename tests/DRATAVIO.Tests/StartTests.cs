@@ -78,6 +78,62 @@ namespace DRATAVIO.Tests
             finally { main.Dispose(); login.Dispose(); }
         }
 
+        /// <summary>Runs a handler of the main window; the screen it opened.</summary>
+        static Form Opens(MDIParent1 main, string handler)
+        {
+            Screen.Call(main, handler, null, EventArgs.Empty);
+            return main.ActiveMdiChild;
+        }
+
+        // A fresh company: no store but the seed's STOR1001, no ledger, no entry.
+
+        [Fact]
+        public void TheStoreTheSettingsNameIsThereOnAFreshCompany()
+        {
+            var login = Login("ADMIN", "ADMIN");
+            var main = SignIn(login, "MYCOMPANY");
+            try
+            {
+                foreach (string h in new[] { "againstSaleToolStripMenuItem_Click", "manualToolStripMenuItem1_Click" })
+                {
+                    Assert.Equal("STORE", Screen.C(Opens(main, h), "cbStoreSelection").Text);
+                    Assert.Equal(new[] { "Series Not Created \n\n Make From Admin >> Series" }, Dialogs.Shown);
+                }
+                Assert.Equal("STORE", Screen.C(Opens(main, "categoryWiseStockToolStripMenuItem_Click"), "cbStoreSelection").Text);
+                Assert.Equal("STORE", Screen.C(Opens(main, "settingsToolStripMenuItem_Click"), "cbDefaultStoreForReplacement").Text);
+            }
+            finally { main.Dispose(); login.Dispose(); }
+            // the store master numbers on from it
+            var store = new frmStore();
+            Dialogs.Answer(() => { store.Show(); Application.DoEvents(); });
+            Assert.Equal("STOR1002", Screen.C(store, "txtCode").Text);
+            store.Dispose();
+        }
+
+        [Fact]
+        public void ReportsOpenOnACompanyWithNoLedgerNorEntry()
+        {
+            var login = Login("ADMIN", "ADMIN");
+            var main = SignIn(login, "MYCOMPANY");
+            try
+            {
+                var today = Opens(main, "btnTodaySale_Click");
+                Assert.Equal(0m, Screen.Dec(Screen.Cell(Screen.Grid(today, "dgvList"), 1, 5)));
+                foreach (string h in new[] { "salesRegisterToolStripMenuItem_Click", "purchaseRegisterToolStripMenuItem_Click" })
+                {
+                    Assert.Equal(12, Screen.Grid(Opens(main, h), "dgvDetail").Rows.Count);
+                    Assert.Empty(Dialogs.Shown);
+                }
+                // leaving the party box with no party in it
+                foreach (string h in new[] { "cODReportToolStripMenuItem_Click", "interestBillWiseToolStripMenuItem_Click" })
+                {
+                    Screen.Call(Opens(main, h), "cbParty_Leave", null, EventArgs.Empty);
+                    Assert.Empty(Dialogs.Shown);
+                }
+            }
+            finally { main.Dispose(); login.Dispose(); }
+        }
+
         [Fact]
         public void LoginRefusesAnEmptyUserAndAWrongPassword()
         {

@@ -31,7 +31,6 @@ namespace DRATAVIO.Tests
             foreach (string s in new[] {
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode) values ('COID1001', 'IS002', 'Sales', 'GST 18%', 18, 'SAL18', 'SGS18', 'CAM18', 'CGS18', 'IAM18', 'IGS18', 0, 'CES18')",
                 "Insert into mProductType (CompId, PtyCode, ProductType) values ('COID1001', 'PTY901', 'GENERAL')",
-                "Insert into mStore (StorCode, Store) values ('STOR1001', 'MAIN')",
                 "Insert into mSeriesSub (CompId, sSerCode, sType, sName, sPrefix, sSuffix, sDigit, sStarting, sPreview, FnYrCode) values ('COID1001', 'SS901', 'Sale', 'Online Sale', '', '', 1, 1, '1', 'FNY10001')",
                 "Insert into mProduct (CompId, PrdCode, ProdUsrCode, Product, PackSize, PtyCode, TaxCodeS, MinQty, MaxQty, PurcRate, SaleRate, MRP, QtyBox, Tarrif) values ('COID1001', 'PRS001', 'BC001', 'SYNC SOAP', '100G', 'PTY901', 'IS002', 2, 50, 80, 118, 120, 1, 'PM1')",
                 "Insert into mProduct (CompId, PrdCode, ProdUsrCode, Product, PackSize, PtyCode, TaxCodeS, MinQty, MaxQty, PurcRate, SaleRate, MRP, QtyBox, Tarrif) values ('COID1001', 'PRS002', 'BC002', 'SYNC OIL', '1L', 'PTY901', 'IS002', 2, 50, 80, 118, 120, 1, 'PM2')",
