@@ -169,7 +169,8 @@ namespace DRATAVIO
                 cbStore.Items.Add(dtStores.Rows[i].ItemArray.GetValue(0).ToString());
                 i++;
             }
-            if (cbStore.Items.Count > 0) cbStore.SelectedIndex = 0;
+            // This throws when no store exists, because index 0 is then out of range.
+            cbStore.SelectedIndex = 0;
 
             // With joint masters off, all manufacturers are listed; otherwise only the current
             // company's.

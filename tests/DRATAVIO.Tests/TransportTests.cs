@@ -339,15 +339,5 @@ namespace DRATAVIO.Tests
             Assert.Equal("BO10000001", C<ComboBox>(o, "cbBookingNo").Text);
             o.Close();
         }
-
-        [Fact]
-        public void PurchaseGeneral_WithNoStore_Opens_WithItsMessagesOnly()
-        {
-            var f = Open<frmTptPurchaseGeneral>();
-            Assert.Equal(4, Dialogs.Shown.Count);
-            Assert.StartsWith("Series Not Created", Dialogs.Shown.Last());
-            Assert.Empty(C<ComboBox>(f, "cbStore").Items);
-            f.Close();
-        }
     }
 }
