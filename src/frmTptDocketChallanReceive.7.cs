@@ -26,7 +26,10 @@ namespace DRATAVIO
             // the consignor and consignee lists ProductAdd picks from
             fillConsignor();
             fillConsignee();
-            RefreshForm();
+            // a receipt opened from the list fills dgv1 by its number (cbToSation_KeyDown lowers it while it fills the pick list)
+            FillGridByBillNo = true;
+            // the menu sets the caption after construction; the caption picks the series and the pick list
+            Load += (s, e) => RefreshForm();
         }
 
         /// <summary>Clears the screen for a new receipt and numbers it from the series.</summary>
@@ -42,6 +45,7 @@ namespace DRATAVIO
                 t.Text = "0";
             dgv1.Rows.Clear(); dgv2.Rows.Clear();
             dtpReceive.Value = DateTime.Today;
+            pnLIssueToThirdParty.Visible = !this.Text.Trim().Equals("Transport Challan Receive (Docket)");
             fillSeries();
         }
 

@@ -2,6 +2,8 @@ namespace DRATAVIO
 {
     partial class frmTptDocketChallanReceive
     {
+        private System.Windows.Forms.Button btnClearAll;
+        private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.ComboBox cbAgent;
         private System.Windows.Forms.ComboBox cbBillingOn;
         private System.Windows.Forms.ComboBox cbConsignee;
@@ -50,6 +52,8 @@ namespace DRATAVIO
         private void InitializeComponent()
         {
             this.Quantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnClearAll = new System.Windows.Forms.Button();
+            this.btnOk = new System.Windows.Forms.Button();
             this.cbAgent = new System.Windows.Forms.ComboBox();
             this.cbBillingOn = new System.Windows.Forms.ComboBox();
             this.cbCategory = new System.Windows.Forms.ComboBox();
@@ -158,9 +162,9 @@ namespace DRATAVIO
             this.Controls.Add(this.cbStaffVeh);
             // cbToSation
             this.cbToSation.Name = "cbToSation";
-            this.cbToSation.Location = new System.Drawing.Point(10, 234);
+            this.cbToSation.Location = new System.Drawing.Point(5, 5);
             this.cbToSation.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbToSation);
+            this.pnLIssueToThirdParty.Controls.Add(this.cbToSation);
             // cbUnit
             this.cbUnit.Name = "cbUnit";
             this.cbUnit.Location = new System.Drawing.Point(10, 262);
@@ -179,9 +183,9 @@ namespace DRATAVIO
             // chbSelectAll
             this.chbSelectAll.Name = "chbSelectAll";
             this.chbSelectAll.Text = "Select All";
-            this.chbSelectAll.Location = new System.Drawing.Point(10, 346);
-            this.chbSelectAll.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.chbSelectAll);
+            this.chbSelectAll.Location = new System.Drawing.Point(345, 5);
+            this.chbSelectAll.Size = new System.Drawing.Size(100, 22);
+            this.pnLIssueToThirdParty.Controls.Add(this.chbSelectAll);
             // dgv1
             this.dgv1.Name = "dgv1";
             this.dgv1.AllowUserToAddRows = true;
@@ -201,7 +205,7 @@ namespace DRATAVIO
             this.dgv1.Columns.Add("Column13", "Column 13");
             this.dgv1.Columns.Add("Column14", "Column 14");
             this.dgv1.Columns.Add("Column15", "Column 15");
-            this.dgv1.Columns.Add("Column16", "Column 16");
+            this.dgv1.Columns.Add("DestiCode", "Desti Code");
             this.dgv1.Columns.Add("Column17", "Column 17");
             this.dgv1.Columns.Add("Column18", "Column 18");
             this.dgv1.Columns.Add("Column19", "Column 19");
@@ -216,14 +220,13 @@ namespace DRATAVIO
             this.dgv1.Columns.Add("Column28", "Column 28");
             this.dgv1.Columns.Add("Column29", "Column 29");
             this.dgv1.Columns.Add("Column30", "Column 30");
-            this.dgv1.Columns.Add("DestiCode", "Desti Code");
             this.dgv1.Location = new System.Drawing.Point(10, 374);
             this.dgv1.Size = new System.Drawing.Size(520, 150);
             this.Controls.Add(this.dgv1);
             // dgv2
             this.dgv2.Name = "dgv2";
             this.dgv2.AllowUserToAddRows = true;
-            this.dgv2.Columns.Add("DcSelect", "Dc Select");
+            this.dgv2.Columns.Add(new System.Windows.Forms.DataGridViewCheckBoxColumn { Name = "DcSelect", HeaderText = "Select" });
             this.dgv2.Columns.Add("Column1", "Column 1");
             this.dgv2.Columns.Add("Column2", "Column 2");
             this.dgv2.Columns.Add("Column3", "Column 3");
@@ -254,9 +257,9 @@ namespace DRATAVIO
             this.dgv2.Columns.Add("Column28", "Column 28");
             this.dgv2.Columns.Add("Column29", "Column 29");
             this.dgv2.Columns.Add("Column30", "Column 30");
-            this.dgv2.Location = new System.Drawing.Point(10, 530);
-            this.dgv2.Size = new System.Drawing.Size(520, 150);
-            this.Controls.Add(this.dgv2);
+            this.dgv2.Location = new System.Drawing.Point(5, 32);
+            this.dgv2.Size = new System.Drawing.Size(510, 145);
+            this.pnLIssueToThirdParty.Controls.Add(this.dgv2);
             // dgvFromStation
             this.dgvFromStation.Name = "dgvFromStation";
             this.dgvFromStation.AllowUserToAddRows = false;
@@ -338,9 +341,21 @@ namespace DRATAVIO
             this.Controls.Add(this.lblMobileVeh);
             // pnLIssueToThirdParty
             this.pnLIssueToThirdParty.Name = "pnLIssueToThirdParty";
-            this.pnLIssueToThirdParty.Location = new System.Drawing.Point(1090, 362);
-            this.pnLIssueToThirdParty.Size = new System.Drawing.Size(200, 40);
+            this.pnLIssueToThirdParty.Location = new System.Drawing.Point(10, 530);
+            this.pnLIssueToThirdParty.Size = new System.Drawing.Size(520, 215);
             this.Controls.Add(this.pnLIssueToThirdParty);
+            // btnOk
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Text = "OK";
+            this.btnOk.Location = new System.Drawing.Point(5, 183);
+            this.btnOk.Size = new System.Drawing.Size(75, 25);
+            this.pnLIssueToThirdParty.Controls.Add(this.btnOk);
+            // btnClearAll
+            this.btnClearAll.Name = "btnClearAll";
+            this.btnClearAll.Text = "Clear All";
+            this.btnClearAll.Location = new System.Drawing.Point(85, 183);
+            this.btnClearAll.Size = new System.Drawing.Size(90, 25);
+            this.pnLIssueToThirdParty.Controls.Add(this.btnClearAll);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
             this.pnlLedger.Location = new System.Drawing.Point(1090, 408);
@@ -468,9 +483,9 @@ namespace DRATAVIO
             this.Controls.Add(this.txtRemarks);
             // txtSearch
             this.txtSearch.Name = "txtSearch";
-            this.txtSearch.Location = new System.Drawing.Point(1360, 430);
+            this.txtSearch.Location = new System.Drawing.Point(175, 5);
             this.txtSearch.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtSearch);
+            this.pnLIssueToThirdParty.Controls.Add(this.txtSearch);
             // txtSno
             this.txtSno.Name = "txtSno";
             this.txtSno.Location = new System.Drawing.Point(1360, 458);
@@ -508,6 +523,8 @@ namespace DRATAVIO
             this.txtParty.TextChanged += this.txtParty_TextChanged;
             this.dgvPartyDetails.KeyPress += this.dgvPartyDetails_KeyPress;
             this.dgvPartyDetails.RowEnter += this.dgvPartyDetails_RowEnter;
+            this.txtVehicleNo.Enter += this.txtVehicleNo_Enter;
+            this.txtVehicleNo.TextChanged += this.txtVehicleNo_TextChanged;
             this.txtVehicleNo.KeyDown += this.txtVehicleNo_KeyDown;
             this.txtVehicleNo.KeyPress += this.txtVehicleNo_KeyPress;
             this.dgvVehicle.KeyPress += this.dgvVehicle_KeyPress;
@@ -551,6 +568,8 @@ namespace DRATAVIO
             this.txtOtherCharges.KeyDown += this.txtOtherCharges_KeyDown;
             this.cbToSation.KeyDown += this.cbToSation_KeyDown;
             this.chbSelectAll.CheckedChanged += this.chbSelectAll_CheckedChanged;
+            this.btnOk.Click += this.btnOk_Click;
+            this.btnClearAll.Click += this.btnClearAll_Click;
             this.cbCategory.Leave += this.cbCategory_Leave;
             this.cbCategory.KeyDown += this.cbCategory_KeyDown;
             this.cbStaffVeh.KeyDown += this.cbStaffVeh_KeyDown;

@@ -52,6 +52,7 @@ namespace DRATAVIO.Tests
                 "Insert into mModeOfTransport (MotCode, MotName) values ('TMT01', 'ROAD')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR02', 'Tpt Challan (Docket)', 'CH-', '', 3, 1, 'CH-001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR03', 'Tpt Challan Receive', 'RC-', '', 3, 1, 'RC-001', 'FNY10001')",
+                "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR04', 'Tpt Challan (Third Party)', 'TP-', '', 3, 1, 'TP-001', 'FNY10001')",
                 "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPP01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
                 "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPV01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPV02', 'MH12SV0001', 'TAG03', 'Self Vehicle')",
@@ -356,17 +357,53 @@ namespace DRATAVIO.Tests
         /// that no issue has taken yet.
         /// </summary>
         [Fact]
-        public void IssueToThirdParty_ListsTheGRsReceivedForTheStation()
+        public void IssueToThirdParty_PicksTheGRsReceivedForTheStation_SavesListsAndReopensTheIssue()
         {
             Receive("TP-901");
             Assert.Equal("TDS01|TDS02", One("Select Concat(DorFromStn,'|',DorToStation) from tptDocChallanReceiveDetails Where DorLrNo='TP-901'"));
             frmTptDocketChallanReceive f = null;
             Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Issue To Third Party (Received Docket)"; f.Show(); Application.DoEvents(); });
+            string issue = C<TextBox>(f, "txtReceiveNo").Text;
+            Assert.StartsWith("TP-", issue);
+            var pickPanel = C<Panel>(f, "pnLIssueToThirdParty");
+            Assert.True(pickPanel.Visible);
             var station = C<ComboBox>(f, "cbToSation");
             station.SelectedIndex = station.Items.IndexOf("NAGPUR");
             Call(f, "cbToSation_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Assert.Contains("TP-901|PUNE|NAGPUR", C<DataGridView>(f, "dgv2").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            var pick = C<DataGridView>(f, "dgv2");
+            Assert.Contains("TP-901|PUNE|NAGPUR", pick.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells[1].Value + "|" + r.Cells[21].Value + "|" + r.Cells[5].Value));
+            GridRow(pick, "Column1", "TP-901").Cells["DcSelect"].Value = true;
+            Dialogs.Answer(() => C<Button>(f, "btnOk").PerformClick());
+            Assert.False(pickPanel.Visible);
+            Assert.Equal(1000m, Convert.ToDecimal(C<TextBox>(f, "txtFreightTotal").Text));
+
+            C<TextBox>(f, "txtChallanNo").Text = "TPC-1";
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            Call(f, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            GeneralClass.TptChallanRecdCommDetAfterSave = true;
+            try { Do(f, c => c.SAVE()); }
+            finally { GeneralClass.TptChallanRecdCommDetAfterSave = false; }
+            Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPC-1|TPP01|TPV01|TDS02|1000.00", One("Select Concat_ws('|', tIthrChallanNo, tIthrLdgCode, tIthrVehCode, tIthrDestiCode, tIthrGrandTotal) from tptDocChRecIssToThr Where tIthrRecvNo='" + issue + "'"));
+            Assert.Equal(issue, One("Select DorThrRecvNo from tptDocChallanReceiveDetails Where DorLrNo='TP-901'"));
+            // the commission details open on the issue, in their third-party mode
+            var comm = Application.OpenForms.OfType<frmTptDocChallanRecvCommDetails>().Single();
+            Assert.Equal("CHALLAN COMMISSION DETAILS (THIRD PARTY)", comm.Text);
+            Assert.Equal("TP-901", C<DataGridView>(comm, "dgvGRs").Rows[0].Cells[0].Value);
+            comm.Close();
+            f.Close();
+
+            // a new window lists the issue and opens it with its GR
+            Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Issue To Third Party (Received Docket)"; f.Show(); Application.DoEvents(); });
+            Do(f, c => c.LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            Assert.Equal(issue, list.Rows[0].Cells[0].Value);
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("TPC-1|TPT SHIPPER|MH12AB1234", C<TextBox>(f, "txtChallanNo").Text + "|" + C<TextBox>(f, "txtParty").Text + "|" + C<TextBox>(f, "txtVehicleNo").Text);
+            Assert.Equal("TP-901|TDS02", C<DataGridView>(f, "dgv1").Rows[0].Cells[1].Value + "|" + C<DataGridView>(f, "dgv1").Rows[0].Cells["DestiCode"].Value);
             f.Close();
         }
 
