@@ -25,6 +25,7 @@ namespace DRATAVIO.Tests
             // the test goes on only once it is done, as no two queries may share the connection.
             var worker = f.GetType().GetField("backgroundWorker1", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as System.ComponentModel.BackgroundWorker;
             while (worker != null && worker.IsBusy) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }   // and what it posted back to the form
             return f;
         }
 
