@@ -95,7 +95,7 @@ namespace DRATAVIO
                             for (int i = 0; i < dtDueList.Rows.Count; i++)
                             {
                                 dtDueList.Rows[i]["DueDate"] = (from DataRow d in dtSalDueDates.AsEnumerable()
-                                                                where d["PlaTranNo"].ToString().Substring(4, 9) == dtDueList.Rows[i][0].ToString().Substring(4, 9)
+                                                                where d["PlaLdgCode"].ToString() == CodeParty && d["PlaInvoiceNo"].ToString() == dtDueList.Rows[i][0].ToString()
                                                                 select Convert.ToDateTime(d["PlaDueDate"])).First();
                             }
                         }
@@ -108,7 +108,7 @@ namespace DRATAVIO
                             for (int i = 0; i < dtDueList.Rows.Count; i++)
                             {
                                 dtDueList.Rows[i]["DueDate"] = (from DataRow d in dtPurDueDates.AsEnumerable()
-                                                                where d["PlaTranNo"].ToString().Substring(4, 9) == dtDueList.Rows[i][0].ToString().Substring(4, 9)
+                                                                where d["PlaLdgCode"].ToString() == CodeParty && d["PlaInvoiceNo"].ToString() == dtDueList.Rows[i][0].ToString()
                                                                 select Convert.ToDateTime(d["PlaDueDate"])).First();
                             }
                         }
@@ -121,7 +121,7 @@ namespace DRATAVIO
                             for (int i = 0; i < dtDueList.Rows.Count; i++)
                             {
                                 dtDueList.Rows[i]["DueDate"] = (from DataRow d in dtSalDueDates.AsEnumerable()
-                                                                where d["PlaTranNo"].ToString().Substring(4, 9) == dtDueList.Rows[i][0].ToString().Substring(4, 9)
+                                                                where d["PlaLdgCode"].ToString() == CodeParty && d["PlaInvoiceNo"].ToString() == dtDueList.Rows[i][0].ToString()
                                                                 select Convert.ToDateTime(d["PlaDueDate"])).First();
                             }
                         }
@@ -130,7 +130,7 @@ namespace DRATAVIO
                             for (int i = 0; i < dtDueList.Rows.Count; i++)
                             {
                                 dtDueList.Rows[i]["DueDate"] = (from DataRow d in dtPurDueDates.AsEnumerable()
-                                                                where d["PlaTranNo"].ToString().Substring(4, 9) == dtDueList.Rows[i][0].ToString().Substring(4, 9)
+                                                                where d["PlaLdgCode"].ToString() == CodeParty && d["PlaInvoiceNo"].ToString() == dtDueList.Rows[i][0].ToString()
                                                                 select Convert.ToDateTime(d["PlaDueDate"])).First();
                             }
                         }

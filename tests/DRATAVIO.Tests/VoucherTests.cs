@@ -12,7 +12,7 @@ namespace DRATAVIO.Tests
     /// frmVoucherEntry driven through its own code under Xvfb: ledger lines entered as the keys
     /// would (name, Enter, amount, Enter), then the form's ICommon methods and list/open handlers.
     /// </summary>
-    public class VoucherTests
+    public class VoucherTests : ReportTest
     {
         static int made = -1;
 
@@ -182,6 +182,36 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to Delete " + type.ToUpper() + " ?", deleted }, Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from " + table + " Where " + pre + "No='" + no + "'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>
+        /// A bill-by-bill debtor owes an opening bill (300) and a sale of the program's own series
+        /// (600): Adj Ref lists both with their due dates, Enter on each takes them in turn (the
+        /// opening bill whole, the sale for what is left), and the receipt saves both adjustments.
+        /// </summary>
+        [Fact]
+        public void Receipt_AdjustsThePartysPendingBills()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG30005', 'Vbill Debtor', 'AG SUNDRY DEBTORS', 'Bill By Bill', 'STV27')");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'LDG30005', 'OP', '2026-04-01', 0, 0, 0, 900, 'FNY10001')");
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Opening', 'LDG30005', 'OB7', 'LDG30005', 'LDG30005', '2026-03-15', 0, 300, 'OB7 Dt. 15-03-2026', ' ', '2026-03-15', 'FNY10001', 300, '2026-03-15')");
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Sale', 'LDG30005', 'INV-0001', '0', 'INV-0001', '2026-04-20', 0, 600, 'INV-0001 Dt. 20-04-2026', ' ', '2026-04-20', 'FNY10001', 600, '2026-05-20')");
+            var f = Open("Receipt");
+            string no = C(f, "txtVoucherNo").Text;
+            Line(f, "Cr", "Vbill", 700);
+            var selected = Grid(f, "dgvDueSelected");
+            Call(f, "dgvDueSelected_PreviewKeyDown", selected, new PreviewKeyDownEventArgs(Keys.Return));
+            Assert.Empty(Dialogs.Shown);
+            var pending = Grid(f, "dgvDuePending");
+            Assert.Equal(new[] { "OB7|15/03/2026", "INV-0001|20/05/2026" }, pending.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value + "|" + r.Cells[2].Value));
+            Call(f, "dgvDuePending_KeyPress", pending, Enter);
+            Call(f, "dgvDuePending_KeyPress", pending, Enter);
+            Assert.False(C(f, "pnlDuesAdjustment").Visible);
+            Line(f, "Dr", "Vcash", 700);
+            Call(f, "SAVE");
+            Assert.Equal("OB7 300.00 INV-0001 400.00", One("Select group_concat(PlaInvoiceNo, ' ', PlaCredit order by PlaSerial separator ' ') from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
             f.Close();
         }
 
