@@ -37,7 +37,7 @@ namespace DRATAVIO
                 DataTable dt = Select(" Select PlaLdgCode, Party, PlaInvoiceNo, Min(PlaTranDate) as BillDate, MAX(case when " + side + " > 0 then PlaDueDate end) as DueDate, " +
                     " SUM(" + side + ")-SUM(" + other + ") as Balance from tParLedgBillAdjust Join V_ParMas on tParLedgBillAdjust.PlaLdgCode=V_ParMas.LdgCode " +
                     " Where tParLedgBillAdjust.CompId=? and PlaTranDate < ? and GroupName=? Group By PlaLdgCode, Party, PlaInvoiceNo " +
-                    " Having (SUM(" + side + ")-SUM(" + other + ")) " + (customers ? "!= 0" : "> 0") + " Order By Party, PlaInvoiceNo ",
+                    " Having (SUM(" + side + ")-SUM(" + other + ")) != 0 Order By Party, PlaInvoiceNo ",
                     GeneralClass.CompID, dtpAsOn.Value.Date.AddDays(1), customers ? "SUNDRY DEBTORS" : "SUNDRY CREDITORS");
                 decimal[] total = new decimal[5];
                 foreach (var party in dt.AsEnumerable().GroupBy(r => r["PlaLdgCode"].ToString()))

@@ -493,6 +493,21 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A supplier's bill of 4000, 1000 paid against it and an advance of 500: he is owed 2500, as his ledger says.</summary>
+        [Fact]
+        public void AgeingOfSuppliersKeepsTheirPaymentsAndAdvances()
+        {
+            var f = Open<frmOutstandingAgeingAnalysis>();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70009', 'GOPAL', 'ACG27003', 'Bill By Bill', 'STT10001')");
+            Bill("Purchase", "LDG70009", "P951", "2026-06-01", "2026-07-01", 0, 4000);
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Payment', 'LDG70009', 'P951', '0', 'PY-951', '2026-06-20', 0, 1000, '', 'Adj Ref', '2026-06-20', 'FNY10001', 0, '2026-07-01')");
+            Bill("Payment", "LDG70009", "PY-952", "2026-06-25", "2026-06-25", 500, 0);
+            Set(f, "cbType", 1); Set(f, "dtpAsOn", new DateTime(2026, 7, 15));
+            Call(f, "SHOW");
+            Assert.Contains("GOPAL|2500.00|2500.00|0.00|0.00|0.00", Rows(Grid(f, "dgvDetail"), 0, 1, 2, 3, 4, 5));
+            f.Close();
+        }
+
         [Fact]
         public void BillsNotAdjustedListsThePartyAndTheUnadjustedPaymentAndOpensIt()
         {
