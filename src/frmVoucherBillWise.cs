@@ -46,7 +46,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// The bills of the party chosen (or of all) whose debits exceed their credits, as
+        /// The bills of the debtor chosen (or of all debtors) whose debits exceed their credits, as
         /// frmVoucherEntry.fillDueList lists them, leaving out the adjustments of the receipt
         /// opened; its own adjustments are put back as the amounts received.
         /// </summary>
@@ -56,7 +56,7 @@ namespace DRATAVIO
             string party = cbParty.SelectedIndex > 0 ? dtParties.Rows[cbParty.SelectedIndex - 1]["LdgCode"].ToString() : "";
             DataTable dt = Select(" Select PlaLdgCode, Party, PlaInvoiceNo, Min(PlaTranDate) as BillDate, MAX(case when PlaDebit > 0 then PlaDueDate end) as DueDate, " +
                 " case when MAX(PlaBillAmt) > 0 then MAX(PlaBillAmt) else MAX(PlaDebit) end as BillAmount, SUM(PlaDebit)-SUM(PlaCredit) as Balance " +
-                " from tParLedgBillAdjust Join mLedger on tParLedgBillAdjust.PlaLdgCode=mLedger.LdgCode Where tParLedgBillAdjust.CompId=? and PlaTranNo<>? and (?='' or PlaLdgCode=?) " +
+                " from tParLedgBillAdjust Join V_ParMas on tParLedgBillAdjust.PlaLdgCode=V_ParMas.LdgCode Where GroupName='SUNDRY DEBTORS' and tParLedgBillAdjust.CompId=? and PlaTranNo<>? and (?='' or PlaLdgCode=?) " +
                 " Group By PlaLdgCode, Party, PlaInvoiceNo Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0 Order By Party, BillDate, PlaInvoiceNo ",
                 GeneralClass.CompID, txtVoucherNo.Text, party, party);
             DataTable dtOwn = Select(" Select PlaInvoiceNo, PlaCredit from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ",

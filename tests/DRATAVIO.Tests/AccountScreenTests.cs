@@ -263,6 +263,21 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>"All" lists the debtors' bills only: a creditor's advance payment is no bill to collect.</summary>
+        [Fact]
+        public void BillWiseReceiptForAllListsTheDebtorsBillsOnly()
+        {
+            Seed();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70010', 'KAMAL SUPPLIERS', 'ACG27003', 'Bill By Bill', 'STT10001')");
+            Bill("Payment", "LDG70010", "PY-077", "2026-06-05", "2026-06-05", 300, 0);
+            var f = Open<frmVoucherBillWise>();
+            Assert.Equal("All", C(f, "cbParty").Text);
+            var rows = Rows(Grid(f, "dgvBills"), 0, 1);
+            Assert.Contains("SHREE TRADERS|S802", rows);
+            Assert.DoesNotContain("KAMAL SUPPLIERS|PY-077", rows);
+            f.Close();
+        }
+
         [Fact]
         public void SingleEntryCashBookSavesReceiptsAndPaymentsAndOpensChangesAndDeletesThem()
         {
