@@ -491,7 +491,7 @@ namespace DRATAVIO
             // invoice stay together.
             SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, Party, SalPrdCode, (SalQty*QtyBox)+SalQty2 as SalQty,  SalDisc, SalMRP, SalRate, SalAmount,  SalRemark1, SalRemark2, SalRemark3, SalRemark4,  SalChallanNo, SalRemarks   from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join mLedger on tSale.SalLdgCode=mLedger.LdgCode  Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode  Where SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "'   and tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' Order By tSale.SalInvoiceNo, SalSerial ";
             DataSet dsSale = new DataSet();
-            dsSale.Tables.Add(GeneralClass.SelectionQuery(SQL));
+            dsSale.Tables.Add(GeneralClass.SelectionQuery(SQL).Copy());
 
             SQL = " Select PrdCode, Product, PackSize from mProduct ";
             dtPrdCode = GeneralClass.SelectionQuery(SQL);

@@ -230,5 +230,17 @@ namespace DRATAVIO.Tests
             Assert.Equal(1000m, Dec(rows.Single(r => r["Particulars"].ToString() == "May, 2026")["Credit"]));
             f.Close();
         }
+
+        [Fact]
+        public void BillWiseProductsWithRemarksListsTheRangesSaleLines()
+        {
+            var f = Open<frmSaleBillWiseProductRemarks>();
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new object[] { "S1", "ACME TRADERS", "RUNNER", "S2", "DELHI DEPOT", "SANDAL" },
+                g.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["DcInvoiceNo"].Value, r.Cells["DcParty"].Value, r.Cells["DcProduct"].Value }));
+            f.Close();
+        }
     }
 }
