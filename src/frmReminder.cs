@@ -7,9 +7,9 @@ namespace DRATAVIO
     /// <summary>
     /// MIS › Reminders, also opened at start-up when the settings ask for it: lists, read-only,
     /// what falls due from today up to the date picked (a week on at first) for the company: sale
-    /// and purchase bills by due date, cheques by their date, service dues of sales, the vehicle
-    /// and driver documents of the ledgers by validity, and the batches in stock that expire
-    /// within the near-expiry days of the settings.
+    /// and purchase bills by due date, the cheques of cheque bills not cancelled by their date,
+    /// service dues of sales, the vehicle and driver documents of the ledgers by validity, and the
+    /// batches in stock that expire within the near-expiry days of the settings.
     /// </summary>
     public partial class frmReminder : AdminFormBase
     {
@@ -31,7 +31,7 @@ namespace DRATAVIO
         {
             " Select SalDueDate, 'Sale Bill Due', SalInvoiceNo + ' - ' + isnull(Party,''), SalGrandTotal from tSale Left Join mLedger on tSale.SalLdgCode=mLedger.LdgCode Where tSale.CompId=? and SalDueDate between ? and ? ",
             " Select PurDueDate, 'Purchase Bill Due', PurInvoiceNo + ' - ' + isnull(Party,''), PurGrandTotal from tPurchase Left Join mLedger on tPurchase.PurLdgCode=mLedger.LdgCode Where tPurchase.CompId=? and PurDueDate between ? and ? ",
-            " Select SalChequeDate, 'Cheque', 'Cheque ' + isnull(SalChequeNo,'') + ' of ' + SalInvoiceNo + ' - ' + isnull(Party,''), SalGrandTotal from tSale Left Join mLedger on tSale.SalLdgCode=mLedger.LdgCode Where tSale.CompId=? and SalChequeDate between ? and ? ",
+            " Select SalChequeDate, 'Cheque', 'Cheque ' + isnull(SalChequeNo,'') + ' of ' + SalInvoiceNo + ' - ' + isnull(Party,''), SalGrandTotal from tSale Left Join mLedger on tSale.SalLdgCode=mLedger.LdgCode Where tSale.CompId=? and SalPayType='Cheque' and SalSaleType!='CANCEL' and SalChequeDate between ? and ? ",
             " Select SalServiceDueOn, 'Service Due', SalInvoiceNo + ' - ' + isnull(Party,''), SalGrandTotal from tSale Left Join mLedger on tSale.SalLdgCode=mLedger.LdgCode Where tSale.CompId=? and SalServiceDueOn between ? and ? ",
             " Select InsuValidUpto, 'Insurance Expiry', Party, 0 from mLedger Where CompID=? and InsuValidUpto between ? and ? ",
             " Select VehPerValidUpto, 'Vehicle Permit Expiry', Party, 0 from mLedger Where CompID=? and VehPerValidUpto between ? and ? ",

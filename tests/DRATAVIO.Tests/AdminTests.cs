@@ -405,6 +405,26 @@ namespace DRATAVIO.Tests
             finally { f.Close(); }
         }
 
+        /// <summary>Every sale writes a cheque date: only the cheque bills not cancelled are cheques to remind of.</summary>
+        [Fact]
+        public void RemindersListTheChequesOfChequeBillsNotCancelled()
+        {
+            ReportData.Ready();
+            foreach (var b in new[] { "REM2|Credit|Invoice", "REM3|Cheque|Invoice", "REM4|Cheque|CANCEL" })
+            {
+                var p = b.Split('|');
+                ReportData.Row("tSale", "CompId", "COID1001", "SalSno", 92, "SalSaleType", p[2], "SalPayType", p[1], "SalInvoiceNo", p[0], "SalInvoiceDate", DateTime.Today,
+                    "SalDueDate", new DateTime(1900, 1, 1), "SalLdgCode", "LDG40001", "SalGrandTotal", 500, "SalChequeNo", "C" + p[0], "SalChequeDate", DateTime.Today, "SalServiceDueOn", new DateTime(1900, 1, 1), "SalSeries", "Sale");
+            }
+            var f = Open<frmReminder>();
+            try
+            {
+                var rows = Screen.Grid(f, "dgvReminder").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).Where(r => r.StartsWith("Cheque")).ToList();
+                Assert.Equal(new[] { "Cheque CREM3 of REM3 - ACME TRADERS" }, rows);
+            }
+            finally { f.Close(); }
+        }
+
         [Fact]
         public void AboutShowsTheProductAndTheLicenceState()
         {
