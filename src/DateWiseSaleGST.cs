@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public DateWiseSaleGST()
 		{
+            Database.Tables[0].Name = "rDateWiseSale"; // the table the layout reads (the date wise sale screens fill it)
 		}
 		#endregion
 

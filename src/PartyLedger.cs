@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public PartyLedger()
 		{
+            Database.Tables[0].Name = "rParLedg"; // the table the layout reads (frmPartyLedgerIntrest fills it)
 		}
 		#endregion
 

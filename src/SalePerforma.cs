@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public SalePerforma()
 		{
+            Database.Tables[0].Name = "V_SaleRepPerf"; // the view the layout reads
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repCashBankLedger()
 		{
+            Database.Tables[0].Name = "rCashLedg"; // the table the layout reads (frmCashBankLedger fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repDateWisePurchaseGST()
 		{
+            Database.Tables[0].Name = "rDateWisePurchase"; // the table the layout reads (frmDateWisePurchase fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repDayBook()
 		{
+            Database.Tables[0].Name = "rDayBook"; // the table the layout reads (frmDayBook fills it)
 		}
 		#endregion
 

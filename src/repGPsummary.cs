@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repGPsummary()
 		{
+            Database.Tables[0].Name = "rGPsummary"; // the table the layout reads (frmGrossProfit fills it)
 		}
 		#endregion
 

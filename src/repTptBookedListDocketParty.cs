@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptBookedListDocketParty()
 		{
+            Database.Tables[0].Name = "rTptBookedList"; // the table the layout reads (frmTptBookedList fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptBookedListDocketVehicle()
 		{
+            Database.Tables[0].Name = "rTptBookedList"; // the table the layout reads (frmTptBookedList fills it)
 		}
 		#endregion
 

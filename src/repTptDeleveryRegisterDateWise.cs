@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptDeleveryRegisterDateWise()
 		{
+            Database.Tables[0].Name = "rTptBookedList"; // the table the layout reads (frmTptBookedListDelivery fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTptPending()
 		{
+            Database.Tables[0].Name = "rTptPendingDelivery"; // the table the layout reads (frmTptBookedList fills it)
 		}
 		#endregion
 

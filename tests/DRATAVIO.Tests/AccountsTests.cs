@@ -370,6 +370,8 @@ namespace DRATAVIO.Tests
             var g = (DataGridView)C(f, "dgvDetail");
             Assert.Equal(new[] { "RC501", "GOPAL STORES", "Receipt", "0", "500.00", "500.00  Cr" }, Row(g, 0, 1, 2, 3, 4, 5, 6));
             Assert.Equal(new[] { "0", "500" }, Row(g, 1, 4, 5));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "RC501|GOPAL STORES|500.00" }, Screen.ViewerRows().Select(r => r["DbBillNo"] + "|" + r["DbLedger"] + "|" + r["DbCredit"]));
             f.Close();
         }
 

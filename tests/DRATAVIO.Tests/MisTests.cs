@@ -23,6 +23,18 @@ namespace DRATAVIO.Tests
         static readonly DateTime Today = DateTime.Today;
 
         [Fact]
+        public void GrossProfitSummaryListsTheRangesProductsAndPrintsThem()
+        {
+            var f = Open<frmGrossProfit>();
+            Range(f, ReportData.Day1, ReportData.Day2);
+            Set(f, "chbSummary", true);
+            Call(f, "SHOW");
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "RUNNER", "SANDAL" }, ViewerRows().Select(r => r["gpCol1"].ToString()).OrderBy(p => p));
+            f.Close();
+        }
+
+        [Fact]
         public void GrossProfitBillWiseShowsSaleCostAndMargin()
         {
             SaleData.Ready();

@@ -155,5 +155,41 @@ namespace DRATAVIO.Tests
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.Equal("PO-2", r["PoOrderNo"].ToString()));
         }
+
+        static bool Shows(Form f)
+        {
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            bool any = Rows(f).Length > 0;
+            f.Close();
+            return any;
+        }
+
+        /// <summary>
+        /// The prints whose callers leave their rows in a report table and set no formula: each
+        /// shows those rows (the party ledger's viewer too), as the proforma's preview shows the
+        /// view its layout reads when no formula is set.
+        /// </summary>
+        [Fact]
+        public void ReportTablePrints_ShowTheRowsTheirCallersLeft()
+        {
+            Database.Ready();
+            var empty = new System.Collections.Generic.List<string>();
+            foreach (var p in new[] { "CashBankLedger|rCashLedg", "DateWiseSaleTin|rDateWiseSale",
+                "DateWisePurchaseTin|rDateWisePurchase", "DateWisePurchaseGST|rDateWisePurchase", "TptDeliveryRegister|rTptBookedList", "TptBookedListDocket|rTptBookedList",
+                "TptBookedListDocketParty|rTptBookedList", "TptBookedListDocketBroker|rTptBookedList", "TptBookedListDocketVehicle|rTptBookedList",
+                "TptPendingDelivery|rTptPendingDelivery", "TptPendingDeliveryDocket|rTptPendingDelivery", "PartyLedger|rParLedg" })
+            {
+                var n = p.Split('|');
+                ReportData.Row(n[1], "CompId", "COID1001");
+                GeneralClass.RepVoucName = n[0];
+                if (!Shows(n[0] == "PartyLedger" ? (Form)new RptPartyLedger() : new RptMasters())) empty.Add(n[0]);
+            }
+            // a proforma's preview when the print details are not asked for: a PROD company's sets no formula
+            ReportData.Row("tSalePerf", "CompId", "COID1001", "SalpInvoiceNo", "PI-1");
+            ReportData.Row("tSalePerfDetail", "CompId", "COID1001", "SalpInvoiceNo", "PI-1");
+            GeneralClass.RepSaleInvoiceType = "P1"; GeneralClass.AskPrintDetailReqrd = "False"; GeneralClass.CompTaxType = "PROD";
+            if (!Shows(new RptSale())) empty.Add("P1");
+            Assert.Empty(empty);
+        }
     }
 }

@@ -232,6 +232,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void DateWiseSaleListsTheRangesBillsAndPrintsThem()
+        {
+            var f = Open<frmDateWiseSale>();
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal("2", C(f, "txtNoOfBills").Text);
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "S1", "S2" }, ViewerRows().Select(r => r["SalInvoiceNo"].ToString()).OrderBy(x => x));
+            f.Close();
+        }
+
+        [Fact]
         public void BillWiseProductsWithRemarksListsTheRangesSaleLines()
         {
             var f = Open<frmSaleBillWiseProductRemarks>();
