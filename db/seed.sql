@@ -31,3 +31,45 @@ INSERT INTO mCtrlTrans3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 -- the store the settings name as the default store for replacements (DefaultStoreCodeForReplacement
 -- defaults to STOR1001) and the stock valuation of the balance sheet reads
 INSERT INTO mStore (StorCode, DcStore, Store, StorType, StorRetailer) VALUES ('STOR1001', '', 'STORE', 'Godown', 'N');
+
+-- The standard account groups, all under MAIN GROUPS (the balance sheet starts there). The
+-- program reads some by code: the settings offer cash-sale ledgers under ACG10006, card and Paytm
+-- ledgers under ACG10005, the duties and tax adjustment ledger under ACG10014, transport booking
+-- sales ledgers under ACG10019 and transport purchase ledgers under ACG10020; the balance sheet
+-- shows the closing stock's value in place of ACG10009's ledgers. The others it finds by name.
+-- Every company reads the same groups.
+INSERT INTO mAcGroup (CompId, AcgCode, GroupName, UnderGroup) VALUES
+    ('COID1001', 'ACG10001', 'SUNDRY DEBTORS', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10002', 'SUNDRY CREDITORS', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10003', 'SUNDRY CREDITORS (FIELD STAFF)', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10004', 'CURRENT ACCOUNT', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10005', 'BANK ACCOUNTS', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10006', 'CASH-IN-HAND', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10007', 'BANK OD A/C', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10008', 'CAPITAL ACCOUNT', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10009', 'STOCK-IN-HAND', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10010', 'SECURED LOANS', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10011', 'UNSECURED LOANS', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10012', 'REVENUE', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10013', 'PROFIT & LOSS A/C', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10014', 'DUTIES & TAXES', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10015', 'DIRECT INCOME', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10016', 'INDIRECT INCOME', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10017', 'DIRECT EXPENSE', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10018', 'INDIRECT EXPENSE', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10019', 'SALES', 'MAIN GROUPS'),
+    ('COID1001', 'ACG10020', 'PURCHASE', 'MAIN GROUPS');
+
+-- The ledgers the settings name by default (mCtrl's CashSaleLedgerCode, CardSaleLedgerCode and
+-- PaytmSaleLedgerCode LDG10001, RoundOffLedgerCode LDG09998, DiscountLedgerCode LDG09999): cash
+-- under CASH-IN-HAND, round off and discount under INDIRECT EXPENSE, which the settings' round-off
+-- and discount pickers list. The ledger list shows codes from LDG10001 up, so the two below it
+-- stay the program's own.
+INSERT INTO mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceType) VALUES
+    ('COID1001', 'LDG10001', 'Cash', 'Cash', 'ACG10006', 'STT10001', 'Dr'),
+    ('COID1001', 'LDG09998', 'ROUND OFF A/C', 'ROUND OFF A/C', 'ACG10018', 'STT10001', 'Dr'),
+    ('COID1001', 'LDG09999', 'DISCOUNT A/C', 'DISCOUNT A/C', 'ACG10018', 'STT10001', 'Dr');
+
+-- The excise head at nil rate that the bill screens select on every line (a GST company's menu
+-- hides the excise master, so none can be made there).
+INSERT INTO mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer) VALUES ('COID1001', 'EXC10001', 'NIL', 0, 0);

@@ -117,6 +117,10 @@ namespace DRATAVIO
                 string max = GeneralClass.FindCode(" Select right(max(FinCode),5) from mFinYear ", "mFinYear");
                 string fnYr = "FNY" + (max == "" ? 10001 : Convert.ToInt32(max) + 1);
                 DateTime from = dtpYearFrom.Value.Date, to = dtpYearTo.Value.Date;
+                // its own cash, round off and discount ledgers (the settings read them by company) and nil excise head (so does the product master)
+                int ldg = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(LdgCode),5) from mLedger ", "mLedger"));
+                string cash = "LDG" + (ldg + 1), roundOff = "LDG" + (ldg + 2), discount = "LDG" + (ldg + 3);
+                int exc = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(ExcCode),5) from mExcise ", "mExcise"));
                 object[] values = new object[] { comp, "TRIAL" };
                 Array.Resize(ref values, 2 + Columns.Length);
                 Values().CopyTo(values, 2);
@@ -124,7 +128,11 @@ namespace DRATAVIO
                 tr = GeneralClass.con.BeginTransaction();
                 Execute(tr, " Insert into Company (CompID, cCLNO, " + string.Join(", ", Columns) + ") values (?, ?" + new string(',', Columns.Length).Replace(",", ", ?") + ") ", values);
                 Execute(tr, " Insert into mFinYear (CompID, FinCode, FinYearName, StartDate, EndDate) values (?, ?, ?, ?, ?) ", comp, fnYr, from.Year + "-" + to.Year, from, to);
-                Execute(tr, " Insert into mCtrl (CompID, FnYrCode, DataFreezUpto, BankFreezUpto) values (?, ?, ?, ?) ", comp, fnYr, from.AddDays(-1), from.AddDays(-1));
+                Execute(tr, " Insert into mCtrl (CompID, FnYrCode, DataFreezUpto, BankFreezUpto, CashSaleLedgerCode, CardSaleLedgerCode, PaytmSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode) values (?, ?, ?, ?, ?, ?, ?, ?, ?) ",
+                    comp, fnYr, from.AddDays(-1), from.AddDays(-1), cash, cash, cash, roundOff, discount);
+                foreach (string[] l in new[] { new[] { cash, "Cash", "ACG10006" }, new[] { roundOff, "ROUND OFF A/C", "ACG10018" }, new[] { discount, "DISCOUNT A/C", "ACG10018" } })
+                    Execute(tr, " Insert into mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceType) values (?, ?, ?, ?, ?, ?, 'Dr') ", comp, l[0], l[1], l[1], l[2], StateCode());
+                Execute(tr, " Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer) values (?, ?, 'NIL', 0, 0) ", comp, "EXC" + (exc + 1));
                 Execute(tr, " Insert into mCtrlOther (CompId, FnYrCode, TaxSystem, TaxPattern, SmsSenderID, SmsMsgStart, SmsMsgEnd) values (?, ?, ?, ?, '', '', '') ", comp, fnYr, cbTaxType.Text, cbTaxPattern.Text);
                 foreach (string table in new[] { "mCtrlOther2", "mCtrlOther3", "mCtrlTrans", "mCtrlTrans2", "mCtrlTrans3" })
                     Execute(tr, " Insert into " + table + " (CompId, FnYrCode) values (?, ?) ", comp, fnYr);

@@ -23,7 +23,7 @@ namespace DRATAVIO.Tests
         static int seeded = -1;
 
         /// <summary>
-        /// Beside the books of AccountsTests: a bank, tax, creditor and expense group; a debtor and a
+        /// Beside the books of AccountsTests: the seed's bank group under CURRENT ASSETS; a debtor and a
         /// supplier kept bill by bill, two banks, the GST ledgers of a tax master and the Duties &amp;
         /// Tax Adjustment ledger, an expense; the receipt, payment, contra and journal series.
         /// </summary>
@@ -35,13 +35,9 @@ namespace DRATAVIO.Tests
             GeneralClass.AskPrintDetailReqrd = "False";
             if (seeded == Database.Made) return;
             seeded = Database.Made;
-            foreach (var g in new[] { "ACG27001|BANK ACCOUNTS|CURRENT ASSETS", "ACG27002|DUTIES & TAXES|MAIN GROUPS", "ACG27003|SUNDRY CREDITORS|MAIN GROUPS", "ACG27004|INDIRECT EXPENSE|MAIN GROUPS" })
-            {
-                var p = g.Split('|');
-                Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
-            }
-            foreach (var l in new[] { "LDG70001|SHREE TRADERS|ACG20001|Bill By Bill", "LDG70002|HDFC BANK|ACG27001|Balance Only", "LDG70003|CGST|ACG27002|Balance Only",
-                "LDG70004|SGST|ACG27002|Balance Only", "LDG70005|GST ADJUSTMENT|ACG27002|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG27003|Bill By Bill", "LDG70007|OFFICE RENT|ACG27004|Balance Only", "LDG70008|SBI CURRENT|ACG27001|Balance Only" })
+            Sql("Update mAcGroup Set UnderGroup='CURRENT ASSETS' Where AcgCode='ACG10005'");
+            foreach (var l in new[] { "LDG70001|SHREE TRADERS|ACG10001|Bill By Bill", "LDG70002|HDFC BANK|ACG10005|Balance Only", "LDG70003|CGST|ACG10014|Balance Only",
+                "LDG70004|SGST|ACG10014|Balance Only", "LDG70005|GST ADJUSTMENT|ACG10014|Balance Only", "LDG70006|RAVI SUPPLIERS|ACG10002|Bill By Bill", "LDG70007|OFFICE RENT|ACG10018|Balance Only", "LDG70008|SBI CURRENT|ACG10005|Balance Only" })
             {
                 var p = l.Split('|');
                 Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 'STT10001')");
@@ -142,15 +138,15 @@ namespace DRATAVIO.Tests
             GeneralClass.InsUpDeleCall("Update mLedger Set Pan='ABCDE1234F' Where LdgCode='LDG50001'");
             Set(f, "cbGroup", "CURRENT ASSETS"); Set(f, "dtpBillsFrom", AccountsTests.May1); Set(f, "dtpBillsTo", AccountsTests.May31);
             Call(f, "SHOW");
-            Assert.Equal(new[] { "CASH|0.00 Dr|500.00|0.00|500.00 Dr", "GOPAL STORES|100.00 Dr|1180.00|1090.00|190.00 Dr" }, Rows(Grid(f, "dgvDetail"), 1, 3, 4, 5, 6));
+            Assert.Equal(new[] { "Cash|0.00 Dr|500.00|0.00|500.00 Dr", "GOPAL STORES|100.00 Dr|1180.00|1090.00|190.00 Dr" }, Rows(Grid(f, "dgvDetail"), 1, 3, 4, 5, 6));
             Assert.Equal("690.00 Dr", C(f, "txtTotal").Text);
             Set(f, "cbPrintType", 1);
             Call(f, "PRINT");
             var rows = Screen.ViewerRows();
-            Assert.Equal(new[] { "CASH|", "GOPAL STORES|ABCDE1234F" }, rows.Select(r => r["Party"] + "|" + r["PanNo"]).ToArray());
+            Assert.Equal(new[] { "Cash|", "GOPAL STORES|ABCDE1234F" }, rows.Select(r => r["Party"] + "|" + r["PanNo"]).ToArray());
             Set(f, "cbPrintType", 0);
             Call(f, "PRINT");
-            Assert.Equal(new[] { "CASH|500.00 Dr", "GOPAL STORES|190.00 Dr" }, Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Balance"]).ToArray());
+            Assert.Equal(new[] { "Cash|500.00 Dr", "GOPAL STORES|190.00 Dr" }, Screen.ViewerRows().Select(r => r["Party"] + "|" + r["Balance"]).ToArray());
             f.Close();
         }
 
@@ -256,7 +252,7 @@ namespace DRATAVIO.Tests
             Grid(f, "dgvBills").Rows[1].Cells[6].Value = "600";
             Call(f, "SAVE");
             Assert.Equal("Select Cash / Bank Ledger", Dialogs.Shown.Last());
-            Set(f, "cbCashBank", "CASH");
+            Set(f, "cbCashBank", "Cash");
             Call(f, "SAVE");
             Assert.Equal("Received Amount More Than Bill Balance, Bill No. S802", Dialogs.Shown.Last());
             Assert.Equal(receipts, One("Select count(*) from vReceipt"));
@@ -268,7 +264,7 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmVoucherSingleEntry>();
             var day = new DateTime(2026, 8, 5);
-            Set(f, "dtpVoucherDate", day); Set(f, "cbCashBank", "CASH");
+            Set(f, "dtpVoucherDate", day); Set(f, "cbCashBank", "Cash");
             var e = Grid(f, "dgvEntry");
             e.Rows.Add("GOPAL STORES", "300", "", "bill 12 received");
             e.Rows.Add("OFFICE RENT", "", "2000", "rent for august");
@@ -278,7 +274,7 @@ namespace DRATAVIO.Tests
             Assert.Equal("Cr|LDG50001|300.00", One("Select concat_ws('|', RecType, RecLdgCode, RecAmount) from vReceipt Where RecNo='" + rec + "'"));
             string pay = One("Select PayNo from vPayment Where PayNarration='rent for august'");
             Assert.Equal("Dr|LDG70007|2000.00", One("Select concat_ws('|', PayType, PayLdgCode, PayAmount) from vPayment Where PayNo='" + pay + "'"));
-            Assert.Equal("2000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + pay + "' and PLLdgCode='LDG50002'"));
+            Assert.Equal("2000.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + pay + "' and PLLdgCode='LDG10001'"));
             var book = Grid(f, "dgvBook");
             Assert.Equal(new[] { "Receipt|" + rec + "|GOPAL STORES|300.00||bill 12 received", "Payment|" + pay + "|OFFICE RENT||2000.00|rent for august" }, Rows(book, 0, 1, 2, 3, 4, 5));
             // the books' cash receipt of 500 in May, then the day's 300 in and 2000 out
@@ -306,7 +302,7 @@ namespace DRATAVIO.Tests
         public void SingleEntryRefusesALineWithoutAnAmountAndAPaymentBeyondTheCash()
         {
             var f = Open<frmVoucherSingleEntry>();
-            Set(f, "dtpVoucherDate", new DateTime(2026, 8, 6)); Set(f, "cbCashBank", "CASH");
+            Set(f, "dtpVoucherDate", new DateTime(2026, 8, 6)); Set(f, "cbCashBank", "Cash");
             var e = Grid(f, "dgvEntry");
             e.Rows.Add("OFFICE RENT", "", "", "");
             Call(f, "SAVE");
@@ -570,7 +566,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "2270.00", "2270.00" }, new[] { C(f, "txtTotalDr").Text, C(f, "txtTotalCr").Text });
             Set(f, "cbType", 3);
             Call(f, "SHOW");
-            Assert.Equal(new[] { "CASH|500.00|0.00", "GOPAL STORES|1180.00|1090.00", "PURCHASE A/C|590.00|0.00", "SALES A/C|0.00|1180.00" }, Rows(g, 3, 4, 5));
+            Assert.Equal(new[] { "Cash|500.00|0.00", "GOPAL STORES|1180.00|1090.00", "PURCHASE A/C|590.00|0.00", "SALES A/C|0.00|1180.00" }, Rows(g, 3, 4, 5));
             Set(f, "cbType", 4);
             Call(f, "SHOW");
             Assert.Equal(new[] { "Docket Recd Bill|TB-1|GOPAL STORES|2500.00" }, Rows(g, 0, 1, 3, 4));

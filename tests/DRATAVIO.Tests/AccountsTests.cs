@@ -74,12 +74,8 @@ namespace DRATAVIO.Tests
             Database.Ready();
             if (dataMade == Database.Made) return;
             dataMade = Database.Made;
-            foreach (var g in new[] { "AG101|SUNDRY DEBTORS|", "AG102|Duties & Taxes|", "AG103|Sales|", "AG104|INDIRECT INCOMES|" })
-            {
-                var p = g.Split('|');
-                Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
-            }
-            foreach (var l in new[] { "LDG10101|RAM STORES|AG101|Bill By Bill", "LDG10102|SGST OUTPUT|AG102|On Account", "LDG10103|CGST OUTPUT|AG102|On Account", "LDG10104|IGST OUTPUT|AG102|On Account", "LDG10105|SALES GST|AG103|On Account", "LDG10106|INTREST A/C|AG104|On Account", "LDG10107|GOPAL AGENCIES|AG101|On Account" })
+            Sql("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'AG104', 'INDIRECT INCOMES', '')");
+            foreach (var l in new[] { "LDG10101|RAM STORES|ACG10001|Bill By Bill", "LDG10102|SGST OUTPUT|ACG10014|On Account", "LDG10103|CGST OUTPUT|ACG10014|On Account", "LDG10104|IGST OUTPUT|ACG10014|On Account", "LDG10105|SALES GST|ACG10019|On Account", "LDG10106|INTREST A/C|AG104|On Account", "LDG10107|GOPAL AGENCIES|ACG10001|On Account" })
             {
                 var p = l.Split('|');
                 Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, InterestPer, CrDaysForInt) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '" + p[3] + "', 18, '0')");
@@ -242,7 +238,6 @@ namespace DRATAVIO.Tests
         public void LedgerAccountIsCreatedListedAndDeleted()
         {
             var f = Open<frmLedger>();
-            GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG10001', 'SUNDRY DEBTORS', 'CURRENT ASSETS')");
             Call(f, "RefreshForm");
             Call(f, "fillAcGroup");
             Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
@@ -296,14 +291,14 @@ namespace DRATAVIO.Tests
         internal static void Books()
         {
             Database.Ready();
+            // the valuation a login's settings give, by which the balance sheet values the seed's STOCK-IN-HAND group
+            GeneralClass.DefaultStockValuationReqrd = "AVERAGE"; GeneralClass.DefaultStockValuationRateOn = "Cost";
             if (booksMade == Database.Made) return;
             booksMade = Database.Made;
-            foreach (var g in new[] { "ACG20001|SUNDRY DEBTORS|CURRENT ASSETS", "ACG20002|CASH-IN-HAND|CURRENT ASSETS", "ACG20003|SALES|REVENUE", "ACG20004|PURCHASE|REVENUE", "ACG20005|CURRENT ASSETS|MAIN GROUPS" })
-            {
-                var p = g.Split('|');
-                GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "')");
-            }
-            foreach (var l in new[] { "LDG50001|GOPAL STORES|ACG20001", "LDG50002|CASH|ACG20002", "LDG50003|SALES A/C|ACG20003", "LDG50004|PURCHASE A/C|ACG20004" })
+            // the seed's debtors and cash groups (and its Cash ledger LDG10001) under a group of the test's
+            GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG20005', 'CURRENT ASSETS', 'MAIN GROUPS')");
+            GeneralClass.InsUpDeleCall("Update mAcGroup Set UnderGroup='CURRENT ASSETS' Where AcgCode IN ('ACG10001', 'ACG10006')");
+            foreach (var l in new[] { "LDG50001|GOPAL STORES|ACG10001", "LDG50003|SALES A/C|ACG10019", "LDG50004|PURCHASE A/C|ACG10020" })
             {
                 var p = l.Split('|');
                 GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, SttCode) values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', 'STT10001')");
@@ -312,12 +307,12 @@ namespace DRATAVIO.Tests
                 "Opening|LDG50001|OP|OP|2026-04-01|0|0|0|100",
                 "Sale|LDG50001|S501|S501|2026-05-10|0|1180|0|0", "Sale|LDG50003|S501|S501|2026-05-10|0|0|1180|0",
                 "Purchase|LDG50001|B88|P501|2026-05-11|590|0|0|0", "Purchase|LDG50004|B88|P501|2026-05-11|0|0|0|590",
-                "Receipt|LDG50001|RC501|RC501|2026-05-12|0|0|500|0", "Receipt|LDG50002|RC501|RC501|2026-05-12|0|0|0|500" })
+                "Receipt|LDG50001|RC501|RC501|2026-05-12|0|0|500|0", "Receipt|LDG10001|RC501|RC501|2026-05-12|0|0|0|500" })
             {
                 var p = r.Split('|');
                 GeneralClass.InsUpDeleCall("Insert into tPartyLedger values ('COID1001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', '0', '" + p[3] + "', '" + p[4] + "', " + p[5] + ", " + p[6] + ", " + p[7] + ", " + p[8] + ", 'FNY10001')");
             }
-            GeneralClass.InsUpDeleCall("Insert into vReceipt (CompId, RecSno, RecNo, RecDate, RecType, RecLdgCode, RecAmount, RecNarration, RecChNo) values ('COID1001', 1, 'RC501', '2026-05-12', 'Dr', 'LDG50002', 500, 'CASH RECEIVED', ''), ('COID1001', 2, 'RC501', '2026-05-12', 'Cr', 'LDG50001', 500, 'CASH RECEIVED', '')");
+            GeneralClass.InsUpDeleCall("Insert into vReceipt (CompId, RecSno, RecNo, RecDate, RecType, RecLdgCode, RecAmount, RecNarration, RecChNo) values ('COID1001', 1, 'RC501', '2026-05-12', 'Dr', 'LDG10001', 500, 'CASH RECEIVED', ''), ('COID1001', 2, 'RC501', '2026-05-12', 'Cr', 'LDG50001', 500, 'CASH RECEIVED', '')");
             GeneralClass.InsUpDeleCall("Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurGrandTotal) values ('COID1001', 1, 'P501', '2026-05-11', 'B88', '2026-05-09', 'LDG50001', 590)");
         }
 
@@ -351,7 +346,7 @@ namespace DRATAVIO.Tests
         {
             Books();
             var f = Open<frmCashBankLedger>();
-            Set(f, "cb_PartyName", "CASH"); Set(f, "dtp_BillsFrom", May1); Set(f, "dtp_BillsTo", May31);
+            Set(f, "cb_PartyName", "Cash"); Set(f, "dtp_BillsFrom", May1); Set(f, "dtp_BillsTo", May31);
             Call(f, "SHOW");
             var g = (DataGridView)C(f, "dgvDetail");
             Assert.Empty(Dialogs.Shown);
@@ -404,13 +399,14 @@ namespace DRATAVIO.Tests
             AccountsTests.Set(f, "dtpBillsFrom", AccountsTests.May1); AccountsTests.Set(f, "dtpBillsTo", AccountsTests.May31);
             Dialogs.Answer(() => AccountsTests.Set(f, "cbFormatType", 0));
             var g = (DataGridView)AccountsTests.C(f, "dgvDetail");
-            // debtors 100 + 1180 - 590 - 500 and cash 500, carried from the year's start to 31 May
-            Assert.Equal(new[] { "CURRENT ASSETS", "0", "690.00" }, AccountsTests.Row(g, 0, 0, 1, 2));
-            Assert.Equal("No Profit / No Loss", AccountsTests.Row(g, 1, 0)[0]);
+            // debtors 100 + 1180 - 590 - 500 and cash 500, carried from the year's start to 31 May; the seed's other groups hold nothing
+            int r0 = g.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[0].Value, "CURRENT ASSETS")).Index;
+            Assert.Equal(new[] { "CURRENT ASSETS", "0", "690.00" }, AccountsTests.Row(g, r0, 0, 1, 2));
+            Assert.Equal("No Profit / No Loss", AccountsTests.Row(g, g.RowCount - 1, 0)[0]);
             Assert.Equal(new[] { "0", "690.00" }, new[] { "txtTotalDr", "txtTotalCr" }.Select(n => AccountsTests.C(f, n).Text));
 
-            g.CurrentCell = g.Rows[0].Cells[0];
-            AccountsTests.Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
+            g.CurrentCell = g.Rows[r0].Cells[0];
+            AccountsTests.Call(f, "dgvDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(0, r0));
             Assert.Equal(new[] { "SUNDRY DEBTORS|0|190.00", "CASH-IN-HAND|0|500.00" }, Enumerable.Range(0, g.RowCount).Select(r => string.Join("|", AccountsTests.Row(g, r, 0, 1, 2))));
             f.Close();
         }

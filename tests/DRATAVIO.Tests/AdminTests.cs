@@ -279,6 +279,8 @@ namespace DRATAVIO.Tests
                 Screen.Call(f, "SAVE");
                 Assert.Equal(new[] { "Are you sure to Save Company ?", "Company Saved" }, Dialogs.Shown);
                 Assert.Equal("TRIAL", One("Select cCLNO from Company Where CompID='" + code + "'"));
+                // its settings name its own cash ledger, which its settings screen lists under CASH-IN-HAND
+                Assert.Equal("Cash|ACG10006", One("Select Party + '|' + AcgCode from mLedger Join mCtrl on LdgCode=CashSaleLedgerCode and mLedger.CompID=mCtrl.CompID Where mCtrl.CompID='" + code + "'"));
                 Assert.Contains("BRANCH2", GeneralClass.SelectionQuery(" Select cName +' - '+ cShortName as Name, cName, cShortName, CompId  from Company Order by cSno ").Rows.Cast<DataRow>().Select(r => r["cShortName"].ToString()));
 
                 Pick(f, "dgv1", 0, code);

@@ -28,14 +28,13 @@ namespace DRATAVIO.Tests
             made = true;
             Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SI', 'Sale Invoice', 'C-', '', 4, 1, 'C-0001', 'FNY10001')");
             Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAXC1', 'Sales', 'VAT 5%', 5, 'L002', 'L003')");
-            Sql("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001', 'EXC1', 'NIL', 0)");
             Sql("Insert into mStore (StorCode, Store) values ('01', 'MAIN')");
             Sql("Insert into mLedger (CompID, LdgCode, Party, BalanceType) values ('COID1001', 'LDGC0001', 'Cash Sale', 'On Account')");
             Sql("Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNTC1', 'PCS')");
             foreach (var p in new[] { "PRC1|Tea Cup|10", "PRC2|Coffee Mug|25" })
             {
                 var a = p.Split('|');
-                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'UNTC1', 1, 1, 'N', " + a[2] + ", " + a[2] + ", 'TAXC1', 'Trade', 'Exclusive', 'EXC1', 'Trade', 'Exclusive')");
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', '" + a[0] + "', '" + a[1] + "', '1 PC', 'UNTC1', 1, 1, 'N', " + a[2] + ", " + a[2] + ", 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
             }
         }
 
@@ -102,7 +101,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
             Call(f, "SAVE");
             Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
-            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalTaxCode='TAXC1' and SalExcCode='EXC1'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalTaxCode='TAXC1' and SalExcCode='EXC10001'"));
             Assert.Equal("47.00", One("Select SalGrandTotal from tSale Where SalInvoiceNo='" + no + "'"));   // 45 + 5% tax, auto-rounded
             Assert.Equal("45.00|2.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "' and SalTaxCode='TAXC1'"));
 
@@ -221,7 +220,7 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
             Assert.Equal("TAXC1|45.00|2.25|FNY10001", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax, '|', FnYrCode) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
-            Assert.Equal("EXC1|45.00", One("Select Concat(SalExcCode, '|', SalExcAmount) from tExcSale Where SalExcInvoiceNo='" + no + "'"));
+            Assert.Equal("EXC10001|45.00", One("Select Concat(SalExcCode, '|', SalExcAmount) from tExcSale Where SalExcInvoiceNo='" + no + "'"));
         }
 
         [Fact]
@@ -238,7 +237,7 @@ namespace DRATAVIO.Tests
             }
             Call(f, "SAVE");
             Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
-            Assert.Equal("TAXC1|EXC1|20.00|1.00,TAXC1|EXC1|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("TAXC1|EXC10001|20.00|1.00,TAXC1|EXC10001|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
             Assert.Equal("TAXC1|45.00|2.25", One("Select group_concat(Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax)) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
         }
 
@@ -249,7 +248,7 @@ namespace DRATAVIO.Tests
             {
                 Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
                 Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
-                Sql("Update mExcise set ExcisePer=0 Where ExcCode='EXC1'");
+                Sql("Update mExcise set ExcisePer=0 Where ExcCode='EXC10001'");
                 Sql("Insert into tKot (KotNo, KotTableNo) values ('K2', 'T2')");
                 Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K2', 'COID1001', 'PRC1', 2, 10), ('K2', 'COID1001', 'PRC2', 1, 25)");
             });
@@ -260,7 +259,7 @@ namespace DRATAVIO.Tests
             string no = C(f, "txtInvoice").Text;
             Call(f, "SAVE");
             Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
-            Assert.Equal("TAXC1|EXC1|20.00|1.00,TAXC1|EXC1|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("TAXC1|EXC10001|20.00|1.00,TAXC1|EXC10001|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
             Assert.Equal("TAXC1|45.00|2.25", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
         }
 

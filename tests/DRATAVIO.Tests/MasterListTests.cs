@@ -165,7 +165,9 @@ namespace DRATAVIO.Tests
         {
             var g = Open<frmAcGroup>();
             Save(g, "CURRENT ASSETS");
-            Save(g, "SUNDRY DEBTORS", "cbUnderGroup", "CURRENT ASSETS");
+            OpenRow(g, "SUNDRY DEBTORS");
+            C(g, "cbUnderGroup").Text = "CURRENT ASSETS";
+            Call(g, "MODIFY");
             string old = Save(g, "OLD DEBTORS", "cbUnderGroup", "SUNDRY DEBTORS");
             Assert.Equal("MAIN GROUPS", One("Select UnderGroup from mAcGroup Where GroupName='CURRENT ASSETS'"));
             Assert.Subset(new System.Collections.Generic.HashSet<string>(Listed(typeof(frmLedger), "fillAcGroup", "cbUnderGrp")),
@@ -208,11 +210,10 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmTaxExcise>();
             foreach (string sql in new[] {
-                "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG95201', 'DUTIES & TAXES', 'MAIN GROUPS')",
                 "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG95202', 'CENTRAL EXCISE', 'DUTIES & TAXES')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95201', 'EXCISE PAYABLE', 'ACG95202')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95202', 'CESS PAYABLE', 'ACG95202')",
-                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95203', 'HE CESS PAYABLE', 'ACG95201')" })
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95203', 'HE CESS PAYABLE', 'ACG10014')" })
                 GeneralClass.InsUpDeleCall(sql);
             Call(f, "RefreshForm");
             C(f, "txtName").Text = "EXCISE 12%";

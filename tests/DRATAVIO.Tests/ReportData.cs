@@ -36,7 +36,6 @@ namespace DRATAVIO.Tests
             done = Database.Made;
             Row("mStore", "StorCode", "STR10001", "Store", "MAIN STORE");
             Row("mState", "SttCode", "STT10002", "State", "Delhi", "CntCode", "CNT10001", "SttNo", 7);
-            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10002", "GroupName", "SUNDRY CREDITORS", "UnderGroup", "CURRENT LIABILITIES");
             Row("mArea", "AreCode", "ARE10001", "Area", "NORTH");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40001", "Party", "ACME TRADERS", "AcgCode", "ACG10002", "SttCode", "STT10001", "Tin", "TIN1", "GSTNo", "27AAAAA0000A1Z5", "Area", "NORTH", "CODQtrPer", 1);
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40002", "Party", "DELHI DEPOT", "SttCode", "STT10002", "Tin", "TIN2", "GSTNo", "07BBBBB0000B1Z5", "Area", "NORTH");

@@ -32,7 +32,6 @@ namespace DRATAVIO.Tests
         static void Documents()
         {
             // DELHI DEPOT is a customer (its ledger's group), and the sale order screen gave SO1 its rate.
-            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10001", "GroupName", "SUNDRY DEBTORS", "UnderGroup", "CURRENT ASSETS");
             GeneralClass.InsUpDeleCall("Update mLedger set AcgCode='ACG10001' Where LdgCode='LDG40002'");
             GeneralClass.InsUpDeleCall("Update tSaleOrderDetail set SoRate=100, SoAmount=1000 Where SoOrderNo='SO1'");
             // SO2: 5 ordered and billed in full.
@@ -54,7 +53,6 @@ namespace DRATAVIO.Tests
             // serial SN-77 (the sale screen's fields).
             Row("mCompanyMkt", "CompID", "COID1001", "ComMktCode", "CMK30001", "CompanyMkt", "ACME PHARMA");
             GeneralClass.InsUpDeleCall("Update mProduct set CompMkt='CMK30001' Where PrdCode='PRD10001'");
-            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10003", "GroupName", "Sundry Creditors (Field Staff)", "UnderGroup", "CURRENT LIABILITIES");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40004", "Party", "RAVI", "AcgCode", "ACG10003", "SttCode", "STT10001");
             GeneralClass.InsUpDeleCall("Update tSale set SalMRCode='LDG40004' Where SalInvoiceNo='S1'");
             GeneralClass.InsUpDeleCall("Update tSale set SalCashPName='RAJ', SalCashMobile='9876543210' Where SalInvoiceNo='S2'");

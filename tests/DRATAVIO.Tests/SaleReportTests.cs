@@ -212,9 +212,8 @@ namespace DRATAVIO.Tests
         public void SalesRegisterShowsTheMonthsSalesAndPrints()
         {
             ReportData.Ready();
-            // the Sales accounts and what S1's sale amount posted to its tax's sales ledger (as frmSale writes it)
-            Row("mAcGroup", "CompId", "COID1001", "AcgCode", "ACG10009", "GroupName", "Sales", "UnderGroup", "PRIMARY");
-            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40009", "Party", "SALES GST 18%", "AcgCode", "ACG10009");
+            // a sales ledger under the seed's SALES group and what S1's sale amount posted to it (as frmSale writes it)
+            Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40009", "Party", "SALES GST 18%", "AcgCode", "ACG10019");
             Row("tPartyLedger", "CompId", "COID1001", "PLTranType", "Sale Amount", "PLLdgCode", "LDG40009", "PLInvoiceNo", "S1", "PLTranNo", "S1", "PLTranDate", Day1, "PLCredit", 1000, "FnYrCode", "FNY10001");
             var f = Open<frmSalesRegister>();
             Call(f, "SHOW");

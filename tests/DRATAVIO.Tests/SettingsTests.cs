@@ -199,6 +199,21 @@ namespace DRATAVIO.Tests
             again.Close();
         }
 
+        [Fact]
+        public void AFreshCompanysAccountsTabShowsAndSavesItsDefaultLedgers()
+        {
+            var f = Open<frmSettings>();
+            Assert.Empty(Dialogs.Shown);
+            var boxes = new[] { "cbCashSaleLedger", "cbRoundOffLedger", "cbDiscountLedger" };
+            Assert.Equal(new[] { "Cash", "ROUND OFF A/C", "DISCOUNT A/C" }, boxes.Select(n => C(f, n).Text));
+            Call(f, "btnAccSAVE_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "Updated" }, Dialogs.Shown);
+            Assert.Equal("LDG10001|LDG09998|LDG09999", One("Select concat_ws('|', CashSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode) from mCtrl Where CompID='COID1001' and FnYrCode='FNY10001'"));
+            var again = Open<frmSettings>();
+            Assert.Equal(new[] { "Cash", "ROUND OFF A/C", "DISCOUNT A/C" }, boxes.Select(n => C(again, n).Text));
+            again.Close();
+        }
+
         /// <summary>
         /// The year-end copy (Fin. Year tab, "1.Create New DB"): the next year's database, made as
         /// the README's script makes one, gets this year's masters.

@@ -216,7 +216,6 @@ namespace DRATAVIO.Tests
                 transferred = Database.Made;
                 GeneralClass.InsUpDeleCall("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER10001','Stock Issue','SI','',4,1)");
                 ReportData.Row("mTax", "CompId", "COID1001", "TaxCode", "TAX10009", "TaxType", "Sales", "TaxName", "GST 12% S", "TaxPer", 12);
-                ReportData.Row("mExcise", "CompId", "COID1001", "ExcCode", "EXC10001", "ExciseName", "NIL");
                 var issue = Open<frmStockIssue>();
                 GeneralClass.CompTaxType = "BILL";
                 Screen.Set(issue, "txtParty", "ACME TRADERS");

@@ -321,7 +321,8 @@ namespace DRATAVIO.Tests
         public void VehicleBooking_WithNoMasters_GivesItsMessages_AndClearsTheEntry()
         {
             var f = Open<frmTptVehBooking>();
-            Assert.Equal(new[] { "No Cash/Bank Master Available", "No Category Master Available", "No Unit Master Available" }, Dialogs.Shown);
+            // a fresh company has its cash ledger, but no category or unit
+            Assert.Equal(new[] { "No Category Master Available", "No Unit Master Available" }, Dialogs.Shown);
             Assert.Equal("VBK1000001", C<ComboBox>(f, "cbBookingNo").Text);
             Assert.False(C<TextBox>(f, "txtChequeNo").Visible);
             f.Close();
