@@ -13,10 +13,12 @@ namespace DRATAVIO
     public partial class frmLedger
     {
         /// <summary>
-        /// Called once at load before RefreshForm; its callers say nothing of what it sets.
+        /// Called once at load before RefreshForm: the lists of the masters the ledger picks from
+        /// (states, districts and places follow the country, state and district chosen).
         /// </summary>
         private void SettingsAtLoad()
         {
+            fillCountry(); fillBanks(); fillTransport(); fillMR(); fillRoute(); fillArea(); fillPinCodes(); fillHsnCodes();
         }
 
         /// <summary>
@@ -37,6 +39,7 @@ namespace DRATAVIO
                 t.Text = "";
             foreach (TextBox t in new TextBox[] { txtMobile, txtMobile2, txtCrLimit, txtCrDays, txtCrDaysForInt, txtIntPer, txtBillDiscPer, txtCreditBills, txtPPDBillPer, txtPPDQtrPer, txtQtdBillPer, txtQTDQtrPer, txtCODBillDays, txtCODQtrPer, txtSize, txtOpenAmt, txtChairPersonMobile, txtExecutiveMobile })
                 t.Text = "0";
+            cbStatus.Text = "Active";
             fillDtParties();
             fillGrid();
 
@@ -90,6 +93,7 @@ namespace DRATAVIO
 
         public void LIST()
         {
+            fillGrid();
         }
 
         public void SHOW()

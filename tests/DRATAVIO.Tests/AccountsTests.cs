@@ -249,13 +249,10 @@ namespace DRATAVIO.Tests
             Set(f, "cbParty", "SHYAM TRADERS");
             Set(f, "txtOpenAmt", "500"); Set(f, "cbBalAmtType", "Dr");
             string code = C(f, "txtCode").Text;
-            // Mono's ImageConverter turns an empty picture into the text "(none)", which the code's
-            // byte[] cast refuses, so both pictures are given a logo as a user would upload one.
-            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
-            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
-            Assert.Equal("SHYAM TRADERS", One("Select Party from mLedger Where LdgCode='" + code + "'"));
+            // no pictures given, none stored; the status a new ledger starts with
+            Assert.Equal("SHYAM TRADERS|0|0|Active", One("Select concat_ws('|', Party, length(LdgPhoto), length(LdgSignature), LdgStatus) from mLedger Join mLedger2 on mLedger.LdgCode=mLedger2.LdgCode Where mLedger.LdgCode='" + code + "'"));
             Assert.Equal("500.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
             var g = (DataGridView)C(f, "dataGridView1");
             Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "SHYAM TRADERS")));
@@ -266,6 +263,21 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to Delete ?", "Deleted" }, Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from mLedger Where LdgCode='" + code + "'"));
             f.Close();
+        }
+
+        [Fact]
+        public void LedgerListShowsTheLedgersSavedSinceItOpened()
+        {
+            var f = Open<frmLedger>();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party) values ('COID1001', 'LDG19931', 'LATER PARTY')");
+            try
+            {
+                var g = (DataGridView)C(f, "dataGridView1");
+                Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[0].Value, "LDG19931"));
+                Call(f, "LIST");
+                Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[0].Value, "LDG19931"));
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from mLedger Where LdgCode='LDG19931'"); f.Close(); }
         }
 
         [Fact]

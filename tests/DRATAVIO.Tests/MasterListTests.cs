@@ -161,6 +161,31 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TheLedgerOpensWithTheMastersListedAndSavesThePartysState()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mBanks (BnkCode, Bank) values ('BNK19901', 'CANARA BANK')");
+            GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG19901', 'DEBTORS 35', 'MAIN GROUPS')");
+            try
+            {
+                var l = Open<frmLedger>();
+                Assert.Equal(new[] { "CANARA BANK" }, Items(l, "cbBank"));
+                C(l, "cbCountry").Text = "India";
+                Call(l, "cbCountry_Leave", l, EventArgs.Empty);
+                C(l, "cbState").Text = "Maharashtra";
+                C(l, "cbUnderGrp").Text = "DEBTORS 35";
+                C(l, "cbParty").Text = "STATE PARTY";
+                Call(l, "SAVE");
+                Assert.Equal("CNT10001|STT10001", One("Select concat_ws('|', CntCode, SttCode) from mLedger Where Party='STATE PARTY'"));
+                l.Close();
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from mBanks Where BnkCode='BNK19901'");
+                GeneralClass.InsUpDeleCall("Delete from mAcGroup Where AcgCode='ACG19901'");
+            }
+        }
+
+        [Fact]
         public void AccountGroupsNestAndKeepTheNamesOtherScreensUse()
         {
             var g = Open<frmAcGroup>();
