@@ -196,7 +196,7 @@ namespace DRATAVIO
                     DataRow dr = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
                     if (Convert.ToBoolean(dr["OpSave"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
                 }
-                DataTable last = MisData.Query(" Select max(PrdCode) from mProduct Where CompId=? ", GeneralClass.CompID);
+                DataTable last = MisData.Query(" Select max(PrdCode) from mProduct ");
                 int next = last.Rows[0][0] is DBNull ? 100001 : Convert.ToInt32(last.Rows[0][0].ToString().Substring(3)) + 1;
                 tr = GeneralClass.con.BeginTransaction();
                 foreach (DataRow row in good)

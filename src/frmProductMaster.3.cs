@@ -118,7 +118,10 @@ namespace DRATAVIO
         public void SAVE()
         {
             if (StatusCheck) { MODIFY(); return; }
-            DataTable dt = SelectionQuery("Select max(PrdCode) from mProduct Where CompId=?", GeneralClass.CompID);
+            if (cbProduct.Text.Trim() == "") { MessageBox.Show("Please Enter Product Name", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+            // a product picked from the list (cbProduct_Leave's test) is one already saved
+            if (cbProduct.SelectedIndex >= 0) { MessageBox.Show("Product already exists", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning); return; }
+            DataTable dt = SelectionQuery("Select max(PrdCode) from mProduct");
             string last = dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
             string code = "PRD" + (last == "" ? 100001 : Convert.ToInt32(last.Substring(3)) + 1);
             object[] v = new object[] { GeneralClass.CompID, code }.Concat(ProductValues()).ToArray();
@@ -150,9 +153,9 @@ namespace DRATAVIO
             StatusCheck = false;
             foreach (Control c in this.Controls)
                 if (c is TextBox) c.Text = "";
-            cbProduct.Text = "";
             txtQtyInBox.Enabled = true; chkSerialReqrd.Enabled = true;
             fillDtProducts();
+            cbProduct.Text = null;
         }
 
         public void LIST() { txtSearch.Text = ""; fillGridBySearch(); dgv1.Visible = true; }

@@ -8,13 +8,17 @@ namespace DRATAVIO.Tests
 {
     /// <summary>
     /// Answers the dialogs a screen shows while a test drives it: a message box gets Yes to a
-    /// question (Mono's Yes button has no DialogResult, so it is found by its text) and OK
+    /// question (Mono's Yes button has no DialogResult, so it is found by its text; No to the one
+    /// named in No) and OK
     /// otherwise, and its text is kept in Shown; a Save As dialog gets the file name SaveAs (and
     /// Cancel when none is given).
     /// </summary>
     static class Dialogs
     {
         public static readonly List<string> Shown = new List<string>();
+
+        /// <summary>A question with this text is answered No.</summary>
+        public static string No;
 
         public static void Answer(Action a, string saveAs = null)
         {
@@ -43,7 +47,8 @@ namespace DRATAVIO.Tests
                 {
                     var fld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Shown.Add(fld != null ? fld.GetValue(f) as string : f.Text);
-                    f.DialogResult = buttons.Any(b => b.Text.Replace("&", "") == "Yes" || b.DialogResult == DialogResult.Yes) ? DialogResult.Yes : DialogResult.OK;
+                    bool yes = buttons.Any(b => b.Text.Replace("&", "") == "Yes" || b.DialogResult == DialogResult.Yes);
+                    f.DialogResult = !yes ? DialogResult.OK : Shown.Last() == No ? DialogResult.No : DialogResult.Yes;
                 }
                 else if (f.GetType().FullName.Contains("CommonDialog") && f.Text == "Save As")
                 {

@@ -414,7 +414,8 @@ namespace DRATAVIO.Tests
                 wb.SaveAs(file);
             }
             var f = Open<frmImportProducts>();
-            string next = "PRD" + (Convert.ToInt32(One("Select max(PrdCode) from mProduct Where CompId='COID1001'").Substring(3)) + 1);
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product) values ('COID1002', 'PRD99991', 'OTHER COMPANY PRODUCT')");
+            string next = "PRD99992";   // after the highest code of any company
             Set(f, "txtFile", file);
             Call(f, "SHOW");
             var read = ((DataTable)Grid(f, "dgvPreview").DataSource).Rows.Cast<DataRow>().Select(r => r["Product"] + ":" + r["Status"]);

@@ -143,6 +143,22 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CategoryWiseRates_LeaveAnotherCompanysProductAsItWas()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mCategory (CompId, CatCode, Category) values ('COID1002', 'CAT19901', 'MOTHER TINCTURES')");
+            string mine = PurchaseTests.AddProduct("ARNICA Q", "COID1002", "MOTHER TINCTURES"), other = PurchaseTests.AddProduct("ZINC SYRUP", "COID1003");
+            var f = Open<frmCategoryWiseRatesUpdateForHomeo>();
+            GeneralClass.CompID = "COID1002";
+            Set(f, "cbCategory", ((ComboBox)C(f, "cbCategory")).Items.IndexOf("MOTHER TINCTURES"));
+            Set(f, "cbRateOn", 1);
+            Set(f, "txtRate", "80");
+            Call(f, "btnSet_Click", null, EventArgs.Empty);
+            Call(f, "SAVE");
+            Assert.Equal("80.00|22.00", One("Select group_concat(SaleRate order by PrdCode separator '|') from mProduct Where PrdCode in ('" + mine + "', '" + other + "')"));
+            f.Close();
+        }
+
+        [Fact]
         public void StationWiseRates_GiveTheDocketItsRateFreightAndDeliveryDate()
         {
             GeneralClass.InsUpDeleCall("Insert into mDistrict (DstCode, SttCode, District) values ('DST70001', 'STT10001', 'NASIK')");

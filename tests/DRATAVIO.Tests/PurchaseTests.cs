@@ -43,10 +43,18 @@ namespace DRATAVIO.Tests
 
         static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
-        static string AddProduct(string name)
+        /// <summary>A name typed in the product box, which picks no product of its list.</summary>
+        static void TypeProduct(Form f, string name)
+        {
+            ((ComboBox)C(f, "cbProduct")).SelectedIndex = -1;
+            Set(f, "cbProduct", name);
+        }
+
+        internal static string AddProduct(string name, string company = "COID1001", string category = "")
         {
             var f = Open<frmProductMaster>();
-            Set(f, "cbProduct", name); Set(f, "txtPackSize", "10 TAB");
+            GeneralClass.CompID = company;
+            TypeProduct(f, name); Set(f, "txtPackSize", "10 TAB"); Set(f, "cbCategory", category);
             Set(f, "txtMRP", "25.50"); Set(f, "txtPurRate", "18"); Set(f, "txtSaleRate", "22");
             Call(f, "SAVE");
             Assert.Contains("Product Saved", Dialogs.Shown);
@@ -59,6 +67,37 @@ namespace DRATAVIO.Tests
         {
             string code = AddProduct("PARACETAMOL");
             Assert.Equal("25.50", One("Select MRP from mProduct Where PrdCode='" + code + "'"));
+        }
+
+        [Fact]
+        public void ProductsOfTwoCompaniesTakeCodesOneAfterTheOther()
+        {
+            string a = AddProduct("ZINC DROPS", "COID1002"), b = AddProduct("ZINC SYRUP", "COID1003");
+            Assert.Equal(Convert.ToInt32(a.Substring(3)) + 1, Convert.ToInt32(b.Substring(3)));
+        }
+
+        [Fact]
+        public void ProductMasterSavesNoEmptyNameNorASecondCopyOfAListedProduct()
+        {
+            AddProduct("DOLO");
+            int count = Convert.ToInt32(One("Select count(*) from mProduct"));
+            var f = Open<frmProductMaster>();
+            var cb = (ComboBox)C(f, "cbProduct");
+            Call(f, "RefreshForm");
+            Assert.Equal(-1, cb.SelectedIndex);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Please Enter Product Name" }, Dialogs.Shown);
+
+            // picked from the list: Modify? Yes opens it; asked again on leaving, No, then Save
+            cb.SelectedIndex = cb.Items.IndexOf("DOLO - 10 TAB");
+            Call(f, "cbProduct_Leave", cb, EventArgs.Empty);
+            Assert.Equal("DOLO", cb.Text);
+            Dialogs.No = "Are you sure you want to Modify?";
+            try { Call(f, "cbProduct_Leave", cb, EventArgs.Empty); } finally { Dialogs.No = null; }
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Product already exists" }, Dialogs.Shown);
+            Assert.Equal(count.ToString(), One("Select count(*) from mProduct"));
+            f.Close();
         }
 
         [Fact]
@@ -80,7 +119,7 @@ namespace DRATAVIO.Tests
             GeneralClass.SelectionQuery("Insert into mCategory (CompId, CatCode, Category) values ('COID1001','CAT71001','TONIC')");
             GeneralClass.SelectionQuery("Insert into mHsn (CompId, HsnCode, HsnName) values ('COID1001','HSN71001','3004')");
             var f = Open<frmProductMaster>();
-            Set(f, "cbProduct", "ORSL"); Set(f, "txtPackSize", "200 ML"); Set(f, "cbUnit1", "STRIP");
+            TypeProduct(f, "ORSL"); Set(f, "txtPackSize", "200 ML"); Set(f, "cbUnit1", "STRIP");
             Set(f, "cbCategory", "TONIC"); Set(f, "cbTax", "GST 12%"); Set(f, "cbHsnCodes", "3004"); Set(f, "txtRack", "R-12");
             Call(f, "SAVE");
             f.Close();
