@@ -120,7 +120,7 @@ namespace DRATAVIO
                     if (name == null || name.ToString().Trim() == "") break;
                     DataRow row = dtRead.NewRow();
                     foreach (string c in Columns)
-                        row[c] = at.ContainsKey(c) ? Convert.ToString(ws.Cells[r, at[c]].Value2, System.Globalization.CultureInfo.InvariantCulture).Trim() : "";
+                        row[c] = at.ContainsKey(c) ? Convert.ToString((object)ws.Cells[r, at[c]].Value2, System.Globalization.CultureInfo.InvariantCulture).Trim() : "";
                     row["Status"] = Check(row);
                     dtRead.Rows.Add(row);
                 }

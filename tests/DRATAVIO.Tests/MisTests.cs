@@ -406,11 +406,11 @@ namespace DRATAVIO.Tests
                     new object[] { "RUNNER", "PCS", "", "SHOES", "", "GST 18%", 100, 150, "" },           // already a product
                     new object[] { "FLIP FLOP", "BOX", "1", "SLIPPERS", "", "GST 5%", 40, 50, "" },     // no such unit
                     new object[] { "CANVAS", "PCS", "1", "SLIPPERS", "", "GST 99%", 40, 50, "" },       // no such tax
-                    new object[] { "SOCKS", "PCS", "3", "HOSIERY", "", "GST 5%", 60, 75, "" },
+                    new object[] { "SOCKS", "PCS", "3", "HOSIERY", null, "GST 5%", 60, 75, null },         // empty cells
                 };
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < rows[r].Length; c++)
-                        ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                        if (rows[r][c] != null) ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
                 wb.SaveAs(file);
             }
             var f = Open<frmImportProducts>();
