@@ -87,9 +87,9 @@ namespace DRATAVIO
         private void fillTax()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' Order by  TaxName desc");
+                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='GST' Order by  TaxName desc");
             else
-                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Sales' and CompId=? Order by  TaxName desc", GeneralClass.CompID);
+                dtTaxMasters = SelectionQuery(" Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST,  CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='GST' and CompId=? Order by  TaxName desc", GeneralClass.CompID);
             cbTax.Items.Clear();
             for (int i = 0; i < dtTaxMasters.Rows.Count; i++)
                 cbTax.Items.Add(dtTaxMasters.Rows[i]["TaxName"].ToString());

@@ -486,12 +486,12 @@ namespace DRATAVIO
             #region
           
                 // Rows are sorted by TaxName in descending order, and the combo keeps that order.
-                // dtTaxMasters keeps every purchase tax row, including those the filter below
+                // dtTaxMasters keeps every GST tax row, including those the filter below
                 // leaves out of the combo, so combo positions and table rows do not correspond.
                 if (GeneralClass.JointMastersReqrd == "False") SQL = " Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST, " +
-                     " CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Purchase' Order by TaxName desc";
+                     " CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='GST' Order by TaxName desc";
                 else SQL = " Select TaxName, TaxCode, TaxPer, Amount, Tax, TaxPerSgst as SGST, TaxPerCgst as CGST, TaxPerIgst as IGST, " +
-                    " CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='Purchase' and CompId='" + GeneralClass.CompID + "' Order by  TaxName desc";
+                    " CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode from mTax where TaxType='GST' and CompId='" + GeneralClass.CompID + "' Order by  TaxName desc";
 
                 dtTaxMasters = GeneralClass.SelectionQuery(SQL);
                 

@@ -49,7 +49,8 @@ namespace DRATAVIO.Tests
             savedBill = null;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER96001', 'Sale Invoice', 'TB/', '', 3, 1, 'TB/001', 'FNY10001')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'Sales', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
+                // the transport company's GST head, as Master › Tax Heads writes it (type GST)
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'GST', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', '96', 'TDS', 'TDS 2%', 2, 'LDG96020', 'LDG96021')",
                 "Insert into mLedger (CompID, LdgCode, Party, Address, SttCode, TptType, BalanceType, CrDays, LdgGstType) values ('COID1001', 'LDG96001', 'BILL PARTY', 'MARKET ROAD', 'STT10001', 'Party', 'Bill By Bill', 15, 'REGISTERED')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG96002', 'MH40 OWN 9600', 'STT10001', 'Self Vehicle', 'On Account')",

@@ -40,7 +40,8 @@ namespace DRATAVIO.Tests
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001', 'SER90001', 'Quote Sale', 'QS', '', 4, 1)",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
+                // the transport company's GST head, as Master › Tax Heads writes it (type GST)
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'GST', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT952', 'NOS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
