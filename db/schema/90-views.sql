@@ -881,10 +881,21 @@ SELECT tptSaleDocketRecd.*, tptSaleDocketRecdDetails.tSchrRecvNo, tptSaleDocketR
 FROM tptSaleDocketRecd
 JOIN tptSaleDocketRecdDetails ON tptSaleDocketRecdDetails.SdrInvoiceNo = tptSaleDocketRecd.SdrInvoiceNo;
 
+-- a quotation, one row a route: its stations, rate and the party it is made for
 CREATE VIEW V_TptQuoteSale AS
-SELECT tptQuoteSale.*
+SELECT tptQuoteSale.*, tptQuoteSaleDetail.QtsSerial, tptQuoteSaleDetail.QtsFrmStnCode,
+       tptQuoteSaleDetail.QtsToStnCode, tptQuoteSaleDetail.QtsBillingOn,
+       tptQuoteSaleDetail.QtsVehTypeCode, tptQuoteSaleDetail.QtsRate,
+       tptQuoteSaleDetail.QtsTransitDays, tptQuoteSaleDetail.QtsRemark1,
+       tptQuoteSaleDetail.QtsRemark2, FromDst.District AS FromStn, ToDst.District AS ToStn,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile,
+       V_ParMas.Email, V_ParMas.GSTNo
 FROM tptQuoteSale
-JOIN tptQuoteSaleDetail ON tptQuoteSaleDetail.QtsQuoteNo = tptQuoteSale.QtsQuoteNo;
+JOIN tptQuoteSaleDetail ON tptQuoteSaleDetail.QtsQuoteNo = tptQuoteSale.QtsQuoteNo
+LEFT JOIN mDistrict AS FromDst ON tptQuoteSaleDetail.QtsFrmStnCode = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON tptQuoteSaleDetail.QtsToStnCode = ToDst.DstCode
+LEFT JOIN V_ParMas ON tptQuoteSale.QtsLdgCode = V_ParMas.LdgCode;
 
 -- a received challan, one row a GR
 CREATE VIEW V_TptDocChallanRecvRep AS

@@ -211,7 +211,8 @@ namespace DRATAVIO.Tests
             Assert.Equal("TptQuote", GeneralClass.RepVoucName);
             Assert.Equal(no, GeneralClass.repvar);
             var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
-            Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
+            var row = Assert.Single(rows);   // the quotation's route, rate and party beside its terms
+            Assert.Equal("GST EXTRA|PUNE|NAGPUR|12.50|TPT PARTY", string.Join("|", new[] { "QtsTerms1", "FromStn", "ToStn", "QtsRate", "Party" }.Select(c => row[c].ToString())));
             f.Close();
         }
     
