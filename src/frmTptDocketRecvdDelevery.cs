@@ -98,7 +98,7 @@ namespace DRATAVIO
         {
             Consignee = null;
             lblGrInfo.Text = "";
-            DataTable dt = SelectionQuery(" Select DorLrNo, DorConsignee, Consignee, DorPayMode, DorFreight from V_TptDocRecvWithDelvDetails Where DorBookingNo=? and CompId=? ", bookingNo, GeneralClass.CompID);
+            DataTable dt = SelectionQuery(" Select DorLrNo, DorConsignee, Party as Consignee, DorPayMode, DorFreight from tptDocChallanReceiveDetails Left Join mLedger on tptDocChallanReceiveDetails.DorConsignee=mLedger.LdgCode Where DorBookingNo=? and tptDocChallanReceiveDetails.CompId=? ", bookingNo, GeneralClass.CompID);
             if (dt.Rows.Count == 0) return;
             Consignee = dt.Rows[0]["DorConsignee"].ToString();
             lblGrInfo.Text = "G.R. " + dt.Rows[0]["DorLrNo"] + ", Consignee : " + dt.Rows[0]["Consignee"] + ", " + dt.Rows[0]["DorPayMode"] + ", Freight : " + Dec(dt.Rows[0]["DorFreight"]).ToString("0.00");

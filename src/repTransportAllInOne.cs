@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTransportAllInOne()
 		{
+            Database.Tables[0].Name = "rTptDetailReport"; // the table the layout reads (frmTransportReports fills it)
 		}
 		#endregion
 

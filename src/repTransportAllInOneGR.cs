@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTransportAllInOneGR()
 		{
+            Database.Tables[0].Name = "rTptDetailReportGR"; // the table the layout reads (frmTransportReports fills it)
 		}
 		#endregion
 

@@ -14,6 +14,7 @@ namespace DRATAVIO
 		
 		public repTransportAllInOneWithAgent()
 		{
+            Database.Tables[0].Name = "rTptDetailReport"; // the table the layout reads (frmTransportReports fills it)
 		}
 		#endregion
 

@@ -640,9 +640,28 @@ LEFT JOIN mDistrict AS ToDst ON V.VehToStn = ToDst.DstCode
 LEFT JOIN mDistrict AS ToDst2 ON V.VehToStn2 = ToDst2.DstCode
 LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 
--- a received GR with its delivery
+-- a received GR with its delivery; the receipt's consignee, agent, rate and category codes are
+-- not repeated here, as frmTransportReports reads them by name from the receipt details it
+-- joins to this view
 CREATE VIEW V_TptDocRecvWithDelvDetails AS
-SELECT tptDocChallanReceiveDetails.*, tptBookingRecvdDocketDelvDet.DorUrNo,
+SELECT tptDocChallanReceiveDetails.CompId, tptDocChallanReceiveDetails.FnYrCode,
+       tptDocChallanReceiveDetails.tSchrRecvNo, tptDocChallanReceiveDetails.DorSerial,
+       tptDocChallanReceiveDetails.DorLrNo, tptDocChallanReceiveDetails.DorLrDate,
+       tptDocChallanReceiveDetails.DorToStation, tptDocChallanReceiveDetails.DorConsignor,
+       tptDocChallanReceiveDetails.DorNoOfCase, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorUntCode,
+       tptDocChallanReceiveDetails.DorBillingOn, tptDocChallanReceiveDetails.DorDeleveryMode,
+       tptDocChallanReceiveDetails.DorPayMode, tptDocChallanReceiveDetails.DorFreight,
+       tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorDeleveryCharges,
+       tptDocChallanReceiveDetails.DorFromStn, tptDocChallanReceiveDetails.DorDemmurage,
+       tptDocChallanReceiveDetails.DorTotalAmount, tptDocChallanReceiveDetails.DorTax,
+       tptDocChallanReceiveDetails.DorGrandTotal, tptDocChallanReceiveDetails.DorDeleveryDate,
+       tptDocChallanReceiveDetails.DorDeleveryDoneBy, tptDocChallanReceiveDetails.DorBookingNo,
+       tptDocChallanReceiveDetails.DorTransitLRNo, tptDocChallanReceiveDetails.DorBilledConsignee,
+       tptDocChallanReceiveDetails.DorBilledParty, tptDocChallanReceiveDetails.DorBilledConsigneeInvNo,
+       tptDocChallanReceiveDetails.DorBilledPartyInvNo, tptDocChallanReceiveDetails.DorPrivateMark,
+       tptDocChallanReceiveDetails.DorDoorDelvChrg, tptDocChallanReceiveDetails.DorOtherChrg,
+       tptDocChallanReceiveDetails.DorThrRecvNo, tptBookingRecvdDocketDelvDet.DorUrNo,
        tptBookingRecvdDocketDelvDet.DorTdsCode, tptBookingRecvdDocketDelvDet.DorTdsAmt,
        tptBookingRecvdDocketDelvDet.DorLabour, tptBookingRecvdDocketDelvDet.DorCartage,
        tptBookingRecvdDocketDelvDet.DorOtherCharges,

@@ -429,6 +429,25 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void TransportReports_ReceivedChallansOfJuneArePrintedFromTheReportTable()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrChallanNo, tSchrChallanDate, tSchrLdgCode, tSchrVehCode, tSchrGrandTotal) values ('COID1001', 'FNY10001', 'RC702', '2026-06-20', 'RCH702', '2026-06-19', 'LDG95002', 'LDG95003', 800)");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorToStation, DorFreight, DorConsignee, DorBookingNo, DorUntCode) values ('COID1001', 'FNY10001', 'RC702', 'GR712', '2026-06-18', 'DST952', 800, 'LDG95004', 'BK712', 'UNT951')");
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 6;   // Received Challan (Party)
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("RCH702", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
+            Answer(() => ((ICommon)f).PRINT());
+            var row = Assert.Single(ViewerRows(Application.OpenForms.OfType<RptMasters>().Last()));
+            Assert.Equal("RCH702|TPT PARTY|GR712|NAGPUR|KG|LDG95004", string.Join("|", new[] { "ChallanNo", "Party", "GrNo", "ToStn", "Unit", "Consignee" }.Select(c => row[c].ToString())));
+            f.Close();
+        }
+
         /// <summary>Saves the booked list's columns and order through the booking report setting screen, then loads them as a login does.</summary>
         static void SaveBookingReportSetting(string orderBy, params string[] fields)
         {
