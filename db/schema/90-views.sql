@@ -597,7 +597,8 @@ FROM tptDocChallan
 JOIN tptDocChallanDetails ON tptDocChallanDetails.tSchChallanNo = tptDocChallan.tSchChallanNo
 LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode;
 
--- a docket with the challan that carries it (SpVehFlds*: the challan's vehicle fields)
+-- a docket with the challan that carries it (SpVehFlds*: the challan's vehicle fields), its bill,
+-- the broker's purchase bill and the GST numbers: every field the booking register settings offer
 CREATE VIEW V_TptBookDocFullWithChallan AS
 SELECT V_TptBookingDocket.*, tptDocChallan.tSchChallanNo, tptDocChallan.tSchChallanDate,
        Vehicle.Party AS SpVehFldsVehicle, Broker.Party AS SpVehFldsBroker,
@@ -606,12 +607,24 @@ SELECT V_TptBookingDocket.*, tptDocChallan.tSchChallanNo, tptDocChallan.tSchChal
        tptDocChallan.tSchAdvanceVehCash AS SpVehFldsAdvanceVehCash,
        tptDocChallan.tSchFeulPaid AS SpVehFldsFeulPaid,
        tptDocChallan.tSchDeductionVeh AS SpVehFldsDeductionVeh,
-       tptDocChallan.tSchTdsVeh AS SpVehFldsTdsVeh
+       tptDocChallan.tSchTdsVeh AS SpVehFldsTdsVeh,
+       Vehicle.Mobile AS SpVehFldsVehicleDriverMobile, Vehicle.TdsType,
+       tptLRdetail.InvoiceNo, tptSale.SalbInvoiceDate AS InvoiceDate,
+       ConsignorMas.ConTinNo AS ConsignorGstNo, ConsigneeMas.ConTinNo AS ConsigneeGstNo,
+       PartyMas.GSTNo AS PartyGstNo, tptPurchase.ThrPurInvoiceNo AS PurInvoiceNo,
+       tptPurchase.ThrPurInvoiceDate AS PurInvoiceDate, tptPurchase.ThrPurGrandTotal AS PurGrandTotal
 FROM V_TptBookingDocket
 LEFT JOIN tptDocChallanDetails ON tptDocChallanDetails.tSchLrNo = V_TptBookingDocket.DocLrNo
 LEFT JOIN tptDocChallan ON tptDocChallanDetails.tSchChallanNo = tptDocChallan.tSchChallanNo
 LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode
-LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode;
+LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode
+LEFT JOIN mLedger AS PartyMas ON V_TptBookingDocket.DocParty = PartyMas.LdgCode
+LEFT JOIN mConsignee AS ConsignorMas ON V_TptBookingDocket.DocConsignor = ConsignorMas.ConCode
+LEFT JOIN mConsignee AS ConsigneeMas ON V_TptBookingDocket.DocConsignee = ConsigneeMas.ConCode
+LEFT JOIN tptLRdetail ON tptLRdetail.BookingNo = V_TptBookingDocket.DocBookingNo
+LEFT JOIN tptSale ON tptSale.SalbInvoiceNo = tptLRdetail.InvoiceNo
+LEFT JOIN tptPurchaseDetail ON tptPurchaseDetail.ThrDocBookingNo = V_TptBookingDocket.DocBookingNo
+LEFT JOIN tptPurchase ON tptPurchase.ThrPurRecvNo = tptPurchaseDetail.ThrPurRecvNo;
 
 -- a booking on an own vehicle
 -- an own-vehicle booking: frmTptVehBooking.fillBookedEntry reads columns 5 … 34 by position

@@ -510,6 +510,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LogisticsBookedList_ShowsEveryFieldTheSettingsCopyAllPicks()
+        {
+            bool brokers = GeneralClass.TptPurchaseBillsFromBrokersReqrd;
+            GeneralClass.CompSubType = "Logistics"; GeneralClass.TptPurchaseBillsFromBrokersReqrd = true;   // the purchase bill fields offered too
+            try
+            {
+                Seed();
+                GeneralClass.InsUpDeleCall("Update mCtrlTrans Set BookingRegisterSql='BookingNo' Where CompId='COID1001'");
+                var s = Open<frmTptBookingReportSetting>();
+                Call(s, "btnCopyAll_Click", s, EventArgs.Empty);
+                Answer(() => ((ICommon)s).SAVE());
+                s.Close();
+                SettingClass.CtrlSetting();
+                var g = ShowBookedList(new DateTime(2026, 6, 1), new DateTime(2026, 6, 30));
+                var dt = (DataTable)g.DataSource;
+                Assert.Equal(56, dt.Columns.Count);
+                Assert.Equal("BK702|MH12 AB 1234|TPT BROKER|0|", string.Join("|", new[] { "DocBookingNo", "SpVehFldsVehicle", "SpVehFldsBroker", "SpVehFldsVehicleDriverMobile", "PurInvoiceNo" }.Select(c => dt.Rows[1][c].ToString())));
+                g.FindForm().Close();
+            }
+            finally { GeneralClass.CompSubType = ""; GeneralClass.TptPurchaseBillsFromBrokersReqrd = brokers; }
+        }
+
+        [Fact]
         public void BookedListDelivery_ShowsSeptemberReceivedGrsPendingAndDelivered()
         {
             Seed();
