@@ -690,7 +690,7 @@ LEFT JOIN mConsignee AS Consignor ON tptDocChallanReceiveDetails.DorConsignor = 
 LEFT JOIN mLedger AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.LdgCode
 LEFT JOIN mUnit ON tptDocChallanReceiveDetails.DorUntCode = mUnit.UntCode;
 
--- a GR of a booking, for billing
+-- a GR of a booking, for billing (the booking's weight, cases, labour, amount, extra, dates and advance)
 CREATE VIEW V_tptLRdetail AS
 SELECT tptLRdetail.*, tptBookingRegister.ToStation, tptBookingRegister.Consignee,
        tptBookingRegister.Consignor, tptBookingRegister.BookingDate, tptBookingRegister.LhcNo,
@@ -704,7 +704,11 @@ SELECT tptLRdetail.*, tptBookingRegister.ToStation, tptBookingRegister.Consignee
        tptBookingRegister.AdvanceBankTpt, tptBookingRegister.AdvanceBankLdgCodeTpt,
        tptBookingRegister.AdvanceBankChequeNoTpt, tptBookingRegister.AdvanceBankChequeDateTpt,
        tptBookingRegister.TdsTpt, tptBookingRegister.TdsTptCode, tptBookingRegister.TdsVeh,
-       tptBookingRegister.TdsVehCode, mLedger.LdgCode, mLedger.PrintAs, mDistrict.DstCode,
+       tptBookingRegister.TdsVehCode, tptBookingRegister.Weight, tptBookingRegister.NoOfCase,
+       tptBookingRegister.LoadingTpt AS LabourTpt, tptBookingRegister.GrossAmount,
+       tptBookingRegister.ExtraAmountTpt AS ExtraAmtTpt, tptBookingRegister.ExtraTypeTpt,
+       tptBookingRegister.DeleveryDate AS DeliveryDate, tptBookingRegister.ReachDate,
+       tptBookingRegister.AdvanceRecv, mLedger.LdgCode, mLedger.PrintAs, mDistrict.DstCode,
        mDistrict.District
 FROM tptLRdetail
 LEFT JOIN tptBookingRegister ON tptLRdetail.BookingNo = tptBookingRegister.BookingNo

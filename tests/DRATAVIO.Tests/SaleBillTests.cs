@@ -177,6 +177,51 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GeneralCompanysBookingBilledFromItsBookingEntry()
+        {
+            Seed();
+            GeneralClass.CompSubType = "General"; GeneralClass.TptManualBillingReqrd = "False";
+            foreach (string s in new[] {
+                "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'ACG96001', 'CASH-IN-HAND')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG96003', 'CASH 96', 'ACG96001')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT96001', 'MT')" })
+                GeneralClass.InsUpDeleCall(s);
+            frmTptBooking bk = null;
+            Dialogs.Answer(() => { bk = new frmTptBooking(); bk.Show(); Application.DoEvents(); });
+            string booking = C<ComboBox>(bk, "cbBookingNo").Text;
+            C<DateTimePicker>(bk, "dtpBookingDate").Value = new DateTime(2026, 6, 10);
+            C<TextBox>(bk, "txtGRNo").Text = "BG-961";
+            C<TextBox>(bk, "txtTransporter").Text = "BILL PARTY";
+            C<TextBox>(bk, "txtVehicleNo").Text = "MH40 OWN 9600";
+            C<TextBox>(bk, "txtFromStation").Text = "WARDHA";
+            C<TextBox>(bk, "txtToStation").Text = "WARDHA";
+            C<TextBox>(bk, "txtWeight").Text = "12";
+            C<ComboBox>(bk, "cbBillingOn").Text = "Fix";
+            C<TextBox>(bk, "txtGrossAmount").Text = "7000";
+            C<TextBox>(bk, "txtFreight").Text = "6000";
+            Call(bk, "SAVE");
+            Assert.Contains("Booking Saved", Dialogs.Shown);
+            bk.Close();
+
+            var f = Open();
+            string inv = C<TextBox>(f, "txtInvoice").Text;
+            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
+            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
+            C<TextBox>(f, "txtProduct").Text = "B";            // lists the party's unbilled bookings
+            var grs = C<DataGridView>(f, "dgvProductDetails");
+            Assert.Equal("BG-961", grs.Rows[0].Cells[0].Value);
+            grs.CurrentCell = grs.Rows[1].Cells[0];
+            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => pick.Invoke(f, new object[] { grs, new KeyPressEventArgs((char)13) }));
+            Call(f, "LrRowAddModify");
+            Call(f, "SAVE");
+            // the booking's 7000 billed as fixed, tax 5% = 350, TDS 2% = 140
+            Assert.Equal("7210.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "'"));
+            Assert.Equal("0", One("Select Available from tptLRdetail Where BookingNo='" + booking + "' and InvoiceNo='" + inv + "'"));
+            f.Close();
+        }
+
+        [Fact]
         public void BillWithoutPartyGivesTheCodesMessage()
         {
             Seed();
