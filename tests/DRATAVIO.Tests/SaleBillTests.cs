@@ -96,6 +96,26 @@ namespace DRATAVIO.Tests
             return invoice;
         }
 
+        /// <summary>
+        /// BILL PARTY's first unbilled G.R. that typing in the G.R. box lists (listedGr) picked
+        /// with Enter, added to the bill and the bill saved; gives the bill number.
+        /// </summary>
+        static string BillFirstListed(frmSaleBill f, string typed, string listedGr)
+        {
+            string inv = C<TextBox>(f, "txtInvoice").Text;
+            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
+            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
+            C<TextBox>(f, "txtProduct").Text = typed;
+            var listed = C<DataGridView>(f, "dgvProductDetails");
+            Assert.Equal(listedGr, listed.Rows[0].Cells[0].Value);
+            listed.CurrentCell = listed.Rows[1].Cells[0];          // Enter has moved one row down
+            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => pick.Invoke(f, new object[] { listed, new KeyPressEventArgs((char)13) }));
+            Call(f, "LrRowAddModify");
+            Call(f, "SAVE");
+            return inv;
+        }
+
         static string Saved()
         {
             Seed();
@@ -156,17 +176,7 @@ namespace DRATAVIO.Tests
             Seed();
             GeneralClass.TptManualBillingReqrd = "False"; GeneralClass.TptBillingMode = "VehBookSelf";
             var f = Open();
-            string inv = C<TextBox>(f, "txtInvoice").Text;
-            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
-            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
-            C<TextBox>(f, "txtProduct").Text = "V";            // lists the party's unbilled trips
-            var trips = C<DataGridView>(f, "dgvProductDetails");
-            Assert.Equal("VG961", trips.Rows[0].Cells[0].Value);
-            trips.CurrentCell = trips.Rows[1].Cells[0];          // Enter has moved one row down
-            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-            Dialogs.Answer(() => pick.Invoke(f, new object[] { trips, new KeyPressEventArgs((char)13) }));
-            Call(f, "LrRowAddModify");
-            Call(f, "SAVE");
+            string inv = BillFirstListed(f, "V", "VG961");      // the party's unbilled trips
             // freight + labour 2100 billed as fixed, tax 5% = 105, TDS 2% = 42
             Assert.Equal("2163.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "' and SalbMode='VehBookSelf'"));
             Assert.Equal("2100.00", One("Select SalbFreight from tptSaleBdetail Where SalbInvoiceNo='" + inv + "' and SalbLRNo='VG961' and SalbVehCode='LDG96002' and SalbStnCode='DST961' and BillingOn='Fix' and FnYrCode='FNY10001' and SalbEntType='VehBookSelf' and SalbBookingNo='VB961'"));
@@ -204,17 +214,7 @@ namespace DRATAVIO.Tests
             bk.Close();
 
             var f = Open();
-            string inv = C<TextBox>(f, "txtInvoice").Text;
-            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
-            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
-            C<TextBox>(f, "txtProduct").Text = "B";            // lists the party's unbilled bookings
-            var grs = C<DataGridView>(f, "dgvProductDetails");
-            Assert.Equal("BG-961", grs.Rows[0].Cells[0].Value);
-            grs.CurrentCell = grs.Rows[1].Cells[0];
-            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-            Dialogs.Answer(() => pick.Invoke(f, new object[] { grs, new KeyPressEventArgs((char)13) }));
-            Call(f, "LrRowAddModify");
-            Call(f, "SAVE");
+            string inv = BillFirstListed(f, "B", "BG-961");     // the party's unbilled bookings
             // the booking's 7000 billed as fixed, tax 5% = 350, TDS 2% = 140
             Assert.Equal("7210.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "'"));
             Assert.Equal("0", One("Select Available from tptLRdetail Where BookingNo='" + booking + "' and InvoiceNo='" + inv + "'"));
