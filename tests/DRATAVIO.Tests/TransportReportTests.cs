@@ -40,7 +40,8 @@ namespace DRATAVIO.Tests
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER951', 'Purchase', 'TP/', '', 4, 1, 'TP/0001', 'FNY10001')",
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001', 'SER90001', 'Quote Sale', 'QS', '', 4, 1)",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'Purchase', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
+                // the transport company's GST head, as Master › Tax Heads writes it (type GST)
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXP05', 'GST', 'TPT GST 5%', 5, 'LDTPAMT', 'LDTSGST', 'LDTCGST', 'LDTIAMT', 'LDTIGST')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT951', 'KG')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT952', 'NOS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'CAT951', 'CARTONS')",
@@ -210,7 +211,8 @@ namespace DRATAVIO.Tests
             Assert.Equal("TptQuote", GeneralClass.RepVoucName);
             Assert.Equal(no, GeneralClass.repvar);
             var rows = ViewerRows(Application.OpenForms.OfType<RptTransport>().Last());
-            Assert.Equal("GST EXTRA", Assert.Single(rows)["QtsTerms1"]);
+            var row = Assert.Single(rows);   // the quotation's route, rate and party beside its terms
+            Assert.Equal("GST EXTRA|PUNE|NAGPUR|12.50|TPT PARTY", string.Join("|", new[] { "QtsTerms1", "FromStn", "ToStn", "QtsRate", "Party" }.Select(c => row[c].ToString())));
             f.Close();
         }
     
@@ -427,6 +429,25 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void TransportReports_ReceivedChallansOfJuneArePrintedFromTheReportTable()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrChallanNo, tSchrChallanDate, tSchrLdgCode, tSchrVehCode, tSchrGrandTotal) values ('COID1001', 'FNY10001', 'RC702', '2026-06-20', 'RCH702', '2026-06-19', 'LDG95002', 'LDG95003', 800)");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorToStation, DorFreight, DorConsignee, DorBookingNo, DorUntCode) values ('COID1001', 'FNY10001', 'RC702', 'GR712', '2026-06-18', 'DST952', 800, 'LDG95004', 'BK712', 'UNT951')");
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 6;   // Received Challan (Party)
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("RCH702", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
+            Answer(() => ((ICommon)f).PRINT());
+            var row = Assert.Single(ViewerRows(Application.OpenForms.OfType<RptMasters>().Last()));
+            Assert.Equal("RCH702|TPT PARTY|GR712|NAGPUR|KG|LDG95004", string.Join("|", new[] { "ChallanNo", "Party", "GrNo", "ToStn", "Unit", "Consignee" }.Select(c => row[c].ToString())));
+            f.Close();
+        }
+
         /// <summary>Saves the booked list's columns and order through the booking report setting screen, then loads them as a login does.</summary>
         static void SaveBookingReportSetting(string orderBy, params string[] fields)
         {
@@ -486,6 +507,29 @@ namespace DRATAVIO.Tests
                 g.FindForm().Close();
             }
             finally { GeneralClass.CompSubType = ""; }
+        }
+
+        [Fact]
+        public void LogisticsBookedList_ShowsEveryFieldTheSettingsCopyAllPicks()
+        {
+            bool brokers = GeneralClass.TptPurchaseBillsFromBrokersReqrd;
+            GeneralClass.CompSubType = "Logistics"; GeneralClass.TptPurchaseBillsFromBrokersReqrd = true;   // the purchase bill fields offered too
+            try
+            {
+                Seed();
+                GeneralClass.InsUpDeleCall("Update mCtrlTrans Set BookingRegisterSql='BookingNo' Where CompId='COID1001'");
+                var s = Open<frmTptBookingReportSetting>();
+                Call(s, "btnCopyAll_Click", s, EventArgs.Empty);
+                Answer(() => ((ICommon)s).SAVE());
+                s.Close();
+                SettingClass.CtrlSetting();
+                var g = ShowBookedList(new DateTime(2026, 6, 1), new DateTime(2026, 6, 30));
+                var dt = (DataTable)g.DataSource;
+                Assert.Equal(56, dt.Columns.Count);
+                Assert.Equal("BK702|MH12 AB 1234|TPT BROKER|0|", string.Join("|", new[] { "DocBookingNo", "SpVehFldsVehicle", "SpVehFldsBroker", "SpVehFldsVehicleDriverMobile", "PurInvoiceNo" }.Select(c => dt.Rows[1][c].ToString())));
+                g.FindForm().Close();
+            }
+            finally { GeneralClass.CompSubType = ""; GeneralClass.TptPurchaseBillsFromBrokersReqrd = brokers; }
         }
 
         [Fact]
