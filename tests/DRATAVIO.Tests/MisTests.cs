@@ -406,15 +406,16 @@ namespace DRATAVIO.Tests
                     new object[] { "RUNNER", "PCS", "", "SHOES", "", "GST 18%", 100, 150, "" },           // already a product
                     new object[] { "FLIP FLOP", "BOX", "1", "SLIPPERS", "", "GST 5%", 40, 50, "" },     // no such unit
                     new object[] { "CANVAS", "PCS", "1", "SLIPPERS", "", "GST 99%", 40, 50, "" },       // no such tax
-                    new object[] { "SOCKS", "PCS", "3", "HOSIERY", "", "GST 5%", 60, 75, "" },
+                    new object[] { "SOCKS", "PCS", "3", "HOSIERY", null, "GST 5%", 60, 75, null },         // empty cells
                 };
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < rows[r].Length; c++)
-                        ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                        if (rows[r][c] != null) ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
                 wb.SaveAs(file);
             }
             var f = Open<frmImportProducts>();
-            string next = "PRD" + (Convert.ToInt32(One("Select max(PrdCode) from mProduct Where CompId='COID1001'").Substring(3)) + 1);
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product) values ('COID1002', 'PRD99991', 'OTHER COMPANY PRODUCT')");
+            string next = "PRD99992";   // after the highest code of any company
             Set(f, "txtFile", file);
             Call(f, "SHOW");
             var read = ((DataTable)Grid(f, "dgvPreview").DataSource).Rows.Cast<DataRow>().Select(r => r["Product"] + ":" + r["Status"]);
