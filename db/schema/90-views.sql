@@ -597,7 +597,8 @@ FROM tptDocChallan
 JOIN tptDocChallanDetails ON tptDocChallanDetails.tSchChallanNo = tptDocChallan.tSchChallanNo
 LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode;
 
--- a docket with the challan that carries it (SpVehFlds*: the challan's vehicle fields)
+-- a docket with the challan that carries it (SpVehFlds*: the challan's vehicle fields), its bill,
+-- the broker's purchase bill and the GST numbers: every field the booking register settings offer
 CREATE VIEW V_TptBookDocFullWithChallan AS
 SELECT V_TptBookingDocket.*, tptDocChallan.tSchChallanNo, tptDocChallan.tSchChallanDate,
        Vehicle.Party AS SpVehFldsVehicle, Broker.Party AS SpVehFldsBroker,
@@ -606,12 +607,24 @@ SELECT V_TptBookingDocket.*, tptDocChallan.tSchChallanNo, tptDocChallan.tSchChal
        tptDocChallan.tSchAdvanceVehCash AS SpVehFldsAdvanceVehCash,
        tptDocChallan.tSchFeulPaid AS SpVehFldsFeulPaid,
        tptDocChallan.tSchDeductionVeh AS SpVehFldsDeductionVeh,
-       tptDocChallan.tSchTdsVeh AS SpVehFldsTdsVeh
+       tptDocChallan.tSchTdsVeh AS SpVehFldsTdsVeh,
+       Vehicle.Mobile AS SpVehFldsVehicleDriverMobile, Vehicle.TdsType,
+       tptLRdetail.InvoiceNo, tptSale.SalbInvoiceDate AS InvoiceDate,
+       ConsignorMas.ConTinNo AS ConsignorGstNo, ConsigneeMas.ConTinNo AS ConsigneeGstNo,
+       PartyMas.GSTNo AS PartyGstNo, tptPurchase.ThrPurInvoiceNo AS PurInvoiceNo,
+       tptPurchase.ThrPurInvoiceDate AS PurInvoiceDate, tptPurchase.ThrPurGrandTotal AS PurGrandTotal
 FROM V_TptBookingDocket
 LEFT JOIN tptDocChallanDetails ON tptDocChallanDetails.tSchLrNo = V_TptBookingDocket.DocLrNo
 LEFT JOIN tptDocChallan ON tptDocChallanDetails.tSchChallanNo = tptDocChallan.tSchChallanNo
 LEFT JOIN mLedger AS Vehicle ON tptDocChallan.tSchVehCode = Vehicle.LdgCode
-LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode;
+LEFT JOIN mLedger AS Broker ON tptDocChallan.tSchBrokCode = Broker.LdgCode
+LEFT JOIN mLedger AS PartyMas ON V_TptBookingDocket.DocParty = PartyMas.LdgCode
+LEFT JOIN mConsignee AS ConsignorMas ON V_TptBookingDocket.DocConsignor = ConsignorMas.ConCode
+LEFT JOIN mConsignee AS ConsigneeMas ON V_TptBookingDocket.DocConsignee = ConsigneeMas.ConCode
+LEFT JOIN tptLRdetail ON tptLRdetail.BookingNo = V_TptBookingDocket.DocBookingNo
+LEFT JOIN tptSale ON tptSale.SalbInvoiceNo = tptLRdetail.InvoiceNo
+LEFT JOIN tptPurchaseDetail ON tptPurchaseDetail.ThrDocBookingNo = V_TptBookingDocket.DocBookingNo
+LEFT JOIN tptPurchase ON tptPurchase.ThrPurRecvNo = tptPurchaseDetail.ThrPurRecvNo;
 
 -- a booking on an own vehicle
 -- an own-vehicle booking: frmTptVehBooking.fillBookedEntry reads columns 5 … 34 by position
@@ -640,9 +653,28 @@ LEFT JOIN mDistrict AS ToDst ON V.VehToStn = ToDst.DstCode
 LEFT JOIN mDistrict AS ToDst2 ON V.VehToStn2 = ToDst2.DstCode
 LEFT JOIN mUnit ON V.VehUntCode = mUnit.UntCode;
 
--- a received GR with its delivery
+-- a received GR with its delivery; the receipt's consignee, agent, rate and category codes are
+-- not repeated here, as frmTransportReports reads them by name from the receipt details it
+-- joins to this view
 CREATE VIEW V_TptDocRecvWithDelvDetails AS
-SELECT tptDocChallanReceiveDetails.*, tptBookingRecvdDocketDelvDet.DorUrNo,
+SELECT tptDocChallanReceiveDetails.CompId, tptDocChallanReceiveDetails.FnYrCode,
+       tptDocChallanReceiveDetails.tSchrRecvNo, tptDocChallanReceiveDetails.DorSerial,
+       tptDocChallanReceiveDetails.DorLrNo, tptDocChallanReceiveDetails.DorLrDate,
+       tptDocChallanReceiveDetails.DorToStation, tptDocChallanReceiveDetails.DorConsignor,
+       tptDocChallanReceiveDetails.DorNoOfCase, tptDocChallanReceiveDetails.DorActualWeight,
+       tptDocChallanReceiveDetails.DorChargedWeight, tptDocChallanReceiveDetails.DorUntCode,
+       tptDocChallanReceiveDetails.DorBillingOn, tptDocChallanReceiveDetails.DorDeleveryMode,
+       tptDocChallanReceiveDetails.DorPayMode, tptDocChallanReceiveDetails.DorFreight,
+       tptDocChallanReceiveDetails.DorRemarks, tptDocChallanReceiveDetails.DorDeleveryCharges,
+       tptDocChallanReceiveDetails.DorFromStn, tptDocChallanReceiveDetails.DorDemmurage,
+       tptDocChallanReceiveDetails.DorTotalAmount, tptDocChallanReceiveDetails.DorTax,
+       tptDocChallanReceiveDetails.DorGrandTotal, tptDocChallanReceiveDetails.DorDeleveryDate,
+       tptDocChallanReceiveDetails.DorDeleveryDoneBy, tptDocChallanReceiveDetails.DorBookingNo,
+       tptDocChallanReceiveDetails.DorTransitLRNo, tptDocChallanReceiveDetails.DorBilledConsignee,
+       tptDocChallanReceiveDetails.DorBilledParty, tptDocChallanReceiveDetails.DorBilledConsigneeInvNo,
+       tptDocChallanReceiveDetails.DorBilledPartyInvNo, tptDocChallanReceiveDetails.DorPrivateMark,
+       tptDocChallanReceiveDetails.DorDoorDelvChrg, tptDocChallanReceiveDetails.DorOtherChrg,
+       tptDocChallanReceiveDetails.DorThrRecvNo, tptBookingRecvdDocketDelvDet.DorUrNo,
        tptBookingRecvdDocketDelvDet.DorTdsCode, tptBookingRecvdDocketDelvDet.DorTdsAmt,
        tptBookingRecvdDocketDelvDet.DorLabour, tptBookingRecvdDocketDelvDet.DorCartage,
        tptBookingRecvdDocketDelvDet.DorOtherCharges,
@@ -658,7 +690,7 @@ LEFT JOIN mConsignee AS Consignor ON tptDocChallanReceiveDetails.DorConsignor = 
 LEFT JOIN mLedger AS Consignee ON tptDocChallanReceiveDetails.DorConsignee = Consignee.LdgCode
 LEFT JOIN mUnit ON tptDocChallanReceiveDetails.DorUntCode = mUnit.UntCode;
 
--- a GR of a booking, for billing
+-- a GR of a booking, for billing (the booking's weight, cases, labour, amount, extra, dates and advance)
 CREATE VIEW V_tptLRdetail AS
 SELECT tptLRdetail.*, tptBookingRegister.ToStation, tptBookingRegister.Consignee,
        tptBookingRegister.Consignor, tptBookingRegister.BookingDate, tptBookingRegister.LhcNo,
@@ -672,7 +704,11 @@ SELECT tptLRdetail.*, tptBookingRegister.ToStation, tptBookingRegister.Consignee
        tptBookingRegister.AdvanceBankTpt, tptBookingRegister.AdvanceBankLdgCodeTpt,
        tptBookingRegister.AdvanceBankChequeNoTpt, tptBookingRegister.AdvanceBankChequeDateTpt,
        tptBookingRegister.TdsTpt, tptBookingRegister.TdsTptCode, tptBookingRegister.TdsVeh,
-       tptBookingRegister.TdsVehCode, mLedger.LdgCode, mLedger.PrintAs, mDistrict.DstCode,
+       tptBookingRegister.TdsVehCode, tptBookingRegister.Weight, tptBookingRegister.NoOfCase,
+       tptBookingRegister.LoadingTpt AS LabourTpt, tptBookingRegister.GrossAmount,
+       tptBookingRegister.ExtraAmountTpt AS ExtraAmtTpt, tptBookingRegister.ExtraTypeTpt,
+       tptBookingRegister.DeleveryDate AS DeliveryDate, tptBookingRegister.ReachDate,
+       tptBookingRegister.AdvanceRecv, mLedger.LdgCode, mLedger.PrintAs, mDistrict.DstCode,
        mDistrict.District
 FROM tptLRdetail
 LEFT JOIN tptBookingRegister ON tptLRdetail.BookingNo = tptBookingRegister.BookingNo
@@ -881,10 +917,21 @@ SELECT tptSaleDocketRecd.*, tptSaleDocketRecdDetails.tSchrRecvNo, tptSaleDocketR
 FROM tptSaleDocketRecd
 JOIN tptSaleDocketRecdDetails ON tptSaleDocketRecdDetails.SdrInvoiceNo = tptSaleDocketRecd.SdrInvoiceNo;
 
+-- a quotation, one row a route: its stations, rate and the party it is made for
 CREATE VIEW V_TptQuoteSale AS
-SELECT tptQuoteSale.*
+SELECT tptQuoteSale.*, tptQuoteSaleDetail.QtsSerial, tptQuoteSaleDetail.QtsFrmStnCode,
+       tptQuoteSaleDetail.QtsToStnCode, tptQuoteSaleDetail.QtsBillingOn,
+       tptQuoteSaleDetail.QtsVehTypeCode, tptQuoteSaleDetail.QtsRate,
+       tptQuoteSaleDetail.QtsTransitDays, tptQuoteSaleDetail.QtsRemark1,
+       tptQuoteSaleDetail.QtsRemark2, FromDst.District AS FromStn, ToDst.District AS ToStn,
+       V_ParMas.Party, V_ParMas.PrintAs, V_ParMas.Address, V_ParMas.Address2, V_ParMas.Address3,
+       V_ParMas.Place, V_ParMas.State, V_ParMas.Pin, V_ParMas.Phone, V_ParMas.Mobile,
+       V_ParMas.Email, V_ParMas.GSTNo
 FROM tptQuoteSale
-JOIN tptQuoteSaleDetail ON tptQuoteSaleDetail.QtsQuoteNo = tptQuoteSale.QtsQuoteNo;
+JOIN tptQuoteSaleDetail ON tptQuoteSaleDetail.QtsQuoteNo = tptQuoteSale.QtsQuoteNo
+LEFT JOIN mDistrict AS FromDst ON tptQuoteSaleDetail.QtsFrmStnCode = FromDst.DstCode
+LEFT JOIN mDistrict AS ToDst ON tptQuoteSaleDetail.QtsToStnCode = ToDst.DstCode
+LEFT JOIN V_ParMas ON tptQuoteSale.QtsLdgCode = V_ParMas.LdgCode;
 
 -- a received challan, one row a GR
 CREATE VIEW V_TptDocChallanRecvRep AS
