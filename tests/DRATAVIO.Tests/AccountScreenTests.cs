@@ -264,7 +264,7 @@ namespace DRATAVIO.Tests
         public void BillWiseReceiptForAllListsTheDebtorsBillsOnly()
         {
             Seed();
-            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70010', 'KAMAL SUPPLIERS', 'ACG27003', 'Bill By Bill', 'STT10001')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70010', 'KAMAL SUPPLIERS', 'ACG10002', 'Bill By Bill', 'STT10001')");
             Bill("Payment", "LDG70010", "PY-077", "2026-06-05", "2026-06-05", 300, 0);
             var f = Open<frmVoucherBillWise>();
             Assert.Equal("All", C(f, "cbParty").Text);
@@ -509,7 +509,7 @@ namespace DRATAVIO.Tests
         public void AgeingOfSuppliersKeepsTheirPaymentsAndAdvances()
         {
             var f = Open<frmOutstandingAgeingAnalysis>();
-            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70009', 'GOPAL', 'ACG27003', 'Bill By Bill', 'STT10001')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG70009', 'GOPAL', 'ACG10002', 'Bill By Bill', 'STT10001')");
             Bill("Purchase", "LDG70009", "P951", "2026-06-01", "2026-07-01", 0, 4000);
             Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Payment', 'LDG70009', 'P951', '0', 'PY-951', '2026-06-20', 0, 1000, '', 'Adj Ref', '2026-06-20', 'FNY10001', 0, '2026-07-01')");
             Bill("Payment", "LDG70009", "PY-952", "2026-06-25", "2026-06-25", 500, 0);
