@@ -39,7 +39,9 @@ namespace System.Data.OleDb
         {
             if (connection == null) throw new InvalidOperationException("The Connection property has not been initialized.");
             if (connection.State != ConnectionState.Open) throw new InvalidOperationException("The command requires an open and available Connection. The connection's current state is closed.");
-            var m = new MySqlCommand { Connection = connection.Inner, Transaction = Transaction?.Inner, CommandTimeout = CommandTimeout };
+            // A transaction already committed or rolled back (it has no connection then) is none: the
+            // command runs without one, as SQL Server's provider runs it.
+            var m = new MySqlCommand { Connection = connection.Inner, Transaction = Transaction?.Connection == null ? null : Transaction.Inner, CommandTimeout = CommandTimeout };
             // A stored procedure takes its parameters by position, as OLE DB binds them.
             m.CommandText = CommandType == CommandType.StoredProcedure
                 ? "CALL " + CommandText + "(" + string.Join(",", Enumerable.Repeat("?", parameters.Count)) + ")"

@@ -200,7 +200,8 @@ namespace DRATAVIO.Tests
             Line(f, "BANDAGE", "BD01", "06/2029", "5", "0", "50", "40");
             string inward = C(f, "txtInwardNo").Text;
             Call(f, "SAVE");
-            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            Assert.True(Dialogs.Shown.Last().Contains("Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("", C(f, "txtParty").Text);   // and the screen is cleared for the next bill
             f.Close();
             return inward;
         }
@@ -284,7 +285,7 @@ namespace DRATAVIO.Tests
             var f = OpenListed(inward);
             Set(f, "txtInvoiceNo", "KP-601A");
             Call(f, "MODIFY");
-            Assert.True(Dialogs.Shown.Contains("Updated"), string.Join("|", Dialogs.Shown));
+            Assert.True(Dialogs.Shown.Last() == "Updated", string.Join("|", Dialogs.Shown));
             Assert.Equal("KP-601A", One("Select PurInvoiceNo from tPurchase Where PurInwardNo='" + inward + "'"));
             Assert.Equal("12.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
             f.Close();
@@ -296,7 +297,7 @@ namespace DRATAVIO.Tests
             string inward = SaveBill("KP-701");
             var f = OpenListed(inward);
             Call(f, "DELETE");
-            Assert.True(Dialogs.Shown.Any(m => m.Contains("Deleted")), string.Join("|", Dialogs.Shown));
+            Assert.True(Dialogs.Shown.Last().Contains("Deleted"), string.Join("|", Dialogs.Shown));
             Assert.Equal("0", One("Select count(*) from tPurchase Where PurInwardNo='" + inward + "'"));
             Assert.Equal("0", One("Select count(*) from tProductLedger Where PrdlTranNo='" + inward + "'"));
             f.Close();
