@@ -54,10 +54,30 @@ namespace System.Data.OleDb
                 string cols = connection.IdentityInsertColumns(ins.Groups[1].Value.Trim('[', ']', '`'));
                 if (cols != null) m.CommandText = m.CommandText.Insert(ins.Groups[1].Index + ins.Groups[1].Length, " " + cols);
             }
-            if (CommandType != CommandType.StoredProcedure) m.CommandText = TSql.Booleans(m.CommandText, connection.BooleanColumns);
-            foreach (OleDbParameter p in parameters)
-                m.Parameters.Add(new MySqlParameter { Value = p.Value ?? DBNull.Value });
+            var values = parameters.Cast<OleDbParameter>().Select(p => p.Value).ToList();
+            if (CommandType != CommandType.StoredProcedure) m.CommandText = TSql.Booleans(BitTexts(m.CommandText, values), connection.BooleanColumns);
+            foreach (object v in values)
+                m.Parameters.Add(new MySqlParameter { Value = v ?? DBNull.Value });
             return m;
+        }
+
+        /// <summary>
+        /// A 'True'/'False' text parameter (bool.ToString()) goes into sql as that literal and out
+        /// of values, so that TSql.Booleans makes it 1/0 where it is bound to a BOOLEAN column, as
+        /// SQL Server turns it into a bit; bound to a text column it stays the text.
+        /// </summary>
+        private static string BitTexts(string sql, List<object> values)
+        {
+            bool IsBit(object v) => v is string s && bool.TryParse(s, out _);
+            if (!values.Any(IsBit)) return sql;
+            int n = 0;
+            return System.Text.RegularExpressions.Regex.Replace(sql, "'(?:[^']|'')*'|\\?", x =>
+            {
+                if (x.Value != "?" || n >= values.Count || !IsBit(values[n])) { if (x.Value == "?") n++; return x.Value; }
+                string literal = "'" + values[n] + "'";
+                values.RemoveAt(n);
+                return literal;
+            });
         }
 
         private T Run<T>(Func<MySqlCommand, T> f)

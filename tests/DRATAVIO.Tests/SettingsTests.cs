@@ -199,6 +199,18 @@ namespace DRATAVIO.Tests
             again.Close();
         }
 
+        [Fact]
+        public void OtherTabSavesItsYesNoSettingsAndTexts()
+        {
+            var f = Open<frmSettings>();
+            ((CheckBox)C(f, "chbSmsAfterBillingReqrd")).Checked = true;
+            Set(f, "txtSaleProductRemarkHeading", "True");   // a text setting keeps its text
+            Call(f, "btnSaveOther_Click", null, EventArgs.Empty);
+            f.Close();
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            Assert.Equal("1|True", One("Select Concat(SmsAfterBillingReqrd, '|', SaleProductRemarkHeading) from mCtrlOther Where CompId='COID1001' and FnYrCode='FNY10001'"));
+        }
+
         /// <summary>
         /// The year-end copy (Fin. Year tab, "1.Create New DB"): the next year's database, made as
         /// the README's script makes one, gets this year's masters.
