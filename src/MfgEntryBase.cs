@@ -228,13 +228,13 @@ namespace DRATAVIO
         /// </summary>
         protected void PostStock(OleDbCommand cmd, string tranType, string prdCode, string batch, decimal qtyIn, decimal qtyOut)
         {
-            string mfg = dtpDate.Value.ToString("yyyy-MM-dd"), exp = "1900-01-28";
+            object mfg = dtpDate.Value.ToString("yyyy-MM-dd"), exp = "1900-01-28";
             object purRate = 0, saleRate = 0, cost = 0, mrp = 0;
             DataTable dt = Query(" Select Max(PrdlMfg), Max(PrdlExp), Max(PrdlPurRate), Max(PrdlSaleRate), Max(PrdlCost), Max(PrdlMRP) from tProductLedger Where PrdlPrdCode=? and PrdlBatchNo=? and CompId=? and prdlTranNo<>? ",
                 prdCode, batch, GeneralClass.CompID, txtNo.Text.Trim());
             if (!(dt.Rows[0][0] is DBNull))
             {
-                mfg = dt.Rows[0][0].ToString(); exp = dt.Rows[0][1].ToString();
+                mfg = dt.Rows[0][0]; exp = dt.Rows[0][1];
                 purRate = Dec(dt.Rows[0][2]); saleRate = Dec(dt.Rows[0][3]); cost = Dec(dt.Rows[0][4]); mrp = Dec(dt.Rows[0][5]);
             }
             else

@@ -30,11 +30,14 @@ namespace DRATAVIO
             if (!int.TryParse(txtDays.Text.Trim(), out Days))
                 throw new Exception("Please Enter Days");
             DataTable dt = StockQuery("CompanyMkt, Product, PackSize, PrdlBatchNo, PrdlExp", "", " Having SUM(PrdlPurQty)-SUM(PrdlSaleQty) > 0 ", "");
+            // the expiry date gives way to its month and year, as text in its place
+            dt.Columns["PrdlExp"].ColumnName = "ExpDate";
+            dt.Columns.Add("PrdlExp", typeof(string)).SetOrdinal(dt.Columns["ExpDate"].Ordinal);
             dt.Columns.Add("Days Left", typeof(int));
             foreach (DataRow r in dt.Rows.Cast<DataRow>().ToList())
             {
                 DateTime Exp;
-                if (!DateTime.TryParse(r["PrdlExp"].ToString(), out Exp) || Exp == Convert.ToDateTime("1900/01/28") || Exp >= dtpUpTo.Value.Date.AddDays(Days))
+                if (!DateTime.TryParse(r["ExpDate"].ToString(), out Exp) || Exp == Convert.ToDateTime("1900/01/28") || Exp >= dtpUpTo.Value.Date.AddDays(Days))
                 {
                     dt.Rows.Remove(r);
                     continue;
@@ -42,6 +45,7 @@ namespace DRATAVIO
                 r["PrdlExp"] = Exp.ToString("MM/yyyy", CultureInfo.InvariantCulture);
                 r["Days Left"] = (Exp - dtpUpTo.Value.Date).Days;
             }
+            dt.Columns.Remove("ExpDate");
             return dt;
         }
     }

@@ -179,7 +179,7 @@ namespace DRATAVIO
                     int Pur = cbType.SelectedIndex == 0 ? 0 : 1, Sale = cbType.SelectedIndex == 0 ? 1 : 0;
                     Add(cmd, " Insert into tProductLedger values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?) ",
                         GeneralClass.CompID, IssCode, txtRepNo.Text, DateRep, Pur, Sale, 1, IssBatch,
-                        Convert.ToString(r.Cells["DcMfgSelect"].Value), Convert.ToString(r.Cells["DcExpSelect"].Value), 0, 0, 0, 0,
+                        frmSaleCounter.MonthYearDate(Convert.ToString(r.Cells["DcMfgSelect"].Value), 1), frmSaleCounter.MonthYearDate(Convert.ToString(r.Cells["DcExpSelect"].Value), 28), 0, 0, 0, 0,
                         CodeParty, AcTranType, AcTranType, StorCodeForSelect, "", GeneralClass.FnYrCode);
                 }
             }

@@ -216,7 +216,7 @@ namespace DRATAVIO
         }
 
         /// <summary>"MM/yyyy" or "M/yyyy" as a date on the given day; an empty text gives January 1900.</summary>
-        private static string MonthYearDate(string my, int day)
+        internal static string MonthYearDate(string my, int day)
         {
             if (my.Trim() == "") return "1900/01/" + day;
             if (my.Length == 7) return my.Substring(3, 4) + "/" + my.Substring(0, 2) + "/" + day;

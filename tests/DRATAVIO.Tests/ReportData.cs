@@ -75,7 +75,7 @@ namespace DRATAVIO.Tests
             Row("tPurchaseDetailBLLPL", "CompId", "COID1001", "PurInwardNo", "P1", "PurInwardDate", Day1.AddDays(1), "TotalBL", 12.5, "TotalLPL", 10);
             Row("tTaxPur", "CompId", "COID1001", "PurTaxInwardNo", "P1", "PurTaxSerial", 0, "PurTaxCode", "TAX10001", "PurTaxAmount", 500, "PurTaxTax", 90);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", "PRD10001", "prdlTranNo", "P1", "PrdlTranDate", Day1.AddDays(1), "PrdlPurRate", 25, "PrdlPurQty", 20,
-                "PrdlBatchNo", "B1", "PrdlExp", "2028-03-31", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
+                "PrdlBatchNo", "B1", "PrdlMfg", "1900/01/01", "PrdlExp", "2028-03-31", "PrdlLdgCode", "LDG40001", "PrdlTranType", "Purchase");
         }
 
         static void Sale(string no, int sno, DateTime day, string pay, string taxType, string party, string prd, decimal qty, decimal rate, string tax, decimal taxAmt)
@@ -87,7 +87,7 @@ namespace DRATAVIO.Tests
                 "SalMRP", rate * 1.5m, "SalAmount", amt, "SalTaxCode", tax, "SalTaxAmt", taxAmt, "AmtWoTax", amt, "SalEntryType", "Sale");
             Row("tTaxSale", "CompId", "COID1001", "SalTaxInvoiceNo", no, "SalTaxSerial", 0, "SalTaxCode", tax, "SalTaxAmount", amt, "SalTaxTax", taxAmt);
             Row("tProductLedger", "CompId", "COID1001", "PrdlPrdCode", prd, "prdlTranNo", no, "PrdlTranDate", day, "PrdlSaleQty", qty, "PrdlSaleRate", rate,
-                "PrdlBatchNo", "B1", "PrdlExp", "2028-03-31", "PrdlLdgCode", party, "PrdlTranType", "Sale");
+                "PrdlBatchNo", "B1", "PrdlMfg", "1900/01/01", "PrdlExp", "2028-03-31", "PrdlLdgCode", party, "PrdlTranType", "Sale");
         }
 
         static string Literal(object v) =>

@@ -37,7 +37,7 @@ namespace DRATAVIO.Tests
                 Ledger("tProductLedger", "PRD10002", "OP1", new DateTime(2026, 4, 1), 10, 0, "S9", "2026/12/28", "Opening Stock", "STR10001");
                 Ledger("tProductLedger", "PRD10001", "SR1", new DateTime(2026, 6, 1), 5, 0, "G1", "1900/01/28", "Stock Receive", "STR10002");
                 Ledger("tProductLedger", "PRD10004", "P2", new DateTime(2026, 6, 2), 3, 0, "L1", "2027/06/28", "Purchase", "STR10001");
-                Ledger("tProductLedger", "PRD10004", "S4", new DateTime(2026, 6, 2), 0, 3, "L1", "2027/06/28", "Sale", "STR10001");
+                Ledger("tProductLedger", "PRD10004", "S4", new DateTime(2026, 6, 2), 0, 3, "L1", "2027/6/28", "Sale", "STR10001");
                 Ledger("tProductLedger", "PRD10005", "OP2", new DateTime(2026, 4, 1), 10, 0, "BT1", "2027/06/28", "Opening Stock", "STR10001");
                 Ledger("tScrapLedger", "PRD10001", "SC1", new DateTime(2026, 6, 5), 2, 0, "B1", "2028-03-31", "Scrap", "STR10001");
                 // a customer's two RUNNERs taken in for replacement (one issued back since), and one sent on to the dealer
@@ -55,7 +55,7 @@ namespace DRATAVIO.Tests
         static void Ledger(string table, string prd, string no, DateTime day, decimal qtyIn, decimal qtyOut, string batch, string exp, string type, string store)
         {
             ReportData.Row(table, table == "tScrapLedger" ? "CompID" : "CompId", "COID1001", "PrdlPrdCode", prd, "prdlTranNo", no, "PrdlTranDate", day, "PrdlPurQty", qtyIn,
-                "PrdlSaleQty", qtyOut, "PrdlBalQty", qtyIn - qtyOut, "PrdlBatchNo", batch, "PrdlExp", exp, "PrdlTranType", type, "PrdlOthTranType", type, "StoreCode", store);
+                "PrdlSaleQty", qtyOut, "PrdlBalQty", qtyIn - qtyOut, "PrdlBatchNo", batch, "PrdlMfg", "1900/01/01", "PrdlExp", exp, "PrdlTranType", type, "PrdlOthTranType", type, "StoreCode", store);
         }
 
         static DataGridView Show(Form f, DateTime upTo)
@@ -117,6 +117,16 @@ namespace DRATAVIO.Tests
             Assert.Empty(Of(Show(f, June30), "LACES"));
             Screen.Set(f, "chbWithZero", true);
             Assert.Equal(new[] { 0m }, Of(Show(f, June30), "LACES"));
+            f.Close();
+        }
+
+        [Fact]
+        public void BatchWiseStockShowsABatchOnceThoughASaleAndAPurchaseSpellItsExpiryApart()
+        {
+            var f = Open<frmStockInHand>();
+            Screen.Set(f, "chbBatchWise", true);
+            Screen.Set(f, "chbWithZero", true);
+            Assert.Equal(new[] { 0m }, Of(Show(f, June30), "LACES"));   // L1: in on 2027/06/28, out on 2027/6/28
             f.Close();
         }
 
