@@ -27,6 +27,8 @@ INSERT INTO mCtrlOther3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans2 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlTrans3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
+-- the one row of the shortcut keys the settings screen's Keys tab saves and reads (none chosen yet)
+INSERT INTO mCtrlnew (First, Second) VALUES (NULL, NULL);
 
 -- the store the settings name as the default store for replacements (DefaultStoreCodeForReplacement
 -- defaults to STOR1001) and the stock valuation of the balance sheet reads

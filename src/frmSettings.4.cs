@@ -342,8 +342,8 @@ namespace DRATAVIO
         }
         private void btnKeysSave_Click(object sender, EventArgs e)
         {
-            // There is no WHERE clause, so every row in mCtrl receives these two keys.
-            string SQL = " Update mCtrl set First=?, Second=? ";
+            // There is no WHERE clause, so every row in mCtrlnew receives these two keys.
+            string SQL = " Update mCtrlnew set First=?, Second=? ";
             OleDbCommand cmd = new OleDbCommand(SQL);
             cmd.Connection = GeneralClass.con;
             cmd.CommandType = CommandType.Text;

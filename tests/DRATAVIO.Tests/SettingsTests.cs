@@ -211,6 +211,18 @@ namespace DRATAVIO.Tests
             Assert.Equal("1|True", One("Select Concat(SmsAfterBillingReqrd, '|', SaleProductRemarkHeading) from mCtrlOther Where CompId='COID1001' and FnYrCode='FNY10001'"));
         }
 
+        [Fact]
+        public void KeysTabSavesTheKeysItShowsAgain()
+        {
+            var f = Open<frmSettings>();
+            Set(f, "cbKey1", "Ctrl"); Set(f, "cbKey2", "W");
+            Call(f, "btnKeysSave_Click", null, EventArgs.Empty);
+            Assert.Contains("Keys Updated", Dialogs.Shown);
+            var again = Open<frmSettings>();
+            Assert.Equal("Ctrl|W", C(again, "cbKey1").Text + "|" + C(again, "cbKey2").Text);
+            again.Close();
+        }
+
         /// <summary>
         /// The year-end copy (Fin. Year tab, "1.Create New DB"): the next year's database, made as
         /// the README's script makes one, gets this year's masters.
