@@ -161,11 +161,38 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TheLedgerOpensWithTheMastersListedAndSavesThePartysState()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mBanks (BnkCode, Bank) values ('BNK19901', 'CANARA BANK')");
+            GeneralClass.InsUpDeleCall("Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG19901', 'DEBTORS 35', 'MAIN GROUPS')");
+            try
+            {
+                var l = Open<frmLedger>();
+                Assert.Equal(new[] { "CANARA BANK" }, Items(l, "cbBank"));
+                C(l, "cbCountry").Text = "India";
+                Call(l, "cbCountry_Leave", l, EventArgs.Empty);
+                C(l, "cbState").Text = "Maharashtra";
+                C(l, "cbUnderGrp").Text = "DEBTORS 35";
+                C(l, "cbParty").Text = "STATE PARTY";
+                Call(l, "SAVE");
+                Assert.Equal("CNT10001|STT10001", One("Select concat_ws('|', CntCode, SttCode) from mLedger Where Party='STATE PARTY'"));
+                l.Close();
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from mBanks Where BnkCode='BNK19901'");
+                GeneralClass.InsUpDeleCall("Delete from mAcGroup Where AcgCode='ACG19901'");
+            }
+        }
+
+        [Fact]
         public void AccountGroupsNestAndKeepTheNamesOtherScreensUse()
         {
             var g = Open<frmAcGroup>();
             Save(g, "CURRENT ASSETS");
-            Save(g, "SUNDRY DEBTORS", "cbUnderGroup", "CURRENT ASSETS");
+            OpenRow(g, "SUNDRY DEBTORS");
+            C(g, "cbUnderGroup").Text = "CURRENT ASSETS";
+            Call(g, "MODIFY");
             string old = Save(g, "OLD DEBTORS", "cbUnderGroup", "SUNDRY DEBTORS");
             Assert.Equal("MAIN GROUPS", One("Select UnderGroup from mAcGroup Where GroupName='CURRENT ASSETS'"));
             Assert.Subset(new System.Collections.Generic.HashSet<string>(Listed(typeof(frmLedger), "fillAcGroup", "cbUnderGrp")),
@@ -208,11 +235,10 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmTaxExcise>();
             foreach (string sql in new[] {
-                "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG95201', 'DUTIES & TAXES', 'MAIN GROUPS')",
                 "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001', 'ACG95202', 'CENTRAL EXCISE', 'DUTIES & TAXES')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95201', 'EXCISE PAYABLE', 'ACG95202')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95202', 'CESS PAYABLE', 'ACG95202')",
-                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95203', 'HE CESS PAYABLE', 'ACG95201')" })
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG95203', 'HE CESS PAYABLE', 'ACG10014')" })
                 GeneralClass.InsUpDeleCall(sql);
             Call(f, "RefreshForm");
             C(f, "txtName").Text = "EXCISE 12%";

@@ -49,7 +49,8 @@ namespace DRATAVIO.Tests
             savedBill = null;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER96001', 'Sale Invoice', 'TB/', '', 3, 1, 'TB/001', 'FNY10001')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'Sales', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
+                // the transport company's GST head, as Master › Tax Heads writes it (type GST)
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode, CessTaxCode) values ('COID1001', 'TXS96', 'GST', 'GST 5% TPT', 5, 'LDG96010', 'LDG96011', 'LDG96012', 'LDG96013', 'LDG96014', 'LDG96015')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', '96', 'TDS', 'TDS 2%', 2, 'LDG96020', 'LDG96021')",
                 "Insert into mLedger (CompID, LdgCode, Party, Address, SttCode, TptType, BalanceType, CrDays, LdgGstType) values ('COID1001', 'LDG96001', 'BILL PARTY', 'MARKET ROAD', 'STT10001', 'Party', 'Bill By Bill', 15, 'REGISTERED')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG96002', 'MH40 OWN 9600', 'STT10001', 'Self Vehicle', 'On Account')",
@@ -93,6 +94,26 @@ namespace DRATAVIO.Tests
             Call(f, "LrRowAddModifyManual");
             Call(f, "SAVE");
             return invoice;
+        }
+
+        /// <summary>
+        /// BILL PARTY's first unbilled G.R. that typing in the G.R. box lists (listedGr) picked
+        /// with Enter, added to the bill and the bill saved; gives the bill number.
+        /// </summary>
+        static string BillFirstListed(frmSaleBill f, string typed, string listedGr)
+        {
+            string inv = C<TextBox>(f, "txtInvoice").Text;
+            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
+            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
+            C<TextBox>(f, "txtProduct").Text = typed;
+            var listed = C<DataGridView>(f, "dgvProductDetails");
+            Assert.Equal(listedGr, listed.Rows[0].Cells[0].Value);
+            listed.CurrentCell = listed.Rows[1].Cells[0];          // Enter has moved one row down
+            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => pick.Invoke(f, new object[] { listed, new KeyPressEventArgs((char)13) }));
+            Call(f, "LrRowAddModify");
+            Call(f, "SAVE");
+            return inv;
         }
 
         static string Saved()
@@ -155,23 +176,48 @@ namespace DRATAVIO.Tests
             Seed();
             GeneralClass.TptManualBillingReqrd = "False"; GeneralClass.TptBillingMode = "VehBookSelf";
             var f = Open();
-            string inv = C<TextBox>(f, "txtInvoice").Text;
-            C<TextBox>(f, "txtParty").Text = "BILL PARTY";
-            C<DateTimePicker>(f, "dtpInvoiceDate").Value = new DateTime(2026, 6, 15);
-            C<TextBox>(f, "txtProduct").Text = "V";            // lists the party's unbilled trips
-            var trips = C<DataGridView>(f, "dgvProductDetails");
-            Assert.Equal("VG961", trips.Rows[0].Cells[0].Value);
-            trips.CurrentCell = trips.Rows[1].Cells[0];          // Enter has moved one row down
-            var pick = typeof(frmSaleBill).GetMethod("dgvProductDetails_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-            Dialogs.Answer(() => pick.Invoke(f, new object[] { trips, new KeyPressEventArgs((char)13) }));
-            Call(f, "LrRowAddModify");
-            Call(f, "SAVE");
+            string inv = BillFirstListed(f, "V", "VG961");      // the party's unbilled trips
             // freight + labour 2100 billed as fixed, tax 5% = 105, TDS 2% = 42
             Assert.Equal("2163.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "' and SalbMode='VehBookSelf'"));
             Assert.Equal("2100.00", One("Select SalbFreight from tptSaleBdetail Where SalbInvoiceNo='" + inv + "' and SalbLRNo='VG961' and SalbVehCode='LDG96002' and SalbStnCode='DST961' and BillingOn='Fix' and FnYrCode='FNY10001' and SalbEntType='VehBookSelf' and SalbBookingNo='VB961'"));
             Assert.Equal("0", One("Select Available from tptLrDetailVehBookSelf Where VehBookingNo='VB961' and InvoiceNo='" + inv + "'"));
             Dialogs.Answer(() => f.BillOpen(inv));
             Assert.Equal("VG961", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcGrNo"].Value.ToString());
+            f.Close();
+        }
+
+        [Fact]
+        public void GeneralCompanysBookingBilledFromItsBookingEntry()
+        {
+            Seed();
+            GeneralClass.CompSubType = "General"; GeneralClass.TptManualBillingReqrd = "False";
+            foreach (string s in new[] {
+                "Insert into mAcGroup (CompId, AcgCode, GroupName) values ('COID1001', 'ACG96001', 'CASH-IN-HAND')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG96003', 'CASH 96', 'ACG96001')",
+                "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'UNT96001', 'MT')" })
+                GeneralClass.InsUpDeleCall(s);
+            frmTptBooking bk = null;
+            Dialogs.Answer(() => { bk = new frmTptBooking(); bk.Show(); Application.DoEvents(); });
+            string booking = C<ComboBox>(bk, "cbBookingNo").Text;
+            C<DateTimePicker>(bk, "dtpBookingDate").Value = new DateTime(2026, 6, 10);
+            C<TextBox>(bk, "txtGRNo").Text = "BG-961";
+            C<TextBox>(bk, "txtTransporter").Text = "BILL PARTY";
+            C<TextBox>(bk, "txtVehicleNo").Text = "MH40 OWN 9600";
+            C<TextBox>(bk, "txtFromStation").Text = "WARDHA";
+            C<TextBox>(bk, "txtToStation").Text = "WARDHA";
+            C<TextBox>(bk, "txtWeight").Text = "12";
+            C<ComboBox>(bk, "cbBillingOn").Text = "Fix";
+            C<TextBox>(bk, "txtGrossAmount").Text = "7000";
+            C<TextBox>(bk, "txtFreight").Text = "6000";
+            Call(bk, "SAVE");
+            Assert.Contains("Booking Saved", Dialogs.Shown);
+            bk.Close();
+
+            var f = Open();
+            string inv = BillFirstListed(f, "B", "BG-961");     // the party's unbilled bookings
+            // the booking's 7000 billed as fixed, tax 5% = 350, TDS 2% = 140
+            Assert.Equal("7210.00", One("Select SalbGrandTotal from tptSale Where SalbInvoiceNo='" + inv + "'"));
+            Assert.Equal("0", One("Select Available from tptLRdetail Where BookingNo='" + booking + "' and InvoiceNo='" + inv + "'"));
             f.Close();
         }
 
