@@ -229,5 +229,30 @@ namespace DRATAVIO.Tests
             Assert.Equal(1000m, Dec(rows.Single(r => r["Particulars"].ToString() == "May, 2026")["Credit"]));
             f.Close();
         }
+
+        [Fact]
+        public void DateWiseSaleListsTheRangesBillsAndPrintsThem()
+        {
+            var f = Open<frmDateWiseSale>();
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal("2", C(f, "txtNoOfBills").Text);
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "S1", "S2" }, ViewerRows().Select(r => r["SalInvoiceNo"].ToString()).OrderBy(x => x));
+            f.Close();
+        }
+
+        [Fact]
+        public void BillWiseProductsWithRemarksListsTheRangesSaleLines()
+        {
+            var f = Open<frmSaleBillWiseProductRemarks>();
+            Range(f, Day1, Day2);
+            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(new object[] { "S1", "ACME TRADERS", "RUNNER", "S2", "DELHI DEPOT", "SANDAL" },
+                g.Rows.Cast<DataGridViewRow>().SelectMany(r => new[] { r.Cells["DcInvoiceNo"].Value, r.Cells["DcParty"].Value, r.Cells["DcProduct"].Value }));
+            f.Close();
+        }
     }
 }
