@@ -1142,6 +1142,7 @@ namespace DRATAVIO
             this.flpMain.Controls.Add(this.txtSerial);
             this.pnlMain.Name = "pnlMain";
             this.flpMain.Controls.Add(this.pnlMain);
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Name = "dgvList";
             this.dgvList.Size = new System.Drawing.Size(600, 150);
             this.flpMain.Controls.Add(this.dgvList);

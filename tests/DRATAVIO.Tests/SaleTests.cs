@@ -126,6 +126,7 @@ namespace DRATAVIO.Tests
             string inv = SaveInvoice("Credit");
             var f = Open();
             Call(f, "LIST");
+            Assert.Empty(Dialogs.Shown);
             var list = Ctl<DataGridView>(f, "dgvList");
             Assert.Contains(inv, list.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
             f.Close();
