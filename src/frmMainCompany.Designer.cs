@@ -313,7 +313,7 @@ namespace DRATAVIO
             this.cbCompSubType.Items.AddRange(new object[] {
             "General",
             "Restaurant",
-            "HOTEL",
+            "Hotel",
             "Homeo",
             "Logistics",
             "ReceiptOnly",
@@ -324,7 +324,8 @@ namespace DRATAVIO
             "Icecream",
             "Plywood",
             "Studio",
-            "Printing"});
+            "Printing",
+            "C & F"});
             this.cbCompSubType.Location = new System.Drawing.Point(490, 204);
             this.cbCompSubType.Name = "cbCompSubType";
             this.cbCompSubType.Size = new System.Drawing.Size(170, 21);

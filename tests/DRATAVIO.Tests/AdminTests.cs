@@ -275,6 +275,7 @@ namespace DRATAVIO.Tests
                 Assert.Equal("Please Enter Company Name", Dialogs.Shown.Last());
                 Screen.Set(f, "txtName", "Second Branch"); Screen.Set(f, "txtShortName", "BRANCH2"); Screen.Set(f, "cbState", ((ComboBox)Screen.C(f, "cbState")).Items.IndexOf("Maharashtra"));
                 Screen.Set(f, "txtAddress", "1 Market Road"); Screen.Set(f, "txtGstNo", "27AAAAA0000A1Z9");
+                Screen.Set(f, "cbCompSubType", "Hotel");
                 Screen.Set(f, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(f, "dtpYearTo", new DateTime(2027, 3, 31));
                 Screen.Call(f, "SAVE");
                 Assert.Equal(new[] { "Are you sure to Save Company ?", "Company Saved" }, Dialogs.Shown);
@@ -301,6 +302,8 @@ namespace DRATAVIO.Tests
                 Assert.Equal(code, One("Select CompID from mFinYear Where FinCode='" + GeneralClass.FnYrCode + "'"));
                 Assert.Equal(new DateTime(2026, 4, 1), GeneralClass.FinYrSt);
                 Assert.Equal(27, GeneralClass.MainCompanyStateNo);
+                // the subtype as the main window compares it (a Hotel company's Sale is the hotel sale)
+                Assert.Equal("Hotel", GeneralClass.CompSubType);
             }
             finally { br.Close(); }
 
