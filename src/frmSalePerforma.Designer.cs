@@ -748,6 +748,7 @@ namespace DRATAVIO
             this.dgvBatchDetails.Location = new System.Drawing.Point(10, 634);
             this.dgvBatchDetails.Size = new System.Drawing.Size(1000, 170);
             this.dgvBatchDetails.Name = "dgvBatchDetails";
+            this.dgvBatchDetails.AllowUserToAddRows = false;
             this.Controls.Add(this.dgvBatchDetails);
             // txtExp
             this.txtExp.Location = new System.Drawing.Point(10, 816);

@@ -42,6 +42,9 @@ namespace DRATAVIO.Tests
                     "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC90001','NIL',0)",
+                    // pens in the default store, as a purchase leaves them
+                    "Update mProduct set QtyBox=1, TaxCodeS='TAX90001', TaxOnS='Trade', TaxMrpTypeS='Exclusive' Where PrdCode='PRD90001'",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode, PrdlMrp) values ('COID1001','PRD90001','OP9002','2026-04-01',10,0,10,'B1','2026-01-01','2028-01-01','Opening','STOR1001','FNY10001',12)",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
@@ -197,6 +200,26 @@ namespace DRATAVIO.Tests
                 Assert.Equal("0", One("Select count(*) from tSalePerf Where SalpInvoiceNo='" + no + "'"));
             }
             finally { GeneralClass.RoundOffLedgerCode = roff; GeneralClass.DiscountLedgerCode = disc; f.Close(); }
+        }
+
+        [Fact]
+        public void ProformaLineTakesTheBatchPickedFromTheList()
+        {
+            var f = Open<frmSalePerforma>();
+            Set(f, "txtProduct", "PEN");
+            var pd = (DataGridView)C(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[1].Cells[1];
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            var bd = (DataGridView)C(f, "dgvBatchDetails");
+            Assert.Equal("B1", bd.Rows[0].Cells[0].Value);
+            bd.CurrentCell = bd.Rows[1].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Set(f, "txtQty", "2");
+            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+            var g = (DataGridView)C(f, "dgv1");
+            Assert.Equal("B1", g.Rows[0].Cells[4].Value);
+            Assert.Equal("22.4", C(f, "txtGrand").Text);
+            f.Close();
         }
 
         [Fact]
