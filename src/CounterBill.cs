@@ -46,6 +46,27 @@ namespace DRATAVIO
                 throw new Exception("This Bill No. is Already Entered");
         }
 
+        /// <summary>
+        /// The company and category lists of the product search: "All" first (the search reads
+        /// index 0 as any company or category), then the masters' names, of this company only
+        /// where masters are not joint, as frmSale lists them.
+        /// </summary>
+        public static void FillCompanyCategory(ComboBox company, ComboBox category)
+        {
+            string own = GeneralClass.JointMastersReqrd == "False" ? "" : " Where CompId=?";
+            foreach (var list in new[] { Tuple.Create(company, "Select CompanyMkt from mCompanyMkt" + own + " Order by CompanyMkt"), Tuple.Create(category, "Select Category from mCategory" + own + " Order by Category") })
+            {
+                OleDbCommand cmd = new OleDbCommand(list.Item2, GeneralClass.con);
+                if (own != "") cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+                DataTable dt = new DataTable();
+                new OleDbDataAdapter(cmd).Fill(dt);
+                list.Item1.Items.Clear();
+                list.Item1.Items.Add("All");
+                foreach (DataRow r in dt.Rows) list.Item1.Items.Add(r[0].ToString());
+                list.Item1.SelectedIndex = 0;
+            }
+        }
+
         /// <summary>The retail customer's address, mobile and registration number for the name picked.</summary>
         public static void FillRetailCustomer(string name, TextBox address, TextBox mobile, TextBox regTinNo)
         {

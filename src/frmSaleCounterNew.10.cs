@@ -83,6 +83,7 @@ namespace DRATAVIO
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
             fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings();
             if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
+            CounterBill.FillCompanyCategory(cbCompany, cbCategory);
         }
 
         /// <summary>Saves the shown bill as a new counter sale: the codes as MODIFY sets them, then SaleBillChhSave.</summary>

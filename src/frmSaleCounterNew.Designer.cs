@@ -105,13 +105,11 @@ namespace DRATAVIO
             this.Controls.Add(this.cbCashParty);
             // cbCategory
             this.cbCategory.Name = "cbCategory";
-            this.cbCategory.Items.AddRange(new object[] { "Item 1" });
             this.cbCategory.Location = new System.Drawing.Point(10, 66);
             this.cbCategory.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbCategory);
             // cbCompany
             this.cbCompany.Name = "cbCompany";
-            this.cbCompany.Items.AddRange(new object[] { "Item 1" });
             this.cbCompany.Location = new System.Drawing.Point(10, 94);
             this.cbCompany.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbCompany);
@@ -588,6 +586,16 @@ namespace DRATAVIO
             this.cbTax.SelectedIndexChanged += this.cbTax_SelectedIndexChanged;
             this.txtDiscountPer.KeyDown += this.txtDiscountPer_KeyDown;
             this.txtDiscountBill.KeyDown += this.txtDiscountBill_KeyDown;
+            this.txtQty.KeyPress += this.txt_KeyPress;
+            this.txtQty.Leave += this.txt_Leave;
+            this.txtRate.KeyPress += this.txt_KeyPress;
+            this.txtRate.Leave += this.txt_Leave;
+            this.txtDiscountPer.KeyPress += this.txt_KeyPress;
+            this.txtDiscountPer.Leave += this.txt_Leave;
+            this.txtDiscountBill.KeyPress += this.txt_KeyPress;
+            this.txtDiscountBill.Leave += this.txt_Leave;
+            this.txtCashRecd.KeyPress += this.txt_KeyPress;
+            this.txtCashRecd.Leave += this.txt_Leave;
             this.cbExcise.SelectedIndexChanged += this.cbExcise_SelectedIndexChanged;
             this.cbExcise.KeyPress += this.cbExcise_KeyPress;
             this.cbTax.KeyPress += this.cbTax_KeyPress;

@@ -191,7 +191,7 @@ namespace DRATAVIO
                     }
 
 
-                    StrCode = dtStores.AsEnumerable().Where(d => d["StorCode"].Equals("01")).Select(d => d["StorCode"]).First().ToString();
+                    StrCode = dtStores.AsEnumerable().Where(d => d["StorCode"].Equals("STOR1001")).Select(d => d["StorCode"]).First().ToString();
                     SaleOrderBatch = dgv1.Rows[i].Cells[4].Value.ToString().Trim();
                     if (SaleOrderBatch.Trim() == "")
                         SaleOrderBatch = txtInvoice.Text;

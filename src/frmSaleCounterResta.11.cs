@@ -101,6 +101,7 @@ namespace DRATAVIO
             dtLedgers = GeneralClass.SelectionQuery("Select Party, LdgCode from mLedger");
             fillStore(); fillLedger(); fillTax(); fillExcise(); fillSeries(); ControlSettings(); fillTables();
             if (cbStore.Items.Count > 0) cbStore.SelectedIndex = cbStoreSelection.SelectedIndex = 0;
+            CounterBill.FillCompanyCategory(cbCompany, cbCategory);
         }
 
         /// <summary>The tables whose kitchen orders (frmKOT) have something still to bill.</summary>

@@ -102,7 +102,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(3, ((DataGridView)C(f, "dgv1")).Rows.Count);
             Call(f, "SAVE");
             Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
-            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalTaxCode='TAXC1' and SalExcCode='EXC1'"));
+            Assert.Equal("2", One("Select count(*) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalTaxCode='TAXC1' and SalExcCode='EXC1' and SalStore='STOR1001'"));
             Assert.Equal("47.00", One("Select SalGrandTotal from tSale Where SalInvoiceNo='" + no + "'"));   // 45 + 5% tax, auto-rounded
             Assert.Equal("45.00|2.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "' and SalTaxCode='TAXC1'"));
 
@@ -126,6 +126,35 @@ namespace DRATAVIO.Tests
             Call(f, "DELETE");
             Assert.Contains(" SALE BILL Deleted", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tSale Where SalInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void CounterSaleNew_ProductSearch_TakesAllCompaniesAndCategoriesFirst()
+        {
+            Data();
+            Sql("Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001', 'CMKC1', 'ACME')");
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values ('COID1001', 'PRC1', 'OPC1', '2026-04-01', 50, 0, 50, 'Opening', 'STOR1001', 'FNY10001')");
+            var f = Open<frmSaleCounterNew>(Login);
+            Assert.Equal(new object[] { "All", "ACME" }, ((ComboBox)C(f, "cbCompany")).Items.Cast<object>());
+            Assert.Equal("All|All", C(f, "cbCompany").Text + "|" + C(f, "cbCategory").Text);
+            C(f, "txtProduct").Text = "Tea";
+            Assert.Equal("Tea Cup", ((DataGridView)C(f, "dgvProductDetails")).Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void CounterAndRestaurant_AmountBoxes_TakeNumbersOnlyAndBlankAsZero()
+        {
+            foreach (Form f in new Form[] { Open<frmSaleCounterNew>(Login), Open<frmSaleCounterResta>(Login) })
+            {
+                var e = new KeyPressEventArgs('a');
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C(f, "txtQty"), new object[] { e });
+                Assert.True(e.Handled);
+                C(f, "txtDiscountBill").Focus();
+                C(f, "txtDiscountBill").Text = "";
+                Call(f, "txtDiscountBill_KeyDown", null, new KeyEventArgs(Keys.Return));   // Enter moves on, then reads the box
+                Assert.Equal("0", C(f, "txtDiscountBill").Text);
+                f.Close();
+            }
         }
 
         [Fact]
