@@ -586,16 +586,11 @@ namespace DRATAVIO
             this.cbTax.SelectedIndexChanged += this.cbTax_SelectedIndexChanged;
             this.txtDiscountPer.KeyDown += this.txtDiscountPer_KeyDown;
             this.txtDiscountBill.KeyDown += this.txtDiscountBill_KeyDown;
-            this.txtQty.KeyPress += this.txt_KeyPress;
-            this.txtQty.Leave += this.txt_Leave;
-            this.txtRate.KeyPress += this.txt_KeyPress;
-            this.txtRate.Leave += this.txt_Leave;
-            this.txtDiscountPer.KeyPress += this.txt_KeyPress;
-            this.txtDiscountPer.Leave += this.txt_Leave;
-            this.txtDiscountBill.KeyPress += this.txt_KeyPress;
-            this.txtDiscountBill.Leave += this.txt_Leave;
-            this.txtCashRecd.KeyPress += this.txt_KeyPress;
-            this.txtCashRecd.Leave += this.txt_Leave;
+            foreach (var t in new[] { this.txtQty, this.txtRate, this.txtDiscountPer, this.txtDiscountBill, this.txtCashRecd })
+            {
+                t.KeyPress += this.txt_KeyPress;
+                t.Leave += this.txt_Leave;
+            }
             this.cbExcise.SelectedIndexChanged += this.cbExcise_SelectedIndexChanged;
             this.cbExcise.KeyPress += this.cbExcise_KeyPress;
             this.cbTax.KeyPress += this.cbTax_KeyPress;
