@@ -100,6 +100,7 @@ namespace DRATAVIO
             this.txtParty.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtParty_KeyPress);
             this.txtParty.TextChanged += new System.EventHandler(this.txtParty_TextChanged);
             this.txtParty.Leave += new System.EventHandler(this.txtParty_Leave);
+            this.txtParty.Leave += new System.EventHandler(this.cbParty_Leave);
             this.lblPlace.AutoSize = true;
             this.lblPlace.Location = new System.Drawing.Point(370, 15);
             this.lblPlace.Name = "lblPlace";
@@ -289,6 +290,7 @@ namespace DRATAVIO
             this.dgvPartyDetails.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPartyDetails.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgvPartyDetails_KeyPress);
             this.dgvPartyDetails.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartyDetails_RowEnter);
+            this.dgvPartyDetails.Leave += new System.EventHandler(this.cbParty_Leave);
             this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             this.pnlLedger.Location = new System.Drawing.Point(60, 34);
             this.pnlLedger.Name = "pnlLedger";

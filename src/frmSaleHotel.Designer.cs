@@ -1328,12 +1328,14 @@ namespace DRATAVIO
             this.dgvPartyDetails.RowEnter += this.dgvPartyDetails_RowEnter;
             this.dgvBatchDetails.KeyPress += this.dgvBatchDetails_KeyPress;
             this.txtQty.KeyPress += this.txtQty_KeyPress;
+            this.txtQty.Leave += this.txtQty_Leave;
             this.txtFree.KeyPress += this.txtFree_KeyPress;
             this.txtDisc.KeyPress += this.txtDisc_KeyPress;
             this.txtMRP.KeyPress += this.txtMRP_KeyPress;
             this.txtRate.KeyPress += this.txtRate_KeyPress;
             this.txtProdRemark1.KeyPress += this.txtProdRemark1_KeyPress;
             this.txtProdRemark2.KeyPress += this.txtProdRemark2_KeyPress;
+            this.txtProdRemark2.Leave += this.txtProdRemark2_Leave;
             this.txtOrderNo.KeyPress += this.txtOrderNo_KeyPress;
             this.dtpOrderDate.KeyPress += this.dtpOrderDate_KeyPress;
             this.txtChallanNo.KeyPress += this.txtChallanNo_KeyPress;

@@ -1576,6 +1576,7 @@ namespace DRATAVIO
             this.txtRound.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtRound_KeyPress);
             this.cbInvoiceType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbInvoiceType_KeyPress);
             this.cbPayType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbPayType_KeyPress);
+            this.cbPayType.Leave += new System.EventHandler(this.cbPayType_Leave);
             this.dtpInvoiceDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dtpInvoiceDate_KeyPress);
             this.txtProdRemark2.Leave += new System.EventHandler(this.txtProdRemark2_Leave);
             this.txtParty.Leave += new System.EventHandler(this.txtParty_Leave);

@@ -347,6 +347,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PartyLedgerShowsThePartyPickedWithItsPlace()
+        {
+            Books();
+            GeneralClass.InsUpDeleCall("Insert into mPlace (PlcCode, Place) values ('PLC50001', 'NAGPUR')");
+            GeneralClass.InsUpDeleCall("Update mLedger set PlcCode='PLC50001', TptType='' Where LdgCode='LDG50001'");
+            var f = Open<frmPartyLedger>();
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "GOPAL"); });
+            Call(f, "txtParty_KeyPress", null, new KeyPressEventArgs('\r'));   // Enter takes the listed party and moves on
+            Assert.Equal("GOPAL STORES|NAGPUR", C(f, "txtParty").Text + "|" + C(f, "txtPlace").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void CashLedgerShowsTheReceiptWithItsNarration()
         {
             Books();

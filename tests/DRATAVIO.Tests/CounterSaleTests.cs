@@ -205,7 +205,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void HotelSale_IsSavedListedAndReopened()
         {
-            var f = Open<frmSaleHotel>(Login);
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
             string no = C(f, "txtInvoice").Text;
             C(f, "txtParty").Text = "Cash Sale";
             ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
@@ -221,6 +221,9 @@ namespace DRATAVIO.Tests
             C(f, "txtMRP").Text = "10";
             Call(f, "ProductRowAddModify");
             Assert.Empty(Dialogs.Shown);
+            C(f, "txtTax").Text = "0";
+            Dialogs.Answer(() => { C(f, "txtProdRemark2").Focus(); C(f, "txtRate").Focus(); });   // the last remark left: the bill's tax taken again
+            Assert.Equal(1m, Convert.ToDecimal(C(f, "txtTax").Text));
             Call(f, "SAVE");
             Assert.Contains("Saved", Dialogs.Shown);
             Assert.Equal("20.00|1.00|21.00", One("Select Concat(SalTotalAmount, '|', SalTax, '|', SalGrandTotal) from tSale Where SalInvoiceNo='" + no + "'"));

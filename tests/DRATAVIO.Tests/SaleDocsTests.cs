@@ -223,6 +223,17 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaRetailBillIsACashBill()
+        {
+            var f = Open<frmSalePerforma>();
+            ((ComboBox)C(f, "cbInvoiceType")).SelectedIndex = 0;
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            Dialogs.Answer(() => { C(f, "cbPayType").Focus(); C(f, "txtRemarks").Focus(); });   // the pay type left
+            Assert.Equal("Cash|Cash", C(f, "cbPayType").Text + "|" + C(f, "txtParty").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void ProformaWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmSalePerforma>();
