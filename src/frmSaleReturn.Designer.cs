@@ -1099,6 +1099,8 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.txtParty.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtParty_KeyPress);
             this.dgvPartyDetails.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartyDetails_CellDoubleClick);
             this.cbAgainstInvoice.Leave += new System.EventHandler(this.cbAgainstInvoice_Leave);
+            this.dgv1.Leave += new System.EventHandler(this.dgv1_Leave);
+            this.dgvList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvList_CellDoubleClick);
             ((System.ComponentModel.ISupportInitialize)(this.dgv1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvExciseDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTaxDetails)).EndInit();

@@ -263,14 +263,22 @@ namespace DRATAVIO.Tests
             Call(f, "cbAgainstInvoice_Leave", null, EventArgs.Empty);
             var g = (DataGridView)C(f, "dgv1");
             Assert.Equal("INK - ", g.Rows[1].Cells[2].Value.ToString());
-            g.Rows[1].Cells[8].Value = 1; g.Rows[1].Cells[13].Value = 50;
+            g.Rows[1].Cells[8].Value = 1;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);   // the return quantity typed, the grid left
+            Assert.Equal("50.00|6|56", C(f, "txtTotalAmount").Text + "|" + C(f, "txtTax").Text + "|" + C(f, "txtGrand").Text);
             ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
-            Set(f, "txtTotalAmount", "50");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
             Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='" + no + "'"));
             Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90002'"));
-            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            Assert.Equal("50.00|6.00", One("Select Concat(SrtAmount, '|', SrtTaxAmt) from tSaleReturnDetail Where SrtSaleRetNo='" + no + "'"));
+            Assert.Equal("56.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(no + "|RAM TRADERS|56", C(f, "txtSaleRetNo").Text + "|" + C(f, "txtParty").Text + "|" + Convert.ToDecimal(C(f, "txtGrand").Text).ToString("0"));
             f.Close();
         }
 
