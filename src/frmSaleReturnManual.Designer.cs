@@ -1519,6 +1519,12 @@ namespace DRATAVIO
             this.txtProduct.KeyDown += this.txtProduct_KeyDown;
             this.txtProduct.KeyPress += this.txtProduct_KeyPress;
             this.txtProduct.Leave += this.txtProduct_Leave;
+            this.txtProduct.TextChanged += this.txtProduct_TextChanged;
+            this.dgvProductDetails.RowEnter += this.dgvProductDetails_RowEnter;
+            this.dgvProductDetails.KeyPress += this.dgvProductDetails_KeyPress;
+            this.txtBatchNo.KeyPress += this.txtBatchNo_KeyPress;
+            this.txtQty.KeyPress += this.txtQty_KeyPress;
+            this.txtRate.KeyPress += this.txtRate_KeyPress;
             // frmSaleReturnManual
             this.ClientSize = new System.Drawing.Size(1024, 1996);
             this.KeyPreview = true;

@@ -43,7 +43,7 @@ namespace DRATAVIO.Tests
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC90001','NIL',0)",
                     // pens in the default store, as a purchase leaves them
-                    "Update mProduct set QtyBox=1, TaxCodeS='TAX90001', TaxOnS='Trade', TaxMrpTypeS='Exclusive' Where PrdCode='PRD90001'",
+                    "Update mProduct set QtyBox=1, TaxCodeS='TAX90001', TaxOnS='Trade', TaxMrpTypeS='Exclusive' Where PrdCode in ('PRD90001','PRD90002')",
                     "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode, PrdlMrp) values ('COID1001','PRD90001','OP9002','2026-04-01',10,0,10,'B1','2026-01-01','2028-01-01','Opening','STOR1001','FNY10001',12)",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
@@ -290,11 +290,17 @@ namespace DRATAVIO.Tests
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
             ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
             ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
-            Lines((DataGridView)C(f, "dgv1"),
-                new object[] { 1, "ACME", "PEN", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "NIL", 0, "GST 12%", 2.4, "PRD90001", "", "", 20, 20, "1.Saleable", "MAIN", 8, 8, "" },
-                new object[] { 2, "ACME", "INK", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "NIL", 0, "GST 12%", 6, "PRD90002", "", "", 50, 50, "1.Saleable", "MAIN", 40, 40, "" });
-            Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
-            Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+            foreach (var p in new[] { "PEN|B1|2", "INK|B2|1" })   // each line as typed: name (Enter takes it from the list), batch, quantity, Enter on the rate
+            {
+                var v = p.Split('|');
+                Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
+                Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+                Set(f, "txtBatchNo", v[1]);
+                Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
+                Set(f, "txtQty", v[2]);
+                Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal("70|8.4|78.4", C(f, "txtTotalAmount").Text + "|" + C(f, "txtTax").Text + "|" + C(f, "txtGrand").Text);
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
             Assert.Equal("2.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90001'"));
