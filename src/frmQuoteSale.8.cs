@@ -91,10 +91,16 @@ namespace DRATAVIO
                 cbCompany.Items.Add(dtCompanyMkt.Rows[i][0].ToString());
         }
 
-        /// <summary>Unit, pack, tax and rates of the chosen product into the entry boxes.</summary>
+        /// <summary>
+        /// Unit, pack, tax and rates of the chosen product into the entry boxes: the product's sale
+        /// tax, excise and rate on the sale quotation, its purchase ones on the purchase
+        /// quotation (the tax lists hold that side's taxes); a tax or excise the list lacks goes
+        /// in at 0 percent.
+        /// </summary>
         private void fillProductDetails(string PRDCODE)
         {
-            SQL = " Select PrdCode, Unit, PackSize, TaxName, TaxOn, TaxMrpType, ExciseName, ExciseOn, ExciseMrpType, Mrp, SaleRate from V_ProMas Where PrdCode = ? ";
+            string side = SaleSide ? "S" : "";
+            SQL = " Select PrdCode, Unit, PackSize, TaxCode" + side + ", TaxOn" + side + ", TaxMrpType" + side + ", ExcCode" + side + ", ExciseOn" + side + ", ExciseMrpType" + side + ", Mrp, " + (SaleSide ? "SaleRate" : "PurcRate") + " from V_ProMas Where PrdCode = ? ";
             DataTable DTable = new DataTable();
             using (var cmd = new System.Data.OleDb.OleDbCommand(SQL, GeneralClass.con))
             {
@@ -105,10 +111,14 @@ namespace DRATAVIO
             {
                 txtUnit.Text = DTable.Rows[0][1].ToString();
                 lblPackSize.Text = DTable.Rows[0][2].ToString();
-                cbProductTax.Text = DTable.Rows[0][3].ToString();
+                DataRow tax = dtTax.AsEnumerable().FirstOrDefault(r => r["TaxCode"].ToString() == DTable.Rows[0][3].ToString());
+                cbProductTax.Text = tax == null ? "" : tax["TaxName"].ToString();
+                txtProductTax.Text = tax == null ? "0" : tax["TaxPer"].ToString();
                 cbTaxOn.Text = DTable.Rows[0][4].ToString();
                 cbTaxMrpType.Text = DTable.Rows[0][5].ToString();
-                cbProductExcise.Text = DTable.Rows[0][6].ToString();
+                DataRow exc = dtExcise.AsEnumerable().FirstOrDefault(r => r["ExcCode"].ToString() == DTable.Rows[0][6].ToString());
+                cbProductExcise.Text = exc == null ? "" : exc["ExciseName"].ToString();
+                txtProductExcise.Text = exc == null ? "0" : exc["TaxPer"].ToString();
                 cbExciseOn.Text = DTable.Rows[0][7].ToString();
                 cbExciseMRPType.Text = DTable.Rows[0][8].ToString();
                 if (!flag)

@@ -113,6 +113,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void QuotationLineTakesTheProductsSaleTax()
+        {
+            var f = Open<frmQuoteSale>();
+            Dialogs.Answer(() => { C(f, "cbCompany").Focus(); C(f, "txtProduct").Focus(); Set(f, "txtProduct", "PEN"); });
+            Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+            Set(f, "txtQty", "2");
+            Call(f, "txtProdRemark2_KeyPress", C(f, "txtProdRemark2"), new KeyPressEventArgs('\r'));   // the line's last box
+            Assert.Equal("GST 12%|22.40", ((DataGridView)C(f, "dgv1")).Rows[0].Cells[10].Value + "|" + C(f, "txtGrand").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void SaleOrderSavedListedOpenedModifiedPrintedDeleted()
         {
             var f = Open<frmSaleOrder>();
