@@ -320,7 +320,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbOther);
             // cbPayType
             this.cbPayType.Name = "cbPayType";
-            this.cbPayType.Items.AddRange(new object[] { "Cash", "Item 2" });
+            this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.cbPayType.Location = new System.Drawing.Point(10, 514);
             this.cbPayType.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbPayType);
@@ -342,7 +342,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbProductTax);
             // cbSaTypeBCH
             this.cbSaTypeBCH.Name = "cbSaTypeBCH";
-            this.cbSaTypeBCH.Items.AddRange(new object[] { "Item 1", "Item 2" });
+            this.cbSaTypeBCH.Items.AddRange(new object[] { "Bill", "Challan" });
             this.cbSaTypeBCH.Location = new System.Drawing.Point(10, 626);
             this.cbSaTypeBCH.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbSaTypeBCH);
