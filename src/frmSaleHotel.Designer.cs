@@ -320,7 +320,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbOther);
             // cbPayType
             this.cbPayType.Name = "cbPayType";
-            this.cbPayType.Items.AddRange(new object[] { "Cash", "Item 2" });
+            this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.cbPayType.Location = new System.Drawing.Point(10, 514);
             this.cbPayType.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbPayType);
@@ -342,7 +342,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbProductTax);
             // cbSaTypeBCH
             this.cbSaTypeBCH.Name = "cbSaTypeBCH";
-            this.cbSaTypeBCH.Items.AddRange(new object[] { "Item 1", "Item 2" });
+            this.cbSaTypeBCH.Items.AddRange(new object[] { "Bill", "Challan" });
             this.cbSaTypeBCH.Location = new System.Drawing.Point(10, 626);
             this.cbSaTypeBCH.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.cbSaTypeBCH);
@@ -1328,12 +1328,14 @@ namespace DRATAVIO
             this.dgvPartyDetails.RowEnter += this.dgvPartyDetails_RowEnter;
             this.dgvBatchDetails.KeyPress += this.dgvBatchDetails_KeyPress;
             this.txtQty.KeyPress += this.txtQty_KeyPress;
+            this.txtQty.Leave += this.txtQty_Leave;
             this.txtFree.KeyPress += this.txtFree_KeyPress;
             this.txtDisc.KeyPress += this.txtDisc_KeyPress;
             this.txtMRP.KeyPress += this.txtMRP_KeyPress;
             this.txtRate.KeyPress += this.txtRate_KeyPress;
             this.txtProdRemark1.KeyPress += this.txtProdRemark1_KeyPress;
             this.txtProdRemark2.KeyPress += this.txtProdRemark2_KeyPress;
+            this.txtProdRemark2.Leave += this.txtProdRemark2_Leave;
             this.txtOrderNo.KeyPress += this.txtOrderNo_KeyPress;
             this.dtpOrderDate.KeyPress += this.dtpOrderDate_KeyPress;
             this.txtChallanNo.KeyPress += this.txtChallanNo_KeyPress;

@@ -42,6 +42,9 @@ namespace DRATAVIO.Tests
                     "Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9001',1,'PRD90001','B1','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-03-01')",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR90001','','MAIN')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC90001','NIL',0)",
+                    // pens in the default store, as a purchase leaves them
+                    "Update mProduct set QtyBox=1, TaxCodeS='TAX90001', TaxOnS='Trade', TaxMrpTypeS='Exclusive' Where PrdCode in ('PRD90001','PRD90002')",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlTranType, StoreCode, FnYrCode, PrdlMrp) values ('COID1001','PRD90001','OP9002','2026-04-01',10,0,10,'B1','2026-01-01','2028-01-01','Opening','STOR1001','FNY10001',12)",
                     // an invoice of two lines as frmSale writes it
                     "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',1,'WholeSale','Credit','SI9001','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,70,70,'FNY10001')",
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
@@ -106,6 +109,18 @@ namespace DRATAVIO.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptQuoteSale);
             Call(f, "DELETE");
             Assert.Equal("0", One("Select count(*) from tQuoteSale Where QtsQuoteSrNo='QS0001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void QuotationLineTakesTheProductsSaleTax()
+        {
+            var f = Open<frmQuoteSale>();
+            Dialogs.Answer(() => { C(f, "cbCompany").Focus(); C(f, "txtProduct").Focus(); Set(f, "txtProduct", "PEN"); });
+            Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+            Set(f, "txtQty", "2");
+            Call(f, "txtProdRemark2_KeyPress", C(f, "txtProdRemark2"), new KeyPressEventArgs('\r'));   // the line's last box
+            Assert.Equal("GST 12%|22.40", ((DataGridView)C(f, "dgv1")).Rows[0].Cells[10].Value + "|" + C(f, "txtGrand").Text);
             f.Close();
         }
 
@@ -200,6 +215,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaLineTakesTheBatchPickedFromTheList()
+        {
+            var f = Open<frmSalePerforma>();
+            Set(f, "txtProduct", "PEN");
+            var pd = (DataGridView)C(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[1].Cells[1];
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            var bd = (DataGridView)C(f, "dgvBatchDetails");
+            Assert.Equal("B1", bd.Rows[0].Cells[0].Value);
+            bd.CurrentCell = bd.Rows[1].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Set(f, "txtQty", "2");
+            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+            var g = (DataGridView)C(f, "dgv1");
+            Assert.Equal("B1", g.Rows[0].Cells[4].Value);
+            Assert.Equal("22.4", C(f, "txtGrand").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ProformaRetailBillIsACashBill()
+        {
+            var f = Open<frmSalePerforma>();
+            ((ComboBox)C(f, "cbInvoiceType")).SelectedIndex = 0;
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            Dialogs.Answer(() => { C(f, "cbPayType").Focus(); C(f, "txtRemarks").Focus(); });   // the pay type left
+            Assert.Equal("Cash|Cash", C(f, "cbPayType").Text + "|" + C(f, "txtParty").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void ProformaWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmSalePerforma>();
@@ -229,14 +275,22 @@ namespace DRATAVIO.Tests
             Call(f, "cbAgainstInvoice_Leave", null, EventArgs.Empty);
             var g = (DataGridView)C(f, "dgv1");
             Assert.Equal("INK - ", g.Rows[1].Cells[2].Value.ToString());
-            g.Rows[1].Cells[8].Value = 1; g.Rows[1].Cells[13].Value = 50;
+            g.Rows[1].Cells[8].Value = 1;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);   // the return quantity typed, the grid left
+            Assert.Equal("50.00|6|56", C(f, "txtTotalAmount").Text + "|" + C(f, "txtTax").Text + "|" + C(f, "txtGrand").Text);
             ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
-            Set(f, "txtTotalAmount", "50");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
             Assert.Equal("SI9001", One("Select SrtInvoiceNo from tSaleReturn Where SrtSaleRetNo='" + no + "'"));
             Assert.Equal("1.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90002'"));
-            Assert.Equal("50.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            Assert.Equal("50.00|6.00", One("Select Concat(SrtAmount, '|', SrtTaxAmt) from tSaleReturnDetail Where SrtSaleRetNo='" + no + "'"));
+            Assert.Equal("56.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(no + "|RAM TRADERS|56", C(f, "txtSaleRetNo").Text + "|" + C(f, "txtParty").Text + "|" + Convert.ToDecimal(C(f, "txtGrand").Text).ToString("0"));
             f.Close();
         }
 
@@ -248,11 +302,17 @@ namespace DRATAVIO.Tests
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
             ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
             ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
-            Lines((DataGridView)C(f, "dgv1"),
-                new object[] { 1, "ACME", "PEN", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "NIL", 0, "GST 12%", 2.4, "PRD90001", "", "", 20, 20, "1.Saleable", "MAIN", 8, 8, "" },
-                new object[] { 2, "ACME", "INK", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "NIL", 0, "GST 12%", 6, "PRD90002", "", "", 50, 50, "1.Saleable", "MAIN", 40, 40, "" });
-            Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 70, 8.4 });
-            Set(f, "txtTotalAmount", "70"); Set(f, "txtTax", "8.4");
+            foreach (var p in new[] { "PEN|B1|2", "INK|B2|1" })   // each line as typed: name (Enter takes it from the list), batch, quantity, Enter on the rate
+            {
+                var v = p.Split('|');
+                Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
+                Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+                Set(f, "txtBatchNo", v[1]);
+                Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
+                Set(f, "txtQty", v[2]);
+                Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal("70|8.4|78.4", C(f, "txtTotalAmount").Text + "|" + C(f, "txtTax").Text + "|" + C(f, "txtGrand").Text);
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
             Assert.Equal("2.000", One("Select PrdlPurQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD90001'"));
