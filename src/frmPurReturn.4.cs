@@ -64,11 +64,11 @@ namespace DRATAVIO
                             if (dtLdg.Rows[0][0].ToString() != "")
                             {
                                 CodeParty = dtLdg.Rows[0][0].ToString();
-                                // A null CrDays or SttNo makes Convert.ToInt32 throw here. That
-                                // also happens before the transaction starts.
+                                // A null CrDays makes Convert.ToInt32 throw here, before the
+                                // transaction starts. A ledger with no state keeps StateNo.
                                 dday = Convert.ToInt32(dtLdg.Rows[0][1]);
                                 BalType = dtLdg.Rows[0][2].ToString();
-                                StateNo = Convert.ToInt32(dtLdg.Rows[0]["SttNo"]);
+                                if (!(dtLdg.Rows[0]["SttNo"] is DBNull)) StateNo = Convert.ToInt32(dtLdg.Rows[0]["SttNo"]);
                                 LedgerGstType = dtLdg.Rows[0]["LdgGstType"].ToString();
                                 // COMPOSITION is grouped with REGISTERED for GST. Any other value,
                                 // including blank, becomes UNREGISTERED.

@@ -97,8 +97,6 @@ namespace DRATAVIO
             this.dgv1_DcMfgBy = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgv1_DcSerReq = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgv1_DcCost = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgv1_DcExcName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dgv1_DcTaxName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvSerialNoS_SrNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvSerialNoS_Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgvSerialNoS_SerialNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -463,7 +461,7 @@ namespace DRATAVIO
             this.dgv1.Name = "dgv1";
             this.dgv1.Location = new System.Drawing.Point(10, 300);
             this.dgv1.Size = new System.Drawing.Size(900, 150);
-            this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgv1_DcSr, this.dgv1_DcCompany, this.dgv1_DcProduct, this.dgv1_DcUnit, this.dgv1_DcBatchNo, this.dgv1_DcMfg, this.dgv1_DcExp, this.dgv1_DcQuantity, this.dgv1_DcRetQty, this.dgv1_DcFree, this.dgv1_DcDisc, this.dgv1_DcMrp, this.dgv1_DcRate, this.dgv1_DcAmount, this.dgv1_DcExcise, this.dgv1_DcExciseAmt, this.DcTax, this.dgv1_DcTaxAmt, this.dgv1_DcPrdCode, this.dgv1_DcRemark1, this.dgv1_DcRemark2, this.dgv1_DcAmtWoExc, this.dgv1_DcAmtWoTax, this.dgv1_DcStore, this.dgv1_DcMfgBy, this.dgv1_DcSerReq, this.dgv1_DcCost, this.dgv1_DcExcName, this.dgv1_DcTaxName });
+            this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgv1_DcSr, this.dgv1_DcCompany, this.dgv1_DcProduct, this.dgv1_DcUnit, this.dgv1_DcBatchNo, this.dgv1_DcMfg, this.dgv1_DcExp, this.dgv1_DcQuantity, this.dgv1_DcRetQty, this.dgv1_DcFree, this.dgv1_DcDisc, this.dgv1_DcMrp, this.dgv1_DcRate, this.dgv1_DcAmount, this.dgv1_DcExcise, this.dgv1_DcExciseAmt, this.DcTax, this.dgv1_DcTaxAmt, this.dgv1_DcPrdCode, this.dgv1_DcRemark1, this.dgv1_DcRemark2, this.dgv1_DcAmtWoExc, this.dgv1_DcAmtWoTax, this.dgv1_DcStore, this.dgv1_DcMfgBy, this.dgv1_DcSerReq, this.dgv1_DcCost });
             this.dgv1_DcSr.Name = "DcSr";
             this.dgv1_DcSr.HeaderText = "Sr";
             this.dgv1_DcCompany.Name = "DcCompany";
@@ -518,10 +516,6 @@ namespace DRATAVIO
             this.dgv1_DcSerReq.HeaderText = "Ser Req";
             this.dgv1_DcCost.Name = "DcCost";
             this.dgv1_DcCost.HeaderText = "Cost";
-            this.dgv1_DcExcName.Name = "DcExcName";
-            this.dgv1_DcExcName.HeaderText = "Exc Name";
-            this.dgv1_DcTaxName.Name = "DcTaxName";
-            this.dgv1_DcTaxName.HeaderText = "Tax Name";
             this.Controls.Add(this.dgv1);
             this.dgvList.Name = "dgvList";
             this.dgvList.Location = new System.Drawing.Point(10, 460);
@@ -731,6 +725,12 @@ namespace DRATAVIO
             this.cbMisc.KeyPress += this.cbMisc_KeyPress;
             this.txtMisc.KeyPress += this.txtMisc_KeyPress;
             this.txtRound.KeyPress += this.txtRound_KeyPress;
+            this.txtCase.Leave += this.txt_Leave;
+            this.txtDiscountPer.Leave += this.txt_Leave;
+            this.txtFreight.Leave += this.txt_Leave;
+            this.txtOther.Leave += this.txt_Leave;
+            this.txtMisc.Leave += this.txt_Leave;
+            this.txtRound.Leave += this.txt_Leave;
             this.dtpPurRetDate.Leave += this.dtpPurRetDate_Leave;
             this.btnCloseSerialNoS.Click += this.btnCloseSerialNoS_Click;
             this.btnOkSerialNoS.Click += this.btnOkSerialNoS_Click;
@@ -772,8 +772,6 @@ namespace DRATAVIO
         private System.Windows.Forms.DataGridViewTextBoxColumn dgv1_DcMfgBy;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgv1_DcSerReq;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgv1_DcCost;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgv1_DcExcName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dgv1_DcTaxName;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvSerialNoS_SrNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvSerialNoS_Product;
         private System.Windows.Forms.DataGridViewTextBoxColumn dgvSerialNoS_SerialNo;

@@ -354,18 +354,18 @@ namespace DRATAVIO
                 {
                     string ExcCode = "", TaxCode = "";
                     // In product-wise tax mode each line's tax name is turned into its code, and
-                    // so is its excise name when the pattern is not GST. Only purchase-type tax
-                    // masters are considered. First() throws when there is no match.
+                    // so is its excise name when the pattern is not GST. The tax masters hold the
+                    // purchase taxes only. First() throws when there is no match.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern != "GST")
                         {
                             ExcCode = (from d in dtExcMasters.AsEnumerable()
-                                       where d["ExcName"].ToString() == dgv1.Rows[i].Cells["DcExcName"].Value.ToString()
+                                       where d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString()
                                        select d["ExcCode"].ToString()).First().ToString();
                         }
                         TaxCode = (from d in dtTaxMasters.AsEnumerable()
-                                   where d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTaxName"].Value.ToString() && d["TaxType"].ToString()=="PUR"
+                                   where d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString()
                                    select d["TaxCode"].ToString()).First().ToString();
                     }
                     string MfgDate = dgv1.Rows[i].Cells["DcMfg"].Value.ToString().Trim(), ExpDate = dgv1.Rows[i].Cells["DcExp"].Value.ToString().Trim();
@@ -588,12 +588,12 @@ namespace DRATAVIO
                                     if (dtLedger.Rows.Count > 0 && dtLedger.Rows[0][0].ToString() != "")
                                     {
                                         CodeParty = dtLedger.Rows[0][0].ToString();
-                                        // Credit days and state number are converted with
-                                        // Convert.ToInt32, so a null value in the database throws
-                                        // and aborts the save.
+                                        // Credit days are converted with Convert.ToInt32, so a null
+                                        // value in the database throws and aborts the save. A ledger
+                                        // with no state keeps StateNo, as picking the party does.
                                         dday = Convert.ToInt32(dtLedger.Rows[0][1]);
                                         BalType = dtLedger.Rows[0][2].ToString();
-                                        StateNo = Convert.ToInt32(dtLedger.Rows[0]["SttNo"]);
+                                        if (!(dtLedger.Rows[0]["SttNo"] is DBNull)) StateNo = Convert.ToInt32(dtLedger.Rows[0]["SttNo"]);
                                         LedgerGstType = dtLedger.Rows[0]["LdgGstType"].ToString();
                                         // Composition dealers count as registered. Any other GST
                                         // type, blank included, counts as unregistered.

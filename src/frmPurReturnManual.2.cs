@@ -94,7 +94,7 @@ namespace DRATAVIO
                     {
                         // First() throws when no master row matches the grid's tax name. That
                         // fails the save inside the transaction.
-                        strExc = dtExcMasters.AsEnumerable().Where(d => d["ExcName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        strExc = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[i].Cells[14].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
 
                         strTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString()  == dgv1.Rows[i].Cells[16].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
 
@@ -304,7 +304,7 @@ namespace DRATAVIO
                     strExc = ""; strTax = "";
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        strExc = dtExcMasters.AsEnumerable().Where(d => d["ExcName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        strExc = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[i].Cells[14].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
 
                         strTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
 

@@ -87,11 +87,11 @@ namespace DRATAVIO
                         if (SqlTbl.Rows.Count > 0 && SqlTbl.Rows[0][0].ToString() != "")
                         {
                             CodeParty = SqlTbl.Rows[0][0].ToString();
-                            // Convert.ToInt32 throws if CrDays or SttNo comes back as DBNull, for
-                            // example when the party has no matching state in the left join.
+                            // Convert.ToInt32 throws if CrDays comes back as DBNull. A party with no
+                            // matching state in the left join keeps StateNo, as picking it does.
                             dday = Convert.ToInt32(SqlTbl.Rows[0][1]);
                             BalType = SqlTbl.Rows[0][2].ToString();
-                            StateNo = Convert.ToInt32(SqlTbl.Rows[0]["SttNo"]);
+                            if (!(SqlTbl.Rows[0]["SttNo"] is DBNull)) StateNo = Convert.ToInt32(SqlTbl.Rows[0]["SttNo"]);
                             LedgerGstType = SqlTbl.Rows[0]["LdgGstType"].ToString();
                             // Composition-registered parties are treated as registered, and any
                             // other value, including an empty one, counts as unregistered.

@@ -182,9 +182,8 @@ namespace DRATAVIO
 					// cell into 0.
 					if ((Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)) {
 
-						// Single() throws unless exactly one tax master row matches this name in
-						// column 1.
-						DataRow dr = dtTaxMasters.AsEnumerable().Where(r => r[1].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Single();
+						// Single() throws unless exactly one tax master row has this name.
+						DataRow dr = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Single();
 
 						Amount = dr["Amount"].ToString();
 						Tax = dr["Tax"].ToString();
@@ -274,9 +273,8 @@ namespace DRATAVIO
 				// covers a different set of rows than the loop above. Zero-amount rows are still
 				// written here. The row index i is stored as the line number.
 				for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++) {
-					// This lookup matches on column 3, not column 1 as above. First() throws if no
-					// tax master row matches.
-					TaxCode = dtTaxMasters.AsEnumerable().Where(p => p[3].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(p => p["TaxCode"]).First().ToString();
+					// First() throws if no tax master row has this name.
+					TaxCode = dtTaxMasters.AsEnumerable().Where(p => p["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(p => p["TaxCode"]).First().ToString();
 
 					SQL = " Insert into tTaxPurRet values (?,?,?,?,?,?,?)";
 					OcmdSave.CommandText = SQL;

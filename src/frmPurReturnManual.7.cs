@@ -102,11 +102,11 @@ namespace DRATAVIO
                         if (dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != "")
                         {
                             CodeParty = dt.Rows[0][0].ToString();
-                            // CrDays and SttNo are converted directly. A null value in either one
-                            // throws, and the save stops before the transaction.
+                            // CrDays is converted directly. A null value throws, and the save stops
+                            // before the transaction. A ledger with no state keeps StateNo.
                             dday = Convert.ToInt32(dt.Rows[0][1]);
                             BalType = dt.Rows[0][2].ToString();
-                            StateNo = Convert.ToInt32(dt.Rows[0]["SttNo"]);
+                            if (!(dt.Rows[0]["SttNo"] is DBNull)) StateNo = Convert.ToInt32(dt.Rows[0]["SttNo"]);
 
                             LedgerGstType = dt.Rows[0]["LdgGstType"].ToString();
                             // COMPOSITION ledgers are handled as REGISTERED. Any other value,

@@ -1291,6 +1291,7 @@ namespace DRATAVIO
             this.dgvDuesList.KeyPress += this.dgvDuesList_KeyPress;
             this.txtRound.Leave += this.txtRound_Leave;
             this.dgvBatchDetails.Leave += this.dgvBatchDetails_Leave;
+            this.dgvBatchDetails.KeyPress += this.dgvBatchDetails_KeyPress;
             this.txtSno.KeyDown += this.txtSno_KeyDown;
             this.txtSno.KeyPress += this.txtSno_KeyPress;
             this.txtParty.TextChanged += this.txtParty_TextChanged;

@@ -314,18 +314,18 @@ namespace DRATAVIO
                 {
                     CodeExcise = "";
                     CodeTax = "";
-                    // Under PROD tax type, excise and tax codes come per line from cells 13 and
-                    // 15; otherwise they stay empty here and only the header carries codes.
-                    // First() throws if the name is not in the master table, aborting the
+                    // Under PROD tax type, excise and tax codes come per line from the names in
+                    // cells 15 and 13; otherwise they stay empty here and only the header carries
+                    // codes. First() throws if the name is not in the master table, aborting the
                     // transaction.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                                      where d.Field<String>("ExciseName") == dgv1.Rows[i].Cells[13].Value.ToString()
+                                      where d.Field<String>("ExciseName") == dgv1.Rows[i].Cells[15].Value.ToString()
                                       select d["ExcCode"].ToString()).First();
 
                         CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                                   where d.Field<String>("TaxName") == dgv1.Rows[i].Cells[15].Value.ToString()
+                                   where d.Field<String>("TaxName") == dgv1.Rows[i].Cells[13].Value.ToString()
                                    select d["TaxCode"].ToString()).First();
                     }
                     // Modify Date Here

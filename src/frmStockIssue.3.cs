@@ -33,7 +33,7 @@ namespace DRATAVIO
             {
                 // First() throws if no master row has this tax name. The exception then surfaces
                 // while OlTrSave is still open.
-                CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["Tax"].ToString() == (dgvTaxDetails.Rows[i].Cells[0].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
+                CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == (dgvTaxDetails.Rows[i].Cells[0].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
 
                 SQL = " Insert into tTaxStIssue values (?,?,?,?, ?, ?,?)";
                 cmd.CommandText = SQL;
@@ -44,7 +44,7 @@ namespace DRATAVIO
 
             for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
             {
-                CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["Excise"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
+                CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
 
                 SQL = " Insert into tExcStIssue values (?,?,?,?, ?, ?,?) ";
                 cmd.CommandText = SQL;

@@ -25,73 +25,13 @@ namespace DRATAVIO
                 {
                     CodeExcise = ""; CodeTax = ""; MfgDate = ""; ExpDate = "";
 
-                    // In PROD mode, the tax code is the master row whose product-specific columns
-                    // are all empty. First() throws if no such row exists, which aborts the save
-                    // inside the transaction.
+                    // In PROD mode, the tax code is the master row named in the line's tax cell.
+                    // First() throws if no such row exists, which aborts the save inside the
+                    // transaction.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                                   where
-                                       d["TaxGellCode"].ToString() == ""
-                                       && d["GellPackCode"].ToString() == ""
-                                       && d["GelCanType"].ToString() == ""
-                                       && d["GelCanSize"].ToString() == ""
-                                       && d["GelCanGross"].ToString() == ""
-                                       && d["GelCanNet"].ToString() == ""
-                                       && d["GelCanRate"].ToString() == ""
-                                       && d["GellPackQty"].ToString() == ""
-                                       && d["GellPackRate"].ToString() == ""
-
-                                       && d["PthCanCode"].ToString() == ""
-                                       && d["PthCanType"].ToString() == ""
-                                       && d["PthCanSize"].ToString() == ""
-                                       && d["PthCanGross"].ToString() == ""
-                                       && d["PthCanNet"].ToString() == ""
-                                       && d["PthCanRate"].ToString() == ""
-                                       && d["PthPackCode"].ToString() == ""
-                                       && d["PthPackQty"].ToString() == ""
-
-                                       && d["PchCanCode"].ToString() == ""
-                                       && d["PchCanType"].ToString() == ""
-                                       && d["PchCanQty"].ToString() == ""
-                                       && d["PchCanGross"].ToString() == ""
-                                       && d["PchCanNet"].ToString() == ""
-                                       && d["PchCanRate"].ToString() == ""
-                                       && d["PchPackCode"].ToString() == ""
-                                       && d["PchPackQty"].ToString() == ""
-                                       && d["PchPackRate"].ToString() == ""
-
-                                       && d["BtlCode"].ToString() == ""
-                                       && d["BtlType"].ToString() == ""
-                                       && d["BtlQty"].ToString() == ""
-                                       && d["BtlGross"].ToString() == ""
-                                       && d["BtlNet"].ToString() == ""
-                                       && d["BtlRate"].ToString() == ""
-                                       && d["BtlPackCode"].ToString() == ""
-                                       && d["BtlPackQty"].ToString() == ""
-
-                                       && d["RollQty"].ToString() == ""
-                                       && d["RollCode"].ToString() == ""
-                                       && d["RollType"].ToString() == ""
-                                       && d["RollNet"].ToString() == ""
-                                       && d["RollGross"].ToString() == ""
-                                       && d["RollRate"].ToString() == ""
-                                       && d["RollPackCode"].ToString() == ""
-                                       && d["RollPackQty"].ToString() == ""
-
-                                        &&
-                                        (
-                                        d["TabLStripMediaExp"].ToString() == "" &&
-                                        d["TabLStripAluExp"].ToString() == "" &&
-                                        d["TabLStripUSP"].ToString() == "" &&
-                                        d["TabLStripRatio"].ToString() == "" &&
-                                        d["TabLStripMediaPacking"].ToString() == "" &&
-                                        d["TabLStripMSA"].ToString() == "" &&
-                                        d["TabLStripAluPacking"].ToString() == ""
-                                        )
-
-                                        && d["OpQty"].ToString() == ""
-
+                                   where d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString()
                                    select d["TaxCode"].ToString()).First();
 
                         // Excise is looked up only when the tax pattern is not GST. Otherwise
@@ -99,9 +39,7 @@ namespace DRATAVIO
                         if (GeneralClass.TaxPattern != "GST")
                         {
                             CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                                          where d["BtlPackCode"].ToString() == "" &&
-                                                  d["OpQty"].ToString() == ""
-
+                                          where d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString()
                                           select d["ExcCode"].ToString()).First();
                         }
                     }
@@ -255,69 +193,8 @@ namespace DRATAVIO
                 // The loop stops one short of RowCount, so the last grid row is never written.
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
-                    // The lookup does not depend on i, so every tax row gets the same code.
                     CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                             where 
-                                    d["TaxGellCode"].ToString() == ""
-                                    && d["GellPackCode"].ToString() == ""
-                                    && d["GelCanType"].ToString() == ""
-                                    && d["GelCanSize"].ToString() == ""
-                                    && d["GelCanGross"].ToString() == ""
-                                    && d["GelCanNet"].ToString() == ""
-                                    && d["GelCanRate"].ToString() == ""
-                                    && d["GellPackQty"].ToString() == ""
-                                    && d["GellPackRate"].ToString() == ""
-
-                                    && d["PthCanCode"].ToString() == ""
-                                    && d["PthCanType"].ToString() == ""
-                                    && d["PthCanSize"].ToString() == ""
-                                    && d["PthCanGross"].ToString() == ""
-                                    && d["PthCanNet"].ToString() == ""
-                                    && d["PthCanRate"].ToString() == ""
-                                    && d["PthPackCode"].ToString() == ""
-                                    && d["PthPackQty"].ToString() == ""
-                                    
-                                    && d["PchCanCode"].ToString() == ""
-                                    && d["PchCanType"].ToString() == ""
-                                    && d["PchCanQty"].ToString() == ""
-                                    && d["PchCanGross"].ToString() == ""
-                                    && d["PchCanNet"].ToString() == ""
-                                    && d["PchCanRate"].ToString() == ""
-                                    && d["PchPackCode"].ToString() == ""
-                                    && d["PchPackQty"].ToString() == ""
-                                    && d["PchPackRate"].ToString() == ""
-                                    
-                                    && d["BtlCode"].ToString() == ""
-                                    && d["BtlType"].ToString() == ""
-                                    && d["BtlQty"].ToString() == ""
-                                    && d["BtlGross"].ToString() == ""
-                                    && d["BtlNet"].ToString() == ""
-                                    && d["BtlRate"].ToString() == ""
-                                    && d["BtlPackCode"].ToString() == ""
-                                    && d["BtlPackQty"].ToString() == ""
-
-                                    && d["RollQty"].ToString() == ""
-                                    && d["RollCode"].ToString() == ""
-                                    && d["RollType"].ToString() == ""
-                                    && d["RollNet"].ToString() == ""
-                                    && d["RollGross"].ToString() == ""
-                                    && d["RollRate"].ToString() == ""
-                                    && d["RollPackCode"].ToString() == ""
-                                    && d["RollPackQty"].ToString() == ""
-
-                                     &&
-                                     (
-                                     d["TabLStripMediaExp"].ToString() == "" &&
-                                     d["TabLStripAluExp"].ToString() == "" &&
-                                     d["TabLStripUSP"].ToString() == "" &&
-                                     d["TabLStripRatio"].ToString() == "" &&
-                                     d["TabLStripMediaPacking"].ToString() == "" &&
-                                     d["TabLStripMSA"].ToString() == "" &&
-                                     d["TabLStripAluPacking"].ToString() == ""
-                                     )
-
-                                     && d["OpQty"].ToString() == ""
-
+                             where d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()
                              select d["TaxCode"].ToString()).First();
 
                     SQL = " Insert into tTaxStRec values (?, ?, ?, ?, ?, ?, ?)";
@@ -336,8 +213,7 @@ namespace DRATAVIO
                     for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
                     {
                         CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                                      where d["BtlPackCode"].ToString() == "" &&
-                                              d["OpQty"].ToString() == ""
+                                      where d["ExciseName"].ToString() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()
                                       select d["ExcCode"].ToString()).First();
                         
                         SQL = " Insert into tExcStRec values (?, ?, ?, ?, ?, ?, ?) ";

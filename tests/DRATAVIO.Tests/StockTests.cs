@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static DRATAVIO.Tests.StockTests;
 
 namespace DRATAVIO.Tests
 {
@@ -16,7 +17,7 @@ namespace DRATAVIO.Tests
     {
         static int seeded;
 
-        static T Open<T>() where T : Form, new()
+        internal static T Open<T>(string taxSystem = "BILL") where T : Form, new()
         {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
@@ -32,8 +33,8 @@ namespace DRATAVIO.Tests
                     "Update mCtrl set RoundOffLedgerCode='LDG70002', DiscountLedgerCode='LDG70003'",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','ACME')",
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','PCS')",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70001','PEN','CMK70001','UNT70001','1',1,12,10,8)",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate) values ('COID1001','PRD70002','INK','CMK70001','UNT70001','1',1,60,50,40)",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70001','PEN','CMK70001','UNT70001','1',1,12,10,8,'TAX70001','TAX70002','EXC70001','EXC70001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70002','INK','CMK70001','UNT70001','1',1,60,50,40,'TAX70001','TAX70002','EXC70001','EXC70001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70001','Purchase','GST 12%',12)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70002','Sales','GST 12% S',12)",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
@@ -46,13 +47,13 @@ namespace DRATAVIO.Tests
                     "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurChallanDate, PurLRDate, PurDiscPer, PurDiscAmt, PurTotalAmount, PurGrandTotal, FnYrCode) values ('COID1001',1,'IN7001','2026-05-02','B7001','2026-05-02','LDG70001','2026-05-02','2026-05-02',0,0,280,280,'FNY10001')",
                     "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7001',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,0,'TAX70001',0,'','',80,80,'STR70001','FNY10001')",
                     "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7001',2,'PRD70002','B2','2026-01-01','2028-01-28',5,0,0,0,60,40,200,0,'TAX70001',0,'','',200,200,'STR70001','FNY10001')",
-                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70001','IN7001','2026-05-02',10,0,10,'B1','Purchase',8,8,12,'STR70001','FNY10001')",
-                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, StoreCode, FnYrCode) values ('COID1001','PRD70002','IN7001','2026-05-02',5,0,5,'B2','Purchase',40,40,60,'STR70001','FNY10001')" })
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, PrdlMfg, PrdlExp, StoreCode, FnYrCode) values ('COID1001','PRD70001','IN7001','2026-05-02',10,0,10,'B1','Purchase',8,8,12,'2026-01-01','2028-01-28','STR70001','FNY10001')",
+                    "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, PrdlMfg, PrdlExp, StoreCode, FnYrCode) values ('COID1001','PRD70002','IN7001','2026-05-02',5,0,5,'B2','Purchase',40,40,60,'2026-01-01','2028-01-28','STR70001','FNY10001')" })
                     GeneralClass.SelectionQuery(s);
                 seeded = Database.Made;
             }
             SettingClass.CtrlSetting();
-            GeneralClass.CompTaxType = "BILL";
+            GeneralClass.CompTaxType = taxSystem;
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
             var f = new T();
             Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
@@ -62,15 +63,15 @@ namespace DRATAVIO.Tests
         /// <summary>The settings as the database holds them again, for the test classes after this one.</summary>
         public void Dispose() => SettingClass.CtrlSetting();
 
-        static Control C(Form f, string name) => f.Controls.Find(name, true).First();
-        static void Set(Form f, string name, object value) => C(f, name).Text = value.ToString();
-        static DataGridView Grid(Form f, string name = "dgv1") => (DataGridView)C(f, name);
+        internal static Control C(Form f, string name) => f.Controls.Find(name, true).First();
+        internal static void Set(Form f, string name, object value) => C(f, name).Text = value.ToString();
+        internal static DataGridView Grid(Form f, string name = "dgv1") => (DataGridView)C(f, name);
 
-        static void Call(Form f, string method, params object[] args) =>
+        internal static void Call(Form f, string method, params object[] args) =>
             Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
-        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
-        static string Says() => string.Join(" | ", Dialogs.Shown);
+        internal static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+        internal static string Says() => string.Join(" | ", Dialogs.Shown);
 
         /// <summary>A grid line, cells by column name.</summary>
         static void Line(DataGridView g, params object[] nameValues)
@@ -231,11 +232,147 @@ namespace DRATAVIO.Tests
         [InlineData(typeof(frmPurReturn), "Check Qty")]          // its quantity check comes first
         public void SaveWithoutPartyGivesTheScreensMessage(Type screen, string message)
         {
-            var f = (Form)typeof(StockTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(screen).Invoke(null, null);
+            var f = (Form)typeof(StockTests).GetMethod("Open", BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(screen).Invoke(null, new object[] { "BILL" });
             var opened = Dialogs.Shown.ToList();
             Call(f, "SAVE");
             Assert.True(opened.Count == 0, string.Join(" | ", opened));
             Assert.True(Dialogs.Shown.Contains(message), Says());
+            f.Close();
+        }
+    }
+
+    /// <summary>
+    /// The same screens on a company that taxes each product (TaxSystem PROD, as a new company
+    /// has it), each line keyed in as a user does: the product picked from its list and, where the
+    /// stock is taken from, the batch from the batch list. A class of its own, so that its entries
+    /// number from the start of a fresh database as the ones above do.
+    /// </summary>
+    public class StockProductTaxTests : IDisposable
+    {
+        public void Dispose() => SettingClass.CtrlSetting();
+
+        static void Key(Form f, string handler, EventArgs e) =>
+            f.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, e });
+
+        /// <summary>Enter in each box in turn, as the user goes through the line.</summary>
+        static void Enters(Form f, params string[] boxes)
+        {
+            foreach (string b in boxes) Key(f, b + "_KeyPress", new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>
+        /// The product typed and picked from its list (Down, then Enter), then, when asked, a batch
+        /// from the batch list (Enter). Enter moves a list down a row before its KeyPress reads the
+        /// row above, so the row after the chosen one is made current.
+        /// </summary>
+        static void Pick(Form f, string product, bool batch)
+        {
+            ((ComboBox)C(f, "cbCompany")).SelectedIndex = 0;
+            C(f, "txtProduct").Focus();
+            Set(f, "txtProduct", product);
+            Key(f, "txtProduct_KeyDown", new KeyEventArgs(Keys.Down));
+            Grid(f, "dgvProductDetails").CurrentCell = Grid(f, "dgvProductDetails").Rows[1].Cells[1];
+            Key(f, "dgvProductDetails_KeyPress", new KeyPressEventArgs('\r'));
+            if (!batch) return;
+            Grid(f, "dgvBatchDetails").CurrentCell = Grid(f, "dgvBatchDetails").Rows[1].Cells[0];
+            Key(f, "dgvBatchDetails_KeyPress", new KeyPressEventArgs('\r'));
+        }
+
+        static void ReturnLine(Form f, string product, string qty, string rate)
+        {
+            Pick(f, product, true);
+            Set(f, "txtQty", qty); Set(f, "txtRate", rate);
+            Enters(f, "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+        }
+
+        [Fact]
+        public void ManualPurchaseReturnTakesItsLinesFromTheBatchList()
+        {
+            var f = Open<frmPurReturnManual>("PROD");
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";   // the store the purchase's stock lies in
+            Dialogs.Answer(() => ReturnLine(f, "PEN", "99", "8"));
+            // more than the batch holds: the code's own message, and no line
+            Assert.True(Dialogs.Shown.Contains("Check Product/Quantity/Batch"), Says());
+            Assert.Equal(1, Grid(f).Rows.Count);
+            Dialogs.Answer(() => { ReturnLine(f, "PEN", "3", "8"); ReturnLine(f, "INK", "2", "40"); });
+            Assert.True(Dialogs.Shown.Count == 0, Says());
+            Assert.Equal(new[] { "104", "12.48", "116.48" }, new[] { "txtTotalAmount", "txtTax", "txtGrand" }.Select(n => C(f, n).Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
+            Assert.Equal("2", One("Select count(*) from tPurReturnDetail Where PrtPurRetNo='" + no + "' and PrtTaxCode='TAX70001' and PrtBatch<>''"));
+            Assert.Equal("-3.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD70001' and PrdlBatchNo='B1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseReturnAgainstPurchaseSavesEachLinesTax()
+        {
+            // a supplier whose ledger was saved without a state
+            GeneralClass.SelectionQuery("Update mLedger set SttCode='' Where LdgCode='LDG70001'");
+            var f = Open<frmPurReturn>("PROD");
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInward", "IN7001");
+            Call(f, "cbAgainstInward_Leave", null, EventArgs.Empty);
+            Grid(f).Rows[0].Cells["DcRetQty"].Value = 10;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            // the freight box left empty reads 0 again once left
+            C(f, "txtFreight").Focus(); Set(f, "txtFreight", ""); C(f, "txtRemarks").Focus();
+            Assert.Equal(new[] { "80", "9.6", "89.6", "0" }, new[] { "txtTotalAmount", "txtTax", "txtGrand", "txtFreight" }.Select(n => C(f, n).Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
+            Assert.Equal("TAX70001", One("Select PrtTaxCode from tPurReturnDetail Where PrtPurRetNo='" + no + "'"));
+            Assert.Equal("89.60", One("Select PrtGrandTotal from tPurReturn Where PrtPurRetNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void StockIssueTakesItsLinesFromTheBatchListAndSavesTheirTax()
+        {
+            var f = Open<frmStockIssue>("PROD");
+            string no = C(f, "txtStIssueNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            // a stock issue line goes in at the quantity's Enter, at the product's sale rate
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "PEN", true); Set(f, "txtQty", "2"); Enters(f, "txtQty");
+                Pick(f, "INK", true); Set(f, "txtQty", "1"); Enters(f, "txtQty");
+            });
+            Assert.True(Dialogs.Shown.Count == 0, Says());
+            Assert.Equal(new[] { "70", "8.4" }, new[] { "txtTotalAmount", "txtTax" }.Select(n => C(f, n).Text));
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Saved"), Says());
+            Assert.Equal("2", One("Select count(*) from tStockIssueDetail Where StiStIssueNo='" + no + "' and StiTaxCode='TAX70002' and StiExcCode='EXC70001'"));
+            Assert.Equal("TAX70002", One("Select StiTaxCode from tTaxStIssue Where StiTaxStIssueNo='" + no + "'"));
+            foreach (Form r in Application.OpenForms.OfType<RptStIssue>().ToList()) r.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void StockReceiveSavesEachLinesTax()
+        {
+            var f = Open<frmStockReceive>("PROD");
+            string no = C(f, "txtStRecNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-21");
+            Dialogs.Answer(() =>
+            {
+                foreach (var l in new[] { new[] { "PEN", "R1", "10", "8" }, new[] { "INK", "R2", "5", "40" } })
+                {
+                    Pick(f, l[0], false);
+                    Set(f, "txtBatchNo", l[1]); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", l[2]); Set(f, "txtRate", l[3]);
+                    Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                }
+            });
+            Assert.Equal(new[] { "280", "33.6", "313.6" }, new[] { "txtTotalAmount", "txtTax", "txtGrand" }.Select(n => C(f, n).Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
+            Assert.Equal("2", One("Select count(*) from tStockReceiveDetail Where StrStRecNo='" + no + "' and StrTaxCode='TAX70001'"));
+            Assert.Equal("TAX70001", One("Select StrTaxCode from tTaxStRec Where StrTaxStRecNo='" + no + "'"));
             f.Close();
         }
     }
