@@ -439,9 +439,10 @@ namespace DRATAVIO
         /// Built once by makedt. Its columns are FrmNameOrg and MenuStripName.
         /// </summary>
         public static DataTable dtFormAndMenuStrpCL = new DataTable();
-        // read by the purchase screen
-        public static string BasicTax = "";
-        public static string BasicExcise = "";
+        // read by the purchase screen's replacement save: the codes the tax and excise masters
+        // give their first heads, as the replacement's default store is the first store (STOR1001)
+        public static string BasicTax = "TAX10001";
+        public static string BasicExcise = "EXC10001";
         // read by the stock receive screen: names of the company's zero-amount tax and excise
         public static string CompAmt0TaxName = "";
         public static string CompAmt0ExciseName = "";

@@ -58,10 +58,10 @@ namespace DRATAVIO
                         Exp = dgv1.Rows[i].Cells["DcExp"].Value.ToString().Substring(3, 4) + "/" + dgv1.Rows[i].Cells["DcExp"].Value.ToString().Substring(0, 2) + "/28";
 
                     if (dgv1.Rows[i].Cells["DcMfgBy"].Value.ToString().Trim() != "")
-                        MfgByCode = dtCompanyMfg.AsEnumerable().Where(d => d["ComMfgCode"].ToString().CompareTo(dgv1.Rows[i].Cells["DcMfgBy"].Value.ToString()) == 0).Select(d => d["ComMfgCode"]).First().ToString();
+                        MfgByCode = dtCompanyMfg.AsEnumerable().Where(d => d["ComMfgName"].ToString().CompareTo(dgv1.Rows[i].Cells["DcMfgBy"].Value.ToString()) == 0).Select(d => d["ComMfgCode"]).First().ToString();
                     
                     if (dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim() != "")
-                        StrCode = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString().CompareTo(dgv1.Rows[i].Cells["DcStore"].Value.ToString()) == 0).Select(d => d["StorCode"]).First().ToString();
+                        StrCode = dtStores.AsEnumerable().Where(d => d["StorDesc"].ToString().CompareTo(dgv1.Rows[i].Cells["DcStore"].Value.ToString()) == 0).Select(d => d["StorCode"]).First().ToString();
 
                     // Pcs is the product master's QtyBox, the number of pieces in one box. First()
                     // throws if the product code is not in dtProdMast.

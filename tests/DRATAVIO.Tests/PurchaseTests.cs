@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static DRATAVIO.Tests.PurchaseTests;
 
 namespace DRATAVIO.Tests
 {
@@ -29,19 +30,19 @@ namespace DRATAVIO.Tests
             return f;
         }
 
-        static Control C(Form f, string name) => f.Controls.Find(name, true).SingleOrDefault()
+        internal static Control C(Form f, string name) => f.Controls.Find(name, true).SingleOrDefault()
             ?? (Control)f.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
 
-        static void Set(Form f, string name, string value) => C(f, name).Text = value;
+        internal static void Set(Form f, string name, string value) => C(f, name).Text = value;
 
         /// <summary>Runs one of the form's own methods or handlers (private ones too).</summary>
-        static void Call(Form f, string method, params object[] args) =>
+        internal static void Call(Form f, string method, params object[] args) =>
             Dialogs.Answer(() => f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args));
 
         static void Invoke(Form f, string method, params object[] args) =>
             f.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
 
-        static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
+        internal static string One(string sql) => GeneralClass.SelectionQuery(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()).FirstOrDefault();
 
         static string AddProduct(string name)
         {
@@ -128,19 +129,20 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        static bool purchaseData;
+        static int purchaseData;
 
         /// <summary>
-        /// The purchase screen as the menu opens it, over a supplier, two products, the purchase
-        /// taxes (as the tax master writes them), a store and the purchase series.
+        /// The purchase screen as the menu opens it (under the header its menu item gives it), over a
+        /// supplier, two products, the purchase tax (the company's first, TAX10001, as the tax master
+        /// numbers it), a store and the purchase series.
         /// </summary>
-        static frmPurchase OpenPurchase()
+        internal static frmPurchase OpenPurchase(string header = "PURCHASE (GOODS RECEIPT)")
         {
             PurchaseData();
             // as the login takes them from the company
             GeneralClass.CompType = "GEN"; GeneralClass.CompSubType = "";
             var f = new frmPurchase();
-            f.lblHeader.Text = "PURCHASE (GOODS RECEIPT)";
+            f.lblHeader.Text = header;
             Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
@@ -150,7 +152,7 @@ namespace DRATAVIO.Tests
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
             GeneralClass.FinYrSt = new DateTime(2026, 4, 1); GeneralClass.FinyrEnd = new DateTime(2027, 3, 31);
-            if (!purchaseData)
+            if (purchaseData != Database.Made)
             {
                 foreach (var s in new[] {
                     "Insert into mAcGroup (CompId, AcgCode, GroupName, UnderGroup) values ('COID1001','ACG70001','SUNDRY CREDITORS','CURRENT LIABILITIES')",
@@ -161,21 +163,21 @@ namespace DRATAVIO.Tests
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','STRIP')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','UNT70001',1,30,25,20,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','UNT70001',1,50,45,40,'TAX70001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, Form) values ('COID1001','TAX70001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004','C FORM')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','UNT70001',1,30,25,20,'TAX10001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','UNT70001',1,50,45,40,'TAX10001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, Form) values ('COID1001','TAX10001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004','C FORM')",
                     "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70002','Purchase Order','PO/','',4,1,'PO/0001','FNY10001')" })
                     GeneralClass.SelectionQuery(s);
-                purchaseData = true;
+                purchaseData = Database.Made;
             }
             SettingClass.CtrlSetting();
         }
 
         /// <summary>One line keyed in as a user does: product picked from the list, then batch to rate.</summary>
-        static void Line(frmPurchase f, string product, string batch, string exp, string qty, string free, string mrp, string rate)
+        internal static void Line(frmPurchase f, string product, string batch, string exp, string qty, string free, string mrp, string rate)
         {
             Dialogs.Answer(() =>
             {
@@ -466,4 +468,31 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 }
+
+    /// <summary>
+    /// Transactions › Replacement › Receive From Customer: the purchase screen under the
+    /// replacement header. A class of its own: a replacement takes its number from the purchase
+    /// series, which the purchase bills above number from too.
+    /// </summary>
+    public class ReplacementTests
+    {
+        [Fact]
+        public void ReplacementReceivedFromCustomerIsSaved()
+        {
+            var f = OpenPurchase("REPLACEMENT(RECEIVE FROM CUSTOMER)");
+            string no = C(f, "txtInwardNo").Text;
+            Set(f, "txtParty", "KRISHNA PHARMA"); Set(f, "txtInvoiceNo", "W-11");
+            Line(f, "ASPIRIN", "AS01", "12/2028", "1", "0", "30", "20");
+            Line(f, "BANDAGE", "BD01", "06/2029", "1", "0", "50", "40");
+            // the lines' dates of sale are read day first, as under the regional setting the program runs in
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try { Call(f, "SAVE"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+            // each line under the company's basic tax, the first tax head
+            Assert.Equal("2", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprTaxCode='TAX10001'"));
+            f.Close();
+        }
+    }
 }
