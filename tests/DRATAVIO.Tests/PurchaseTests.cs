@@ -202,10 +202,9 @@ namespace DRATAVIO.Tests
                     "Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001','LDG70004','INPUT CGST 6%','ACG10001')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','SUNRISE')",
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','STRIP')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','UNT70001',1,30,25,20,'TAX10001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
-                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','UNT70001',1,50,45,40,'TAX10001','Trade','Exclusive','EXC70001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70001','ASPIRIN','10 TAB','CMK70001','UNT70001',1,30,25,20,'TAX10001','Trade','Exclusive','EXC10001','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxOn, TaxMrpType, ExcCode, ExciseOn, ExciseMrpType) values ('COID1001','PRD70002','BANDAGE','1 ROLL','CMK70001','UNT70001',1,50,45,40,'TAX10001','Trade','Exclusive','EXC10001','Trade','Exclusive')",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, Form) values ('COID1001','TAX10001','Purchase','GST 12%',12,'LDG70002','LDG70003',6,6,12,'LDG70002','LDG70004','C FORM')",
-                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70001','Purchase','PI/','',4,1,'PI/0001','FNY10001')",
                     "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER70002','Purchase Order','PO/','',4,1,'PO/0001','FNY10001')" })
@@ -370,9 +369,10 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// One order line keyed in as a user does: the product as its list's row sets it (name and
-        /// code), then quantity and rate, and the last detail box's Enter adds it.
+        /// code), which brings its purchase rate and tax, then the quantity, and the last detail
+        /// box's Enter adds it.
         /// </summary>
-        static void OrderLine(frmPurOrder f, string product, string code, string qty, string rate)
+        static void OrderLine(frmPurOrder f, string product, string code, string qty)
         {
             Dialogs.Answer(() =>
             {
@@ -380,7 +380,7 @@ namespace DRATAVIO.Tests
                 typeof(frmPurOrder).GetField("CodePrd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, code);
                 Invoke(f, "txtProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
                 Invoke(f, "txtProduct_Leave", null, EventArgs.Empty);
-                Set(f, "txtQty", qty); Set(f, "txtRate", rate);
+                Set(f, "txtQty", qty);
                 Invoke(f, "txtProdRemark2_KeyDown", null, new KeyEventArgs(Keys.Return));
             });
             Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
@@ -392,8 +392,8 @@ namespace DRATAVIO.Tests
             string no = C(f, "txtOrderNo").Text;
             Set(f, "txtParty", "KRISHNA PHARMA");
             Invoke(f, "txtParty_Leave", null, EventArgs.Empty);
-            OrderLine(f, "ASPIRIN", "PRD70001", "10", "20");
-            OrderLine(f, "BANDAGE", "PRD70002", "5", "40");
+            OrderLine(f, "ASPIRIN", "PRD70001", "10");
+            OrderLine(f, "BANDAGE", "PRD70002", "5");
             GeneralClass.AskPrintDetailReqrd = "False";
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Any(m => m.Contains("Purchase Order Saved")), string.Join("|", Dialogs.Shown));
@@ -437,7 +437,7 @@ namespace DRATAVIO.Tests
         {
             var f = OpenOrder();
             string no = C(f, "txtOrderNo").Text;
-            OrderLine(f, "ASPIRIN", "PRD70001", "1", "20");
+            OrderLine(f, "ASPIRIN", "PRD70001", "1");
             Call(f, "SAVE");
             Assert.Contains("Select Party Properly", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from tPurOrder Where PoOrderNo='" + no + "'"));

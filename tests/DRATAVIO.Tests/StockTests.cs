@@ -24,8 +24,9 @@ namespace DRATAVIO.Tests
             if (seeded != Database.Made)
             {
                 // What a user makes before these screens: parties, the round-off and discount
-                // ledgers, a make, two products, a purchase tax and an excise, the series of each
-                // screen, the stores (stock receive books to GODOWN) and a saved purchase with its stock.
+                // ledgers, a make, two products (with the company's nil excise head), a purchase
+                // and a sale tax, the series of each screen, the stores (stock receive books to
+                // GODOWN) and a saved purchase with its stock.
                 foreach (var s in new[] {
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType, LdgGstType) values ('COID1001','LDG70001','RAM TRADERS','STT10001','ACG10001',0,'Dr','REGISTERED')",
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70002','ROUND OFF A/C','STT10001','ACG10001',0,'Dr')",
@@ -33,11 +34,10 @@ namespace DRATAVIO.Tests
                     "Update mCtrl set RoundOffLedgerCode='LDG70002', DiscountLedgerCode='LDG70003'",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK70001','ACME')",
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT70001','PCS')",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70001','PEN','CMK70001','UNT70001','1',1,12,10,8,'TAX70001','TAX70002','EXC70001','EXC70001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
-                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70002','INK','CMK70001','UNT70001','1',1,60,50,40,'TAX70001','TAX70002','EXC70001','EXC70001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70001','PEN','CMK70001','UNT70001','1',1,12,10,8,'TAX70001','TAX70002','EXC10001','EXC10001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
+                    "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, PackSize, QtyBox, MRP, SaleRate, PurcRate, TaxCode, TaxCodeS, ExcCode, ExcCodeS, TaxOn, TaxMrpType, TaxOnS, TaxMrpTypeS, ExciseOn, ExciseMrpType, ExciseOnS, ExciseMrpTypeS) values ('COID1001','PRD70002','INK','CMK70001','UNT70001','1',1,60,50,40,'TAX70001','TAX70002','EXC10001','EXC10001','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive','Trade','Exclusive')",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70001','Purchase','GST 12%',12)",
                     "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70002','Sales','GST 12% S',12)",
-                    "Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer) values ('COID1001','EXC70001','NIL',0)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70001','Stock Receive','SR','',4,1)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70002','Stock Issue','SI','',4,1)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70003','Purchase Return','PR','',4,1)",
@@ -347,7 +347,7 @@ namespace DRATAVIO.Tests
             GeneralClass.AskPrintDetailReqrd = "False";
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("Saved"), Says());
-            Assert.Equal("2", One("Select count(*) from tStockIssueDetail Where StiStIssueNo='" + no + "' and StiTaxCode='TAX70002' and StiExcCode='EXC70001'"));
+            Assert.Equal("2", One("Select count(*) from tStockIssueDetail Where StiStIssueNo='" + no + "' and StiTaxCode='TAX70002' and StiExcCode='EXC10001'"));
             Assert.Equal("TAX70002", One("Select StiTaxCode from tTaxStIssue Where StiTaxStIssueNo='" + no + "'"));
             foreach (Form r in Application.OpenForms.OfType<RptStIssue>().ToList()) r.Close();
             f.Close();
