@@ -439,13 +439,25 @@ namespace DRATAVIO
         /// Built once by makedt. Its columns are FrmNameOrg and MenuStripName.
         /// </summary>
         public static DataTable dtFormAndMenuStrpCL = new DataTable();
-        // read by the purchase screen's replacement save: the codes the tax and excise masters
-        // give their first heads, as the replacement's default store is the first store (STOR1001)
-        public static string BasicTax = "TAX10001";
-        public static string BasicExcise = "EXC10001";
-        // read by the stock receive screen: names of the company's zero-amount tax and excise
-        public static string CompAmt0TaxName = "";
-        public static string CompAmt0ExciseName = "";
+        // The company's basic (nil) purchase tax and excise heads: its lowest-rate ones, the first
+        // made where rates tie. The replacement save files its lines under their codes, the stock
+        // receive starts a reopened line at their rates. Set with the company's settings and as the
+        // purchase screen reloads its lists, so heads made after sign-in count.
+        public static string BasicTax = "", BasicExcise = "", CompAmt0TaxName = "", CompAmt0ExciseName = "";
+        public static void BasicHeads()
+        {
+            string[] t = FirstRow(" Select TaxCode, TaxName from mTax Where TaxType='Purchase' and CompId=? Order by TaxPer, TaxCode ");
+            string[] e = FirstRow(" Select ExcCode, ExciseName from mExcise Where CompId=? Order by TaxPer, ExcCode ");
+            BasicTax = t[0]; CompAmt0TaxName = t[1]; BasicExcise = e[0]; CompAmt0ExciseName = e[1];
+        }
+        static string[] FirstRow(string sql)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, con);
+            cmd.Parameters.AddWithValue("?", CompID);
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter(cmd).Fill(dt);
+            return dt.Rows.Count > 0 ? new[] { dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString() } : new[] { "", "" };
+        }
         /// <summary>
         /// Rebuilds the shared connection string, swaps in a new shared connection and opens it.
         /// LocalServer picks the form of the string: Windows authentication (SSPI) on a local

@@ -496,6 +496,7 @@ namespace DRATAVIO
                 GeneralClass2.InPurchaseProductDetail = Convert.ToBoolean(dtCompOther3.Rows[0]["InPurchaseProductDetail"]);
                 GeneralClass2.TcsReqrd = Convert.ToBoolean(dtCompOther3.Rows[0]["TcsReqrd"]);
             }
+            GeneralClass.BasicHeads();
         }
     }
 }

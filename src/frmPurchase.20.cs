@@ -420,9 +420,9 @@ namespace DRATAVIO
                 if (Convert.ToBoolean(dgvOrderDetails.Rows[i].Cells[0].Value))
                 {
                     dgv1.Rows.Add();
-                    // Single throws unless exactly one pending row matches the inward number in
-                    // cell 1.
-                    var r = dtPendingRep.AsEnumerable().Where(d => d["RprInwardNo"].ToString() == dgvOrderDetails.Rows[i].Cells[1].Value.ToString()).Single();
+                    // The pending line of the ticked row: its inward number, product and batch
+                    // (cells 1, 2 and 5), as one receipt may hold several items.
+                    var r = dtPendingRep.AsEnumerable().Where(d => d["RprInwardNo"].ToString() == dgvOrderDetails.Rows[i].Cells[1].Value.ToString() && d["RprPrdCode"].ToString() == dgvOrderDetails.Rows[i].Cells[2].Value.ToString() && d["RprBatch"].ToString() == dgvOrderDetails.Rows[i].Cells[5].Value.ToString()).Single();
                     // The serial number is the row count minus one, not j + 1.
                     dgv1.Rows[j].Cells["DcSr"].Value = dgv1.RowCount - 1;
                     dgv1.Rows[j].Cells["DcCompany"].Value = r["CompanyMkt"].ToString();
@@ -454,9 +454,9 @@ namespace DRATAVIO
                     dgv1.Rows[j].Cells["DcMomentFee"].Value = "0";
                     dgv1.Rows[j].Cells["DcTradeRate"].Value = "0";
                     dgv1.Rows[j].Cells["DcVatType"].Value = r["RprVatType"].ToString();
-                    // First throws if no store matches the department name. The same holds for the
-                    // product lookups below when the code is missing from dtProdMast.
-                    dgv1.Rows[j].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(a => a["DeptName"].ToString() == r["DeptName"].ToString()).Select(d => d["Store"].ToString()).First();
+                    // First throws if no store has the received line's store code. The same holds
+                    // for the product lookups below when the code is missing from dtProdMast.
+                    dgv1.Rows[j].Cells["DcStore"].Value = dtStores.AsEnumerable().Where(a => a["StorCode"].ToString() == r["RprStoreCode"].ToString()).Select(d => d["Store"].ToString()).First();
                     dgv1.Rows[j].Cells["DcFree"].Value = "0";
                     dgv1.Rows[j].Cells["DcCategory"].Value = " ";
                     dgv1.Rows[j].Cells["DcDiscRs"].Value = "0";

@@ -73,16 +73,21 @@ namespace DRATAVIO
         /// <summary>
         /// The next inward number from the series (as the sibling screens number theirs): the
         /// highest serial of the bills (or challans) of this company and year plus one, or the
-        /// series' starting number when none is saved yet.
+        /// series' starting number when none is saved yet. A replacement numbers from its own
+        /// series, named as its stock ledger rows (RepCust(Receive), Replacement (Issue)), and
+        /// counts the replacements of its type, as the replacement sale does.
         /// </summary>
         private void fillSeries()
         {
             try
             {
-                string SerType = cbPurcType.SelectedIndex == 1 ? "Purchase Challan" : "Purchase";
+                bool repl = lblHeader.Text.CompareTo("PURCHASE (GOODS RECEIPT)") != 0;
+                string SerType = repl ? (cbPurcType.SelectedIndex == 1 ? "Replacement (Issue)" : "RepCust(Receive)") : cbPurcType.SelectedIndex == 1 ? "Purchase Challan" : "Purchase";
                 DataTable dt = SelectionQuery(" Select Prefix, Suffix, Digit, Starting, Preview from mSeries where Type=? and CompId=? and FnYrCode=? ", SerType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 DataTable dt1;
-                if (cbPurcType.SelectedIndex == 1)
+                if (repl)
+                    dt1 = SelectionQuery(" Select max(RprSno)+1 as maxid from tReplReceive Where RprType=? and CompId=? and FnYrCode=? ", cbPurcType.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                else if (cbPurcType.SelectedIndex == 1)
                     dt1 = SelectionQuery(" Select max(PchSno)+1 as maxid from tPurChallan Where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
                 else
                     dt1 = SelectionQuery(" Select max(PurSno)+1 as maxid from tPurchase Where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
@@ -145,7 +150,7 @@ namespace DRATAVIO
             dtpInwardDate.Value = dtpInvoiceDate.Value = dtpOrderDate.Value = dtpChallanDate.Value = dtpLRDate.Value = GeneralClass.FinyrEnd > DateTime.Now.Date ? DateTime.Now.Date : GeneralClass.FinyrEnd;
             CodeParty = ""; CodePrd = ""; PrdName = "";
             CodeTpt = ""; TaxCode = ""; ExciseCode = ""; FreightCode = ""; OtherCode = ""; MiscCode = ""; CodeTcs = "";
-            fillLedger(); fillTax(); fillExcise(); fillTcsTax(); fillMfgCompany(); fillDtProdMast(false);
+            fillLedger(); fillTax(); fillExcise(); fillTcsTax(); fillMfgCompany(); fillDtProdMast(false); GeneralClass.BasicHeads();
             dtStores = SelectionQuery(" Select Store, StorCode, StorCode as Code, Store as StorDesc from mStore Order by Store ");
             cbStore.Items.Clear();
             foreach (DataRow r in dtStores.Rows) cbStore.Items.Add(r["Store"].ToString());
@@ -154,7 +159,15 @@ namespace DRATAVIO
             cbCompany.Items.Add("All");
             foreach (DataRow r in SelectionQuery(" Select CompanyMkt from mCompanyMkt Order by CompanyMkt ").Rows) cbCompany.Items.Add(r[0].ToString());
             if (cbTaxType.Items.Count > 0) cbTaxType.SelectedIndex = 0;
-            if (cbPurcType.SelectedIndex == 0) fillSeries(); else cbPurcType.SelectedIndex = 0;
+            // a replacement's type is its party, as its list and the dealer's pick list read it: the
+            // receipt from a customer the first, the issue to a dealer the second
+            if (lblHeader.Text.CompareTo("PURCHASE (GOODS RECEIPT)") != 0 && cbPurcType.Items[0].ToString() != "Customer")
+            {
+                cbPurcType.Items.Clear();
+                cbPurcType.Items.AddRange(new object[] { "Customer", "Dealer" });
+            }
+            int type = lblHeader.Text.CompareTo("REPLACEMENT(ISSUE TO DEALER)") == 0 ? 1 : 0;
+            if (cbPurcType.SelectedIndex == type) fillSeries(); else cbPurcType.SelectedIndex = type;
         }
 
         public void RefreshForm()

@@ -76,6 +76,8 @@ namespace DRATAVIO
             "Pur Return Challan",
             "Stock Issue",
             "Stock Receive",
+            "RepCust(Receive)",
+            "Replacement (Issue)",
             "Replacement (Receive)",
             "RepCust(Issue)",
             "Receipt",

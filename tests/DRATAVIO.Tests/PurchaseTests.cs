@@ -510,28 +510,80 @@ namespace DRATAVIO.Tests
 }
 
     /// <summary>
-    /// Transactions › Replacement › Receive From Customer: the purchase screen under the
-    /// replacement header. A class of its own: a replacement takes its number from the purchase
-    /// series, which the purchase bills above number from too.
+    /// Transactions › Replacement › Receive From Customer and Issue To Dealer: the purchase screen
+    /// under the replacement headers, over the company's nil purchase tax beside its 12% one and
+    /// the replacement series.
     /// </summary>
     public class ReplacementTests
     {
-        [Fact]
-        public void ReplacementReceivedFromCustomerIsSaved()
+        static int made;
+
+        static frmPurchase Open(string header)
         {
-            var f = OpenPurchase("REPLACEMENT(RECEIVE FROM CUSTOMER)");
+            Database.Ready();
+            if (made != Database.Made)
+            {
+                foreach (var s in new[] {
+                    "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX19901','Purchase','GST 0%',0)",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER19901','RepCust(Receive)','RC/','',4,1,'RC/0001','FNY10001')",
+                    "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001','SER19902','Replacement (Issue)','RI/','',4,1,'RI/0001','FNY10001')" })
+                    GeneralClass.SelectionQuery(s);
+                made = Database.Made;
+            }
+            return OpenPurchase(header);
+        }
+
+        /// <summary>A customer's two items received and saved; the screen is left on the next entry.</summary>
+        static string Receive(frmPurchase f, string invoiceNo)
+        {
             string no = C(f, "txtInwardNo").Text;
-            Set(f, "txtParty", "KRISHNA PHARMA"); Set(f, "txtInvoiceNo", "W-11");
-            Line(f, "ASPIRIN", "AS01", "12/2028", "1", "0", "30", "20");
-            Line(f, "BANDAGE", "BD01", "06/2029", "1", "0", "50", "40");
+            Set(f, "txtParty", "KRISHNA PHARMA"); Set(f, "txtInvoiceNo", invoiceNo);
+            Line(f, "ASPIRIN", "AS" + invoiceNo, "12/2028", "1", "0", "30", "20");
+            Line(f, "BANDAGE", "BD" + invoiceNo, "06/2029", "1", "0", "50", "40");
             // the lines' dates of sale are read day first, as under the regional setting the program runs in
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
             try { Call(f, "SAVE"); }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
-            Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
-            // each line under the company's basic tax, the first tax head
-            Assert.Equal("2", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprTaxCode='TAX10001'"));
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Customer Saved")), string.Join("|", Dialogs.Shown));
+            return no;
+        }
+
+        [Fact]
+        public void ReplacementReceivedFromCustomerIsSavedUnderTheNilTaxAndNumberedInItsSeries()
+        {
+            var f = Open("REPLACEMENT(RECEIVE FROM CUSTOMER)");
+            string no = Receive(f, "W-11");
+            // each line under the company's basic tax, its nil purchase tax
+            Assert.Equal("2", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprTaxCode='TAX19901'"));
+            // numbered in the replacement series, the next one taking the next number
+            Assert.StartsWith("RC/", no);
+            Assert.Equal(GeneralClass.makeSeries("RC/", "", "4", Convert.ToInt32(no.Substring(3)) + 1), C(f, "txtInwardNo").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ReplacementIsListedPickedAndIssuedToTheDealer()
+        {
+            var f = Open("REPLACEMENT(RECEIVE FROM CUSTOMER)");
+            string no = Receive(f, "W-21");
+            Call(f, "LIST");
+            Assert.Contains(((DataGridView)C(f, "dgvList")).Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == no);
+            f.Close();
+            f = Open("REPLACEMENT(ISSUE TO DEALER)");
+            Assert.Equal("Dealer", C(f, "cbPurcType").Text);
+            string issue = C(f, "txtInwardNo").Text;
+            Set(f, "txtParty", "KRISHNA PHARMA");
+            Dialogs.Answer(() => ((CheckBox)C(f, "chbAgOrder")).Checked = true);
+            var pick = ((DataGridView)C(f, "dgvOrderDetails")).Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == no).ToList();
+            Assert.Equal(2, pick.Count);
+            pick[1].Cells[0].Value = true;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Any(m => m.Contains("Dealer Saved")), string.Join("|", Dialogs.Shown));
+            Assert.Equal("1", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprSentToDealer=1 and RprBatch='" + pick[1].Cells[5].Value + "'"));
+            Call(f, "LIST");
+            Assert.Contains(((DataGridView)C(f, "dgvList")).Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == issue);
             f.Close();
         }
     }

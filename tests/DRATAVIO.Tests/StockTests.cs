@@ -375,5 +375,21 @@ namespace DRATAVIO.Tests
             Assert.Equal("TAX70001", One("Select StrTaxCode from tTaxStRec Where StrTaxStRecNo='" + no + "'"));
             f.Close();
         }
+
+        [Fact]
+        public void StockReceiveLineReopensForEditingWithItsProductsTax()
+        {
+            var f = Open<frmStockReceive>("PROD");
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "INK", false);
+                Set(f, "txtBatchNo", "R3"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "2"); Set(f, "txtRate", "40");
+                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells[1];
+                Key(f, "dgv1_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+            });
+            Assert.Equal(new[] { "INK", "2", "GST 12%", "12.00" }, new[] { "txtProduct", "txtQty", "cbProductTax", "txtProductTax" }.Select(n => C(f, n).Text));
+            f.Close();
+        }
     }
 }
