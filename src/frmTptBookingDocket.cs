@@ -69,8 +69,8 @@ namespace DRATAVIO
                 txtPackAndForwrd.Text = dt.Rows[0][28].ToString();
                 txtCod.Text = dt.Rows[0][29].ToString();
                 txtTotal.Text = dt.Rows[0][30].ToString();
-                // This throws if the stored tax code is not in dtTax.
-                cbTax.Text = dtTax.AsEnumerable().Where(d => (d["TaxCode"].ToString() == Convert.ToString(dt.Rows[0][31]))).Select(d => d["TaxName"].ToString()).First();
+                // A docket saved without a tax (none in the list) opens with the tax box empty.
+                cbTax.Text = dtTax.AsEnumerable().Where(d => (d["TaxCode"].ToString() == Convert.ToString(dt.Rows[0][31]))).Select(d => d["TaxName"].ToString()).FirstOrDefault();
                 txtTax.Text = dt.Rows[0][32].ToString();
                 txtGrandTotal.Text = dt.Rows[0][33].ToString();
                 // Keeps the saved grand total before MakeTotalAndGrandTotal recalculates the

@@ -44,6 +44,9 @@ namespace DRATAVIO
             dgv1.Rows.Clear(); dgv2.Rows.Clear();
             dtpChallanDate.Value = DateTime.Today;
             cbEntryType.SelectedIndex = 0;
+            // the advance's cash/bank starts at the first, as on the docket screen; a challan opened
+            // keeps it unless its posted advance names another (fillChallan)
+            if (cbCashBank.Items.Count > 0) cbCashBank.SelectedIndex = 0;
             fillSeries();
         }
     }

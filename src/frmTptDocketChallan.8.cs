@@ -9,17 +9,17 @@ namespace DRATAVIO
     public partial class frmTptDocketChallan
     {
         /// <summary>
-        /// For the G.R. delivery screen: the vehicle ledgers a saved challan held back until the POD
-        /// of its first G.R. (VehLedgerEffectAfterPODReqrd). The challan is opened here as MODIFY
-        /// finds it; the action returned posts them through SaveVehLedgers in the caller's
-        /// transaction, as MODIFY does once that POD is in. Null when the G.R. is not the one the
-        /// challan waits for or its freight is booked from purchase.
+        /// For the G.R. delivery screen: the vehicle ledgers a saved challan held back until a POD
+        /// of its G.R.s (VehLedgerEffectAfterPODReqrd). The challan is opened here as MODIFY finds
+        /// it, the advance's cash/bank as its reload shows it; the action returned posts them
+        /// through SaveVehLedgers in the caller's transaction, as MODIFY does once a POD is in.
+        /// Null when its freight is booked from purchase.
         /// </summary>
-        internal Action<OleDbTransaction> VehLedgersAfterPod(string ChNo, string BookingNo)
+        internal Action<OleDbTransaction> VehLedgersAfterPod(string ChNo)
         {
             fillChallan(ChNo);
             fillModifiedGrid(ChNo);
-            if (chbFromPurcchaseNotEffectInLedger.Checked || dgv1.Rows[0].Cells["DcBookingNo"].Value.ToString() != BookingNo)
+            if (chbFromPurcchaseNotEffectInLedger.Checked)
             {
                 Dispose();
                 return null;

@@ -126,7 +126,7 @@ namespace DRATAVIO
             if (dt.Rows.Count == 0) return null;
             string challan = dt.Rows[0][0].ToString();
             Action<OleDbTransaction> post = dt.Rows[0][1].ToString() == "Full" ? new frmTptBookingDocket().VehLedgersAfterPod(BookingNo)
-                                                                               : new frmTptDocketChallan().VehLedgersAfterPod(challan, BookingNo);
+                                                                               : new frmTptDocketChallan().VehLedgersAfterPod(challan);
             if (post == null) return null;
             return () => post(OlTrSave);
         }

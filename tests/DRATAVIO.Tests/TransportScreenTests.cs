@@ -130,7 +130,9 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>The challan (vehicle MH12AB1234, hire 1500, broker TPT BROKER) of dockets saved for the GRs.</summary>
-        static string Challan(params string[] grs)
+        static string Challan(params string[] grs) => Challan(null, grs);
+
+        static string Challan(Action<Form> more, params string[] grs)
         {
             Seed();
             GeneralClass.CompSubType = "Logistics";
@@ -152,6 +154,7 @@ namespace DRATAVIO.Tests
                 Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
             }
             C<TextBox>(f, "txtFreightVeh").Text = "1500";
+            more?.Invoke(f);
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
             f.Close();
@@ -518,6 +521,30 @@ namespace DRATAVIO.Tests
                 GeneralClass.VehLedgerEffectAfterPODReqrd = setting;
                 GeneralClass.LedgerMaintainOf = maintainOf;
                 GeneralClass.TptChallanIssueReqrd = issue;
+            }
+        }
+
+        [Fact]
+        public void DocketDelivery_PodOfAnyGrOfTheChallan_PostsItsLedgersOnce_TheAdvanceFromTheCashBankItsReloadShows()
+        {
+            string setting = GeneralClass.VehLedgerEffectAfterPODReqrd, maintainOf = GeneralClass.LedgerMaintainOf, direct = GeneralClass.AdvanceFromBookingDirectPostingReqrd;
+            GeneralClass.VehLedgerEffectAfterPODReqrd = "True"; GeneralClass.LedgerMaintainOf = "Vehicle"; GeneralClass.AdvanceFromBookingDirectPostingReqrd = "True";
+            try
+            {
+                string challan = Challan(c => C<TextBox>(c, "txtAdvancePaid").Text = "500", "PV-920", "PV-921");
+                var f = Open<frmTptDocketDelevery>();
+                Pod(f, "PV-921");
+                string cashBank = One("Select LdgCode from V_ParMas Where GroupName IN ('CASH-IN-HAND','BANK ACCOUNTS') Order by Party");
+                string[] posted = Postings(challan);
+                Assert.Contains("Freight Paid|TPV01|1500.00|0.00", posted);
+                Assert.Contains("Paid Advance|" + cashBank + "|500.00|0.00", posted);
+                Pod(f, "PV-920");
+                Assert.Equal(posted, Postings(challan));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.VehLedgerEffectAfterPODReqrd = setting; GeneralClass.LedgerMaintainOf = maintainOf; GeneralClass.AdvanceFromBookingDirectPostingReqrd = direct;
             }
         }
 

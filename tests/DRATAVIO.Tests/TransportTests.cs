@@ -173,6 +173,29 @@ namespace DRATAVIO.Tests
 
         [Fact]
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
+
+        [Fact]
+        public void DocketBooking_SavedWithoutATax_Opens()
+        {
+            Seed();
+            // the company's tax heads are of a transport company's types, so the docket lists none
+            GeneralClass.InsUpDeleCall("Update mTax set TaxType='GST' Where TaxCode='TTX00'");
+            try
+            {
+                var f = Open<frmTptBookingDocket>();
+                string no = C<ComboBox>(f, "cbBookingNo").Text;
+                FillDocket(f, "D-705", "1200");
+                Call(f, "SAVE");
+                Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+                Call(f, "fillBookedEntry", no);
+                Assert.Equal(new[] { "D-705", "" }, new[] { C<TextBox>(f, "txtGRNo").Text, C<ComboBox>(f, "cbTax").Text });
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Update mTax set TaxType='Sales' Where TaxCode='TTX00'");
+            }
+        }
     
         /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
         static frmTptVehBooking FillVehicleBooking(bool withStations)
