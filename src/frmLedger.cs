@@ -1003,6 +1003,7 @@ namespace DRATAVIO
             "General",
             "Party",
             "Vehicle",
+            "Self Vehicle",
             "Broker",
             "Consignee"});
             this.cbTptType.Location = new Point(133, 419);

@@ -373,7 +373,7 @@ namespace DRATAVIO
                 DialogResult Dlg = MessageBox.Show("Are you sure to Save ? ", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (Dlg == DialogResult.Yes)
                 {
-                    OleDbCommand cmd = new OleDbCommand(" Update mCtrlTrans2 Set PayModeShowInBookingReqrd=?, GstPaidByShowInBookingReqrd=?, PendingGrAutoFilledInChallanReqrd=?, GrNoEditableInBookingReqrd=?, AllPartyShowInBillingByDefaultReqrd=?, PurchaseBillsFromBrokersReqrd=?, DeductionOptionInChallanIssueReqrd=?, PartyBillDetailsInBookingReqrd=?, ExpectedDeliverInBookingReqrd=?, ConsigneeCopyAttachInBookingReqrd=?, RemarksInBookingReqrd=?, ChallanIssueReqrd=?, InvoiceReqrd=?, ChallanRecdCommDetAfterSave=?, VehicleNoInBrokerListForDirectBookingReqrd=?, FuelExpenseLedgerSeprately=?, ReverseChargeInBookingReqrd=?, TransportModeInBoookingReqrd=?, PurchaseGenForOwnVehReqrd=?, PartyLedgerEffectAterPodReqrd=?, TripManagementReqrd=?, AskPrintAfterGrSaveReqrd=?, ProfitAndLossInStdStyleReqrd=?, CategoriesMoreThanOneInGrEntryReqrd=?, DoorDelvChargsInChallanIssueReqrd=?, OtherChargsInChallanIssueReqrd=?, BillReqrdInCasePaidGR=?, BillReqrdInCaseToPayGR=?, AmtEffectOfBothInChallanIssue=?, CommHeadingVehBook=?, ClaimHeadingVehBook=?, HamaliHeadingGrBook=?, LocalHeadingGrBook=?, PackAndForwHeadingGrBook=?, BarrierHeadingGrBook=?, DefaultBookingType=? Where CompId=? and FnYrCode=? ", GeneralClass.con);
+                    OleDbCommand cmd = new OleDbCommand(" Update mCtrlTrans2 Set PayModeShowInBookingReqrd=?, GstPaidByShowInBookingReqrd=?, PendingGrAutoFilledInChallanReqrd=?, GrNoEditableInBookingReqrd=?, AllPartyShowInBillingByDefaultReqrd=?, PurchaseBillsFromBrokersReqrd=?, DeductionOptionInChallanIssueReqrd=?, PartyBillDetailsInBookingReqrd=?, ExpectedDeliverInBookingReqrd=?, ConsigneeCopyAttachInBookingReqrd=?, RemarksInBookingReqrd=?, ChallanIssueReqrd=?, InvoiceReqrd=?, ChallanRecdCommDetAfterSave=?, VehicleNoInBrokerListForDirectBookingReqrd=?, FuelExpenseLedgerSeprately=?, ReverseChargeInBookingReqrd=?, TransportModeInBoookingReqrd=?, PurchaseGenForOwnVehReqrd=?, PartyLedgerEffectAterPodReqrd=?, TripManagementReqrd=?, AskPrintAfterGrSaveReqrd=?, ProfitAndLossInStdStyleReqrd=?, CategoriesMoreThanOneInGrEntryReqrd=?, DoorDelvChargsInChallanIssueReqrd=?, OtherChargsInChallanIssueReqrd=?, BillReqrdInCasePaidGR=?, BillReqrdInCaseToPayGR=?, AmtEffectOfBothInChallanIssue=?, CommHeadingVehBook=?, ClaimHeadingVehBook=?, HamaliHeadingGrBook=?, LocalHeadingGrBook=?, PackAndForwHeadingGrBook=?, BarrierHeadingGrBook=?, DefaultBookingType=?, BookingFreightOwnSalesAcgCode=?, ExpLedgerForOwnVehAllExp=?, DeductionLedgerForChallanIssue=?, BookingFreightSalesLdgCodeForBillNotReqrd=?, TrasferAcForChallanIssueToNextTransport=?, GrPrintHeadings=? Where CompId=? and FnYrCode=? ", GeneralClass.con);
                     cmd.Parameters.AddWithValue("?", chbPayModeShowInBookingReqrd.Checked);
                     cmd.Parameters.AddWithValue("?", chbGstPaidByShowInBookingReqrd.Checked);
                     cmd.Parameters.AddWithValue("?", chbPendingGrAutoFilledInChallanReqrd.Checked);
@@ -410,6 +410,15 @@ namespace DRATAVIO
                     cmd.Parameters.AddWithValue("?", txtPackAndForwHeadingTpt.Text);
                     cmd.Parameters.AddWithValue("?", txtBarrierHeadingTpt.Text);
                     cmd.Parameters.AddWithValue("?", cbDefaultBookingType.Text);
+                    // the ledgers by the codes RefreshTrans2 turns back into the names shown (none chosen: '')
+                    Func<DataTable, ComboBox, string> code = (dt, cb) => dt.AsEnumerable().Where(r => r["Party"].ToString() == cb.Text).Select(r => r["LdgCode"].ToString()).FirstOrDefault() ?? "";
+                    cmd.Parameters.AddWithValue("?", code(dtSalesLedger, cbTptBookingFreightOwnSalesAccount));
+                    cmd.Parameters.AddWithValue("?", code(dtExpLedgers, cbExpLedgerForOwnVehAllExp));
+                    cmd.Parameters.AddWithValue("?", code(dtExpLedgers, cbDeductionLedgerForChallanIssue));
+                    cmd.Parameters.AddWithValue("?", code(dtSalesLedger, cbBookingFreightSalesAccForBillNotReqrd));
+                    cmd.Parameters.AddWithValue("?", code(dtSalesLedger, cbTrasferAcForChallanIssueToNextTransport));
+                    cmd.Parameters.AddWithValue("?", string.Join(",", txtGrPrintHeadingFirst.Text, txtGrPrintHeadingSecond.Text, txtGrPrintHeadingThird.Text,
+                        txtGrPrintHeadingFourth.Text, txtGrPrintHeadingFifth.Text, txtGrPrintHeadingSixth.Text));
                     cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
                     cmd.Parameters.AddWithValue("?", GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();

@@ -239,6 +239,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerIsMadeASelfVehicle_WhichTheOwnVehicleBookingLists()
+        {
+            Data();
+            var f = Open<frmLedger>();
+            Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
+            Set(f, "cbParty", "MH12OWN0007"); Set(f, "cbTptType", "Self Vehicle");
+            Set(f, "txtOpenAmt", "0"); Set(f, "cbBalAmtType", "Dr");
+            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
+            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
+            Call(f, "SAVE");
+            f.Close();
+            var b = Open<frmTptVehBooking>();
+            Set(b, "txtVehicleNo", "MH12OWN");
+            Assert.Equal("MH12OWN0007", Cell(b, "dgvVehicle", 0, 0));
+            b.Close();
+        }
+
+        [Fact]
         public void LedgerAccountIsCreatedListedAndDeleted()
         {
             var f = Open<frmLedger>();

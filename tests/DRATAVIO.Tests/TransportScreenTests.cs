@@ -46,6 +46,9 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPF01', 'FREIGHT PURCHASE', 'TAG03', 'General')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPE01', 'VEHICLE INSURANCE', 'TAG04', 'General')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPE02', 'ROAD TAX PAID', 'TAG04', 'General')",
+                // sales ledgers (the group Settings › Transport-2 lists its accounts from)
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPS01', 'OWN FREIGHT SALES', 'ACG10019', 'General')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPS02', 'CHALLAN TRANSFER', 'ACG10019', 'General')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS01', 'STT10001', 'PUNE')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS02', 'STT10001', 'NAGPUR')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType, SttCode, BalanceType) values ('COID1001', 'TPN01', 'RECEIVER STORES', 'TAG02', 'Consignee', 'STT10001', 'Bill By Bill')",
@@ -702,6 +705,20 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
             f.Close();
             return no;
+        }
+
+        [Fact]
+        public void Transport2Settings_WriteTheOwnVehicleFreightAccount_WhichTheScreenShowsAgain()
+        {
+            var f = Open<frmSettings>();
+            C<ComboBox>(f, "cbTptBookingFreightOwnSalesAccount").Text = "OWN FREIGHT SALES";
+            Call(f, "btnSaveTransport2_Click", null, EventArgs.Empty);
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            f.Close();
+            Assert.Equal("TPS01", One("Select BookingFreightOwnSalesAcgCode from mCtrlTrans2 Where CompId='COID1001' and FnYrCode='FNY10001'"));
+            f = Open<frmSettings>();
+            Assert.Equal("OWN FREIGHT SALES", C<ComboBox>(f, "cbTptBookingFreightOwnSalesAccount").Text);
+            f.Close();
         }
 
         [Fact]
