@@ -209,17 +209,25 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        [Fact]
-        public void LedgerIsOpenedFromTheListAndModified()
+        /// <summary>A debtor saved through the ledger master with its opening (Dr) and the other fields given as name, value pairs.</summary>
+        static frmLedger SaveLedger(string party, string opening, params string[] more)
         {
             Data();
             var f = Open<frmLedger>();
             Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
-            Set(f, "cbParty", "HARI BROTHERS"); Set(f, "txtMobile", "9876543210");
-            Set(f, "txtOpenAmt", "500"); Set(f, "cbBalAmtType", "Dr");
+            Set(f, "cbParty", party);
+            Set(f, "txtOpenAmt", opening); Set(f, "cbBalAmtType", "Dr");
+            for (int i = 0; i < more.Length; i += 2) Set(f, more[i], more[i + 1]);
             ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
             ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
             Call(f, "SAVE");
+            return f;
+        }
+
+        [Fact]
+        public void LedgerIsOpenedFromTheListAndModified()
+        {
+            var f = SaveLedger("HARI BROTHERS", "500", "txtMobile", "9876543210");
             string code = One("Select LdgCode from mLedger Where Party='HARI BROTHERS'");
 
             var g = (DataGridView)C(f, "dataGridView1");
@@ -241,15 +249,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void LedgerIsMadeASelfVehicle_WhichTheOwnVehicleBookingLists()
         {
-            Data();
-            var f = Open<frmLedger>();
-            Set(f, "cbUnderGrp", "SUNDRY DEBTORS");
-            Set(f, "cbParty", "MH12OWN0007"); Set(f, "cbTptType", "Self Vehicle");
-            Set(f, "txtOpenAmt", "0"); Set(f, "cbBalAmtType", "Dr");
-            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
-            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
-            Call(f, "SAVE");
-            f.Close();
+            SaveLedger("MH12OWN0007", "0", "cbTptType", "Self Vehicle").Close();
             var b = Open<frmTptVehBooking>();
             Set(b, "txtVehicleNo", "MH12OWN");
             Assert.Equal("MH12OWN0007", Cell(b, "dgvVehicle", 0, 0));
