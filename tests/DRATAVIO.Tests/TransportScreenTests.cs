@@ -169,13 +169,16 @@ namespace DRATAVIO.Tests
         /// RECEIVER STORES from PUNE to NAGPUR (typed into the station boxes, whose lists give the
         /// codes), through the challan receive screen; gives the challan and receive numbers.
         /// </summary>
-        static string[] Receive(params string[] grs)
+        static string[] Receive(params string[] grs) => Receive(null, grs);
+
+        static string[] Receive(Action<Form> more, params string[] grs)
         {
             string challan = Challan(grs);
             frmTptDocketChallanReceive r = null;
             Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
             string recv = C<TextBox>(r, "txtReceiveNo").Text;
             C<TextBox>(r, "txtChallanNo").Text = challan;
+            more?.Invoke(r);
             foreach (string gr in grs)
             {
                 C<TextBox>(r, "txtGRNo").Text = gr;
@@ -395,6 +398,7 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
             Assert.Equal("TPC-1|TPP01|TPV01|TDS02|1000.00", One("Select Concat_ws('|', tIthrChallanNo, tIthrLdgCode, tIthrVehCode, tIthrDestiCode, tIthrGrandTotal) from tptDocChRecIssToThr Where tIthrRecvNo='" + issue + "'"));
             Assert.Equal(issue, One("Select DorThrRecvNo from tptDocChallanReceiveDetails Where DorLrNo='TP-901'"));
+            Assert.Contains("Freight Charges (Delivery Challan)|TPP01|0.00|1000.00", Postings(issue));   // the third party owes the freight
             // the commission details open on the issue, in their third-party mode
             var comm = Application.OpenForms.OfType<frmTptDocChallanRecvCommDetails>().Single();
             Assert.Equal("CHALLAN COMMISSION DETAILS (THIRD PARTY)", comm.Text);
@@ -411,6 +415,37 @@ namespace DRATAVIO.Tests
             Assert.Equal("TPC-1|TPT SHIPPER|MH12AB1234", C<TextBox>(f, "txtChallanNo").Text + "|" + C<TextBox>(f, "txtParty").Text + "|" + C<TextBox>(f, "txtVehicleNo").Text);
             Assert.Equal("TP-901|TDS02", C<DataGridView>(f, "dgv1").Rows[0].Cells[1].Value + "|" + C<DataGridView>(f, "dgv1").Rows[0].Cells["DestiCode"].Value);
             f.Close();
+        }
+
+        [Fact]
+        public void ChallanReceive_PostsItsFreightAndOtherAmountsBetweenTheIssuingTransportAndTheTransferAccount_OnceOnModify()
+        {
+            string was = GeneralClass.TptTrasferAcForChallanIssueToNextTransport;
+            GeneralClass.TptTrasferAcForChallanIssueToNextTransport = "TPS02";   // Settings › Transport-2: challan transfer account
+            try
+            {
+                string recv = Receive(r =>
+                {
+                    C<TextBox>(r, "txtParty").Text = "TPT SHIPPER";
+                    Call(r, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                    C<TextBox>(r, "txtVehicleNo").Text = "MH12AB1234";
+                    Call(r, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                    C<TextBox>(r, "txtDoorDelvCharges").Text = "150";   // on each GR
+                }, "RL-940", "RL-941")[1];
+                string[] posted = { "Freight Charges (Delivery Challan)|TPP01|2000.00|0.00", "Freight Charges (Delivery Challan)|TPS02|0.00|2000.00",
+                                    "Other Amount Ag. Challan|TPP01|0.00|300.00", "Other Amount Ag. Challan|TPS02|300.00|0.00" };
+                Assert.Equal(posted, Postings(recv));
+
+                frmTptDocketChallanReceive f = null;
+                Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Transport Challan Receive (Docket)"; f.Show(); Application.DoEvents(); });
+                Do(f, c => c.LIST());
+                Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                Do(f, c => c.MODIFY());
+                Assert.Contains("Successfully Updated", Dialogs.Shown);
+                Assert.Equal(posted, Postings(recv));
+                f.Close();
+            }
+            finally { GeneralClass.TptTrasferAcForChallanIssueToNextTransport = was; }
         }
 
         static DataGridViewRow GridRow(DataGridView g, string column, string value) =>
