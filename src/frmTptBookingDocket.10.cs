@@ -44,6 +44,7 @@ namespace DRATAVIO
                 dtpGRDate.Value = GeneralClass.FinyrEnd;
                 dtpChallan.Value = GeneralClass.FinyrEnd;
             }
+            ControlSettingAtLoad();
             RefreshForm();
             // opened from a list or ledger double click: the chosen booking is loaded over the new screen
             if (GeneralClass.isfromDoubleclick)

@@ -1062,6 +1062,8 @@ namespace DRATAVIO
             this.txtConsignee.Enter += new System.EventHandler(this.txtConsignee_Enter);
             this.txtConsignee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtConsignee_KeyDown);
             this.txtConsignee.TextChanged += new System.EventHandler(this.txtConsignee_TextChanged);
+            this.txtConsignee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignee_KeyPress);
+            this.txtConsignor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignor_KeyPress);
             this.dgvConsignee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvConsignee_KeyDown);
             this.txtFreight.Leave += new System.EventHandler(this.txt_Leave);
             this.txtFreight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);

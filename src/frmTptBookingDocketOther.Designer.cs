@@ -642,6 +642,8 @@ namespace DRATAVIO
             this.txtGRNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtGRNo_KeyPress);
             this.dgvVehicle.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvVehicle_KeyDown);
             this.txtConsignee.Enter += new System.EventHandler(this.txtConsignee_Enter);
+            this.txtConsignee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignee_KeyPress);
+            this.txtConsignor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignor_KeyPress);
             this.Load += new System.EventHandler(this.frmTptBookingDocketOther_Load);
             this.txtFromStation.Enter += new System.EventHandler(this.txtFromStation_Enter);
             this.txtFromStation.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFromStation_KeyDown);

@@ -3,6 +3,10 @@ namespace DRATAVIO
     partial class frmTptDocketChallan
     {
         private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Button btnAddForChallanDetails;
+        private System.Windows.Forms.Button btnClosePnlPrint;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.LinkLabel linkLblHelp;
         private System.Windows.Forms.ComboBox cbAmtEffect;
         private System.Windows.Forms.ComboBox cbBaseOnVeh;
         private System.Windows.Forms.ComboBox cbBranch;
@@ -83,6 +87,10 @@ namespace DRATAVIO
 
         private void InitializeComponent()
         {
+            this.btnAddForChallanDetails = new System.Windows.Forms.Button();
+            this.btnClosePnlPrint = new System.Windows.Forms.Button();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.linkLblHelp = new System.Windows.Forms.LinkLabel();
             this.cbAmtEffect = new System.Windows.Forms.ComboBox();
             this.cbBaseOnVeh = new System.Windows.Forms.ComboBox();
             this.cbBranch = new System.Windows.Forms.ComboBox();
@@ -161,6 +169,30 @@ namespace DRATAVIO
             this.txtVehicleNo = new System.Windows.Forms.TextBox();
             this.txtWeightVeh = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
+            // btnAddForChallanDetails
+            this.btnAddForChallanDetails.Name = "btnAddForChallanDetails";
+            this.btnAddForChallanDetails.Text = "Rate Details";
+            this.btnAddForChallanDetails.Location = new System.Drawing.Point(1360, 38);
+            this.btnAddForChallanDetails.Size = new System.Drawing.Size(100, 23);
+            this.Controls.Add(this.btnAddForChallanDetails);
+            // btnClosePnlPrint
+            this.btnClosePnlPrint.Name = "btnClosePnlPrint";
+            this.btnClosePnlPrint.Text = "Close";
+            this.btnClosePnlPrint.Location = new System.Drawing.Point(120, 8);
+            this.btnClosePnlPrint.Size = new System.Drawing.Size(70, 23);
+            this.panelPrint.Controls.Add(this.btnClosePnlPrint);
+            // btnOk
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Text = "OK";
+            this.btnOk.Location = new System.Drawing.Point(120, 8);
+            this.btnOk.Size = new System.Drawing.Size(70, 23);
+            this.pnLPendingGrNos.Controls.Add(this.btnOk);
+            // linkLblHelp
+            this.linkLblHelp.Name = "linkLblHelp";
+            this.linkLblHelp.Text = "Help";
+            this.linkLblHelp.AutoSize = true;
+            this.linkLblHelp.Location = new System.Drawing.Point(1360, 70);
+            this.Controls.Add(this.linkLblHelp);
             // cbAmtEffect
             this.cbAmtEffect.Name = "cbAmtEffect";
             this.cbAmtEffect.Items.AddRange(new object[] { "BOTH", "VEHICLE" });
@@ -625,6 +657,26 @@ namespace DRATAVIO
             this.txtWeightVeh.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.txtWeightVeh);
             // events
+            this.txtAmount.Leave += this.txt_Leave;
+            this.txtDoorDelvCharges.Leave += this.txt_Leave;
+            this.txtOtherCharges.Leave += this.txt_Leave;
+            this.txtFreightVeh.Leave += this.txt_Leave;
+            this.txtAdvancePaid.Leave += this.txt_Leave;
+            this.txtAdvInCashOnly.Leave += this.txt_Leave;
+            this.txtVasuli.Leave += this.txt_Leave;
+            this.txtFeul.Leave += this.txt_Leave;
+            this.txtDeduction.Leave += this.txt_Leave;
+            this.txtTDS.Leave += this.txt_Leave;
+            this.txtRateVeh.Leave += this.txt_Leave;
+            this.txtWeightVeh.Leave += this.txt_Leave;
+            this.txtCommPer.Leave += this.txt_Leave;
+            this.txtCommAmt.Leave += this.txt_Leave;
+            this.txtFine.Leave += this.txt_Leave;
+            this.txtLateDays.Leave += this.txt_Leave;
+            this.btnAddForChallanDetails.Click += this.btnAddForChallanDetails_Click;
+            this.btnOk.Click += this.btnOk_Click;
+            this.btnClosePnlPrint.Click += this.btnClosePnlPrint_Click;
+            this.linkLblHelp.LinkClicked += this.linkLblHelp_LinkClicked;
             this.txtParty.Enter += this.txtParty_Enter;
             this.txtParty.KeyPress += this.txtParty_KeyPress;
             this.txtParty.KeyDown += this.txtParty_KeyDown;

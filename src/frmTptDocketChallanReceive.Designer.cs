@@ -517,6 +517,12 @@ namespace DRATAVIO
             this.txtVehicleNo.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.txtVehicleNo);
             // events
+            this.txtRate.KeyPress += this.txt_KeyPress;
+            this.txtRate.Leave += this.txt_Leave;
+            this.txtDoorDelvCharges.KeyPress += this.txt_KeyPress;
+            this.txtDoorDelvCharges.Leave += this.txt_Leave;
+            this.txtOtherCharges.KeyPress += this.txt_KeyPress;
+            this.txtOtherCharges.Leave += this.txt_Leave;
             this.txtParty.Enter += this.txtParty_Enter;
             this.txtParty.KeyDown += this.txtParty_KeyDown;
             this.txtParty.KeyPress += this.txtParty_KeyPress;

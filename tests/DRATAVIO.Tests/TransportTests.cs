@@ -175,6 +175,57 @@ namespace DRATAVIO.Tests
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
 
         [Fact]
+        public void DocketBooking_OpensAsTheTransportSettingsSay()
+        {
+            string type = GeneralClass.DefaultBookingType;
+            bool issue = GeneralClass.TptChallanIssueReqrd, remarks = GeneralClass.TptRemarksInBookingReqrd;
+            GeneralClass.DefaultBookingType = "Partial"; GeneralClass.TptChallanIssueReqrd = true; GeneralClass.TptRemarksInBookingReqrd = false;
+            try
+            {
+                var f = Open<frmTptBookingDocket>();
+                Assert.Equal("Partial", C<ComboBox>(f, "cbType").Text);
+                Assert.False(C<TextBox>(f, "txtRemark1").Visible);
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.DefaultBookingType = type; GeneralClass.TptChallanIssueReqrd = issue; GeneralClass.TptRemarksInBookingReqrd = remarks;
+            }
+        }
+
+        /// <summary>Raises a control's event as the user's key or focus change does (OnLeave, OnKeyPress…).</summary>
+        static void Raise(Control c, string on, EventArgs e) =>
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+
+        [Fact]
+        public void Challan_AmountLeftBlankIsZero_AndThePrintPanelClosesOnItsButton()
+        {
+            var f = Open<frmTptDocketChallan>();
+            var advance = C<TextBox>(f, "txtAdvancePaid");
+            advance.Text = "";
+            Raise(advance, "OnLeave", EventArgs.Empty);
+            Assert.Equal("0", advance.Text);
+            C<Panel>(f, "panelPrint").Visible = true;   // as PRINT shows it
+            C<Button>(f, "btnClosePnlPrint").PerformClick();
+            Assert.False(C<Panel>(f, "panelPrint").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void ChallanReceive_ChargeBoxesTakeAmountsOnly()
+        {
+            var r = Open<frmTptDocketChallanReceive>();
+            var box = C<TextBox>(r, "txtDoorDelvCharges");
+            var letter = new KeyPressEventArgs('x');
+            Raise(box, "OnKeyPress", letter);
+            Assert.True(letter.Handled);
+            box.Text = "";
+            Raise(box, "OnLeave", EventArgs.Empty);
+            Assert.Equal("0", box.Text);
+            r.Close();
+        }
+
+        [Fact]
         public void DocketBooking_SavedWithoutATax_Opens()
         {
             Seed();
