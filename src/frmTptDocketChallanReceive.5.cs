@@ -311,11 +311,12 @@ namespace DRATAVIO
         }
         private void cbConsignee_TextChanged(object sender, EventArgs e)
         {
-            // Same one-shot refill as the consignor list, driven by the shared party-master flag.
+            // Same one-shot refill as the consignor list, driven by the shared party-master flag,
+            // cleared first as there: the refill changes the text itself.
             if (GeneralClass.PartyMastChange == true)
             {
-                fillConsignee();
                 GeneralClass.PartyMastChange = false;
+                fillConsignee();
             }
         }
 

@@ -226,6 +226,17 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ChallanReceive_AfterALedgerIsSaved_RefillsItsConsigneeListOnce()
+        {
+            Seed();
+            GeneralClass.PartyMastChange = true;   // as the ledger master leaves it after a save
+            var r = Open<frmTptDocketChallanReceive>();
+            Assert.False(GeneralClass.PartyMastChange);
+            Assert.Contains("RECEIVER STORES", C<ComboBox>(r, "cbConsignee").Items.Cast<string>());
+            r.Close();
+        }
+
+        [Fact]
         public void DocketBooking_SavedWithoutATax_Opens()
         {
             Seed();
