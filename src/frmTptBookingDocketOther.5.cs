@@ -68,9 +68,9 @@ namespace DRATAVIO
             foreach (DataRow r in dtUnits.Rows) cbUnit.Items.Add(r["Unit"].ToString());
 
             if (GeneralClass.JointMastersReqrd == "True")
-                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' and CompId=? Order by TaxName ", GeneralClass.CompID);
+                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='GST' and CompId=? Order by TaxName ", GeneralClass.CompID);
             else
-                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='Sales' Order by TaxName ");
+                dtTax = Query(" Select TaxCode, TaxName, TaxPer from mTax Where TaxType='GST' Order by TaxName ");
             cbTax.Items.Clear();
             foreach (DataRow r in dtTax.Rows) cbTax.Items.Add(r["TaxName"].ToString());
 

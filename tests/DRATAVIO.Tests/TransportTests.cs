@@ -51,7 +51,7 @@ namespace DRATAVIO.Tests
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR01', 'G.R. No.', 'D-', '', 3, 701, 'D-701', 'FNY10001')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'TUN01', 'KGS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'GST', 'TPT NIL', 0)",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
                 GeneralClass.InsUpDeleCall(s);
@@ -240,8 +240,8 @@ namespace DRATAVIO.Tests
         public void DocketBooking_SavedWithoutATax_Opens()
         {
             Seed();
-            // the company's tax heads are of a transport company's types, so the docket lists none
-            GeneralClass.InsUpDeleCall("Update mTax set TaxType='GST' Where TaxCode='TTX00'");
+            // the company has no GST tax heads, so the docket lists none
+            GeneralClass.InsUpDeleCall("Update mTax set TaxType='Service Tax' Where TaxCode='TTX00'");
             try
             {
                 var f = Open<frmTptBookingDocket>();
@@ -255,7 +255,7 @@ namespace DRATAVIO.Tests
             }
             finally
             {
-                GeneralClass.InsUpDeleCall("Update mTax set TaxType='Sales' Where TaxCode='TTX00'");
+                GeneralClass.InsUpDeleCall("Update mTax set TaxType='GST' Where TaxCode='TTX00'");
             }
         }
     
