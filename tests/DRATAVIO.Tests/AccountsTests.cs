@@ -372,6 +372,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PartyLedgerShowsThePartyPickedWithItsPlace()
+        {
+            Books();
+            GeneralClass.InsUpDeleCall("Insert into mPlace (PlcCode, Place) values ('PLC50001', 'NAGPUR')");
+            GeneralClass.InsUpDeleCall("Update mLedger set PlcCode='PLC50001', TptType='' Where LdgCode='LDG50001'");
+            var f = Open<frmPartyLedger>();
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "GOPAL"); });
+            Call(f, "txtParty_KeyPress", null, new KeyPressEventArgs('\r'));   // Enter takes the listed party and moves on
+            Assert.Equal("GOPAL STORES|NAGPUR", C(f, "txtParty").Text + "|" + C(f, "txtPlace").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void CashLedgerShowsTheReceiptWithItsNarration()
         {
             Books();
@@ -395,6 +408,8 @@ namespace DRATAVIO.Tests
             var g = (DataGridView)C(f, "dgvDetail");
             Assert.Equal(new[] { "RC501", "GOPAL STORES", "Receipt", "0", "500.00", "500.00  Cr" }, Row(g, 0, 1, 2, 3, 4, 5, 6));
             Assert.Equal(new[] { "0", "500" }, Row(g, 1, 4, 5));
+            Call(f, "PRINT");
+            Assert.Equal(new[] { "RC501|GOPAL STORES|500.00" }, Screen.ViewerRows().Select(r => r["DbBillNo"] + "|" + r["DbLedger"] + "|" + r["DbCredit"]));
             f.Close();
         }
 

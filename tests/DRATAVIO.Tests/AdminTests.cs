@@ -275,6 +275,7 @@ namespace DRATAVIO.Tests
                 Assert.Equal("Please Enter Company Name", Dialogs.Shown.Last());
                 Screen.Set(f, "txtName", "Second Branch"); Screen.Set(f, "txtShortName", "BRANCH2"); Screen.Set(f, "cbState", ((ComboBox)Screen.C(f, "cbState")).Items.IndexOf("Maharashtra"));
                 Screen.Set(f, "txtAddress", "1 Market Road"); Screen.Set(f, "txtGstNo", "27AAAAA0000A1Z9");
+                Screen.Set(f, "cbCompSubType", "Hotel");
                 Screen.Set(f, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(f, "dtpYearTo", new DateTime(2027, 3, 31));
                 Screen.Call(f, "SAVE");
                 Assert.Equal(new[] { "Are you sure to Save Company ?", "Company Saved" }, Dialogs.Shown);
@@ -303,6 +304,8 @@ namespace DRATAVIO.Tests
                 Assert.Equal(code, One("Select CompID from mFinYear Where FinCode='" + GeneralClass.FnYrCode + "'"));
                 Assert.Equal(new DateTime(2026, 4, 1), GeneralClass.FinYrSt);
                 Assert.Equal(27, GeneralClass.MainCompanyStateNo);
+                // the subtype as the main window compares it (a Hotel company's Sale is the hotel sale)
+                Assert.Equal("Hotel", GeneralClass.CompSubType);
             }
             finally { br.Close(); }
 
@@ -403,6 +406,26 @@ namespace DRATAVIO.Tests
                 Screen.Call(f, "RefreshForm");
                 rows = Screen.Grid(f, "dgvReminder").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value) + "|" + Convert.ToString(r.Cells[2].Value)).ToList();
                 Assert.Contains("Service Due|REM1 - ACME TRADERS", rows);
+            }
+            finally { f.Close(); }
+        }
+
+        /// <summary>Every sale writes a cheque date: only the cheque bills not cancelled are cheques to remind of.</summary>
+        [Fact]
+        public void RemindersListTheChequesOfChequeBillsNotCancelled()
+        {
+            ReportData.Ready();
+            foreach (var b in new[] { "REM2|Credit|Invoice", "REM3|Cheque|Invoice", "REM4|Cheque|CANCEL" })
+            {
+                var p = b.Split('|');
+                ReportData.Row("tSale", "CompId", "COID1001", "SalSno", 92, "SalSaleType", p[2], "SalPayType", p[1], "SalInvoiceNo", p[0], "SalInvoiceDate", DateTime.Today,
+                    "SalDueDate", new DateTime(1900, 1, 1), "SalLdgCode", "LDG40001", "SalGrandTotal", 500, "SalChequeNo", "C" + p[0], "SalChequeDate", DateTime.Today, "SalServiceDueOn", new DateTime(1900, 1, 1), "SalSeries", "Sale");
+            }
+            var f = Open<frmReminder>();
+            try
+            {
+                var rows = Screen.Grid(f, "dgvReminder").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[2].Value)).Where(r => r.StartsWith("Cheque")).ToList();
+                Assert.Equal(new[] { "Cheque CREM3 of REM3 - ACME TRADERS" }, rows);
             }
             finally { f.Close(); }
         }

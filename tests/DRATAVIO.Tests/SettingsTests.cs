@@ -200,6 +200,30 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void OtherTabSavesItsYesNoSettingsAndTexts()
+        {
+            var f = Open<frmSettings>();
+            ((CheckBox)C(f, "chbSmsAfterBillingReqrd")).Checked = true;
+            Set(f, "txtSaleProductRemarkHeading", "True");   // a text setting keeps its text
+            Call(f, "btnSaveOther_Click", null, EventArgs.Empty);
+            f.Close();
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            Assert.Equal("1|True", One("Select Concat(SmsAfterBillingReqrd, '|', SaleProductRemarkHeading) from mCtrlOther Where CompId='COID1001' and FnYrCode='FNY10001'"));
+        }
+
+        [Fact]
+        public void KeysTabSavesTheKeysItShowsAgain()
+        {
+            var f = Open<frmSettings>();
+            Set(f, "cbKey1", "Ctrl"); Set(f, "cbKey2", "W");
+            Call(f, "btnKeysSave_Click", null, EventArgs.Empty);
+            Assert.Contains("Keys Updated", Dialogs.Shown);
+            var again = Open<frmSettings>();
+            Assert.Equal("Ctrl|W", C(again, "cbKey1").Text + "|" + C(again, "cbKey2").Text);
+            again.Close();
+        }
+
+        [Fact]
         public void AFreshCompanysAccountsTabShowsAndSavesItsDefaultLedgers()
         {
             var f = Open<frmSettings>();
