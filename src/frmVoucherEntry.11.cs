@@ -315,12 +315,9 @@ namespace DRATAVIO
             {
                 if (dr.Cells[0].Value != null && (string)dr.Cells[0].Value != "")
                 {
-                    // The null check comes after ToString, so a null particulars cell throws a
-                    // NullReferenceException, not the friendly message. The outer catch shows
-                    // either message.
-                    ValidationList.Add(dr.Cells[1].Value.ToString());
                     if (dr.Cells[1].Value == null || dr.Cells[1].Value.ToString() == "")
                         throw new Exception("Please Check Particulars !!");
+                    ValidationList.Add(dr.Cells[1].Value.ToString());
                 }
             }
 

@@ -193,11 +193,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void Receipt_AdjustsThePartysPendingBills()
         {
-            Data();
-            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG30005', 'Vbill Debtor', 'AG SUNDRY DEBTORS', 'Bill By Bill', 'STV27')");
-            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'LDG30005', 'OP', '2026-04-01', 0, 0, 0, 900, 'FNY10001')");
-            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Opening', 'LDG30005', 'OB7', 'LDG30005', 'LDG30005', '2026-03-15', 0, 300, 'OB7 Dt. 15-03-2026', ' ', '2026-03-15', 'FNY10001', 300, '2026-03-15')");
-            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Sale', 'LDG30005', 'INV-0001', '0', 'INV-0001', '2026-04-20', 0, 600, 'INV-0001 Dt. 20-04-2026', ' ', '2026-04-20', 'FNY10001', 600, '2026-05-20')");
+            BillByBillDebtor("LDG30005", "Vbill", "OB7", "INV-0001");
             var f = Open("Receipt");
             string no = C(f, "txtVoucherNo").Text;
             Line(f, "Cr", "Vbill", 700);
@@ -212,6 +208,37 @@ namespace DRATAVIO.Tests
             Line(f, "Dr", "Vcash", 700);
             Call(f, "SAVE");
             Assert.Equal("OB7 300.00 INV-0001 400.00", One("Select group_concat(PlaInvoiceNo, ' ', PlaCredit order by PlaSerial separator ' ') from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>A bill-by-bill debtor with an opening bill ob of 300 and a sale inv of 600 due 20-05-2026.</summary>
+        static void BillByBillDebtor(string ldg, string name, string ob, string inv)
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', '" + ldg + "', '" + name + " Debtor', 'AG SUNDRY DEBTORS', 'Bill By Bill', 'STV27')");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', '" + ldg + "', 'OP', '2026-04-01', 0, 0, 0, 900, 'FNY10001')");
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Opening', '" + ldg + "', '" + ob + "', '" + ldg + "', '" + ldg + "', '2026-03-15', 0, 300, '" + ob + " Dt. 15-03-2026', ' ', '2026-03-15', 'FNY10001', 300, '2026-03-15')");
+            Sql("Insert into tParLedgBillAdjust values ('COID1001', 'Sale', '" + ldg + "', '" + inv + "', '0', '" + inv + "', '2026-04-20', 0, 600, '" + inv + " Dt. 20-04-2026', ' ', '2026-04-20', 'FNY10001', 600, '2026-05-20')");
+        }
+
+        /// <summary>
+        /// Proceed with 300 of a 700 receipt adjusted leaves the next Adj Ref row without a bill:
+        /// the code's own message shows, the panel stays, and taking the next bill finishes it.
+        /// </summary>
+        [Fact]
+        public void Receipt_ProceedWithABillStillToPick_AsksForParticulars()
+        {
+            BillByBillDebtor("LDG30006", "Wbill", "OB8", "INV-0002");
+            var f = Open("Receipt");
+            Line(f, "Cr", "Wbill", 700);
+            Call(f, "dgvDueSelected_PreviewKeyDown", Grid(f, "dgvDueSelected"), new PreviewKeyDownEventArgs(Keys.Return));
+            Call(f, "dgvDuePending_KeyPress", Grid(f, "dgvDuePending"), Enter);
+            Call(f, "btnProceed_Click", C(f, "btnProceed"), EventArgs.Empty);
+            Assert.Equal(new[] { "Please Check Particulars !!" }, Dialogs.Shown);
+            Assert.True(C(f, "pnlDuesAdjustment").Visible);
+            Call(f, "dgvDuePending_KeyPress", Grid(f, "dgvDuePending"), Enter);
+            Assert.Empty(Dialogs.Shown);
+            Assert.False(C(f, "pnlDuesAdjustment").Visible);
             f.Close();
         }
 
