@@ -46,6 +46,9 @@ namespace DRATAVIO.Tests
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPF01', 'FREIGHT PURCHASE', 'TAG03', 'General')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPE01', 'VEHICLE INSURANCE', 'TAG04', 'General')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPE02', 'ROAD TAX PAID', 'TAG04', 'General')",
+                // sales ledgers (the group Settings › Transport-2 lists its accounts from)
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPS01', 'OWN FREIGHT SALES', 'ACG10019', 'General')",
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPS02', 'CHALLAN TRANSFER', 'ACG10019', 'General')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS01', 'STT10001', 'PUNE')",
                 "Insert into mDistrict (DstCode, SttCode, District) values ('TDS02', 'STT10001', 'NAGPUR')",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType, SttCode, BalanceType) values ('COID1001', 'TPN01', 'RECEIVER STORES', 'TAG02', 'Consignee', 'STT10001', 'Bill By Bill')",
@@ -60,8 +63,8 @@ namespace DRATAVIO.Tests
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR01', 'G.R. No.', 'D-', '', 3, 701, 'D-701', 'FNY10001')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'TUN01', 'KGS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX05', 'Sales', 'TPT GST 5%', 5)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'GST', 'TPT NIL', 0)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX05', 'GST', 'TPT GST 5%', 5)",
                 "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPT01', 'TDS RECEIVABLE', 'TAG04', 'General')",
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Tax) values ('COID1001', 'TTD02', 'TDS', 'TDS 2%', 2, 'TPT01')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
@@ -130,7 +133,9 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>The challan (vehicle MH12AB1234, hire 1500, broker TPT BROKER) of dockets saved for the GRs.</summary>
-        static string Challan(params string[] grs)
+        static string Challan(params string[] grs) => Challan(null, grs);
+
+        static string Challan(Action<Form> more, params string[] grs)
         {
             Seed();
             GeneralClass.CompSubType = "Logistics";
@@ -152,6 +157,7 @@ namespace DRATAVIO.Tests
                 Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
             }
             C<TextBox>(f, "txtFreightVeh").Text = "1500";
+            more?.Invoke(f);
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
             f.Close();
@@ -163,13 +169,16 @@ namespace DRATAVIO.Tests
         /// RECEIVER STORES from PUNE to NAGPUR (typed into the station boxes, whose lists give the
         /// codes), through the challan receive screen; gives the challan and receive numbers.
         /// </summary>
-        static string[] Receive(params string[] grs)
+        static string[] Receive(params string[] grs) => Receive(null, grs);
+
+        static string[] Receive(Action<Form> more, params string[] grs)
         {
             string challan = Challan(grs);
             frmTptDocketChallanReceive r = null;
             Dialogs.Answer(() => { r = new frmTptDocketChallanReceive(); r.Text = "Transport Challan Receive (Docket)"; r.Show(); Application.DoEvents(); });
             string recv = C<TextBox>(r, "txtReceiveNo").Text;
             C<TextBox>(r, "txtChallanNo").Text = challan;
+            more?.Invoke(r);
             foreach (string gr in grs)
             {
                 C<TextBox>(r, "txtGRNo").Text = gr;
@@ -389,6 +398,7 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
             Assert.Equal("TPC-1|TPP01|TPV01|TDS02|1000.00", One("Select Concat_ws('|', tIthrChallanNo, tIthrLdgCode, tIthrVehCode, tIthrDestiCode, tIthrGrandTotal) from tptDocChRecIssToThr Where tIthrRecvNo='" + issue + "'"));
             Assert.Equal(issue, One("Select DorThrRecvNo from tptDocChallanReceiveDetails Where DorLrNo='TP-901'"));
+            Assert.Contains("Freight Charges (Delivery Challan)|TPP01|0.00|1000.00", Postings(issue));   // the third party owes the freight
             // the commission details open on the issue, in their third-party mode
             var comm = Application.OpenForms.OfType<frmTptDocChallanRecvCommDetails>().Single();
             Assert.Equal("CHALLAN COMMISSION DETAILS (THIRD PARTY)", comm.Text);
@@ -405,6 +415,37 @@ namespace DRATAVIO.Tests
             Assert.Equal("TPC-1|TPT SHIPPER|MH12AB1234", C<TextBox>(f, "txtChallanNo").Text + "|" + C<TextBox>(f, "txtParty").Text + "|" + C<TextBox>(f, "txtVehicleNo").Text);
             Assert.Equal("TP-901|TDS02", C<DataGridView>(f, "dgv1").Rows[0].Cells[1].Value + "|" + C<DataGridView>(f, "dgv1").Rows[0].Cells["DestiCode"].Value);
             f.Close();
+        }
+
+        [Fact]
+        public void ChallanReceive_PostsItsFreightAndOtherAmountsBetweenTheIssuingTransportAndTheTransferAccount_OnceOnModify()
+        {
+            string was = GeneralClass.TptTrasferAcForChallanIssueToNextTransport;
+            GeneralClass.TptTrasferAcForChallanIssueToNextTransport = "TPS02";   // Settings › Transport-2: challan transfer account
+            try
+            {
+                string recv = Receive(r =>
+                {
+                    C<TextBox>(r, "txtParty").Text = "TPT SHIPPER";
+                    Call(r, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                    C<TextBox>(r, "txtVehicleNo").Text = "MH12AB1234";
+                    Call(r, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                    C<TextBox>(r, "txtDoorDelvCharges").Text = "150";   // on each GR
+                }, "RL-940", "RL-941")[1];
+                string[] posted = { "Freight Charges (Delivery Challan)|TPP01|2000.00|0.00", "Freight Charges (Delivery Challan)|TPS02|0.00|2000.00",
+                                    "Other Amount Ag. Challan|TPP01|0.00|300.00", "Other Amount Ag. Challan|TPS02|300.00|0.00" };
+                Assert.Equal(posted, Postings(recv));
+
+                frmTptDocketChallanReceive f = null;
+                Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Transport Challan Receive (Docket)"; f.Show(); Application.DoEvents(); });
+                Do(f, c => c.LIST());
+                Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                Do(f, c => c.MODIFY());
+                Assert.Contains("Successfully Updated", Dialogs.Shown);
+                Assert.Equal(posted, Postings(recv));
+                f.Close();
+            }
+            finally { GeneralClass.TptTrasferAcForChallanIssueToNextTransport = was; }
         }
 
         static DataGridViewRow GridRow(DataGridView g, string column, string value) =>
@@ -518,6 +559,30 @@ namespace DRATAVIO.Tests
                 GeneralClass.VehLedgerEffectAfterPODReqrd = setting;
                 GeneralClass.LedgerMaintainOf = maintainOf;
                 GeneralClass.TptChallanIssueReqrd = issue;
+            }
+        }
+
+        [Fact]
+        public void DocketDelivery_PodOfAnyGrOfTheChallan_PostsItsLedgersOnce_TheAdvanceFromTheCashBankItsReloadShows()
+        {
+            string setting = GeneralClass.VehLedgerEffectAfterPODReqrd, maintainOf = GeneralClass.LedgerMaintainOf, direct = GeneralClass.AdvanceFromBookingDirectPostingReqrd;
+            GeneralClass.VehLedgerEffectAfterPODReqrd = "True"; GeneralClass.LedgerMaintainOf = "Vehicle"; GeneralClass.AdvanceFromBookingDirectPostingReqrd = "True";
+            try
+            {
+                string challan = Challan(c => C<TextBox>(c, "txtAdvancePaid").Text = "500", "PV-920", "PV-921");
+                var f = Open<frmTptDocketDelevery>();
+                Pod(f, "PV-921");
+                string cashBank = One("Select LdgCode from V_ParMas Where GroupName IN ('CASH-IN-HAND','BANK ACCOUNTS') Order by Party");
+                string[] posted = Postings(challan);
+                Assert.Contains("Freight Paid|TPV01|1500.00|0.00", posted);
+                Assert.Contains("Paid Advance|" + cashBank + "|500.00|0.00", posted);
+                Pod(f, "PV-920");
+                Assert.Equal(posted, Postings(challan));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.VehLedgerEffectAfterPODReqrd = setting; GeneralClass.LedgerMaintainOf = maintainOf; GeneralClass.AdvanceFromBookingDirectPostingReqrd = direct;
             }
         }
 
@@ -675,6 +740,20 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
             f.Close();
             return no;
+        }
+
+        [Fact]
+        public void Transport2Settings_WriteTheOwnVehicleFreightAccount_WhichTheScreenShowsAgain()
+        {
+            var f = Open<frmSettings>();
+            C<ComboBox>(f, "cbTptBookingFreightOwnSalesAccount").Text = "OWN FREIGHT SALES";
+            Call(f, "btnSaveTransport2_Click", null, EventArgs.Empty);
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            f.Close();
+            Assert.Equal("TPS01", One("Select BookingFreightOwnSalesAcgCode from mCtrlTrans2 Where CompId='COID1001' and FnYrCode='FNY10001'"));
+            f = Open<frmSettings>();
+            Assert.Equal("OWN FREIGHT SALES", C<ComboBox>(f, "cbTptBookingFreightOwnSalesAccount").Text);
+            f.Close();
         }
 
         [Fact]
