@@ -75,9 +75,9 @@ namespace DRATAVIO
         private void fillTax()
         {
             if (GeneralClass.JointMastersReqrd == "False")
-                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='Sales' Order by TaxName ");
+                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='GST' Order by TaxName ");
             else
-                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='Sales' and CompId=? Order by TaxName ", GeneralClass.CompID);
+                dtTaxMasters = Query(" Select TaxName, TaxCode, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode from mTax Where TaxType='GST' and CompId=? Order by TaxName ", GeneralClass.CompID);
             cbTax.Items.Clear();
             foreach (DataRow r in dtTaxMasters.Rows)
                 cbTax.Items.Add(r["TaxName"].ToString());

@@ -25,7 +25,7 @@ namespace DRATAVIO.Tests
             if (seeded) return;
             foreach (string s in new[] {
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'SER901', 'Tpt Sale (Loader)', 'LM/', '', 4, 1, 'LM/0001', 'FNY10001')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXL18', 'Sales', 'LOADER GST 18%', 18, 'LSAL', 'LSGST', 'LCGST', 'LISAL', 'LIGST')",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TXL18', 'GST', 'LOADER GST 18%', 18, 'LSAL', 'LSGST', 'LCGST', 'LISAL', 'LIGST')",
                 "Insert into mState (SttCode, State, CntCode, SttNo) values ('STT10009', 'Gujarat', 'CNT10001', 24)",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60001', 'LOADER PARTY', 'STT10001', 10, 'Bill By Bill')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, CrDays, BalanceType) values ('COID1001', 'LDG60002', 'OUTSTATE PARTY', 'STT10009', 0, 'On Account')",
