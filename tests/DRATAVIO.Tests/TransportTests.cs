@@ -51,7 +51,7 @@ namespace DRATAVIO.Tests
                 "Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'TSR01', 'G.R. No.', 'D-', '', 3, 701, 'D-701', 'FNY10001')",
                 "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001', 'TUN01', 'KGS')",
                 "Insert into mCategory (CompId, CatCode, Category) values ('COID1001', 'TCT01', 'GENERAL GOODS')",
-                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'Sales', 'TPT NIL', 0)",
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TTX00', 'GST', 'TPT NIL', 0)",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1, ConType) values ('COID1001', 'TCN01', 'SENDER MILLS', 'PUNE', 'Consignor')",
                 "Insert into mConsignee (CompId, ConCode, ConName, ConAdd1) values ('COID1001', 'TCN02', 'RECEIVER STORES', 'NAGPUR')" })
                 GeneralClass.InsUpDeleCall(s);
@@ -173,6 +173,91 @@ namespace DRATAVIO.Tests
 
         [Fact]
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
+
+        [Fact]
+        public void DocketBooking_OpensAsTheTransportSettingsSay()
+        {
+            string type = GeneralClass.DefaultBookingType;
+            bool issue = GeneralClass.TptChallanIssueReqrd, remarks = GeneralClass.TptRemarksInBookingReqrd;
+            GeneralClass.DefaultBookingType = "Partial"; GeneralClass.TptChallanIssueReqrd = true; GeneralClass.TptRemarksInBookingReqrd = false;
+            try
+            {
+                var f = Open<frmTptBookingDocket>();
+                Assert.Equal("Partial", C<ComboBox>(f, "cbType").Text);
+                Assert.False(C<TextBox>(f, "txtRemark1").Visible);
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.DefaultBookingType = type; GeneralClass.TptChallanIssueReqrd = issue; GeneralClass.TptRemarksInBookingReqrd = remarks;
+            }
+        }
+
+        /// <summary>Raises a control's event as the user's key or focus change does (OnLeave, OnKeyPress…).</summary>
+        static void Raise(Control c, string on, EventArgs e) =>
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+
+        [Fact]
+        public void Challan_AmountLeftBlankIsZero_AndThePrintPanelClosesOnItsButton()
+        {
+            var f = Open<frmTptDocketChallan>();
+            var advance = C<TextBox>(f, "txtAdvancePaid");
+            advance.Text = "";
+            Raise(advance, "OnLeave", EventArgs.Empty);
+            Assert.Equal("0", advance.Text);
+            C<Panel>(f, "panelPrint").Visible = true;   // as PRINT shows it
+            C<Button>(f, "btnClosePnlPrint").PerformClick();
+            Assert.False(C<Panel>(f, "panelPrint").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void ChallanReceive_ChargeBoxesTakeAmountsOnly()
+        {
+            var r = Open<frmTptDocketChallanReceive>();
+            var box = C<TextBox>(r, "txtDoorDelvCharges");
+            var letter = new KeyPressEventArgs('x');
+            Raise(box, "OnKeyPress", letter);
+            Assert.True(letter.Handled);
+            box.Text = "";
+            Raise(box, "OnLeave", EventArgs.Empty);
+            Assert.Equal("0", box.Text);
+            r.Close();
+        }
+
+        [Fact]
+        public void ChallanReceive_AfterALedgerIsSaved_RefillsItsConsigneeListOnce()
+        {
+            Seed();
+            GeneralClass.PartyMastChange = true;   // as the ledger master leaves it after a save
+            var r = Open<frmTptDocketChallanReceive>();
+            Assert.False(GeneralClass.PartyMastChange);
+            Assert.Contains("RECEIVER STORES", C<ComboBox>(r, "cbConsignee").Items.Cast<string>());
+            r.Close();
+        }
+
+        [Fact]
+        public void DocketBooking_SavedWithoutATax_Opens()
+        {
+            Seed();
+            // the company has no GST tax heads, so the docket lists none
+            GeneralClass.InsUpDeleCall("Update mTax set TaxType='Service Tax' Where TaxCode='TTX00'");
+            try
+            {
+                var f = Open<frmTptBookingDocket>();
+                string no = C<ComboBox>(f, "cbBookingNo").Text;
+                FillDocket(f, "D-705", "1200");
+                Call(f, "SAVE");
+                Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+                Call(f, "fillBookedEntry", no);
+                Assert.Equal(new[] { "D-705", "" }, new[] { C<TextBox>(f, "txtGRNo").Text, C<ComboBox>(f, "cbTax").Text });
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Update mTax set TaxType='GST' Where TaxCode='TTX00'");
+            }
+        }
     
         /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
         static frmTptVehBooking FillVehicleBooking(bool withStations)
