@@ -584,7 +584,7 @@ namespace DRATAVIO
             txtTaxPer.Text = "0.00";
             txtExcisePer.Text = "0.00";
             cbExcise.SelectedIndex = 0;
-            cbTax.SelectedIndex = 0;
+            if (cbTax.Items.Count > 0) cbTax.SelectedIndex = 0;
             cbCompany.Text = "";
             txtProduct.Text = "";
             txtParty.Text = "";

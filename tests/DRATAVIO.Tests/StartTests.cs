@@ -127,6 +127,9 @@ namespace DRATAVIO.Tests
                     Assert.Equal(12, Screen.Grid(Opens(main, h), "dgvDetail").Rows.Count);
                     Assert.Empty(Dialogs.Shown);
                 }
+                // no tax head made yet: the order screen says so and opens
+                Assert.IsType<frmPurOrder>(Opens(main, "purchaseOrderToolStripMenuItem_Click"));
+                Assert.Equal("No Tax Found", Dialogs.Shown.Last());
                 // leaving the party box with no party in it
                 foreach (string h in new[] { "cODReportToolStripMenuItem_Click", "interestBillWiseToolStripMenuItem_Click" })
                 {
