@@ -385,8 +385,8 @@ CREATE TABLE `tProductLedger` (
   `PrdlCost` DECIMAL(18,2) NULL,
   `PrdlMRP` DECIMAL(18,2) NULL,
   `PrdlLdgCode` VARCHAR(100) NULL,
-  `PrdlOthTranType` VARCHAR(100) NULL,
   `PrdlTranType` VARCHAR(100) NULL,
+  `PrdlOthTranType` VARCHAR(100) NULL,
   `StoreCode` VARCHAR(100) NULL,
   `PrdlMfgBy` VARCHAR(100) NULL
 );
@@ -1724,8 +1724,8 @@ CREATE TABLE `tScrapLedger` (
   `PrdlCost` DECIMAL(18,2) NULL,
   `PrdlMRP` DECIMAL(18,2) NULL,
   `PrdlLdgCode` VARCHAR(100) NULL,
-  `PrdlOthTranType` VARCHAR(100) NULL,
   `PrdlTranType` VARCHAR(100) NULL,
+  `PrdlOthTranType` VARCHAR(100) NULL,
   `StoreCode` VARCHAR(100) NULL,
   `PrdlMfgBy` VARCHAR(100) NULL
 );

@@ -291,6 +291,8 @@ namespace DRATAVIO.Tests
             list.CurrentCell = list.Rows[0].Cells[0];
             Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, 0));
             Assert.Equal(no + "|RAM TRADERS|56", C(f, "txtSaleRetNo").Text + "|" + C(f, "txtParty").Text + "|" + Convert.ToDecimal(C(f, "txtGrand").Text).ToString("0"));
+            Call(f, "MODIFY");   // the return's stock rows are written again, not added to
+            Assert.True("1|1.000" == One("Select Concat(count(*), '|', Sum(PrdlPurQty)) from tProductLedger Where prdlTranNo='" + no + "'"), string.Join("|", Dialogs.Shown));
             f.Close();
         }
 
