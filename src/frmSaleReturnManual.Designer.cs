@@ -1400,6 +1400,7 @@ namespace DRATAVIO
             // Ref1
             this.Ref1.HeaderText = "Ref1";
             this.Ref1.Name = "Ref1";
+            this.Ref1.Items.AddRange(new object[] { "New Ref", "Adj Ref" });
             // Particulars1
             this.Particulars1.HeaderText = "Particulars1";
             this.Particulars1.Name = "Particulars1";
@@ -1412,6 +1413,7 @@ namespace DRATAVIO
             // Type1
             this.Type1.HeaderText = "Type1";
             this.Type1.Name = "Type1";
+            this.Type1.Items.AddRange(new object[] { "Dr", "Cr" });
             // dataGridViewTextBoxColumn1
             this.dataGridViewTextBoxColumn1.HeaderText = "data Grid View Text Box Column1";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";

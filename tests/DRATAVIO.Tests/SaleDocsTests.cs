@@ -25,6 +25,7 @@ namespace DRATAVIO.Tests
             {
                 foreach (var s in new[] {
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode) values ('COID1001','LDG90001','RAM TRADERS','STT10001','ACG10001')",
+                    "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType) values ('COID1001','LDG90002','SHYAM TRADERS','STT10001','ACG10001','Bill By Bill')",
                     "Insert into mCompanyMkt (CompID, ComMktCode, CompanyMkt) values ('COID1001','CMK90001','ACME')",
                     "Insert into mUnit (CompId, UntCode, Unit) values ('COID1001','UNT90001','PCS')",
                     "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, MRP, SaleRate, PurcRate) values ('COID1001','PRD90001','PEN','CMK90001','UNT90001',12,10,8)",
@@ -293,6 +294,22 @@ namespace DRATAVIO.Tests
             Assert.Equal(no + "|RAM TRADERS|56", C(f, "txtSaleRetNo").Text + "|" + C(f, "txtParty").Text + "|" + Convert.ToDecimal(C(f, "txtGrand").Text).ToString("0"));
             Call(f, "MODIFY");   // the return's stock rows are written again, not added to
             Assert.True("1|1.000" == One("Select Concat(count(*), '|', Sum(PrdlPurQty)) from tProductLedger Where prdlTranNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+            f.Close();
+        }
+
+        [Fact]
+        public void ManualSaleReturnOfABillByBillPartyOpensItsDuesAdjustment()
+        {
+            var f = Open<frmSaleReturnManual>();
+            Set(f, "txtParty", "SHYAM TRADERS"); Set(f, "txtInvoiceNo", "SI9003");
+            Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", "PEN"); });
+            Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+            Set(f, "txtBatchNo", "B1");
+            Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
+            Set(f, "txtQty", "1");
+            Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
+            Call(f, "SAVE");
+            Assert.True("New Ref" == (string)((DataGridView)C(f, "dgvDueAdjustList")).Rows[0].Cells[0].Value, string.Join("|", Dialogs.Shown));
             f.Close();
         }
 
