@@ -288,7 +288,7 @@ namespace DRATAVIO
             {
                 if (GeneralClass.BillChallanMode == "Invoice")
                 {
-                    // Select * is read by position below: column 2 is the tax code, and columns 4
+                    // Select * is read by position below: column 3 is the tax code, and columns 4
                     // and 5 are the amounts shown. The table's column order must stay the same.
                     SQL = " Select * from tTaxSale where SalTaxInvoiceNo='" + SqlLiteral(BlNo) + "' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' order by SalTaxSerial";
                     DataTable dt = SelectionQuery(SQL);
@@ -298,11 +298,11 @@ namespace DRATAVIO
                         dgvTaxDetails.Rows.Add();
                         // Throws if the tax code is missing from dtTaxMasters. The catch then
                         // shows the message and keeps the rows added so far.
-                        dgvTaxDetails.Rows[i].Cells[0].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][2].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        dgvTaxDetails.Rows[i].Cells[0].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][3].ToString()).Select(d => d["TaxName"].ToString()).First();
                         dgvTaxDetails.Rows[i].Cells[1].Value = dt.Rows[i][4];
                         dgvTaxDetails.Rows[i].Cells[2].Value = dt.Rows[i][5];
                         // The percentage comes from the tax master, not from the stored row.
-                        dgvTaxDetails.Rows[i].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][2].ToString()).Select(d => d["TaxPer"].ToString()).First();
+                        dgvTaxDetails.Rows[i].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][3].ToString()).Select(d => d["TaxPer"].ToString()).First();
                         dgvTaxDetails.Rows[i].Cells[4].Value = dt.Rows[i]["SalTaxCess"];
                         // Copies each summary row into the Taxes slot whose name matches. Slot 3
                         // holds the cess, taken from grid column 4, not the percentage. A tax name
@@ -329,10 +329,10 @@ namespace DRATAVIO
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         dgvTaxDetails.Rows.Add();
-                        dgvTaxDetails.Rows[i].Cells[0].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][2].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        dgvTaxDetails.Rows[i].Cells[0].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][3].ToString()).Select(d => d["TaxName"].ToString()).First();
                         dgvTaxDetails.Rows[i].Cells[1].Value = dt.Rows[i][4];
                         dgvTaxDetails.Rows[i].Cells[2].Value = dt.Rows[i][5];
-                        dgvTaxDetails.Rows[i].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][2].ToString()).Select(d => d["TaxPer"].ToString()).First();
+                        dgvTaxDetails.Rows[i].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][3].ToString()).Select(d => d["TaxPer"].ToString()).First();
                         // Cess comes from SchTaxCess, the challan counterpart of SalTaxCess.
                         dgvTaxDetails.Rows[i].Cells[4].Value = dt.Rows[i]["SchTaxCess"];
                         for (int j = 0; j < NoOfTaxes; j++)

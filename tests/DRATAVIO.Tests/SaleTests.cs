@@ -148,6 +148,17 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void InvoiceIsOpenedWithItsTaxes()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = OpenInvoice(inv);
+            var t = Ctl<DataGridView>(f, "dgvTaxDetails").Rows[0];
+            string shown = t.Cells[0].Value + "|" + t.Cells[3].Value;
+            f.Close();
+            Assert.True(shown == "GST 12% SALE|12.00", shown + ": " + string.Join(" | ", Dialogs.Shown));
+        }
+
+        [Fact]
         public void InvoiceIsDeleted()
         {
             string inv = SaveInvoice("Credit");
