@@ -96,13 +96,13 @@ namespace DRATAVIO
                     Mfg = "";
                     Exp = "";
                     // Per-line excise and tax codes only apply when the company tax type is
-                    // "PROD". Looking the code up in the master table makes First() throw if the
-                    // line's code no longer exists.
+                    // "PROD". They are found by the names the line shows; First() throws if a name
+                    // is not in the master table.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern == "VAT")
-                            CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgv1.Rows[i].Cells["DcExcCode"].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgv1.Rows[i].Cells["DcTaxCode"].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
+                            CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
                     }
 
                     // Mfg was just reset to "", so this checks for an empty manufacture cell.
@@ -135,7 +135,7 @@ namespace DRATAVIO
                         else
                             DateExp = Exp.Substring(2, 4) + "/" + Exp.Substring(0, 1) + "/" + 28;
                     }
-                    StrCode = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dgv1.Rows[i].Cells["DcStorCode"].Value.ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim()).Select(d => d["StorCode"].ToString()).First();
                     // Positional insert, so the 36 values below must follow the table's column
                     // order exactly.
                     SQL = " Insert into tSaleChallanDetail values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
@@ -248,8 +248,8 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern == "VAT")
-                            CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dgv1.Rows[i].Cells["DcExcCode"].Value.ToString()).Select(d => d["ExcCode"]).First().ToString();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgv1.Rows[i].Cells["DcTaxCode"].Value.ToString()).Select(d => d["TaxCode"]).First().ToString();
+                            CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[i].Cells["DcExcise"].Value.ToString()).Select(d => d["ExcCode"]).First().ToString();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[i].Cells["DcTax"].Value.ToString()).Select(d => d["TaxCode"]).First().ToString();
                     }
 
                     SQL = " Insert into tSaleChallanBundleDetail values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";

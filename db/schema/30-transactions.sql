@@ -114,15 +114,15 @@ CREATE TABLE `tExcSale` (
   `SalExcTax` DECIMAL(18,2) NULL
 );
 
--- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 7 values (frmSale.16.cs)
+-- in the order of frmSale's insert (7 values) and of its reads by position, as tExcSale
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tExcSaleCh` (
-  `SchExcChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchExcAmount` DECIMAL(18,2) NULL,
+  `SchExcChallanNo` VARCHAR(100) NULL,
   `SchExcSerial` VARCHAR(100) NULL,
-  `SchExcTax` DECIMAL(18,2) NULL,
-  `SchExcCode` VARCHAR(100) NULL
+  `SchExcCode` VARCHAR(100) NULL,
+  `SchExcAmount` DECIMAL(18,2) NULL,
+  `SchExcTax` DECIMAL(18,2) NULL
 );
 
 -- in the order of frmSalePerforma's insert and of fillExciseGrid's reads by position
@@ -1985,15 +1985,16 @@ CREATE TABLE `tTaxSale` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 6 values (frmSaleHotel.5.cs, frmSaleHotel.6.cs), 8 values (frmSale.16.cs)
--- added at run time (frmSettings): SchTaxCess, FnYrCode
+-- in the order of frmSale's insert (8 values) and of its reads by position, as tTaxSale
+-- added at run time (frmSettings): SchTaxCess
 CREATE TABLE `tTaxSaleCh` (
-  `SchTaxChallanNo` VARCHAR(100) NULL,
   `CompId` VARCHAR(100) NULL,
-  `SchTaxAmount` DECIMAL(18,2) NULL,
+  `SchTaxChallanNo` VARCHAR(100) NULL,
   `SchTaxSerial` VARCHAR(100) NULL,
+  `SchTaxCode` VARCHAR(100) NULL,
+  `SchTaxAmount` DECIMAL(18,2) NULL,
   `SchTaxTax` DECIMAL(18,2) NULL,
-  `SchTaxCode` VARCHAR(100) NULL
+  `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
 -- in the order of frmSalePerforma's insert and of fillTaxGrid's reads by position

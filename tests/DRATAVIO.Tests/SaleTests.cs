@@ -159,6 +159,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ChallanWritesDetailAndStock()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
+            Call(f, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddProduct(f, "SALE PROD B", "1", "50");
+            string no = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            f.Close();
+            Assert.True(One("Select count(*) from tSaleChallanDetail where SchChallanNo='" + no + "'") == "2", no + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.Equal(3m, Convert.ToDecimal(One("Select SUM(PrdlSaleQty) from tProductLedger where PrdlTranNo='" + no + "' and PrdlTranType='Sale Challan' and StoreCode='STR70001'")));
+        }
+
+        [Fact]
         public void InvoiceIsDeleted()
         {
             string inv = SaveInvoice("Credit");
