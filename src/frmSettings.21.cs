@@ -218,8 +218,9 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Saves the Other tab: each setting RefreshOther reads back is written from its control, for this
-        /// company and year (written from RefreshOther: the handler stood nowhere).
+        /// Saves the Other and SMS tabs (both SAVE buttons come here): each setting RefreshOther and
+        /// RefreshSMS read back is written from its control, for this company and year, the SMS and
+        /// e-mail texts encrypted as they are read (written from both: the handler stood nowhere).
         /// </summary>
         private void btnSaveOther_Click(object sender, EventArgs e)
         {
@@ -228,7 +229,7 @@ namespace DRATAVIO
                 DialogResult Dlg = MessageBox.Show("Are you sure to Save ? ", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (Dlg == DialogResult.Yes)
                 {
-                    OleDbCommand cmd = new OleDbCommand(" Update mCtrlOther Set IncentiveOnSaleInvoiceReqrd=?, InSaleProdDetNotReqrd=?, ServiceDueDateOnSaleReqrd=?, CashDiscPerOnSaleReqrd=?, OtherDiscPerOnSaleReqrd=?, InStockIssueMultipleEntryOfSingleBatchReqrd=?, Disc2InPerSaleReqrd=?, Disc3InPerSaleReqrd=?, AskForPrintAfterSaleSaveReqrd=?, AskReminderOnSoftwareOpeningReqrd=?, SaleProductDetailsInPartyLedgerReqrd=?, AskForBackupOnClosingReqrd=?, Rate2InSaleReqrd=?, RetailSaleMrpConversionInRateReqrd=?, AutoRoundInQuotaionReqrd=?, IncentiveOnSaleProductWiseReqrd=?, SmsAfterBillingReqrd=?, InPurchaseProductRemark2Reqrd=?, AskForAutoPurchaseInMultiBranchReqrd=?, AskForPrintAfterPurchaseSaveReqrd=?, VatAndGstBothInSaleReqrd=?, BackDateAccountVoucherEntryAllowed=?, TaxShouldbeAddInProductCost=?, PurchaseDealDiscShowInSaleReqrd=?, SkipCustomerDetailsInSaleReqrd=?, ShowMessageForConfirmInSaleReqrd=?, AskDeleteReasonInSaleReqrd=?, CostMarginShowInSaleRateReqrd=?, AskForPrintAfterVoucherSaveReqrd=?, ProductSearchingStyle2Reqrd=?, AddTaxInSaleRateInGrossProfReqrd=?, TptSmsToBrokerAfterBookingReqrd=?, SMSafterPaymentReqrd=?, DefaultProductSearchModeInSale=?, TaxSystem=?, TaxPattern=?, ProductCodeHeading=?, SaleReportFileNameWHS=?, SaleReportFileNameRetail=?, DecimalInRateReqrd=?, DefaultSaleQty=?, NoOfPagesPrintSaleCounterOnBillingPrinter=?, SaleProductRemarkHeading=?, DefaultSaleTypeInStockIssue=?, DefaultStockValuationReqrd=?, DecimalInQtyReqrd=?, DecimalInDiscPerReqrd=? Where CompId=? and FnYrCode=? ", GeneralClass.con);
+                    OleDbCommand cmd = new OleDbCommand(" Update mCtrlOther Set IncentiveOnSaleInvoiceReqrd=?, InSaleProdDetNotReqrd=?, ServiceDueDateOnSaleReqrd=?, CashDiscPerOnSaleReqrd=?, OtherDiscPerOnSaleReqrd=?, InStockIssueMultipleEntryOfSingleBatchReqrd=?, Disc2InPerSaleReqrd=?, Disc3InPerSaleReqrd=?, AskForPrintAfterSaleSaveReqrd=?, AskReminderOnSoftwareOpeningReqrd=?, SaleProductDetailsInPartyLedgerReqrd=?, AskForBackupOnClosingReqrd=?, Rate2InSaleReqrd=?, RetailSaleMrpConversionInRateReqrd=?, AutoRoundInQuotaionReqrd=?, IncentiveOnSaleProductWiseReqrd=?, SmsAfterBillingReqrd=?, InPurchaseProductRemark2Reqrd=?, AskForAutoPurchaseInMultiBranchReqrd=?, AskForPrintAfterPurchaseSaveReqrd=?, VatAndGstBothInSaleReqrd=?, BackDateAccountVoucherEntryAllowed=?, TaxShouldbeAddInProductCost=?, PurchaseDealDiscShowInSaleReqrd=?, SkipCustomerDetailsInSaleReqrd=?, ShowMessageForConfirmInSaleReqrd=?, AskDeleteReasonInSaleReqrd=?, CostMarginShowInSaleRateReqrd=?, AskForPrintAfterVoucherSaveReqrd=?, ProductSearchingStyle2Reqrd=?, AddTaxInSaleRateInGrossProfReqrd=?, TptSmsToBrokerAfterBookingReqrd=?, SMSafterPaymentReqrd=?, DefaultProductSearchModeInSale=?, TaxSystem=?, TaxPattern=?, ProductCodeHeading=?, SaleReportFileNameWHS=?, SaleReportFileNameRetail=?, DecimalInRateReqrd=?, DefaultSaleQty=?, NoOfPagesPrintSaleCounterOnBillingPrinter=?, SaleProductRemarkHeading=?, DefaultSaleTypeInStockIssue=?, DefaultStockValuationReqrd=?, DecimalInQtyReqrd=?, DecimalInDiscPerReqrd=?, SmsWebsite=?, SmsUsrID=?, SmsUsrPwd=?, SmsSenderID=?, SmsMsgStart=?, SmsMsgEnd=?, SMSafterReceiptReqrd=?, SmsToPendingDeliveryReqrd=?, EmailIdSender=?, EmailPassword=?, EmailSmtpHost=?, EmailSmtpPortNo=? Where CompId=? and FnYrCode=? ", GeneralClass.con);
                     cmd.Parameters.AddWithValue("?", chbIncentiveOnSaleInvoiceReqrd.Checked.ToString());
                     cmd.Parameters.AddWithValue("?", chbInSaleProdDetNotReqrd.Checked.ToString());
                     cmd.Parameters.AddWithValue("?", chbServiceDueDateOnSaleReqrd.Checked.ToString());
@@ -276,6 +277,18 @@ namespace DRATAVIO
                     cmd.Parameters.AddWithValue("?", cbDefaultStockValuationReqrd.Text);
                     cmd.Parameters.AddWithValue("?", cbDecimalInQtyReqrd.Text);
                     cmd.Parameters.AddWithValue("?", cbDecimalInDiscPerReqrd.Text);
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtSmsWebsite.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtSmsUserId.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtSmsPwd.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtSmsSenderId.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtMessageStart.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtMessageEnd.Text, true));
+                    cmd.Parameters.AddWithValue("?", chbSMSafterReceiptReqrd.Checked);
+                    cmd.Parameters.AddWithValue("?", chbSmsToPendingDeliveryReqrd.Checked);
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtEmailIdSender.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtEmailPassword.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtEmailSmtpHost.Text, true));
+                    cmd.Parameters.AddWithValue("?", CryptorEngine.Encrypt(txtEmailSmtpPortNo.Text, true));
                     cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
                     cmd.Parameters.AddWithValue("?", GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();

@@ -212,6 +212,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SmsTabSavesWhatItShowsAgain()
+        {
+            var f = Open<frmSettings>();
+            var texts = new[] { "txtSmsWebsite", "txtSmsUserId", "txtSmsPwd", "txtSmsSenderId", "txtMessageStart", "txtMessageEnd",
+                "txtEmailIdSender", "txtEmailPassword", "txtEmailSmtpHost", "txtEmailSmtpPortNo" };
+            foreach (string t in texts) Set(f, t, t.Substring(3) + " 1");
+            ((CheckBox)C(f, "chbSMSafterReceiptReqrd")).Checked = true;
+            ((CheckBox)C(f, "chbSmsToPendingDeliveryReqrd")).Checked = true;
+            Call(f, "btnSaveOther_Click", null, EventArgs.Empty);   // the SMS tab's SAVE
+            f.Close();
+            Assert.Contains("Saved Successfully", Dialogs.Shown);
+            var again = Open<frmSettings>();
+            Assert.Equal(texts.Select(t => t.Substring(3) + " 1"), texts.Select(t => C(again, t).Text));
+            Assert.True(((CheckBox)C(again, "chbSMSafterReceiptReqrd")).Checked && ((CheckBox)C(again, "chbSmsToPendingDeliveryReqrd")).Checked);
+            again.Close();
+        }
+
+        [Fact]
         public void KeysTabSavesTheKeysItShowsAgain()
         {
             var f = Open<frmSettings>();
