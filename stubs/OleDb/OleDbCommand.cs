@@ -80,10 +80,15 @@ namespace System.Data.OleDb
             });
         }
 
+        /// <summary>
+        /// Commands of two threads on one connection (the main window's background work and a screen
+        /// it opens) run one after the other, as SQL Server's provider serves both.
+        /// </summary>
         private T Run<T>(Func<MySqlCommand, T> f)
         {
-            try { using (var m = Make()) return f(m); }
-            catch (MySqlException e) { throw new OleDbException(e); }
+            lock (connection ?? new object())
+                try { using (var m = Make()) return f(m); }
+                catch (MySqlException e) { throw new OleDbException(e); }
         }
 
         public override int ExecuteNonQuery() =>

@@ -140,6 +140,44 @@ namespace DRATAVIO.Tests
             finally { main.Dispose(); login.Dispose(); }
         }
 
+        /// <summary>
+        /// With Settings › Other › Ask Reminder, the reminder opens while the main window's background
+        /// work still queries the same connection (held here on a table another session locks), and fills.
+        /// </summary>
+        [Fact]
+        public void TheReminderAtOpeningFillsBesideTheBackgroundWork()
+        {
+            Database.Ready();
+            GeneralClass.InsUpDeleCall("Update mCtrlOther Set AskReminderOnSoftwareOpeningReqrd=1 Where CompId='COID1001'");
+            var login = Login("ADMIN", "ADMIN");
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, InsuValidUpto) values ('COID1001', 'LDG19801', 'REMINDED PARTY', '" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "')");
+            var other = (System.Data.Common.DbConnection)Activator.CreateInstance(GeneralClass.con.GetType(), GeneralClass.gstr);
+            other.Open();
+            Func<string, object> on = sql => { var c = other.CreateCommand(); c.CommandText = sql; return c.ExecuteScalar(); };
+            on("Lock Tables mUserAuthority2 Write");
+            var release = new System.Threading.Thread(() =>
+            {
+                for (int i = 0; i < 300 && Convert.ToInt32(on("Select count(*) from information_schema.PROCESSLIST Where ID<>CONNECTION_ID() and INFO like '%from mUserAuthority2%'")) == 0; i++)
+                    System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(2000);
+                on("Unlock Tables");
+            });
+            release.Start();
+            var main = SignIn(login, "MYCOMPANY");
+            try
+            {
+                Assert.DoesNotContain(Dialogs.Shown, m => m.Contains("already in use"));
+                var rem = Application.OpenForms.OfType<frmReminder>().Single();
+                Assert.Equal("Insurance Expiry|REMINDED PARTY", Screen.Cell(Screen.Grid(rem, "dgvReminder"), 0, 1) + "|" + Screen.Cell(Screen.Grid(rem, "dgvReminder"), 0, 2));
+            }
+            finally
+            {
+                release.Join(); other.Close(); main.Dispose(); login.Dispose();
+                GeneralClass.InsUpDeleCall("Update mCtrlOther Set AskReminderOnSoftwareOpeningReqrd=0 Where CompId='COID1001'");
+                GeneralClass.InsUpDeleCall("Delete from mLedger Where LdgCode='LDG19801'");
+            }
+        }
+
         [Fact]
         public void LoginRefusesAnEmptyUserAndAWrongPassword()
         {
