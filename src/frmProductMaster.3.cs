@@ -61,6 +61,7 @@ namespace DRATAVIO
             fillCombo(cbTaxSale, "Select TaxName from mTax Where CompId=? order by TaxName");
             fillCombo(cbExcise, "Select ExciseName from mExcise Where CompId=? order by ExciseName");
             fillCombo(cbExciseSale, "Select ExciseName from mExcise Where CompId=? order by ExciseName");
+            if (cbExcise.Items.Count > 0) { cbExcise.SelectedIndex = 0; cbExciseSale.SelectedIndex = 0; }
         }
 
         private void fillDivisionMkt()

@@ -434,6 +434,21 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PurchaseOrderTakesANewProductWithTheExciseItStartsAt()
+        {
+            // saved in the product master with its tax and rate, its excise box left as it starts
+            PurchaseData();
+            var m = Open<frmProductMaster>();
+            TypeProduct(m, "GAUZE"); Set(m, "txtPackSize", "1 PKT"); Set(m, "cbTax", "GST 12%"); Set(m, "txtPurRate", "18");
+            Call(m, "SAVE");
+            m.Close();
+            var f = OpenOrder();
+            OrderLine(f, "GAUZE", One("Select PrdCode from mProduct Where Product='GAUZE'"), "2");
+            Assert.Equal("18.00", ((DataGridView)C(f, "dgv1")).Rows[0].Cells[8].Value.ToString());
+            f.Close();
+        }
+
+        [Fact]
         public void PurchaseOrderWithoutSupplierGivesTheCodesMessage()
         {
             var f = OpenOrder();
