@@ -420,7 +420,7 @@ namespace DRATAVIO
                 {
                     try
                     {
-                        dgv1.Rows[i].Cells[14].Value = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString() == dt.Rows[i][24].ToString())
+                        dgv1.Rows[i].Cells[14].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][24].ToString())
                                         .Select(d => d["ExciseName"].ToString()).First();
                     }
                     catch (Exception ex)

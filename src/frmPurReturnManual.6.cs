@@ -204,7 +204,7 @@ namespace DRATAVIO
         private void ModifyPurRet()
         {
             string VAT = "VAT";
-            string TaxType = "";
+            TaxType = "";
             if (GeneralClass.TaxPattern.Equals("VAT"))
             {
                 if (GeneralClass.CompTaxType == "PROD")

@@ -306,6 +306,46 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A return saved on the screen from a supplier of the company's own state (its tax goes to
+        /// two halves; the state as the sign-in takes it), then opened from its list on the screen
+        /// as it starts.
+        /// </summary>
+        static T SavedAndReopened<T>(Action<T> lines) where T : Form, new()
+        {
+            GeneralClass.SelectionQuery("Update mLedger set SttCode='STT10001' Where LdgCode='LDG70001'");
+            var f = Open<T>("PROD");
+            GeneralClass.MainCompanyStateNo = 27;
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            lines(f);
+            Call(f, "SAVE");
+            Assert.True("2" == Halves(no), Says());
+            f.Close();
+            f = Open<T>("PROD");
+            Call(f, "OpenPurRet", no);
+            return f;
+        }
+
+        static string Halves(string no) => One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "' and PLTranType like 'Pur/Ret Tax%'");
+
+        [Fact]
+        public void ManualPurchaseReturnReopenedIsModified()
+        {
+            var f = SavedAndReopened<frmPurReturnManual>(m =>
+            {
+                ((ComboBox)C(m, "cbStoreSelection")).SelectedItem = "MAIN";
+                Dialogs.Answer(() => { ReturnLine(m, "PEN", "1", "8"); ReturnLine(m, "INK", "1", "40"); });
+            });
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtRemarks", "BROKEN SEAL");
+            Call(f, "MODIFY");
+            Assert.True("BROKEN SEAL" == One("Select PrtRemarks from tPurReturn Where PrtPurRetNo='" + no + "'"), Says());
+            Assert.Equal("2", One("Select count(*) from tPurReturnDetail Where PrtPurRetNo='" + no + "' and PrtExcCode='EXC10001'"));
+            Assert.Equal("2", Halves(no));
+            f.Close();
+        }
+
         [Fact]
         public void PurchaseReturnAgainstPurchaseSavesEachLinesTax()
         {
