@@ -618,7 +618,7 @@ namespace DRATAVIO
                 else
                     GSTMode = "Central";
             }
-
+            TaxType = GSTMode;
 
             OleDbCommand cmd = new OleDbCommand();
             cmd.Connection = GeneralClass.con;

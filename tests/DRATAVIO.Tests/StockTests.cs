@@ -347,6 +347,26 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PurchaseReturnAgainstPurchaseModifiedPostsItsTaxAsItsSaveDoes()
+        {
+            var f = SavedAndReopened<frmPurReturn>(a =>
+            {
+                Call(a, "txtParty_Leave", null, EventArgs.Empty);
+                Set(a, "cbAgainstInward", "IN7001");
+                Call(a, "cbAgainstInward_Leave", null, EventArgs.Empty);
+                Grid(a).Rows[1].Cells["DcRetQty"].Value = 1;
+                Call(a, "dgv1_Leave", null, EventArgs.Empty);
+            });
+            string no = C(f, "txtPurRetNo").Text;
+            Grid(f).Rows[0].Cells["DcRetQty"].Value = 2;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            Call(f, "MODIFY");
+            Assert.True("2.00" == One("Select PrtRetQty from tPurReturnDetail Where PrtPurRetNo='" + no + "' and PrtPrdCode='PRD70002'"), Says());
+            Assert.Equal("2", Halves(no));
+            f.Close();
+        }
+
+        [Fact]
         public void PurchaseReturnAgainstPurchaseSavesEachLinesTax()
         {
             // a supplier whose ledger was saved without a state
