@@ -157,7 +157,7 @@ namespace DRATAVIO
                 string IssCode = SameBack && Convert.ToString(r.Cells["DcProdCodeSelect"].Value).Trim() == "" ? RecCode : Convert.ToString(r.Cells["DcProdCodeSelect"].Value);
                 string IssBatch = SameBack && Convert.ToString(r.Cells["BatchSelect"].Value).Trim() == "" ? rec.Rows[0]["RprBatch"].ToString() : Convert.ToString(r.Cells["BatchSelect"].Value);
                 DateTime SaleDate;
-                object DateOfSale = DateTime.TryParseExact(Convert.ToString(r.Cells["DcDateOfSaleFromRecv"].Value), "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out SaleDate) ? (object)SaleDate.ToString("yyyy-MM-dd") : DBNull.Value;
+                object DateOfSale = DateTime.TryParseExact(Convert.ToString(r.Cells["DcDateOfSaleFromRecv"].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture, DateTimeStyles.None, out SaleDate) ? (object)SaleDate.ToString("yyyy-MM-dd") : DBNull.Value;
 
                 Add(cmd, " Insert into tReplacement values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?) ",
                     GeneralClass.CompID, txtRepNo.Text, DateRep, AcTranType, InwardNo, RecCode, rec.Rows[0]["RprBatch"], rec.Rows[0]["RprMfg"],

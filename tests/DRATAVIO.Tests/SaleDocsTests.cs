@@ -348,6 +348,38 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ReplacementIssuedToCustomerIsReopenedAndDeleted()
+        {
+            var f = Open<frmReplacementIssue>();
+            // a customer's two items received for replacement
+            GeneralClass.SelectionQuery("Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',2,'RC9002','2026-05-03','LDG90001','FNY10001','Customer')");
+            foreach (var l in new[] { "1,'PRD90001','B5'", "2,'PRD90002','B6'" })
+                GeneralClass.SelectionQuery("Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9002'," + l + ",'2026-01-01','2028-01-01',1,'FNY10001',1,'2026-12-15')");
+            f.Text = "ISSUE TO CUSTOMER";
+            string no = C(f, "txtRepNo").Text;
+            var g = (DataGridView)C(f, "dgv1");
+            // under the regional setting the program runs in, which writes the grid's dates of sale
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try
+            {
+                Set(f, "txtParty", "RAM TRADERS");
+                Call(f, "txtParty_Leave", null, EventArgs.Empty);
+                Call(f, "fillReceiveGridCust");
+                foreach (DataGridViewRow r in g.Rows)
+                    if (r.Cells["DcAgRepNo"].Value.ToString() == "RC9002") r.Cells["DcSameBack"].Value = true;
+                Call(f, "SAVE");
+                Call(f, "OpenReplaceBill", no);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.True(2 == g.Rows.Count, string.Join("|", Dialogs.Shown));
+            Call(f, "DELETE");
+            Assert.Contains(" Deleted Successfully", Dialogs.Shown.Last());
+            Assert.Equal("2", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='RC9002' and RprPQty=1"));
+            f.Close();
+        }
+
+        [Fact]
         public void RetailCustomerAddedAndFound()
         {
             var f = Open<frmCustomerRetail>();
