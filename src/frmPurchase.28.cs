@@ -184,6 +184,11 @@ namespace DRATAVIO
 
         private void DeleReplRec()
         {
+            // an issue to a dealer gives its receipt lines back to the pending list, as its modify does
+            if (cbPurcType.SelectedIndex != 0)
+                foreach (DataGridViewRow r in dgv1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow))
+                    SelectionQuery("Update tReplReceiveDetail Set RprSentToDealer=0 Where RprPrdCode=? and RprBatch=? and RprInwardNo=? and CompId=?",
+                        r.Cells["DcPrdCode"].Value.ToString().Trim(), r.Cells["DcBatch"].Value.ToString().Trim(), r.Cells["DcOrderNo"].Value.ToString().Trim(), GeneralClass.CompID);
             SelectionQuery("Delete from tReplReceive Where RprInwardNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
             SelectionQuery("Delete from tReplReceiveDetail Where RprInwardNo=? and CompId=?", txtInwardNo.Text.Trim(), GeneralClass.CompID);
             SelectionQuery("Delete from tTaxReplRec Where RprTaxInwardNo=?", txtInwardNo.Text.Trim());

@@ -601,5 +601,29 @@ namespace DRATAVIO.Tests
             Assert.Contains(((DataGridView)C(f, "dgvList")).Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value.ToString() == issue);
             f.Close();
         }
+
+        [Fact]
+        public void ReplacementIssueToTheDealerDeletedGivesItsReceiptLinesBackToPick()
+        {
+            var f = Open("REPLACEMENT(RECEIVE FROM CUSTOMER)");
+            string no = Receive(f, "W-31");
+            f.Close();
+            f = Open("REPLACEMENT(ISSUE TO DEALER)");
+            string issue = C(f, "txtInwardNo").Text;
+            Set(f, "txtParty", "KRISHNA PHARMA");
+            Dialogs.Answer(() => ((CheckBox)C(f, "chbAgOrder")).Checked = true);
+            foreach (DataGridViewRow r in ((DataGridView)C(f, "dgvOrderDetails")).Rows)
+                if (Convert.ToString(r.Cells[1].Value) == no) r.Cells[0].Value = true;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+            Call(f, "SAVE");
+            Assert.Equal("2", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprSentToDealer=1"));
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == issue).Index));
+            Call(f, "DELETE");
+            Assert.True(Dialogs.Shown.Last().Contains("Deleted"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("0", One("Select count(*) from tReplReceiveDetail Where RprInwardNo='" + no + "' and RprSentToDealer=1"));
+            f.Close();
+        }
     }
 }
