@@ -186,6 +186,22 @@ namespace DRATAVIO.Tests
     
 
         [Fact]
+        public void TransportPurchase_SavedUnderIndianDates_WithItsGrDate()
+        {
+            // the program runs with the machine's Indian dates (15-12-2026)
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            frmTptPurchase f;
+            try { f = SaveTptPurchase("GR952"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            string no = One("Select ThrPurRecvNo from tptPurchase Where ThrPurInvoiceNo='BRK-GR952'");
+            Assert.Equal("2026-06-09|1000.00", One("Select Concat(Date(ThrGrDate),'|',ThrFreight) from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
+            Call(f, "BillOpen", no);
+            Answer(() => ((ICommon)f).DELETE());   // the numbering starts again for the other tests
+            f.Close();
+        }
+
+        [Fact]
         public void Quotation_SavedAndPrinted()
         {
             var f = Open<frmTptQuotationSale>();
