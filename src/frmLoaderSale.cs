@@ -276,8 +276,8 @@ namespace DRATAVIO
         /// </summary>
         private void DeleteBill(OleDbCommand cmd)
         {
-            cmd.CommandText = " Delete from tptSaleLoaderDetail Where tpSalInvoiceNo=? ";
-            SetParameters(cmd, txtInvoiceNo.Text);
+            cmd.CommandText = " Delete from tptSaleLoaderDetail Where tpSalInvoiceNo=? and CompId=? and FnYrCode=? ";
+            SetParameters(cmd, txtInvoiceNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
             cmd.ExecuteNonQuery();
             cmd.CommandText = " Delete from tptSaleLoader Where tpSalInvoiceNo=? and CompID=? and FnYrCode=? ";
             SetParameters(cmd, txtInvoiceNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
@@ -319,9 +319,9 @@ namespace DRATAVIO
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
                     DataGridViewRow r = dgv1.Rows[i];
-                    cmd.CommandText = " Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalProdRemarks, tpSalAmount) Values (?, ?, ?, ?, ?, ?, ?, ?, ?) ";
+                    cmd.CommandText = " Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalProdRemarks, tpSalAmount, CompId, FnYrCode) Values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
                     SetParameters(cmd, InvNo, i + 1, Convert.ToString(r.Cells["DcProduct"].Value), Convert.ToDecimal(r.Cells["DcQty"].Value ?? 0), Convert.ToString(r.Cells["DcUnit"].Value),
-                        Convert.ToDecimal(r.Cells["DcNoOfDays"].Value ?? 1), Convert.ToDecimal(r.Cells["DcRate"].Value ?? 0), Convert.ToString(r.Cells["DcProdRemarks"].Value), Convert.ToDecimal(r.Cells["DcAmount"].Value));
+                        Convert.ToDecimal(r.Cells["DcNoOfDays"].Value ?? 1), Convert.ToDecimal(r.Cells["DcRate"].Value ?? 0), Convert.ToString(r.Cells["DcProdRemarks"].Value), Convert.ToDecimal(r.Cells["DcAmount"].Value), GeneralClass.CompID, GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
                 }
 
@@ -405,7 +405,7 @@ namespace DRATAVIO
                 CodeParty = dt.Rows[0]["tpSalLdgCode"].ToString();
                 cbTax.Text = dt.Rows[0]["TaxName"].ToString();
                 dgv1.Rows.Clear();
-                DataTable dtDet = Query(" Select tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoaderDetail Where tpSalInvoiceNo=? Order By tpSalSerial ", BlNo);
+                DataTable dtDet = Query(" Select tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoaderDetail Where tpSalInvoiceNo=? and CompId=? and FnYrCode=? Order By tpSalSerial ", BlNo, GeneralClass.CompID, GeneralClass.FnYrCode);
                 foreach (DataRow r in dtDet.Rows)
                     dgv1.Rows.Add(r["tpSalProduct"], r["tpSalQty"], r["tpSalUnit"], r["tpSalNoOfDays"], r["tpSalRate"], r["tpSalProdRemarks"], r["tpSalAmount"]);
                 txtTotalAmount.Text = dt.Rows[0]["tpSalTotalAmount"].ToString();

@@ -107,6 +107,20 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LoaderBillLinesAreTheCompanysOwn_ABillOfTheSameNumberInAnotherYearKeepsItsLines()
+        {
+            string no = SaveLoaderBill("LOADER PARTY");
+            Assert.Equal("1|COID1001|FNY10001", One("Select Concat(count(*),'|',CompId,'|',FnYrCode) from tptSaleLoaderDetail Where tpSalInvoiceNo='" + no + "' group by CompId, FnYrCode"));
+            GeneralClass.InsUpDeleCall("Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalNoOfDays, tpSalRate, tpSalAmount, CompId, FnYrCode) values ('" + no + "', 1, 'CRANE', 1, 1, 900, 900, 'COID1001', 'FNY10002')");
+            var f = OpenBill(no);
+            Assert.Equal(new object[] { "JCB LOADER" }, C<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["DcProduct"].Value).ToArray());
+            Call(f, "DELETE");
+            Assert.Equal("CRANE", One("Select tpSalProduct from tptSaleLoaderDetail Where tpSalInvoiceNo='" + no + "'"));
+            GeneralClass.InsUpDeleCall("Delete from tptSaleLoaderDetail Where FnYrCode='FNY10002'");
+            f.Close();
+        }
+
+        [Fact]
         public void OpenedLoaderBillIsDeleted()
         {
             string no = SaveLoaderBill("LOADER PARTY");
