@@ -742,11 +742,10 @@ SELECT tptLRdetail.*, tptBookingDocket.DocLrNo, tptBookingDocket.DocBookingDate,
        tptBookingDocket.DocRevCharge, tptBookingDocket.DocMotCode,
        tptBookingDocket.DocAdvPartyCashBank, tptBookingDocket.DocAdvPartyChequeNo,
        tptBookingDocket.DocAdvPartyChequeDate, tptBookingDocket.DocSerial,
-       tptBookingDocket.DocSeries, mLedger.LdgCode, VehLedger.Party AS Vehicle, mDistrict.DstCode,
+       tptBookingDocket.DocSeries, VehLedger.LdgCode, VehLedger.Party AS Vehicle, mDistrict.DstCode,
        mDistrict.District AS Destination
 FROM tptLRdetail
 JOIN tptBookingDocket ON tptLRdetail.BookingNo = tptBookingDocket.DocBookingNo
-LEFT JOIN mLedger ON tptLRdetail.Party = mLedger.LdgCode
 LEFT JOIN mLedger AS VehLedger ON tptLRdetail.VehCode = VehLedger.LdgCode
 LEFT JOIN mDistrict ON tptLRdetail.ToStnCode = mDistrict.DstCode;
 

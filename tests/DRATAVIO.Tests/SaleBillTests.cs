@@ -187,6 +187,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void DocketGrBilledWithItsVehiclesCode()
+        {
+            Seed();
+            GeneralClass.TptManualBillingReqrd = "False";
+            foreach (string s in new[] {
+                // a GR of the party booked on a docket (vehicle MH40 OWN 9600) and put on a challan
+                "Insert into tptBookingDocket (CompId, FnYrCode, DocBookingNo, DocBookingDate, DocLrNo, DocLrDate, DocParty, DocToStn, DocBillingOn, DocChargedWeight, DocNoOfCase, DocRate, DocGrandTotal, DocAdvParty, DocType, DocDeleveryDate, DocArrivalDate, DocUnloadingDate) values ('COID1001', 'FNY10001', 'BK962', '2026-06-10', 'DG962', '2026-06-10', 'LDG96001', 'DST961', 'Fix', 10, 2, 0, 3000, 0, 'Full', '2026-06-11', '2026-06-11', '2026-06-12')",
+                "Insert into tptLRdetail (CompId, FnYrCode, LRNo, LRDate, Party, BookingNo, Available, ToStnCode, VehCode) values ('COID1001', 'FNY10001', 'DG962', '2026-06-10', 'LDG96001', 'BK962', 1, 'DST961', 'LDG96002')",
+                "Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchVehCode) values ('COID1001', 'FNY10001', 'CH962', '2026-06-10', 'LDG96002')",
+                "Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH962', 'DG962')" })
+                GeneralClass.InsUpDeleCall(s);
+            var f = Open();
+            string inv = BillFirstListed(f, "D", "DG962");      // the party's unbilled docket GRs
+            Assert.Equal("LDG96002|3000.00", One("Select Concat(SalbVehCode,'|',SalbFreight) from tptSaleBdetail Where SalbInvoiceNo='" + inv + "' and SalbLRNo='DG962'"));
+            f.Close();
+        }
+
+        [Fact]
         public void GeneralCompanysBookingBilledFromItsBookingEntry()
         {
             Seed();
