@@ -11,9 +11,9 @@ namespace DRATAVIO
         /// <summary>
         /// For the G.R. delivery screen: the vehicle ledgers a saved challan held back until a POD
         /// of its G.R.s (VehLedgerEffectAfterPODReqrd). The challan is opened here as MODIFY finds
-        /// it, the advance's cash/bank as its reload shows it; the action returned posts them
-        /// through SaveVehLedgers in the caller's transaction, as MODIFY does once a POD is in.
-        /// Null when its freight is booked from purchase.
+        /// it, the advance's cash/bank as chosen at issue (kept in tptDocChallanCashBank); the
+        /// action returned posts them through SaveVehLedgers in the caller's transaction, as MODIFY
+        /// does once a POD is in. Null when its freight is booked from purchase.
         /// </summary>
         internal Action<OleDbTransaction> VehLedgersAfterPod(string ChNo)
         {
@@ -24,9 +24,10 @@ namespace DRATAVIO
                 Dispose();
                 return null;
             }
-            DataTable dt = SelectWithParameters(" Select tSchVehCode, tSchBrokCode from tptDocChallan Where tSchChallanNo=? and CompId=? ", ChNo, GeneralClass.CompID);
+            DataTable dt = SelectWithParameters(" Select tSchVehCode, tSchBrokCode, tSchCashBank from tptDocChallan Left Join tptDocChallanCashBank on tptDocChallanCashBank.tSchChallanNo=tptDocChallan.tSchChallanNo and tptDocChallanCashBank.CompId=tptDocChallan.CompId and tptDocChallanCashBank.FnYrCode=tptDocChallan.FnYrCode Where tptDocChallan.tSchChallanNo=? and tptDocChallan.CompId=? ", ChNo, GeneralClass.CompID);
             Vcode = dt.Rows[0][0].ToString();
             BrokCode = dt.Rows[0][1].ToString();
+            cbCashBank.Text = dtCashBank.AsEnumerable().Where(r => r["LdgCode"].ToString() == dt.Rows[0][2].ToString()).Select(d => d["Party"].ToString()).FirstOrDefault();
             CashBankCode = dtCashBank.AsEnumerable().Where(r => r["Party"].ToString() == cbCashBank.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
             FuelPurFromLdgCode = GeneralClass.TptFeulLedgerCodeForChallan;
             return tr => { OlTrSave = tr; try { SaveVehLedgers(); } finally { Dispose(); } };

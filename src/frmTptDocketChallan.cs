@@ -400,6 +400,12 @@ namespace DRATAVIO
             cmd1.Parameters.AddWithValue("@AmtEffect", cbAmtEffect.Text);
             cmd1.Parameters.AddWithValue("@ChallanMode", ChallanMode);
             cmd1.ExecuteNonQuery();
+            cmd1.CommandText = " Delete from tptDocChallanCashBank Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
+            AddParameters(cmd1, txtChallanNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+            cmd1.ExecuteNonQuery();
+            cmd1.CommandText = " Insert into tptDocChallanCashBank (CompId, FnYrCode, tSchChallanNo, tSchCashBank) values (?, ?, ?, ?) ";
+            AddParameters(cmd1, GeneralClass.CompID, GeneralClass.FnYrCode, txtChallanNo.Text, CashBankCode);
+            cmd1.ExecuteNonQuery();
 
             // Table: tptDocChallanDetails
 

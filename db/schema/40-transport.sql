@@ -160,6 +160,15 @@ CREATE TABLE `tptDocChallan` (
   `tSchRemarks` VARCHAR(100) NULL
 );
 
+-- the cash/bank a challan's vehicle advance is paid from (frmTptDocketChallan.SaveChallan), for a
+-- POD that posts the vehicle ledgers later (VehLedgerEffectAfterPODReqrd: VehLedgersAfterPod)
+CREATE TABLE `tptDocChallanCashBank` (
+  `CompId` VARCHAR(8) NULL,
+  `FnYrCode` VARCHAR(8) NULL,
+  `tSchChallanNo` VARCHAR(20) NULL,
+  `tSchCashBank` VARCHAR(10) NULL
+);
+
 -- positional inserts of 12 values (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs); the program adds
 -- tSchEntType … tSchOtherChrgs in 85-program-updates.sql.
 CREATE TABLE `tptDocChallanDetails` (

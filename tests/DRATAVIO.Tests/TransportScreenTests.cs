@@ -563,19 +563,21 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void DocketDelivery_PodOfAnyGrOfTheChallan_PostsItsLedgersOnce_TheAdvanceFromTheCashBankItsReloadShows()
+        public void DocketDelivery_PodOfAnyGrOfTheChallan_PostsItsLedgersOnce_TheAdvanceFromTheCashBankChosenAtIssue()
         {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPK01', 'TPT HDFC BANK', 'ACG10005', 'General')");
             string setting = GeneralClass.VehLedgerEffectAfterPODReqrd, maintainOf = GeneralClass.LedgerMaintainOf, direct = GeneralClass.AdvanceFromBookingDirectPostingReqrd;
             GeneralClass.VehLedgerEffectAfterPODReqrd = "True"; GeneralClass.LedgerMaintainOf = "Vehicle"; GeneralClass.AdvanceFromBookingDirectPostingReqrd = "True";
             try
             {
-                string challan = Challan(c => C<TextBox>(c, "txtAdvancePaid").Text = "500", "PV-920", "PV-921");
+                string challan = Challan(c => { C<TextBox>(c, "txtAdvancePaid").Text = "500"; C<ComboBox>(c, "cbCashBank").Text = "TPT HDFC BANK"; }, "PV-920", "PV-921");
                 var f = Open<frmTptDocketDelevery>();
                 Pod(f, "PV-921");
-                string cashBank = One("Select LdgCode from V_ParMas Where GroupName IN ('CASH-IN-HAND','BANK ACCOUNTS') Order by Party");
                 string[] posted = Postings(challan);
                 Assert.Contains("Freight Paid|TPV01|1500.00|0.00", posted);
-                Assert.Contains("Paid Advance|" + cashBank + "|500.00|0.00", posted);
+                Assert.Contains("Paid Advance|TPK01|500.00|0.00", posted);
+                Assert.Equal("TPK01|500.00", One("Select Concat(BrLdgCode,'|',BrTranAmount) from tBankReconciliation Where BrTranNo='" + challan + "'"));
                 Pod(f, "PV-920");
                 Assert.Equal(posted, Postings(challan));
                 f.Close();
