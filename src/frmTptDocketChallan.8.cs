@@ -28,7 +28,7 @@ namespace DRATAVIO
             Vcode = dt.Rows[0][0].ToString();
             BrokCode = dt.Rows[0][1].ToString();
             cbCashBank.Text = dtCashBank.AsEnumerable().Where(r => r["LdgCode"].ToString() == dt.Rows[0][2].ToString()).Select(d => d["Party"].ToString()).FirstOrDefault();
-            CashBankCode = dtCashBank.AsEnumerable().Where(r => r["Party"].ToString() == cbCashBank.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            CashBankCode = dt.Rows[0][2].ToString();
             FuelPurFromLdgCode = GeneralClass.TptFeulLedgerCodeForChallan;
             return tr => { OlTrSave = tr; try { SaveVehLedgers(); } finally { Dispose(); } };
         }
