@@ -22,10 +22,14 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Throws with the message SAVE and MODIFY show when the party or its group is missing.
+        /// Takes the codes of the bank, transporter, MR, route and area the boxes show (SAVE and
+        /// MODIFY write them), then throws with the message SAVE and MODIFY show when the party or
+        /// its group is missing.
         /// </summary>
         private void ValidationCheck()
         {
+            CodeBnk = CodeOf(dtBank, "Bank", "BnkCode", cbBank.Text); CodeTpt = CodeOf(dtTransporter, "Transporter", "TptCode", cbTransport.Text);
+            MRcode = CodeOf(dtMR, "Party", "LdgCode", cbMR.Text); RouteCode = CodeOf(dtRoute, "Route", "RutCode", cbRoute.Text); AreaCode = CodeOf(dtArea, "Area", "AreCode", cbArea.Text);
             if (cbParty.Text.Trim() == "")
                 throw new Exception("Enter Party Name");
             if (CodeACG == "")
@@ -40,6 +44,7 @@ namespace DRATAVIO
             foreach (TextBox t in new TextBox[] { txtMobile, txtMobile2, txtCrLimit, txtCrDays, txtCrDaysForInt, txtIntPer, txtBillDiscPer, txtCreditBills, txtPPDBillPer, txtPPDQtrPer, txtQtdBillPer, txtQTDQtrPer, txtCODBillDays, txtCODQtrPer, txtSize, txtOpenAmt, txtChairPersonMobile, txtExecutiveMobile })
                 t.Text = "0";
             cbStatus.Text = "Active";
+            ClearCodeBoxes();
             fillDtParties();
             fillGrid();
 
@@ -105,13 +110,25 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Opens the ledger of the row (its code is column 0) in MODIFY mode.
+        /// Opens the ledger of the row (its code is column 0) in MODIFY mode; the bank, transporter,
+        /// MR, route and area boxes show only what the ledger holds.
         /// </summary>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
+            ClearCodeBoxes();
             fillPartyDetailforModify(dataGridView1.Rows[e.RowIndex].Cells[0].Value.ToString());
             StatusCheck = true;
+        }
+
+        /// <summary>
+        /// Empties the bank, transporter, MR, route and area boxes (a drop-down list given a text it
+        /// does not hold keeps its choice, so fillPartyDetailforModify's empty text would leave it).
+        /// </summary>
+        private void ClearCodeBoxes()
+        {
+            foreach (ComboBox c in new ComboBox[] { cbBank, cbTransport, cbMR, cbRoute, cbArea })
+                c.SelectedIndex = -1;
         }
 
         private void cbUnderGrp_SelectedIndexChanged(object sender, EventArgs e) => CodeACG = CodeOf(dtAcGroup, "GroupName", "AcgCode", cbUnderGrp.Text);
@@ -320,13 +337,13 @@ namespace DRATAVIO
 
         #endregion
 
-        #region Boxes whose choice sets a code SAVE writes
+        #region Boxes whose codes ValidationCheck takes for SAVE and MODIFY
 
-        private void cbBank_KeyDown(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) CodeBnk = CodeOf(dtBank, "Bank", "BnkCode", cbBank.Text); EnterNext(sender, e); }
-        private void cbTransport_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) CodeTpt = CodeOf(dtTransporter, "Transporter", "TptCode", cbTransport.Text); EnterNext(sender, e); }
-        private void cbMR_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) MRcode = CodeOf(dtMR, "Party", "LdgCode", cbMR.Text); EnterNext(sender, e); }
-        private void cbRoute_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) RouteCode = CodeOf(dtRoute, "Route", "RutCode", cbRoute.Text); EnterNext(sender, e); }
-        private void cbArea_KeyPress(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) AreaCode = CodeOf(dtArea, "Area", "AreCode", cbArea.Text); EnterNext(sender, e); }
+        private void cbBank_KeyDown(object sender, KeyEventArgs e) => EnterNext(sender, e);
+        private void cbTransport_KeyPress(object sender, KeyPressEventArgs e) => EnterNext(sender, e);
+        private void cbMR_KeyPress(object sender, KeyPressEventArgs e) => EnterNext(sender, e);
+        private void cbRoute_KeyPress(object sender, KeyPressEventArgs e) => EnterNext(sender, e);
+        private void cbArea_KeyPress(object sender, KeyPressEventArgs e) => EnterNext(sender, e);
 
         #endregion
 

@@ -55,8 +55,8 @@ SELECT mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mAcGroup.GroupName, mLed
        mLedger.Cst, mLedger.Pan, mLedger.ServiceTax, mLedger.DLNo, mLedger.CrLimit, mLedger.CrDays,
        mLedger.FollowUp, mLedger.BalanceType, mLedger.SaleRate, mTransporter.Transporter,
        mLedger.Category, mBanks.Bank, mLedger.Branch, mLedger.BankAdd, mLedger.IFSCCode,
-       mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mLedger.MR,
-       mLedger.Route, mLedger.Area, mLedger.Address2, mLedger.Address3, mLedger.TptType,
+       mLedger.DelName, mLedger.DelAdd, mLedger.DelAdd2, mLedger.DelPhoneNo, mMR.Party AS MR,
+       mRoute.Route, mArea.Area, mLedger.Address2, mLedger.Address3, mLedger.TptType,
        mLedger.DLNo2, mLedger.CrDaysForInt, mLedger.InterestPer, mLedger.BankAcNo, mLedger.EngineNo,
        mLedger.ChasisNo, mLedger.PanNo, mLedger.InsuranceNo, mLedger.InsuranceCo, mLedger.InsuValidUpto,
        mLedger.BillDiscPer, mLedger.CreditBills, mLedger.PPDBillPer, mLedger.PPDQtrPer,
@@ -84,7 +84,10 @@ LEFT JOIN mState ON mLedger.SttCode = mState.SttCode
 LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode
 LEFT JOIN mPlace ON mLedger.PlcCode = mPlace.PlcCode
 LEFT JOIN mTransporter ON mLedger.TptCode = mTransporter.TptCode
-LEFT JOIN mBanks ON mLedger.BnkCode = mBanks.BnkCode;
+LEFT JOIN mBanks ON mLedger.BnkCode = mBanks.BnkCode
+LEFT JOIN mLedger mMR ON mLedger.MR = mMR.LdgCode
+LEFT JOIN mRoute ON mLedger.Route = mRoute.RutCode
+LEFT JOIN mArea ON mLedger.Area = mArea.AreCode;
 
 -- V_ProMas: the product with the names of its codes. Unit and HsnName are mUnit's and mHsn's (the
 -- code joins mProduct.UntCode = mUnit.UntCode and mProduct.HsnCode = mHsn.HsnCode and reads them

@@ -243,6 +243,32 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerSavesTheBankTransportMrRouteAndAreaItsBoxesShow_AndAModifiedLedgerKeepsItsOwn()
+        {
+            Data();
+            Sql("Insert into mBanks values ('BNK01', 'CANARA BANK')"); Sql("Insert into mTransporter values ('COID1001', 'TPT01', 'VRL LOGISTICS')");
+            Sql("Insert into mRoute values ('RUT01', 'NORTH ROUTE')"); Sql("Insert into mArea values ('ARE01', 'MG ROAD')");
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode) values ('COID1001', 'LDG10201', 'MOHAN MR', 'ACG10003')");
+            SaveLedger("SURESH", "0").Close();
+            // picked in the boxes, no Enter pressed
+            var f = SaveLedger("KIRAN STORES", "0", "cbBank", "CANARA BANK", "cbTransport", "VRL LOGISTICS", "cbMR", "MOHAN MR", "cbRoute", "NORTH ROUTE", "cbArea", "MG ROAD");
+            Func<string, string> codes = p => One("Select concat_ws('|', BnkCode, TptCode, MR, Route, Area) from mLedger Where Party='" + p + "'");
+            Assert.Equal("BNK01|TPT01|LDG10201|RUT01|ARE01", codes("KIRAN STORES"));
+
+            // KIRAN STORES opened, then SURESH opened and modified; KIRAN STORES opened again and modified
+            var g = (DataGridView)C(f, "dataGridView1");
+            Action<string> open = p => Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, p)).Index));
+            open("KIRAN STORES"); open("SURESH");
+            Set(f, "txtMobile", "9000000001");
+            Call(f, "MODIFY");
+            Assert.Equal("||||", codes("SURESH"));
+            open("KIRAN STORES");
+            Call(f, "MODIFY");
+            Assert.Equal("BNK01|TPT01|LDG10201|RUT01|ARE01", codes("KIRAN STORES"));
+            f.Close();
+        }
+
+        [Fact]
         public void LedgerIsMadeASelfVehicle_WhichTheOwnVehicleBookingLists()
         {
             SaveLedger("MH12OWN0007", "0", "cbTptType", "Self Vehicle").Close();
