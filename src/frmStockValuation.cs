@@ -14,6 +14,9 @@ namespace DRATAVIO
     /// (PrdlPurRate); cbCompany index 0 is every brand. The balance sheet and the year-end
     /// opening transfer (frmSettings) make this form without showing it, set those two and call
     /// the fill methods; processBatchWise leaves its rows in GeneralClass.dtBatchStockForOpening.
+    /// The year's opening stock ('Opening Stock' rows, dated the year's first day) is stock
+    /// brought forward and counts on any date: the stock up to the day before the year (the
+    /// profit and loss account's opening) is that.
     /// </summary>
     public partial class frmStockValuation : Form, ICommon
     {
@@ -85,7 +88,7 @@ namespace DRATAVIO
                 p.Add(cbCompany.Text);
             }
             DataTable dt = Query(" Select PrdCode, CompanyMkt, Product, PackSize, Unit, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as Stock from tProductLedger Join V_ProMas on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode "
-                + " Where tProductLedger.CompId=? and PrdlTranDate <=? " + brand + " Group By PrdCode, CompanyMkt, Product, PackSize, Unit Having (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) > 0 Order By Product ", p);
+                + " Where tProductLedger.CompId=? and (PrdlTranDate <=? or PrdlTranType='Opening Stock') " + brand + " Group By PrdCode, CompanyMkt, Product, PackSize, Unit Having (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) > 0 Order By Product ", p);
             dt.Columns.Add("Rate", typeof(decimal));
             dt.Columns.Add("Amount", typeof(decimal));
             return dt;
@@ -96,7 +99,7 @@ namespace DRATAVIO
         /// </summary>
         private DataTable InwardRates(DateTime upTo)
         {
-            return Query(" Select PrdlPrdCode, " + RateColumn() + " as Rate from tProductLedger Where CompId=? and PrdlTranType IN ('Purchase','Opening Stock','Stock Receive') and PrdlTranDate <=? and " + RateColumn() + " is not null Order By PrdlTranDate ",
+            return Query(" Select PrdlPrdCode, " + RateColumn() + " as Rate from tProductLedger Where CompId=? and PrdlTranType IN ('Purchase','Opening Stock','Stock Receive') and (PrdlTranDate <=? or PrdlTranType='Opening Stock') and " + RateColumn() + " is not null Order By PrdlTranDate ",
                 new List<object> { GeneralClass.CompID, upTo.Date });
         }
 
@@ -159,9 +162,9 @@ namespace DRATAVIO
                 p.Add(cbCompany.Text);
             }
             DataTable dt = Query(" Select PrdCode, CompanyMkt, Product, PackSize, PrdlBatchNo, PrdlMfg, PrdlExp, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as Balance, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as BalanceQty, Unit "
-                + " from tProductLedger Join V_ProMas on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode Where tProductLedger.CompId=? and tProductLedger.StoreCode=? and PrdlTranDate <=? " + brand
+                + " from tProductLedger Join V_ProMas on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode Where tProductLedger.CompId=? and tProductLedger.StoreCode=? and (PrdlTranDate <=? or PrdlTranType='Opening Stock') " + brand
                 + " Group By PrdCode, CompanyMkt, Product, PackSize, PrdlBatchNo, PrdlMfg, PrdlExp, Unit Having (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) != 0 Order By Product, PrdlBatchNo ", p);
-            DataTable dtRate = Query(" Select PrdlPrdCode, PrdlBatchNo, Max(" + RateColumn() + ") as Rate from tProductLedger Where CompId=? and PrdlTranType IN ('Purchase','Opening Stock','Stock Receive') and PrdlTranDate <=? Group By PrdlPrdCode, PrdlBatchNo ",
+            DataTable dtRate = Query(" Select PrdlPrdCode, PrdlBatchNo, Max(" + RateColumn() + ") as Rate from tProductLedger Where CompId=? and PrdlTranType IN ('Purchase','Opening Stock','Stock Receive') and (PrdlTranDate <=? or PrdlTranType='Opening Stock') Group By PrdlPrdCode, PrdlBatchNo ",
                 new List<object> { GeneralClass.CompID, upTo.Date });
             dt.Columns.Add("Rate", typeof(decimal));
             dt.Columns.Add("Amount", typeof(decimal));

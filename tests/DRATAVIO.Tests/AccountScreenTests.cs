@@ -132,6 +132,31 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProfitAndLossFromTheYearsFirstDayOpensWithTheOpeningStock()
+        {
+            var f = Open<frmProfitAndLoss>();
+            // 10 in opening stock at 560, dated the year's first day; 2 sold on 10 May, 1 bought on 11 May at 560
+            Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize) values ('COID1001', 'PRD60001', 'STEEL TANK', '1')");
+            foreach (var r in new[] { "Opening Stock|OPS10001|2026-04-01|10|0", "Sale|S501|2026-05-10|0|2", "Purchase|P501|2026-05-11|1|0" })
+            {
+                var p = r.Split('|');
+                Sql("Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, PrdlTranType, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlCost) values ('COID1001', 'STOR1001', 'PRD60001', '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', " + p[3] + ", " + p[4] + ", 560, 560)");
+            }
+            try
+            {
+                Set(f, "dtpBillsFrom", new DateTime(2026, 4, 1)); Set(f, "dtpBillsTo", AccountsTests.May31);
+                Call(f, "SHOW");
+                // 1180 sold and 9 left (5040) against 5600 opening and 590 bought
+                Assert.Equal(new[] { "OPENING STOCK|5600.00|", "CLOSING STOCK||5040.00", "GROSS PROFIT|30.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2).Where(r => r.Contains("STOCK") || r.StartsWith("GROSS PROFIT|")));
+            }
+            finally
+            {
+                Sql("Delete from tProductLedger Where PrdlPrdCode='PRD60001'"); Sql("Delete from mProduct Where PrdCode='PRD60001'");
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void GroupSummaryListsTheGroupsLedgersAndPrintsThemWithPan()
         {
             var f = Open<frmGroupSummaryAc>();
