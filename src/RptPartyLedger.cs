@@ -1,7 +1,8 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// Report viewer: shows the party ledger frmPartyLedgerIntrest left in its report table.
+    /// Report viewer: shows the party ledger frmPartyLedgerIntrest or frmPartyLedger left in its
+    /// report table.
     /// </summary>
     public class RptPartyLedger : RptViewerBase
     {

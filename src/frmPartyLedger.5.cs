@@ -119,8 +119,17 @@ namespace DRATAVIO
             }
         }
 
+        /// <summary>
+        /// Opens the party ledger report on the ledger shown: ForIns copies the grid into the
+        /// report's table (SHOW's fill does so too; a ledger another screen opens through
+        /// fillGridPartyDetail does not) and RptPartyLedger shows it.
+        /// </summary>
         public void PRINT()
         {
+            ForIns();
+            RptPartyLedger frm = new RptPartyLedger();
+            frm.MdiParent = this.MdiParent;
+            frm.Show();
         }
     }
 }

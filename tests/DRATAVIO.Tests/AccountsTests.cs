@@ -398,6 +398,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PartyLedgerPrintsTheLedgerShown()
+        {
+            Books();
+            var f = Open<frmPartyLedger>();
+            Call(f, "fillGridPartyDetail", "GOPAL STORES", May1, May31);   // as the final accounts open a ledger
+            Call(f, "PRINT");
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal(new[] { "OPENING||100.00", "Sale|S501|1180.00", "Purchase|B88|0.00", "Receipt|RC501|0.00" }, Screen.ViewerRows().Select(r => r["RplType"] + "|" + r["RplBillNo"] + "|" + r["RplDebit"]).ToArray());
+            f.Close();
+        }
+
+        [Fact]
         public void PartyLedgerShowsThePartyPickedWithItsPlace()
         {
             Books();
