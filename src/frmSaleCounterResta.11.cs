@@ -125,7 +125,6 @@ namespace DRATAVIO
                 if (MessageBox.Show("Are you sure to SAVE SALE ? ", "Confirm Record Save", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
                 DiscCalc();
                 AutoRound();
-                string TaxName = GeneralClass.CompTaxType == "PROD" ? dgv1.Rows[0].Cells[13].Value.ToString() : cbTax.Text.Trim();
                 LedgerGstType = txtRegTinNo.Text.Trim() != "" ? "REGISTERED" : "UNREGISTERED";
                 DateInvoice = DateOrder = DateChallan = DateLR = dtpInvoiceDate.Value.Year + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Day;
                 CashCode = cbPayType.SelectedIndex == 2 ? GeneralClass.CardSaleLedgerCode : cbPayType.SelectedIndex == 3 ? GeneralClass.PaytmSaleLedgerCode : GeneralClass.CashSaleLedgerCode;
@@ -148,6 +147,7 @@ namespace DRATAVIO
                 DiscCode = GeneralClass.DiscountLedgerCode;
                 RoffCode = GeneralClass.RoundOffLedgerCode;
                 validation();
+                string TaxName = GeneralClass.CompTaxType == "PROD" ? dgv1.Rows[0].Cells[13].Value.ToString() : cbTax.Text.Trim();
                 if (GeneralClass.CompTaxType == "BILL")
                 {
                     TaxCode = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();

@@ -296,6 +296,14 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void RestaurantBilling_NoTableTicked_GivesTheScreensMessage()
+        {
+            var f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });   // the company's own product-wise tax
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE SALE ? ", "No Items Entered" }, Dialogs.Shown);
+        }
+
+        [Fact]
         public void CounterSale_EmptyItemOrZeroQuantity_GivesTheScreensMessage()
         {
             var f = Open<frmSaleCounter>();
