@@ -1,16 +1,67 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Windows.Forms;
 
 namespace DRATAVIO
 {
     /// <summary>
     /// Members frmSaleHotel calls that stand in none of its pieces, written from their callers
-    /// and the sibling sale screens: the batch pick fills the rate, leaving the quantity applies
+    /// and the sibling sale screens: the product box lists the products and Enter in the list
+    /// picks one, as frmSale's do; the batch pick fills the rate, leaving the quantity applies
     /// the product's date-wise scheme.
     /// </summary>
     public partial class frmSaleHotel
     {
+        /// <summary>
+        /// Lists the products whose name starts with the typed text, of the company picked ("All":
+        /// any), with their balance in the bill's store: those in stock for a sale line, all of the
+        /// store's for a line reopened or a replacement. A blank row follows, as Enter picks the row above.
+        /// </summary>
+        private void txtProduct_TextChanged(object sender, EventArgs e)
+        {
+            if (txtProduct.Text == " ") { dgvProductDetails.Visible = false; return; }
+            bool company = cbCompany.SelectedIndex > 0;
+            SQL = " Select CompanyMkt, Product, PackSize, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from tProductLedger Join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode " +
+                  " Where Product like ? and tProductLedger.CompId=? and tProductLedger.StoreCode=? and PrdStatus='Active' " + (company ? " and CompanyMkt=? " : "") +
+                  " Group By CompanyMkt, Product, PackSize, Unit, QtyBox, PrdCode " + (cbEntryType.SelectedIndex == 0 && !flag ? " Having (SUM(PrdlPurQty)-SUM(PrdlSaleQty))>0 " : "") + " Order by Product, PackSize ";
+            DataTable dt = company ? SelectionQuery(SQL, txtProduct.Text + "%", GeneralClass.CompID, StorCodeForSelect, cbCompany.Text) : SelectionQuery(SQL, txtProduct.Text + "%", GeneralClass.CompID, StorCodeForSelect);
+            dgvProductDetails.Visible = dt.Rows.Count > 0;
+            if (dt.Rows.Count == 0) return;
+            dt.Rows.Add(dt.NewRow());
+            dgvProductDetails.DataSource = dt;
+            foreach (var c in new[] { Tuple.Create(0, "Company", 110), Tuple.Create(1, "Product", 450), Tuple.Create(2, "Pack Size", 90), Tuple.Create(3, "Balance", 90), Tuple.Create(4, "Unit", 70) })
+            {
+                dgvProductDetails.Columns[c.Item1].HeaderText = c.Item2;
+                dgvProductDetails.Columns[c.Item1].Width = c.Item3;
+            }
+            dgvProductDetails.Columns[5].Visible = dgvProductDetails.Columns[6].Visible = false;
+        }
+
+        /// <summary>
+        /// Enter in the product list picks the row above the current one (the grid has moved down
+        /// by then): its product, unit and balance, and its own sale tax and excise (their boxes take
+        /// their rates); then its last sales and its batches are shown.
+        /// </summary>
+        private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != 13) return;
+            DataGridViewRow row = dgvProductDetails.Rows[Math.Max(dgvProductDetails.CurrentRow.Index - 1, 0)];
+            PrdName = row.Cells[1].Value.ToString();
+            CodePrd = row.Cells[6].Value.ToString();
+            Unit = row.Cells[4].Value.ToString();
+            txtAvlQty.Text = row.Cells[3].Value.ToString();
+            txtProduct.Text = PrdName;
+            DataTable prd = SelectionQuery(" Select TaxName, ExciseName from mProduct Left Join mTax on mTax.TaxCode=mProduct.TaxCodeS Left Join mExcise on mExcise.ExcCode=mProduct.ExcCodeS Where PrdCode=? ", CodePrd);
+            cbProductTax.Text = prd.Rows[0][0].ToString();
+            cbProductExcise.Text = prd.Rows[0][1].ToString();
+            fillLastTrans();
+            fillBatch();
+            dgvProductDetails.Visible = false;
+            dgvBatchDetails.Visible = true;
+            dgvBatchDetails.Focus();
+        }
+
         /// <summary>Puts the product's sale rate (product master) in txtRate.</summary>
         private void fillSaleRate()
         {

@@ -396,6 +396,7 @@ namespace DRATAVIO
             this.chbAgOrder.Location = new System.Drawing.Point(190, 94);
             this.chbAgOrder.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.chbAgOrder);
+            this.Controls.Add(this.dgvProductDetails);   // the product list opens over the bill's lines, below the product box
             // dgv1
             this.dgv1.Name = "dgv1";
             this.dgv1.AllowUserToAddRows = true;
@@ -458,9 +459,8 @@ namespace DRATAVIO
             // dgvProductDetails
             this.dgvProductDetails.Name = "dgvProductDetails";
             this.dgvProductDetails.AllowUserToAddRows = false;
-            this.dgvProductDetails.Location = new System.Drawing.Point(820, 478);
+            this.dgvProductDetails.Location = new System.Drawing.Point(190, 122);
             this.dgvProductDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvProductDetails);
             // dgvTaxDetails
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.AllowUserToAddRows = true;
@@ -1239,8 +1239,8 @@ namespace DRATAVIO
             this.Controls.Add(this.txtProdRemark2);
             // txtProduct
             this.txtProduct.Name = "txtProduct";
-            this.txtProduct.Location = new System.Drawing.Point(2170, 542);
-            this.txtProduct.Size = new System.Drawing.Size(160, 22);
+            this.txtProduct.Location = new System.Drawing.Point(360, 94);
+            this.txtProduct.Size = new System.Drawing.Size(450, 22);
             this.Controls.Add(this.txtProduct);
             // txtProductExcise
             this.txtProductExcise.Name = "txtProductExcise";
@@ -1433,6 +1433,8 @@ namespace DRATAVIO
             this.txtExcisePer.Leave += this.txtExcisePer_Leave;
             this.cbInvoiceType.SelectedIndexChanged += this.cbInvoiceType_SelectedIndexChanged;
             this.txtProduct.Enter += this.txtProduct_Enter;
+            this.txtProduct.TextChanged += this.txtProduct_TextChanged;
+            this.dgvProductDetails.KeyPress += this.dgvProductDetails_KeyPress;
             this.txtParty.Enter += this.txtParty_Enter;
             this.txtReturnAmt.TextChanged += this.txtReturnAmt_TextChanged;
             this.Load += this.frmSale_Load;

@@ -242,6 +242,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_ProductTyped_IsListedPickedWithItsBatchAndSaved()
+        {
+            var f = Open<frmSaleHotel>(Login);   // the company's own product-wise tax
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values ('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C1', '2026-04-01', '2028-03-01', 25, 8, 0, 8, 'Opening', 'STOR1001', 'FNY10001')");   // a batch in the bill's store, the first listed
+            string no = C(f, "txtInvoice").Text;
+            C(f, "txtProduct").Text = "Cof";
+            var list = (DataGridView)C(f, "dgvProductDetails");
+            Assert.Equal("Coffee Mug", list.Rows[0].Cells[1].Value);
+            list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+            Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+            Assert.Equal("Coffee Mug|VAT 5%", C(f, "txtProduct").Text + "|" + C(f, "cbProductTax").Text);
+            var batches = (DataGridView)C(f, "dgvBatchDetails");
+            batches.CurrentCell = batches.Rows[1].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
+            C(f, "txtQty").Text = "2";
+            Call(f, "ProductRowAddModify");
+            C(f, "txtParty").Text = "Cash Sale";
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("PRC2|C1|2.000|TAXC1|50.00", One("Select Concat(SalPrdCode, '|', SalBatch, '|', SalQty, '|', SalTaxCode, '|', SalAmount) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
             var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
