@@ -40,8 +40,8 @@ namespace DRATAVIO
 
         /// <summary>
         /// Enter in the product list picks the row above the current one (the grid has moved down
-        /// by then): its product, unit and balance, and its own sale tax and excise (their boxes take
-        /// their rates); then its last sales and its batches are shown.
+        /// by then): its product, unit and balance, and its own sale tax and excise with their rates
+        /// and bases, as frmSale's product details; then its last sales and its batches are shown.
         /// </summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -52,9 +52,11 @@ namespace DRATAVIO
             Unit = row.Cells[4].Value.ToString();
             txtAvlQty.Text = row.Cells[3].Value.ToString();
             txtProduct.Text = PrdName;
-            DataTable prd = SelectionQuery(" Select TaxName, ExciseName from mProduct Left Join mTax on mTax.TaxCode=mProduct.TaxCodeS Left Join mExcise on mExcise.ExcCode=mProduct.ExcCodeS Where PrdCode=? ", CodePrd);
-            cbProductTax.Text = prd.Rows[0][0].ToString();
-            cbProductExcise.Text = prd.Rows[0][1].ToString();
+            DataRow prd = SelectionQuery(" Select TaxName, mTax.TaxPer, TaxOnS, TaxMrpTypeS, ExciseName, mExcise.TaxPer, ExciseOnS, ExciseMrpTypeS from mProduct Left Join mTax on mTax.TaxCode=mProduct.TaxCodeS " +
+                                         " Left Join mExcise on mExcise.ExcCode=mProduct.ExcCodeS Where PrdCode=? ", CodePrd).Rows[0];
+            Control[] boxes = { cbProductTax, txtProductTax, cbTaxOn, cbTaxMrpType, cbProductExcise, txtProductExcise, cbExciseOn, cbExciseMRPType };
+            for (int i = 0; i < boxes.Length; i++)
+                boxes[i].Text = prd[i].ToString();
             fillLastTrans();
             fillBatch();
             dgvProductDetails.Visible = false;

@@ -242,26 +242,30 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void HotelSale_ProductTyped_IsListedPickedWithItsBatchAndSaved()
+        public void HotelSale_ProductTyped_IsListedPickedWithItsBatchesAndSaved()
         {
             var f = Open<frmSaleHotel>(Login);   // the company's own product-wise tax
-            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values ('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C1', '2026-04-01', '2028-03-01', 25, 8, 0, 8, 'Opening', 'STOR1001', 'FNY10001')");   // a batch in the bill's store, the first listed
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
+                "('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C1', '2026-04-01', '2028-03-01', 25, 8, 0, 8, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C2', '2026-04-01', '2028-03-01', 25, 5, 0, 5, 'Opening', 'STOR1001', 'FNY10001')");   // two batches in the bill's store, the first listed
             string no = C(f, "txtInvoice").Text;
-            C(f, "txtProduct").Text = "Cof";
             var list = (DataGridView)C(f, "dgvProductDetails");
-            Assert.Equal("Coffee Mug", list.Rows[0].Cells[1].Value);
-            list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
-            Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
-            Assert.Equal("Coffee Mug|VAT 5%", C(f, "txtProduct").Text + "|" + C(f, "cbProductTax").Text);
             var batches = (DataGridView)C(f, "dgvBatchDetails");
-            batches.CurrentCell = batches.Rows[1].Cells[0];
-            Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
-            C(f, "txtQty").Text = "2";
-            Call(f, "ProductRowAddModify");
+            foreach (var line in new[] { new[] { 1, 2 }, new[] { 2, 3 } })   // each batch in turn, with its quantity
+            {
+                C(f, "txtProduct").Text = "Cof";
+                Assert.Equal("Coffee Mug", list.Rows[0].Cells[1].Value);
+                list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+                Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+                batches.CurrentCell = batches.Rows[line[0]].Cells[0];
+                Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
+                C(f, "txtQty").Text = line[1].ToString();
+                Call(f, "ProductRowAddModify");
+                Assert.Empty(Dialogs.Shown);
+            }
             C(f, "txtParty").Text = "Cash Sale";
             Call(f, "SAVE");
             Assert.Contains("Saved", Dialogs.Shown);
-            Assert.Equal("PRC2|C1|2.000|TAXC1|50.00", One("Select Concat(SalPrdCode, '|', SalBatch, '|', SalQty, '|', SalTaxCode, '|', SalAmount) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("C1|50.00|TAXC1|2.50,C2|75.00|TAXC1|3.75", One("Select group_concat(Concat(SalBatch, '|', SalAmount, '|', SalTaxCode, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalPrdCode='PRC2'"));
         }
 
         [Fact]
