@@ -1154,6 +1154,7 @@ namespace DRATAVIO
             this.Controls.Add(this.txtExcise);
             // txtExcisePer
             this.txtExcisePer.Name = "txtExcisePer";
+            this.txtExcisePer.Text = "0";
             this.txtExcisePer.Location = new System.Drawing.Point(2170, 66);
             this.txtExcisePer.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.txtExcisePer);
@@ -1299,6 +1300,7 @@ namespace DRATAVIO
             this.Controls.Add(this.txtTax);
             // txtTaxPer
             this.txtTaxPer.Name = "txtTaxPer";
+            this.txtTaxPer.Text = "0";
             this.txtTaxPer.Location = new System.Drawing.Point(2350, 122);
             this.txtTaxPer.Size = new System.Drawing.Size(160, 22);
             this.Controls.Add(this.txtTaxPer);

@@ -244,7 +244,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void HotelSale_ProductTyped_IsListedPickedWithItsBatchesAndSaved()
         {
-            var f = Open<frmSaleHotel>(Login);   // the company's own product-wise tax
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompSubType = "Hotel"; });   // the company's own product-wise tax
             Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
                 "('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C1', '2026-04-01', '2028-03-01', 25, 8, 0, 8, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C2', '2026-04-01', '2028-03-01', 25, 5, 0, 5, 'Opening', 'STOR1001', 'FNY10001')");   // two batches in the bill's store, the first listed
             string no = C(f, "txtInvoice").Text;
@@ -264,7 +264,7 @@ namespace DRATAVIO.Tests
             }
             C(f, "txtParty").Text = "Cash Sale";
             Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal(new[] { "Are you sure you want to SAVE SALE?", "Saved" }, Dialogs.Shown.Take(2));
             Assert.Equal("C1|50.00|TAXC1|2.50,C2|75.00|TAXC1|3.75", One("Select group_concat(Concat(SalBatch, '|', SalAmount, '|', SalTaxCode, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalPrdCode='PRC2'"));
         }
 
