@@ -242,6 +242,33 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_ProductTyped_IsListedPickedWithItsBatchesAndSaved()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompSubType = "Hotel"; });   // the company's own product-wise tax
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
+                "('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C1', '2026-04-01', '2028-03-01', 25, 8, 0, 8, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC2', 'OPH1', '2026-04-01', 'C2', '2026-04-01', '2028-03-01', 25, 5, 0, 5, 'Opening', 'STOR1001', 'FNY10001')");   // two batches in the bill's store, the first listed
+            string no = C(f, "txtInvoice").Text;
+            var list = (DataGridView)C(f, "dgvProductDetails");
+            var batches = (DataGridView)C(f, "dgvBatchDetails");
+            foreach (var line in new[] { new[] { 1, 2 }, new[] { 2, 3 } })   // each batch in turn, with its quantity
+            {
+                C(f, "txtProduct").Text = "Cof";
+                Assert.Equal("Coffee Mug", list.Rows[0].Cells[1].Value);
+                list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+                Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+                batches.CurrentCell = batches.Rows[line[0]].Cells[0];
+                Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
+                C(f, "txtQty").Text = line[1].ToString();
+                Call(f, "ProductRowAddModify");
+                Assert.Empty(Dialogs.Shown);
+            }
+            C(f, "txtParty").Text = "Cash Sale";
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure you want to SAVE SALE?", "Saved" }, Dialogs.Shown.Take(2));
+            Assert.Equal("C1|50.00|TAXC1|2.50,C2|75.00|TAXC1|3.75", One("Select group_concat(Concat(SalBatch, '|', SalAmount, '|', SalTaxCode, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalPrdCode='PRC2'"));
+        }
+
+        [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
             var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
@@ -293,6 +320,14 @@ namespace DRATAVIO.Tests
             Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
             Assert.Equal("TAXC1|EXC10001|20.00|1.00,TAXC1|EXC10001|25.00|1.25", One("Select group_concat(Concat(SalTaxCode, '|', SalExcCode, '|', SalAmount, '|', SalTaxAmt) order by SalSerial) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
             Assert.Equal("TAXC1|45.00|2.25", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
+        public void RestaurantBilling_NoTableTicked_GivesTheScreensMessage()
+        {
+            var f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });   // the company's own product-wise tax
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE SALE ? ", "No Items Entered" }, Dialogs.Shown);
         }
 
         [Fact]
