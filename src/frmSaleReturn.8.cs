@@ -1,4 +1,6 @@
+using System.Data;
 using System.Data.OleDb;
+using System.Linq;
 using System.Windows.Forms;
 namespace DRATAVIO
 {
@@ -116,6 +118,128 @@ namespace DRATAVIO
             cmd.Parameters.AddWithValue("?", System.Convert.ToString(name));
             object r = cmd.ExecuteScalar();
             return r == null || r is System.DBNull ? 0 : System.Convert.ToDecimal(r);
+        }
+            /// <summary>
+        /// The party's open sale bills (debited more than credited in tParLedgBillAdjust, this
+        /// return's own rows left out), listed for the return to be adjusted against, as the
+        /// manual sale return lists them.
+        /// </summary>
+        private void fillDueList()
+        {
+            dtSalDueDates = GeneralClass.SelectionQuery(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0  Order By PlaLdgCode ");
+            SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance, PlaLdgCode from tParLedgBillAdjust" +
+                  " Where PlaLdgCode=? and PlaTranNo!=? and CompId=? Group By PlaInvoiceNo, PlaLdgCode Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0  Order By SalInvoiceDate, PlaInvoiceNo ";
+            OleDbCommand cmd = new OleDbCommand(SQL, GeneralClass.con);
+            SetCommandParameters(cmd, CodeParty, txtSaleRetNo.Text, GeneralClass.CompID);
+            System.Data.DataTable dtduelst = new System.Data.DataTable();
+            new OleDbDataAdapter(cmd).Fill(dtduelst);
+            DrAmt = System.Convert.ToDecimal(txtGrand.Text);
+            Amtt = DrAmt;
+            foreach (System.Data.DataRow bill in dtduelst.Rows)
+            {
+                System.DateTime due = System.Convert.ToDateTime(dtSalDueDates.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString() == bill[0].ToString()).Select(d => d["PlaDueDate"]).First());
+                dgvDuesList.Rows.Add(bill[0].ToString(), System.Convert.ToDateTime(bill[1]).ToString("dd/MM/yyyy"), due.ToString("dd/MM/yyyy"),
+                    bill["BillAmount"].ToString(), bill["Balance"], "Cr", bill[0].ToString());
+            }
+            // A blank row follows the bills, so Enter on the last bill moves down from it.
+            if (dtduelst.Rows.Count > 0) dgvDuesList.Rows.Add();
+        }
+
+        private void dgvDueAdjustList_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Next) btnSave.Focus();
+        }
+
+        /// <summary>
+        /// Enter on the dues adjustment, as the purchase return's: Adj Ref lists the party's open
+        /// sale bills to take one from, New Ref takes this return for what is left, and once the
+        /// rows add up to the return the panel's Save is next.
+        /// </summary>
+        private void dgvDueAdjustList_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyData != Keys.Return) return;
+            decimal AdjTotal = 0;
+            foreach (DataGridViewRow r in dgvDueAdjustList.Rows) AdjTotal += System.Convert.ToDecimal(r.Cells[3].Value);
+            string refType = System.Convert.ToString(dgvDueAdjustList.CurrentRow.Cells[0].Value).Trim();
+            if (AdjTotal == DrAmt && dgvDueAdjustList.Rows.Count > 1) btnSave.Focus();
+            else if (refType == "Adj Ref")
+            {
+                dgvDuesList.Visible = true;
+                if (dgvDueAdjustList.CurrentRow.Index == 0) fillDueList();
+                dgvDuesList.Focus();
+            }
+            else if (refType == "New Ref")
+            {
+                dgvDueAdjustList.CurrentRow.Cells[1].Value = txtSaleRetNo.Text;
+                dgvDueAdjustList.CurrentRow.Cells[2].Value = dtpSaleRetDate.Value.ToString("dd/MM/yyyy");
+                if (Amtt != 0) dgvDueAdjustList.CurrentRow.Cells[3].Value = Amtt.ToString();
+                else dgvDueAdjustList.Columns[3].ReadOnly = false;
+                dgvDueAdjustList.CurrentRow.Cells[4].Value = "Cr";
+            }
+        }
+
+        private void dgvDuesList_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Next) btnSave.Focus();
+        }
+
+        /// <summary>
+        /// Enter in the open bills takes the bill it left (Enter has moved the list down a row) for
+        /// as much of the return as is still to adjust, at most the bill's balance; a row for the
+        /// rest follows while some is left.
+        /// </summary>
+        private void dgvDuesList_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != 13) return;
+            Amtt = System.Convert.ToDecimal(txtGrand.Text);
+            for (int i = 0; i < dgvDueAdjustList.Rows.Count - 1; i++) Amtt -= System.Convert.ToDecimal(dgvDueAdjustList.Rows[i].Cells[3].Value);
+            int index = System.Math.Max(dgvDuesList.CurrentRow.Index - 1, 0);
+            DataGridViewRow bill = dgvDuesList.Rows[index], row = dgvDueAdjustList.CurrentRow;
+            if (bill.Cells[0].Value == null) return;
+            row.Cells[1].Value = bill.Cells[0].Value;
+            row.Cells[2].Value = bill.Cells[2].Value;
+            row.Cells[3].Value = System.Math.Min(System.Convert.ToDecimal(bill.Cells[4].Value), Amtt);
+            Amtt -= System.Convert.ToDecimal(row.Cells[3].Value);
+            row.Cells[4].Value = bill.Cells[5].Value;
+            dgvDuesList.Rows.RemoveAt(index);
+            if (Amtt > 0) dgvDueAdjustList.Rows.Add();
+            dgvDueAdjustList.Focus();
+            row.Cells[0].ReadOnly = true;
+            row.Cells[1].ReadOnly = true;
+        }
+
+        /// <summary>
+        /// The panel's Save: once the rows add up to the return, they are written to the party's
+        /// bill adjustments (tParLedgBillAdjust), credited against the sale bills taken (Adj Ref)
+        /// and this return (New Ref), and the screen says so and starts a new return.
+        /// </summary>
+        private void btnSave_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                decimal AdjTotal = 0;
+                foreach (DataGridViewRow r in dgvDueAdjustList.Rows) AdjTotal += System.Convert.ToDecimal(r.Cells[3].Value);
+                if (AdjTotal == 0 || AdjTotal != System.Convert.ToDecimal(txtGrand.Text)) throw new System.Exception("Please Do Adjustment Properly");
+                OleDbCommand cmd = new OleDbCommand(" Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+                SetCommandParameters(cmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = " Insert into tParLedgBillAdjust values (?,?,?,?,'0',?,?,?,0,?,?,?,?,?,?) ";
+                foreach (DataGridViewRow r in dgvDueAdjustList.Rows)
+                {
+                    if (System.Convert.ToDecimal(r.Cells[3].Value) <= 0) continue;
+                    string day = System.Convert.ToDateTime(r.Cells[2].Value).ToString("yyyy-MM-dd");
+                    SetCommandParameters(cmd, GeneralClass.CompID, "Sale Return", CodeParty, System.Convert.ToString(r.Cells[1].Value), txtSaleRetNo.Text,
+                        dtpSaleRetDate.Value.ToString("yyyy-MM-dd"), System.Convert.ToDecimal(r.Cells[3].Value), System.Convert.ToString(r.Cells[5].Value),
+                        System.Convert.ToString(r.Cells[0].Value), day, GeneralClass.FnYrCode, System.Convert.ToString(r.Cells[0].Value).Trim() == "New Ref" ? System.Convert.ToDecimal(txtGrand.Text) : 0, day);
+                    cmd.ExecuteNonQuery();
+                }
+                MessageBox.Show(StatusCheck ? "Updated" : "SAVED", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                FormReset();
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }

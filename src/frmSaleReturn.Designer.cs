@@ -868,27 +868,29 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.pnlDuesAdjustment.Visible = false;
             this.Controls.Add(this.pnlDuesAdjustment);
             // label7
-            this.label7.Location = new System.Drawing.Point(10, 10);
-            this.label7.Size = new System.Drawing.Size(120, 20);
+            this.label7.Location = new System.Drawing.Point(8, 6);
+            this.label7.Size = new System.Drawing.Size(300, 18);
             this.label7.Name = "label7";
             this.label7.Text = "Dues Adjustment";
             this.pnlDuesAdjustment.Controls.Add(this.label7);
             // btnSave
-            this.btnSave.Location = new System.Drawing.Point(135, 10);
-            this.btnSave.Size = new System.Drawing.Size(120, 20);
+            this.btnSave.Location = new System.Drawing.Point(800, 310);
+            this.btnSave.Size = new System.Drawing.Size(100, 26);
             this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Save";
             this.pnlDuesAdjustment.Controls.Add(this.btnSave);
             // dgvDuesList
-            this.dgvDuesList.Location = new System.Drawing.Point(10, 36);
-            this.dgvDuesList.Size = new System.Drawing.Size(600, 170);
+            this.dgvDuesList.Location = new System.Drawing.Point(8, 164);
+            this.dgvDuesList.Size = new System.Drawing.Size(892, 140);
             this.dgvDuesList.Name = "dgvDuesList";
+            this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BillNo, this.BillRecDate, this.DueDate, this.BillAmt, this.Bal, this.AmtType, this.InwardNo });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDuesList);
             // dgvDueAdjustList
-            this.dgvDueAdjustList.Location = new System.Drawing.Point(10, 218);
-            this.dgvDueAdjustList.Size = new System.Drawing.Size(600, 170);
+            this.dgvDueAdjustList.Location = new System.Drawing.Point(8, 28);
+            this.dgvDueAdjustList.Size = new System.Drawing.Size(892, 130);
             this.dgvDueAdjustList.Name = "dgvDueAdjustList";
+            this.dgvDueAdjustList.AllowUserToAddRows = false;
             this.dgvDueAdjustList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Ref1, this.Particulars1, this.DueDate1, this.Amountt, this.Type1, this.dataGridViewTextBoxColumn1, this.Balance1 });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDueAdjustList);
             // panelPrint
@@ -936,8 +938,8 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.pnlBillDetails.Size = new System.Drawing.Size(1010, 46);
             this.pnlBillDetails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlBillDetails.BringToFront();
-            this.pnlDuesAdjustment.Location = new System.Drawing.Point(30, 400);
-            this.pnlDuesAdjustment.Size = new System.Drawing.Size(1010, 436);
+            this.pnlDuesAdjustment.Location = new System.Drawing.Point(60, 120);
+            this.pnlDuesAdjustment.Size = new System.Drawing.Size(910, 342);
             this.pnlDuesAdjustment.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlDuesAdjustment.BringToFront();
             this.panelPrint.Location = new System.Drawing.Point(30, 400);
@@ -1101,6 +1103,11 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.cbAgainstInvoice.Leave += new System.EventHandler(this.cbAgainstInvoice_Leave);
             this.dgv1.Leave += new System.EventHandler(this.dgv1_Leave);
             this.dgvList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvList_CellDoubleClick);
+            this.dgvDueAdjustList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvDueAdjustList_KeyDown);
+            this.dgvDueAdjustList.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.dgvDueAdjustList_PreviewKeyDown);
+            this.dgvDuesList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvDuesList_KeyDown);
+            this.dgvDuesList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgvDuesList_KeyPress);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             ((System.ComponentModel.ISupportInitialize)(this.dgv1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvExciseDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTaxDetails)).EndInit();

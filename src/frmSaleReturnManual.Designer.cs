@@ -482,11 +482,12 @@ namespace DRATAVIO
             this.dgvDueAdjustList = new PMGrid();
             this.SuspendLayout();
             // dgvDueAdjustList
-            this.dgvDueAdjustList.Location = new System.Drawing.Point(10, 900);
+            this.dgvDueAdjustList.Location = new System.Drawing.Point(8, 28);
             this.dgvDueAdjustList.Name = "dgvDueAdjustList";
-            this.dgvDueAdjustList.Size = new System.Drawing.Size(1000, 150);
+            this.dgvDueAdjustList.Size = new System.Drawing.Size(892, 130);
+            this.dgvDueAdjustList.AllowUserToAddRows = false;
             this.dgvDueAdjustList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Ref1, this.Particulars1, this.DueDate1, this.Amountt, this.Type1, this.dataGridViewTextBoxColumn1, this.Balance1 });
-            this.Controls.Add(this.dgvDueAdjustList);
+            this.pnlDuesAdjustment.Controls.Add(this.dgvDueAdjustList);
             // lblHeader
             this.lblHeader.Location = new System.Drawing.Point(10, 10);
             this.lblHeader.Name = "lblHeader";
@@ -1216,18 +1217,18 @@ namespace DRATAVIO
             this.cbSaleRetProdType.TabIndex = 63;
             this.Controls.Add(this.cbSaleRetProdType);
             // label5
-            this.label5.Location = new System.Drawing.Point(920, 374);
+            this.label5.Location = new System.Drawing.Point(8, 6);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(120, 20);
+            this.label5.Size = new System.Drawing.Size(300, 18);
             this.label5.Text = "Dues Adjustment";
-            this.Controls.Add(this.label5);
+            this.pnlDuesAdjustment.Controls.Add(this.label5);
             // btnSave
-            this.btnSave.Location = new System.Drawing.Point(10, 400);
+            this.btnSave.Location = new System.Drawing.Point(800, 310);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(120, 20);
+            this.btnSave.Size = new System.Drawing.Size(100, 26);
             this.btnSave.Text = "Save";
             this.btnSave.TabIndex = 64;
-            this.Controls.Add(this.btnSave);
+            this.pnlDuesAdjustment.Controls.Add(this.btnSave);
             // label7
             this.label7.Location = new System.Drawing.Point(140, 400);
             this.label7.Name = "label7";
@@ -1342,17 +1343,21 @@ namespace DRATAVIO
             this.dgvProductDetails.TabIndex = 73;
             this.Controls.Add(this.dgvProductDetails);
             // pnlDuesAdjustment
-            this.pnlDuesAdjustment.Location = new System.Drawing.Point(10, 1716);
+            this.pnlDuesAdjustment.Location = new System.Drawing.Point(60, 120);
             this.pnlDuesAdjustment.Name = "pnlDuesAdjustment";
-            this.pnlDuesAdjustment.Size = new System.Drawing.Size(300, 40);
+            this.pnlDuesAdjustment.Size = new System.Drawing.Size(910, 342);
+            this.pnlDuesAdjustment.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlDuesAdjustment.Visible = false;
             this.Controls.Add(this.pnlDuesAdjustment);
+            this.pnlDuesAdjustment.BringToFront();
             // dgvDuesList
-            this.dgvDuesList.Location = new System.Drawing.Point(10, 1766);
+            this.dgvDuesList.Location = new System.Drawing.Point(8, 164);
             this.dgvDuesList.Name = "dgvDuesList";
-            this.dgvDuesList.Size = new System.Drawing.Size(1000, 150);
+            this.dgvDuesList.Size = new System.Drawing.Size(892, 140);
+            this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BillNo, this.BillRecDate, this.DueDate, this.BillAmt, this.Bal, this.AmtType, this.InwardNo });
             this.dgvDuesList.TabIndex = 74;
-            this.Controls.Add(this.dgvDuesList);
+            this.pnlDuesAdjustment.Controls.Add(this.dgvDuesList);
             // panelPrint
             this.panelPrint.Location = new System.Drawing.Point(10, 1926);
             this.panelPrint.Name = "panelPrint";
@@ -1527,6 +1532,11 @@ namespace DRATAVIO
             this.txtBatchNo.KeyPress += this.txtBatchNo_KeyPress;
             this.txtQty.KeyPress += this.txtQty_KeyPress;
             this.txtRate.KeyPress += this.txtRate_KeyPress;
+            this.dgvDueAdjustList.KeyDown += this.dgvDueAdjustList_KeyDown;
+            this.dgvDueAdjustList.PreviewKeyDown += this.dgvDueAdjustList_PreviewKeyDown;
+            this.dgvDuesList.KeyDown += this.dgvDuesList_KeyDown;
+            this.dgvDuesList.KeyPress += this.dgvDuesList_KeyPress;
+            this.btnSave.Click += this.btnSave_Click;
             // frmSaleReturnManual
             this.ClientSize = new System.Drawing.Size(1024, 1996);
             this.KeyPreview = true;

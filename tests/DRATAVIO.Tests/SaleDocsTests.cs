@@ -51,7 +51,12 @@ namespace DRATAVIO.Tests
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'TAX90001','STR90001','FNY10001')",
                     "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9001',2,'PRD90002','B2','2026-01-01','2028-01-28',1,0,0,0,60,50,50,'TAX90001','STR90001','FNY10001')",
                     "Insert into tPartyLedger values ('COID1001','Sale','LDG90001','SI9001','0','SI9001','2026-05-02',0,70,0,0,'FNY10001')",
-                    "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Sale','LDG90001','SI9001','SI9001','2026-05-02',70,'New Ref','2026-05-02','2026-05-02')" })
+                    "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Sale','LDG90001','SI9001','SI9001','2026-05-02',70,'New Ref','2026-05-02','2026-05-02')",
+                    // open sale bills of the Bill By Bill party, two for each sale return screen, and the invoice of the first
+                    "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',2,'WholeSale','Credit','SI9013','2026-05-01','LDG90002','2026-05-01','2026-05-01',0,0,100,112,'FNY10001')",
+                    "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9013',1,'PRD90002','B2','2026-01-01','2028-01-28',2,0,0,0,60,50,100,'TAX90001','STR90001','FNY10001')",
+                    "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt, PlaCredit) values ('COID1001','Sale','LDG90002','SI9011','SI9011','2026-05-01',100,'New Ref','2026-05-01','2026-05-01',100,0), ('COID1001','Sale','LDG90002','SI9012','SI9012','2026-05-02',5,'New Ref','2026-05-02','2026-05-02',5,0), " +
+                        "('COID1001','Sale','LDG90002','SI9013','SI9013','2026-05-01',112,'New Ref','2026-05-01','2026-05-01',112,0), ('COID1001','Sale','LDG90002','SI9014','SI9014','2026-05-02',5,'New Ref','2026-05-02','2026-05-02',5,0)" })
                     GeneralClass.SelectionQuery(s);
                 seeded = true;
             }
@@ -297,10 +302,41 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        [Fact]
-        public void ManualSaleReturnOfABillByBillPartyOpensItsDuesAdjustment()
+        /// <summary>
+        /// The dues panel the return's Save opened, by its own handlers: Enter on Adj Ref lists the
+        /// open bills, Enter in the list takes the bill (the list has moved down a row), the
+        /// panel's Save is refused while the rest is not adjusted, then New Ref takes the rest and
+        /// Save writes the rows.
+        /// </summary>
+        static void AdjustAgainst(Form f, string bill)
         {
+            var adj = (DataGridView)C(f, "dgvDueAdjustList"); var dues = (DataGridView)C(f, "dgvDuesList");
+            Assert.True(C(f, "pnlDuesAdjustment").Visible && "New Ref" == (string)adj.Rows[0].Cells[0].Value, string.Join("|", Dialogs.Shown));
+            adj.Rows[0].Cells[0].Value = "Adj Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            int i = dues.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == bill).Index;
+            dues.CurrentCell = dues.Rows[i + 1].Cells[0];
+            Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+            Call(f, "btnSave_Click", null, EventArgs.Empty);
+            Assert.Contains("Please Do Adjustment Properly", Dialogs.Shown);
+            adj.CurrentCell = adj.Rows[1].Cells[0];
+            adj.Rows[1].Cells[0].Value = "New Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            Call(f, "btnSave_Click", null, EventArgs.Empty);
+            Assert.True(Dialogs.Shown.Contains("SAVED") && !C(f, "pnlDuesAdjustment").Visible, string.Join("|", Dialogs.Shown));
+        }
+
+        /// <summary>What the bill adjustments hold for a return, and the open balance of a sale bill.</summary>
+        static string Adjusted(string no, string bill) =>
+            string.Join(";", GeneralClass.SelectionQuery("Select Concat(PlaRefType, '|', PlaInvoiceNo, '|', PlaCredit, '|', PlaDebit) from tParLedgBillAdjust Where PlaTranNo='" + no + "' and PlaTranType='Sale Return' Order by PlaSerial")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString())) + ";" + One("Select Sum(PlaDebit)-Sum(PlaCredit) from tParLedgBillAdjust Where PlaLdgCode='LDG90002' and PlaInvoiceNo='" + bill + "'");
+
+        [Fact]
+        public void ManualSaleReturnOfABillByBillPartyIsAdjustedAgainstASaleBill()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
             var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
             Set(f, "txtParty", "SHYAM TRADERS"); Set(f, "txtInvoiceNo", "SI9003");
             Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", "PEN"); });
             Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
@@ -308,8 +344,29 @@ namespace DRATAVIO.Tests
             Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
             Set(f, "txtQty", "1");
             Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
-            Call(f, "SAVE");
-            Assert.True("New Ref" == (string)((DataGridView)C(f, "dgvDueAdjustList")).Rows[0].Cells[0].Value, string.Join("|", Dialogs.Shown));
+            Call(f, "SAVE");   // 11 (11.2 rounded off): 5 against SI9012, 6 left on the return
+            AdjustAgainst(f, "SI9012");
+            Assert.Equal("Adj Ref|SI9012|5.00|0.00;New Ref|" + no + "|6.00|0.00;0.00", Adjusted(no, "SI9012"));
+            Assert.Equal(1, ((DataGridView)C(f, "dgv1")).Rows.Count);   // reset for the next return
+            f.Close();
+        }
+
+        [Fact]
+        public void SaleReturnOfABillByBillPartyIsAdjustedAgainstASaleBill()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmSaleReturn>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "SHYAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInvoice", "SI9013");
+            Call(f, "cbAgainstInvoice_Leave", null, EventArgs.Empty);
+            ((DataGridView)C(f, "dgv1")).Rows[0].Cells[8].Value = 1;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
+            Call(f, "SAVE");   // 56: 5 against SI9014, 51 left on the return
+            AdjustAgainst(f, "SI9014");
+            Assert.Equal("Adj Ref|SI9014|5.00|0.00;New Ref|" + no + "|51.00|0.00;0.00", Adjusted(no, "SI9014"));
             f.Close();
         }
 
