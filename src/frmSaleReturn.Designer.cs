@@ -332,440 +332,451 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             ((System.ComponentModel.ISupportInitialize)(this.dgvDueAdjustList)).BeginInit();
             this.SuspendLayout();
             // lblHeader
-            this.lblHeader.Location = new System.Drawing.Point(10, 10);
-            this.lblHeader.Size = new System.Drawing.Size(120, 20);
+            this.lblHeader.Location = new System.Drawing.Point(10, 6);
+            this.lblHeader.Size = new System.Drawing.Size(300, 20);
             this.lblHeader.Name = "lblHeader";
             this.lblHeader.Text = "SALE RETURN";
             this.Controls.Add(this.lblHeader);
             // dgv1
-            this.dgv1.Location = new System.Drawing.Point(10, 36);
-            this.dgv1.Size = new System.Drawing.Size(1000, 170);
+            this.dgv1.Location = new System.Drawing.Point(10, 175);
+            this.dgv1.Size = new System.Drawing.Size(1075, 275);
             this.dgv1.Name = "dgv1";
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.RetQty, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.DcExcise, this.ExciseA, this.DcTax, this.TaxA, this.ProdCode, this.Remark1, this.Remark2, this.WoTaxAmt, this.WoExcAmt, this.SaleRetType, this.DcStore, this.PurRate, this.PurCost, this.MfgBy });
             this.Controls.Add(this.dgv1);
             // pnlParty
             this.pnlParty.Name = "pnlParty";
+            this.pnlParty.Location = new System.Drawing.Point(0, 0);
+            this.pnlParty.Size = new System.Drawing.Size(10, 10);
+            this.pnlParty.Visible = false;
             this.Controls.Add(this.pnlParty);
             // dtpSaleRetDate
-            this.dtpSaleRetDate.Location = new System.Drawing.Point(10, 218);
-            this.dtpSaleRetDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpSaleRetDate.Location = new System.Drawing.Point(310, 32);
+            this.dtpSaleRetDate.Size = new System.Drawing.Size(110, 23);
             this.dtpSaleRetDate.Name = "dtpSaleRetDate";
             this.dtpSaleRetDate.TabIndex = 0;
             this.dtpSaleRetDate.CustomFormat = "dd/MM/yyyy";
             this.dtpSaleRetDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.Controls.Add(this.dtpSaleRetDate);
             // txtSaleRetNo
-            this.txtSaleRetNo.Location = new System.Drawing.Point(135, 218);
-            this.txtSaleRetNo.Size = new System.Drawing.Size(120, 20);
+            this.txtSaleRetNo.Location = new System.Drawing.Point(95, 32);
+            this.txtSaleRetNo.Size = new System.Drawing.Size(110, 23);
             this.txtSaleRetNo.Name = "txtSaleRetNo";
             this.txtSaleRetNo.TabIndex = 1;
             this.Controls.Add(this.txtSaleRetNo);
             // lblSaleRetDate
-            this.lblSaleRetDate.Location = new System.Drawing.Point(260, 218);
-            this.lblSaleRetDate.Size = new System.Drawing.Size(120, 20);
+            this.lblSaleRetDate.Location = new System.Drawing.Point(270, 35);
+            this.lblSaleRetDate.Size = new System.Drawing.Size(40, 20);
             this.lblSaleRetDate.Name = "lblSaleRetDate";
-            this.lblSaleRetDate.Text = "Sale Ret Date";
+            this.lblSaleRetDate.Text = "Date";
             this.Controls.Add(this.lblSaleRetDate);
             // lblSaleRetNo
-            this.lblSaleRetNo.Location = new System.Drawing.Point(385, 218);
-            this.lblSaleRetNo.Size = new System.Drawing.Size(120, 20);
+            this.lblSaleRetNo.Location = new System.Drawing.Point(10, 35);
+            this.lblSaleRetNo.Size = new System.Drawing.Size(85, 20);
             this.lblSaleRetNo.Name = "lblSaleRetNo";
-            this.lblSaleRetNo.Text = "Sale Ret No";
+            this.lblSaleRetNo.Text = "Sale Ret. No";
             this.Controls.Add(this.lblSaleRetNo);
             // cbAgainstInvoice
-            this.cbAgainstInvoice.Location = new System.Drawing.Point(510, 218);
-            this.cbAgainstInvoice.Size = new System.Drawing.Size(120, 20);
+            this.cbAgainstInvoice.Location = new System.Drawing.Point(540, 32);
+            this.cbAgainstInvoice.Size = new System.Drawing.Size(125, 23);
             this.cbAgainstInvoice.Name = "cbAgainstInvoice";
             this.cbAgainstInvoice.TabIndex = 2;
             this.Controls.Add(this.cbAgainstInvoice);
             // lblAgainstInvoice
-            this.lblAgainstInvoice.Location = new System.Drawing.Point(635, 218);
-            this.lblAgainstInvoice.Size = new System.Drawing.Size(120, 20);
+            this.lblAgainstInvoice.Location = new System.Drawing.Point(430, 35);
+            this.lblAgainstInvoice.Size = new System.Drawing.Size(105, 20);
             this.lblAgainstInvoice.Name = "lblAgainstInvoice";
             this.lblAgainstInvoice.Text = "Against Invoice";
             this.Controls.Add(this.lblAgainstInvoice);
             // lblPartyAddress
-            this.lblPartyAddress.Location = new System.Drawing.Point(760, 218);
-            this.lblPartyAddress.Size = new System.Drawing.Size(120, 20);
+            this.lblPartyAddress.Location = new System.Drawing.Point(10, 91);
+            this.lblPartyAddress.Size = new System.Drawing.Size(85, 20);
             this.lblPartyAddress.Name = "lblPartyAddress";
-            this.lblPartyAddress.Text = "Party Address";
+            this.lblPartyAddress.Text = "Address";
             this.Controls.Add(this.lblPartyAddress);
             // txtSno
-            this.txtSno.Location = new System.Drawing.Point(885, 218);
-            this.txtSno.Size = new System.Drawing.Size(120, 20);
+            this.txtSno.Location = new System.Drawing.Point(210, 32);
+            this.txtSno.Size = new System.Drawing.Size(50, 23);
             this.txtSno.Name = "txtSno";
             this.txtSno.TabIndex = 3;
             this.Controls.Add(this.txtSno);
             // txtPlace
-            this.txtPlace.Location = new System.Drawing.Point(10, 244);
-            this.txtPlace.Size = new System.Drawing.Size(120, 20);
+            this.txtPlace.Location = new System.Drawing.Point(480, 60);
+            this.txtPlace.Size = new System.Drawing.Size(150, 23);
             this.txtPlace.Name = "txtPlace";
             this.txtPlace.TabIndex = 4;
             this.Controls.Add(this.txtPlace);
             // lblPlace
-            this.lblPlace.Location = new System.Drawing.Point(135, 244);
-            this.lblPlace.Size = new System.Drawing.Size(120, 20);
+            this.lblPlace.Location = new System.Drawing.Point(435, 63);
+            this.lblPlace.Size = new System.Drawing.Size(45, 20);
             this.lblPlace.Name = "lblPlace";
             this.lblPlace.Text = "Place";
             this.Controls.Add(this.lblPlace);
             // City
-            this.City.Location = new System.Drawing.Point(260, 244);
-            this.City.Size = new System.Drawing.Size(120, 20);
+            this.City.Location = new System.Drawing.Point(0, 0);
+            this.City.Size = new System.Drawing.Size(10, 10);
             this.City.Name = "City";
+            this.City.Visible = false;
             this.City.Text = "City";
             this.Controls.Add(this.City);
             // lblPartyName
-            this.lblPartyName.Location = new System.Drawing.Point(385, 244);
-            this.lblPartyName.Size = new System.Drawing.Size(120, 20);
+            this.lblPartyName.Location = new System.Drawing.Point(10, 63);
+            this.lblPartyName.Size = new System.Drawing.Size(85, 20);
             this.lblPartyName.Name = "lblPartyName";
-            this.lblPartyName.Text = "Party Name";
+            this.lblPartyName.Text = "Party";
             this.Controls.Add(this.lblPartyName);
             // lblRemarks
-            this.lblRemarks.Location = new System.Drawing.Point(510, 244);
-            this.lblRemarks.Size = new System.Drawing.Size(120, 20);
+            this.lblRemarks.Location = new System.Drawing.Point(755, 147);
+            this.lblRemarks.Size = new System.Drawing.Size(65, 20);
             this.lblRemarks.Name = "lblRemarks";
             this.lblRemarks.Text = "Remarks";
             this.Controls.Add(this.lblRemarks);
             // txtRemarks
-            this.txtRemarks.Location = new System.Drawing.Point(635, 244);
-            this.txtRemarks.Size = new System.Drawing.Size(120, 20);
+            this.txtRemarks.Location = new System.Drawing.Point(825, 144);
+            this.txtRemarks.Size = new System.Drawing.Size(260, 23);
             this.txtRemarks.Name = "txtRemarks";
             this.txtRemarks.TabIndex = 5;
             this.Controls.Add(this.txtRemarks);
             // lblWayBill
-            this.lblWayBill.Location = new System.Drawing.Point(760, 244);
-            this.lblWayBill.Size = new System.Drawing.Size(120, 20);
+            this.lblWayBill.Location = new System.Drawing.Point(560, 147);
+            this.lblWayBill.Size = new System.Drawing.Size(65, 20);
             this.lblWayBill.Name = "lblWayBill";
             this.lblWayBill.Text = "Way Bill";
             this.Controls.Add(this.lblWayBill);
             // txtWayBill
-            this.txtWayBill.Location = new System.Drawing.Point(885, 244);
-            this.txtWayBill.Size = new System.Drawing.Size(120, 20);
+            this.txtWayBill.Location = new System.Drawing.Point(625, 144);
+            this.txtWayBill.Size = new System.Drawing.Size(120, 23);
             this.txtWayBill.Name = "txtWayBill";
             this.txtWayBill.TabIndex = 6;
             this.Controls.Add(this.txtWayBill);
             // dtpLRDate
-            this.dtpLRDate.Location = new System.Drawing.Point(10, 270);
-            this.dtpLRDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpLRDate.Location = new System.Drawing.Point(945, 116);
+            this.dtpLRDate.Size = new System.Drawing.Size(110, 23);
             this.dtpLRDate.Name = "dtpLRDate";
             this.dtpLRDate.TabIndex = 7;
             this.dtpLRDate.CustomFormat = "dd/MM/yyyy";
             this.dtpLRDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.Controls.Add(this.dtpLRDate);
             // dtpChallanDate
-            this.dtpChallanDate.Location = new System.Drawing.Point(135, 270);
-            this.dtpChallanDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpChallanDate.Location = new System.Drawing.Point(945, 88);
+            this.dtpChallanDate.Size = new System.Drawing.Size(110, 23);
             this.dtpChallanDate.Name = "dtpChallanDate";
             this.dtpChallanDate.TabIndex = 8;
             this.dtpChallanDate.CustomFormat = "dd/MM/yyyy";
             this.dtpChallanDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.Controls.Add(this.dtpChallanDate);
             // lblChallanNo
-            this.lblChallanNo.Location = new System.Drawing.Point(260, 270);
-            this.lblChallanNo.Size = new System.Drawing.Size(120, 20);
+            this.lblChallanNo.Location = new System.Drawing.Point(640, 91);
+            this.lblChallanNo.Size = new System.Drawing.Size(85, 20);
             this.lblChallanNo.Name = "lblChallanNo";
             this.lblChallanNo.Text = "Challan No";
             this.Controls.Add(this.lblChallanNo);
             // lblChallanDate
-            this.lblChallanDate.Location = new System.Drawing.Point(385, 270);
-            this.lblChallanDate.Size = new System.Drawing.Size(120, 20);
+            this.lblChallanDate.Location = new System.Drawing.Point(850, 91);
+            this.lblChallanDate.Size = new System.Drawing.Size(90, 20);
             this.lblChallanDate.Name = "lblChallanDate";
             this.lblChallanDate.Text = "Challan Date";
             this.Controls.Add(this.lblChallanDate);
             // txtChallanNo
-            this.txtChallanNo.Location = new System.Drawing.Point(510, 270);
-            this.txtChallanNo.Size = new System.Drawing.Size(120, 20);
+            this.txtChallanNo.Location = new System.Drawing.Point(730, 88);
+            this.txtChallanNo.Size = new System.Drawing.Size(110, 23);
             this.txtChallanNo.Name = "txtChallanNo";
             this.txtChallanNo.TabIndex = 9;
             this.Controls.Add(this.txtChallanNo);
             // lblLRNo
-            this.lblLRNo.Location = new System.Drawing.Point(635, 270);
-            this.lblLRNo.Size = new System.Drawing.Size(120, 20);
+            this.lblLRNo.Location = new System.Drawing.Point(640, 119);
+            this.lblLRNo.Size = new System.Drawing.Size(85, 20);
             this.lblLRNo.Name = "lblLRNo";
             this.lblLRNo.Text = "LR No";
             this.Controls.Add(this.lblLRNo);
             // lblLRDate
-            this.lblLRDate.Location = new System.Drawing.Point(760, 270);
-            this.lblLRDate.Size = new System.Drawing.Size(120, 20);
+            this.lblLRDate.Location = new System.Drawing.Point(850, 119);
+            this.lblLRDate.Size = new System.Drawing.Size(90, 20);
             this.lblLRDate.Name = "lblLRDate";
             this.lblLRDate.Text = "LR Date";
             this.Controls.Add(this.lblLRDate);
             // txtLRNo
-            this.txtLRNo.Location = new System.Drawing.Point(885, 270);
-            this.txtLRNo.Size = new System.Drawing.Size(120, 20);
+            this.txtLRNo.Location = new System.Drawing.Point(730, 116);
+            this.txtLRNo.Size = new System.Drawing.Size(110, 23);
             this.txtLRNo.Name = "txtLRNo";
             this.txtLRNo.TabIndex = 10;
             this.Controls.Add(this.txtLRNo);
             // txtWeight
-            this.txtWeight.Location = new System.Drawing.Point(10, 296);
-            this.txtWeight.Size = new System.Drawing.Size(120, 20);
+            this.txtWeight.Location = new System.Drawing.Point(470, 144);
+            this.txtWeight.Size = new System.Drawing.Size(80, 23);
             this.txtWeight.Name = "txtWeight";
             this.txtWeight.TabIndex = 11;
             this.Controls.Add(this.txtWeight);
             // lblWeight
-            this.lblWeight.Location = new System.Drawing.Point(135, 296);
-            this.lblWeight.Size = new System.Drawing.Size(120, 20);
+            this.lblWeight.Location = new System.Drawing.Point(415, 147);
+            this.lblWeight.Size = new System.Drawing.Size(55, 20);
             this.lblWeight.Name = "lblWeight";
             this.lblWeight.Text = "Weight";
             this.Controls.Add(this.lblWeight);
             // txtCase
-            this.txtCase.Location = new System.Drawing.Point(260, 296);
-            this.txtCase.Size = new System.Drawing.Size(120, 20);
+            this.txtCase.Location = new System.Drawing.Point(345, 144);
+            this.txtCase.Size = new System.Drawing.Size(60, 23);
             this.txtCase.Name = "txtCase";
             this.txtCase.TabIndex = 12;
             this.Controls.Add(this.txtCase);
             // lblCase
-            this.lblCase.Location = new System.Drawing.Point(385, 296);
-            this.lblCase.Size = new System.Drawing.Size(120, 20);
+            this.lblCase.Location = new System.Drawing.Point(305, 147);
+            this.lblCase.Size = new System.Drawing.Size(40, 20);
             this.lblCase.Name = "lblCase";
             this.lblCase.Text = "Case";
             this.Controls.Add(this.lblCase);
             // cbTransporter
-            this.cbTransporter.Location = new System.Drawing.Point(510, 296);
-            this.cbTransporter.Size = new System.Drawing.Size(120, 20);
+            this.cbTransporter.Location = new System.Drawing.Point(95, 144);
+            this.cbTransporter.Size = new System.Drawing.Size(200, 23);
             this.cbTransporter.Name = "cbTransporter";
             this.cbTransporter.TabIndex = 13;
             this.Controls.Add(this.cbTransporter);
             // lblTransporter
-            this.lblTransporter.Location = new System.Drawing.Point(635, 296);
-            this.lblTransporter.Size = new System.Drawing.Size(120, 20);
+            this.lblTransporter.Location = new System.Drawing.Point(10, 147);
+            this.lblTransporter.Size = new System.Drawing.Size(85, 20);
             this.lblTransporter.Name = "lblTransporter";
             this.lblTransporter.Text = "Transporter";
             this.Controls.Add(this.lblTransporter);
             // lblGrand
-            this.lblGrand.Location = new System.Drawing.Point(760, 296);
-            this.lblGrand.Size = new System.Drawing.Size(120, 20);
+            this.lblGrand.Location = new System.Drawing.Point(735, 637);
+            this.lblGrand.Size = new System.Drawing.Size(95, 20);
             this.lblGrand.Name = "lblGrand";
-            this.lblGrand.Text = "Grand";
+            this.lblGrand.Text = "Grand Total";
             this.Controls.Add(this.lblGrand);
             // txtDiscountBill
-            this.txtDiscountBill.Location = new System.Drawing.Point(885, 296);
-            this.txtDiscountBill.Size = new System.Drawing.Size(120, 20);
+            this.txtDiscountBill.Location = new System.Drawing.Point(1005, 480);
+            this.txtDiscountBill.Size = new System.Drawing.Size(80, 20);
             this.txtDiscountBill.Name = "txtDiscountBill";
             this.txtDiscountBill.TabIndex = 14;
             this.Controls.Add(this.txtDiscountBill);
             // txtDiscountPer
-            this.txtDiscountPer.Location = new System.Drawing.Point(10, 322);
-            this.txtDiscountPer.Size = new System.Drawing.Size(120, 20);
+            this.txtDiscountPer.Location = new System.Drawing.Point(955, 480);
+            this.txtDiscountPer.Size = new System.Drawing.Size(45, 20);
             this.txtDiscountPer.Name = "txtDiscountPer";
             this.txtDiscountPer.TabIndex = 15;
             this.Controls.Add(this.txtDiscountPer);
             // txtExcisePer
-            this.txtExcisePer.Location = new System.Drawing.Point(135, 322);
-            this.txtExcisePer.Size = new System.Drawing.Size(120, 20);
+            this.txtExcisePer.Location = new System.Drawing.Point(955, 524);
+            this.txtExcisePer.Size = new System.Drawing.Size(45, 20);
             this.txtExcisePer.Name = "txtExcisePer";
             this.txtExcisePer.TabIndex = 16;
             this.Controls.Add(this.txtExcisePer);
             // cbExcise
-            this.cbExcise.Location = new System.Drawing.Point(260, 322);
-            this.cbExcise.Size = new System.Drawing.Size(120, 20);
+            this.cbExcise.Location = new System.Drawing.Point(830, 524);
+            this.cbExcise.Size = new System.Drawing.Size(120, 21);
             this.cbExcise.Name = "cbExcise";
             this.cbExcise.TabIndex = 17;
             this.Controls.Add(this.cbExcise);
             // txtExcise
-            this.txtExcise.Location = new System.Drawing.Point(385, 322);
-            this.txtExcise.Size = new System.Drawing.Size(120, 20);
+            this.txtExcise.Location = new System.Drawing.Point(1005, 524);
+            this.txtExcise.Size = new System.Drawing.Size(80, 20);
             this.txtExcise.Name = "txtExcise";
             this.txtExcise.TabIndex = 18;
             this.Controls.Add(this.txtExcise);
             // cbMisc
-            this.cbMisc.Location = new System.Drawing.Point(510, 322);
-            this.cbMisc.Size = new System.Drawing.Size(120, 20);
+            this.cbMisc.Location = new System.Drawing.Point(830, 590);
+            this.cbMisc.Size = new System.Drawing.Size(170, 21);
             this.cbMisc.Name = "cbMisc";
             this.cbMisc.TabIndex = 19;
             this.Controls.Add(this.cbMisc);
             // cbOther
-            this.cbOther.Location = new System.Drawing.Point(635, 322);
-            this.cbOther.Size = new System.Drawing.Size(120, 20);
+            this.cbOther.Location = new System.Drawing.Point(830, 568);
+            this.cbOther.Size = new System.Drawing.Size(170, 21);
             this.cbOther.Name = "cbOther";
             this.cbOther.TabIndex = 20;
             this.Controls.Add(this.cbOther);
             // cbFreight
-            this.cbFreight.Location = new System.Drawing.Point(760, 322);
-            this.cbFreight.Size = new System.Drawing.Size(120, 20);
+            this.cbFreight.Location = new System.Drawing.Point(830, 546);
+            this.cbFreight.Size = new System.Drawing.Size(170, 21);
             this.cbFreight.Name = "cbFreight";
             this.cbFreight.TabIndex = 21;
             this.Controls.Add(this.cbFreight);
             // lblDiscount
-            this.lblDiscount.Location = new System.Drawing.Point(885, 322);
-            this.lblDiscount.Size = new System.Drawing.Size(120, 20);
+            this.lblDiscount.Location = new System.Drawing.Point(735, 483);
+            this.lblDiscount.Size = new System.Drawing.Size(95, 20);
             this.lblDiscount.Name = "lblDiscount";
-            this.lblDiscount.Text = "Discount";
+            this.lblDiscount.Text = "Discount %";
             this.Controls.Add(this.lblDiscount);
             // txtRound
-            this.txtRound.Location = new System.Drawing.Point(10, 348);
-            this.txtRound.Size = new System.Drawing.Size(120, 20);
+            this.txtRound.Location = new System.Drawing.Point(1005, 612);
+            this.txtRound.Size = new System.Drawing.Size(80, 20);
             this.txtRound.Name = "txtRound";
             this.txtRound.TabIndex = 22;
             this.Controls.Add(this.txtRound);
             // txtTaxPer
-            this.txtTaxPer.Location = new System.Drawing.Point(135, 348);
-            this.txtTaxPer.Size = new System.Drawing.Size(120, 20);
+            this.txtTaxPer.Location = new System.Drawing.Point(955, 502);
+            this.txtTaxPer.Size = new System.Drawing.Size(45, 20);
             this.txtTaxPer.Name = "txtTaxPer";
             this.txtTaxPer.TabIndex = 23;
             this.Controls.Add(this.txtTaxPer);
             // cbTax
-            this.cbTax.Location = new System.Drawing.Point(260, 348);
-            this.cbTax.Size = new System.Drawing.Size(120, 20);
+            this.cbTax.Location = new System.Drawing.Point(830, 502);
+            this.cbTax.Size = new System.Drawing.Size(120, 21);
             this.cbTax.Name = "cbTax";
             this.cbTax.TabIndex = 24;
             this.Controls.Add(this.cbTax);
             // txtMisc
-            this.txtMisc.Location = new System.Drawing.Point(385, 348);
-            this.txtMisc.Size = new System.Drawing.Size(120, 20);
+            this.txtMisc.Location = new System.Drawing.Point(1005, 590);
+            this.txtMisc.Size = new System.Drawing.Size(80, 20);
             this.txtMisc.Name = "txtMisc";
             this.txtMisc.TabIndex = 25;
             this.Controls.Add(this.txtMisc);
             // lblExcise
-            this.lblExcise.Location = new System.Drawing.Point(510, 348);
-            this.lblExcise.Size = new System.Drawing.Size(120, 20);
+            this.lblExcise.Location = new System.Drawing.Point(735, 527);
+            this.lblExcise.Size = new System.Drawing.Size(95, 20);
             this.lblExcise.Name = "lblExcise";
             this.lblExcise.Text = "Excise";
             this.Controls.Add(this.lblExcise);
             // txtFreight
-            this.txtFreight.Location = new System.Drawing.Point(635, 348);
-            this.txtFreight.Size = new System.Drawing.Size(120, 20);
+            this.txtFreight.Location = new System.Drawing.Point(1005, 546);
+            this.txtFreight.Size = new System.Drawing.Size(80, 20);
             this.txtFreight.Name = "txtFreight";
             this.txtFreight.TabIndex = 26;
             this.Controls.Add(this.txtFreight);
             // txtOther
-            this.txtOther.Location = new System.Drawing.Point(760, 348);
-            this.txtOther.Size = new System.Drawing.Size(120, 20);
+            this.txtOther.Location = new System.Drawing.Point(1005, 568);
+            this.txtOther.Size = new System.Drawing.Size(80, 20);
             this.txtOther.Name = "txtOther";
             this.txtOther.TabIndex = 27;
             this.Controls.Add(this.txtOther);
             // txtTax
-            this.txtTax.Location = new System.Drawing.Point(885, 348);
-            this.txtTax.Size = new System.Drawing.Size(120, 20);
+            this.txtTax.Location = new System.Drawing.Point(1005, 502);
+            this.txtTax.Size = new System.Drawing.Size(80, 20);
             this.txtTax.Name = "txtTax";
             this.txtTax.TabIndex = 28;
             this.Controls.Add(this.txtTax);
             // lblTax
-            this.lblTax.Location = new System.Drawing.Point(10, 374);
-            this.lblTax.Size = new System.Drawing.Size(120, 20);
+            this.lblTax.Location = new System.Drawing.Point(735, 505);
+            this.lblTax.Size = new System.Drawing.Size(95, 20);
             this.lblTax.Name = "lblTax";
             this.lblTax.Text = "Tax";
             this.Controls.Add(this.lblTax);
             // txtTotalAmount
-            this.txtTotalAmount.Location = new System.Drawing.Point(135, 374);
-            this.txtTotalAmount.Size = new System.Drawing.Size(120, 20);
+            this.txtTotalAmount.Location = new System.Drawing.Point(1005, 458);
+            this.txtTotalAmount.Size = new System.Drawing.Size(80, 20);
             this.txtTotalAmount.Name = "txtTotalAmount";
             this.txtTotalAmount.TabIndex = 29;
             this.Controls.Add(this.txtTotalAmount);
             // lblFreight
-            this.lblFreight.Location = new System.Drawing.Point(260, 374);
-            this.lblFreight.Size = new System.Drawing.Size(120, 20);
+            this.lblFreight.Location = new System.Drawing.Point(735, 549);
+            this.lblFreight.Size = new System.Drawing.Size(95, 20);
             this.lblFreight.Name = "lblFreight";
             this.lblFreight.Text = "Freight";
             this.Controls.Add(this.lblFreight);
             // lblMisc
-            this.lblMisc.Location = new System.Drawing.Point(385, 374);
-            this.lblMisc.Size = new System.Drawing.Size(120, 20);
+            this.lblMisc.Location = new System.Drawing.Point(735, 593);
+            this.lblMisc.Size = new System.Drawing.Size(95, 20);
             this.lblMisc.Name = "lblMisc";
             this.lblMisc.Text = "Misc";
             this.Controls.Add(this.lblMisc);
             // lblRound
-            this.lblRound.Location = new System.Drawing.Point(510, 374);
-            this.lblRound.Size = new System.Drawing.Size(120, 20);
+            this.lblRound.Location = new System.Drawing.Point(735, 615);
+            this.lblRound.Size = new System.Drawing.Size(95, 20);
             this.lblRound.Name = "lblRound";
-            this.lblRound.Text = "Round";
+            this.lblRound.Text = "Round Off";
             this.Controls.Add(this.lblRound);
             // lblTotalAmount
-            this.lblTotalAmount.Location = new System.Drawing.Point(635, 374);
-            this.lblTotalAmount.Size = new System.Drawing.Size(120, 20);
+            this.lblTotalAmount.Location = new System.Drawing.Point(735, 461);
+            this.lblTotalAmount.Size = new System.Drawing.Size(95, 20);
             this.lblTotalAmount.Name = "lblTotalAmount";
             this.lblTotalAmount.Text = "Total Amount";
             this.Controls.Add(this.lblTotalAmount);
             // lblOther
-            this.lblOther.Location = new System.Drawing.Point(760, 374);
-            this.lblOther.Size = new System.Drawing.Size(120, 20);
+            this.lblOther.Location = new System.Drawing.Point(735, 571);
+            this.lblOther.Size = new System.Drawing.Size(95, 20);
             this.lblOther.Name = "lblOther";
             this.lblOther.Text = "Other";
             this.Controls.Add(this.lblOther);
             // txtGrand
-            this.txtGrand.Location = new System.Drawing.Point(885, 374);
-            this.txtGrand.Size = new System.Drawing.Size(120, 20);
+            this.txtGrand.Location = new System.Drawing.Point(1005, 634);
+            this.txtGrand.Size = new System.Drawing.Size(80, 20);
             this.txtGrand.Name = "txtGrand";
             this.txtGrand.TabIndex = 30;
             this.Controls.Add(this.txtGrand);
             // pnlMain
             this.pnlMain.Name = "pnlMain";
+            this.pnlMain.Location = new System.Drawing.Point(0, 0);
+            this.pnlMain.Size = new System.Drawing.Size(10, 10);
+            this.pnlMain.Visible = false;
             this.Controls.Add(this.pnlMain);
             // txtParty
-            this.txtParty.Location = new System.Drawing.Point(10, 400);
-            this.txtParty.Size = new System.Drawing.Size(120, 20);
+            this.txtParty.Location = new System.Drawing.Point(95, 60);
+            this.txtParty.Size = new System.Drawing.Size(330, 23);
             this.txtParty.Name = "txtParty";
             this.txtParty.TabIndex = 31;
             this.Controls.Add(this.txtParty);
             // rtbPartyDetails
-            this.rtbPartyDetails.Location = new System.Drawing.Point(135, 400);
-            this.rtbPartyDetails.Size = new System.Drawing.Size(120, 20);
+            this.rtbPartyDetails.Location = new System.Drawing.Point(95, 88);
+            this.rtbPartyDetails.Size = new System.Drawing.Size(535, 50);
             this.rtbPartyDetails.Name = "rtbPartyDetails";
             this.rtbPartyDetails.TabIndex = 32;
             this.Controls.Add(this.rtbPartyDetails);
             // dgvExciseDetails
-            this.dgvExciseDetails.Location = new System.Drawing.Point(10, 426);
-            this.dgvExciseDetails.Size = new System.Drawing.Size(1000, 170);
+            this.dgvExciseDetails.Location = new System.Drawing.Point(420, 458);
+            this.dgvExciseDetails.Size = new System.Drawing.Size(300, 130);
             this.dgvExciseDetails.Name = "dgvExciseDetails";
+            this.dgvExciseDetails.Visible = false;
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.Controls.Add(this.dgvExciseDetails);
             // dgvTaxDetails
-            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 608);
-            this.dgvTaxDetails.Size = new System.Drawing.Size(1000, 170);
+            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 458);
+            this.dgvTaxDetails.Size = new System.Drawing.Size(400, 130);
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.Controls.Add(this.dgvTaxDetails);
             // cbInvoiceType
-            this.cbInvoiceType.Location = new System.Drawing.Point(10, 790);
-            this.cbInvoiceType.Size = new System.Drawing.Size(120, 20);
+            this.cbInvoiceType.Location = new System.Drawing.Point(750, 32);
+            this.cbInvoiceType.Size = new System.Drawing.Size(100, 23);
             this.cbInvoiceType.Name = "cbInvoiceType";
             this.cbInvoiceType.TabIndex = 33;
             this.cbInvoiceType.Items.AddRange(new object[] { "Retail", "WholeSale" });
             this.Controls.Add(this.cbInvoiceType);
             // lblSaleType
-            this.lblSaleType.Location = new System.Drawing.Point(135, 790);
-            this.lblSaleType.Size = new System.Drawing.Size(120, 20);
+            this.lblSaleType.Location = new System.Drawing.Point(675, 35);
+            this.lblSaleType.Size = new System.Drawing.Size(70, 20);
             this.lblSaleType.Name = "lblSaleType";
             this.lblSaleType.Text = "Sale Type";
             this.Controls.Add(this.lblSaleType);
             // lblPayment
-            this.lblPayment.Location = new System.Drawing.Point(260, 790);
-            this.lblPayment.Size = new System.Drawing.Size(120, 20);
+            this.lblPayment.Location = new System.Drawing.Point(860, 35);
+            this.lblPayment.Size = new System.Drawing.Size(60, 20);
             this.lblPayment.Name = "lblPayment";
             this.lblPayment.Text = "Payment";
             this.Controls.Add(this.lblPayment);
             // cbPayType
-            this.cbPayType.Location = new System.Drawing.Point(385, 790);
-            this.cbPayType.Size = new System.Drawing.Size(120, 20);
+            this.cbPayType.Location = new System.Drawing.Point(925, 32);
+            this.cbPayType.Size = new System.Drawing.Size(100, 23);
             this.cbPayType.Name = "cbPayType";
             this.cbPayType.TabIndex = 34;
             this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.Controls.Add(this.cbPayType);
             // pnlCashDetail
             this.pnlCashDetail.Name = "pnlCashDetail";
+            this.pnlCashDetail.Visible = false;
             this.Controls.Add(this.pnlCashDetail);
             // txtCashAddress
-            this.txtCashAddress.Location = new System.Drawing.Point(10, 10);
-            this.txtCashAddress.Size = new System.Drawing.Size(120, 20);
+            this.txtCashAddress.Location = new System.Drawing.Point(5, 29);
+            this.txtCashAddress.Size = new System.Drawing.Size(288, 20);
             this.txtCashAddress.Name = "txtCashAddress";
             this.txtCashAddress.TabIndex = 35;
             this.pnlCashDetail.Controls.Add(this.txtCashAddress);
             // txtCashParty
-            this.txtCashParty.Location = new System.Drawing.Point(135, 10);
-            this.txtCashParty.Size = new System.Drawing.Size(120, 20);
+            this.txtCashParty.Location = new System.Drawing.Point(5, 5);
+            this.txtCashParty.Size = new System.Drawing.Size(288, 20);
             this.txtCashParty.Name = "txtCashParty";
             this.txtCashParty.TabIndex = 36;
             this.pnlCashDetail.Controls.Add(this.txtCashParty);
             // dgvList
-            this.dgvList.Location = new System.Drawing.Point(10, 816);
-            this.dgvList.Size = new System.Drawing.Size(1000, 170);
+            this.dgvList.Location = new System.Drawing.Point(5, 18);
+            this.dgvList.Size = new System.Drawing.Size(1085, 551);
             this.dgvList.Name = "dgvList";
+            this.dgvList.ReadOnly = true;
             this.dgvList.Visible = false;
             this.Controls.Add(this.dgvList);
             // txtInvoiceNo
-            this.txtInvoiceNo.Location = new System.Drawing.Point(10, 998);
-            this.txtInvoiceNo.Size = new System.Drawing.Size(120, 20);
+            this.txtInvoiceNo.Location = new System.Drawing.Point(540, 32);
+            this.txtInvoiceNo.Size = new System.Drawing.Size(125, 23);
             this.txtInvoiceNo.Name = "txtInvoiceNo";
+            this.txtInvoiceNo.Visible = false;
             this.txtInvoiceNo.TabIndex = 37;
             this.Controls.Add(this.txtInvoiceNo);
             // pnlLedger
@@ -773,93 +784,96 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.pnlLedger.Visible = false;
             this.Controls.Add(this.pnlLedger);
             // label1
-            this.label1.Location = new System.Drawing.Point(10, 10);
-            this.label1.Size = new System.Drawing.Size(120, 20);
+            this.label1.Location = new System.Drawing.Point(5, 342);
+            this.label1.Size = new System.Drawing.Size(70, 20);
             this.label1.Name = "label1";
-            this.label1.Text = "Address";
+            this.label1.Text = "Address :";
             this.pnlLedger.Controls.Add(this.label1);
             // label2
-            this.label2.Location = new System.Drawing.Point(135, 10);
-            this.label2.Size = new System.Drawing.Size(120, 20);
+            this.label2.Location = new System.Drawing.Point(5, 364);
+            this.label2.Size = new System.Drawing.Size(70, 20);
             this.label2.Name = "label2";
-            this.label2.Text = "Mobile";
+            this.label2.Text = "Mobile :";
             this.pnlLedger.Controls.Add(this.label2);
             // label3
-            this.label3.Location = new System.Drawing.Point(260, 10);
-            this.label3.Size = new System.Drawing.Size(120, 20);
+            this.label3.Location = new System.Drawing.Point(5, 386);
+            this.label3.Size = new System.Drawing.Size(70, 20);
             this.label3.Name = "label3";
-            this.label3.Text = "GSTIN";
+            this.label3.Text = "GSTIN :";
             this.pnlLedger.Controls.Add(this.label3);
             // lblLedgTin
-            this.lblLedgTin.Location = new System.Drawing.Point(385, 10);
-            this.lblLedgTin.Size = new System.Drawing.Size(120, 20);
+            this.lblLedgTin.Location = new System.Drawing.Point(80, 386);
+            this.lblLedgTin.Size = new System.Drawing.Size(300, 20);
             this.lblLedgTin.Name = "lblLedgTin";
-            this.lblLedgTin.Text = "Ledg Tin";
+            this.lblLedgTin.Text = "";
             this.pnlLedger.Controls.Add(this.lblLedgTin);
             // lblLedgMobile
-            this.lblLedgMobile.Location = new System.Drawing.Point(10, 36);
-            this.lblLedgMobile.Size = new System.Drawing.Size(120, 20);
+            this.lblLedgMobile.Location = new System.Drawing.Point(80, 364);
+            this.lblLedgMobile.Size = new System.Drawing.Size(300, 20);
             this.lblLedgMobile.Name = "lblLedgMobile";
-            this.lblLedgMobile.Text = "Ledg Mobile";
+            this.lblLedgMobile.Text = "";
             this.pnlLedger.Controls.Add(this.lblLedgMobile);
             // lblLedgAddress
-            this.lblLedgAddress.Location = new System.Drawing.Point(135, 36);
-            this.lblLedgAddress.Size = new System.Drawing.Size(120, 20);
+            this.lblLedgAddress.Location = new System.Drawing.Point(80, 342);
+            this.lblLedgAddress.Size = new System.Drawing.Size(840, 20);
             this.lblLedgAddress.Name = "lblLedgAddress";
-            this.lblLedgAddress.Text = "Ledg Address";
+            this.lblLedgAddress.Text = "";
             this.pnlLedger.Controls.Add(this.lblLedgAddress);
             // dgvPartyDetails
-            this.dgvPartyDetails.Location = new System.Drawing.Point(10, 62);
-            this.dgvPartyDetails.Size = new System.Drawing.Size(600, 170);
+            this.dgvPartyDetails.Location = new System.Drawing.Point(0, 0);
+            this.dgvPartyDetails.Size = new System.Drawing.Size(929, 336);
             this.dgvPartyDetails.Name = "dgvPartyDetails";
+            this.dgvPartyDetails.ReadOnly = true;
             this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             // pnlStoreSelection
             this.pnlStoreSelection.Name = "pnlStoreSelection";
             this.pnlStoreSelection.Visible = false;
             this.Controls.Add(this.pnlStoreSelection);
             // cbStoreSelection
-            this.cbStoreSelection.Location = new System.Drawing.Point(10, 10);
-            this.cbStoreSelection.Size = new System.Drawing.Size(120, 20);
+            this.cbStoreSelection.Location = new System.Drawing.Point(70, 8);
+            this.cbStoreSelection.Size = new System.Drawing.Size(260, 21);
             this.cbStoreSelection.Name = "cbStoreSelection";
             this.cbStoreSelection.TabIndex = 38;
             this.pnlStoreSelection.Controls.Add(this.cbStoreSelection);
             // lblStoreSelect
-            this.lblStoreSelect.Location = new System.Drawing.Point(135, 10);
-            this.lblStoreSelect.Size = new System.Drawing.Size(120, 20);
+            this.lblStoreSelect.Location = new System.Drawing.Point(8, 11);
+            this.lblStoreSelect.Size = new System.Drawing.Size(60, 20);
             this.lblStoreSelect.Name = "lblStoreSelect";
-            this.lblStoreSelect.Text = "Store Select";
+            this.lblStoreSelect.Text = "Store";
             this.pnlStoreSelection.Controls.Add(this.lblStoreSelect);
             // btnBillDetails
-            this.btnBillDetails.Location = new System.Drawing.Point(135, 998);
-            this.btnBillDetails.Size = new System.Drawing.Size(120, 20);
+            this.btnBillDetails.Location = new System.Drawing.Point(2, 2);
+            this.btnBillDetails.Size = new System.Drawing.Size(144, 23);
             this.btnBillDetails.Name = "btnBillDetails";
             this.btnBillDetails.Text = "Bill Details";
-            this.Controls.Add(this.btnBillDetails);
+            this.pnlBillDetails.Controls.Add(this.btnBillDetails);
             // pnlBillDetails
             this.pnlBillDetails.Name = "pnlBillDetails";
             this.pnlBillDetails.Visible = false;
             this.Controls.Add(this.pnlBillDetails);
             // label4
-            this.label4.Location = new System.Drawing.Point(10, 10);
-            this.label4.Size = new System.Drawing.Size(120, 20);
+            this.label4.Location = new System.Drawing.Point(2, 2);
+            this.label4.Size = new System.Drawing.Size(10, 10);
             this.label4.Name = "label4";
+            this.label4.Visible = false;
             this.label4.Text = "Bill Details";
             this.pnlBillDetails.Controls.Add(this.label4);
             // label6
-            this.label6.Location = new System.Drawing.Point(135, 10);
-            this.label6.Size = new System.Drawing.Size(120, 20);
+            this.label6.Location = new System.Drawing.Point(2, 2);
+            this.label6.Size = new System.Drawing.Size(10, 10);
             this.label6.Name = "label6";
+            this.label6.Visible = false;
             this.label6.Text = "Bill Amount";
             this.pnlBillDetails.Controls.Add(this.label6);
             // cbMR
-            this.cbMR.Location = new System.Drawing.Point(260, 998);
-            this.cbMR.Size = new System.Drawing.Size(120, 20);
+            this.cbMR.Location = new System.Drawing.Point(680, 60);
+            this.cbMR.Size = new System.Drawing.Size(200, 23);
             this.cbMR.Name = "cbMR";
             this.cbMR.TabIndex = 39;
             this.Controls.Add(this.cbMR);
             // lblMR
-            this.lblMR.Location = new System.Drawing.Point(385, 998);
-            this.lblMR.Size = new System.Drawing.Size(120, 20);
+            this.lblMR.Location = new System.Drawing.Point(640, 63);
+            this.lblMR.Size = new System.Drawing.Size(40, 20);
             this.lblMR.Name = "lblMR";
             this.lblMR.Text = "MR";
             this.Controls.Add(this.lblMR);
@@ -883,6 +897,7 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.dgvDuesList.Location = new System.Drawing.Point(8, 164);
             this.dgvDuesList.Size = new System.Drawing.Size(892, 140);
             this.dgvDuesList.Name = "dgvDuesList";
+            this.dgvDuesList.ReadOnly = true;
             this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BillNo, this.BillRecDate, this.DueDate, this.BillAmt, this.Bal, this.AmtType, this.InwardNo });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDuesList);
@@ -898,54 +913,48 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.panelPrint.Visible = false;
             this.Controls.Add(this.panelPrint);
             // btnClosePnlPrint
-            this.btnClosePnlPrint.Location = new System.Drawing.Point(10, 10);
-            this.btnClosePnlPrint.Size = new System.Drawing.Size(120, 20);
+            this.btnClosePnlPrint.Location = new System.Drawing.Point(240, 68);
+            this.btnClosePnlPrint.Size = new System.Drawing.Size(90, 24);
             this.btnClosePnlPrint.Name = "btnClosePnlPrint";
             this.btnClosePnlPrint.Text = "Close";
             this.panelPrint.Controls.Add(this.btnClosePnlPrint);
             // label13
-            this.label13.Location = new System.Drawing.Point(135, 10);
-            this.label13.Size = new System.Drawing.Size(120, 20);
+            this.label13.Location = new System.Drawing.Point(8, 8);
+            this.label13.Size = new System.Drawing.Size(320, 20);
             this.label13.Name = "label13";
             this.label13.Text = "Print";
             this.panelPrint.Controls.Add(this.label13);
             // cbPrintFormat
-            this.cbPrintFormat.Location = new System.Drawing.Point(260, 10);
-            this.cbPrintFormat.Size = new System.Drawing.Size(120, 20);
+            this.cbPrintFormat.Location = new System.Drawing.Point(100, 35);
+            this.cbPrintFormat.Size = new System.Drawing.Size(230, 21);
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.TabIndex = 40;
             this.cbPrintFormat.Items.AddRange(new object[] { "Format 1", "Format 2" });
             this.panelPrint.Controls.Add(this.cbPrintFormat);
             // label11
-            this.label11.Location = new System.Drawing.Point(385, 10);
-            this.label11.Size = new System.Drawing.Size(120, 20);
+            this.label11.Location = new System.Drawing.Point(8, 38);
+            this.label11.Size = new System.Drawing.Size(90, 20);
             this.label11.Name = "label11";
             this.label11.Text = "Print Format";
             this.panelPrint.Controls.Add(this.label11);
-            this.pnlLedger.Location = new System.Drawing.Point(30, 400);
-            this.pnlLedger.Size = new System.Drawing.Size(1010, 280);
+            this.pnlLedger.Location = new System.Drawing.Point(95, 84);
+            this.pnlLedger.Size = new System.Drawing.Size(934, 437);
             this.pnlLedger.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlLedger.BringToFront();
-            this.pnlCashDetail.Location = new System.Drawing.Point(30, 400);
-            this.pnlCashDetail.Size = new System.Drawing.Size(1010, 46);
+            this.pnlCashDetail.Location = new System.Drawing.Point(420, 595);
+            this.pnlCashDetail.Size = new System.Drawing.Size(300, 56);
             this.pnlCashDetail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlCashDetail.BringToFront();
-            this.pnlStoreSelection.Location = new System.Drawing.Point(30, 400);
-            this.pnlStoreSelection.Size = new System.Drawing.Size(1010, 46);
+            this.pnlStoreSelection.Location = new System.Drawing.Point(380, 200);
+            this.pnlStoreSelection.Size = new System.Drawing.Size(340, 40);
             this.pnlStoreSelection.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlStoreSelection.BringToFront();
-            this.pnlBillDetails.Location = new System.Drawing.Point(30, 400);
-            this.pnlBillDetails.Size = new System.Drawing.Size(1010, 46);
+            this.pnlBillDetails.Location = new System.Drawing.Point(935, 2);
+            this.pnlBillDetails.Size = new System.Drawing.Size(150, 28);
             this.pnlBillDetails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlBillDetails.BringToFront();
-            this.pnlDuesAdjustment.Location = new System.Drawing.Point(60, 120);
+            this.pnlDuesAdjustment.Location = new System.Drawing.Point(90, 110);
             this.pnlDuesAdjustment.Size = new System.Drawing.Size(910, 342);
             this.pnlDuesAdjustment.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlDuesAdjustment.BringToFront();
-            this.panelPrint.Location = new System.Drawing.Point(30, 400);
-            this.panelPrint.Size = new System.Drawing.Size(1010, 72);
+            this.panelPrint.Location = new System.Drawing.Point(380, 200);
+            this.panelPrint.Size = new System.Drawing.Size(340, 100);
             this.panelPrint.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelPrint.BringToFront();
             // Sr
             this.Sr.Name = "Sr";
             this.Sr.HeaderText = "Sr";
@@ -975,40 +984,40 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.RetQty.HeaderText = "Ret Qty";
             // Fre
             this.Fre.Name = "Fre";
-            this.Fre.HeaderText = "Fre";
+            this.Fre.HeaderText = "Free";
             // Dis
             this.Dis.Name = "Dis";
-            this.Dis.HeaderText = "Dis";
+            this.Dis.HeaderText = "Disc %";
             // mr
             this.mr.Name = "mr";
-            this.mr.HeaderText = "mr";
+            this.mr.HeaderText = "MRP";
             // Rates
             this.Rates.Name = "Rates";
-            this.Rates.HeaderText = "Rates";
+            this.Rates.HeaderText = "Rate";
             // Amt
             this.Amt.Name = "Amt";
-            this.Amt.HeaderText = "Amt";
+            this.Amt.HeaderText = "Amount";
             // DcExcise
             this.DcExcise.Name = "DcExcise";
-            this.DcExcise.HeaderText = "Dc Excise";
+            this.DcExcise.HeaderText = "Excise";
             // ExciseA
             this.ExciseA.Name = "ExciseA";
-            this.ExciseA.HeaderText = "Excise A";
+            this.ExciseA.HeaderText = "Excise Amt";
             // DcTax
             this.DcTax.Name = "DcTax";
-            this.DcTax.HeaderText = "Dc Tax";
+            this.DcTax.HeaderText = "Tax";
             // TaxA
             this.TaxA.Name = "TaxA";
-            this.TaxA.HeaderText = "Tax A";
+            this.TaxA.HeaderText = "Tax Amt";
             // ProdCode
             this.ProdCode.Name = "ProdCode";
             this.ProdCode.HeaderText = "Prod Code";
             // Remark1
             this.Remark1.Name = "Remark1";
-            this.Remark1.HeaderText = "Remark1";
+            this.Remark1.HeaderText = "Remark 1";
             // Remark2
             this.Remark2.Name = "Remark2";
-            this.Remark2.HeaderText = "Remark2";
+            this.Remark2.HeaderText = "Remark 2";
             // WoTaxAmt
             this.WoTaxAmt.Name = "WoTaxAmt";
             this.WoTaxAmt.HeaderText = "Wo Tax Amt";
@@ -1021,7 +1030,7 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.SaleRetType.Items.AddRange(new object[] { "1.Saleable" });
             // DcStore
             this.DcStore.Name = "DcStore";
-            this.DcStore.HeaderText = "Dc Store";
+            this.DcStore.HeaderText = "Store";
             // PurRate
             this.PurRate.Name = "PurRate";
             this.PurRate.HeaderText = "Pur Rate";
@@ -1063,7 +1072,7 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.BillAmt.HeaderText = "Bill Amt";
             // Bal
             this.Bal.Name = "Bal";
-            this.Bal.HeaderText = "Bal";
+            this.Bal.HeaderText = "Balance";
             // AmtType
             this.AmtType.Name = "AmtType";
             this.AmtType.HeaderText = "Type";
@@ -1115,7 +1124,14 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             ((System.ComponentModel.ISupportInitialize)(this.dgvPartyDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDuesList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDueAdjustList)).EndInit();
-            this.ClientSize = new System.Drawing.Size(1040, 720);
+            this.pnlBillDetails.BringToFront();
+            this.pnlLedger.BringToFront();
+            this.pnlStoreSelection.BringToFront();
+            this.panelPrint.BringToFront();
+            this.dgvList.BringToFront();
+            this.pnlDuesAdjustment.BringToFront();
+            this.ClientSize = new System.Drawing.Size(1095, 660);
+            this.AutoScroll = true;
             this.Name = "frmSaleReturn";
             this.Text = "Sale Return";
             this.KeyPreview = true;

@@ -489,731 +489,736 @@ namespace DRATAVIO
             this.dgvDueAdjustList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Ref1, this.Particulars1, this.DueDate1, this.Amountt, this.Type1, this.dataGridViewTextBoxColumn1, this.Balance1 });
             this.pnlDuesAdjustment.Controls.Add(this.dgvDueAdjustList);
             // lblHeader
-            this.lblHeader.Location = new System.Drawing.Point(10, 10);
+            this.lblHeader.Location = new System.Drawing.Point(10, 6);
             this.lblHeader.Name = "lblHeader";
-            this.lblHeader.Size = new System.Drawing.Size(120, 20);
-            this.lblHeader.Text = "Header";
+            this.lblHeader.Size = new System.Drawing.Size(300, 20);
+            this.lblHeader.Text = "SALE RETURN";
             this.Controls.Add(this.lblHeader);
             // dtpSaleRetDate
-            this.dtpSaleRetDate.Location = new System.Drawing.Point(140, 10);
+            this.dtpSaleRetDate.Location = new System.Drawing.Point(310, 32);
             this.dtpSaleRetDate.Name = "dtpSaleRetDate";
-            this.dtpSaleRetDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpSaleRetDate.Size = new System.Drawing.Size(110, 23);
             this.dtpSaleRetDate.CustomFormat = "dd/MM/yyyy";
             this.dtpSaleRetDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpSaleRetDate.TabIndex = 0;
             this.Controls.Add(this.dtpSaleRetDate);
             // txtSaleRetNo
-            this.txtSaleRetNo.Location = new System.Drawing.Point(270, 10);
+            this.txtSaleRetNo.Location = new System.Drawing.Point(95, 32);
             this.txtSaleRetNo.Name = "txtSaleRetNo";
-            this.txtSaleRetNo.Size = new System.Drawing.Size(120, 20);
+            this.txtSaleRetNo.Size = new System.Drawing.Size(110, 23);
             this.txtSaleRetNo.TabIndex = 1;
             this.Controls.Add(this.txtSaleRetNo);
             // lblSaleRetDate
-            this.lblSaleRetDate.Location = new System.Drawing.Point(400, 10);
+            this.lblSaleRetDate.Location = new System.Drawing.Point(270, 35);
             this.lblSaleRetDate.Name = "lblSaleRetDate";
-            this.lblSaleRetDate.Size = new System.Drawing.Size(120, 20);
-            this.lblSaleRetDate.Text = "Sale Ret Date";
+            this.lblSaleRetDate.Size = new System.Drawing.Size(40, 20);
+            this.lblSaleRetDate.Text = "Date";
             this.Controls.Add(this.lblSaleRetDate);
             // lblSaleRetNo
-            this.lblSaleRetNo.Location = new System.Drawing.Point(530, 10);
+            this.lblSaleRetNo.Location = new System.Drawing.Point(10, 35);
             this.lblSaleRetNo.Name = "lblSaleRetNo";
-            this.lblSaleRetNo.Size = new System.Drawing.Size(120, 20);
-            this.lblSaleRetNo.Text = "Sale Ret No";
+            this.lblSaleRetNo.Size = new System.Drawing.Size(85, 20);
+            this.lblSaleRetNo.Text = "Sale Ret. No";
             this.Controls.Add(this.lblSaleRetNo);
             // lblAgainstInvoice
-            this.lblAgainstInvoice.Location = new System.Drawing.Point(660, 10);
+            this.lblAgainstInvoice.Location = new System.Drawing.Point(430, 35);
             this.lblAgainstInvoice.Name = "lblAgainstInvoice";
-            this.lblAgainstInvoice.Size = new System.Drawing.Size(120, 20);
+            this.lblAgainstInvoice.Size = new System.Drawing.Size(105, 20);
             this.lblAgainstInvoice.Text = "Against Invoice";
             this.Controls.Add(this.lblAgainstInvoice);
             // lblPartyAddress
-            this.lblPartyAddress.Location = new System.Drawing.Point(790, 10);
+            this.lblPartyAddress.Location = new System.Drawing.Point(10, 91);
             this.lblPartyAddress.Name = "lblPartyAddress";
-            this.lblPartyAddress.Size = new System.Drawing.Size(120, 20);
-            this.lblPartyAddress.Text = "Party Address";
+            this.lblPartyAddress.Size = new System.Drawing.Size(85, 20);
+            this.lblPartyAddress.Text = "Address";
             this.Controls.Add(this.lblPartyAddress);
             // txtSno
-            this.txtSno.Location = new System.Drawing.Point(920, 10);
+            this.txtSno.Location = new System.Drawing.Point(210, 32);
             this.txtSno.Name = "txtSno";
-            this.txtSno.Size = new System.Drawing.Size(120, 20);
+            this.txtSno.Size = new System.Drawing.Size(50, 23);
             this.txtSno.TabIndex = 2;
             this.Controls.Add(this.txtSno);
             // txtPlace
-            this.txtPlace.Location = new System.Drawing.Point(10, 36);
+            this.txtPlace.Location = new System.Drawing.Point(480, 60);
             this.txtPlace.Name = "txtPlace";
-            this.txtPlace.Size = new System.Drawing.Size(120, 20);
+            this.txtPlace.Size = new System.Drawing.Size(150, 23);
             this.txtPlace.TabIndex = 3;
             this.Controls.Add(this.txtPlace);
             // lblPlace
-            this.lblPlace.Location = new System.Drawing.Point(140, 36);
+            this.lblPlace.Location = new System.Drawing.Point(435, 63);
             this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Size = new System.Drawing.Size(120, 20);
+            this.lblPlace.Size = new System.Drawing.Size(45, 20);
             this.lblPlace.Text = "Place";
             this.Controls.Add(this.lblPlace);
             // City
-            this.City.Location = new System.Drawing.Point(270, 36);
+            this.City.Location = new System.Drawing.Point(0, 0);
             this.City.Name = "City";
-            this.City.Size = new System.Drawing.Size(120, 20);
+            this.City.Visible = false;
+            this.City.Size = new System.Drawing.Size(10, 10);
             this.City.Text = "City";
             this.Controls.Add(this.City);
             // lblPartyName
-            this.lblPartyName.Location = new System.Drawing.Point(400, 36);
+            this.lblPartyName.Location = new System.Drawing.Point(10, 63);
             this.lblPartyName.Name = "lblPartyName";
-            this.lblPartyName.Size = new System.Drawing.Size(120, 20);
-            this.lblPartyName.Text = "Party Name";
+            this.lblPartyName.Size = new System.Drawing.Size(85, 20);
+            this.lblPartyName.Text = "Party";
             this.Controls.Add(this.lblPartyName);
             // lblRemarks
-            this.lblRemarks.Location = new System.Drawing.Point(530, 36);
+            this.lblRemarks.Location = new System.Drawing.Point(755, 147);
             this.lblRemarks.Name = "lblRemarks";
-            this.lblRemarks.Size = new System.Drawing.Size(120, 20);
+            this.lblRemarks.Size = new System.Drawing.Size(65, 20);
             this.lblRemarks.Text = "Remarks";
             this.Controls.Add(this.lblRemarks);
             // txtRemarks
-            this.txtRemarks.Location = new System.Drawing.Point(660, 36);
+            this.txtRemarks.Location = new System.Drawing.Point(825, 144);
             this.txtRemarks.Name = "txtRemarks";
-            this.txtRemarks.Size = new System.Drawing.Size(120, 20);
+            this.txtRemarks.Size = new System.Drawing.Size(260, 23);
             this.txtRemarks.TabIndex = 4;
             this.Controls.Add(this.txtRemarks);
             // lblWayBill
-            this.lblWayBill.Location = new System.Drawing.Point(790, 36);
+            this.lblWayBill.Location = new System.Drawing.Point(560, 147);
             this.lblWayBill.Name = "lblWayBill";
-            this.lblWayBill.Size = new System.Drawing.Size(120, 20);
+            this.lblWayBill.Size = new System.Drawing.Size(65, 20);
             this.lblWayBill.Text = "Way Bill";
             this.Controls.Add(this.lblWayBill);
             // txtWayBill
-            this.txtWayBill.Location = new System.Drawing.Point(920, 36);
+            this.txtWayBill.Location = new System.Drawing.Point(625, 144);
             this.txtWayBill.Name = "txtWayBill";
-            this.txtWayBill.Size = new System.Drawing.Size(120, 20);
+            this.txtWayBill.Size = new System.Drawing.Size(120, 23);
             this.txtWayBill.TabIndex = 5;
             this.Controls.Add(this.txtWayBill);
             // dtpLRDate
-            this.dtpLRDate.Location = new System.Drawing.Point(10, 62);
+            this.dtpLRDate.Location = new System.Drawing.Point(945, 116);
             this.dtpLRDate.Name = "dtpLRDate";
-            this.dtpLRDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpLRDate.Size = new System.Drawing.Size(110, 23);
             this.dtpLRDate.CustomFormat = "dd/MM/yyyy";
             this.dtpLRDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpLRDate.TabIndex = 6;
             this.Controls.Add(this.dtpLRDate);
             // dtpChallanDate
-            this.dtpChallanDate.Location = new System.Drawing.Point(140, 62);
+            this.dtpChallanDate.Location = new System.Drawing.Point(945, 88);
             this.dtpChallanDate.Name = "dtpChallanDate";
-            this.dtpChallanDate.Size = new System.Drawing.Size(120, 20);
+            this.dtpChallanDate.Size = new System.Drawing.Size(110, 23);
             this.dtpChallanDate.CustomFormat = "dd/MM/yyyy";
             this.dtpChallanDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpChallanDate.TabIndex = 7;
             this.Controls.Add(this.dtpChallanDate);
             // lblChallanNo
-            this.lblChallanNo.Location = new System.Drawing.Point(270, 62);
+            this.lblChallanNo.Location = new System.Drawing.Point(640, 91);
             this.lblChallanNo.Name = "lblChallanNo";
-            this.lblChallanNo.Size = new System.Drawing.Size(120, 20);
+            this.lblChallanNo.Size = new System.Drawing.Size(85, 20);
             this.lblChallanNo.Text = "Challan No";
             this.Controls.Add(this.lblChallanNo);
             // lblChallanDate
-            this.lblChallanDate.Location = new System.Drawing.Point(400, 62);
+            this.lblChallanDate.Location = new System.Drawing.Point(850, 91);
             this.lblChallanDate.Name = "lblChallanDate";
-            this.lblChallanDate.Size = new System.Drawing.Size(120, 20);
+            this.lblChallanDate.Size = new System.Drawing.Size(90, 20);
             this.lblChallanDate.Text = "Challan Date";
             this.Controls.Add(this.lblChallanDate);
             // txtChallanNo
-            this.txtChallanNo.Location = new System.Drawing.Point(530, 62);
+            this.txtChallanNo.Location = new System.Drawing.Point(730, 88);
             this.txtChallanNo.Name = "txtChallanNo";
-            this.txtChallanNo.Size = new System.Drawing.Size(120, 20);
+            this.txtChallanNo.Size = new System.Drawing.Size(110, 23);
             this.txtChallanNo.TabIndex = 8;
             this.Controls.Add(this.txtChallanNo);
             // lblLRNo
-            this.lblLRNo.Location = new System.Drawing.Point(660, 62);
+            this.lblLRNo.Location = new System.Drawing.Point(640, 119);
             this.lblLRNo.Name = "lblLRNo";
-            this.lblLRNo.Size = new System.Drawing.Size(120, 20);
-            this.lblLRNo.Text = "LRNo";
+            this.lblLRNo.Size = new System.Drawing.Size(85, 20);
+            this.lblLRNo.Text = "LR No";
             this.Controls.Add(this.lblLRNo);
             // lblLRDate
-            this.lblLRDate.Location = new System.Drawing.Point(790, 62);
+            this.lblLRDate.Location = new System.Drawing.Point(850, 119);
             this.lblLRDate.Name = "lblLRDate";
-            this.lblLRDate.Size = new System.Drawing.Size(120, 20);
-            this.lblLRDate.Text = "LRDate";
+            this.lblLRDate.Size = new System.Drawing.Size(90, 20);
+            this.lblLRDate.Text = "LR Date";
             this.Controls.Add(this.lblLRDate);
             // txtLRNo
-            this.txtLRNo.Location = new System.Drawing.Point(920, 62);
+            this.txtLRNo.Location = new System.Drawing.Point(730, 116);
             this.txtLRNo.Name = "txtLRNo";
-            this.txtLRNo.Size = new System.Drawing.Size(120, 20);
+            this.txtLRNo.Size = new System.Drawing.Size(110, 23);
             this.txtLRNo.TabIndex = 9;
             this.Controls.Add(this.txtLRNo);
             // txtWeight
-            this.txtWeight.Location = new System.Drawing.Point(10, 88);
+            this.txtWeight.Location = new System.Drawing.Point(470, 144);
             this.txtWeight.Name = "txtWeight";
-            this.txtWeight.Size = new System.Drawing.Size(120, 20);
+            this.txtWeight.Size = new System.Drawing.Size(80, 23);
             this.txtWeight.TabIndex = 10;
             this.Controls.Add(this.txtWeight);
             // lblWeight
-            this.lblWeight.Location = new System.Drawing.Point(140, 88);
+            this.lblWeight.Location = new System.Drawing.Point(415, 147);
             this.lblWeight.Name = "lblWeight";
-            this.lblWeight.Size = new System.Drawing.Size(120, 20);
+            this.lblWeight.Size = new System.Drawing.Size(55, 20);
             this.lblWeight.Text = "Weight";
             this.Controls.Add(this.lblWeight);
             // txtCase
-            this.txtCase.Location = new System.Drawing.Point(270, 88);
+            this.txtCase.Location = new System.Drawing.Point(345, 144);
             this.txtCase.Name = "txtCase";
-            this.txtCase.Size = new System.Drawing.Size(120, 20);
+            this.txtCase.Size = new System.Drawing.Size(60, 23);
             this.txtCase.TabIndex = 11;
             this.Controls.Add(this.txtCase);
             // lblCase
-            this.lblCase.Location = new System.Drawing.Point(400, 88);
+            this.lblCase.Location = new System.Drawing.Point(305, 147);
             this.lblCase.Name = "lblCase";
-            this.lblCase.Size = new System.Drawing.Size(120, 20);
+            this.lblCase.Size = new System.Drawing.Size(40, 20);
             this.lblCase.Text = "Case";
             this.Controls.Add(this.lblCase);
             // cbTransporter
-            this.cbTransporter.Location = new System.Drawing.Point(530, 88);
+            this.cbTransporter.Location = new System.Drawing.Point(95, 144);
             this.cbTransporter.Name = "cbTransporter";
-            this.cbTransporter.Size = new System.Drawing.Size(120, 20);
+            this.cbTransporter.Size = new System.Drawing.Size(200, 23);
             this.cbTransporter.TabIndex = 12;
             this.Controls.Add(this.cbTransporter);
             // lblTransporter
-            this.lblTransporter.Location = new System.Drawing.Point(660, 88);
+            this.lblTransporter.Location = new System.Drawing.Point(10, 147);
             this.lblTransporter.Name = "lblTransporter";
-            this.lblTransporter.Size = new System.Drawing.Size(120, 20);
+            this.lblTransporter.Size = new System.Drawing.Size(85, 20);
             this.lblTransporter.Text = "Transporter";
             this.Controls.Add(this.lblTransporter);
             // lblGrand
-            this.lblGrand.Location = new System.Drawing.Point(790, 88);
+            this.lblGrand.Location = new System.Drawing.Point(735, 637);
             this.lblGrand.Name = "lblGrand";
-            this.lblGrand.Size = new System.Drawing.Size(120, 20);
-            this.lblGrand.Text = "Grand";
+            this.lblGrand.Size = new System.Drawing.Size(95, 20);
+            this.lblGrand.Text = "Grand Total";
             this.Controls.Add(this.lblGrand);
             // txtDiscountBill
-            this.txtDiscountBill.Location = new System.Drawing.Point(920, 88);
+            this.txtDiscountBill.Location = new System.Drawing.Point(1005, 480);
             this.txtDiscountBill.Name = "txtDiscountBill";
-            this.txtDiscountBill.Size = new System.Drawing.Size(120, 20);
+            this.txtDiscountBill.Size = new System.Drawing.Size(80, 20);
             this.txtDiscountBill.TabIndex = 13;
             this.Controls.Add(this.txtDiscountBill);
             // txtDiscountPer
-            this.txtDiscountPer.Location = new System.Drawing.Point(10, 114);
+            this.txtDiscountPer.Location = new System.Drawing.Point(955, 480);
             this.txtDiscountPer.Name = "txtDiscountPer";
-            this.txtDiscountPer.Size = new System.Drawing.Size(120, 20);
+            this.txtDiscountPer.Size = new System.Drawing.Size(45, 20);
             this.txtDiscountPer.TabIndex = 14;
             this.Controls.Add(this.txtDiscountPer);
             // txtExcisePer
-            this.txtExcisePer.Location = new System.Drawing.Point(140, 114);
+            this.txtExcisePer.Location = new System.Drawing.Point(955, 524);
             this.txtExcisePer.Name = "txtExcisePer";
-            this.txtExcisePer.Size = new System.Drawing.Size(120, 20);
+            this.txtExcisePer.Size = new System.Drawing.Size(45, 20);
             this.txtExcisePer.TabIndex = 15;
             this.Controls.Add(this.txtExcisePer);
             // cbExcise
-            this.cbExcise.Location = new System.Drawing.Point(270, 114);
+            this.cbExcise.Location = new System.Drawing.Point(830, 524);
             this.cbExcise.Name = "cbExcise";
-            this.cbExcise.Size = new System.Drawing.Size(120, 20);
+            this.cbExcise.Size = new System.Drawing.Size(120, 21);
             this.cbExcise.TabIndex = 16;
             this.Controls.Add(this.cbExcise);
             // txtExcise
-            this.txtExcise.Location = new System.Drawing.Point(400, 114);
+            this.txtExcise.Location = new System.Drawing.Point(1005, 524);
             this.txtExcise.Name = "txtExcise";
-            this.txtExcise.Size = new System.Drawing.Size(120, 20);
+            this.txtExcise.Size = new System.Drawing.Size(80, 20);
             this.txtExcise.TabIndex = 17;
             this.Controls.Add(this.txtExcise);
             // cbMisc
-            this.cbMisc.Location = new System.Drawing.Point(530, 114);
+            this.cbMisc.Location = new System.Drawing.Point(830, 590);
             this.cbMisc.Name = "cbMisc";
-            this.cbMisc.Size = new System.Drawing.Size(120, 20);
+            this.cbMisc.Size = new System.Drawing.Size(170, 21);
             this.cbMisc.TabIndex = 18;
             this.Controls.Add(this.cbMisc);
             // cbOther
-            this.cbOther.Location = new System.Drawing.Point(660, 114);
+            this.cbOther.Location = new System.Drawing.Point(830, 568);
             this.cbOther.Name = "cbOther";
-            this.cbOther.Size = new System.Drawing.Size(120, 20);
+            this.cbOther.Size = new System.Drawing.Size(170, 21);
             this.cbOther.TabIndex = 19;
             this.Controls.Add(this.cbOther);
             // cbFreight
-            this.cbFreight.Location = new System.Drawing.Point(790, 114);
+            this.cbFreight.Location = new System.Drawing.Point(830, 546);
             this.cbFreight.Name = "cbFreight";
-            this.cbFreight.Size = new System.Drawing.Size(120, 20);
+            this.cbFreight.Size = new System.Drawing.Size(170, 21);
             this.cbFreight.TabIndex = 20;
             this.Controls.Add(this.cbFreight);
             // lblDiscount
-            this.lblDiscount.Location = new System.Drawing.Point(920, 114);
+            this.lblDiscount.Location = new System.Drawing.Point(735, 483);
             this.lblDiscount.Name = "lblDiscount";
-            this.lblDiscount.Size = new System.Drawing.Size(120, 20);
-            this.lblDiscount.Text = "Discount";
+            this.lblDiscount.Size = new System.Drawing.Size(95, 20);
+            this.lblDiscount.Text = "Discount %";
             this.Controls.Add(this.lblDiscount);
             // txtRound
-            this.txtRound.Location = new System.Drawing.Point(10, 140);
+            this.txtRound.Location = new System.Drawing.Point(1005, 612);
             this.txtRound.Name = "txtRound";
-            this.txtRound.Size = new System.Drawing.Size(120, 20);
+            this.txtRound.Size = new System.Drawing.Size(80, 20);
             this.txtRound.TabIndex = 21;
             this.Controls.Add(this.txtRound);
             // txtTaxPer
-            this.txtTaxPer.Location = new System.Drawing.Point(140, 140);
+            this.txtTaxPer.Location = new System.Drawing.Point(955, 502);
             this.txtTaxPer.Name = "txtTaxPer";
-            this.txtTaxPer.Size = new System.Drawing.Size(120, 20);
+            this.txtTaxPer.Size = new System.Drawing.Size(45, 20);
             this.txtTaxPer.TabIndex = 22;
             this.Controls.Add(this.txtTaxPer);
             // cbTax
-            this.cbTax.Location = new System.Drawing.Point(270, 140);
+            this.cbTax.Location = new System.Drawing.Point(830, 502);
             this.cbTax.Name = "cbTax";
-            this.cbTax.Size = new System.Drawing.Size(120, 20);
+            this.cbTax.Size = new System.Drawing.Size(120, 21);
             this.cbTax.TabIndex = 23;
             this.Controls.Add(this.cbTax);
             // txtMisc
-            this.txtMisc.Location = new System.Drawing.Point(400, 140);
+            this.txtMisc.Location = new System.Drawing.Point(1005, 590);
             this.txtMisc.Name = "txtMisc";
-            this.txtMisc.Size = new System.Drawing.Size(120, 20);
+            this.txtMisc.Size = new System.Drawing.Size(80, 20);
             this.txtMisc.TabIndex = 24;
             this.Controls.Add(this.txtMisc);
             // lblExcise
-            this.lblExcise.Location = new System.Drawing.Point(530, 140);
+            this.lblExcise.Location = new System.Drawing.Point(735, 527);
             this.lblExcise.Name = "lblExcise";
-            this.lblExcise.Size = new System.Drawing.Size(120, 20);
+            this.lblExcise.Size = new System.Drawing.Size(95, 20);
             this.lblExcise.Text = "Excise";
             this.Controls.Add(this.lblExcise);
             // txtFreight
-            this.txtFreight.Location = new System.Drawing.Point(660, 140);
+            this.txtFreight.Location = new System.Drawing.Point(1005, 546);
             this.txtFreight.Name = "txtFreight";
-            this.txtFreight.Size = new System.Drawing.Size(120, 20);
+            this.txtFreight.Size = new System.Drawing.Size(80, 20);
             this.txtFreight.TabIndex = 25;
             this.Controls.Add(this.txtFreight);
             // txtOther
-            this.txtOther.Location = new System.Drawing.Point(790, 140);
+            this.txtOther.Location = new System.Drawing.Point(1005, 568);
             this.txtOther.Name = "txtOther";
-            this.txtOther.Size = new System.Drawing.Size(120, 20);
+            this.txtOther.Size = new System.Drawing.Size(80, 20);
             this.txtOther.TabIndex = 26;
             this.Controls.Add(this.txtOther);
             // txtTax
-            this.txtTax.Location = new System.Drawing.Point(920, 140);
+            this.txtTax.Location = new System.Drawing.Point(1005, 502);
             this.txtTax.Name = "txtTax";
-            this.txtTax.Size = new System.Drawing.Size(120, 20);
+            this.txtTax.Size = new System.Drawing.Size(80, 20);
             this.txtTax.TabIndex = 27;
             this.Controls.Add(this.txtTax);
             // lblTax
-            this.lblTax.Location = new System.Drawing.Point(10, 166);
+            this.lblTax.Location = new System.Drawing.Point(735, 505);
             this.lblTax.Name = "lblTax";
-            this.lblTax.Size = new System.Drawing.Size(120, 20);
+            this.lblTax.Size = new System.Drawing.Size(95, 20);
             this.lblTax.Text = "Tax";
             this.Controls.Add(this.lblTax);
             // txtTotalAmount
-            this.txtTotalAmount.Location = new System.Drawing.Point(140, 166);
+            this.txtTotalAmount.Location = new System.Drawing.Point(1005, 458);
             this.txtTotalAmount.Name = "txtTotalAmount";
-            this.txtTotalAmount.Size = new System.Drawing.Size(120, 20);
+            this.txtTotalAmount.Size = new System.Drawing.Size(80, 20);
             this.txtTotalAmount.TabIndex = 28;
             this.Controls.Add(this.txtTotalAmount);
             // lblFreight
-            this.lblFreight.Location = new System.Drawing.Point(270, 166);
+            this.lblFreight.Location = new System.Drawing.Point(735, 549);
             this.lblFreight.Name = "lblFreight";
-            this.lblFreight.Size = new System.Drawing.Size(120, 20);
+            this.lblFreight.Size = new System.Drawing.Size(95, 20);
             this.lblFreight.Text = "Freight";
             this.Controls.Add(this.lblFreight);
             // lblMisc
-            this.lblMisc.Location = new System.Drawing.Point(400, 166);
+            this.lblMisc.Location = new System.Drawing.Point(735, 593);
             this.lblMisc.Name = "lblMisc";
-            this.lblMisc.Size = new System.Drawing.Size(120, 20);
+            this.lblMisc.Size = new System.Drawing.Size(95, 20);
             this.lblMisc.Text = "Misc";
             this.Controls.Add(this.lblMisc);
             // lblRound
-            this.lblRound.Location = new System.Drawing.Point(530, 166);
+            this.lblRound.Location = new System.Drawing.Point(735, 615);
             this.lblRound.Name = "lblRound";
-            this.lblRound.Size = new System.Drawing.Size(120, 20);
-            this.lblRound.Text = "Round";
+            this.lblRound.Size = new System.Drawing.Size(95, 20);
+            this.lblRound.Text = "Round Off";
             this.Controls.Add(this.lblRound);
             // lblTotalAmount
-            this.lblTotalAmount.Location = new System.Drawing.Point(660, 166);
+            this.lblTotalAmount.Location = new System.Drawing.Point(735, 461);
             this.lblTotalAmount.Name = "lblTotalAmount";
-            this.lblTotalAmount.Size = new System.Drawing.Size(120, 20);
+            this.lblTotalAmount.Size = new System.Drawing.Size(95, 20);
             this.lblTotalAmount.Text = "Total Amount";
             this.Controls.Add(this.lblTotalAmount);
             // lblOther
-            this.lblOther.Location = new System.Drawing.Point(790, 166);
+            this.lblOther.Location = new System.Drawing.Point(735, 571);
             this.lblOther.Name = "lblOther";
-            this.lblOther.Size = new System.Drawing.Size(120, 20);
+            this.lblOther.Size = new System.Drawing.Size(95, 20);
             this.lblOther.Text = "Other";
             this.Controls.Add(this.lblOther);
             // txtGrand
-            this.txtGrand.Location = new System.Drawing.Point(920, 166);
+            this.txtGrand.Location = new System.Drawing.Point(1005, 634);
             this.txtGrand.Name = "txtGrand";
-            this.txtGrand.Size = new System.Drawing.Size(120, 20);
+            this.txtGrand.Size = new System.Drawing.Size(80, 20);
             this.txtGrand.TabIndex = 29;
             this.Controls.Add(this.txtGrand);
             // txtParty
-            this.txtParty.Location = new System.Drawing.Point(10, 192);
+            this.txtParty.Location = new System.Drawing.Point(95, 60);
             this.txtParty.Name = "txtParty";
-            this.txtParty.Size = new System.Drawing.Size(120, 20);
+            this.txtParty.Size = new System.Drawing.Size(330, 23);
             this.txtParty.TabIndex = 30;
             this.Controls.Add(this.txtParty);
             // rtbPartyDetails
-            this.rtbPartyDetails.Location = new System.Drawing.Point(140, 192);
+            this.rtbPartyDetails.Location = new System.Drawing.Point(95, 88);
             this.rtbPartyDetails.Name = "rtbPartyDetails";
-            this.rtbPartyDetails.Size = new System.Drawing.Size(120, 20);
+            this.rtbPartyDetails.Size = new System.Drawing.Size(535, 50);
             this.rtbPartyDetails.TabIndex = 31;
             this.Controls.Add(this.rtbPartyDetails);
             // cbInvoiceType
-            this.cbInvoiceType.Location = new System.Drawing.Point(270, 192);
+            this.cbInvoiceType.Location = new System.Drawing.Point(750, 32);
             this.cbInvoiceType.Name = "cbInvoiceType";
             this.cbInvoiceType.Items.AddRange(new object[] { "Retail", "WholeSale" });
-            this.cbInvoiceType.Size = new System.Drawing.Size(120, 20);
+            this.cbInvoiceType.Size = new System.Drawing.Size(100, 23);
             this.cbInvoiceType.TabIndex = 32;
             this.Controls.Add(this.cbInvoiceType);
             // lblSaleType
-            this.lblSaleType.Location = new System.Drawing.Point(400, 192);
+            this.lblSaleType.Location = new System.Drawing.Point(675, 35);
             this.lblSaleType.Name = "lblSaleType";
-            this.lblSaleType.Size = new System.Drawing.Size(120, 20);
+            this.lblSaleType.Size = new System.Drawing.Size(70, 20);
             this.lblSaleType.Text = "Sale Type";
             this.Controls.Add(this.lblSaleType);
             // lblPayment
-            this.lblPayment.Location = new System.Drawing.Point(530, 192);
+            this.lblPayment.Location = new System.Drawing.Point(860, 35);
             this.lblPayment.Name = "lblPayment";
-            this.lblPayment.Size = new System.Drawing.Size(120, 20);
+            this.lblPayment.Size = new System.Drawing.Size(60, 20);
             this.lblPayment.Text = "Payment";
             this.Controls.Add(this.lblPayment);
             // cbPayType
-            this.cbPayType.Location = new System.Drawing.Point(660, 192);
+            this.cbPayType.Location = new System.Drawing.Point(925, 32);
             this.cbPayType.Name = "cbPayType";
             this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
-            this.cbPayType.Size = new System.Drawing.Size(120, 20);
+            this.cbPayType.Size = new System.Drawing.Size(100, 23);
             this.cbPayType.TabIndex = 33;
             this.Controls.Add(this.cbPayType);
             // txtCashAddress
-            this.txtCashAddress.Location = new System.Drawing.Point(790, 192);
+            this.txtCashAddress.Location = new System.Drawing.Point(5, 29);
             this.txtCashAddress.Name = "txtCashAddress";
-            this.txtCashAddress.Size = new System.Drawing.Size(120, 20);
+            this.txtCashAddress.Size = new System.Drawing.Size(288, 20);
             this.txtCashAddress.TabIndex = 34;
-            this.Controls.Add(this.txtCashAddress);
+            this.pnlCashDetail.Controls.Add(this.txtCashAddress);
             // txtCashParty
-            this.txtCashParty.Location = new System.Drawing.Point(920, 192);
+            this.txtCashParty.Location = new System.Drawing.Point(5, 5);
             this.txtCashParty.Name = "txtCashParty";
-            this.txtCashParty.Size = new System.Drawing.Size(120, 20);
+            this.txtCashParty.Size = new System.Drawing.Size(288, 20);
             this.txtCashParty.TabIndex = 35;
-            this.Controls.Add(this.txtCashParty);
+            this.pnlCashDetail.Controls.Add(this.txtCashParty);
             // txtInvoiceNo
-            this.txtInvoiceNo.Location = new System.Drawing.Point(10, 218);
+            this.txtInvoiceNo.Location = new System.Drawing.Point(540, 32);
             this.txtInvoiceNo.Name = "txtInvoiceNo";
-            this.txtInvoiceNo.Size = new System.Drawing.Size(120, 20);
+            this.txtInvoiceNo.Size = new System.Drawing.Size(125, 23);
             this.txtInvoiceNo.TabIndex = 36;
             this.Controls.Add(this.txtInvoiceNo);
             // label1
-            this.label1.Location = new System.Drawing.Point(140, 218);
+            this.label1.Location = new System.Drawing.Point(5, 342);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(120, 20);
-            this.label1.Text = "Party Details";
-            this.Controls.Add(this.label1);
+            this.label1.Size = new System.Drawing.Size(70, 20);
+            this.label1.Text = "Address :";
+            this.pnlLedger.Controls.Add(this.label1);
             // label2
-            this.label2.Location = new System.Drawing.Point(270, 218);
+            this.label2.Location = new System.Drawing.Point(5, 364);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(120, 20);
-            this.label2.Text = "Party Details";
-            this.Controls.Add(this.label2);
+            this.label2.Size = new System.Drawing.Size(70, 20);
+            this.label2.Text = "Mobile :";
+            this.pnlLedger.Controls.Add(this.label2);
             // label3
-            this.label3.Location = new System.Drawing.Point(400, 218);
+            this.label3.Location = new System.Drawing.Point(5, 386);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(120, 20);
-            this.label3.Text = "Party Details";
-            this.Controls.Add(this.label3);
+            this.label3.Size = new System.Drawing.Size(70, 20);
+            this.label3.Text = "GSTIN :";
+            this.pnlLedger.Controls.Add(this.label3);
             // lblLedgTin
-            this.lblLedgTin.Location = new System.Drawing.Point(530, 218);
+            this.lblLedgTin.Location = new System.Drawing.Point(80, 386);
             this.lblLedgTin.Name = "lblLedgTin";
-            this.lblLedgTin.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgTin.Text = "Ledg Tin";
-            this.Controls.Add(this.lblLedgTin);
+            this.lblLedgTin.Size = new System.Drawing.Size(300, 20);
+            this.lblLedgTin.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgTin);
             // lblLedgMobile
-            this.lblLedgMobile.Location = new System.Drawing.Point(660, 218);
+            this.lblLedgMobile.Location = new System.Drawing.Point(80, 364);
             this.lblLedgMobile.Name = "lblLedgMobile";
-            this.lblLedgMobile.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgMobile.Text = "Ledg Mobile";
-            this.Controls.Add(this.lblLedgMobile);
+            this.lblLedgMobile.Size = new System.Drawing.Size(300, 20);
+            this.lblLedgMobile.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgMobile);
             // lblLedgAddress
-            this.lblLedgAddress.Location = new System.Drawing.Point(790, 218);
+            this.lblLedgAddress.Location = new System.Drawing.Point(80, 342);
             this.lblLedgAddress.Name = "lblLedgAddress";
-            this.lblLedgAddress.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgAddress.Text = "Ledg Address";
-            this.Controls.Add(this.lblLedgAddress);
+            this.lblLedgAddress.Size = new System.Drawing.Size(840, 20);
+            this.lblLedgAddress.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgAddress);
             // cbStoreSelection
-            this.cbStoreSelection.Location = new System.Drawing.Point(920, 218);
+            this.cbStoreSelection.Location = new System.Drawing.Point(70, 8);
             this.cbStoreSelection.Name = "cbStoreSelection";
-            this.cbStoreSelection.Size = new System.Drawing.Size(120, 20);
+            this.cbStoreSelection.Size = new System.Drawing.Size(260, 21);
             this.cbStoreSelection.TabIndex = 37;
-            this.Controls.Add(this.cbStoreSelection);
+            this.pnlStoreSelection.Controls.Add(this.cbStoreSelection);
             // lblStoreSelect
-            this.lblStoreSelect.Location = new System.Drawing.Point(10, 244);
+            this.lblStoreSelect.Location = new System.Drawing.Point(8, 11);
             this.lblStoreSelect.Name = "lblStoreSelect";
-            this.lblStoreSelect.Size = new System.Drawing.Size(120, 20);
-            this.lblStoreSelect.Text = "Store Select";
-            this.Controls.Add(this.lblStoreSelect);
+            this.lblStoreSelect.Size = new System.Drawing.Size(60, 20);
+            this.lblStoreSelect.Text = "Store";
+            this.pnlStoreSelection.Controls.Add(this.lblStoreSelect);
             // btnBillDetails
-            this.btnBillDetails.Location = new System.Drawing.Point(140, 244);
+            this.btnBillDetails.Location = new System.Drawing.Point(2, 2);
             this.btnBillDetails.Name = "btnBillDetails";
-            this.btnBillDetails.Size = new System.Drawing.Size(120, 20);
+            this.btnBillDetails.Size = new System.Drawing.Size(144, 23);
             this.btnBillDetails.Text = "Bill Details";
             this.btnBillDetails.TabIndex = 38;
-            this.Controls.Add(this.btnBillDetails);
+            this.pnlBillDetails.Controls.Add(this.btnBillDetails);
             // label4
-            this.label4.Location = new System.Drawing.Point(270, 244);
+            this.label4.Location = new System.Drawing.Point(2, 2);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(120, 20);
+            this.label4.Visible = false;
+            this.label4.Size = new System.Drawing.Size(10, 10);
             this.label4.Text = "Product";
-            this.Controls.Add(this.label4);
+            this.pnlBillDetails.Controls.Add(this.label4);
             // label6
-            this.label6.Location = new System.Drawing.Point(400, 244);
+            this.label6.Location = new System.Drawing.Point(2, 2);
             this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(120, 20);
+            this.label6.Visible = false;
+            this.label6.Size = new System.Drawing.Size(10, 10);
             this.label6.Text = "Product";
-            this.Controls.Add(this.label6);
+            this.pnlBillDetails.Controls.Add(this.label6);
             // txtProduct
-            this.txtProduct.Location = new System.Drawing.Point(530, 244);
+            this.txtProduct.Location = new System.Drawing.Point(125, 189);
             this.txtProduct.Name = "txtProduct";
-            this.txtProduct.Size = new System.Drawing.Size(120, 20);
+            this.txtProduct.Size = new System.Drawing.Size(200, 23);
             this.txtProduct.TabIndex = 39;
             this.Controls.Add(this.txtProduct);
             // txtAmount
-            this.txtAmount.Location = new System.Drawing.Point(660, 244);
+            this.txtAmount.Location = new System.Drawing.Point(923, 189);
             this.txtAmount.Name = "txtAmount";
-            this.txtAmount.Size = new System.Drawing.Size(120, 20);
+            this.txtAmount.Size = new System.Drawing.Size(75, 23);
             this.txtAmount.TabIndex = 40;
             this.Controls.Add(this.txtAmount);
             // lblTradeRate
-            this.lblTradeRate.Location = new System.Drawing.Point(790, 244);
+            this.lblTradeRate.Location = new System.Drawing.Point(923, 172);
             this.lblTradeRate.Name = "lblTradeRate";
-            this.lblTradeRate.Size = new System.Drawing.Size(120, 20);
-            this.lblTradeRate.Text = "Trade Rate";
+            this.lblTradeRate.Size = new System.Drawing.Size(75, 17);
+            this.lblTradeRate.Text = "Amount";
             this.Controls.Add(this.lblTradeRate);
             // txtExp
-            this.txtExp.Location = new System.Drawing.Point(920, 244);
+            this.txtExp.Location = new System.Drawing.Point(568, 189);
             this.txtExp.Name = "txtExp";
-            this.txtExp.Size = new System.Drawing.Size(120, 20);
+            this.txtExp.Size = new System.Drawing.Size(55, 23);
             this.txtExp.TabIndex = 41;
             this.Controls.Add(this.txtExp);
             // lblExp
-            this.lblExp.Location = new System.Drawing.Point(10, 270);
+            this.lblExp.Location = new System.Drawing.Point(568, 172);
             this.lblExp.Name = "lblExp";
-            this.lblExp.Size = new System.Drawing.Size(120, 20);
+            this.lblExp.Size = new System.Drawing.Size(55, 17);
             this.lblExp.Text = "Exp";
             this.Controls.Add(this.lblExp);
             // txtDisc
-            this.txtDisc.Location = new System.Drawing.Point(140, 270);
+            this.txtDisc.Location = new System.Drawing.Point(873, 189);
             this.txtDisc.Name = "txtDisc";
-            this.txtDisc.Size = new System.Drawing.Size(120, 20);
+            this.txtDisc.Size = new System.Drawing.Size(45, 23);
             this.txtDisc.TabIndex = 42;
             this.Controls.Add(this.txtDisc);
             // lblDisc
-            this.lblDisc.Location = new System.Drawing.Point(270, 270);
+            this.lblDisc.Location = new System.Drawing.Point(873, 172);
             this.lblDisc.Name = "lblDisc";
-            this.lblDisc.Size = new System.Drawing.Size(120, 20);
-            this.lblDisc.Text = "Disc";
+            this.lblDisc.Size = new System.Drawing.Size(45, 17);
+            this.lblDisc.Text = "Disc %";
             this.Controls.Add(this.lblDisc);
             // cbCompany
-            this.cbCompany.Location = new System.Drawing.Point(400, 270);
+            this.cbCompany.Location = new System.Drawing.Point(10, 189);
             this.cbCompany.Name = "cbCompany";
-            this.cbCompany.Size = new System.Drawing.Size(120, 20);
+            this.cbCompany.Size = new System.Drawing.Size(110, 23);
             this.cbCompany.TabIndex = 43;
             this.Controls.Add(this.cbCompany);
             // lblCompany
-            this.lblCompany.Location = new System.Drawing.Point(530, 270);
+            this.lblCompany.Location = new System.Drawing.Point(10, 172);
             this.lblCompany.Name = "lblCompany";
-            this.lblCompany.Size = new System.Drawing.Size(120, 20);
+            this.lblCompany.Size = new System.Drawing.Size(110, 17);
             this.lblCompany.Text = "Company";
             this.Controls.Add(this.lblCompany);
             // txtMRP
-            this.txtMRP.Location = new System.Drawing.Point(660, 270);
+            this.txtMRP.Location = new System.Drawing.Point(738, 189);
             this.txtMRP.Name = "txtMRP";
-            this.txtMRP.Size = new System.Drawing.Size(120, 20);
+            this.txtMRP.Size = new System.Drawing.Size(60, 23);
             this.txtMRP.TabIndex = 44;
             this.Controls.Add(this.txtMRP);
             // lblMRP
-            this.lblMRP.Location = new System.Drawing.Point(790, 270);
+            this.lblMRP.Location = new System.Drawing.Point(738, 172);
             this.lblMRP.Name = "lblMRP";
-            this.lblMRP.Size = new System.Drawing.Size(120, 20);
+            this.lblMRP.Size = new System.Drawing.Size(60, 17);
             this.lblMRP.Text = "MRP";
             this.Controls.Add(this.lblMRP);
             // txtFree
-            this.txtFree.Location = new System.Drawing.Point(920, 270);
+            this.txtFree.Location = new System.Drawing.Point(688, 189);
             this.txtFree.Name = "txtFree";
-            this.txtFree.Size = new System.Drawing.Size(120, 20);
+            this.txtFree.Size = new System.Drawing.Size(45, 23);
             this.txtFree.TabIndex = 45;
             this.Controls.Add(this.txtFree);
             // lblFree
-            this.lblFree.Location = new System.Drawing.Point(10, 296);
+            this.lblFree.Location = new System.Drawing.Point(688, 172);
             this.lblFree.Name = "lblFree";
-            this.lblFree.Size = new System.Drawing.Size(120, 20);
+            this.lblFree.Size = new System.Drawing.Size(45, 17);
             this.lblFree.Text = "Free";
             this.Controls.Add(this.lblFree);
             // txtRate
-            this.txtRate.Location = new System.Drawing.Point(140, 296);
+            this.txtRate.Location = new System.Drawing.Point(803, 189);
             this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(120, 20);
+            this.txtRate.Size = new System.Drawing.Size(65, 23);
             this.txtRate.TabIndex = 46;
             this.Controls.Add(this.txtRate);
             // lblRate
-            this.lblRate.Location = new System.Drawing.Point(270, 296);
+            this.lblRate.Location = new System.Drawing.Point(803, 172);
             this.lblRate.Name = "lblRate";
-            this.lblRate.Size = new System.Drawing.Size(120, 20);
+            this.lblRate.Size = new System.Drawing.Size(65, 17);
             this.lblRate.Text = "Rate";
             this.Controls.Add(this.lblRate);
             // txtQty
-            this.txtQty.Location = new System.Drawing.Point(400, 296);
+            this.txtQty.Location = new System.Drawing.Point(628, 189);
             this.txtQty.Name = "txtQty";
-            this.txtQty.Size = new System.Drawing.Size(120, 20);
+            this.txtQty.Size = new System.Drawing.Size(55, 23);
             this.txtQty.TabIndex = 47;
             this.Controls.Add(this.txtQty);
             // txtBatchNo
-            this.txtBatchNo.Location = new System.Drawing.Point(530, 296);
+            this.txtBatchNo.Location = new System.Drawing.Point(330, 189);
             this.txtBatchNo.Name = "txtBatchNo";
-            this.txtBatchNo.Size = new System.Drawing.Size(120, 20);
+            this.txtBatchNo.Size = new System.Drawing.Size(173, 23);
             this.txtBatchNo.TabIndex = 48;
             this.Controls.Add(this.txtBatchNo);
             // lblQty
-            this.lblQty.Location = new System.Drawing.Point(660, 296);
+            this.lblQty.Location = new System.Drawing.Point(628, 172);
             this.lblQty.Name = "lblQty";
-            this.lblQty.Size = new System.Drawing.Size(120, 20);
+            this.lblQty.Size = new System.Drawing.Size(55, 17);
             this.lblQty.Text = "Qty";
             this.Controls.Add(this.lblQty);
             // lblBatch
-            this.lblBatch.Location = new System.Drawing.Point(790, 296);
+            this.lblBatch.Location = new System.Drawing.Point(330, 172);
             this.lblBatch.Name = "lblBatch";
-            this.lblBatch.Size = new System.Drawing.Size(120, 20);
+            this.lblBatch.Size = new System.Drawing.Size(173, 17);
             this.lblBatch.Text = "Batch";
             this.Controls.Add(this.lblBatch);
             // lblProduct
-            this.lblProduct.Location = new System.Drawing.Point(920, 296);
+            this.lblProduct.Location = new System.Drawing.Point(125, 172);
             this.lblProduct.Name = "lblProduct";
-            this.lblProduct.Size = new System.Drawing.Size(120, 20);
+            this.lblProduct.Size = new System.Drawing.Size(200, 17);
             this.lblProduct.Text = "Product";
             this.Controls.Add(this.lblProduct);
             // txtProdRemark1
-            this.txtProdRemark1.Location = new System.Drawing.Point(10, 322);
+            this.txtProdRemark1.Location = new System.Drawing.Point(850, 233);
             this.txtProdRemark1.Name = "txtProdRemark1";
-            this.txtProdRemark1.Size = new System.Drawing.Size(120, 20);
+            this.txtProdRemark1.Size = new System.Drawing.Size(80, 23);
             this.txtProdRemark1.TabIndex = 49;
             this.Controls.Add(this.txtProdRemark1);
             // cbStore
-            this.cbStore.Location = new System.Drawing.Point(140, 322);
+            this.cbStore.Location = new System.Drawing.Point(10, 233);
             this.cbStore.Name = "cbStore";
-            this.cbStore.Size = new System.Drawing.Size(120, 20);
+            this.cbStore.Size = new System.Drawing.Size(100, 23);
             this.cbStore.TabIndex = 50;
             this.Controls.Add(this.cbStore);
             // txtMfg
-            this.txtMfg.Location = new System.Drawing.Point(270, 322);
+            this.txtMfg.Location = new System.Drawing.Point(508, 189);
             this.txtMfg.Name = "txtMfg";
-            this.txtMfg.Size = new System.Drawing.Size(120, 20);
+            this.txtMfg.Size = new System.Drawing.Size(55, 23);
             this.txtMfg.TabIndex = 51;
             this.Controls.Add(this.txtMfg);
             // txtProdRemark2
-            this.txtProdRemark2.Location = new System.Drawing.Point(400, 322);
+            this.txtProdRemark2.Location = new System.Drawing.Point(933, 233);
             this.txtProdRemark2.Name = "txtProdRemark2";
-            this.txtProdRemark2.Size = new System.Drawing.Size(120, 20);
+            this.txtProdRemark2.Size = new System.Drawing.Size(80, 23);
             this.txtProdRemark2.TabIndex = 52;
             this.Controls.Add(this.txtProdRemark2);
             // lblStore
-            this.lblStore.Location = new System.Drawing.Point(530, 322);
+            this.lblStore.Location = new System.Drawing.Point(10, 216);
             this.lblStore.Name = "lblStore";
-            this.lblStore.Size = new System.Drawing.Size(120, 20);
+            this.lblStore.Size = new System.Drawing.Size(100, 17);
             this.lblStore.Text = "Store";
             this.Controls.Add(this.lblStore);
             // lblMfg
-            this.lblMfg.Location = new System.Drawing.Point(660, 322);
+            this.lblMfg.Location = new System.Drawing.Point(508, 172);
             this.lblMfg.Name = "lblMfg";
-            this.lblMfg.Size = new System.Drawing.Size(120, 20);
+            this.lblMfg.Size = new System.Drawing.Size(55, 17);
             this.lblMfg.Text = "Mfg";
             this.Controls.Add(this.lblMfg);
             // lblProdTax
-            this.lblProdTax.Location = new System.Drawing.Point(790, 322);
+            this.lblProdTax.Location = new System.Drawing.Point(115, 216);
             this.lblProdTax.Name = "lblProdTax";
-            this.lblProdTax.Size = new System.Drawing.Size(120, 20);
-            this.lblProdTax.Text = "Prod Tax";
+            this.lblProdTax.Size = new System.Drawing.Size(320, 17);
+            this.lblProdTax.Text = "Tax / % / Tax On / MRP Type";
             this.Controls.Add(this.lblProdTax);
             // cbMfgBy
-            this.cbMfgBy.Location = new System.Drawing.Point(920, 322);
+            this.cbMfgBy.Location = new System.Drawing.Point(1018, 233);
             this.cbMfgBy.Name = "cbMfgBy";
-            this.cbMfgBy.Size = new System.Drawing.Size(120, 20);
+            this.cbMfgBy.Visible = false;
+            this.cbMfgBy.Size = new System.Drawing.Size(70, 23);
             this.cbMfgBy.TabIndex = 53;
             this.Controls.Add(this.cbMfgBy);
             // lblProdExcise
-            this.lblProdExcise.Location = new System.Drawing.Point(10, 348);
+            this.lblProdExcise.Location = new System.Drawing.Point(440, 216);
             this.lblProdExcise.Name = "lblProdExcise";
-            this.lblProdExcise.Size = new System.Drawing.Size(120, 20);
-            this.lblProdExcise.Text = "Prod Excise";
+            this.lblProdExcise.Size = new System.Drawing.Size(310, 17);
+            this.lblProdExcise.Text = "Excise / % / On / MRP Type";
             this.Controls.Add(this.lblProdExcise);
             // lblMfgBy
-            this.lblMfgBy.Location = new System.Drawing.Point(140, 348);
+            this.lblMfgBy.Location = new System.Drawing.Point(1018, 216);
             this.lblMfgBy.Name = "lblMfgBy";
-            this.lblMfgBy.Size = new System.Drawing.Size(120, 20);
+            this.lblMfgBy.Visible = false;
+            this.lblMfgBy.Size = new System.Drawing.Size(70, 17);
             this.lblMfgBy.Text = "Mfg By";
             this.Controls.Add(this.lblMfgBy);
             // txtProductExcise
-            this.txtProductExcise.Location = new System.Drawing.Point(270, 348);
+            this.txtProductExcise.Location = new System.Drawing.Point(553, 233);
             this.txtProductExcise.Name = "txtProductExcise";
-            this.txtProductExcise.Size = new System.Drawing.Size(120, 20);
+            this.txtProductExcise.Size = new System.Drawing.Size(40, 23);
             this.txtProductExcise.TabIndex = 54;
             this.Controls.Add(this.txtProductExcise);
             // cbExciseMRPType
-            this.cbExciseMRPType.Location = new System.Drawing.Point(400, 348);
+            this.cbExciseMRPType.Location = new System.Drawing.Point(669, 233);
             this.cbExciseMRPType.Name = "cbExciseMRPType";
             this.cbExciseMRPType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
-            this.cbExciseMRPType.Size = new System.Drawing.Size(120, 20);
+            this.cbExciseMRPType.Size = new System.Drawing.Size(80, 23);
             this.cbExciseMRPType.TabIndex = 55;
             this.Controls.Add(this.cbExciseMRPType);
             // txtProductTax
-            this.txtProductTax.Location = new System.Drawing.Point(530, 348);
+            this.txtProductTax.Location = new System.Drawing.Point(238, 233);
             this.txtProductTax.Name = "txtProductTax";
-            this.txtProductTax.Size = new System.Drawing.Size(120, 20);
+            this.txtProductTax.Size = new System.Drawing.Size(40, 23);
             this.txtProductTax.TabIndex = 56;
             this.Controls.Add(this.txtProductTax);
             // cbExciseOn
-            this.cbExciseOn.Location = new System.Drawing.Point(660, 348);
+            this.cbExciseOn.Location = new System.Drawing.Point(596, 233);
             this.cbExciseOn.Name = "cbExciseOn";
             this.cbExciseOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.cbExciseOn.Size = new System.Drawing.Size(120, 20);
+            this.cbExciseOn.Size = new System.Drawing.Size(70, 23);
             this.cbExciseOn.TabIndex = 57;
             this.Controls.Add(this.cbExciseOn);
             // lblProdRemark
-            this.lblProdRemark.Location = new System.Drawing.Point(790, 348);
+            this.lblProdRemark.Location = new System.Drawing.Point(850, 216);
             this.lblProdRemark.Name = "lblProdRemark";
-            this.lblProdRemark.Size = new System.Drawing.Size(120, 20);
-            this.lblProdRemark.Text = "Prod Remark";
+            this.lblProdRemark.Size = new System.Drawing.Size(163, 17);
+            this.lblProdRemark.Text = "Remarks";
             this.Controls.Add(this.lblProdRemark);
             // cbTaxOn
-            this.cbTaxOn.Location = new System.Drawing.Point(920, 348);
+            this.cbTaxOn.Location = new System.Drawing.Point(281, 233);
             this.cbTaxOn.Name = "cbTaxOn";
             this.cbTaxOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.cbTaxOn.Size = new System.Drawing.Size(120, 20);
+            this.cbTaxOn.Size = new System.Drawing.Size(70, 23);
             this.cbTaxOn.TabIndex = 58;
             this.Controls.Add(this.cbTaxOn);
             // cbProductTax
-            this.cbProductTax.Location = new System.Drawing.Point(10, 374);
+            this.cbProductTax.Location = new System.Drawing.Point(115, 233);
             this.cbProductTax.Name = "cbProductTax";
-            this.cbProductTax.Size = new System.Drawing.Size(120, 20);
+            this.cbProductTax.Size = new System.Drawing.Size(120, 23);
             this.cbProductTax.TabIndex = 59;
             this.Controls.Add(this.cbProductTax);
             // cbTaxMrpType
-            this.cbTaxMrpType.Location = new System.Drawing.Point(140, 374);
+            this.cbTaxMrpType.Location = new System.Drawing.Point(354, 233);
             this.cbTaxMrpType.Name = "cbTaxMrpType";
             this.cbTaxMrpType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
-            this.cbTaxMrpType.Size = new System.Drawing.Size(120, 20);
+            this.cbTaxMrpType.Size = new System.Drawing.Size(80, 23);
             this.cbTaxMrpType.TabIndex = 60;
             this.Controls.Add(this.cbTaxMrpType);
             // cbProductExcise
-            this.cbProductExcise.Location = new System.Drawing.Point(270, 374);
+            this.cbProductExcise.Location = new System.Drawing.Point(440, 233);
             this.cbProductExcise.Name = "cbProductExcise";
-            this.cbProductExcise.Size = new System.Drawing.Size(120, 20);
+            this.cbProductExcise.Size = new System.Drawing.Size(110, 23);
             this.cbProductExcise.TabIndex = 61;
             this.Controls.Add(this.cbProductExcise);
             // lblPackSize
-            this.lblPackSize.Location = new System.Drawing.Point(400, 374);
+            this.lblPackSize.Location = new System.Drawing.Point(1018, 236);
             this.lblPackSize.Name = "lblPackSize";
-            this.lblPackSize.Size = new System.Drawing.Size(120, 20);
+            this.lblPackSize.Size = new System.Drawing.Size(70, 20);
             this.lblPackSize.Text = "Pack Size";
             this.Controls.Add(this.lblPackSize);
             // lblUnit
-            this.lblUnit.Location = new System.Drawing.Point(530, 374);
+            this.lblUnit.Location = new System.Drawing.Point(1003, 172);
             this.lblUnit.Name = "lblUnit";
-            this.lblUnit.Size = new System.Drawing.Size(120, 20);
+            this.lblUnit.Size = new System.Drawing.Size(40, 17);
             this.lblUnit.Text = "Unit";
             this.Controls.Add(this.lblUnit);
             // txtUnit
-            this.txtUnit.Location = new System.Drawing.Point(660, 374);
+            this.txtUnit.Location = new System.Drawing.Point(1003, 189);
             this.txtUnit.Name = "txtUnit";
-            this.txtUnit.Size = new System.Drawing.Size(120, 20);
+            this.txtUnit.Size = new System.Drawing.Size(40, 23);
             this.txtUnit.TabIndex = 62;
             this.Controls.Add(this.txtUnit);
             // cbSaleRetProdType
-            this.cbSaleRetProdType.Location = new System.Drawing.Point(790, 374);
+            this.cbSaleRetProdType.Location = new System.Drawing.Point(755, 233);
             this.cbSaleRetProdType.Name = "cbSaleRetProdType";
             this.cbSaleRetProdType.Items.AddRange(new object[] { "1.Saleable" });
-            this.cbSaleRetProdType.Size = new System.Drawing.Size(120, 20);
+            this.cbSaleRetProdType.Size = new System.Drawing.Size(90, 23);
             this.cbSaleRetProdType.TabIndex = 63;
             this.Controls.Add(this.cbSaleRetProdType);
             // label5
@@ -1230,138 +1235,154 @@ namespace DRATAVIO
             this.btnSave.TabIndex = 64;
             this.pnlDuesAdjustment.Controls.Add(this.btnSave);
             // label7
-            this.label7.Location = new System.Drawing.Point(140, 400);
+            this.label7.Location = new System.Drawing.Point(755, 216);
             this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(120, 20);
-            this.label7.Text = "Ref1";
+            this.label7.Size = new System.Drawing.Size(90, 17);
+            this.label7.Text = "Return Type";
             this.Controls.Add(this.label7);
             // cbMR
-            this.cbMR.Location = new System.Drawing.Point(270, 400);
+            this.cbMR.Location = new System.Drawing.Point(680, 60);
             this.cbMR.Name = "cbMR";
-            this.cbMR.Size = new System.Drawing.Size(120, 20);
+            this.cbMR.Size = new System.Drawing.Size(200, 23);
             this.cbMR.TabIndex = 65;
             this.Controls.Add(this.cbMR);
             // lblMR
-            this.lblMR.Location = new System.Drawing.Point(400, 400);
+            this.lblMR.Location = new System.Drawing.Point(640, 63);
             this.lblMR.Name = "lblMR";
-            this.lblMR.Size = new System.Drawing.Size(120, 20);
+            this.lblMR.Size = new System.Drawing.Size(40, 20);
             this.lblMR.Text = "MR";
             this.Controls.Add(this.lblMR);
             // btnClosePnlPrint
-            this.btnClosePnlPrint.Location = new System.Drawing.Point(530, 400);
+            this.btnClosePnlPrint.Location = new System.Drawing.Point(240, 68);
             this.btnClosePnlPrint.Name = "btnClosePnlPrint";
-            this.btnClosePnlPrint.Size = new System.Drawing.Size(120, 20);
-            this.btnClosePnlPrint.Text = "Close Pnl Print";
+            this.btnClosePnlPrint.Size = new System.Drawing.Size(90, 24);
+            this.btnClosePnlPrint.Text = "Close";
             this.btnClosePnlPrint.TabIndex = 66;
-            this.Controls.Add(this.btnClosePnlPrint);
+            this.panelPrint.Controls.Add(this.btnClosePnlPrint);
             // label13
-            this.label13.Location = new System.Drawing.Point(660, 400);
+            this.label13.Location = new System.Drawing.Point(8, 8);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(120, 20);
-            this.label13.Text = "Print Format";
-            this.Controls.Add(this.label13);
+            this.label13.Size = new System.Drawing.Size(320, 20);
+            this.label13.Text = "Print";
+            this.panelPrint.Controls.Add(this.label13);
             // cbPrintFormat
-            this.cbPrintFormat.Location = new System.Drawing.Point(790, 400);
+            this.cbPrintFormat.Location = new System.Drawing.Point(100, 35);
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.Items.AddRange(new object[] { "Format 1", "Format 2" });
-            this.cbPrintFormat.Size = new System.Drawing.Size(120, 20);
+            this.cbPrintFormat.Size = new System.Drawing.Size(230, 21);
             this.cbPrintFormat.TabIndex = 67;
-            this.Controls.Add(this.cbPrintFormat);
+            this.panelPrint.Controls.Add(this.cbPrintFormat);
             // label11
-            this.label11.Location = new System.Drawing.Point(920, 400);
+            this.label11.Location = new System.Drawing.Point(8, 38);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(120, 20);
-            this.label11.Text = "print Dialog1";
-            this.Controls.Add(this.label11);
+            this.label11.Size = new System.Drawing.Size(90, 20);
+            this.label11.Text = "Print Format";
+            this.panelPrint.Controls.Add(this.label11);
             // dgv1
-            this.dgv1.Location = new System.Drawing.Point(10, 456);
+            this.dgv1.Location = new System.Drawing.Point(10, 262);
             this.dgv1.Name = "dgv1";
-            this.dgv1.Size = new System.Drawing.Size(1000, 150);
+            this.dgv1.Size = new System.Drawing.Size(1075, 190);
             this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.Excise, this.ExciseA, this.Tax, this.TaxA, this.ProdCode, this.Remark1, this.Remark2, this.DcWoTaxAmt, this.WoExcAmt, this.SaleRetType, this.Store, this.PurRate, this.PurCost, this.MfgBy });
             this.dgv1.TabIndex = 68;
             this.Controls.Add(this.dgv1);
             // pnlParty
-            this.pnlParty.Location = new System.Drawing.Point(10, 616);
+            this.pnlParty.Location = new System.Drawing.Point(0, 0);
             this.pnlParty.Name = "pnlParty";
-            this.pnlParty.Size = new System.Drawing.Size(300, 40);
+            this.pnlParty.Visible = false;
+            this.pnlParty.Size = new System.Drawing.Size(10, 10);
             this.Controls.Add(this.pnlParty);
             // pnlMain
-            this.pnlMain.Location = new System.Drawing.Point(10, 666);
+            this.pnlMain.Location = new System.Drawing.Point(0, 0);
             this.pnlMain.Name = "pnlMain";
-            this.pnlMain.Size = new System.Drawing.Size(300, 40);
+            this.pnlMain.Visible = false;
+            this.pnlMain.Size = new System.Drawing.Size(10, 10);
             this.Controls.Add(this.pnlMain);
             // dgvExciseDetails
-            this.dgvExciseDetails.Location = new System.Drawing.Point(10, 716);
+            this.dgvExciseDetails.Location = new System.Drawing.Point(420, 458);
             this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.Size = new System.Drawing.Size(1000, 150);
+            this.dgvExciseDetails.Visible = false;
+            this.dgvExciseDetails.Size = new System.Drawing.Size(300, 130);
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.dgvExciseDetails.TabIndex = 69;
             this.Controls.Add(this.dgvExciseDetails);
             // dgvTaxDetails
-            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 876);
+            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 458);
             this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.Size = new System.Drawing.Size(1000, 150);
+            this.dgvTaxDetails.Size = new System.Drawing.Size(400, 130);
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
             this.dgvTaxDetails.TabIndex = 70;
             this.Controls.Add(this.dgvTaxDetails);
             // pnlCashDetail
-            this.pnlCashDetail.Location = new System.Drawing.Point(10, 1036);
+            this.pnlCashDetail.Location = new System.Drawing.Point(420, 595);
             this.pnlCashDetail.Name = "pnlCashDetail";
-            this.pnlCashDetail.Size = new System.Drawing.Size(300, 40);
+            this.pnlCashDetail.Visible = false;
+            this.pnlCashDetail.Size = new System.Drawing.Size(300, 56);
             this.Controls.Add(this.pnlCashDetail);
             // dgvList
-            this.dgvList.Location = new System.Drawing.Point(10, 1086);
+            this.dgvList.Location = new System.Drawing.Point(5, 18);
             this.dgvList.Name = "dgvList";
-            this.dgvList.Size = new System.Drawing.Size(1000, 150);
+            this.dgvList.ReadOnly = true;
+            this.dgvList.Visible = false;
+            this.dgvList.Size = new System.Drawing.Size(1085, 551);
             this.dgvList.TabIndex = 71;
             this.Controls.Add(this.dgvList);
             // pnlLedger
-            this.pnlLedger.Location = new System.Drawing.Point(10, 1246);
+            this.pnlLedger.Location = new System.Drawing.Point(95, 84);
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Size = new System.Drawing.Size(300, 40);
+            this.pnlLedger.Visible = false;
+            this.pnlLedger.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlLedger.Size = new System.Drawing.Size(934, 437);
             this.Controls.Add(this.pnlLedger);
             // dgvPartyDetails
-            this.dgvPartyDetails.Location = new System.Drawing.Point(10, 1296);
+            this.dgvPartyDetails.Location = new System.Drawing.Point(0, 0);
             this.dgvPartyDetails.Name = "dgvPartyDetails";
-            this.dgvPartyDetails.Size = new System.Drawing.Size(1000, 150);
+            this.dgvPartyDetails.ReadOnly = true;
+            this.dgvPartyDetails.Size = new System.Drawing.Size(929, 336);
             this.dgvPartyDetails.TabIndex = 72;
-            this.Controls.Add(this.dgvPartyDetails);
+            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             // pnlStoreSelection
-            this.pnlStoreSelection.Location = new System.Drawing.Point(10, 1456);
+            this.pnlStoreSelection.Location = new System.Drawing.Point(380, 200);
             this.pnlStoreSelection.Name = "pnlStoreSelection";
-            this.pnlStoreSelection.Size = new System.Drawing.Size(300, 40);
+            this.pnlStoreSelection.Visible = false;
+            this.pnlStoreSelection.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlStoreSelection.Size = new System.Drawing.Size(340, 40);
             this.Controls.Add(this.pnlStoreSelection);
             // pnlBillDetails
-            this.pnlBillDetails.Location = new System.Drawing.Point(10, 1506);
+            this.pnlBillDetails.Location = new System.Drawing.Point(935, 2);
             this.pnlBillDetails.Name = "pnlBillDetails";
-            this.pnlBillDetails.Size = new System.Drawing.Size(300, 40);
+            this.pnlBillDetails.Size = new System.Drawing.Size(150, 28);
             this.Controls.Add(this.pnlBillDetails);
             // dgvProductDetails
-            this.dgvProductDetails.Location = new System.Drawing.Point(10, 1556);
+            this.dgvProductDetails.Location = new System.Drawing.Point(125, 213);
             this.dgvProductDetails.Name = "dgvProductDetails";
-            this.dgvProductDetails.Size = new System.Drawing.Size(1000, 150);
+            this.dgvProductDetails.ReadOnly = true;
+            this.dgvProductDetails.Visible = false;
+            this.dgvProductDetails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.dgvProductDetails.Size = new System.Drawing.Size(837, 240);
             this.dgvProductDetails.TabIndex = 73;
             this.Controls.Add(this.dgvProductDetails);
             // pnlDuesAdjustment
-            this.pnlDuesAdjustment.Location = new System.Drawing.Point(60, 120);
+            this.pnlDuesAdjustment.Location = new System.Drawing.Point(90, 110);
             this.pnlDuesAdjustment.Name = "pnlDuesAdjustment";
             this.pnlDuesAdjustment.Size = new System.Drawing.Size(910, 342);
             this.pnlDuesAdjustment.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlDuesAdjustment.Visible = false;
             this.Controls.Add(this.pnlDuesAdjustment);
-            this.pnlDuesAdjustment.BringToFront();
             // dgvDuesList
             this.dgvDuesList.Location = new System.Drawing.Point(8, 164);
             this.dgvDuesList.Name = "dgvDuesList";
+            this.dgvDuesList.ReadOnly = true;
             this.dgvDuesList.Size = new System.Drawing.Size(892, 140);
             this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.BillNo, this.BillRecDate, this.DueDate, this.BillAmt, this.Bal, this.AmtType, this.InwardNo });
             this.dgvDuesList.TabIndex = 74;
             this.pnlDuesAdjustment.Controls.Add(this.dgvDuesList);
             // panelPrint
-            this.panelPrint.Location = new System.Drawing.Point(10, 1926);
+            this.panelPrint.Location = new System.Drawing.Point(380, 200);
             this.panelPrint.Name = "panelPrint";
-            this.panelPrint.Size = new System.Drawing.Size(300, 40);
+            this.panelPrint.Visible = false;
+            this.panelPrint.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelPrint.Size = new System.Drawing.Size(340, 100);
             this.Controls.Add(this.panelPrint);
             // ExcName
             this.ExcName.HeaderText = "Exc Name";
@@ -1394,36 +1415,36 @@ namespace DRATAVIO
             this.BillAmt.HeaderText = "Bill Amt";
             this.BillAmt.Name = "BillAmt";
             // Bal
-            this.Bal.HeaderText = "Bal";
+            this.Bal.HeaderText = "Balance";
             this.Bal.Name = "Bal";
             // AmtType
-            this.AmtType.HeaderText = "Amt Type";
+            this.AmtType.HeaderText = "Type";
             this.AmtType.Name = "AmtType";
             // InwardNo
             this.InwardNo.HeaderText = "Inward No";
             this.InwardNo.Name = "InwardNo";
             // Ref1
-            this.Ref1.HeaderText = "Ref1";
+            this.Ref1.HeaderText = "Ref";
             this.Ref1.Name = "Ref1";
             this.Ref1.Items.AddRange(new object[] { "New Ref", "Adj Ref" });
             // Particulars1
-            this.Particulars1.HeaderText = "Particulars1";
+            this.Particulars1.HeaderText = "Particulars";
             this.Particulars1.Name = "Particulars1";
             // DueDate1
-            this.DueDate1.HeaderText = "Due Date1";
+            this.DueDate1.HeaderText = "Due Date";
             this.DueDate1.Name = "DueDate1";
             // Amountt
-            this.Amountt.HeaderText = "Amountt";
+            this.Amountt.HeaderText = "Amount";
             this.Amountt.Name = "Amountt";
             // Type1
-            this.Type1.HeaderText = "Type1";
+            this.Type1.HeaderText = "Type";
             this.Type1.Name = "Type1";
             this.Type1.Items.AddRange(new object[] { "Dr", "Cr" });
             // dataGridViewTextBoxColumn1
-            this.dataGridViewTextBoxColumn1.HeaderText = "data Grid View Text Box Column1";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Bill Amount";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             // Balance1
-            this.Balance1.HeaderText = "Balance1";
+            this.Balance1.HeaderText = "Balance";
             this.Balance1.Name = "Balance1";
             // Sr
             this.Sr.HeaderText = "Sr";
@@ -1447,40 +1468,40 @@ namespace DRATAVIO
             this.Quantity.HeaderText = "Quantity";
             this.Quantity.Name = "Quantity";
             // Fre
-            this.Fre.HeaderText = "Fre";
+            this.Fre.HeaderText = "Free";
             this.Fre.Name = "Fre";
             // Dis
-            this.Dis.HeaderText = "Dis";
+            this.Dis.HeaderText = "Disc %";
             this.Dis.Name = "Dis";
             // mr
-            this.mr.HeaderText = "mr";
+            this.mr.HeaderText = "MRP";
             this.mr.Name = "mr";
             // Rates
-            this.Rates.HeaderText = "Rates";
+            this.Rates.HeaderText = "Rate";
             this.Rates.Name = "Rates";
             // Amt
-            this.Amt.HeaderText = "Amt";
+            this.Amt.HeaderText = "Amount";
             this.Amt.Name = "Amt";
             // Excise
             this.Excise.HeaderText = "Excise";
             this.Excise.Name = "Excise";
             // ExciseA
-            this.ExciseA.HeaderText = "Excise A";
+            this.ExciseA.HeaderText = "Excise Amt";
             this.ExciseA.Name = "ExciseA";
             // Tax
             this.Tax.HeaderText = "Tax";
             this.Tax.Name = "Tax";
             // TaxA
-            this.TaxA.HeaderText = "Tax A";
+            this.TaxA.HeaderText = "Tax Amt";
             this.TaxA.Name = "TaxA";
             // ProdCode
             this.ProdCode.HeaderText = "Prod Code";
             this.ProdCode.Name = "ProdCode";
             // Remark1
-            this.Remark1.HeaderText = "Remark1";
+            this.Remark1.HeaderText = "Remark 1";
             this.Remark1.Name = "Remark1";
             // Remark2
-            this.Remark2.HeaderText = "Remark2";
+            this.Remark2.HeaderText = "Remark 2";
             this.Remark2.Name = "Remark2";
             // DcWoTaxAmt
             this.DcWoTaxAmt.HeaderText = "Wo Tax Amt";
@@ -1538,10 +1559,18 @@ namespace DRATAVIO
             this.dgvDuesList.KeyPress += this.dgvDuesList_KeyPress;
             this.btnSave.Click += this.btnSave_Click;
             // frmSaleReturnManual
-            this.ClientSize = new System.Drawing.Size(1024, 1996);
+            this.pnlBillDetails.BringToFront();
+            this.pnlLedger.BringToFront();
+            this.pnlStoreSelection.BringToFront();
+            this.panelPrint.BringToFront();
+            this.dgvList.BringToFront();
+            this.pnlDuesAdjustment.BringToFront();
+            this.dgvProductDetails.BringToFront();
+            this.ClientSize = new System.Drawing.Size(1095, 660);
+            this.AutoScroll = true;
             this.KeyPreview = true;
             this.Name = "frmSaleReturnManual";
-            this.Text = "frmSaleReturnManual";
+            this.Text = "Sale Return (Manual)";
             ((System.ComponentModel.ISupportInitialize)(this.dgv1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvExciseDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTaxDetails)).EndInit();
