@@ -89,115 +89,150 @@ namespace DRATAVIO
             this.txtTax = new System.Windows.Forms.TextBox();
             this.txtTaxPer = new System.Windows.Forms.TextBox();
             this.txtTotalAmount = new System.Windows.Forms.TextBox();
+            this.lblInvoiceNo = new System.Windows.Forms.Label();
+            this.lblInvoiceDate = new System.Windows.Forms.Label();
+            this.lblPayType = new System.Windows.Forms.Label();
+            this.lblInTime = new System.Windows.Forms.Label();
+            this.lblOutTime = new System.Windows.Forms.Label();
+            this.lblStoreSelection = new System.Windows.Forms.Label();
+            this.lblCashParty = new System.Windows.Forms.Label();
+            this.lblMobile = new System.Windows.Forms.Label();
+            this.lblCashAddress = new System.Windows.Forms.Label();
+            this.lblRegTinNo = new System.Windows.Forms.Label();
+            this.lblTables = new System.Windows.Forms.Label();
+            this.lblTable = new System.Windows.Forms.Label();
+            this.lblTableNos = new System.Windows.Forms.Label();
+            this.lblCompany = new System.Windows.Forms.Label();
+            this.lblCategory = new System.Windows.Forms.Label();
+            this.lblProduct = new System.Windows.Forms.Label();
+            this.lblPack = new System.Windows.Forms.Label();
+            this.lblBatchNo = new System.Windows.Forms.Label();
+            this.lblMfg = new System.Windows.Forms.Label();
+            this.lblExp = new System.Windows.Forms.Label();
+            this.lblAvlQty = new System.Windows.Forms.Label();
+            this.lblRemark = new System.Windows.Forms.Label();
+            this.lblQty = new System.Windows.Forms.Label();
+            this.lblMRP = new System.Windows.Forms.Label();
+            this.lblRate = new System.Windows.Forms.Label();
+            this.lblRate2 = new System.Windows.Forms.Label();
+            this.lblDiscInRs = new System.Windows.Forms.Label();
+            this.lblProductTax = new System.Windows.Forms.Label();
+            this.lblProductTaxPer = new System.Windows.Forms.Label();
+            this.lblTaxOn = new System.Windows.Forms.Label();
+            this.lblTaxMrpType = new System.Windows.Forms.Label();
+            this.lblProductExcise = new System.Windows.Forms.Label();
+            this.lblProductExcisePer = new System.Windows.Forms.Label();
+            this.lblExciseOn = new System.Windows.Forms.Label();
+            this.lblExciseMRPType = new System.Windows.Forms.Label();
+            this.lblProdRemark1 = new System.Windows.Forms.Label();
+            this.lblProdRemark2 = new System.Windows.Forms.Label();
+            this.lblProdRemark3 = new System.Windows.Forms.Label();
+            this.lblStore = new System.Windows.Forms.Label();
+            this.lblTotalAmount = new System.Windows.Forms.Label();
+            this.lblDiscountPer = new System.Windows.Forms.Label();
+            this.lblDiscountBill = new System.Windows.Forms.Label();
+            this.lblCashDiscPer = new System.Windows.Forms.Label();
+            this.lblCashDiscAmt = new System.Windows.Forms.Label();
+            this.lblOtherDiscPer = new System.Windows.Forms.Label();
+            this.lblOtherDiscAmt = new System.Windows.Forms.Label();
+            this.lblTax = new System.Windows.Forms.Label();
+            this.lblFreight = new System.Windows.Forms.Label();
+            this.lblCess = new System.Windows.Forms.Label();
+            this.lblRound = new System.Windows.Forms.Label();
+            this.lblGrand = new System.Windows.Forms.Label();
+            this.lblOldTotal = new System.Windows.Forms.Label();
+            this.lblCashRecd = new System.Windows.Forms.Label();
+            this.lblCashReturn = new System.Windows.Forms.Label();
+            this.lblPrintFormat = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // btnClosePnlPrint
             this.btnClosePnlPrint.Name = "btnClosePnlPrint";
             this.btnClosePnlPrint.Text = "Close Pnl Print";
-            this.btnClosePnlPrint.Location = new System.Drawing.Point(10, 10);
-            this.btnClosePnlPrint.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.btnClosePnlPrint);
+            this.btnClosePnlPrint.Location = new System.Drawing.Point(185, 60);
+            this.btnClosePnlPrint.Size = new System.Drawing.Size(130, 26);
             // cbCashParty
             this.cbCashParty.Name = "cbCashParty";
-            this.cbCashParty.Location = new System.Drawing.Point(10, 38);
-            this.cbCashParty.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbCashParty);
+            this.cbCashParty.Location = new System.Drawing.Point(80, 38);
+            this.cbCashParty.Size = new System.Drawing.Size(180, 22);
             // cbCategory
             this.cbCategory.Name = "cbCategory";
-            this.cbCategory.Location = new System.Drawing.Point(10, 66);
-            this.cbCategory.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbCategory);
+            this.cbCategory.Location = new System.Drawing.Point(0, 18);
+            this.cbCategory.Size = new System.Drawing.Size(110, 22);
             // cbCompany
             this.cbCompany.Name = "cbCompany";
-            this.cbCompany.Location = new System.Drawing.Point(10, 94);
-            this.cbCompany.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbCompany);
+            this.cbCompany.Location = new System.Drawing.Point(10, 114);
+            this.cbCompany.Size = new System.Drawing.Size(110, 22);
             // cbExcise
             this.cbExcise.Name = "cbExcise";
-            this.cbExcise.Location = new System.Drawing.Point(10, 122);
-            this.cbExcise.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbExcise);
+            this.cbExcise.Location = new System.Drawing.Point(730, 416);
+            this.cbExcise.Size = new System.Drawing.Size(120, 22);
             // cbExciseMRPType
             this.cbExciseMRPType.Name = "cbExciseMRPType";
             this.cbExciseMRPType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
-            this.cbExciseMRPType.Location = new System.Drawing.Point(10, 150);
-            this.cbExciseMRPType.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbExciseMRPType);
+            this.cbExciseMRPType.Location = new System.Drawing.Point(657, 158);
+            this.cbExciseMRPType.Size = new System.Drawing.Size(85, 22);
             // cbExciseOn
             this.cbExciseOn.Name = "cbExciseOn";
             this.cbExciseOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.cbExciseOn.Location = new System.Drawing.Point(10, 178);
-            this.cbExciseOn.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbExciseOn);
+            this.cbExciseOn.Location = new System.Drawing.Point(578, 158);
+            this.cbExciseOn.Size = new System.Drawing.Size(75, 22);
             // cbFreight
             this.cbFreight.Name = "cbFreight";
-            this.cbFreight.Location = new System.Drawing.Point(10, 206);
-            this.cbFreight.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbFreight);
+            this.cbFreight.Location = new System.Drawing.Point(730, 468);
+            this.cbFreight.Size = new System.Drawing.Size(169, 22);
             // cbPayType
             this.cbPayType.Name = "cbPayType";
             this.cbPayType.Items.AddRange(new object[] { "Cash", "Card", "Paytm", "Item 4" });
-            this.cbPayType.Location = new System.Drawing.Point(10, 234);
-            this.cbPayType.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbPayType);
+            this.cbPayType.Location = new System.Drawing.Point(440, 10);
+            this.cbPayType.Size = new System.Drawing.Size(80, 22);
             // cbPrintFormat
             this.cbPrintFormat.Name = "cbPrintFormat";
             this.cbPrintFormat.Items.AddRange(new object[] { "Item 1" });
-            this.cbPrintFormat.Location = new System.Drawing.Point(10, 262);
-            this.cbPrintFormat.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbPrintFormat);
+            this.cbPrintFormat.Location = new System.Drawing.Point(105, 12);
+            this.cbPrintFormat.Size = new System.Drawing.Size(210, 22);
             // cbProductExcise
             this.cbProductExcise.Name = "cbProductExcise";
-            this.cbProductExcise.Location = new System.Drawing.Point(10, 290);
-            this.cbProductExcise.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbProductExcise);
+            this.cbProductExcise.Location = new System.Drawing.Point(410, 158);
+            this.cbProductExcise.Size = new System.Drawing.Size(110, 22);
             // cbProductTax
             this.cbProductTax.Name = "cbProductTax";
-            this.cbProductTax.Location = new System.Drawing.Point(10, 318);
-            this.cbProductTax.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbProductTax);
+            this.cbProductTax.Location = new System.Drawing.Point(74, 158);
+            this.cbProductTax.Size = new System.Drawing.Size(110, 22);
             // cbRemark
             this.cbRemark.Name = "cbRemark";
             this.cbRemark.Items.AddRange(new object[] { "Item 1", "Item 2", "Item 3", "Item 4" });
-            this.cbRemark.Location = new System.Drawing.Point(10, 346);
-            this.cbRemark.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbRemark);
+            this.cbRemark.Location = new System.Drawing.Point(856, 114);
+            this.cbRemark.Size = new System.Drawing.Size(80, 22);
             // cbStore
             this.cbStore.Name = "cbStore";
-            this.cbStore.Location = new System.Drawing.Point(10, 374);
-            this.cbStore.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbStore);
+            this.cbStore.Location = new System.Drawing.Point(1068, 158);
+            this.cbStore.Size = new System.Drawing.Size(122, 22);
             // cbStoreSelection
             this.cbStoreSelection.Name = "cbStoreSelection";
-            this.cbStoreSelection.Location = new System.Drawing.Point(10, 402);
-            this.cbStoreSelection.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbStoreSelection);
+            this.cbStoreSelection.Location = new System.Drawing.Point(906, 10);
+            this.cbStoreSelection.Size = new System.Drawing.Size(130, 22);
             // cbTable
             this.cbTable.Name = "cbTable";
-            this.cbTable.Location = new System.Drawing.Point(10, 430);
-            this.cbTable.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbTable);
+            this.cbTable.Location = new System.Drawing.Point(340, 66);
+            this.cbTable.Size = new System.Drawing.Size(120, 22);
             // cbTax
             this.cbTax.Name = "cbTax";
-            this.cbTax.Location = new System.Drawing.Point(10, 458);
-            this.cbTax.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbTax);
+            this.cbTax.Location = new System.Drawing.Point(730, 442);
+            this.cbTax.Size = new System.Drawing.Size(120, 22);
             // cbTaxMrpType
             this.cbTaxMrpType.Name = "cbTaxMrpType";
             this.cbTaxMrpType.Items.AddRange(new object[] { "Inclusive", "Exclusive" });
-            this.cbTaxMrpType.Location = new System.Drawing.Point(10, 486);
-            this.cbTaxMrpType.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbTaxMrpType);
+            this.cbTaxMrpType.Location = new System.Drawing.Point(321, 158);
+            this.cbTaxMrpType.Size = new System.Drawing.Size(85, 22);
             // cbTaxOn
             this.cbTaxOn.Name = "cbTaxOn";
             this.cbTaxOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.cbTaxOn.Location = new System.Drawing.Point(10, 514);
-            this.cbTaxOn.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.cbTaxOn);
+            this.cbTaxOn.Location = new System.Drawing.Point(242, 158);
+            this.cbTaxOn.Size = new System.Drawing.Size(75, 22);
             // chlTable
             this.chlTable.Name = "chlTable";
-            this.chlTable.Location = new System.Drawing.Point(10, 542);
-            this.chlTable.Size = new System.Drawing.Size(200, 60);
-            this.Controls.Add(this.chlTable);
+            this.chlTable.Location = new System.Drawing.Point(80, 66);
+            this.chlTable.Size = new System.Drawing.Size(200, 25);
             // dgv1
             this.dgv1.Name = "dgv1";
             this.dgv1.AllowUserToAddRows = true;
@@ -244,9 +279,8 @@ namespace DRATAVIO
             this.dgv1.Columns.Add("DcDisc3", "Disc 3");
             this.dgv1.Columns.Add("DcIncentive", "Incentive");
             this.dgv1.Columns.Add("DcRemark3", "Remark 3");
-            this.dgv1.Location = new System.Drawing.Point(10, 608);
-            this.dgv1.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgv1);
+            this.dgv1.Location = new System.Drawing.Point(10, 186);
+            this.dgv1.Size = new System.Drawing.Size(1180, 222);
             // dgvBatchDetails
             this.dgvBatchDetails.Name = "dgvBatchDetails";
             this.dgvBatchDetails.AllowUserToAddRows = false;
@@ -257,36 +291,31 @@ namespace DRATAVIO
             this.dgvBatchDetails.Columns.Add("dcBatchDetails4", "Balance");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails5", "Mfg");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails6", "Qty Box");
-            this.dgvBatchDetails.Location = new System.Drawing.Point(640, 10);
-            this.dgvBatchDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvBatchDetails);
+            this.dgvBatchDetails.Location = new System.Drawing.Point(580, 138);
+            this.dgvBatchDetails.Size = new System.Drawing.Size(610, 200);
             // dgvExciseDetails
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.AllowUserToAddRows = false;
             this.dgvExciseDetails.Columns.Add("dcExciseDetails0", "Excise");
             this.dgvExciseDetails.Columns.Add("dcExciseDetails1", "Amount");
             this.dgvExciseDetails.Columns.Add("dcExciseDetails2", "Excise Amount");
-            this.dgvExciseDetails.Location = new System.Drawing.Point(640, 166);
-            this.dgvExciseDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvExciseDetails);
+            this.dgvExciseDetails.Location = new System.Drawing.Point(10, 546);
+            this.dgvExciseDetails.Size = new System.Drawing.Size(460, 124);
             // dgvList
             this.dgvList.Name = "dgvList";
             this.dgvList.AllowUserToAddRows = false;
-            this.dgvList.Location = new System.Drawing.Point(640, 322);
-            this.dgvList.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvList);
+            this.dgvList.Location = new System.Drawing.Point(10, 10);
+            this.dgvList.Size = new System.Drawing.Size(987, 555);
             // dgvPartyDetails
             this.dgvPartyDetails.Name = "dgvPartyDetails";
             this.dgvPartyDetails.AllowUserToAddRows = false;
-            this.dgvPartyDetails.Location = new System.Drawing.Point(640, 478);
-            this.dgvPartyDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvPartyDetails);
+            this.dgvPartyDetails.Location = new System.Drawing.Point(0, 0);
+            this.dgvPartyDetails.Size = new System.Drawing.Size(700, 250);
             // dgvProductDetails
             this.dgvProductDetails.Name = "dgvProductDetails";
             this.dgvProductDetails.AllowUserToAddRows = false;
-            this.dgvProductDetails.Location = new System.Drawing.Point(1270, 10);
-            this.dgvProductDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvProductDetails);
+            this.dgvProductDetails.Location = new System.Drawing.Point(242, 138);
+            this.dgvProductDetails.Size = new System.Drawing.Size(720, 250);
             // dgvTaxDetails
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.AllowUserToAddRows = false;
@@ -295,290 +324,650 @@ namespace DRATAVIO
             this.dgvTaxDetails.Columns.Add("dcTaxDetails2", "Tax Amount");
             this.dgvTaxDetails.Columns.Add("dcTaxDetails3", "Tax %");
             this.dgvTaxDetails.Columns.Add("dcTaxDetails4", "Tax Name");
-            this.dgvTaxDetails.Location = new System.Drawing.Point(1270, 166);
-            this.dgvTaxDetails.Size = new System.Drawing.Size(620, 150);
-            this.Controls.Add(this.dgvTaxDetails);
+            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 416);
+            this.dgvTaxDetails.Size = new System.Drawing.Size(460, 124);
             // dtpInTime
             this.dtpInTime.Name = "dtpInTime";
             this.dtpInTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpInTime.CustomFormat = "dd/MM/yyyy";
-            this.dtpInTime.Location = new System.Drawing.Point(1270, 322);
-            this.dtpInTime.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.dtpInTime);
+            this.dtpInTime.Location = new System.Drawing.Point(584, 10);
+            this.dtpInTime.Size = new System.Drawing.Size(100, 22);
             // dtpInvoiceDate
             this.dtpInvoiceDate.Name = "dtpInvoiceDate";
             this.dtpInvoiceDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpInvoiceDate.CustomFormat = "dd/MM/yyyy";
-            this.dtpInvoiceDate.Location = new System.Drawing.Point(1270, 350);
-            this.dtpInvoiceDate.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.dtpInvoiceDate);
+            this.dtpInvoiceDate.Location = new System.Drawing.Point(272, 10);
+            this.dtpInvoiceDate.Size = new System.Drawing.Size(100, 22);
             // dtpOutTime
             this.dtpOutTime.Name = "dtpOutTime";
             this.dtpOutTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpOutTime.CustomFormat = "dd/MM/yyyy";
-            this.dtpOutTime.Location = new System.Drawing.Point(1270, 378);
-            this.dtpOutTime.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.dtpOutTime);
+            this.dtpOutTime.Location = new System.Drawing.Point(756, 10);
+            this.dtpOutTime.Size = new System.Drawing.Size(100, 22);
             // lblExcise
             this.lblExcise.Name = "lblExcise";
             this.lblExcise.Text = "Excise";
-            this.lblExcise.AutoSize = true;
-            this.lblExcise.Location = new System.Drawing.Point(1270, 406);
-            this.lblExcise.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblExcise);
+            this.lblExcise.Location = new System.Drawing.Point(672, 419);
+            this.lblExcise.Size = new System.Drawing.Size(56, 18);
             // lblPackSize
             this.lblPackSize.Name = "lblPackSize";
             this.lblPackSize.Text = "Pack Size";
-            this.lblPackSize.AutoSize = true;
-            this.lblPackSize.Location = new System.Drawing.Point(1270, 434);
-            this.lblPackSize.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblPackSize);
+            this.lblPackSize.Location = new System.Drawing.Point(506, 117);
+            this.lblPackSize.Size = new System.Drawing.Size(70, 18);
             // lblParty
             this.lblParty.Name = "lblParty";
             this.lblParty.Text = "Party";
-            this.lblParty.AutoSize = true;
-            this.lblParty.Location = new System.Drawing.Point(1270, 462);
-            this.lblParty.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblParty);
+            this.lblParty.Location = new System.Drawing.Point(962, 41);
+            this.lblParty.Size = new System.Drawing.Size(38, 18);
             // lblProductWithPack
             this.lblProductWithPack.Name = "lblProductWithPack";
-            this.lblProductWithPack.Text = "Product With Pack";
-            this.lblProductWithPack.AutoSize = true;
-            this.lblProductWithPack.Location = new System.Drawing.Point(1270, 490);
-            this.lblProductWithPack.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblProductWithPack);
+            this.lblProductWithPack.Text = "";
+            this.lblProductWithPack.Location = new System.Drawing.Point(1046, 13);
+            this.lblProductWithPack.Size = new System.Drawing.Size(144, 18);
             // lblReasonOfDeletion
             this.lblReasonOfDeletion.Name = "lblReasonOfDeletion";
             this.lblReasonOfDeletion.Text = "Reason Of Deletion";
-            this.lblReasonOfDeletion.AutoSize = true;
-            this.lblReasonOfDeletion.Location = new System.Drawing.Point(1270, 518);
-            this.lblReasonOfDeletion.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.lblReasonOfDeletion);
+            this.lblReasonOfDeletion.Location = new System.Drawing.Point(812, 69);
+            this.lblReasonOfDeletion.Size = new System.Drawing.Size(130, 18);
             // panelPrint
             this.panelPrint.Name = "panelPrint";
-            this.panelPrint.Location = new System.Drawing.Point(1270, 546);
-            this.panelPrint.Size = new System.Drawing.Size(200, 40);
-            this.Controls.Add(this.panelPrint);
+            this.panelPrint.Location = new System.Drawing.Point(400, 250);
+            this.panelPrint.Size = new System.Drawing.Size(330, 100);
             // pnlCategory
             this.pnlCategory.Name = "pnlCategory";
-            this.pnlCategory.Location = new System.Drawing.Point(1270, 592);
-            this.pnlCategory.Size = new System.Drawing.Size(200, 40);
-            this.Controls.Add(this.pnlCategory);
+            this.pnlCategory.Location = new System.Drawing.Point(124, 96);
+            this.pnlCategory.Size = new System.Drawing.Size(114, 42);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Location = new System.Drawing.Point(1270, 638);
-            this.pnlLedger.Size = new System.Drawing.Size(200, 40);
-            this.Controls.Add(this.pnlLedger);
+            this.pnlLedger.Location = new System.Drawing.Point(490, 62);
+            this.pnlLedger.Size = new System.Drawing.Size(700, 250);
             // tabControl1
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Location = new System.Drawing.Point(1270, 684);
-            this.tabControl1.Size = new System.Drawing.Size(200, 40);
-            this.Controls.Add(this.tabControl1);
+            this.tabControl1.Location = new System.Drawing.Point(860, 140);
+            this.tabControl1.Size = new System.Drawing.Size(204, 42);
             // txtAvlQty
             this.txtAvlQty.Name = "txtAvlQty";
-            this.txtAvlQty.Location = new System.Drawing.Point(1270, 730);
-            this.txtAvlQty.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtAvlQty);
+            this.txtAvlQty.Location = new System.Drawing.Point(792, 114);
+            this.txtAvlQty.Size = new System.Drawing.Size(60, 22);
             // txtBatchNo
             this.txtBatchNo.Name = "txtBatchNo";
-            this.txtBatchNo.Location = new System.Drawing.Point(1450, 10);
-            this.txtBatchNo.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtBatchNo);
+            this.txtBatchNo.Location = new System.Drawing.Point(580, 114);
+            this.txtBatchNo.Size = new System.Drawing.Size(80, 22);
             // txtCashAddress
             this.txtCashAddress.Name = "txtCashAddress";
-            this.txtCashAddress.Location = new System.Drawing.Point(1450, 38);
-            this.txtCashAddress.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCashAddress);
+            this.txtCashAddress.Location = new System.Drawing.Point(500, 38);
+            this.txtCashAddress.Size = new System.Drawing.Size(260, 22);
             // txtCashDiscAmt
             this.txtCashDiscAmt.Name = "txtCashDiscAmt";
-            this.txtCashDiscAmt.Location = new System.Drawing.Point(1450, 66);
-            this.txtCashDiscAmt.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCashDiscAmt);
+            this.txtCashDiscAmt.Location = new System.Drawing.Point(570, 520);
+            this.txtCashDiscAmt.Size = new System.Drawing.Size(90, 22);
             // txtCashDiscPer
             this.txtCashDiscPer.Name = "txtCashDiscPer";
-            this.txtCashDiscPer.Location = new System.Drawing.Point(1450, 94);
-            this.txtCashDiscPer.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCashDiscPer);
+            this.txtCashDiscPer.Location = new System.Drawing.Point(570, 494);
+            this.txtCashDiscPer.Size = new System.Drawing.Size(90, 22);
             // txtCashRecd
             this.txtCashRecd.Name = "txtCashRecd";
-            this.txtCashRecd.Location = new System.Drawing.Point(1450, 122);
-            this.txtCashRecd.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCashRecd);
+            this.txtCashRecd.Location = new System.Drawing.Point(1095, 494);
+            this.txtCashRecd.Size = new System.Drawing.Size(95, 22);
             // txtCashReturn
             this.txtCashReturn.Name = "txtCashReturn";
-            this.txtCashReturn.Location = new System.Drawing.Point(1450, 150);
-            this.txtCashReturn.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCashReturn);
+            this.txtCashReturn.Location = new System.Drawing.Point(1095, 520);
+            this.txtCashReturn.Size = new System.Drawing.Size(95, 22);
             // txtCess
             this.txtCess.Name = "txtCess";
-            this.txtCess.Location = new System.Drawing.Point(1450, 178);
-            this.txtCess.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtCess);
+            this.txtCess.Location = new System.Drawing.Point(903, 494);
+            this.txtCess.Size = new System.Drawing.Size(80, 22);
             // txtDiscInRs
             this.txtDiscInRs.Name = "txtDiscInRs";
-            this.txtDiscInRs.Location = new System.Drawing.Point(1450, 206);
-            this.txtDiscInRs.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtDiscInRs);
+            this.txtDiscInRs.Location = new System.Drawing.Point(10, 158);
+            this.txtDiscInRs.Size = new System.Drawing.Size(60, 22);
             // txtDiscountBill
             this.txtDiscountBill.Name = "txtDiscountBill";
-            this.txtDiscountBill.Location = new System.Drawing.Point(1450, 234);
-            this.txtDiscountBill.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtDiscountBill);
+            this.txtDiscountBill.Location = new System.Drawing.Point(570, 468);
+            this.txtDiscountBill.Size = new System.Drawing.Size(90, 22);
             // txtDiscountPer
             this.txtDiscountPer.Name = "txtDiscountPer";
-            this.txtDiscountPer.Location = new System.Drawing.Point(1450, 262);
-            this.txtDiscountPer.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtDiscountPer);
+            this.txtDiscountPer.Location = new System.Drawing.Point(570, 442);
+            this.txtDiscountPer.Size = new System.Drawing.Size(90, 22);
             // txtExcise
             this.txtExcise.Name = "txtExcise";
-            this.txtExcise.Location = new System.Drawing.Point(1450, 290);
-            this.txtExcise.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtExcise);
+            this.txtExcise.Location = new System.Drawing.Point(903, 416);
+            this.txtExcise.Size = new System.Drawing.Size(80, 22);
             // txtExcisePer
             this.txtExcisePer.Name = "txtExcisePer";
-            this.txtExcisePer.Location = new System.Drawing.Point(1450, 318);
-            this.txtExcisePer.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtExcisePer);
+            this.txtExcisePer.Location = new System.Drawing.Point(854, 416);
+            this.txtExcisePer.Size = new System.Drawing.Size(45, 22);
             // txtExp
             this.txtExp.Name = "txtExp";
-            this.txtExp.Location = new System.Drawing.Point(1450, 346);
-            this.txtExp.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtExp);
+            this.txtExp.Location = new System.Drawing.Point(728, 114);
+            this.txtExp.Size = new System.Drawing.Size(60, 22);
             // txtFreight
             this.txtFreight.Name = "txtFreight";
-            this.txtFreight.Location = new System.Drawing.Point(1450, 374);
-            this.txtFreight.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtFreight);
+            this.txtFreight.Location = new System.Drawing.Point(903, 468);
+            this.txtFreight.Size = new System.Drawing.Size(80, 22);
             // txtGrand
             this.txtGrand.Name = "txtGrand";
-            this.txtGrand.Location = new System.Drawing.Point(1450, 402);
-            this.txtGrand.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtGrand);
+            this.txtGrand.Location = new System.Drawing.Point(1095, 442);
+            this.txtGrand.Size = new System.Drawing.Size(95, 22);
             // txtInvoice
             this.txtInvoice.Name = "txtInvoice";
-            this.txtInvoice.Location = new System.Drawing.Point(1450, 430);
-            this.txtInvoice.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtInvoice);
+            this.txtInvoice.Location = new System.Drawing.Point(80, 10);
+            this.txtInvoice.Size = new System.Drawing.Size(100, 22);
             // txtMfg
             this.txtMfg.Name = "txtMfg";
-            this.txtMfg.Location = new System.Drawing.Point(1450, 458);
-            this.txtMfg.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtMfg);
+            this.txtMfg.Location = new System.Drawing.Point(664, 114);
+            this.txtMfg.Size = new System.Drawing.Size(60, 22);
             // txtMobile
             this.txtMobile.Name = "txtMobile";
-            this.txtMobile.Location = new System.Drawing.Point(1450, 486);
-            this.txtMobile.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtMobile);
+            this.txtMobile.Location = new System.Drawing.Point(322, 38);
+            this.txtMobile.Size = new System.Drawing.Size(110, 22);
             // txtMRP
             this.txtMRP.Name = "txtMRP";
-            this.txtMRP.Location = new System.Drawing.Point(1450, 514);
-            this.txtMRP.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtMRP);
+            this.txtMRP.Location = new System.Drawing.Point(1004, 114);
+            this.txtMRP.Size = new System.Drawing.Size(60, 22);
             // txtOldTotal
             this.txtOldTotal.Name = "txtOldTotal";
-            this.txtOldTotal.Location = new System.Drawing.Point(1450, 542);
-            this.txtOldTotal.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtOldTotal);
+            this.txtOldTotal.Location = new System.Drawing.Point(1095, 468);
+            this.txtOldTotal.Size = new System.Drawing.Size(95, 22);
             // txtOtherDiscAmt
             this.txtOtherDiscAmt.Name = "txtOtherDiscAmt";
-            this.txtOtherDiscAmt.Location = new System.Drawing.Point(1450, 570);
-            this.txtOtherDiscAmt.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtOtherDiscAmt);
+            this.txtOtherDiscAmt.Location = new System.Drawing.Point(570, 572);
+            this.txtOtherDiscAmt.Size = new System.Drawing.Size(90, 22);
             // txtOtherDiscPer
             this.txtOtherDiscPer.Name = "txtOtherDiscPer";
-            this.txtOtherDiscPer.Location = new System.Drawing.Point(1450, 598);
-            this.txtOtherDiscPer.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtOtherDiscPer);
+            this.txtOtherDiscPer.Location = new System.Drawing.Point(570, 546);
+            this.txtOtherDiscPer.Size = new System.Drawing.Size(90, 22);
             // txtParty
             this.txtParty.Name = "txtParty";
-            this.txtParty.Location = new System.Drawing.Point(1450, 626);
-            this.txtParty.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtParty);
+            this.txtParty.Location = new System.Drawing.Point(1002, 38);
+            this.txtParty.Size = new System.Drawing.Size(188, 22);
             // txtProdRemark1
             this.txtProdRemark1.Name = "txtProdRemark1";
-            this.txtProdRemark1.Location = new System.Drawing.Point(1450, 654);
-            this.txtProdRemark1.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProdRemark1);
+            this.txtProdRemark1.Location = new System.Drawing.Point(746, 158);
+            this.txtProdRemark1.Size = new System.Drawing.Size(110, 22);
             // txtProdRemark2
             this.txtProdRemark2.Name = "txtProdRemark2";
-            this.txtProdRemark2.Location = new System.Drawing.Point(1450, 682);
-            this.txtProdRemark2.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProdRemark2);
+            this.txtProdRemark2.Location = new System.Drawing.Point(860, 158);
+            this.txtProdRemark2.Size = new System.Drawing.Size(100, 22);
             // txtProdRemark3
             this.txtProdRemark3.Name = "txtProdRemark3";
-            this.txtProdRemark3.Location = new System.Drawing.Point(1450, 710);
-            this.txtProdRemark3.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProdRemark3);
+            this.txtProdRemark3.Location = new System.Drawing.Point(964, 158);
+            this.txtProdRemark3.Size = new System.Drawing.Size(100, 22);
             // txtProduct
             this.txtProduct.Name = "txtProduct";
-            this.txtProduct.Location = new System.Drawing.Point(1450, 738);
-            this.txtProduct.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProduct);
+            this.txtProduct.Location = new System.Drawing.Point(242, 114);
+            this.txtProduct.Size = new System.Drawing.Size(260, 22);
             // txtProductExcise
             this.txtProductExcise.Name = "txtProductExcise";
-            this.txtProductExcise.Location = new System.Drawing.Point(1630, 10);
-            this.txtProductExcise.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProductExcise);
+            this.txtProductExcise.Location = new System.Drawing.Point(524, 158);
+            this.txtProductExcise.Size = new System.Drawing.Size(50, 22);
             // txtProductTax
             this.txtProductTax.Name = "txtProductTax";
-            this.txtProductTax.Location = new System.Drawing.Point(1630, 38);
-            this.txtProductTax.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtProductTax);
+            this.txtProductTax.Location = new System.Drawing.Point(188, 158);
+            this.txtProductTax.Size = new System.Drawing.Size(50, 22);
             // txtQty
             this.txtQty.Name = "txtQty";
-            this.txtQty.Location = new System.Drawing.Point(1630, 66);
-            this.txtQty.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtQty);
+            this.txtQty.Location = new System.Drawing.Point(940, 114);
+            this.txtQty.Size = new System.Drawing.Size(60, 22);
             // txtRate
             this.txtRate.Name = "txtRate";
-            this.txtRate.Location = new System.Drawing.Point(1630, 94);
-            this.txtRate.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtRate);
+            this.txtRate.Location = new System.Drawing.Point(1068, 114);
+            this.txtRate.Size = new System.Drawing.Size(60, 22);
             // txtRate2
             this.txtRate2.Name = "txtRate2";
-            this.txtRate2.Location = new System.Drawing.Point(1630, 122);
-            this.txtRate2.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtRate2);
+            this.txtRate2.Location = new System.Drawing.Point(1132, 114);
+            this.txtRate2.Size = new System.Drawing.Size(58, 22);
             // txtReasonOfDelete
             this.txtReasonOfDelete.Name = "txtReasonOfDelete";
-            this.txtReasonOfDelete.Location = new System.Drawing.Point(1630, 150);
-            this.txtReasonOfDelete.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtReasonOfDelete);
+            this.txtReasonOfDelete.Location = new System.Drawing.Point(944, 66);
+            this.txtReasonOfDelete.Size = new System.Drawing.Size(246, 22);
             // txtRegTinNo
             this.txtRegTinNo.Name = "txtRegTinNo";
-            this.txtRegTinNo.Location = new System.Drawing.Point(1630, 178);
-            this.txtRegTinNo.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtRegTinNo);
+            this.txtRegTinNo.Location = new System.Drawing.Point(820, 38);
+            this.txtRegTinNo.Size = new System.Drawing.Size(130, 22);
             // txtRound
             this.txtRound.Name = "txtRound";
-            this.txtRound.Location = new System.Drawing.Point(1630, 206);
-            this.txtRound.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtRound);
+            this.txtRound.Location = new System.Drawing.Point(1095, 416);
+            this.txtRound.Size = new System.Drawing.Size(95, 22);
             // txtSno
             this.txtSno.Name = "txtSno";
-            this.txtSno.Location = new System.Drawing.Point(1630, 234);
-            this.txtSno.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtSno);
+            this.txtSno.Location = new System.Drawing.Point(184, 10);
+            this.txtSno.Size = new System.Drawing.Size(40, 22);
             // txtTableNos
             this.txtTableNos.Name = "txtTableNos";
-            this.txtTableNos.Location = new System.Drawing.Point(1630, 262);
-            this.txtTableNos.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtTableNos);
+            this.txtTableNos.Location = new System.Drawing.Point(540, 66);
+            this.txtTableNos.Size = new System.Drawing.Size(260, 22);
             // txtTax
             this.txtTax.Name = "txtTax";
-            this.txtTax.Location = new System.Drawing.Point(1630, 290);
-            this.txtTax.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtTax);
+            this.txtTax.Location = new System.Drawing.Point(903, 442);
+            this.txtTax.Size = new System.Drawing.Size(80, 22);
             // txtTaxPer
             this.txtTaxPer.Name = "txtTaxPer";
-            this.txtTaxPer.Location = new System.Drawing.Point(1630, 318);
-            this.txtTaxPer.Size = new System.Drawing.Size(160, 22);
-            this.Controls.Add(this.txtTaxPer);
+            this.txtTaxPer.Location = new System.Drawing.Point(854, 442);
+            this.txtTaxPer.Size = new System.Drawing.Size(45, 22);
             // txtTotalAmount
             this.txtTotalAmount.Name = "txtTotalAmount";
-            this.txtTotalAmount.Location = new System.Drawing.Point(1630, 346);
-            this.txtTotalAmount.Size = new System.Drawing.Size(160, 22);
+            this.txtTotalAmount.Location = new System.Drawing.Point(570, 416);
+            this.txtTotalAmount.Size = new System.Drawing.Size(90, 22);
+            // lblInvoiceNo
+            this.lblInvoiceNo.Name = "lblInvoiceNo";
+            this.lblInvoiceNo.Text = "Invoice No";
+            this.lblInvoiceNo.Location = new System.Drawing.Point(10, 13);
+            this.lblInvoiceNo.Size = new System.Drawing.Size(68, 18);
+            // lblInvoiceDate
+            this.lblInvoiceDate.Name = "lblInvoiceDate";
+            this.lblInvoiceDate.Text = "Date";
+            this.lblInvoiceDate.Location = new System.Drawing.Point(234, 13);
+            this.lblInvoiceDate.Size = new System.Drawing.Size(36, 18);
+            // lblPayType
+            this.lblPayType.Name = "lblPayType";
+            this.lblPayType.Text = "Pay Type";
+            this.lblPayType.Location = new System.Drawing.Point(382, 13);
+            this.lblPayType.Size = new System.Drawing.Size(56, 18);
+            // lblInTime
+            this.lblInTime.Name = "lblInTime";
+            this.lblInTime.Text = "In Time";
+            this.lblInTime.Location = new System.Drawing.Point(530, 13);
+            this.lblInTime.Size = new System.Drawing.Size(52, 18);
+            // lblOutTime
+            this.lblOutTime.Name = "lblOutTime";
+            this.lblOutTime.Text = "Out Time";
+            this.lblOutTime.Location = new System.Drawing.Point(694, 13);
+            this.lblOutTime.Size = new System.Drawing.Size(60, 18);
+            // lblStoreSelection
+            this.lblStoreSelection.Name = "lblStoreSelection";
+            this.lblStoreSelection.Text = "Store";
+            this.lblStoreSelection.Location = new System.Drawing.Point(866, 13);
+            this.lblStoreSelection.Size = new System.Drawing.Size(38, 18);
+            // lblCashParty
+            this.lblCashParty.Name = "lblCashParty";
+            this.lblCashParty.Text = "Customer";
+            this.lblCashParty.Location = new System.Drawing.Point(10, 41);
+            this.lblCashParty.Size = new System.Drawing.Size(68, 18);
+            // lblMobile
+            this.lblMobile.Name = "lblMobile";
+            this.lblMobile.Text = "Mobile";
+            this.lblMobile.Location = new System.Drawing.Point(270, 41);
+            this.lblMobile.Size = new System.Drawing.Size(50, 18);
+            // lblCashAddress
+            this.lblCashAddress.Name = "lblCashAddress";
+            this.lblCashAddress.Text = "Address";
+            this.lblCashAddress.Location = new System.Drawing.Point(442, 41);
+            this.lblCashAddress.Size = new System.Drawing.Size(56, 18);
+            // lblRegTinNo
+            this.lblRegTinNo.Name = "lblRegTinNo";
+            this.lblRegTinNo.Text = "Tin No";
+            this.lblRegTinNo.Location = new System.Drawing.Point(770, 41);
+            this.lblRegTinNo.Size = new System.Drawing.Size(48, 18);
+            // lblTables
+            this.lblTables.Name = "lblTables";
+            this.lblTables.Text = "Tables";
+            this.lblTables.Location = new System.Drawing.Point(10, 69);
+            this.lblTables.Size = new System.Drawing.Size(68, 18);
+            // lblTable
+            this.lblTable.Name = "lblTable";
+            this.lblTable.Text = "Table";
+            this.lblTable.Location = new System.Drawing.Point(290, 69);
+            this.lblTable.Size = new System.Drawing.Size(48, 18);
+            // lblTableNos
+            this.lblTableNos.Name = "lblTableNos";
+            this.lblTableNos.Text = "Table Nos";
+            this.lblTableNos.Location = new System.Drawing.Point(470, 69);
+            this.lblTableNos.Size = new System.Drawing.Size(68, 18);
+            // lblCompany
+            this.lblCompany.Name = "lblCompany";
+            this.lblCompany.Text = "Company";
+            this.lblCompany.Location = new System.Drawing.Point(10, 96);
+            this.lblCompany.Size = new System.Drawing.Size(110, 18);
+            // lblCategory
+            this.lblCategory.Name = "lblCategory";
+            this.lblCategory.Text = "Category";
+            this.lblCategory.Location = new System.Drawing.Point(0, 0);
+            this.lblCategory.Size = new System.Drawing.Size(110, 18);
+            // lblProduct
+            this.lblProduct.Name = "lblProduct";
+            this.lblProduct.Text = "Product";
+            this.lblProduct.Location = new System.Drawing.Point(242, 96);
+            this.lblProduct.Size = new System.Drawing.Size(260, 18);
+            // lblPack
+            this.lblPack.Name = "lblPack";
+            this.lblPack.Text = "Pack";
+            this.lblPack.Location = new System.Drawing.Point(506, 96);
+            this.lblPack.Size = new System.Drawing.Size(70, 18);
+            // lblBatchNo
+            this.lblBatchNo.Name = "lblBatchNo";
+            this.lblBatchNo.Text = "Batch";
+            this.lblBatchNo.Location = new System.Drawing.Point(580, 96);
+            this.lblBatchNo.Size = new System.Drawing.Size(80, 18);
+            // lblMfg
+            this.lblMfg.Name = "lblMfg";
+            this.lblMfg.Text = "Mfg";
+            this.lblMfg.Location = new System.Drawing.Point(664, 96);
+            this.lblMfg.Size = new System.Drawing.Size(60, 18);
+            // lblExp
+            this.lblExp.Name = "lblExp";
+            this.lblExp.Text = "Exp";
+            this.lblExp.Location = new System.Drawing.Point(728, 96);
+            this.lblExp.Size = new System.Drawing.Size(60, 18);
+            // lblAvlQty
+            this.lblAvlQty.Name = "lblAvlQty";
+            this.lblAvlQty.Text = "Avl Qty";
+            this.lblAvlQty.Location = new System.Drawing.Point(792, 96);
+            this.lblAvlQty.Size = new System.Drawing.Size(60, 18);
+            // lblRemark
+            this.lblRemark.Name = "lblRemark";
+            this.lblRemark.Text = "Remark";
+            this.lblRemark.Location = new System.Drawing.Point(856, 96);
+            this.lblRemark.Size = new System.Drawing.Size(80, 18);
+            // lblQty
+            this.lblQty.Name = "lblQty";
+            this.lblQty.Text = "Qty";
+            this.lblQty.Location = new System.Drawing.Point(940, 96);
+            this.lblQty.Size = new System.Drawing.Size(60, 18);
+            // lblMRP
+            this.lblMRP.Name = "lblMRP";
+            this.lblMRP.Text = "MRP";
+            this.lblMRP.Location = new System.Drawing.Point(1004, 96);
+            this.lblMRP.Size = new System.Drawing.Size(60, 18);
+            // lblRate
+            this.lblRate.Name = "lblRate";
+            this.lblRate.Text = "Rate";
+            this.lblRate.Location = new System.Drawing.Point(1068, 96);
+            this.lblRate.Size = new System.Drawing.Size(60, 18);
+            // lblRate2
+            this.lblRate2.Name = "lblRate2";
+            this.lblRate2.Text = "Rate 2";
+            this.lblRate2.Location = new System.Drawing.Point(1132, 96);
+            this.lblRate2.Size = new System.Drawing.Size(58, 18);
+            // lblDiscInRs
+            this.lblDiscInRs.Name = "lblDiscInRs";
+            this.lblDiscInRs.Text = "Disc Rs";
+            this.lblDiscInRs.Location = new System.Drawing.Point(10, 140);
+            this.lblDiscInRs.Size = new System.Drawing.Size(60, 18);
+            // lblProductTax
+            this.lblProductTax.Name = "lblProductTax";
+            this.lblProductTax.Text = "Tax";
+            this.lblProductTax.Location = new System.Drawing.Point(74, 140);
+            this.lblProductTax.Size = new System.Drawing.Size(110, 18);
+            // lblProductTaxPer
+            this.lblProductTaxPer.Name = "lblProductTaxPer";
+            this.lblProductTaxPer.Text = "Tax %";
+            this.lblProductTaxPer.Location = new System.Drawing.Point(188, 140);
+            this.lblProductTaxPer.Size = new System.Drawing.Size(50, 18);
+            // lblTaxOn
+            this.lblTaxOn.Name = "lblTaxOn";
+            this.lblTaxOn.Text = "Tax On";
+            this.lblTaxOn.Location = new System.Drawing.Point(242, 140);
+            this.lblTaxOn.Size = new System.Drawing.Size(75, 18);
+            // lblTaxMrpType
+            this.lblTaxMrpType.Name = "lblTaxMrpType";
+            this.lblTaxMrpType.Text = "Tax Type";
+            this.lblTaxMrpType.Location = new System.Drawing.Point(321, 140);
+            this.lblTaxMrpType.Size = new System.Drawing.Size(85, 18);
+            // lblProductExcise
+            this.lblProductExcise.Name = "lblProductExcise";
+            this.lblProductExcise.Text = "Excise";
+            this.lblProductExcise.Location = new System.Drawing.Point(410, 140);
+            this.lblProductExcise.Size = new System.Drawing.Size(110, 18);
+            // lblProductExcisePer
+            this.lblProductExcisePer.Name = "lblProductExcisePer";
+            this.lblProductExcisePer.Text = "Excise %";
+            this.lblProductExcisePer.Location = new System.Drawing.Point(524, 140);
+            this.lblProductExcisePer.Size = new System.Drawing.Size(50, 18);
+            // lblExciseOn
+            this.lblExciseOn.Name = "lblExciseOn";
+            this.lblExciseOn.Text = "Excise On";
+            this.lblExciseOn.Location = new System.Drawing.Point(578, 140);
+            this.lblExciseOn.Size = new System.Drawing.Size(75, 18);
+            // lblExciseMRPType
+            this.lblExciseMRPType.Name = "lblExciseMRPType";
+            this.lblExciseMRPType.Text = "Excise Type";
+            this.lblExciseMRPType.Location = new System.Drawing.Point(657, 140);
+            this.lblExciseMRPType.Size = new System.Drawing.Size(85, 18);
+            // lblProdRemark1
+            this.lblProdRemark1.Name = "lblProdRemark1";
+            this.lblProdRemark1.Text = "Remark 1";
+            this.lblProdRemark1.Location = new System.Drawing.Point(746, 140);
+            this.lblProdRemark1.Size = new System.Drawing.Size(110, 18);
+            // lblProdRemark2
+            this.lblProdRemark2.Name = "lblProdRemark2";
+            this.lblProdRemark2.Text = "Remark 2";
+            this.lblProdRemark2.Location = new System.Drawing.Point(860, 140);
+            this.lblProdRemark2.Size = new System.Drawing.Size(100, 18);
+            // lblProdRemark3
+            this.lblProdRemark3.Name = "lblProdRemark3";
+            this.lblProdRemark3.Text = "Remark 3";
+            this.lblProdRemark3.Location = new System.Drawing.Point(964, 140);
+            this.lblProdRemark3.Size = new System.Drawing.Size(100, 18);
+            // lblStore
+            this.lblStore.Name = "lblStore";
+            this.lblStore.Text = "Store";
+            this.lblStore.Location = new System.Drawing.Point(1068, 140);
+            this.lblStore.Size = new System.Drawing.Size(122, 18);
+            // lblTotalAmount
+            this.lblTotalAmount.Name = "lblTotalAmount";
+            this.lblTotalAmount.Text = "Total Amount";
+            this.lblTotalAmount.Location = new System.Drawing.Point(480, 419);
+            this.lblTotalAmount.Size = new System.Drawing.Size(88, 18);
+            // lblDiscountPer
+            this.lblDiscountPer.Name = "lblDiscountPer";
+            this.lblDiscountPer.Text = "Disc %";
+            this.lblDiscountPer.Location = new System.Drawing.Point(480, 445);
+            this.lblDiscountPer.Size = new System.Drawing.Size(88, 18);
+            // lblDiscountBill
+            this.lblDiscountBill.Name = "lblDiscountBill";
+            this.lblDiscountBill.Text = "Discount";
+            this.lblDiscountBill.Location = new System.Drawing.Point(480, 471);
+            this.lblDiscountBill.Size = new System.Drawing.Size(88, 18);
+            // lblCashDiscPer
+            this.lblCashDiscPer.Name = "lblCashDiscPer";
+            this.lblCashDiscPer.Text = "Cash Disc %";
+            this.lblCashDiscPer.Location = new System.Drawing.Point(480, 497);
+            this.lblCashDiscPer.Size = new System.Drawing.Size(88, 18);
+            // lblCashDiscAmt
+            this.lblCashDiscAmt.Name = "lblCashDiscAmt";
+            this.lblCashDiscAmt.Text = "Cash Disc";
+            this.lblCashDiscAmt.Location = new System.Drawing.Point(480, 523);
+            this.lblCashDiscAmt.Size = new System.Drawing.Size(88, 18);
+            // lblOtherDiscPer
+            this.lblOtherDiscPer.Name = "lblOtherDiscPer";
+            this.lblOtherDiscPer.Text = "Other Disc %";
+            this.lblOtherDiscPer.Location = new System.Drawing.Point(480, 549);
+            this.lblOtherDiscPer.Size = new System.Drawing.Size(88, 18);
+            // lblOtherDiscAmt
+            this.lblOtherDiscAmt.Name = "lblOtherDiscAmt";
+            this.lblOtherDiscAmt.Text = "Other Disc";
+            this.lblOtherDiscAmt.Location = new System.Drawing.Point(480, 575);
+            this.lblOtherDiscAmt.Size = new System.Drawing.Size(88, 18);
+            // lblTax
+            this.lblTax.Name = "lblTax";
+            this.lblTax.Text = "Tax";
+            this.lblTax.Location = new System.Drawing.Point(672, 445);
+            this.lblTax.Size = new System.Drawing.Size(56, 18);
+            // lblFreight
+            this.lblFreight.Name = "lblFreight";
+            this.lblFreight.Text = "Freight";
+            this.lblFreight.Location = new System.Drawing.Point(672, 471);
+            this.lblFreight.Size = new System.Drawing.Size(56, 18);
+            // lblCess
+            this.lblCess.Name = "lblCess";
+            this.lblCess.Text = "Cess";
+            this.lblCess.Location = new System.Drawing.Point(672, 497);
+            this.lblCess.Size = new System.Drawing.Size(56, 18);
+            // lblRound
+            this.lblRound.Name = "lblRound";
+            this.lblRound.Text = "Round Off";
+            this.lblRound.Location = new System.Drawing.Point(995, 419);
+            this.lblRound.Size = new System.Drawing.Size(96, 18);
+            // lblGrand
+            this.lblGrand.Name = "lblGrand";
+            this.lblGrand.Text = "Grand Total";
+            this.lblGrand.Location = new System.Drawing.Point(995, 445);
+            this.lblGrand.Size = new System.Drawing.Size(96, 18);
+            // lblOldTotal
+            this.lblOldTotal.Name = "lblOldTotal";
+            this.lblOldTotal.Text = "Old Total";
+            this.lblOldTotal.Location = new System.Drawing.Point(995, 471);
+            this.lblOldTotal.Size = new System.Drawing.Size(96, 18);
+            // lblCashRecd
+            this.lblCashRecd.Name = "lblCashRecd";
+            this.lblCashRecd.Text = "Cash Recd";
+            this.lblCashRecd.Location = new System.Drawing.Point(995, 497);
+            this.lblCashRecd.Size = new System.Drawing.Size(96, 18);
+            // lblCashReturn
+            this.lblCashReturn.Name = "lblCashReturn";
+            this.lblCashReturn.Text = "Cash Return";
+            this.lblCashReturn.Location = new System.Drawing.Point(995, 523);
+            this.lblCashReturn.Size = new System.Drawing.Size(96, 18);
+            // lblPrintFormat
+            this.lblPrintFormat.Name = "lblPrintFormat";
+            this.lblPrintFormat.Text = "Print Format";
+            this.lblPrintFormat.Location = new System.Drawing.Point(10, 15);
+            this.lblPrintFormat.Size = new System.Drawing.Size(90, 18);
+            // panels shown on demand start hidden; each control goes into its container
+            this.pnlLedger.Visible = false;
+            this.lblReasonOfDeletion.Visible = false;
+            this.txtReasonOfDelete.Visible = false;
+            this.tabControl1.Visible = false;
+            this.dgvProductDetails.Visible = false;
+            this.dgvBatchDetails.Visible = false;
+            this.panelPrint.Visible = false;
+            this.dgvList.Visible = false;
+            this.Controls.Add(this.panelPrint);
+            this.Controls.Add(this.dgvList);
+            this.Controls.Add(this.pnlLedger);
+            this.Controls.Add(this.dgvProductDetails);
+            this.Controls.Add(this.dgvBatchDetails);
+            this.Controls.Add(this.chlTable);
+            this.Controls.Add(this.lblInvoiceNo);
+            this.Controls.Add(this.txtInvoice);
+            this.Controls.Add(this.txtSno);
+            this.Controls.Add(this.lblInvoiceDate);
+            this.Controls.Add(this.dtpInvoiceDate);
+            this.Controls.Add(this.lblPayType);
+            this.Controls.Add(this.cbPayType);
+            this.Controls.Add(this.lblInTime);
+            this.Controls.Add(this.dtpInTime);
+            this.Controls.Add(this.lblOutTime);
+            this.Controls.Add(this.dtpOutTime);
+            this.Controls.Add(this.lblStoreSelection);
+            this.Controls.Add(this.cbStoreSelection);
+            this.Controls.Add(this.lblProductWithPack);
+            this.Controls.Add(this.lblCashParty);
+            this.Controls.Add(this.cbCashParty);
+            this.Controls.Add(this.lblMobile);
+            this.Controls.Add(this.txtMobile);
+            this.Controls.Add(this.lblCashAddress);
+            this.Controls.Add(this.txtCashAddress);
+            this.Controls.Add(this.lblRegTinNo);
+            this.Controls.Add(this.txtRegTinNo);
+            this.Controls.Add(this.lblParty);
+            this.Controls.Add(this.txtParty);
+            this.Controls.Add(this.lblTables);
+            this.Controls.Add(this.lblTable);
+            this.Controls.Add(this.cbTable);
+            this.Controls.Add(this.lblTableNos);
+            this.Controls.Add(this.txtTableNos);
+            this.Controls.Add(this.lblReasonOfDeletion);
+            this.Controls.Add(this.txtReasonOfDelete);
+            this.Controls.Add(this.lblCompany);
+            this.Controls.Add(this.cbCompany);
+            this.Controls.Add(this.pnlCategory);
+            this.Controls.Add(this.lblProduct);
+            this.Controls.Add(this.txtProduct);
+            this.Controls.Add(this.lblPack);
+            this.Controls.Add(this.lblPackSize);
+            this.Controls.Add(this.lblBatchNo);
+            this.Controls.Add(this.txtBatchNo);
+            this.Controls.Add(this.lblMfg);
+            this.Controls.Add(this.txtMfg);
+            this.Controls.Add(this.lblExp);
+            this.Controls.Add(this.txtExp);
+            this.Controls.Add(this.lblAvlQty);
+            this.Controls.Add(this.txtAvlQty);
+            this.Controls.Add(this.lblRemark);
+            this.Controls.Add(this.cbRemark);
+            this.Controls.Add(this.lblQty);
+            this.Controls.Add(this.txtQty);
+            this.Controls.Add(this.lblMRP);
+            this.Controls.Add(this.txtMRP);
+            this.Controls.Add(this.lblRate);
+            this.Controls.Add(this.txtRate);
+            this.Controls.Add(this.lblRate2);
+            this.Controls.Add(this.txtRate2);
+            this.Controls.Add(this.lblDiscInRs);
+            this.Controls.Add(this.txtDiscInRs);
+            this.Controls.Add(this.lblProductTax);
+            this.Controls.Add(this.cbProductTax);
+            this.Controls.Add(this.lblProductTaxPer);
+            this.Controls.Add(this.txtProductTax);
+            this.Controls.Add(this.lblTaxOn);
+            this.Controls.Add(this.cbTaxOn);
+            this.Controls.Add(this.lblTaxMrpType);
+            this.Controls.Add(this.cbTaxMrpType);
+            this.Controls.Add(this.lblProductExcise);
+            this.Controls.Add(this.cbProductExcise);
+            this.Controls.Add(this.lblProductExcisePer);
+            this.Controls.Add(this.txtProductExcise);
+            this.Controls.Add(this.lblExciseOn);
+            this.Controls.Add(this.cbExciseOn);
+            this.Controls.Add(this.lblExciseMRPType);
+            this.Controls.Add(this.cbExciseMRPType);
+            this.Controls.Add(this.lblProdRemark1);
+            this.Controls.Add(this.txtProdRemark1);
+            this.Controls.Add(this.lblProdRemark2);
+            this.Controls.Add(this.txtProdRemark2);
+            this.Controls.Add(this.lblProdRemark3);
+            this.Controls.Add(this.txtProdRemark3);
+            this.Controls.Add(this.lblStore);
+            this.Controls.Add(this.cbStore);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.dgv1);
+            this.Controls.Add(this.dgvTaxDetails);
+            this.Controls.Add(this.dgvExciseDetails);
+            this.Controls.Add(this.lblTotalAmount);
             this.Controls.Add(this.txtTotalAmount);
+            this.Controls.Add(this.lblDiscountPer);
+            this.Controls.Add(this.txtDiscountPer);
+            this.Controls.Add(this.lblDiscountBill);
+            this.Controls.Add(this.txtDiscountBill);
+            this.Controls.Add(this.lblCashDiscPer);
+            this.Controls.Add(this.txtCashDiscPer);
+            this.Controls.Add(this.lblCashDiscAmt);
+            this.Controls.Add(this.txtCashDiscAmt);
+            this.Controls.Add(this.lblOtherDiscPer);
+            this.Controls.Add(this.txtOtherDiscPer);
+            this.Controls.Add(this.lblOtherDiscAmt);
+            this.Controls.Add(this.txtOtherDiscAmt);
+            this.Controls.Add(this.lblExcise);
+            this.Controls.Add(this.cbExcise);
+            this.Controls.Add(this.txtExcisePer);
+            this.Controls.Add(this.txtExcise);
+            this.Controls.Add(this.lblTax);
+            this.Controls.Add(this.cbTax);
+            this.Controls.Add(this.txtTaxPer);
+            this.Controls.Add(this.txtTax);
+            this.Controls.Add(this.lblFreight);
+            this.Controls.Add(this.cbFreight);
+            this.Controls.Add(this.txtFreight);
+            this.Controls.Add(this.lblCess);
+            this.Controls.Add(this.txtCess);
+            this.Controls.Add(this.lblRound);
+            this.Controls.Add(this.txtRound);
+            this.Controls.Add(this.lblGrand);
+            this.Controls.Add(this.txtGrand);
+            this.Controls.Add(this.lblOldTotal);
+            this.Controls.Add(this.txtOldTotal);
+            this.Controls.Add(this.lblCashRecd);
+            this.Controls.Add(this.txtCashRecd);
+            this.Controls.Add(this.lblCashReturn);
+            this.Controls.Add(this.txtCashReturn);
+            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
+            this.pnlCategory.Controls.Add(this.lblCategory);
+            this.pnlCategory.Controls.Add(this.cbCategory);
+            this.panelPrint.Controls.Add(this.lblPrintFormat);
+            this.panelPrint.Controls.Add(this.cbPrintFormat);
+            this.panelPrint.Controls.Add(this.btnClosePnlPrint);
             // events
             this.txtGrand.KeyDown += this.txtGrand_KeyDown;
             this.dgv1.CellDoubleClick += this.dgv1_CellDoubleClick;
@@ -647,7 +1036,7 @@ namespace DRATAVIO
             this.Load += this.frmSaleCounterResta_Load;
             // frmSaleCounterResta
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1200, 780);
+            this.ClientSize = new System.Drawing.Size(1200, 680);
             this.KeyPreview = true;
             this.Name = "frmSaleCounterResta";
             this.Text = "Restaurant Billing";
@@ -737,5 +1126,60 @@ namespace DRATAVIO
         private System.Windows.Forms.TextBox txtTax;
         private System.Windows.Forms.TextBox txtTaxPer;
         private System.Windows.Forms.TextBox txtTotalAmount;
+        private System.Windows.Forms.Label lblInvoiceNo;
+        private System.Windows.Forms.Label lblInvoiceDate;
+        private System.Windows.Forms.Label lblPayType;
+        private System.Windows.Forms.Label lblInTime;
+        private System.Windows.Forms.Label lblOutTime;
+        private System.Windows.Forms.Label lblStoreSelection;
+        private System.Windows.Forms.Label lblCashParty;
+        private System.Windows.Forms.Label lblMobile;
+        private System.Windows.Forms.Label lblCashAddress;
+        private System.Windows.Forms.Label lblRegTinNo;
+        private System.Windows.Forms.Label lblTables;
+        private System.Windows.Forms.Label lblTable;
+        private System.Windows.Forms.Label lblTableNos;
+        private System.Windows.Forms.Label lblCompany;
+        private System.Windows.Forms.Label lblCategory;
+        private System.Windows.Forms.Label lblProduct;
+        private System.Windows.Forms.Label lblPack;
+        private System.Windows.Forms.Label lblBatchNo;
+        private System.Windows.Forms.Label lblMfg;
+        private System.Windows.Forms.Label lblExp;
+        private System.Windows.Forms.Label lblAvlQty;
+        private System.Windows.Forms.Label lblRemark;
+        private System.Windows.Forms.Label lblQty;
+        private System.Windows.Forms.Label lblMRP;
+        private System.Windows.Forms.Label lblRate;
+        private System.Windows.Forms.Label lblRate2;
+        private System.Windows.Forms.Label lblDiscInRs;
+        private System.Windows.Forms.Label lblProductTax;
+        private System.Windows.Forms.Label lblProductTaxPer;
+        private System.Windows.Forms.Label lblTaxOn;
+        private System.Windows.Forms.Label lblTaxMrpType;
+        private System.Windows.Forms.Label lblProductExcise;
+        private System.Windows.Forms.Label lblProductExcisePer;
+        private System.Windows.Forms.Label lblExciseOn;
+        private System.Windows.Forms.Label lblExciseMRPType;
+        private System.Windows.Forms.Label lblProdRemark1;
+        private System.Windows.Forms.Label lblProdRemark2;
+        private System.Windows.Forms.Label lblProdRemark3;
+        private System.Windows.Forms.Label lblStore;
+        private System.Windows.Forms.Label lblTotalAmount;
+        private System.Windows.Forms.Label lblDiscountPer;
+        private System.Windows.Forms.Label lblDiscountBill;
+        private System.Windows.Forms.Label lblCashDiscPer;
+        private System.Windows.Forms.Label lblCashDiscAmt;
+        private System.Windows.Forms.Label lblOtherDiscPer;
+        private System.Windows.Forms.Label lblOtherDiscAmt;
+        private System.Windows.Forms.Label lblTax;
+        private System.Windows.Forms.Label lblFreight;
+        private System.Windows.Forms.Label lblCess;
+        private System.Windows.Forms.Label lblRound;
+        private System.Windows.Forms.Label lblGrand;
+        private System.Windows.Forms.Label lblOldTotal;
+        private System.Windows.Forms.Label lblCashRecd;
+        private System.Windows.Forms.Label lblCashReturn;
+        private System.Windows.Forms.Label lblPrintFormat;
     }
 }
