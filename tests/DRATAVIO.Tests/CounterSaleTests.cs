@@ -221,6 +221,7 @@ namespace DRATAVIO.Tests
             Call(f, "ProductRowAddModify");
             Assert.Empty(Dialogs.Shown);
             C(f, "txtTax").Text = "0";
+            C(f, "tabControl1").Visible = true;   // the line's tab of tax, discount and remarks, as Enter on the rate shows it
             Dialogs.Answer(() => { C(f, "txtProdRemark2").Focus(); C(f, "txtRate").Focus(); });   // the last remark left: the bill's tax taken again
             Assert.Equal(1m, Convert.ToDecimal(C(f, "txtTax").Text));
             Call(f, "SAVE");
