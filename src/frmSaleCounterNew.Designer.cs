@@ -200,12 +200,12 @@ namespace DRATAVIO
             // cbRemark
             this.cbRemark.Name = "cbRemark";
             this.cbRemark.Items.AddRange(new object[] { "Item 1", "Item 2", "Item 3", "Item 4" });
-            this.cbRemark.Location = new System.Drawing.Point(856, 86);
+            this.cbRemark.Location = new System.Drawing.Point(846, 86);
             this.cbRemark.Size = new System.Drawing.Size(80, 22);
             // cbStore
             this.cbStore.Name = "cbStore";
             this.cbStore.Location = new System.Drawing.Point(1068, 130);
-            this.cbStore.Size = new System.Drawing.Size(122, 22);
+            this.cbStore.Size = new System.Drawing.Size(112, 22);
             // cbStoreSelection
             this.cbStoreSelection.Name = "cbStoreSelection";
             this.cbStoreSelection.Location = new System.Drawing.Point(906, 10);
@@ -271,7 +271,7 @@ namespace DRATAVIO
             this.dgv1.Columns.Add("DcIncentive", "Incentive");
             this.dgv1.Columns.Add("DcRemark3", "Remark 3");
             this.dgv1.Location = new System.Drawing.Point(10, 158);
-            this.dgv1.Size = new System.Drawing.Size(1180, 250);
+            this.dgv1.Size = new System.Drawing.Size(1170, 250);
             // dgvBatchDetails
             this.dgvBatchDetails.Name = "dgvBatchDetails";
             this.dgvBatchDetails.AllowUserToAddRows = false;
@@ -282,8 +282,8 @@ namespace DRATAVIO
             this.dgvBatchDetails.Columns.Add("dcBatchDetails4", "Balance");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails5", "Mfg");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails6", "Qty Box");
-            this.dgvBatchDetails.Location = new System.Drawing.Point(580, 110);
-            this.dgvBatchDetails.Size = new System.Drawing.Size(610, 200);
+            this.dgvBatchDetails.Location = new System.Drawing.Point(570, 110);
+            this.dgvBatchDetails.Size = new System.Drawing.Size(600, 200);
             // dgvExciseDetails
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.AllowUserToAddRows = true;
@@ -343,7 +343,7 @@ namespace DRATAVIO
             // lblPackSize
             this.lblPackSize.Name = "lblPackSize";
             this.lblPackSize.Text = "Pack Size";
-            this.lblPackSize.Location = new System.Drawing.Point(506, 89);
+            this.lblPackSize.Location = new System.Drawing.Point(496, 89);
             this.lblPackSize.Size = new System.Drawing.Size(70, 18);
             // lblParty
             this.lblParty.Name = "lblParty";
@@ -354,7 +354,7 @@ namespace DRATAVIO
             this.lblProductWithPack.Name = "lblProductWithPack";
             this.lblProductWithPack.Text = "";
             this.lblProductWithPack.Location = new System.Drawing.Point(1046, 13);
-            this.lblProductWithPack.Size = new System.Drawing.Size(144, 18);
+            this.lblProductWithPack.Size = new System.Drawing.Size(134, 18);
             // panelPrint
             this.panelPrint.Name = "panelPrint";
             this.panelPrint.Location = new System.Drawing.Point(400, 250);
@@ -365,7 +365,7 @@ namespace DRATAVIO
             this.pnlCategory.Size = new System.Drawing.Size(114, 42);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Location = new System.Drawing.Point(490, 62);
+            this.pnlLedger.Location = new System.Drawing.Point(480, 62);
             this.pnlLedger.Size = new System.Drawing.Size(700, 250);
             // tabControl1
             this.tabControl1.Name = "tabControl1";
@@ -373,11 +373,11 @@ namespace DRATAVIO
             this.tabControl1.Size = new System.Drawing.Size(204, 42);
             // txtAvlQty
             this.txtAvlQty.Name = "txtAvlQty";
-            this.txtAvlQty.Location = new System.Drawing.Point(792, 86);
+            this.txtAvlQty.Location = new System.Drawing.Point(782, 86);
             this.txtAvlQty.Size = new System.Drawing.Size(60, 22);
             // txtBatchNo
             this.txtBatchNo.Name = "txtBatchNo";
-            this.txtBatchNo.Location = new System.Drawing.Point(580, 86);
+            this.txtBatchNo.Location = new System.Drawing.Point(570, 86);
             this.txtBatchNo.Size = new System.Drawing.Size(80, 22);
             // txtCashAddress
             this.txtCashAddress.Name = "txtCashAddress";
@@ -394,11 +394,11 @@ namespace DRATAVIO
             // txtCashRecd
             this.txtCashRecd.Name = "txtCashRecd";
             this.txtCashRecd.Location = new System.Drawing.Point(1095, 494);
-            this.txtCashRecd.Size = new System.Drawing.Size(95, 22);
+            this.txtCashRecd.Size = new System.Drawing.Size(85, 22);
             // txtCashReturn
             this.txtCashReturn.Name = "txtCashReturn";
             this.txtCashReturn.Location = new System.Drawing.Point(1095, 520);
-            this.txtCashReturn.Size = new System.Drawing.Size(95, 22);
+            this.txtCashReturn.Size = new System.Drawing.Size(85, 22);
             // txtCess
             this.txtCess.Name = "txtCess";
             this.txtCess.Location = new System.Drawing.Point(903, 494);
@@ -425,7 +425,7 @@ namespace DRATAVIO
             this.txtExcisePer.Size = new System.Drawing.Size(45, 22);
             // txtExp
             this.txtExp.Name = "txtExp";
-            this.txtExp.Location = new System.Drawing.Point(728, 86);
+            this.txtExp.Location = new System.Drawing.Point(718, 86);
             this.txtExp.Size = new System.Drawing.Size(60, 22);
             // txtFreight
             this.txtFreight.Name = "txtFreight";
@@ -434,14 +434,14 @@ namespace DRATAVIO
             // txtGrand
             this.txtGrand.Name = "txtGrand";
             this.txtGrand.Location = new System.Drawing.Point(1095, 442);
-            this.txtGrand.Size = new System.Drawing.Size(95, 22);
+            this.txtGrand.Size = new System.Drawing.Size(85, 22);
             // txtInvoice
             this.txtInvoice.Name = "txtInvoice";
             this.txtInvoice.Location = new System.Drawing.Point(80, 10);
             this.txtInvoice.Size = new System.Drawing.Size(100, 22);
             // txtMfg
             this.txtMfg.Name = "txtMfg";
-            this.txtMfg.Location = new System.Drawing.Point(664, 86);
+            this.txtMfg.Location = new System.Drawing.Point(654, 86);
             this.txtMfg.Size = new System.Drawing.Size(60, 22);
             // txtMobile
             this.txtMobile.Name = "txtMobile";
@@ -449,12 +449,12 @@ namespace DRATAVIO
             this.txtMobile.Size = new System.Drawing.Size(110, 22);
             // txtMRP
             this.txtMRP.Name = "txtMRP";
-            this.txtMRP.Location = new System.Drawing.Point(1004, 86);
+            this.txtMRP.Location = new System.Drawing.Point(994, 86);
             this.txtMRP.Size = new System.Drawing.Size(60, 22);
             // txtOldTotal
             this.txtOldTotal.Name = "txtOldTotal";
             this.txtOldTotal.Location = new System.Drawing.Point(1095, 468);
-            this.txtOldTotal.Size = new System.Drawing.Size(95, 22);
+            this.txtOldTotal.Size = new System.Drawing.Size(85, 22);
             // txtOtherDiscAmt
             this.txtOtherDiscAmt.Name = "txtOtherDiscAmt";
             this.txtOtherDiscAmt.Location = new System.Drawing.Point(570, 572);
@@ -466,7 +466,7 @@ namespace DRATAVIO
             // txtParty
             this.txtParty.Name = "txtParty";
             this.txtParty.Location = new System.Drawing.Point(1002, 38);
-            this.txtParty.Size = new System.Drawing.Size(188, 22);
+            this.txtParty.Size = new System.Drawing.Size(178, 22);
             // txtProdRemark1
             this.txtProdRemark1.Name = "txtProdRemark1";
             this.txtProdRemark1.Location = new System.Drawing.Point(746, 130);
@@ -482,7 +482,7 @@ namespace DRATAVIO
             // txtProduct
             this.txtProduct.Name = "txtProduct";
             this.txtProduct.Location = new System.Drawing.Point(242, 86);
-            this.txtProduct.Size = new System.Drawing.Size(260, 22);
+            this.txtProduct.Size = new System.Drawing.Size(250, 22);
             // txtProductExcise
             this.txtProductExcise.Name = "txtProductExcise";
             this.txtProductExcise.Location = new System.Drawing.Point(524, 130);
@@ -493,15 +493,15 @@ namespace DRATAVIO
             this.txtProductTax.Size = new System.Drawing.Size(50, 22);
             // txtQty
             this.txtQty.Name = "txtQty";
-            this.txtQty.Location = new System.Drawing.Point(940, 86);
+            this.txtQty.Location = new System.Drawing.Point(930, 86);
             this.txtQty.Size = new System.Drawing.Size(60, 22);
             // txtRate
             this.txtRate.Name = "txtRate";
-            this.txtRate.Location = new System.Drawing.Point(1068, 86);
+            this.txtRate.Location = new System.Drawing.Point(1058, 86);
             this.txtRate.Size = new System.Drawing.Size(60, 22);
             // txtRate2
             this.txtRate2.Name = "txtRate2";
-            this.txtRate2.Location = new System.Drawing.Point(1132, 86);
+            this.txtRate2.Location = new System.Drawing.Point(1122, 86);
             this.txtRate2.Size = new System.Drawing.Size(58, 22);
             // txtRegTinNo
             this.txtRegTinNo.Name = "txtRegTinNo";
@@ -510,7 +510,7 @@ namespace DRATAVIO
             // txtRound
             this.txtRound.Name = "txtRound";
             this.txtRound.Location = new System.Drawing.Point(1095, 416);
-            this.txtRound.Size = new System.Drawing.Size(95, 22);
+            this.txtRound.Size = new System.Drawing.Size(85, 22);
             // txtSno
             this.txtSno.Name = "txtSno";
             this.txtSno.Location = new System.Drawing.Point(184, 10);
@@ -591,56 +591,56 @@ namespace DRATAVIO
             this.lblProduct.Name = "lblProduct";
             this.lblProduct.Text = "Product";
             this.lblProduct.Location = new System.Drawing.Point(242, 68);
-            this.lblProduct.Size = new System.Drawing.Size(260, 18);
+            this.lblProduct.Size = new System.Drawing.Size(250, 18);
             // lblPack
             this.lblPack.Name = "lblPack";
             this.lblPack.Text = "Pack";
-            this.lblPack.Location = new System.Drawing.Point(506, 68);
+            this.lblPack.Location = new System.Drawing.Point(496, 68);
             this.lblPack.Size = new System.Drawing.Size(70, 18);
             // lblBatchNo
             this.lblBatchNo.Name = "lblBatchNo";
             this.lblBatchNo.Text = "Batch";
-            this.lblBatchNo.Location = new System.Drawing.Point(580, 68);
+            this.lblBatchNo.Location = new System.Drawing.Point(570, 68);
             this.lblBatchNo.Size = new System.Drawing.Size(80, 18);
             // lblMfg
             this.lblMfg.Name = "lblMfg";
             this.lblMfg.Text = "Mfg";
-            this.lblMfg.Location = new System.Drawing.Point(664, 68);
+            this.lblMfg.Location = new System.Drawing.Point(654, 68);
             this.lblMfg.Size = new System.Drawing.Size(60, 18);
             // lblExp
             this.lblExp.Name = "lblExp";
             this.lblExp.Text = "Exp";
-            this.lblExp.Location = new System.Drawing.Point(728, 68);
+            this.lblExp.Location = new System.Drawing.Point(718, 68);
             this.lblExp.Size = new System.Drawing.Size(60, 18);
             // lblAvlQty
             this.lblAvlQty.Name = "lblAvlQty";
             this.lblAvlQty.Text = "Avl Qty";
-            this.lblAvlQty.Location = new System.Drawing.Point(792, 68);
+            this.lblAvlQty.Location = new System.Drawing.Point(782, 68);
             this.lblAvlQty.Size = new System.Drawing.Size(60, 18);
             // lblRemark
             this.lblRemark.Name = "lblRemark";
             this.lblRemark.Text = "Remark";
-            this.lblRemark.Location = new System.Drawing.Point(856, 68);
+            this.lblRemark.Location = new System.Drawing.Point(846, 68);
             this.lblRemark.Size = new System.Drawing.Size(80, 18);
             // lblQty
             this.lblQty.Name = "lblQty";
             this.lblQty.Text = "Qty";
-            this.lblQty.Location = new System.Drawing.Point(940, 68);
+            this.lblQty.Location = new System.Drawing.Point(930, 68);
             this.lblQty.Size = new System.Drawing.Size(60, 18);
             // lblMRP
             this.lblMRP.Name = "lblMRP";
             this.lblMRP.Text = "MRP";
-            this.lblMRP.Location = new System.Drawing.Point(1004, 68);
+            this.lblMRP.Location = new System.Drawing.Point(994, 68);
             this.lblMRP.Size = new System.Drawing.Size(60, 18);
             // lblRate
             this.lblRate.Name = "lblRate";
             this.lblRate.Text = "Rate";
-            this.lblRate.Location = new System.Drawing.Point(1068, 68);
+            this.lblRate.Location = new System.Drawing.Point(1058, 68);
             this.lblRate.Size = new System.Drawing.Size(60, 18);
             // lblRate2
             this.lblRate2.Name = "lblRate2";
             this.lblRate2.Text = "Rate 2";
-            this.lblRate2.Location = new System.Drawing.Point(1132, 68);
+            this.lblRate2.Location = new System.Drawing.Point(1122, 68);
             this.lblRate2.Size = new System.Drawing.Size(58, 18);
             // lblDiscInRs
             this.lblDiscInRs.Name = "lblDiscInRs";
@@ -706,7 +706,7 @@ namespace DRATAVIO
             this.lblStore.Name = "lblStore";
             this.lblStore.Text = "Store";
             this.lblStore.Location = new System.Drawing.Point(1068, 112);
-            this.lblStore.Size = new System.Drawing.Size(122, 18);
+            this.lblStore.Size = new System.Drawing.Size(112, 18);
             // lblTotalAmount
             this.lblTotalAmount.Name = "lblTotalAmount";
             this.lblTotalAmount.Text = "Total Amount";
@@ -982,7 +982,9 @@ namespace DRATAVIO
             this.Load += this.frmSaleCounterNew_Load;
             // frmSaleCounterNew
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1200, 680);
+            this.ClientSize = new System.Drawing.Size(1185, 676);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Location = new System.Drawing.Point(65, 3);
             this.KeyPreview = true;
             this.Name = "frmSaleCounterNew";
             this.Text = "Counter Sale";

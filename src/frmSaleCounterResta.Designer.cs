@@ -201,12 +201,12 @@ namespace DRATAVIO
             // cbRemark
             this.cbRemark.Name = "cbRemark";
             this.cbRemark.Items.AddRange(new object[] { "Item 1", "Item 2", "Item 3", "Item 4" });
-            this.cbRemark.Location = new System.Drawing.Point(856, 114);
+            this.cbRemark.Location = new System.Drawing.Point(846, 114);
             this.cbRemark.Size = new System.Drawing.Size(80, 22);
             // cbStore
             this.cbStore.Name = "cbStore";
             this.cbStore.Location = new System.Drawing.Point(1068, 158);
-            this.cbStore.Size = new System.Drawing.Size(122, 22);
+            this.cbStore.Size = new System.Drawing.Size(112, 22);
             // cbStoreSelection
             this.cbStoreSelection.Name = "cbStoreSelection";
             this.cbStoreSelection.Location = new System.Drawing.Point(906, 10);
@@ -280,7 +280,7 @@ namespace DRATAVIO
             this.dgv1.Columns.Add("DcIncentive", "Incentive");
             this.dgv1.Columns.Add("DcRemark3", "Remark 3");
             this.dgv1.Location = new System.Drawing.Point(10, 186);
-            this.dgv1.Size = new System.Drawing.Size(1180, 222);
+            this.dgv1.Size = new System.Drawing.Size(1170, 222);
             // dgvBatchDetails
             this.dgvBatchDetails.Name = "dgvBatchDetails";
             this.dgvBatchDetails.AllowUserToAddRows = false;
@@ -291,8 +291,8 @@ namespace DRATAVIO
             this.dgvBatchDetails.Columns.Add("dcBatchDetails4", "Balance");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails5", "Mfg");
             this.dgvBatchDetails.Columns.Add("dcBatchDetails6", "Qty Box");
-            this.dgvBatchDetails.Location = new System.Drawing.Point(580, 138);
-            this.dgvBatchDetails.Size = new System.Drawing.Size(610, 200);
+            this.dgvBatchDetails.Location = new System.Drawing.Point(570, 138);
+            this.dgvBatchDetails.Size = new System.Drawing.Size(600, 200);
             // dgvExciseDetails
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.AllowUserToAddRows = false;
@@ -352,7 +352,7 @@ namespace DRATAVIO
             // lblPackSize
             this.lblPackSize.Name = "lblPackSize";
             this.lblPackSize.Text = "Pack Size";
-            this.lblPackSize.Location = new System.Drawing.Point(506, 117);
+            this.lblPackSize.Location = new System.Drawing.Point(496, 117);
             this.lblPackSize.Size = new System.Drawing.Size(70, 18);
             // lblParty
             this.lblParty.Name = "lblParty";
@@ -363,7 +363,7 @@ namespace DRATAVIO
             this.lblProductWithPack.Name = "lblProductWithPack";
             this.lblProductWithPack.Text = "";
             this.lblProductWithPack.Location = new System.Drawing.Point(1046, 13);
-            this.lblProductWithPack.Size = new System.Drawing.Size(144, 18);
+            this.lblProductWithPack.Size = new System.Drawing.Size(134, 18);
             // lblReasonOfDeletion
             this.lblReasonOfDeletion.Name = "lblReasonOfDeletion";
             this.lblReasonOfDeletion.Text = "Reason Of Deletion";
@@ -379,7 +379,7 @@ namespace DRATAVIO
             this.pnlCategory.Size = new System.Drawing.Size(114, 42);
             // pnlLedger
             this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Location = new System.Drawing.Point(490, 62);
+            this.pnlLedger.Location = new System.Drawing.Point(480, 62);
             this.pnlLedger.Size = new System.Drawing.Size(700, 250);
             // tabControl1
             this.tabControl1.Name = "tabControl1";
@@ -387,11 +387,11 @@ namespace DRATAVIO
             this.tabControl1.Size = new System.Drawing.Size(204, 42);
             // txtAvlQty
             this.txtAvlQty.Name = "txtAvlQty";
-            this.txtAvlQty.Location = new System.Drawing.Point(792, 114);
+            this.txtAvlQty.Location = new System.Drawing.Point(782, 114);
             this.txtAvlQty.Size = new System.Drawing.Size(60, 22);
             // txtBatchNo
             this.txtBatchNo.Name = "txtBatchNo";
-            this.txtBatchNo.Location = new System.Drawing.Point(580, 114);
+            this.txtBatchNo.Location = new System.Drawing.Point(570, 114);
             this.txtBatchNo.Size = new System.Drawing.Size(80, 22);
             // txtCashAddress
             this.txtCashAddress.Name = "txtCashAddress";
@@ -408,11 +408,11 @@ namespace DRATAVIO
             // txtCashRecd
             this.txtCashRecd.Name = "txtCashRecd";
             this.txtCashRecd.Location = new System.Drawing.Point(1095, 494);
-            this.txtCashRecd.Size = new System.Drawing.Size(95, 22);
+            this.txtCashRecd.Size = new System.Drawing.Size(85, 22);
             // txtCashReturn
             this.txtCashReturn.Name = "txtCashReturn";
             this.txtCashReturn.Location = new System.Drawing.Point(1095, 520);
-            this.txtCashReturn.Size = new System.Drawing.Size(95, 22);
+            this.txtCashReturn.Size = new System.Drawing.Size(85, 22);
             // txtCess
             this.txtCess.Name = "txtCess";
             this.txtCess.Location = new System.Drawing.Point(903, 494);
@@ -439,7 +439,7 @@ namespace DRATAVIO
             this.txtExcisePer.Size = new System.Drawing.Size(45, 22);
             // txtExp
             this.txtExp.Name = "txtExp";
-            this.txtExp.Location = new System.Drawing.Point(728, 114);
+            this.txtExp.Location = new System.Drawing.Point(718, 114);
             this.txtExp.Size = new System.Drawing.Size(60, 22);
             // txtFreight
             this.txtFreight.Name = "txtFreight";
@@ -448,14 +448,14 @@ namespace DRATAVIO
             // txtGrand
             this.txtGrand.Name = "txtGrand";
             this.txtGrand.Location = new System.Drawing.Point(1095, 442);
-            this.txtGrand.Size = new System.Drawing.Size(95, 22);
+            this.txtGrand.Size = new System.Drawing.Size(85, 22);
             // txtInvoice
             this.txtInvoice.Name = "txtInvoice";
             this.txtInvoice.Location = new System.Drawing.Point(80, 10);
             this.txtInvoice.Size = new System.Drawing.Size(100, 22);
             // txtMfg
             this.txtMfg.Name = "txtMfg";
-            this.txtMfg.Location = new System.Drawing.Point(664, 114);
+            this.txtMfg.Location = new System.Drawing.Point(654, 114);
             this.txtMfg.Size = new System.Drawing.Size(60, 22);
             // txtMobile
             this.txtMobile.Name = "txtMobile";
@@ -463,12 +463,12 @@ namespace DRATAVIO
             this.txtMobile.Size = new System.Drawing.Size(110, 22);
             // txtMRP
             this.txtMRP.Name = "txtMRP";
-            this.txtMRP.Location = new System.Drawing.Point(1004, 114);
+            this.txtMRP.Location = new System.Drawing.Point(994, 114);
             this.txtMRP.Size = new System.Drawing.Size(60, 22);
             // txtOldTotal
             this.txtOldTotal.Name = "txtOldTotal";
             this.txtOldTotal.Location = new System.Drawing.Point(1095, 468);
-            this.txtOldTotal.Size = new System.Drawing.Size(95, 22);
+            this.txtOldTotal.Size = new System.Drawing.Size(85, 22);
             // txtOtherDiscAmt
             this.txtOtherDiscAmt.Name = "txtOtherDiscAmt";
             this.txtOtherDiscAmt.Location = new System.Drawing.Point(570, 572);
@@ -480,7 +480,7 @@ namespace DRATAVIO
             // txtParty
             this.txtParty.Name = "txtParty";
             this.txtParty.Location = new System.Drawing.Point(1002, 38);
-            this.txtParty.Size = new System.Drawing.Size(188, 22);
+            this.txtParty.Size = new System.Drawing.Size(178, 22);
             // txtProdRemark1
             this.txtProdRemark1.Name = "txtProdRemark1";
             this.txtProdRemark1.Location = new System.Drawing.Point(746, 158);
@@ -496,7 +496,7 @@ namespace DRATAVIO
             // txtProduct
             this.txtProduct.Name = "txtProduct";
             this.txtProduct.Location = new System.Drawing.Point(242, 114);
-            this.txtProduct.Size = new System.Drawing.Size(260, 22);
+            this.txtProduct.Size = new System.Drawing.Size(250, 22);
             // txtProductExcise
             this.txtProductExcise.Name = "txtProductExcise";
             this.txtProductExcise.Location = new System.Drawing.Point(524, 158);
@@ -507,20 +507,20 @@ namespace DRATAVIO
             this.txtProductTax.Size = new System.Drawing.Size(50, 22);
             // txtQty
             this.txtQty.Name = "txtQty";
-            this.txtQty.Location = new System.Drawing.Point(940, 114);
+            this.txtQty.Location = new System.Drawing.Point(930, 114);
             this.txtQty.Size = new System.Drawing.Size(60, 22);
             // txtRate
             this.txtRate.Name = "txtRate";
-            this.txtRate.Location = new System.Drawing.Point(1068, 114);
+            this.txtRate.Location = new System.Drawing.Point(1058, 114);
             this.txtRate.Size = new System.Drawing.Size(60, 22);
             // txtRate2
             this.txtRate2.Name = "txtRate2";
-            this.txtRate2.Location = new System.Drawing.Point(1132, 114);
+            this.txtRate2.Location = new System.Drawing.Point(1122, 114);
             this.txtRate2.Size = new System.Drawing.Size(58, 22);
             // txtReasonOfDelete
             this.txtReasonOfDelete.Name = "txtReasonOfDelete";
             this.txtReasonOfDelete.Location = new System.Drawing.Point(944, 66);
-            this.txtReasonOfDelete.Size = new System.Drawing.Size(246, 22);
+            this.txtReasonOfDelete.Size = new System.Drawing.Size(236, 22);
             // txtRegTinNo
             this.txtRegTinNo.Name = "txtRegTinNo";
             this.txtRegTinNo.Location = new System.Drawing.Point(820, 38);
@@ -528,7 +528,7 @@ namespace DRATAVIO
             // txtRound
             this.txtRound.Name = "txtRound";
             this.txtRound.Location = new System.Drawing.Point(1095, 416);
-            this.txtRound.Size = new System.Drawing.Size(95, 22);
+            this.txtRound.Size = new System.Drawing.Size(85, 22);
             // txtSno
             this.txtSno.Name = "txtSno";
             this.txtSno.Location = new System.Drawing.Point(184, 10);
@@ -628,56 +628,56 @@ namespace DRATAVIO
             this.lblProduct.Name = "lblProduct";
             this.lblProduct.Text = "Product";
             this.lblProduct.Location = new System.Drawing.Point(242, 96);
-            this.lblProduct.Size = new System.Drawing.Size(260, 18);
+            this.lblProduct.Size = new System.Drawing.Size(250, 18);
             // lblPack
             this.lblPack.Name = "lblPack";
             this.lblPack.Text = "Pack";
-            this.lblPack.Location = new System.Drawing.Point(506, 96);
+            this.lblPack.Location = new System.Drawing.Point(496, 96);
             this.lblPack.Size = new System.Drawing.Size(70, 18);
             // lblBatchNo
             this.lblBatchNo.Name = "lblBatchNo";
             this.lblBatchNo.Text = "Batch";
-            this.lblBatchNo.Location = new System.Drawing.Point(580, 96);
+            this.lblBatchNo.Location = new System.Drawing.Point(570, 96);
             this.lblBatchNo.Size = new System.Drawing.Size(80, 18);
             // lblMfg
             this.lblMfg.Name = "lblMfg";
             this.lblMfg.Text = "Mfg";
-            this.lblMfg.Location = new System.Drawing.Point(664, 96);
+            this.lblMfg.Location = new System.Drawing.Point(654, 96);
             this.lblMfg.Size = new System.Drawing.Size(60, 18);
             // lblExp
             this.lblExp.Name = "lblExp";
             this.lblExp.Text = "Exp";
-            this.lblExp.Location = new System.Drawing.Point(728, 96);
+            this.lblExp.Location = new System.Drawing.Point(718, 96);
             this.lblExp.Size = new System.Drawing.Size(60, 18);
             // lblAvlQty
             this.lblAvlQty.Name = "lblAvlQty";
             this.lblAvlQty.Text = "Avl Qty";
-            this.lblAvlQty.Location = new System.Drawing.Point(792, 96);
+            this.lblAvlQty.Location = new System.Drawing.Point(782, 96);
             this.lblAvlQty.Size = new System.Drawing.Size(60, 18);
             // lblRemark
             this.lblRemark.Name = "lblRemark";
             this.lblRemark.Text = "Remark";
-            this.lblRemark.Location = new System.Drawing.Point(856, 96);
+            this.lblRemark.Location = new System.Drawing.Point(846, 96);
             this.lblRemark.Size = new System.Drawing.Size(80, 18);
             // lblQty
             this.lblQty.Name = "lblQty";
             this.lblQty.Text = "Qty";
-            this.lblQty.Location = new System.Drawing.Point(940, 96);
+            this.lblQty.Location = new System.Drawing.Point(930, 96);
             this.lblQty.Size = new System.Drawing.Size(60, 18);
             // lblMRP
             this.lblMRP.Name = "lblMRP";
             this.lblMRP.Text = "MRP";
-            this.lblMRP.Location = new System.Drawing.Point(1004, 96);
+            this.lblMRP.Location = new System.Drawing.Point(994, 96);
             this.lblMRP.Size = new System.Drawing.Size(60, 18);
             // lblRate
             this.lblRate.Name = "lblRate";
             this.lblRate.Text = "Rate";
-            this.lblRate.Location = new System.Drawing.Point(1068, 96);
+            this.lblRate.Location = new System.Drawing.Point(1058, 96);
             this.lblRate.Size = new System.Drawing.Size(60, 18);
             // lblRate2
             this.lblRate2.Name = "lblRate2";
             this.lblRate2.Text = "Rate 2";
-            this.lblRate2.Location = new System.Drawing.Point(1132, 96);
+            this.lblRate2.Location = new System.Drawing.Point(1122, 96);
             this.lblRate2.Size = new System.Drawing.Size(58, 18);
             // lblDiscInRs
             this.lblDiscInRs.Name = "lblDiscInRs";
@@ -743,7 +743,7 @@ namespace DRATAVIO
             this.lblStore.Name = "lblStore";
             this.lblStore.Text = "Store";
             this.lblStore.Location = new System.Drawing.Point(1068, 140);
-            this.lblStore.Size = new System.Drawing.Size(122, 18);
+            this.lblStore.Size = new System.Drawing.Size(112, 18);
             // lblTotalAmount
             this.lblTotalAmount.Name = "lblTotalAmount";
             this.lblTotalAmount.Text = "Total Amount";
@@ -1036,7 +1036,9 @@ namespace DRATAVIO
             this.Load += this.frmSaleCounterResta_Load;
             // frmSaleCounterResta
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1200, 680);
+            this.ClientSize = new System.Drawing.Size(1185, 676);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Location = new System.Drawing.Point(65, 3);
             this.KeyPreview = true;
             this.Name = "frmSaleCounterResta";
             this.Text = "Restaurant Billing";

@@ -1393,7 +1393,7 @@ namespace DRATAVIO
             this.Load += this.frmSale_Load;
             // frmSaleHotel
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1185, 680);
+            this.ClientSize = new System.Drawing.Size(1185, 676);
             this.KeyPreview = true;
             this.Name = "frmSaleHotel";
             this.Text = "Sale";
