@@ -342,7 +342,7 @@ namespace DRATAVIO
             this.lblExcise.Size = new System.Drawing.Size(56, 18);
             // lblPackSize
             this.lblPackSize.Name = "lblPackSize";
-            this.lblPackSize.Text = "Pack Size";
+            this.lblPackSize.Text = "";
             this.lblPackSize.Location = new System.Drawing.Point(496, 89);
             this.lblPackSize.Size = new System.Drawing.Size(70, 18);
             // lblParty
