@@ -615,13 +615,13 @@ namespace DRATAVIO
             this.Controls.Add(this.GrpBoxChallan);
             // grpCashBankForPartyAdvRecd
             this.grpCashBankForPartyAdvRecd.Name = "grpCashBankForPartyAdvRecd";
-            this.grpCashBankForPartyAdvRecd.Text = "Cash Bank For Party Adv Recd";
+            this.grpCashBankForPartyAdvRecd.Text = "Advance from Party";
             this.grpCashBankForPartyAdvRecd.Location = new System.Drawing.Point(400, 320);
             this.grpCashBankForPartyAdvRecd.Size = new System.Drawing.Size(330, 100);
             this.grpCashBankForPartyAdvRecd.Visible = false;
             // grpFreightDetailsVeh
             this.grpFreightDetailsVeh.Name = "grpFreightDetailsVeh";
-            this.grpFreightDetailsVeh.Text = "Freight Details Veh";
+            this.grpFreightDetailsVeh.Text = "Freight Details";
             this.grpFreightDetailsVeh.Location = new System.Drawing.Point(560, 470);
             this.grpFreightDetailsVeh.Size = new System.Drawing.Size(300, 100);
             this.grpFreightDetailsVeh.Visible = false;

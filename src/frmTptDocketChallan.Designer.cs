@@ -744,7 +744,7 @@ namespace DRATAVIO
             this.Controls.Add(this.dtpExpectDelv);
             // grpFreightDetailsVeh
             this.grpFreightDetailsVeh.Name = "grpFreightDetailsVeh";
-            this.grpFreightDetailsVeh.Text = "Freight Details Veh";
+            this.grpFreightDetailsVeh.Text = "Rate Details";
             this.grpFreightDetailsVeh.Location = new System.Drawing.Point(108, 138);
             this.grpFreightDetailsVeh.Size = new System.Drawing.Size(200, 123);
             this.grpFreightDetailsVeh.Visible = false;
