@@ -1311,7 +1311,7 @@ namespace DRATAVIO
             this.btnAddForChallanDetails.Name = "btnAddForChallanDetails";
             this.btnAddForChallanDetails.Text = "Freight";
             this.btnAddForChallanDetails.Location = new System.Drawing.Point(618, 44);
-            this.btnAddForChallanDetails.Size = new System.Drawing.Size(80, 22);
+            this.btnAddForChallanDetails.Size = new System.Drawing.Size(60, 22);
             this.GrpBoxChallan.Controls.Add(this.btnAddForChallanDetails);
             // btnAddImportDetaails
             this.btnAddImportDetaails.Name = "btnAddImportDetaails";
