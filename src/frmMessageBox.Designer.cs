@@ -142,7 +142,8 @@ namespace DRATAVIO
     partial class frmMessageBox
     {
         /// <summary>
-        /// The form's controls, created, named and laid out plainly (written: the form had none).
+        /// The form's controls: the message above the tab pages, each page holding the boxes and
+        /// buttons its call type uses (the Load keeps only the page of the call).
         /// </summary>
         private void InitializeComponent()
         {
@@ -269,282 +270,745 @@ namespace DRATAVIO
             this.DcIncentivePer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DcIncentiveAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DcLdgCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.lblUnit = new System.Windows.Forms.Label();
+            this.tabControl1.SuspendLayout();
+            this.tbPgConfirmation.SuspendLayout();
+            this.tbPgCashRecvd.SuspendLayout();
+            this.tbPgReplaceRecdFromCust.SuspendLayout();
+            this.tbPgStudio.SuspendLayout();
+            this.tbPgTptChallanFuelLeder.SuspendLayout();
+            this.tbPgTptGrPrinting.SuspendLayout();
+            this.tbPgGrAddCategories.SuspendLayout();
+            this.tbPgSalePrinting.SuspendLayout();
+            this.tbPgSaleIncentive.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv1GrCategoriesAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvIncentive)).BeginInit();
             this.SuspendLayout();
-            this.flpMain = new System.Windows.Forms.FlowLayoutPanel();
-            this.flpMain.Name = "flpMain";
-            this.flpMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.flpMain.AutoScroll = true;
+            // 
+            // lblMessage
+            // 
+            this.lblMessage.Location = new System.Drawing.Point(12, 8);
+            this.lblMessage.Size = new System.Drawing.Size(616, 26);
             this.lblMessage.Name = "lblMessage";
+            this.lblMessage.TabIndex = 0;
             this.lblMessage.Text = "Message";
-            this.lblMessage.AutoSize = true;
-            this.flpMain.Controls.Add(this.lblMessage);
-            this.btnYes.Name = "btnYes";
-            this.btnYes.Text = "Yes";
-            this.flpMain.Controls.Add(this.btnYes);
-            this.btnNo.Name = "btnNo";
-            this.btnNo.Text = "No";
-            this.flpMain.Controls.Add(this.btnNo);
-            this.label1.Name = "label1";
-            this.label1.Text = "label1";
-            this.label1.AutoSize = true;
-            this.flpMain.Controls.Add(this.label1);
-            this.txtGrandTotal.Name = "txtGrandTotal";
-            this.txtGrandTotal.Width = 120;
-            this.flpMain.Controls.Add(this.txtGrandTotal);
-            this.txtCashReceived.Name = "txtCashReceived";
-            this.txtCashReceived.Width = 120;
-            this.flpMain.Controls.Add(this.txtCashReceived);
-            this.label2.Name = "label2";
-            this.label2.Text = "label2";
-            this.label2.AutoSize = true;
-            this.flpMain.Controls.Add(this.label2);
-            this.txtCreditBalance.Name = "txtCreditBalance";
-            this.txtCreditBalance.Width = 120;
-            this.flpMain.Controls.Add(this.txtCreditBalance);
-            this.label3.Name = "label3";
-            this.label3.Text = "label3";
-            this.label3.AutoSize = true;
-            this.flpMain.Controls.Add(this.label3);
+            this.lblMessage.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold);
+            this.lblMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Controls.Add(this.lblMessage);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Location = new System.Drawing.Point(12, 40);
+            this.tabControl1.Size = new System.Drawing.Size(616, 292);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Size = new System.Drawing.Size(600, 200);
-            this.flpMain.Controls.Add(this.tabControl1);
+            this.tabControl1.TabIndex = 1;
+            this.Controls.Add(this.tabControl1);
+            // 
+            // tbPgConfirmation
+            // 
             this.tbPgConfirmation.Name = "tbPgConfirmation";
+            this.tbPgConfirmation.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgConfirmation.UseVisualStyleBackColor = true;
             this.tbPgConfirmation.Text = "Confirmation";
             this.tabControl1.Controls.Add(this.tbPgConfirmation);
+            // 
+            // tbPgCashRecvd
+            // 
             this.tbPgCashRecvd.Name = "tbPgCashRecvd";
-            this.tbPgCashRecvd.Text = "Cash Recvd";
+            this.tbPgCashRecvd.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgCashRecvd.UseVisualStyleBackColor = true;
+            this.tbPgCashRecvd.Text = "Cash Received";
             this.tabControl1.Controls.Add(this.tbPgCashRecvd);
+            // 
+            // tbPgReplaceRecdFromCust
+            // 
             this.tbPgReplaceRecdFromCust.Name = "tbPgReplaceRecdFromCust";
-            this.tbPgReplaceRecdFromCust.Text = "Replace Recd From Cust";
+            this.tbPgReplaceRecdFromCust.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgReplaceRecdFromCust.UseVisualStyleBackColor = true;
+            this.tbPgReplaceRecdFromCust.Text = "Replacement Received From Customer";
             this.tabControl1.Controls.Add(this.tbPgReplaceRecdFromCust);
-            this.txtReceiverName.Name = "txtReceiverName";
-            this.txtReceiverName.Width = 120;
-            this.flpMain.Controls.Add(this.txtReceiverName);
-            this.label5.Name = "label5";
-            this.label5.Text = "label5";
-            this.label5.AutoSize = true;
-            this.flpMain.Controls.Add(this.label5);
-            this.txtDepositorName.Name = "txtDepositorName";
-            this.txtDepositorName.Width = 120;
-            this.flpMain.Controls.Add(this.txtDepositorName);
-            this.label4.Name = "label4";
-            this.label4.Text = "label4";
-            this.label4.AutoSize = true;
-            this.flpMain.Controls.Add(this.label4);
-            this.chbBatteryTestReport.Name = "chbBatteryTestReport";
-            this.chbBatteryTestReport.Text = "Battery Test Report";
-            this.chbBatteryTestReport.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbBatteryTestReport);
-            this.chbDisttBillCopy.Name = "chbDisttBillCopy";
-            this.chbDisttBillCopy.Text = "Distt Bill Copy";
-            this.chbDisttBillCopy.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDisttBillCopy);
-            this.chbServiceBuyReport.Name = "chbServiceBuyReport";
-            this.chbServiceBuyReport.Text = "Service Buy Report";
-            this.chbServiceBuyReport.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbServiceBuyReport);
-            this.chbBillCopy.Name = "chbBillCopy";
-            this.chbBillCopy.Text = "Bill Copy";
-            this.chbBillCopy.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbBillCopy);
-            this.chbWarrantyCard.Name = "chbWarrantyCard";
-            this.chbWarrantyCard.Text = "Warranty Card";
-            this.chbWarrantyCard.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbWarrantyCard);
+            // 
+            // tbPgStudio
+            // 
             this.tbPgStudio.Name = "tbPgStudio";
+            this.tbPgStudio.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgStudio.UseVisualStyleBackColor = true;
             this.tbPgStudio.Text = "Studio";
             this.tabControl1.Controls.Add(this.tbPgStudio);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Text = "group Box1";
-            this.flpMain.Controls.Add(this.groupBox1);
-            this.rbtnSelfPD.Name = "rbtnSelfPD";
-            this.rbtnSelfPD.Text = "rbtn Self PD";
-            this.rbtnSelfPD.AutoSize = true;
-            this.flpMain.Controls.Add(this.rbtnSelfPD);
-            this.rbtnCustomerPD.Name = "rbtnCustomerPD";
-            this.rbtnCustomerPD.Text = "rbtn Customer PD";
-            this.rbtnCustomerPD.AutoSize = true;
-            this.flpMain.Controls.Add(this.rbtnCustomerPD);
-            this.chbOtherDataSource.Name = "chbOtherDataSource";
-            this.chbOtherDataSource.Text = "Other Data Source";
-            this.chbOtherDataSource.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbOtherDataSource);
-            this.chbPaperDataSource.Name = "chbPaperDataSource";
-            this.chbPaperDataSource.Text = "Paper Data Source";
-            this.chbPaperDataSource.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbPaperDataSource);
-            this.chbMailDataSource.Name = "chbMailDataSource";
-            this.chbMailDataSource.Text = "Mail Data Source";
-            this.chbMailDataSource.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbMailDataSource);
-            this.chbWhatsAppDataSource.Name = "chbWhatsAppDataSource";
-            this.chbWhatsAppDataSource.Text = "Whats App Data Source";
-            this.chbWhatsAppDataSource.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbWhatsAppDataSource);
-            this.chbOtherOutPut.Name = "chbOtherOutPut";
-            this.chbOtherOutPut.Text = "Other Out Put";
-            this.chbOtherOutPut.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbOtherOutPut);
-            this.chbDvdAndPdOutPut.Name = "chbDvdAndPdOutPut";
-            this.chbDvdAndPdOutPut.Text = "Dvd And Pd Out Put";
-            this.chbDvdAndPdOutPut.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDvdAndPdOutPut);
-            this.chbOnlyPdOutPut.Name = "chbOnlyPdOutPut";
-            this.chbOnlyPdOutPut.Text = "Only Pd Out Put";
-            this.chbOnlyPdOutPut.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbOnlyPdOutPut);
-            this.chbHdAndDvdOutPut.Name = "chbHdAndDvdOutPut";
-            this.chbHdAndDvdOutPut.Text = "Hd And Dvd Out Put";
-            this.chbHdAndDvdOutPut.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbHdAndDvdOutPut);
-            this.chbDvdOutPut.Name = "chbDvdOutPut";
-            this.chbDvdOutPut.Text = "Dvd Out Put";
-            this.chbDvdOutPut.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDvdOutPut);
-            this.chbHdOutput.Name = "chbHdOutput";
-            this.chbHdOutput.Text = "Hd Output";
-            this.chbHdOutput.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbHdOutput);
-            this.chbDirectWorkOrder.Name = "chbDirectWorkOrder";
-            this.chbDirectWorkOrder.Text = "Direct Work Order";
-            this.chbDirectWorkOrder.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDirectWorkOrder);
-            this.chbHighlightWorkOrder.Name = "chbHighlightWorkOrder";
-            this.chbHighlightWorkOrder.Text = "Highlight Work Order";
-            this.chbHighlightWorkOrder.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbHighlightWorkOrder);
-            this.chbCastingWorkOrder.Name = "chbCastingWorkOrder";
-            this.chbCastingWorkOrder.Text = "Casting Work Order";
-            this.chbCastingWorkOrder.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbCastingWorkOrder);
-            this.chbDubbingWorkOrder.Name = "chbDubbingWorkOrder";
-            this.chbDubbingWorkOrder.Text = "Dubbing Work Order";
-            this.chbDubbingWorkOrder.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDubbingWorkOrder);
-            this.chbRepairDataType.Name = "chbRepairDataType";
-            this.chbRepairDataType.Text = "Repair Data Type";
-            this.chbRepairDataType.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbRepairDataType);
-            this.chbCardAndDvcDataType.Name = "chbCardAndDvcDataType";
-            this.chbCardAndDvcDataType.Text = "Card And Dvc Data Type";
-            this.chbCardAndDvcDataType.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbCardAndDvcDataType);
-            this.chbDvcDataType.Name = "chbDvcDataType";
-            this.chbDvcDataType.Text = "Dvc Data Type";
-            this.chbDvcDataType.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbDvcDataType);
-            this.chbCardDataType.Name = "chbCardDataType";
-            this.chbCardDataType.Text = "Card Data Type";
-            this.chbCardDataType.AutoSize = true;
-            this.flpMain.Controls.Add(this.chbCardDataType);
-            this.btnOkStudio.Name = "btnOkStudio";
-            this.btnOkStudio.Text = "Ok Studio";
-            this.flpMain.Controls.Add(this.btnOkStudio);
-            this.label10.Name = "label10";
-            this.label10.Text = "label10";
-            this.label10.AutoSize = true;
-            this.flpMain.Controls.Add(this.label10);
-            this.label8.Name = "label8";
-            this.label8.Text = "label8";
-            this.label8.AutoSize = true;
-            this.flpMain.Controls.Add(this.label8);
-            this.label7.Name = "label7";
-            this.label7.Text = "label7";
-            this.label7.AutoSize = true;
-            this.flpMain.Controls.Add(this.label7);
-            this.label6.Name = "label6";
-            this.label6.Text = "label6";
-            this.label6.AutoSize = true;
-            this.flpMain.Controls.Add(this.label6);
+            // 
+            // tbPgTptChallanFuelLeder
+            // 
             this.tbPgTptChallanFuelLeder.Name = "tbPgTptChallanFuelLeder";
-            this.tbPgTptChallanFuelLeder.Text = "Tpt Challan Fuel Leder";
+            this.tbPgTptChallanFuelLeder.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgTptChallanFuelLeder.UseVisualStyleBackColor = true;
+            this.tbPgTptChallanFuelLeder.Text = "Fuel Ledger";
             this.tabControl1.Controls.Add(this.tbPgTptChallanFuelLeder);
-            this.cbFuelLedger.Name = "cbFuelLedger";
-            this.cbFuelLedger.Width = 120;
-            this.flpMain.Controls.Add(this.cbFuelLedger);
-            this.label11.Name = "label11";
-            this.label11.Text = "label11";
-            this.label11.AutoSize = true;
-            this.flpMain.Controls.Add(this.label11);
-            this.txtFuelAmount.Name = "txtFuelAmount";
-            this.txtFuelAmount.Width = 120;
-            this.flpMain.Controls.Add(this.txtFuelAmount);
-            this.label9.Name = "label9";
-            this.label9.Text = "label9";
-            this.label9.AutoSize = true;
-            this.flpMain.Controls.Add(this.label9);
+            // 
+            // tbPgTptGrPrinting
+            // 
             this.tbPgTptGrPrinting.Name = "tbPgTptGrPrinting";
-            this.tbPgTptGrPrinting.Text = "Tpt Gr Printing";
+            this.tbPgTptGrPrinting.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgTptGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Text = "G.R. Printing";
             this.tabControl1.Controls.Add(this.tbPgTptGrPrinting);
-            this.btnEmailToPartyGrPrinting.Name = "btnEmailToPartyGrPrinting";
-            this.btnEmailToPartyGrPrinting.Text = "Email To Party Gr Printing";
-            this.flpMain.Controls.Add(this.btnEmailToPartyGrPrinting);
-            this.btnCreatePdfGrPrinting.Name = "btnCreatePdfGrPrinting";
-            this.btnCreatePdfGrPrinting.Text = "Create Pdf Gr Printing";
-            this.flpMain.Controls.Add(this.btnCreatePdfGrPrinting);
-            this.btnSinglePreviewGrPrinting.Name = "btnSinglePreviewGrPrinting";
-            this.btnSinglePreviewGrPrinting.Text = "Single Preview Gr Printing";
-            this.flpMain.Controls.Add(this.btnSinglePreviewGrPrinting);
-            this.btnPrint1CopyGrPrinting.Name = "btnPrint1CopyGrPrinting";
-            this.btnPrint1CopyGrPrinting.Text = "Print1 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint1CopyGrPrinting);
-            this.btnPrint2CopyGrPrinting.Name = "btnPrint2CopyGrPrinting";
-            this.btnPrint2CopyGrPrinting.Text = "Print2 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint2CopyGrPrinting);
-            this.btnPrint3CopyGrPrinting.Name = "btnPrint3CopyGrPrinting";
-            this.btnPrint3CopyGrPrinting.Text = "Print3 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint3CopyGrPrinting);
-            this.btnPrint4CopyGrPrinting.Name = "btnPrint4CopyGrPrinting";
-            this.btnPrint4CopyGrPrinting.Text = "Print4 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint4CopyGrPrinting);
-            this.btnPrint5CopyGrPrinting.Name = "btnPrint5CopyGrPrinting";
-            this.btnPrint5CopyGrPrinting.Text = "Print5 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint5CopyGrPrinting);
-            this.btnPrint6CopyGrPrinting.Name = "btnPrint6CopyGrPrinting";
-            this.btnPrint6CopyGrPrinting.Text = "Print6 Copy Gr Printing";
-            this.flpMain.Controls.Add(this.btnPrint6CopyGrPrinting);
-            this.btnPreviewGrPrinting.Name = "btnPreviewGrPrinting";
-            this.btnPreviewGrPrinting.Text = "Preview Gr Printing";
-            this.flpMain.Controls.Add(this.btnPreviewGrPrinting);
+            // 
+            // tbPgGrAddCategories
+            // 
             this.tbPgGrAddCategories.Name = "tbPgGrAddCategories";
-            this.tbPgGrAddCategories.Text = "Gr Add Categories";
+            this.tbPgGrAddCategories.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgGrAddCategories.UseVisualStyleBackColor = true;
+            this.tbPgGrAddCategories.Text = "G.R. Categories";
             this.tabControl1.Controls.Add(this.tbPgGrAddCategories);
-            this.cbCategory.Name = "cbCategory";
-            this.cbCategory.Width = 120;
-            this.flpMain.Controls.Add(this.cbCategory);
-            this.lblChargedWeight.Name = "lblChargedWeight";
-            this.lblChargedWeight.Text = "Charged Weight";
-            this.lblChargedWeight.AutoSize = true;
-            this.flpMain.Controls.Add(this.lblChargedWeight);
-            this.txtChargedWeight.Name = "txtChargedWeight";
-            this.txtChargedWeight.Width = 120;
-            this.flpMain.Controls.Add(this.txtChargedWeight);
+            // 
+            // tbPgSalePrinting
+            // 
+            this.tbPgSalePrinting.Name = "tbPgSalePrinting";
+            this.tbPgSalePrinting.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgSalePrinting.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Text = "Sale Bill Printing";
+            this.tabControl1.Controls.Add(this.tbPgSalePrinting);
+            // 
+            // tbPgSaleIncentive
+            // 
+            this.tbPgSaleIncentive.Name = "tbPgSaleIncentive";
+            this.tbPgSaleIncentive.Padding = new System.Windows.Forms.Padding(3);
+            this.tbPgSaleIncentive.UseVisualStyleBackColor = true;
+            this.tbPgSaleIncentive.Text = "Sale Incentive";
+            this.tabControl1.Controls.Add(this.tbPgSaleIncentive);
+            // 
+            // btnYes
+            // 
+            this.btnYes.Location = new System.Drawing.Point(170, 100);
+            this.btnYes.Size = new System.Drawing.Size(110, 32);
+            this.btnYes.Name = "btnYes";
+            this.btnYes.TabIndex = 0;
+            this.btnYes.Text = "Yes";
+            this.btnYes.UseVisualStyleBackColor = true;
+            this.tbPgConfirmation.Controls.Add(this.btnYes);
+            // 
+            // btnNo
+            // 
+            this.btnNo.Location = new System.Drawing.Point(320, 100);
+            this.btnNo.Size = new System.Drawing.Size(110, 32);
+            this.btnNo.Name = "btnNo";
+            this.btnNo.TabIndex = 1;
+            this.btnNo.Text = "No";
+            this.btnNo.UseVisualStyleBackColor = true;
+            this.tbPgConfirmation.Controls.Add(this.btnNo);
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(40, 43);
+            this.label1.Size = new System.Drawing.Size(120, 20);
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Grand Total";
+            this.tbPgCashRecvd.Controls.Add(this.label1);
+            // 
+            // txtGrandTotal
+            // 
+            this.txtGrandTotal.Location = new System.Drawing.Point(170, 40);
+            this.txtGrandTotal.Size = new System.Drawing.Size(160, 20);
+            this.txtGrandTotal.Name = "txtGrandTotal";
+            this.txtGrandTotal.TabIndex = 1;
+            this.tbPgCashRecvd.Controls.Add(this.txtGrandTotal);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(40, 83);
+            this.label2.Size = new System.Drawing.Size(120, 20);
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Cash Received";
+            this.tbPgCashRecvd.Controls.Add(this.label2);
+            // 
+            // txtCashReceived
+            // 
+            this.txtCashReceived.Location = new System.Drawing.Point(170, 80);
+            this.txtCashReceived.Size = new System.Drawing.Size(160, 20);
+            this.txtCashReceived.Name = "txtCashReceived";
+            this.txtCashReceived.TabIndex = 3;
+            this.tbPgCashRecvd.Controls.Add(this.txtCashReceived);
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(40, 123);
+            this.label3.Size = new System.Drawing.Size(120, 20);
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 4;
+            this.label3.Text = "Credit Balance";
+            this.tbPgCashRecvd.Controls.Add(this.label3);
+            // 
+            // txtCreditBalance
+            // 
+            this.txtCreditBalance.Location = new System.Drawing.Point(170, 120);
+            this.txtCreditBalance.Size = new System.Drawing.Size(160, 20);
+            this.txtCreditBalance.Name = "txtCreditBalance";
+            this.txtCreditBalance.TabIndex = 5;
+            this.tbPgCashRecvd.Controls.Add(this.txtCreditBalance);
+            // 
+            // chbWarrantyCard
+            // 
+            this.chbWarrantyCard.Location = new System.Drawing.Point(30, 20);
+            this.chbWarrantyCard.Size = new System.Drawing.Size(180, 24);
+            this.chbWarrantyCard.Name = "chbWarrantyCard";
+            this.chbWarrantyCard.TabIndex = 0;
+            this.chbWarrantyCard.Text = "Warranty Card";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.chbWarrantyCard);
+            // 
+            // chbBillCopy
+            // 
+            this.chbBillCopy.Location = new System.Drawing.Point(30, 50);
+            this.chbBillCopy.Size = new System.Drawing.Size(180, 24);
+            this.chbBillCopy.Name = "chbBillCopy";
+            this.chbBillCopy.TabIndex = 1;
+            this.chbBillCopy.Text = "Bill Copy";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.chbBillCopy);
+            // 
+            // chbServiceBuyReport
+            // 
+            this.chbServiceBuyReport.Location = new System.Drawing.Point(30, 80);
+            this.chbServiceBuyReport.Size = new System.Drawing.Size(180, 24);
+            this.chbServiceBuyReport.Name = "chbServiceBuyReport";
+            this.chbServiceBuyReport.TabIndex = 2;
+            this.chbServiceBuyReport.Text = "Service Buy Report";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.chbServiceBuyReport);
+            // 
+            // chbDisttBillCopy
+            // 
+            this.chbDisttBillCopy.Location = new System.Drawing.Point(30, 110);
+            this.chbDisttBillCopy.Size = new System.Drawing.Size(180, 24);
+            this.chbDisttBillCopy.Name = "chbDisttBillCopy";
+            this.chbDisttBillCopy.TabIndex = 3;
+            this.chbDisttBillCopy.Text = "Distt Bill Copy";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.chbDisttBillCopy);
+            // 
+            // chbBatteryTestReport
+            // 
+            this.chbBatteryTestReport.Location = new System.Drawing.Point(30, 140);
+            this.chbBatteryTestReport.Size = new System.Drawing.Size(180, 24);
+            this.chbBatteryTestReport.Name = "chbBatteryTestReport";
+            this.chbBatteryTestReport.TabIndex = 4;
+            this.chbBatteryTestReport.Text = "Battery Test Report";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.chbBatteryTestReport);
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(240, 23);
+            this.label4.Size = new System.Drawing.Size(120, 20);
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 5;
+            this.label4.Text = "Depositor Name";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.label4);
+            // 
+            // txtDepositorName
+            // 
+            this.txtDepositorName.Location = new System.Drawing.Point(365, 20);
+            this.txtDepositorName.Size = new System.Drawing.Size(220, 20);
+            this.txtDepositorName.Name = "txtDepositorName";
+            this.txtDepositorName.TabIndex = 6;
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.txtDepositorName);
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(240, 58);
+            this.label5.Size = new System.Drawing.Size(120, 20);
+            this.label5.Name = "label5";
+            this.label5.TabIndex = 7;
+            this.label5.Text = "Receiver Name";
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.label5);
+            // 
+            // txtReceiverName
+            // 
+            this.txtReceiverName.Location = new System.Drawing.Point(365, 55);
+            this.txtReceiverName.Size = new System.Drawing.Size(220, 20);
+            this.txtReceiverName.Name = "txtReceiverName";
+            this.txtReceiverName.TabIndex = 8;
+            this.tbPgReplaceRecdFromCust.Controls.Add(this.txtReceiverName);
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(12, 8);
+            this.label6.Size = new System.Drawing.Size(140, 18);
+            this.label6.Name = "label6";
+            this.label6.TabIndex = 0;
+            this.label6.Text = "Data Type";
+            this.label6.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
+            this.tbPgStudio.Controls.Add(this.label6);
+            // 
+            // chbCardDataType
+            // 
+            this.chbCardDataType.Location = new System.Drawing.Point(12, 30);
+            this.chbCardDataType.Size = new System.Drawing.Size(140, 22);
+            this.chbCardDataType.Name = "chbCardDataType";
+            this.chbCardDataType.TabIndex = 1;
+            this.chbCardDataType.Text = "Card";
+            this.tbPgStudio.Controls.Add(this.chbCardDataType);
+            // 
+            // chbDvcDataType
+            // 
+            this.chbDvcDataType.Location = new System.Drawing.Point(12, 54);
+            this.chbDvcDataType.Size = new System.Drawing.Size(140, 22);
+            this.chbDvcDataType.Name = "chbDvcDataType";
+            this.chbDvcDataType.TabIndex = 2;
+            this.chbDvcDataType.Text = "DVC";
+            this.tbPgStudio.Controls.Add(this.chbDvcDataType);
+            // 
+            // chbCardAndDvcDataType
+            // 
+            this.chbCardAndDvcDataType.Location = new System.Drawing.Point(12, 78);
+            this.chbCardAndDvcDataType.Size = new System.Drawing.Size(140, 22);
+            this.chbCardAndDvcDataType.Name = "chbCardAndDvcDataType";
+            this.chbCardAndDvcDataType.TabIndex = 3;
+            this.chbCardAndDvcDataType.Text = "Card And DVC";
+            this.tbPgStudio.Controls.Add(this.chbCardAndDvcDataType);
+            // 
+            // chbRepairDataType
+            // 
+            this.chbRepairDataType.Location = new System.Drawing.Point(12, 102);
+            this.chbRepairDataType.Size = new System.Drawing.Size(140, 22);
+            this.chbRepairDataType.Name = "chbRepairDataType";
+            this.chbRepairDataType.TabIndex = 4;
+            this.chbRepairDataType.Text = "Repair";
+            this.tbPgStudio.Controls.Add(this.chbRepairDataType);
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(160, 8);
+            this.label7.Size = new System.Drawing.Size(140, 18);
+            this.label7.Name = "label7";
+            this.label7.TabIndex = 5;
+            this.label7.Text = "Work Order";
+            this.label7.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
+            this.tbPgStudio.Controls.Add(this.label7);
+            // 
+            // chbDubbingWorkOrder
+            // 
+            this.chbDubbingWorkOrder.Location = new System.Drawing.Point(160, 30);
+            this.chbDubbingWorkOrder.Size = new System.Drawing.Size(140, 22);
+            this.chbDubbingWorkOrder.Name = "chbDubbingWorkOrder";
+            this.chbDubbingWorkOrder.TabIndex = 6;
+            this.chbDubbingWorkOrder.Text = "Dubbing";
+            this.tbPgStudio.Controls.Add(this.chbDubbingWorkOrder);
+            // 
+            // chbCastingWorkOrder
+            // 
+            this.chbCastingWorkOrder.Location = new System.Drawing.Point(160, 54);
+            this.chbCastingWorkOrder.Size = new System.Drawing.Size(140, 22);
+            this.chbCastingWorkOrder.Name = "chbCastingWorkOrder";
+            this.chbCastingWorkOrder.TabIndex = 7;
+            this.chbCastingWorkOrder.Text = "Casting";
+            this.tbPgStudio.Controls.Add(this.chbCastingWorkOrder);
+            // 
+            // chbHighlightWorkOrder
+            // 
+            this.chbHighlightWorkOrder.Location = new System.Drawing.Point(160, 78);
+            this.chbHighlightWorkOrder.Size = new System.Drawing.Size(140, 22);
+            this.chbHighlightWorkOrder.Name = "chbHighlightWorkOrder";
+            this.chbHighlightWorkOrder.TabIndex = 8;
+            this.chbHighlightWorkOrder.Text = "Highlight";
+            this.tbPgStudio.Controls.Add(this.chbHighlightWorkOrder);
+            // 
+            // chbDirectWorkOrder
+            // 
+            this.chbDirectWorkOrder.Location = new System.Drawing.Point(160, 102);
+            this.chbDirectWorkOrder.Size = new System.Drawing.Size(140, 22);
+            this.chbDirectWorkOrder.Name = "chbDirectWorkOrder";
+            this.chbDirectWorkOrder.TabIndex = 9;
+            this.chbDirectWorkOrder.Text = "Direct";
+            this.tbPgStudio.Controls.Add(this.chbDirectWorkOrder);
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(308, 8);
+            this.label8.Size = new System.Drawing.Size(140, 18);
+            this.label8.Name = "label8";
+            this.label8.TabIndex = 10;
+            this.label8.Text = "Output";
+            this.label8.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
+            this.tbPgStudio.Controls.Add(this.label8);
+            // 
+            // chbHdOutput
+            // 
+            this.chbHdOutput.Location = new System.Drawing.Point(308, 30);
+            this.chbHdOutput.Size = new System.Drawing.Size(140, 22);
+            this.chbHdOutput.Name = "chbHdOutput";
+            this.chbHdOutput.TabIndex = 11;
+            this.chbHdOutput.Text = "HD";
+            this.tbPgStudio.Controls.Add(this.chbHdOutput);
+            // 
+            // chbDvdOutPut
+            // 
+            this.chbDvdOutPut.Location = new System.Drawing.Point(308, 54);
+            this.chbDvdOutPut.Size = new System.Drawing.Size(140, 22);
+            this.chbDvdOutPut.Name = "chbDvdOutPut";
+            this.chbDvdOutPut.TabIndex = 12;
+            this.chbDvdOutPut.Text = "DVD";
+            this.tbPgStudio.Controls.Add(this.chbDvdOutPut);
+            // 
+            // chbHdAndDvdOutPut
+            // 
+            this.chbHdAndDvdOutPut.Location = new System.Drawing.Point(308, 78);
+            this.chbHdAndDvdOutPut.Size = new System.Drawing.Size(140, 22);
+            this.chbHdAndDvdOutPut.Name = "chbHdAndDvdOutPut";
+            this.chbHdAndDvdOutPut.TabIndex = 13;
+            this.chbHdAndDvdOutPut.Text = "HD And DVD";
+            this.tbPgStudio.Controls.Add(this.chbHdAndDvdOutPut);
+            // 
+            // chbOnlyPdOutPut
+            // 
+            this.chbOnlyPdOutPut.Location = new System.Drawing.Point(308, 102);
+            this.chbOnlyPdOutPut.Size = new System.Drawing.Size(140, 22);
+            this.chbOnlyPdOutPut.Name = "chbOnlyPdOutPut";
+            this.chbOnlyPdOutPut.TabIndex = 14;
+            this.chbOnlyPdOutPut.Text = "Only PD";
+            this.tbPgStudio.Controls.Add(this.chbOnlyPdOutPut);
+            // 
+            // chbDvdAndPdOutPut
+            // 
+            this.chbDvdAndPdOutPut.Location = new System.Drawing.Point(308, 126);
+            this.chbDvdAndPdOutPut.Size = new System.Drawing.Size(140, 22);
+            this.chbDvdAndPdOutPut.Name = "chbDvdAndPdOutPut";
+            this.chbDvdAndPdOutPut.TabIndex = 15;
+            this.chbDvdAndPdOutPut.Text = "DVD And PD";
+            this.tbPgStudio.Controls.Add(this.chbDvdAndPdOutPut);
+            // 
+            // chbOtherOutPut
+            // 
+            this.chbOtherOutPut.Location = new System.Drawing.Point(308, 150);
+            this.chbOtherOutPut.Size = new System.Drawing.Size(140, 22);
+            this.chbOtherOutPut.Name = "chbOtherOutPut";
+            this.chbOtherOutPut.TabIndex = 16;
+            this.chbOtherOutPut.Text = "Other";
+            this.tbPgStudio.Controls.Add(this.chbOtherOutPut);
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(456, 8);
+            this.label10.Size = new System.Drawing.Size(140, 18);
+            this.label10.Name = "label10";
+            this.label10.TabIndex = 17;
+            this.label10.Text = "Data Source";
+            this.label10.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
+            this.tbPgStudio.Controls.Add(this.label10);
+            // 
+            // chbWhatsAppDataSource
+            // 
+            this.chbWhatsAppDataSource.Location = new System.Drawing.Point(456, 30);
+            this.chbWhatsAppDataSource.Size = new System.Drawing.Size(140, 22);
+            this.chbWhatsAppDataSource.Name = "chbWhatsAppDataSource";
+            this.chbWhatsAppDataSource.TabIndex = 18;
+            this.chbWhatsAppDataSource.Text = "WhatsApp";
+            this.tbPgStudio.Controls.Add(this.chbWhatsAppDataSource);
+            // 
+            // chbMailDataSource
+            // 
+            this.chbMailDataSource.Location = new System.Drawing.Point(456, 54);
+            this.chbMailDataSource.Size = new System.Drawing.Size(140, 22);
+            this.chbMailDataSource.Name = "chbMailDataSource";
+            this.chbMailDataSource.TabIndex = 19;
+            this.chbMailDataSource.Text = "Mail";
+            this.tbPgStudio.Controls.Add(this.chbMailDataSource);
+            // 
+            // chbPaperDataSource
+            // 
+            this.chbPaperDataSource.Location = new System.Drawing.Point(456, 78);
+            this.chbPaperDataSource.Size = new System.Drawing.Size(140, 22);
+            this.chbPaperDataSource.Name = "chbPaperDataSource";
+            this.chbPaperDataSource.TabIndex = 20;
+            this.chbPaperDataSource.Text = "Paper";
+            this.tbPgStudio.Controls.Add(this.chbPaperDataSource);
+            // 
+            // chbOtherDataSource
+            // 
+            this.chbOtherDataSource.Location = new System.Drawing.Point(456, 102);
+            this.chbOtherDataSource.Size = new System.Drawing.Size(140, 22);
+            this.chbOtherDataSource.Name = "chbOtherDataSource";
+            this.chbOtherDataSource.TabIndex = 21;
+            this.chbOtherDataSource.Text = "Other";
+            this.tbPgStudio.Controls.Add(this.chbOtherDataSource);
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Location = new System.Drawing.Point(12, 182);
+            this.groupBox1.Size = new System.Drawing.Size(300, 56);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabIndex = 22;
+            this.groupBox1.Text = "Data Collection By";
+            this.tbPgStudio.Controls.Add(this.groupBox1);
+            // 
+            // rbtnSelfPD
+            // 
+            this.rbtnSelfPD.Location = new System.Drawing.Point(15, 22);
+            this.rbtnSelfPD.Size = new System.Drawing.Size(120, 22);
+            this.rbtnSelfPD.Name = "rbtnSelfPD";
+            this.rbtnSelfPD.TabIndex = 0;
+            this.rbtnSelfPD.Text = "Self PD";
+            this.groupBox1.Controls.Add(this.rbtnSelfPD);
+            // 
+            // rbtnCustomerPD
+            // 
+            this.rbtnCustomerPD.Location = new System.Drawing.Point(150, 22);
+            this.rbtnCustomerPD.Size = new System.Drawing.Size(130, 22);
+            this.rbtnCustomerPD.Name = "rbtnCustomerPD";
+            this.rbtnCustomerPD.TabIndex = 1;
+            this.rbtnCustomerPD.Text = "Customer PD";
+            this.groupBox1.Controls.Add(this.rbtnCustomerPD);
+            // 
+            // btnOkStudio
+            // 
+            this.btnOkStudio.Location = new System.Drawing.Point(470, 200);
+            this.btnOkStudio.Size = new System.Drawing.Size(120, 32);
+            this.btnOkStudio.Name = "btnOkStudio";
+            this.btnOkStudio.TabIndex = 23;
+            this.btnOkStudio.Text = "OK";
+            this.btnOkStudio.UseVisualStyleBackColor = true;
+            this.tbPgStudio.Controls.Add(this.btnOkStudio);
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(30, 43);
+            this.label11.Size = new System.Drawing.Size(110, 20);
+            this.label11.Name = "label11";
+            this.label11.TabIndex = 0;
+            this.label11.Text = "Fuel Ledger";
+            this.tbPgTptChallanFuelLeder.Controls.Add(this.label11);
+            // 
+            // cbFuelLedger
+            // 
+            this.cbFuelLedger.Location = new System.Drawing.Point(145, 40);
+            this.cbFuelLedger.Size = new System.Drawing.Size(320, 21);
+            this.cbFuelLedger.Name = "cbFuelLedger";
+            this.cbFuelLedger.TabIndex = 1;
+            this.tbPgTptChallanFuelLeder.Controls.Add(this.cbFuelLedger);
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(30, 83);
+            this.label9.Size = new System.Drawing.Size(110, 20);
+            this.label9.Name = "label9";
+            this.label9.TabIndex = 2;
+            this.label9.Text = "Fuel Amount";
+            this.tbPgTptChallanFuelLeder.Controls.Add(this.label9);
+            // 
+            // txtFuelAmount
+            // 
+            this.txtFuelAmount.Location = new System.Drawing.Point(145, 80);
+            this.txtFuelAmount.Size = new System.Drawing.Size(140, 20);
+            this.txtFuelAmount.Name = "txtFuelAmount";
+            this.txtFuelAmount.TabIndex = 3;
+            this.tbPgTptChallanFuelLeder.Controls.Add(this.txtFuelAmount);
+            // 
+            // btnPreviewGrPrinting
+            // 
+            this.btnPreviewGrPrinting.Location = new System.Drawing.Point(15, 20);
+            this.btnPreviewGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPreviewGrPrinting.Name = "btnPreviewGrPrinting";
+            this.btnPreviewGrPrinting.TabIndex = 0;
+            this.btnPreviewGrPrinting.Text = "Preview";
+            this.btnPreviewGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPreviewGrPrinting);
+            // 
+            // btnSinglePreviewGrPrinting
+            // 
+            this.btnSinglePreviewGrPrinting.Location = new System.Drawing.Point(160, 20);
+            this.btnSinglePreviewGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnSinglePreviewGrPrinting.Name = "btnSinglePreviewGrPrinting";
+            this.btnSinglePreviewGrPrinting.TabIndex = 1;
+            this.btnSinglePreviewGrPrinting.Text = "Single Preview";
+            this.btnSinglePreviewGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnSinglePreviewGrPrinting);
+            // 
+            // btnCreatePdfGrPrinting
+            // 
+            this.btnCreatePdfGrPrinting.Location = new System.Drawing.Point(305, 20);
+            this.btnCreatePdfGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnCreatePdfGrPrinting.Name = "btnCreatePdfGrPrinting";
+            this.btnCreatePdfGrPrinting.TabIndex = 2;
+            this.btnCreatePdfGrPrinting.Text = "Create PDF";
+            this.btnCreatePdfGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnCreatePdfGrPrinting);
+            // 
+            // btnEmailToPartyGrPrinting
+            // 
+            this.btnEmailToPartyGrPrinting.Location = new System.Drawing.Point(450, 20);
+            this.btnEmailToPartyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnEmailToPartyGrPrinting.Name = "btnEmailToPartyGrPrinting";
+            this.btnEmailToPartyGrPrinting.TabIndex = 3;
+            this.btnEmailToPartyGrPrinting.Text = "Email To Party";
+            this.btnEmailToPartyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnEmailToPartyGrPrinting);
+            // 
+            // btnPrint1CopyGrPrinting
+            // 
+            this.btnPrint1CopyGrPrinting.Location = new System.Drawing.Point(15, 80);
+            this.btnPrint1CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint1CopyGrPrinting.Name = "btnPrint1CopyGrPrinting";
+            this.btnPrint1CopyGrPrinting.TabIndex = 4;
+            this.btnPrint1CopyGrPrinting.Text = "Print 1 Copy";
+            this.btnPrint1CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint1CopyGrPrinting);
+            // 
+            // btnPrint2CopyGrPrinting
+            // 
+            this.btnPrint2CopyGrPrinting.Location = new System.Drawing.Point(160, 80);
+            this.btnPrint2CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint2CopyGrPrinting.Name = "btnPrint2CopyGrPrinting";
+            this.btnPrint2CopyGrPrinting.TabIndex = 5;
+            this.btnPrint2CopyGrPrinting.Text = "Print 2 Copies";
+            this.btnPrint2CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint2CopyGrPrinting);
+            // 
+            // btnPrint3CopyGrPrinting
+            // 
+            this.btnPrint3CopyGrPrinting.Location = new System.Drawing.Point(305, 80);
+            this.btnPrint3CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint3CopyGrPrinting.Name = "btnPrint3CopyGrPrinting";
+            this.btnPrint3CopyGrPrinting.TabIndex = 6;
+            this.btnPrint3CopyGrPrinting.Text = "Print 3 Copies";
+            this.btnPrint3CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint3CopyGrPrinting);
+            // 
+            // btnPrint4CopyGrPrinting
+            // 
+            this.btnPrint4CopyGrPrinting.Location = new System.Drawing.Point(15, 125);
+            this.btnPrint4CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint4CopyGrPrinting.Name = "btnPrint4CopyGrPrinting";
+            this.btnPrint4CopyGrPrinting.TabIndex = 7;
+            this.btnPrint4CopyGrPrinting.Text = "Print 4 Copies";
+            this.btnPrint4CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint4CopyGrPrinting);
+            // 
+            // btnPrint5CopyGrPrinting
+            // 
+            this.btnPrint5CopyGrPrinting.Location = new System.Drawing.Point(160, 125);
+            this.btnPrint5CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint5CopyGrPrinting.Name = "btnPrint5CopyGrPrinting";
+            this.btnPrint5CopyGrPrinting.TabIndex = 8;
+            this.btnPrint5CopyGrPrinting.Text = "Print 5 Copies";
+            this.btnPrint5CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint5CopyGrPrinting);
+            // 
+            // btnPrint6CopyGrPrinting
+            // 
+            this.btnPrint6CopyGrPrinting.Location = new System.Drawing.Point(305, 125);
+            this.btnPrint6CopyGrPrinting.Size = new System.Drawing.Size(135, 34);
+            this.btnPrint6CopyGrPrinting.Name = "btnPrint6CopyGrPrinting";
+            this.btnPrint6CopyGrPrinting.TabIndex = 9;
+            this.btnPrint6CopyGrPrinting.Text = "Print 6 Copies";
+            this.btnPrint6CopyGrPrinting.UseVisualStyleBackColor = true;
+            this.tbPgTptGrPrinting.Controls.Add(this.btnPrint6CopyGrPrinting);
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(10, 13);
+            this.label12.Size = new System.Drawing.Size(90, 20);
+            this.label12.Name = "label12";
+            this.label12.TabIndex = 0;
+            this.label12.Text = "Booking No.";
+            this.tbPgGrAddCategories.Controls.Add(this.label12);
+            // 
+            // txtBookingNo
+            // 
+            this.txtBookingNo.Location = new System.Drawing.Point(105, 10);
+            this.txtBookingNo.Size = new System.Drawing.Size(150, 20);
+            this.txtBookingNo.Name = "txtBookingNo";
+            this.txtBookingNo.TabIndex = 1;
+            this.tbPgGrAddCategories.Controls.Add(this.txtBookingNo);
+            // 
+            // lblParticulars
+            // 
+            this.lblParticulars.Location = new System.Drawing.Point(10, 40);
+            this.lblParticulars.Size = new System.Drawing.Size(170, 18);
             this.lblParticulars.Name = "lblParticulars";
+            this.lblParticulars.TabIndex = 2;
             this.lblParticulars.Text = "Particulars";
-            this.lblParticulars.AutoSize = true;
-            this.flpMain.Controls.Add(this.lblParticulars);
-            this.cbUnit.Name = "cbUnit";
-            this.cbUnit.Width = 120;
-            this.flpMain.Controls.Add(this.cbUnit);
-            this.txtNoOfCase.Name = "txtNoOfCase";
-            this.txtNoOfCase.Width = 120;
-            this.flpMain.Controls.Add(this.txtNoOfCase);
-            this.lblActualWeight.Name = "lblActualWeight";
-            this.lblActualWeight.Text = "Actual Weight";
-            this.lblActualWeight.AutoSize = true;
-            this.flpMain.Controls.Add(this.lblActualWeight);
-            this.txtActualWeight.Name = "txtActualWeight";
-            this.txtActualWeight.Width = 120;
-            this.flpMain.Controls.Add(this.txtActualWeight);
+            this.tbPgGrAddCategories.Controls.Add(this.lblParticulars);
+            // 
+            // cbCategory
+            // 
+            this.cbCategory.Location = new System.Drawing.Point(10, 60);
+            this.cbCategory.Size = new System.Drawing.Size(170, 21);
+            this.cbCategory.Name = "cbCategory";
+            this.cbCategory.TabIndex = 3;
+            this.tbPgGrAddCategories.Controls.Add(this.cbCategory);
+            // 
+            // lblNoOfCase
+            // 
+            this.lblNoOfCase.Location = new System.Drawing.Point(185, 40);
+            this.lblNoOfCase.Size = new System.Drawing.Size(90, 18);
             this.lblNoOfCase.Name = "lblNoOfCase";
-            this.lblNoOfCase.Text = "No Of Case";
-            this.lblNoOfCase.AutoSize = true;
-            this.flpMain.Controls.Add(this.lblNoOfCase);
-            this.btnProceedGrCategoriesAdd.Name = "btnProceedGrCategoriesAdd";
-            this.btnProceedGrCategoriesAdd.Text = "Proceed Gr Categories Add";
-            this.flpMain.Controls.Add(this.btnProceedGrCategoriesAdd);
+            this.lblNoOfCase.TabIndex = 4;
+            this.lblNoOfCase.Text = "No. Of Case";
+            this.tbPgGrAddCategories.Controls.Add(this.lblNoOfCase);
+            // 
+            // txtNoOfCase
+            // 
+            this.txtNoOfCase.Location = new System.Drawing.Point(185, 60);
+            this.txtNoOfCase.Size = new System.Drawing.Size(90, 20);
+            this.txtNoOfCase.Name = "txtNoOfCase";
+            this.txtNoOfCase.TabIndex = 5;
+            this.tbPgGrAddCategories.Controls.Add(this.txtNoOfCase);
+            // 
+            // lblActualWeight
+            // 
+            this.lblActualWeight.Location = new System.Drawing.Point(280, 40);
+            this.lblActualWeight.Size = new System.Drawing.Size(100, 18);
+            this.lblActualWeight.Name = "lblActualWeight";
+            this.lblActualWeight.TabIndex = 6;
+            this.lblActualWeight.Text = "Actual Weight";
+            this.tbPgGrAddCategories.Controls.Add(this.lblActualWeight);
+            // 
+            // txtActualWeight
+            // 
+            this.txtActualWeight.Location = new System.Drawing.Point(280, 60);
+            this.txtActualWeight.Size = new System.Drawing.Size(100, 20);
+            this.txtActualWeight.Name = "txtActualWeight";
+            this.txtActualWeight.TabIndex = 7;
+            this.tbPgGrAddCategories.Controls.Add(this.txtActualWeight);
+            // 
+            // lblChargedWeight
+            // 
+            this.lblChargedWeight.Location = new System.Drawing.Point(385, 40);
+            this.lblChargedWeight.Size = new System.Drawing.Size(110, 18);
+            this.lblChargedWeight.Name = "lblChargedWeight";
+            this.lblChargedWeight.TabIndex = 8;
+            this.lblChargedWeight.Text = "Charged Weight";
+            this.tbPgGrAddCategories.Controls.Add(this.lblChargedWeight);
+            // 
+            // txtChargedWeight
+            // 
+            this.txtChargedWeight.Location = new System.Drawing.Point(385, 60);
+            this.txtChargedWeight.Size = new System.Drawing.Size(110, 20);
+            this.txtChargedWeight.Name = "txtChargedWeight";
+            this.txtChargedWeight.TabIndex = 9;
+            this.tbPgGrAddCategories.Controls.Add(this.txtChargedWeight);
+            // 
+            // lblUnit
+            // 
+            this.lblUnit.Location = new System.Drawing.Point(500, 40);
+            this.lblUnit.Size = new System.Drawing.Size(95, 18);
+            this.lblUnit.Name = "lblUnit";
+            this.lblUnit.TabIndex = 10;
+            this.lblUnit.Text = "Unit";
+            this.tbPgGrAddCategories.Controls.Add(this.lblUnit);
+            // 
+            // cbUnit
+            // 
+            this.cbUnit.Location = new System.Drawing.Point(500, 60);
+            this.cbUnit.Size = new System.Drawing.Size(95, 21);
+            this.cbUnit.Name = "cbUnit";
+            this.cbUnit.TabIndex = 11;
+            this.tbPgGrAddCategories.Controls.Add(this.cbUnit);
+            // 
+            // dgv1GrCategoriesAdd
+            // 
+            this.dgv1GrCategoriesAdd.Location = new System.Drawing.Point(10, 90);
+            this.dgv1GrCategoriesAdd.Size = new System.Drawing.Size(585, 120);
             this.dgv1GrCategoriesAdd.Name = "dgv1GrCategoriesAdd";
-            this.dgv1GrCategoriesAdd.Size = new System.Drawing.Size(600, 150);
+            this.dgv1GrCategoriesAdd.TabIndex = 12;
+            this.dgv1GrCategoriesAdd.AllowUserToAddRows = false;
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcSr);
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcBookingNo);
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcCategory);
@@ -554,14 +1018,260 @@ namespace DRATAVIO
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcUnit);
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcCategoryCode);
             this.dgv1GrCategoriesAdd.Columns.Add(this.DcUnitCode);
-            this.flpMain.Controls.Add(this.dgv1GrCategoriesAdd);
-            this.label12.Name = "label12";
-            this.label12.Text = "label12";
-            this.label12.AutoSize = true;
-            this.flpMain.Controls.Add(this.label12);
-            this.txtBookingNo.Name = "txtBookingNo";
-            this.txtBookingNo.Width = 120;
-            this.flpMain.Controls.Add(this.txtBookingNo);
+            this.tbPgGrAddCategories.Controls.Add(this.dgv1GrCategoriesAdd);
+            // 
+            // btnProceedGrCategoriesAdd
+            // 
+            this.btnProceedGrCategoriesAdd.Location = new System.Drawing.Point(475, 216);
+            this.btnProceedGrCategoriesAdd.Size = new System.Drawing.Size(120, 30);
+            this.btnProceedGrCategoriesAdd.Name = "btnProceedGrCategoriesAdd";
+            this.btnProceedGrCategoriesAdd.TabIndex = 13;
+            this.btnProceedGrCategoriesAdd.Text = "Proceed";
+            this.btnProceedGrCategoriesAdd.UseVisualStyleBackColor = true;
+            this.tbPgGrAddCategories.Controls.Add(this.btnProceedGrCategoriesAdd);
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(15, 18);
+            this.label13.Size = new System.Drawing.Size(80, 20);
+            this.label13.Name = "label13";
+            this.label13.TabIndex = 0;
+            this.label13.Text = "Print Style";
+            this.tbPgSalePrinting.Controls.Add(this.label13);
+            // 
+            // cbPrintStyle
+            // 
+            this.cbPrintStyle.Location = new System.Drawing.Point(100, 15);
+            this.cbPrintStyle.Size = new System.Drawing.Size(150, 21);
+            this.cbPrintStyle.Name = "cbPrintStyle";
+            this.cbPrintStyle.TabIndex = 1;
+            this.cbPrintStyle.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbPrintStyle.Items.AddRange(new object[] { "STYLE 1", "STYLE 2", "STYLE 3" });
+            this.tbPgSalePrinting.Controls.Add(this.cbPrintStyle);
+            // 
+            // btnSinglePreviewSalePrint
+            // 
+            this.btnSinglePreviewSalePrint.Location = new System.Drawing.Point(265, 12);
+            this.btnSinglePreviewSalePrint.Size = new System.Drawing.Size(150, 28);
+            this.btnSinglePreviewSalePrint.Name = "btnSinglePreviewSalePrint";
+            this.btnSinglePreviewSalePrint.TabIndex = 2;
+            this.btnSinglePreviewSalePrint.Text = "Single Preview";
+            this.btnSinglePreviewSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnSinglePreviewSalePrint);
+            // 
+            // btnPreviewSalePrint
+            // 
+            this.btnPreviewSalePrint.Location = new System.Drawing.Point(425, 12);
+            this.btnPreviewSalePrint.Size = new System.Drawing.Size(150, 28);
+            this.btnPreviewSalePrint.Name = "btnPreviewSalePrint";
+            this.btnPreviewSalePrint.TabIndex = 3;
+            this.btnPreviewSalePrint.Text = "Preview";
+            this.btnPreviewSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnPreviewSalePrint);
+            // 
+            // btnOriginalSalePrint
+            // 
+            this.btnOriginalSalePrint.Location = new System.Drawing.Point(15, 60);
+            this.btnOriginalSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnOriginalSalePrint.Name = "btnOriginalSalePrint";
+            this.btnOriginalSalePrint.TabIndex = 4;
+            this.btnOriginalSalePrint.Text = "Original (O)";
+            this.btnOriginalSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnOriginalSalePrint);
+            // 
+            // btnDuplicateSalePrint
+            // 
+            this.btnDuplicateSalePrint.Location = new System.Drawing.Point(210, 60);
+            this.btnDuplicateSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnDuplicateSalePrint.Name = "btnDuplicateSalePrint";
+            this.btnDuplicateSalePrint.TabIndex = 5;
+            this.btnDuplicateSalePrint.Text = "Duplicate (D)";
+            this.btnDuplicateSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnDuplicateSalePrint);
+            // 
+            // btnTriplicateSalePrint
+            // 
+            this.btnTriplicateSalePrint.Location = new System.Drawing.Point(405, 60);
+            this.btnTriplicateSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnTriplicateSalePrint.Name = "btnTriplicateSalePrint";
+            this.btnTriplicateSalePrint.TabIndex = 6;
+            this.btnTriplicateSalePrint.Text = "Triplicate (T)";
+            this.btnTriplicateSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnTriplicateSalePrint);
+            // 
+            // btnTwoCopySalePrint
+            // 
+            this.btnTwoCopySalePrint.Location = new System.Drawing.Point(15, 105);
+            this.btnTwoCopySalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnTwoCopySalePrint.Name = "btnTwoCopySalePrint";
+            this.btnTwoCopySalePrint.TabIndex = 7;
+            this.btnTwoCopySalePrint.Text = "Two Copies";
+            this.btnTwoCopySalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnTwoCopySalePrint);
+            // 
+            // btnThreeCopySalePrint
+            // 
+            this.btnThreeCopySalePrint.Location = new System.Drawing.Point(210, 105);
+            this.btnThreeCopySalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnThreeCopySalePrint.Name = "btnThreeCopySalePrint";
+            this.btnThreeCopySalePrint.TabIndex = 8;
+            this.btnThreeCopySalePrint.Text = "Three Copies";
+            this.btnThreeCopySalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnThreeCopySalePrint);
+            // 
+            // btnPackingLabelSalePrint
+            // 
+            this.btnPackingLabelSalePrint.Location = new System.Drawing.Point(405, 105);
+            this.btnPackingLabelSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnPackingLabelSalePrint.Name = "btnPackingLabelSalePrint";
+            this.btnPackingLabelSalePrint.TabIndex = 9;
+            this.btnPackingLabelSalePrint.Text = "Packing Label";
+            this.btnPackingLabelSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnPackingLabelSalePrint);
+            // 
+            // btnPdfCreateSalePrint
+            // 
+            this.btnPdfCreateSalePrint.Location = new System.Drawing.Point(15, 150);
+            this.btnPdfCreateSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnPdfCreateSalePrint.Name = "btnPdfCreateSalePrint";
+            this.btnPdfCreateSalePrint.TabIndex = 10;
+            this.btnPdfCreateSalePrint.Text = "Create PDF";
+            this.btnPdfCreateSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnPdfCreateSalePrint);
+            // 
+            // btnEmailToPartySalePrint
+            // 
+            this.btnEmailToPartySalePrint.Location = new System.Drawing.Point(210, 150);
+            this.btnEmailToPartySalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnEmailToPartySalePrint.Name = "btnEmailToPartySalePrint";
+            this.btnEmailToPartySalePrint.TabIndex = 11;
+            this.btnEmailToPartySalePrint.Text = "Email To Party";
+            this.btnEmailToPartySalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnEmailToPartySalePrint);
+            // 
+            // btnHsnWiseDetailseSalePrint
+            // 
+            this.btnHsnWiseDetailseSalePrint.Location = new System.Drawing.Point(405, 150);
+            this.btnHsnWiseDetailseSalePrint.Size = new System.Drawing.Size(185, 34);
+            this.btnHsnWiseDetailseSalePrint.Name = "btnHsnWiseDetailseSalePrint";
+            this.btnHsnWiseDetailseSalePrint.TabIndex = 12;
+            this.btnHsnWiseDetailseSalePrint.Text = "HSN Wise Details";
+            this.btnHsnWiseDetailseSalePrint.UseVisualStyleBackColor = true;
+            this.tbPgSalePrinting.Controls.Add(this.btnHsnWiseDetailseSalePrint);
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(10, 18);
+            this.label14.Size = new System.Drawing.Size(40, 20);
+            this.label14.Name = "label14";
+            this.label14.TabIndex = 0;
+            this.label14.Text = "Staff";
+            this.tbPgSaleIncentive.Controls.Add(this.label14);
+            // 
+            // cbStaff
+            // 
+            this.cbStaff.Location = new System.Drawing.Point(50, 15);
+            this.cbStaff.Size = new System.Drawing.Size(170, 21);
+            this.cbStaff.Name = "cbStaff";
+            this.cbStaff.TabIndex = 1;
+            this.tbPgSaleIncentive.Controls.Add(this.cbStaff);
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(228, 18);
+            this.label16.Size = new System.Drawing.Size(80, 20);
+            this.label16.Name = "label16";
+            this.label16.TabIndex = 2;
+            this.label16.Text = "Incentive %";
+            this.tbPgSaleIncentive.Controls.Add(this.label16);
+            // 
+            // txtIncentivePer
+            // 
+            this.txtIncentivePer.Location = new System.Drawing.Point(308, 15);
+            this.txtIncentivePer.Size = new System.Drawing.Size(70, 20);
+            this.txtIncentivePer.Name = "txtIncentivePer";
+            this.txtIncentivePer.TabIndex = 3;
+            this.tbPgSaleIncentive.Controls.Add(this.txtIncentivePer);
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(385, 18);
+            this.label15.Size = new System.Drawing.Size(110, 20);
+            this.label15.Name = "label15";
+            this.label15.TabIndex = 4;
+            this.label15.Text = "Incentive Amount";
+            this.tbPgSaleIncentive.Controls.Add(this.label15);
+            // 
+            // txtIncentiveAmount
+            // 
+            this.txtIncentiveAmount.Location = new System.Drawing.Point(495, 15);
+            this.txtIncentiveAmount.Size = new System.Drawing.Size(100, 20);
+            this.txtIncentiveAmount.Name = "txtIncentiveAmount";
+            this.txtIncentiveAmount.TabIndex = 5;
+            this.tbPgSaleIncentive.Controls.Add(this.txtIncentiveAmount);
+            // 
+            // dgvIncentive
+            // 
+            this.dgvIncentive.Location = new System.Drawing.Point(10, 48);
+            this.dgvIncentive.Size = new System.Drawing.Size(585, 150);
+            this.dgvIncentive.Name = "dgvIncentive";
+            this.dgvIncentive.TabIndex = 6;
+            this.dgvIncentive.AllowUserToAddRows = false;
+            this.dgvIncentive.Columns.Add(this.DcSrNo);
+            this.dgvIncentive.Columns.Add(this.DcStaff);
+            this.dgvIncentive.Columns.Add(this.DcIncentivePer);
+            this.dgvIncentive.Columns.Add(this.DcIncentiveAmount);
+            this.dgvIncentive.Columns.Add(this.DcLdgCode);
+            this.tbPgSaleIncentive.Controls.Add(this.dgvIncentive);
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(10, 213);
+            this.label17.Size = new System.Drawing.Size(80, 20);
+            this.label17.Name = "label17";
+            this.label17.TabIndex = 7;
+            this.label17.Text = "Grand Total";
+            this.tbPgSaleIncentive.Controls.Add(this.label17);
+            // 
+            // txtGrandTotalInc
+            // 
+            this.txtGrandTotalInc.Location = new System.Drawing.Point(90, 210);
+            this.txtGrandTotalInc.Size = new System.Drawing.Size(110, 20);
+            this.txtGrandTotalInc.Name = "txtGrandTotalInc";
+            this.txtGrandTotalInc.TabIndex = 8;
+            this.tbPgSaleIncentive.Controls.Add(this.txtGrandTotalInc);
+            // 
+            // label18
+            // 
+            this.label18.Location = new System.Drawing.Point(210, 213);
+            this.label18.Size = new System.Drawing.Size(95, 20);
+            this.label18.Name = "label18";
+            this.label18.TabIndex = 9;
+            this.label18.Text = "Total Incentive";
+            this.tbPgSaleIncentive.Controls.Add(this.label18);
+            // 
+            // txtTotalIncentive
+            // 
+            this.txtTotalIncentive.Location = new System.Drawing.Point(305, 210);
+            this.txtTotalIncentive.Size = new System.Drawing.Size(110, 20);
+            this.txtTotalIncentive.Name = "txtTotalIncentive";
+            this.txtTotalIncentive.TabIndex = 10;
+            this.tbPgSaleIncentive.Controls.Add(this.txtTotalIncentive);
+            // 
+            // btnProceedSaleInc
+            // 
+            this.btnProceedSaleInc.Location = new System.Drawing.Point(475, 205);
+            this.btnProceedSaleInc.Size = new System.Drawing.Size(120, 30);
+            this.btnProceedSaleInc.Name = "btnProceedSaleInc";
+            this.btnProceedSaleInc.TabIndex = 11;
+            this.btnProceedSaleInc.Text = "Proceed";
+            this.btnProceedSaleInc.UseVisualStyleBackColor = true;
+            this.tbPgSaleIncentive.Controls.Add(this.btnProceedSaleInc);
+            // The last page starts selected: each page the Load removes before it (or the page itself) moves
+            // the selection onto the page that stays, so the call's own page is the one shown.
+            this.tabControl1.SelectedIndex = 8;
+            this.tabControl1.TabStop = false;
+            // 
             this.DcSr.Name = "DcSr";
             this.DcSr.HeaderText = "Sr";
             this.DcBookingNo.Name = "DcBookingNo";
@@ -580,98 +1290,6 @@ namespace DRATAVIO
             this.DcCategoryCode.HeaderText = "Category Code";
             this.DcUnitCode.Name = "DcUnitCode";
             this.DcUnitCode.HeaderText = "Unit Code";
-            this.tbPgSalePrinting.Name = "tbPgSalePrinting";
-            this.tbPgSalePrinting.Text = "Sale Printing";
-            this.tabControl1.Controls.Add(this.tbPgSalePrinting);
-            this.btnOriginalSalePrint.Name = "btnOriginalSalePrint";
-            this.btnOriginalSalePrint.Text = "Original Sale Print";
-            this.flpMain.Controls.Add(this.btnOriginalSalePrint);
-            this.btnSinglePreviewSalePrint.Name = "btnSinglePreviewSalePrint";
-            this.btnSinglePreviewSalePrint.Text = "Single Preview Sale Print";
-            this.flpMain.Controls.Add(this.btnSinglePreviewSalePrint);
-            this.cbPrintStyle.Name = "cbPrintStyle";
-            this.cbPrintStyle.Width = 120;
-            this.flpMain.Controls.Add(this.cbPrintStyle);
-            this.btnPreviewSalePrint.Name = "btnPreviewSalePrint";
-            this.btnPreviewSalePrint.Text = "Preview Sale Print";
-            this.flpMain.Controls.Add(this.btnPreviewSalePrint);
-            this.btnEmailToPartySalePrint.Name = "btnEmailToPartySalePrint";
-            this.btnEmailToPartySalePrint.Text = "Email To Party Sale Print";
-            this.flpMain.Controls.Add(this.btnEmailToPartySalePrint);
-            this.btnPdfCreateSalePrint.Name = "btnPdfCreateSalePrint";
-            this.btnPdfCreateSalePrint.Text = "Pdf Create Sale Print";
-            this.flpMain.Controls.Add(this.btnPdfCreateSalePrint);
-            this.btnTriplicateSalePrint.Name = "btnTriplicateSalePrint";
-            this.btnTriplicateSalePrint.Text = "Triplicate Sale Print";
-            this.flpMain.Controls.Add(this.btnTriplicateSalePrint);
-            this.label13.Name = "label13";
-            this.label13.Text = "label13";
-            this.label13.AutoSize = true;
-            this.flpMain.Controls.Add(this.label13);
-            this.btnDuplicateSalePrint.Name = "btnDuplicateSalePrint";
-            this.btnDuplicateSalePrint.Text = "Duplicate Sale Print";
-            this.flpMain.Controls.Add(this.btnDuplicateSalePrint);
-            this.btnHsnWiseDetailseSalePrint.Name = "btnHsnWiseDetailseSalePrint";
-            this.btnHsnWiseDetailseSalePrint.Text = "Hsn Wise Detailse Sale Print";
-            this.flpMain.Controls.Add(this.btnHsnWiseDetailseSalePrint);
-            this.btnPackingLabelSalePrint.Name = "btnPackingLabelSalePrint";
-            this.btnPackingLabelSalePrint.Text = "Packing Label Sale Print";
-            this.flpMain.Controls.Add(this.btnPackingLabelSalePrint);
-            this.btnThreeCopySalePrint.Name = "btnThreeCopySalePrint";
-            this.btnThreeCopySalePrint.Text = "Three Copy Sale Print";
-            this.flpMain.Controls.Add(this.btnThreeCopySalePrint);
-            this.btnTwoCopySalePrint.Name = "btnTwoCopySalePrint";
-            this.btnTwoCopySalePrint.Text = "Two Copy Sale Print";
-            this.flpMain.Controls.Add(this.btnTwoCopySalePrint);
-            this.tbPgSaleIncentive.Name = "tbPgSaleIncentive";
-            this.tbPgSaleIncentive.Text = "Sale Incentive";
-            this.tabControl1.Controls.Add(this.tbPgSaleIncentive);
-            this.txtIncentivePer.Name = "txtIncentivePer";
-            this.txtIncentivePer.Width = 120;
-            this.flpMain.Controls.Add(this.txtIncentivePer);
-            this.label16.Name = "label16";
-            this.label16.Text = "label16";
-            this.label16.AutoSize = true;
-            this.flpMain.Controls.Add(this.label16);
-            this.cbStaff.Name = "cbStaff";
-            this.cbStaff.Width = 120;
-            this.flpMain.Controls.Add(this.cbStaff);
-            this.label14.Name = "label14";
-            this.label14.Text = "label14";
-            this.label14.AutoSize = true;
-            this.flpMain.Controls.Add(this.label14);
-            this.txtIncentiveAmount.Name = "txtIncentiveAmount";
-            this.txtIncentiveAmount.Width = 120;
-            this.flpMain.Controls.Add(this.txtIncentiveAmount);
-            this.label15.Name = "label15";
-            this.label15.Text = "label15";
-            this.label15.AutoSize = true;
-            this.flpMain.Controls.Add(this.label15);
-            this.dgvIncentive.Name = "dgvIncentive";
-            this.dgvIncentive.Size = new System.Drawing.Size(600, 150);
-            this.dgvIncentive.Columns.Add(this.DcSrNo);
-            this.dgvIncentive.Columns.Add(this.DcStaff);
-            this.dgvIncentive.Columns.Add(this.DcIncentivePer);
-            this.dgvIncentive.Columns.Add(this.DcIncentiveAmount);
-            this.dgvIncentive.Columns.Add(this.DcLdgCode);
-            this.flpMain.Controls.Add(this.dgvIncentive);
-            this.btnProceedSaleInc.Name = "btnProceedSaleInc";
-            this.btnProceedSaleInc.Text = "Proceed Sale Inc";
-            this.flpMain.Controls.Add(this.btnProceedSaleInc);
-            this.txtTotalIncentive.Name = "txtTotalIncentive";
-            this.txtTotalIncentive.Width = 120;
-            this.flpMain.Controls.Add(this.txtTotalIncentive);
-            this.label18.Name = "label18";
-            this.label18.Text = "label18";
-            this.label18.AutoSize = true;
-            this.flpMain.Controls.Add(this.label18);
-            this.txtGrandTotalInc.Name = "txtGrandTotalInc";
-            this.txtGrandTotalInc.Width = 120;
-            this.flpMain.Controls.Add(this.txtGrandTotalInc);
-            this.label17.Name = "label17";
-            this.label17.Text = "label17";
-            this.label17.AutoSize = true;
-            this.flpMain.Controls.Add(this.label17);
             this.DcSrNo.Name = "DcSrNo";
             this.DcSrNo.HeaderText = "Sr No";
             this.DcStaff.Name = "DcStaff";
@@ -741,14 +1359,34 @@ namespace DRATAVIO
             this.txtIncentivePer.KeyDown += this.txtIncentivePer_KeyDown;
             this.dgvIncentive.KeyDown += this.dgvIncentive_KeyDown;
             this.tbPgSalePrinting.PreviewKeyDown += this.tbPgSalePrinting_PreviewKeyDown;
-            this.Controls.Add(this.flpMain);
-            this.Name = "frmMessageBox";
-            this.Text = "Message Box";
-            this.ClientSize = new System.Drawing.Size(1000, 700);
+            this.btnHsnWiseDetailseSalePrint.Click += this.btnHsnWiseDetailseSaleBillPrint_Click;
+            // 
+            // frmMessageBox
+            // 
+            this.ClientSize = new System.Drawing.Size(640, 344);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmMessageBox";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Message Box";
+            ((System.ComponentModel.ISupportInitialize)(this.dgv1GrCategoriesAdd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvIncentive)).EndInit();
+            this.groupBox1.ResumeLayout(false);
+            this.tbPgConfirmation.ResumeLayout(false);
+            this.tbPgCashRecvd.ResumeLayout(false);
+            this.tbPgReplaceRecdFromCust.ResumeLayout(false);
+            this.tbPgStudio.ResumeLayout(false);
+            this.tbPgTptChallanFuelLeder.ResumeLayout(false);
+            this.tbPgTptGrPrinting.ResumeLayout(false);
+            this.tbPgGrAddCategories.ResumeLayout(false);
+            this.tbPgSalePrinting.ResumeLayout(false);
+            this.tbPgSaleIncentive.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.FlowLayoutPanel flpMain;
+        private System.Windows.Forms.Label lblUnit;
     }
 }
