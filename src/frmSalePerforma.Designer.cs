@@ -245,6 +245,7 @@ namespace DRATAVIO
             this.label16 = new System.Windows.Forms.Label();
             this.txtExciseTerms = new System.Windows.Forms.TextBox();
             this.label17 = new System.Windows.Forms.Label();
+            this.lblProduct = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgv1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProductDetails)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBatchDetails)).BeginInit();
@@ -254,1287 +255,1912 @@ namespace DRATAVIO
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLastTranDetails)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBundle)).BeginInit();
+            this.pnlParty.SuspendLayout();
+            this.pnlCashDetail.SuspendLayout();
+            this.pnlBillDetails.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.pnlBundle.SuspendLayout();
+            this.pnlLedger.SuspendLayout();
+            this.panelPrint.SuspendLayout();
+            this.pnlEntryType.SuspendLayout();
+            this.pnlReSave.SuspendLayout();
+            this.pnlStoreSelection.SuspendLayout();
+            this.pnlMain.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // lblHeader
+            // 
+            this.lblHeader.Location = new System.Drawing.Point(380, 4);
+            this.lblHeader.Size = new System.Drawing.Size(330, 22);
+            this.lblHeader.Name = "lblHeader";
+            this.lblHeader.TabIndex = 75;
+            this.lblHeader.Text = "PERFORMA INVOICE";
+            this.lblHeader.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold);
+            this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Controls.Add(this.lblHeader);
+            // 
+            // pnlParty
+            // 
+            this.pnlParty.Location = new System.Drawing.Point(8, 28);
+            this.pnlParty.Size = new System.Drawing.Size(645, 100);
+            this.pnlParty.Name = "pnlParty";
+            this.pnlParty.TabIndex = 7;
+            this.pnlParty.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlParty);
+            // 
+            // lblParty
+            // 
+            this.lblParty.Location = new System.Drawing.Point(4, 6);
+            this.lblParty.Size = new System.Drawing.Size(62, 18);
+            this.lblParty.Name = "lblParty";
+            this.lblParty.TabIndex = 76;
+            this.lblParty.Text = "Party";
+            this.pnlParty.Controls.Add(this.lblParty);
+            // 
+            // txtParty
+            // 
+            this.txtParty.Location = new System.Drawing.Point(70, 3);
+            this.txtParty.Size = new System.Drawing.Size(400, 22);
+            this.txtParty.Name = "txtParty";
+            this.txtParty.TabIndex = 8;
+            this.pnlParty.Controls.Add(this.txtParty);
+            // 
+            // lblPlace
+            // 
+            this.lblPlace.Location = new System.Drawing.Point(480, 6);
+            this.lblPlace.Size = new System.Drawing.Size(45, 18);
+            this.lblPlace.Name = "lblPlace";
+            this.lblPlace.TabIndex = 77;
+            this.lblPlace.Text = "Place";
+            this.pnlParty.Controls.Add(this.lblPlace);
+            // 
+            // txtPlace
+            // 
+            this.txtPlace.Location = new System.Drawing.Point(528, 3);
+            this.txtPlace.Size = new System.Drawing.Size(112, 22);
+            this.txtPlace.Name = "txtPlace";
+            this.txtPlace.TabIndex = 9;
+            this.pnlParty.Controls.Add(this.txtPlace);
+            // 
+            // lblPartyAddress
+            // 
+            this.lblPartyAddress.Location = new System.Drawing.Point(4, 32);
+            this.lblPartyAddress.Size = new System.Drawing.Size(62, 18);
+            this.lblPartyAddress.Name = "lblPartyAddress";
+            this.lblPartyAddress.TabIndex = 78;
+            this.lblPartyAddress.Text = "Address";
+            this.pnlParty.Controls.Add(this.lblPartyAddress);
+            // 
+            // rtbPartyDetails
+            // 
+            this.rtbPartyDetails.Location = new System.Drawing.Point(70, 29);
+            this.rtbPartyDetails.Size = new System.Drawing.Size(570, 66);
+            this.rtbPartyDetails.Name = "rtbPartyDetails";
+            this.rtbPartyDetails.TabIndex = 10;
+            this.pnlParty.Controls.Add(this.rtbPartyDetails);
+            // 
+            // pnlCashDetail
+            // 
+            this.pnlCashDetail.Location = new System.Drawing.Point(8, 28);
+            this.pnlCashDetail.Size = new System.Drawing.Size(645, 100);
+            this.pnlCashDetail.Name = "pnlCashDetail";
+            this.pnlCashDetail.TabIndex = 11;
+            this.pnlCashDetail.Visible = false;
+            this.pnlCashDetail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlCashDetail);
+            // 
+            // lblPatient
+            // 
+            this.lblPatient.Location = new System.Drawing.Point(4, 6);
+            this.lblPatient.Size = new System.Drawing.Size(62, 18);
+            this.lblPatient.Name = "lblPatient";
+            this.lblPatient.TabIndex = 79;
+            this.lblPatient.Text = "Name";
+            this.pnlCashDetail.Controls.Add(this.lblPatient);
+            // 
+            // txtCashParty
+            // 
+            this.txtCashParty.Location = new System.Drawing.Point(70, 3);
+            this.txtCashParty.Size = new System.Drawing.Size(400, 22);
+            this.txtCashParty.Name = "txtCashParty";
+            this.txtCashParty.TabIndex = 12;
+            this.pnlCashDetail.Controls.Add(this.txtCashParty);
+            // 
+            // lblMobile
+            // 
+            this.lblMobile.Location = new System.Drawing.Point(480, 6);
+            this.lblMobile.Size = new System.Drawing.Size(50, 18);
+            this.lblMobile.Name = "lblMobile";
+            this.lblMobile.TabIndex = 80;
+            this.lblMobile.Text = "Mobile";
+            this.pnlCashDetail.Controls.Add(this.lblMobile);
+            // 
+            // txtMobile
+            // 
+            this.txtMobile.Location = new System.Drawing.Point(533, 3);
+            this.txtMobile.Size = new System.Drawing.Size(107, 22);
+            this.txtMobile.Name = "txtMobile";
+            this.txtMobile.TabIndex = 15;
+            this.pnlCashDetail.Controls.Add(this.txtMobile);
+            // 
+            // lblAddress
+            // 
+            this.lblAddress.Location = new System.Drawing.Point(4, 32);
+            this.lblAddress.Size = new System.Drawing.Size(62, 18);
+            this.lblAddress.Name = "lblAddress";
+            this.lblAddress.TabIndex = 81;
+            this.lblAddress.Text = "Address";
+            this.pnlCashDetail.Controls.Add(this.lblAddress);
+            // 
+            // txtCashAddress
+            // 
+            this.txtCashAddress.Location = new System.Drawing.Point(70, 29);
+            this.txtCashAddress.Size = new System.Drawing.Size(570, 22);
+            this.txtCashAddress.Name = "txtCashAddress";
+            this.txtCashAddress.TabIndex = 13;
+            this.pnlCashDetail.Controls.Add(this.txtCashAddress);
+            // 
+            // lblDoctor
+            // 
+            this.lblDoctor.Location = new System.Drawing.Point(4, 58);
+            this.lblDoctor.Size = new System.Drawing.Size(62, 18);
+            this.lblDoctor.Name = "lblDoctor";
+            this.lblDoctor.TabIndex = 82;
+            this.lblDoctor.Text = "Doctor";
+            this.pnlCashDetail.Controls.Add(this.lblDoctor);
+            // 
+            // cbDoctor
+            // 
+            this.cbDoctor.Location = new System.Drawing.Point(70, 55);
+            this.cbDoctor.Size = new System.Drawing.Size(300, 22);
+            this.cbDoctor.Name = "cbDoctor";
+            this.cbDoctor.TabIndex = 14;
+            this.pnlCashDetail.Controls.Add(this.cbDoctor);
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(662, 31);
+            this.label5.Size = new System.Drawing.Size(86, 18);
+            this.label5.Name = "label5";
+            this.label5.TabIndex = 83;
+            this.label5.Text = "Bill / Challan";
+            this.Controls.Add(this.label5);
+            // 
+            // cbSaTypeBCH
+            // 
+            this.cbSaTypeBCH.Location = new System.Drawing.Point(750, 28);
+            this.cbSaTypeBCH.Size = new System.Drawing.Size(105, 22);
+            this.cbSaTypeBCH.Name = "cbSaTypeBCH";
+            this.cbSaTypeBCH.TabIndex = 0;
+            this.cbSaTypeBCH.Items.AddRange(new object[] { "Bill", "Challan" });
+            this.Controls.Add(this.cbSaTypeBCH);
+            // 
+            // lblInvoice
+            // 
+            this.lblInvoice.Location = new System.Drawing.Point(862, 31);
+            this.lblInvoice.Size = new System.Drawing.Size(86, 18);
+            this.lblInvoice.Name = "lblInvoice";
+            this.lblInvoice.TabIndex = 84;
+            this.lblInvoice.Text = "Invoice No.";
+            this.Controls.Add(this.lblInvoice);
+            // 
+            // txtInvoice
+            // 
+            this.txtInvoice.Location = new System.Drawing.Point(950, 28);
+            this.txtInvoice.Size = new System.Drawing.Size(80, 22);
+            this.txtInvoice.Name = "txtInvoice";
+            this.txtInvoice.TabIndex = 5;
+            this.Controls.Add(this.txtInvoice);
+            // 
+            // txtSno
+            // 
+            this.txtSno.Location = new System.Drawing.Point(1034, 28);
+            this.txtSno.Size = new System.Drawing.Size(48, 22);
+            this.txtSno.Name = "txtSno";
+            this.txtSno.TabIndex = 6;
+            this.txtSno.Visible = false;
+            this.Controls.Add(this.txtSno);
+            // 
+            // txtSerial
+            // 
+            this.txtSerial.Location = new System.Drawing.Point(1034, 54);
+            this.txtSerial.Size = new System.Drawing.Size(48, 22);
+            this.txtSerial.Name = "txtSerial";
+            this.txtSerial.TabIndex = 85;
+            this.txtSerial.Visible = false;
+            this.Controls.Add(this.txtSerial);
+            // 
+            // lblSaleType
+            // 
+            this.lblSaleType.Location = new System.Drawing.Point(662, 57);
+            this.lblSaleType.Size = new System.Drawing.Size(86, 18);
+            this.lblSaleType.Name = "lblSaleType";
+            this.lblSaleType.TabIndex = 86;
+            this.lblSaleType.Text = "Sale Type";
+            this.Controls.Add(this.lblSaleType);
+            // 
+            // cbInvoiceType
+            // 
+            this.cbInvoiceType.Location = new System.Drawing.Point(750, 54);
+            this.cbInvoiceType.Size = new System.Drawing.Size(105, 22);
+            this.cbInvoiceType.Name = "cbInvoiceType";
+            this.cbInvoiceType.TabIndex = 1;
+            this.cbInvoiceType.Items.AddRange(new object[] { "Retail", "WholeSale" });
+            this.Controls.Add(this.cbInvoiceType);
+            // 
+            // lblInvoiceDate
+            // 
+            this.lblInvoiceDate.Location = new System.Drawing.Point(862, 57);
+            this.lblInvoiceDate.Size = new System.Drawing.Size(86, 18);
+            this.lblInvoiceDate.Name = "lblInvoiceDate";
+            this.lblInvoiceDate.TabIndex = 87;
+            this.lblInvoiceDate.Text = "Invoice Date";
+            this.Controls.Add(this.lblInvoiceDate);
+            // 
             // dtpInvoiceDate
-            this.dtpInvoiceDate.Location = new System.Drawing.Point(10, 10);
-            this.dtpInvoiceDate.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.dtpInvoiceDate.Location = new System.Drawing.Point(950, 54);
+            this.dtpInvoiceDate.Size = new System.Drawing.Size(110, 22);
             this.dtpInvoiceDate.Name = "dtpInvoiceDate";
-            this.dtpInvoiceDate.TabIndex = 0;
+            this.dtpInvoiceDate.TabIndex = 4;
             this.dtpInvoiceDate.CustomFormat = "dd/MM/yyyy";
             this.dtpInvoiceDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.Controls.Add(this.dtpInvoiceDate);
-            // lblInvoiceDate
-            this.lblInvoiceDate.Location = new System.Drawing.Point(135, 10);
-            this.lblInvoiceDate.Size = new System.Drawing.Size(120, 20);
-            this.lblInvoiceDate.Name = "lblInvoiceDate";
-            this.lblInvoiceDate.Text = "Invoice Date";
-            this.Controls.Add(this.lblInvoiceDate);
+            // 
+            // lblPayment
+            // 
+            this.lblPayment.Location = new System.Drawing.Point(662, 83);
+            this.lblPayment.Size = new System.Drawing.Size(86, 18);
+            this.lblPayment.Name = "lblPayment";
+            this.lblPayment.TabIndex = 88;
+            this.lblPayment.Text = "Pay Type";
+            this.Controls.Add(this.lblPayment);
+            // 
             // cbPayType
-            this.cbPayType.Location = new System.Drawing.Point(260, 10);
-            this.cbPayType.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.cbPayType.Location = new System.Drawing.Point(750, 80);
+            this.cbPayType.Size = new System.Drawing.Size(105, 22);
             this.cbPayType.Name = "cbPayType";
-            this.cbPayType.TabIndex = 1;
+            this.cbPayType.TabIndex = 2;
             this.cbPayType.Items.AddRange(new object[] { "Cash", "Credit" });
             this.Controls.Add(this.cbPayType);
-            // txtAvlQty
-            this.txtAvlQty.Location = new System.Drawing.Point(385, 10);
-            this.txtAvlQty.Size = new System.Drawing.Size(120, 20);
-            this.txtAvlQty.Name = "txtAvlQty";
-            this.txtAvlQty.TabIndex = 2;
-            this.Controls.Add(this.txtAvlQty);
-            // pnlParty
-            this.pnlParty.Location = new System.Drawing.Point(510, 10);
-            this.pnlParty.Size = new System.Drawing.Size(120, 20);
-            this.pnlParty.Name = "pnlParty";
-            this.Controls.Add(this.pnlParty);
-            // txtPlace
-            this.txtPlace.Location = new System.Drawing.Point(635, 10);
-            this.txtPlace.Size = new System.Drawing.Size(120, 20);
-            this.txtPlace.Name = "txtPlace";
-            this.txtPlace.TabIndex = 3;
-            this.Controls.Add(this.txtPlace);
-            // lblPlace
-            this.lblPlace.Location = new System.Drawing.Point(760, 10);
-            this.lblPlace.Size = new System.Drawing.Size(120, 20);
-            this.lblPlace.Name = "lblPlace";
-            this.lblPlace.Text = "Place";
-            this.Controls.Add(this.lblPlace);
-            // lblParty
-            this.lblParty.Location = new System.Drawing.Point(885, 10);
-            this.lblParty.Size = new System.Drawing.Size(120, 20);
-            this.lblParty.Name = "lblParty";
-            this.lblParty.Text = "Party";
-            this.Controls.Add(this.lblParty);
-            // txtDisc
-            this.txtDisc.Location = new System.Drawing.Point(10, 36);
-            this.txtDisc.Size = new System.Drawing.Size(120, 20);
-            this.txtDisc.Name = "txtDisc";
-            this.txtDisc.TabIndex = 4;
-            this.Controls.Add(this.txtDisc);
-            // txtMRP
-            this.txtMRP.Location = new System.Drawing.Point(135, 36);
-            this.txtMRP.Size = new System.Drawing.Size(120, 20);
-            this.txtMRP.Name = "txtMRP";
-            this.txtMRP.TabIndex = 5;
-            this.Controls.Add(this.txtMRP);
-            // txtFree
-            this.txtFree.Location = new System.Drawing.Point(260, 36);
-            this.txtFree.Size = new System.Drawing.Size(120, 20);
-            this.txtFree.Name = "txtFree";
-            this.txtFree.TabIndex = 6;
-            this.Controls.Add(this.txtFree);
-            // txtRate
-            this.txtRate.Location = new System.Drawing.Point(385, 36);
-            this.txtRate.Size = new System.Drawing.Size(120, 20);
-            this.txtRate.Name = "txtRate";
-            this.txtRate.TabIndex = 7;
-            this.Controls.Add(this.txtRate);
-            // txtQty
-            this.txtQty.Location = new System.Drawing.Point(510, 36);
-            this.txtQty.Size = new System.Drawing.Size(120, 20);
-            this.txtQty.Name = "txtQty";
-            this.txtQty.TabIndex = 8;
-            this.Controls.Add(this.txtQty);
-            // lblPartyAddress
-            this.lblPartyAddress.Location = new System.Drawing.Point(635, 36);
-            this.lblPartyAddress.Size = new System.Drawing.Size(120, 20);
-            this.lblPartyAddress.Name = "lblPartyAddress";
-            this.lblPartyAddress.Text = "Party Address";
-            this.Controls.Add(this.lblPartyAddress);
-            // dgv1
-            this.dgv1.Location = new System.Drawing.Point(10, 62);
-            this.dgv1.Size = new System.Drawing.Size(1000, 170);
-            this.dgv1.Name = "dgv1";
-            this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.Tax, this.TaxA, this.Excise, this.ExciseA, this.ProdCode, this.Remark1, this.Remark2, this.OrderNo, this.TaxAmt, this.ExcAmtt, this.NoOfBox, this.NoOfCase, this.Store, this.Rate2, this.DiscRs, this.EntryType, this.BundleType, this.SerNoReq, this.PurRate, this.PurCost, this.PurMfgBy });
-            this.Controls.Add(this.dgv1);
-            // lblRemarks
-            this.lblRemarks.Location = new System.Drawing.Point(10, 244);
-            this.lblRemarks.Size = new System.Drawing.Size(120, 20);
-            this.lblRemarks.Name = "lblRemarks";
-            this.lblRemarks.Text = "Remarks";
-            this.Controls.Add(this.lblRemarks);
-            // txtRemarks
-            this.txtRemarks.Location = new System.Drawing.Point(135, 244);
-            this.txtRemarks.Size = new System.Drawing.Size(120, 20);
-            this.txtRemarks.Name = "txtRemarks";
-            this.txtRemarks.TabIndex = 9;
-            this.Controls.Add(this.txtRemarks);
-            // lblWayBill
-            this.lblWayBill.Location = new System.Drawing.Point(260, 244);
-            this.lblWayBill.Size = new System.Drawing.Size(120, 20);
-            this.lblWayBill.Name = "lblWayBill";
-            this.lblWayBill.Text = "Way Bill";
-            this.Controls.Add(this.lblWayBill);
-            // txtWayBill
-            this.txtWayBill.Location = new System.Drawing.Point(385, 244);
-            this.txtWayBill.Size = new System.Drawing.Size(120, 20);
-            this.txtWayBill.Name = "txtWayBill";
-            this.txtWayBill.TabIndex = 10;
-            this.Controls.Add(this.txtWayBill);
-            // dtpLRDate
-            this.dtpLRDate.Location = new System.Drawing.Point(510, 244);
-            this.dtpLRDate.Size = new System.Drawing.Size(120, 20);
-            this.dtpLRDate.Name = "dtpLRDate";
-            this.dtpLRDate.TabIndex = 11;
-            this.dtpLRDate.CustomFormat = "dd/MM/yyyy";
-            this.dtpLRDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.Controls.Add(this.dtpLRDate);
-            // dtpChallanDate
-            this.dtpChallanDate.Location = new System.Drawing.Point(635, 244);
-            this.dtpChallanDate.Size = new System.Drawing.Size(120, 20);
-            this.dtpChallanDate.Name = "dtpChallanDate";
-            this.dtpChallanDate.TabIndex = 12;
-            this.dtpChallanDate.CustomFormat = "dd/MM/yyyy";
-            this.dtpChallanDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.Controls.Add(this.dtpChallanDate);
-            // lblOrderNo
-            this.lblOrderNo.Location = new System.Drawing.Point(760, 244);
-            this.lblOrderNo.Size = new System.Drawing.Size(120, 20);
-            this.lblOrderNo.Name = "lblOrderNo";
-            this.lblOrderNo.Text = "Order No";
-            this.Controls.Add(this.lblOrderNo);
-            // lblChallanNo
-            this.lblChallanNo.Location = new System.Drawing.Point(885, 244);
-            this.lblChallanNo.Size = new System.Drawing.Size(120, 20);
-            this.lblChallanNo.Name = "lblChallanNo";
-            this.lblChallanNo.Text = "Challan No";
-            this.Controls.Add(this.lblChallanNo);
-            // lblChallanDate
-            this.lblChallanDate.Location = new System.Drawing.Point(10, 270);
-            this.lblChallanDate.Size = new System.Drawing.Size(120, 20);
-            this.lblChallanDate.Name = "lblChallanDate";
-            this.lblChallanDate.Text = "Challan Date";
-            this.Controls.Add(this.lblChallanDate);
-            // txtChallanNo
-            this.txtChallanNo.Location = new System.Drawing.Point(135, 270);
-            this.txtChallanNo.Size = new System.Drawing.Size(120, 20);
-            this.txtChallanNo.Name = "txtChallanNo";
-            this.txtChallanNo.TabIndex = 13;
-            this.Controls.Add(this.txtChallanNo);
-            // lblOrderDate
-            this.lblOrderDate.Location = new System.Drawing.Point(260, 270);
-            this.lblOrderDate.Size = new System.Drawing.Size(120, 20);
-            this.lblOrderDate.Name = "lblOrderDate";
-            this.lblOrderDate.Text = "Order Date";
-            this.Controls.Add(this.lblOrderDate);
-            // txtOrderNo
-            this.txtOrderNo.Location = new System.Drawing.Point(385, 270);
-            this.txtOrderNo.Size = new System.Drawing.Size(120, 20);
-            this.txtOrderNo.Name = "txtOrderNo";
-            this.txtOrderNo.TabIndex = 14;
-            this.Controls.Add(this.txtOrderNo);
-            // lblLRNo
-            this.lblLRNo.Location = new System.Drawing.Point(510, 270);
-            this.lblLRNo.Size = new System.Drawing.Size(120, 20);
-            this.lblLRNo.Name = "lblLRNo";
-            this.lblLRNo.Text = "LR No";
-            this.Controls.Add(this.lblLRNo);
-            // lblDueDays
-            this.lblDueDays.Location = new System.Drawing.Point(635, 270);
-            this.lblDueDays.Size = new System.Drawing.Size(120, 20);
-            this.lblDueDays.Name = "lblDueDays";
-            this.lblDueDays.Text = "Due Days";
-            this.Controls.Add(this.lblDueDays);
-            // txtLRNo
-            this.txtLRNo.Location = new System.Drawing.Point(760, 270);
-            this.txtLRNo.Size = new System.Drawing.Size(120, 20);
-            this.txtLRNo.Name = "txtLRNo";
-            this.txtLRNo.TabIndex = 15;
-            this.Controls.Add(this.txtLRNo);
-            // txtWeight
-            this.txtWeight.Location = new System.Drawing.Point(885, 270);
-            this.txtWeight.Size = new System.Drawing.Size(120, 20);
-            this.txtWeight.Name = "txtWeight";
-            this.txtWeight.TabIndex = 16;
-            this.Controls.Add(this.txtWeight);
-            // lblWeight
-            this.lblWeight.Location = new System.Drawing.Point(10, 296);
-            this.lblWeight.Size = new System.Drawing.Size(120, 20);
-            this.lblWeight.Name = "lblWeight";
-            this.lblWeight.Text = "Weight";
-            this.Controls.Add(this.lblWeight);
-            // txtCase
-            this.txtCase.Location = new System.Drawing.Point(135, 296);
-            this.txtCase.Size = new System.Drawing.Size(120, 20);
-            this.txtCase.Name = "txtCase";
-            this.txtCase.TabIndex = 17;
-            this.Controls.Add(this.txtCase);
-            // lblCase
-            this.lblCase.Location = new System.Drawing.Point(260, 296);
-            this.lblCase.Size = new System.Drawing.Size(120, 20);
-            this.lblCase.Name = "lblCase";
-            this.lblCase.Text = "Case";
-            this.Controls.Add(this.lblCase);
-            // cbTransporter
-            this.cbTransporter.Location = new System.Drawing.Point(385, 296);
-            this.cbTransporter.Size = new System.Drawing.Size(120, 20);
-            this.cbTransporter.Name = "cbTransporter";
-            this.cbTransporter.TabIndex = 18;
-            this.Controls.Add(this.cbTransporter);
-            // lblTransporter
-            this.lblTransporter.Location = new System.Drawing.Point(510, 296);
-            this.lblTransporter.Size = new System.Drawing.Size(120, 20);
-            this.lblTransporter.Name = "lblTransporter";
-            this.lblTransporter.Text = "Transporter";
-            this.Controls.Add(this.lblTransporter);
-            // lblGrand
-            this.lblGrand.Location = new System.Drawing.Point(635, 296);
-            this.lblGrand.Size = new System.Drawing.Size(120, 20);
-            this.lblGrand.Name = "lblGrand";
-            this.lblGrand.Text = "Grand";
-            this.Controls.Add(this.lblGrand);
-            // txtExcisePer
-            this.txtExcisePer.Location = new System.Drawing.Point(760, 296);
-            this.txtExcisePer.Size = new System.Drawing.Size(120, 20);
-            this.txtExcisePer.Name = "txtExcisePer";
-            this.txtExcisePer.TabIndex = 19;
-            this.Controls.Add(this.txtExcisePer);
-            // cbExcise
-            this.cbExcise.Location = new System.Drawing.Point(885, 296);
-            this.cbExcise.Size = new System.Drawing.Size(120, 20);
-            this.cbExcise.Name = "cbExcise";
-            this.cbExcise.TabIndex = 20;
-            this.Controls.Add(this.cbExcise);
-            // txtExcise
-            this.txtExcise.Location = new System.Drawing.Point(10, 322);
-            this.txtExcise.Size = new System.Drawing.Size(120, 20);
-            this.txtExcise.Name = "txtExcise";
-            this.txtExcise.TabIndex = 21;
-            this.Controls.Add(this.txtExcise);
-            // cbMisc
-            this.cbMisc.Location = new System.Drawing.Point(135, 322);
-            this.cbMisc.Size = new System.Drawing.Size(120, 20);
-            this.cbMisc.Name = "cbMisc";
-            this.cbMisc.TabIndex = 22;
-            this.Controls.Add(this.cbMisc);
-            // cbOther
-            this.cbOther.Location = new System.Drawing.Point(260, 322);
-            this.cbOther.Size = new System.Drawing.Size(120, 20);
-            this.cbOther.Name = "cbOther";
-            this.cbOther.TabIndex = 23;
-            this.Controls.Add(this.cbOther);
-            // cbFreight
-            this.cbFreight.Location = new System.Drawing.Point(385, 322);
-            this.cbFreight.Size = new System.Drawing.Size(120, 20);
-            this.cbFreight.Name = "cbFreight";
-            this.cbFreight.TabIndex = 24;
-            this.Controls.Add(this.cbFreight);
-            // txtRound
-            this.txtRound.Location = new System.Drawing.Point(510, 322);
-            this.txtRound.Size = new System.Drawing.Size(120, 20);
-            this.txtRound.Name = "txtRound";
-            this.txtRound.TabIndex = 25;
-            this.Controls.Add(this.txtRound);
-            // txtTaxPer
-            this.txtTaxPer.Location = new System.Drawing.Point(635, 322);
-            this.txtTaxPer.Size = new System.Drawing.Size(120, 20);
-            this.txtTaxPer.Name = "txtTaxPer";
-            this.txtTaxPer.TabIndex = 26;
-            this.Controls.Add(this.txtTaxPer);
-            // cbTax
-            this.cbTax.Location = new System.Drawing.Point(760, 322);
-            this.cbTax.Size = new System.Drawing.Size(120, 20);
-            this.cbTax.Name = "cbTax";
-            this.cbTax.TabIndex = 27;
-            this.Controls.Add(this.cbTax);
-            // txtMisc
-            this.txtMisc.Location = new System.Drawing.Point(885, 322);
-            this.txtMisc.Size = new System.Drawing.Size(120, 20);
-            this.txtMisc.Name = "txtMisc";
-            this.txtMisc.TabIndex = 28;
-            this.Controls.Add(this.txtMisc);
-            // txtFreight
-            this.txtFreight.Location = new System.Drawing.Point(10, 348);
-            this.txtFreight.Size = new System.Drawing.Size(120, 20);
-            this.txtFreight.Name = "txtFreight";
-            this.txtFreight.TabIndex = 29;
-            this.Controls.Add(this.txtFreight);
-            // txtOther
-            this.txtOther.Location = new System.Drawing.Point(135, 348);
-            this.txtOther.Size = new System.Drawing.Size(120, 20);
-            this.txtOther.Name = "txtOther";
-            this.txtOther.TabIndex = 30;
-            this.Controls.Add(this.txtOther);
-            // txtTax
-            this.txtTax.Location = new System.Drawing.Point(260, 348);
-            this.txtTax.Size = new System.Drawing.Size(120, 20);
-            this.txtTax.Name = "txtTax";
-            this.txtTax.TabIndex = 31;
-            this.Controls.Add(this.txtTax);
-            // txtTotalAmount
-            this.txtTotalAmount.Location = new System.Drawing.Point(385, 348);
-            this.txtTotalAmount.Size = new System.Drawing.Size(120, 20);
-            this.txtTotalAmount.Name = "txtTotalAmount";
-            this.txtTotalAmount.TabIndex = 32;
-            this.Controls.Add(this.txtTotalAmount);
-            // lblTotalAmount
-            this.lblTotalAmount.Location = new System.Drawing.Point(510, 348);
-            this.lblTotalAmount.Size = new System.Drawing.Size(120, 20);
-            this.lblTotalAmount.Name = "lblTotalAmount";
-            this.lblTotalAmount.Text = "Total Amount";
-            this.Controls.Add(this.lblTotalAmount);
-            // txtDiscountBill
-            this.txtDiscountBill.Location = new System.Drawing.Point(635, 348);
-            this.txtDiscountBill.Size = new System.Drawing.Size(120, 20);
-            this.txtDiscountBill.Name = "txtDiscountBill";
-            this.txtDiscountBill.TabIndex = 33;
-            this.Controls.Add(this.txtDiscountBill);
-            // txtDiscountPer
-            this.txtDiscountPer.Location = new System.Drawing.Point(760, 348);
-            this.txtDiscountPer.Size = new System.Drawing.Size(120, 20);
-            this.txtDiscountPer.Name = "txtDiscountPer";
-            this.txtDiscountPer.TabIndex = 34;
-            this.Controls.Add(this.txtDiscountPer);
-            // lblProdRemark
-            this.lblProdRemark.Location = new System.Drawing.Point(885, 348);
-            this.lblProdRemark.Size = new System.Drawing.Size(120, 20);
-            this.lblProdRemark.Name = "lblProdRemark";
-            this.lblProdRemark.Text = "Prod Remark";
-            this.Controls.Add(this.lblProdRemark);
-            // cbProductExcise
-            this.cbProductExcise.Location = new System.Drawing.Point(10, 374);
-            this.cbProductExcise.Size = new System.Drawing.Size(120, 20);
-            this.cbProductExcise.Name = "cbProductExcise";
-            this.cbProductExcise.TabIndex = 35;
-            this.Controls.Add(this.cbProductExcise);
-            // lblProductExcise
-            this.lblProductExcise.Location = new System.Drawing.Point(135, 374);
-            this.lblProductExcise.Size = new System.Drawing.Size(120, 20);
-            this.lblProductExcise.Name = "lblProductExcise";
-            this.lblProductExcise.Text = "Product Excise";
-            this.Controls.Add(this.lblProductExcise);
-            // cbProductTax
-            this.cbProductTax.Location = new System.Drawing.Point(260, 374);
-            this.cbProductTax.Size = new System.Drawing.Size(120, 20);
-            this.cbProductTax.Name = "cbProductTax";
-            this.cbProductTax.TabIndex = 36;
-            this.Controls.Add(this.cbProductTax);
-            // lblProductTax
-            this.lblProductTax.Location = new System.Drawing.Point(385, 374);
-            this.lblProductTax.Size = new System.Drawing.Size(120, 20);
-            this.lblProductTax.Name = "lblProductTax";
-            this.lblProductTax.Text = "Product Tax";
-            this.Controls.Add(this.lblProductTax);
-            // txtProdRemark2
-            this.txtProdRemark2.Location = new System.Drawing.Point(510, 374);
-            this.txtProdRemark2.Size = new System.Drawing.Size(120, 20);
-            this.txtProdRemark2.Name = "txtProdRemark2";
-            this.txtProdRemark2.TabIndex = 37;
-            this.Controls.Add(this.txtProdRemark2);
-            // txtProdRemark1
-            this.txtProdRemark1.Location = new System.Drawing.Point(635, 374);
-            this.txtProdRemark1.Size = new System.Drawing.Size(120, 20);
-            this.txtProdRemark1.Name = "txtProdRemark1";
-            this.txtProdRemark1.TabIndex = 38;
-            this.Controls.Add(this.txtProdRemark1);
-            // lblPayment
-            this.lblPayment.Location = new System.Drawing.Point(760, 374);
-            this.lblPayment.Size = new System.Drawing.Size(120, 20);
-            this.lblPayment.Name = "lblPayment";
-            this.lblPayment.Text = "Payment";
-            this.Controls.Add(this.lblPayment);
-            // rtbPartyDetails
-            this.rtbPartyDetails.Location = new System.Drawing.Point(885, 374);
-            this.rtbPartyDetails.Size = new System.Drawing.Size(120, 20);
-            this.rtbPartyDetails.Name = "rtbPartyDetails";
-            this.rtbPartyDetails.TabIndex = 39;
-            this.Controls.Add(this.rtbPartyDetails);
-            // txtParty
-            this.txtParty.Location = new System.Drawing.Point(10, 400);
-            this.txtParty.Size = new System.Drawing.Size(120, 20);
-            this.txtParty.Name = "txtParty";
-            this.txtParty.TabIndex = 40;
-            this.Controls.Add(this.txtParty);
-            // cbExciseMRPType
-            this.cbExciseMRPType.Location = new System.Drawing.Point(135, 400);
-            this.cbExciseMRPType.Size = new System.Drawing.Size(120, 20);
-            this.cbExciseMRPType.Name = "cbExciseMRPType";
-            this.cbExciseMRPType.TabIndex = 41;
-            this.cbExciseMRPType.Items.AddRange(new object[] { "Exclusive", "Inclusive" });
-            this.Controls.Add(this.cbExciseMRPType);
-            // cbExciseOn
-            this.cbExciseOn.Location = new System.Drawing.Point(260, 400);
-            this.cbExciseOn.Size = new System.Drawing.Size(120, 20);
-            this.cbExciseOn.Name = "cbExciseOn";
-            this.cbExciseOn.TabIndex = 42;
-            this.cbExciseOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.Controls.Add(this.cbExciseOn);
-            // cbTaxOn
-            this.cbTaxOn.Location = new System.Drawing.Point(385, 400);
-            this.cbTaxOn.Size = new System.Drawing.Size(120, 20);
-            this.cbTaxOn.Name = "cbTaxOn";
-            this.cbTaxOn.TabIndex = 43;
-            this.cbTaxOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
-            this.Controls.Add(this.cbTaxOn);
-            // cbTaxMrpType
-            this.cbTaxMrpType.Location = new System.Drawing.Point(510, 400);
-            this.cbTaxMrpType.Size = new System.Drawing.Size(120, 20);
-            this.cbTaxMrpType.Name = "cbTaxMrpType";
-            this.cbTaxMrpType.TabIndex = 44;
-            this.cbTaxMrpType.Items.AddRange(new object[] { "Exclusive", "Inclusive" });
-            this.Controls.Add(this.cbTaxMrpType);
-            // txtProductTax
-            this.txtProductTax.Location = new System.Drawing.Point(635, 400);
-            this.txtProductTax.Size = new System.Drawing.Size(120, 20);
-            this.txtProductTax.Name = "txtProductTax";
-            this.txtProductTax.TabIndex = 45;
-            this.Controls.Add(this.txtProductTax);
-            // txtProductExcise
-            this.txtProductExcise.Location = new System.Drawing.Point(760, 400);
-            this.txtProductExcise.Size = new System.Drawing.Size(120, 20);
-            this.txtProductExcise.Name = "txtProductExcise";
-            this.txtProductExcise.TabIndex = 46;
-            this.Controls.Add(this.txtProductExcise);
-            // lblDiscount
-            this.lblDiscount.Location = new System.Drawing.Point(885, 400);
-            this.lblDiscount.Size = new System.Drawing.Size(120, 20);
-            this.lblDiscount.Name = "lblDiscount";
-            this.lblDiscount.Text = "Discount";
-            this.Controls.Add(this.lblDiscount);
-            // lblExcise
-            this.lblExcise.Location = new System.Drawing.Point(10, 426);
-            this.lblExcise.Size = new System.Drawing.Size(120, 20);
-            this.lblExcise.Name = "lblExcise";
-            this.lblExcise.Text = "Excise";
-            this.Controls.Add(this.lblExcise);
-            // lblTax
-            this.lblTax.Location = new System.Drawing.Point(135, 426);
-            this.lblTax.Size = new System.Drawing.Size(120, 20);
-            this.lblTax.Name = "lblTax";
-            this.lblTax.Text = "Tax";
-            this.Controls.Add(this.lblTax);
-            // lblFreight
-            this.lblFreight.Location = new System.Drawing.Point(260, 426);
-            this.lblFreight.Size = new System.Drawing.Size(120, 20);
-            this.lblFreight.Name = "lblFreight";
-            this.lblFreight.Text = "Freight";
-            this.Controls.Add(this.lblFreight);
-            // lblOther
-            this.lblOther.Location = new System.Drawing.Point(385, 426);
-            this.lblOther.Size = new System.Drawing.Size(120, 20);
-            this.lblOther.Name = "lblOther";
-            this.lblOther.Text = "Other";
-            this.Controls.Add(this.lblOther);
-            // lblMisc
-            this.lblMisc.Location = new System.Drawing.Point(510, 426);
-            this.lblMisc.Size = new System.Drawing.Size(120, 20);
-            this.lblMisc.Name = "lblMisc";
-            this.lblMisc.Text = "Misc";
-            this.Controls.Add(this.lblMisc);
-            // lblRound
-            this.lblRound.Location = new System.Drawing.Point(635, 426);
-            this.lblRound.Size = new System.Drawing.Size(120, 20);
-            this.lblRound.Name = "lblRound";
-            this.lblRound.Text = "Round";
-            this.Controls.Add(this.lblRound);
-            // txtGrand
-            this.txtGrand.Location = new System.Drawing.Point(760, 426);
-            this.txtGrand.Size = new System.Drawing.Size(120, 20);
-            this.txtGrand.Name = "txtGrand";
-            this.txtGrand.TabIndex = 47;
-            this.Controls.Add(this.txtGrand);
-            // txtProduct
-            this.txtProduct.Location = new System.Drawing.Point(885, 426);
-            this.txtProduct.Size = new System.Drawing.Size(120, 20);
-            this.txtProduct.Name = "txtProduct";
-            this.txtProduct.TabIndex = 48;
-            this.Controls.Add(this.txtProduct);
-            // dgvProductDetails
-            this.dgvProductDetails.Location = new System.Drawing.Point(10, 452);
-            this.dgvProductDetails.Size = new System.Drawing.Size(1000, 170);
-            this.dgvProductDetails.Name = "dgvProductDetails";
-            this.Controls.Add(this.dgvProductDetails);
-            // dgvBatchDetails
-            this.dgvBatchDetails.Location = new System.Drawing.Point(10, 634);
-            this.dgvBatchDetails.Size = new System.Drawing.Size(1000, 170);
-            this.dgvBatchDetails.Name = "dgvBatchDetails";
-            this.dgvBatchDetails.AllowUserToAddRows = false;
-            this.Controls.Add(this.dgvBatchDetails);
-            // txtExp
-            this.txtExp.Location = new System.Drawing.Point(10, 816);
-            this.txtExp.Size = new System.Drawing.Size(120, 20);
-            this.txtExp.Name = "txtExp";
-            this.txtExp.TabIndex = 49;
-            this.Controls.Add(this.txtExp);
-            // txtBatchNo
-            this.txtBatchNo.Location = new System.Drawing.Point(135, 816);
-            this.txtBatchNo.Size = new System.Drawing.Size(120, 20);
-            this.txtBatchNo.Name = "txtBatchNo";
-            this.txtBatchNo.TabIndex = 50;
-            this.Controls.Add(this.txtBatchNo);
-            // dtpOrderDate
-            this.dtpOrderDate.Location = new System.Drawing.Point(260, 816);
-            this.dtpOrderDate.Size = new System.Drawing.Size(120, 20);
-            this.dtpOrderDate.Name = "dtpOrderDate";
-            this.dtpOrderDate.TabIndex = 51;
-            this.dtpOrderDate.CustomFormat = "dd/MM/yyyy";
-            this.dtpOrderDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.Controls.Add(this.dtpOrderDate);
-            // txtMfg
-            this.txtMfg.Location = new System.Drawing.Point(385, 816);
-            this.txtMfg.Size = new System.Drawing.Size(120, 20);
-            this.txtMfg.Name = "txtMfg";
-            this.txtMfg.TabIndex = 52;
-            this.Controls.Add(this.txtMfg);
-            // dgvPartyDetails
-            this.dgvPartyDetails.Location = new System.Drawing.Point(10, 10);
-            this.dgvPartyDetails.Size = new System.Drawing.Size(600, 170);
-            this.dgvPartyDetails.Name = "dgvPartyDetails";
-            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
-            // cbInvoiceType
-            this.cbInvoiceType.Location = new System.Drawing.Point(510, 816);
-            this.cbInvoiceType.Size = new System.Drawing.Size(120, 20);
-            this.cbInvoiceType.Name = "cbInvoiceType";
-            this.cbInvoiceType.TabIndex = 53;
-            this.cbInvoiceType.Items.AddRange(new object[] { "Retail", "WholeSale" });
-            this.Controls.Add(this.cbInvoiceType);
-            // lblInvoice
-            this.lblInvoice.Location = new System.Drawing.Point(635, 816);
-            this.lblInvoice.Size = new System.Drawing.Size(120, 20);
-            this.lblInvoice.Name = "lblInvoice";
-            this.lblInvoice.Text = "Invoice";
-            this.Controls.Add(this.lblInvoice);
-            // txtInvoice
-            this.txtInvoice.Location = new System.Drawing.Point(760, 816);
-            this.txtInvoice.Size = new System.Drawing.Size(120, 20);
-            this.txtInvoice.Name = "txtInvoice";
-            this.txtInvoice.TabIndex = 54;
-            this.Controls.Add(this.txtInvoice);
-            // lblSaleType
-            this.lblSaleType.Location = new System.Drawing.Point(885, 816);
-            this.lblSaleType.Size = new System.Drawing.Size(120, 20);
-            this.lblSaleType.Name = "lblSaleType";
-            this.lblSaleType.Text = "Sale Type";
-            this.Controls.Add(this.lblSaleType);
-            // txtSno
-            this.txtSno.Location = new System.Drawing.Point(10, 842);
-            this.txtSno.Size = new System.Drawing.Size(120, 20);
-            this.txtSno.Name = "txtSno";
-            this.txtSno.TabIndex = 55;
-            this.Controls.Add(this.txtSno);
-            // dgvTaxDetails
-            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 868);
-            this.dgvTaxDetails.Size = new System.Drawing.Size(1000, 170);
-            this.dgvTaxDetails.Name = "dgvTaxDetails";
-            this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
-            this.Controls.Add(this.dgvTaxDetails);
-            // dgvExciseDetails
-            this.dgvExciseDetails.Location = new System.Drawing.Point(10, 1050);
-            this.dgvExciseDetails.Size = new System.Drawing.Size(1000, 170);
-            this.dgvExciseDetails.Name = "dgvExciseDetails";
-            this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
-            this.Controls.Add(this.dgvExciseDetails);
-            // txtSerial
-            this.txtSerial.Location = new System.Drawing.Point(10, 1232);
-            this.txtSerial.Size = new System.Drawing.Size(120, 20);
-            this.txtSerial.Name = "txtSerial";
-            this.txtSerial.TabIndex = 56;
-            this.Controls.Add(this.txtSerial);
-            // pnlMain
-            this.pnlMain.Location = new System.Drawing.Point(135, 1232);
-            this.pnlMain.Size = new System.Drawing.Size(120, 20);
-            this.pnlMain.Name = "pnlMain";
-            this.Controls.Add(this.pnlMain);
-            // dgvList
-            this.dgvList.Location = new System.Drawing.Point(10, 1258);
-            this.dgvList.Size = new System.Drawing.Size(1000, 170);
-            this.dgvList.Name = "dgvList";
-            this.dgvList.AllowUserToAddRows = false;
-            this.dgvList.Visible = false;
-            this.Controls.Add(this.dgvList);
-            // pnlCashDetail
-            this.pnlCashDetail.Name = "pnlCashDetail";
-            this.Controls.Add(this.pnlCashDetail);
-            // txtCashAddress
-            this.txtCashAddress.Location = new System.Drawing.Point(10, 10);
-            this.txtCashAddress.Size = new System.Drawing.Size(120, 20);
-            this.txtCashAddress.Name = "txtCashAddress";
-            this.txtCashAddress.TabIndex = 57;
-            this.pnlCashDetail.Controls.Add(this.txtCashAddress);
-            // txtCashParty
-            this.txtCashParty.Location = new System.Drawing.Point(135, 10);
-            this.txtCashParty.Size = new System.Drawing.Size(120, 20);
-            this.txtCashParty.Name = "txtCashParty";
-            this.txtCashParty.TabIndex = 58;
-            this.pnlCashDetail.Controls.Add(this.txtCashParty);
-            // dgvLastTranDetails
-            this.dgvLastTranDetails.Location = new System.Drawing.Point(10, 1440);
-            this.dgvLastTranDetails.Size = new System.Drawing.Size(1000, 170);
-            this.dgvLastTranDetails.Name = "dgvLastTranDetails";
-            this.Controls.Add(this.dgvLastTranDetails);
+            // 
             // lblBillSeries
-            this.lblBillSeries.Location = new System.Drawing.Point(10, 1622);
-            this.lblBillSeries.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.lblBillSeries.Location = new System.Drawing.Point(862, 83);
+            this.lblBillSeries.Size = new System.Drawing.Size(86, 18);
             this.lblBillSeries.Name = "lblBillSeries";
-            this.lblBillSeries.Text = "Bill Series";
+            this.lblBillSeries.TabIndex = 89;
+            this.lblBillSeries.Text = "Series";
             this.Controls.Add(this.lblBillSeries);
+            // 
             // cbBillSeries
-            this.cbBillSeries.Location = new System.Drawing.Point(135, 1622);
-            this.cbBillSeries.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.cbBillSeries.Location = new System.Drawing.Point(950, 80);
+            this.cbBillSeries.Size = new System.Drawing.Size(132, 22);
             this.cbBillSeries.Name = "cbBillSeries";
-            this.cbBillSeries.TabIndex = 59;
+            this.cbBillSeries.TabIndex = 3;
             this.Controls.Add(this.cbBillSeries);
-            // chbAdditionalTax
-            this.chbAdditionalTax.Location = new System.Drawing.Point(260, 1622);
-            this.chbAdditionalTax.Size = new System.Drawing.Size(120, 20);
-            this.chbAdditionalTax.Name = "chbAdditionalTax";
-            this.chbAdditionalTax.Text = "Additional Tax";
-            this.Controls.Add(this.chbAdditionalTax);
-            // txtAddTaxPer
-            this.txtAddTaxPer.Location = new System.Drawing.Point(385, 1622);
-            this.txtAddTaxPer.Size = new System.Drawing.Size(120, 20);
-            this.txtAddTaxPer.Name = "txtAddTaxPer";
-            this.txtAddTaxPer.TabIndex = 60;
-            this.Controls.Add(this.txtAddTaxPer);
-            // txtAddTaxValue
-            this.txtAddTaxValue.Location = new System.Drawing.Point(510, 1622);
-            this.txtAddTaxValue.Size = new System.Drawing.Size(120, 20);
-            this.txtAddTaxValue.Name = "txtAddTaxValue";
-            this.txtAddTaxValue.TabIndex = 61;
-            this.Controls.Add(this.txtAddTaxValue);
-            // cbSaTypeBCH
-            this.cbSaTypeBCH.Location = new System.Drawing.Point(635, 1622);
-            this.cbSaTypeBCH.Size = new System.Drawing.Size(120, 20);
-            this.cbSaTypeBCH.Name = "cbSaTypeBCH";
-            this.cbSaTypeBCH.TabIndex = 62;
-            this.cbSaTypeBCH.Items.AddRange(new object[] { "Bill", "Challan" });
-            this.Controls.Add(this.cbSaTypeBCH);
-            // lblAddress
-            this.lblAddress.Location = new System.Drawing.Point(760, 1622);
-            this.lblAddress.Size = new System.Drawing.Size(120, 20);
-            this.lblAddress.Name = "lblAddress";
-            this.lblAddress.Text = "Address";
-            this.Controls.Add(this.lblAddress);
-            // lblPatient
-            this.lblPatient.Location = new System.Drawing.Point(885, 1622);
-            this.lblPatient.Size = new System.Drawing.Size(120, 20);
-            this.lblPatient.Name = "lblPatient";
-            this.lblPatient.Text = "Patient";
-            this.Controls.Add(this.lblPatient);
-            // cbStore
-            this.cbStore.Location = new System.Drawing.Point(10, 1648);
-            this.cbStore.Size = new System.Drawing.Size(120, 20);
-            this.cbStore.Name = "cbStore";
-            this.cbStore.TabIndex = 63;
-            this.Controls.Add(this.cbStore);
-            // lblStore
-            this.lblStore.Location = new System.Drawing.Point(135, 1648);
-            this.lblStore.Size = new System.Drawing.Size(120, 20);
-            this.lblStore.Name = "lblStore";
-            this.lblStore.Text = "Store";
-            this.Controls.Add(this.lblStore);
-            // pnlBillDetails
-            this.pnlBillDetails.Name = "pnlBillDetails";
-            this.Controls.Add(this.pnlBillDetails);
-            // cbDoctor
-            this.cbDoctor.Location = new System.Drawing.Point(260, 1648);
-            this.cbDoctor.Size = new System.Drawing.Size(120, 20);
-            this.cbDoctor.Name = "cbDoctor";
-            this.cbDoctor.TabIndex = 64;
-            this.Controls.Add(this.cbDoctor);
-            // lblDoctor
-            this.lblDoctor.Location = new System.Drawing.Point(385, 1648);
-            this.lblDoctor.Size = new System.Drawing.Size(120, 20);
-            this.lblDoctor.Name = "lblDoctor";
-            this.lblDoctor.Text = "Doctor";
-            this.Controls.Add(this.lblDoctor);
-            // pnlLedger
-            this.pnlLedger.Name = "pnlLedger";
-            this.pnlLedger.Visible = false;
-            this.Controls.Add(this.pnlLedger);
-            // lblLedgAddress
-            this.lblLedgAddress.Location = new System.Drawing.Point(10, 192);
-            this.lblLedgAddress.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgAddress.Name = "lblLedgAddress";
-            this.lblLedgAddress.Text = "Ledg Address";
-            this.pnlLedger.Controls.Add(this.lblLedgAddress);
-            // label1
-            this.label1.Location = new System.Drawing.Point(135, 192);
-            this.label1.Size = new System.Drawing.Size(120, 20);
-            this.label1.Name = "label1";
-            this.label1.Text = "Address";
-            this.pnlLedger.Controls.Add(this.label1);
-            // label2
-            this.label2.Location = new System.Drawing.Point(260, 192);
-            this.label2.Size = new System.Drawing.Size(120, 20);
-            this.label2.Name = "label2";
-            this.label2.Text = "Mobile";
-            this.pnlLedger.Controls.Add(this.label2);
-            // label3
-            this.label3.Location = new System.Drawing.Point(385, 192);
-            this.label3.Size = new System.Drawing.Size(120, 20);
-            this.label3.Name = "label3";
-            this.label3.Text = "GSTIN";
-            this.pnlLedger.Controls.Add(this.label3);
-            // lblLedgTin
-            this.lblLedgTin.Location = new System.Drawing.Point(10, 218);
-            this.lblLedgTin.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgTin.Name = "lblLedgTin";
-            this.lblLedgTin.Text = "Ledg Tin";
-            this.pnlLedger.Controls.Add(this.lblLedgTin);
-            // lblLedgMobile
-            this.lblLedgMobile.Location = new System.Drawing.Point(135, 218);
-            this.lblLedgMobile.Size = new System.Drawing.Size(120, 20);
-            this.lblLedgMobile.Name = "lblLedgMobile";
-            this.lblLedgMobile.Text = "Ledg Mobile";
-            this.pnlLedger.Controls.Add(this.lblLedgMobile);
-            // lblTradeRate
-            this.lblTradeRate.Location = new System.Drawing.Point(510, 1648);
-            this.lblTradeRate.Size = new System.Drawing.Size(120, 20);
-            this.lblTradeRate.Name = "lblTradeRate";
-            this.lblTradeRate.Text = "Trade Rate";
-            this.Controls.Add(this.lblTradeRate);
-            // lblExp
-            this.lblExp.Location = new System.Drawing.Point(635, 1648);
-            this.lblExp.Size = new System.Drawing.Size(120, 20);
-            this.lblExp.Name = "lblExp";
-            this.lblExp.Text = "Exp";
-            this.Controls.Add(this.lblExp);
-            // label5
-            this.label5.Location = new System.Drawing.Point(760, 1648);
-            this.label5.Size = new System.Drawing.Size(120, 20);
-            this.label5.Name = "label5";
-            this.label5.Text = "Company";
-            this.Controls.Add(this.label5);
-            // lblCompany
-            this.lblCompany.Location = new System.Drawing.Point(885, 1648);
-            this.lblCompany.Size = new System.Drawing.Size(120, 20);
-            this.lblCompany.Name = "lblCompany";
-            this.lblCompany.Text = "Company";
-            this.Controls.Add(this.lblCompany);
-            // label7
-            this.label7.Location = new System.Drawing.Point(10, 1674);
-            this.label7.Size = new System.Drawing.Size(120, 20);
-            this.label7.Name = "label7";
-            this.label7.Text = "Qty";
-            this.Controls.Add(this.label7);
-            // label8
-            this.label8.Location = new System.Drawing.Point(135, 1674);
-            this.label8.Size = new System.Drawing.Size(120, 20);
-            this.label8.Name = "label8";
-            this.label8.Text = "Free";
-            this.Controls.Add(this.label8);
-            // label9
-            this.label9.Location = new System.Drawing.Point(260, 1674);
-            this.label9.Size = new System.Drawing.Size(120, 20);
-            this.label9.Name = "label9";
-            this.label9.Text = "Rate";
-            this.Controls.Add(this.label9);
-            // label10
-            this.label10.Location = new System.Drawing.Point(385, 1674);
-            this.label10.Size = new System.Drawing.Size(120, 20);
-            this.label10.Name = "label10";
-            this.label10.Text = "Disc";
-            this.Controls.Add(this.label10);
-            // lblBatch
-            this.lblBatch.Location = new System.Drawing.Point(510, 1674);
-            this.lblBatch.Size = new System.Drawing.Size(120, 20);
-            this.lblBatch.Name = "lblBatch";
-            this.lblBatch.Text = "Batch";
-            this.Controls.Add(this.lblBatch);
-            // label12
-            this.label12.Location = new System.Drawing.Point(635, 1674);
-            this.label12.Size = new System.Drawing.Size(120, 20);
-            this.label12.Name = "label12";
-            this.label12.Text = "MRP";
-            this.Controls.Add(this.label12);
-            // tableLayoutPanel1
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(760, 1674);
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(120, 20);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.Controls.Add(this.tableLayoutPanel1);
-            // textBox1
-            this.textBox1.Location = new System.Drawing.Point(885, 1674);
-            this.textBox1.Size = new System.Drawing.Size(120, 20);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.TabIndex = 65;
-            this.Controls.Add(this.textBox1);
-            // cbCompany
-            this.cbCompany.Location = new System.Drawing.Point(10, 1700);
-            this.cbCompany.Size = new System.Drawing.Size(120, 20);
-            this.cbCompany.Name = "cbCompany";
-            this.cbCompany.TabIndex = 66;
-            this.Controls.Add(this.cbCompany);
-            // btnBillDetails
-            this.btnBillDetails.Location = new System.Drawing.Point(135, 1700);
-            this.btnBillDetails.Size = new System.Drawing.Size(120, 20);
-            this.btnBillDetails.Name = "btnBillDetails";
-            this.btnBillDetails.Text = "Bill Details";
-            this.Controls.Add(this.btnBillDetails);
-            // pnlStoreSelection
-            this.pnlStoreSelection.Name = "pnlStoreSelection";
-            this.pnlStoreSelection.Visible = false;
-            this.Controls.Add(this.pnlStoreSelection);
-            // cbStoreSelection
-            this.cbStoreSelection.Location = new System.Drawing.Point(10, 10);
-            this.cbStoreSelection.Size = new System.Drawing.Size(120, 20);
-            this.cbStoreSelection.Name = "cbStoreSelection";
-            this.cbStoreSelection.TabIndex = 67;
-            this.pnlStoreSelection.Controls.Add(this.cbStoreSelection);
-            // lblStoreSelect
-            this.lblStoreSelect.Location = new System.Drawing.Point(135, 10);
-            this.lblStoreSelect.Size = new System.Drawing.Size(120, 20);
-            this.lblStoreSelect.Name = "lblStoreSelect";
-            this.lblStoreSelect.Text = "Store Select";
-            this.pnlStoreSelection.Controls.Add(this.lblStoreSelect);
-            // label4
-            this.label4.Location = new System.Drawing.Point(10, 10);
-            this.label4.Size = new System.Drawing.Size(120, 20);
-            this.label4.Name = "label4";
-            this.label4.Text = "Bill Details";
-            this.pnlBillDetails.Controls.Add(this.label4);
-            // label6
-            this.label6.Location = new System.Drawing.Point(135, 10);
-            this.label6.Size = new System.Drawing.Size(120, 20);
-            this.label6.Name = "label6";
-            this.label6.Text = "Bill Amount";
-            this.pnlBillDetails.Controls.Add(this.label6);
-            // tabControl1
-            this.tabControl1.Name = "tabControl1";
-            this.Controls.Add(this.tabControl1);
-            // tabPage1
-            this.tabPage1.Name = "tabPage1";
-            this.tabControl1.Controls.Add(this.tabPage1);
-            // cbMR
-            this.cbMR.Location = new System.Drawing.Point(260, 1700);
-            this.cbMR.Size = new System.Drawing.Size(120, 20);
-            this.cbMR.Name = "cbMR";
-            this.cbMR.TabIndex = 68;
-            this.Controls.Add(this.cbMR);
+            // 
             // lblMR
-            this.lblMR.Location = new System.Drawing.Point(385, 1700);
-            this.lblMR.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.lblMR.Location = new System.Drawing.Point(662, 109);
+            this.lblMR.Size = new System.Drawing.Size(86, 18);
             this.lblMR.Name = "lblMR";
+            this.lblMR.TabIndex = 90;
             this.lblMR.Text = "MR";
             this.Controls.Add(this.lblMR);
-            // lblRate2
-            this.lblRate2.Location = new System.Drawing.Point(510, 1700);
-            this.lblRate2.Size = new System.Drawing.Size(120, 20);
-            this.lblRate2.Name = "lblRate2";
-            this.lblRate2.Text = "Rate2";
-            this.Controls.Add(this.lblRate2);
-            // txtRate2
-            this.txtRate2.Location = new System.Drawing.Point(635, 1700);
-            this.txtRate2.Size = new System.Drawing.Size(120, 20);
-            this.txtRate2.Name = "txtRate2";
-            this.txtRate2.TabIndex = 69;
-            this.Controls.Add(this.txtRate2);
-            // lblDiscInRs
-            this.lblDiscInRs.Location = new System.Drawing.Point(760, 1700);
-            this.lblDiscInRs.Size = new System.Drawing.Size(120, 20);
-            this.lblDiscInRs.Name = "lblDiscInRs";
-            this.lblDiscInRs.Text = "Disc In Rs";
-            this.Controls.Add(this.lblDiscInRs);
-            // txtDiscInRs
-            this.txtDiscInRs.Location = new System.Drawing.Point(885, 1700);
-            this.txtDiscInRs.Size = new System.Drawing.Size(120, 20);
-            this.txtDiscInRs.Name = "txtDiscInRs";
-            this.txtDiscInRs.TabIndex = 70;
-            this.Controls.Add(this.txtDiscInRs);
-            // lblMobile
-            this.lblMobile.Location = new System.Drawing.Point(10, 1726);
-            this.lblMobile.Size = new System.Drawing.Size(120, 20);
-            this.lblMobile.Name = "lblMobile";
-            this.lblMobile.Text = "Mobile";
-            this.Controls.Add(this.lblMobile);
-            // txtMobile
-            this.txtMobile.Location = new System.Drawing.Point(135, 1726);
-            this.txtMobile.Size = new System.Drawing.Size(120, 20);
-            this.txtMobile.Name = "txtMobile";
-            this.txtMobile.TabIndex = 71;
-            this.Controls.Add(this.txtMobile);
-            // label11
-            this.label11.Location = new System.Drawing.Point(10, 10);
-            this.label11.Size = new System.Drawing.Size(120, 20);
-            this.label11.Name = "label11";
-            this.label11.Text = "Print Format";
-            this.panelPrint.Controls.Add(this.label11);
-            // cbPrintFormat
-            this.cbPrintFormat.Location = new System.Drawing.Point(135, 10);
-            this.cbPrintFormat.Size = new System.Drawing.Size(120, 20);
-            this.cbPrintFormat.Name = "cbPrintFormat";
-            this.cbPrintFormat.TabIndex = 72;
-            this.cbPrintFormat.Items.AddRange(new object[] { "Format 1" });
-            this.panelPrint.Controls.Add(this.cbPrintFormat);
-            // panelPrint
-            this.panelPrint.Name = "panelPrint";
-            this.panelPrint.Visible = false;
-            this.Controls.Add(this.panelPrint);
-            // pnlEntryType
-            this.pnlEntryType.Name = "pnlEntryType";
-            this.Controls.Add(this.pnlEntryType);
-            // cbEntryType
-            this.cbEntryType.Location = new System.Drawing.Point(10, 10);
-            this.cbEntryType.Size = new System.Drawing.Size(120, 20);
-            this.cbEntryType.Name = "cbEntryType";
-            this.cbEntryType.TabIndex = 73;
-            this.cbEntryType.Items.AddRange(new object[] { "Sale", "Replacement", "Negative", "Other Charges" });
-            this.pnlEntryType.Controls.Add(this.cbEntryType);
-            // lblEntryType
-            this.lblEntryType.Location = new System.Drawing.Point(135, 10);
-            this.lblEntryType.Size = new System.Drawing.Size(120, 20);
-            this.lblEntryType.Name = "lblEntryType";
-            this.lblEntryType.Text = "Entry Type";
-            this.pnlEntryType.Controls.Add(this.lblEntryType);
-            // label13
-            this.label13.Location = new System.Drawing.Point(260, 1726);
-            this.label13.Size = new System.Drawing.Size(120, 20);
-            this.label13.Name = "label13";
-            this.label13.Text = "Return Amt";
-            this.Controls.Add(this.label13);
-            // txtReturnAmt
-            this.txtReturnAmt.Location = new System.Drawing.Point(385, 1726);
-            this.txtReturnAmt.Size = new System.Drawing.Size(120, 20);
-            this.txtReturnAmt.Name = "txtReturnAmt";
-            this.txtReturnAmt.TabIndex = 74;
-            this.Controls.Add(this.txtReturnAmt);
-            // lblReplacement
-            this.lblReplacement.Location = new System.Drawing.Point(510, 1726);
-            this.lblReplacement.Size = new System.Drawing.Size(120, 20);
-            this.lblReplacement.Name = "lblReplacement";
-            this.lblReplacement.Text = "Replacement";
-            this.Controls.Add(this.lblReplacement);
-            // lblProductWithPack
-            this.lblProductWithPack.Location = new System.Drawing.Point(635, 1726);
-            this.lblProductWithPack.Size = new System.Drawing.Size(120, 20);
-            this.lblProductWithPack.Name = "lblProductWithPack";
-            this.lblProductWithPack.Text = "Product With Pack";
-            this.Controls.Add(this.lblProductWithPack);
-            // dgvBundle
-            this.dgvBundle.Location = new System.Drawing.Point(10, 10);
-            this.dgvBundle.Size = new System.Drawing.Size(600, 170);
-            this.dgvBundle.Name = "dgvBundle";
-            this.dgvBundle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Serial, this.BundleProduct, this.ProductName, this.Packing, this.QtyReqrd, this.QtyAvl, this.Batch, this.mDate, this.eDate, this.MRP, this.StoreName, this.ProCode, this.BundleCode });
-            this.pnlBundle.Controls.Add(this.dgvBundle);
-            // pnlBundle
-            this.pnlBundle.Name = "pnlBundle";
-            this.pnlBundle.Visible = false;
-            this.Controls.Add(this.pnlBundle);
-            // lblFreightDet
-            this.lblFreightDet.Location = new System.Drawing.Point(760, 1726);
-            this.lblFreightDet.Size = new System.Drawing.Size(120, 20);
-            this.lblFreightDet.Name = "lblFreightDet";
-            this.lblFreightDet.Text = "Freight Det";
-            this.Controls.Add(this.lblFreightDet);
-            // lblExtra
-            this.lblExtra.Location = new System.Drawing.Point(885, 1726);
-            this.lblExtra.Size = new System.Drawing.Size(120, 20);
-            this.lblExtra.Name = "lblExtra";
-            this.lblExtra.Text = "Extra";
-            this.Controls.Add(this.lblExtra);
-            // cbExtra
-            this.cbExtra.Location = new System.Drawing.Point(10, 1752);
-            this.cbExtra.Size = new System.Drawing.Size(120, 20);
-            this.cbExtra.Name = "cbExtra";
-            this.cbExtra.TabIndex = 75;
-            this.Controls.Add(this.cbExtra);
-            // txtExtra
-            this.txtExtra.Location = new System.Drawing.Point(135, 1752);
-            this.txtExtra.Size = new System.Drawing.Size(120, 20);
-            this.txtExtra.Name = "txtExtra";
-            this.txtExtra.TabIndex = 76;
-            this.Controls.Add(this.txtExtra);
-            // cbFreghtHead
-            this.cbFreghtHead.Location = new System.Drawing.Point(260, 1752);
-            this.cbFreghtHead.Size = new System.Drawing.Size(120, 20);
-            this.cbFreghtHead.Name = "cbFreghtHead";
-            this.cbFreghtHead.TabIndex = 77;
-            this.Controls.Add(this.cbFreghtHead);
-            // lblTotalQty
-            this.lblTotalQty.Location = new System.Drawing.Point(385, 1752);
-            this.lblTotalQty.Size = new System.Drawing.Size(120, 20);
-            this.lblTotalQty.Name = "lblTotalQty";
-            this.lblTotalQty.Text = "Total Qty";
-            this.Controls.Add(this.lblTotalQty);
-            // txtTotalQty
-            this.txtTotalQty.Location = new System.Drawing.Point(510, 1752);
-            this.txtTotalQty.Size = new System.Drawing.Size(120, 20);
-            this.txtTotalQty.Name = "txtTotalQty";
-            this.txtTotalQty.TabIndex = 78;
-            this.Controls.Add(this.txtTotalQty);
-            // pnlReSave
-            this.pnlReSave.Name = "pnlReSave";
-            this.pnlReSave.Visible = false;
-            this.Controls.Add(this.pnlReSave);
-            // txtReSave
-            this.txtReSave.Location = new System.Drawing.Point(10, 10);
-            this.txtReSave.Size = new System.Drawing.Size(120, 20);
-            this.txtReSave.Name = "txtReSave";
-            this.txtReSave.TabIndex = 79;
-            this.pnlReSave.Controls.Add(this.txtReSave);
-            // label15
-            this.label15.Location = new System.Drawing.Point(135, 10);
-            this.label15.Size = new System.Drawing.Size(120, 20);
-            this.label15.Name = "label15";
-            this.label15.Text = "Re-Save";
-            this.pnlReSave.Controls.Add(this.label15);
-            // btnClosePnlPrint
-            this.btnClosePnlPrint.Location = new System.Drawing.Point(260, 10);
-            this.btnClosePnlPrint.Size = new System.Drawing.Size(120, 20);
-            this.btnClosePnlPrint.Name = "btnClosePnlPrint";
-            this.btnClosePnlPrint.Text = "Close";
-            this.panelPrint.Controls.Add(this.btnClosePnlPrint);
-            // lblHeader
-            this.lblHeader.Location = new System.Drawing.Point(635, 1752);
-            this.lblHeader.Size = new System.Drawing.Size(120, 20);
-            this.lblHeader.Name = "lblHeader";
-            this.lblHeader.Text = "SALE PROFORMA";
-            this.Controls.Add(this.lblHeader);
+            // 
+            // cbMR
+            // 
+            this.cbMR.Location = new System.Drawing.Point(750, 106);
+            this.cbMR.Size = new System.Drawing.Size(105, 22);
+            this.cbMR.Name = "cbMR";
+            this.cbMR.TabIndex = 16;
+            this.Controls.Add(this.cbMR);
+            // 
+            // lblStore
+            // 
+            this.lblStore.Location = new System.Drawing.Point(862, 109);
+            this.lblStore.Size = new System.Drawing.Size(86, 18);
+            this.lblStore.Name = "lblStore";
+            this.lblStore.TabIndex = 91;
+            this.lblStore.Text = "Store";
+            this.Controls.Add(this.lblStore);
+            // 
+            // cbStore
+            // 
+            this.cbStore.Location = new System.Drawing.Point(950, 106);
+            this.cbStore.Size = new System.Drawing.Size(132, 22);
+            this.cbStore.Name = "cbStore";
+            this.cbStore.TabIndex = 17;
+            this.Controls.Add(this.cbStore);
+            // 
+            // lblCompany
+            // 
+            this.lblCompany.Location = new System.Drawing.Point(8, 132);
+            this.lblCompany.Size = new System.Drawing.Size(120, 18);
+            this.lblCompany.Name = "lblCompany";
+            this.lblCompany.TabIndex = 92;
+            this.lblCompany.Text = "Company";
+            this.Controls.Add(this.lblCompany);
+            // 
+            // cbCompany
+            // 
+            this.cbCompany.Location = new System.Drawing.Point(8, 150);
+            this.cbCompany.Size = new System.Drawing.Size(120, 22);
+            this.cbCompany.Name = "cbCompany";
+            this.cbCompany.TabIndex = 18;
+            this.Controls.Add(this.cbCompany);
+            // 
+            // lblProduct
+            // 
+            this.lblProduct.Location = new System.Drawing.Point(132, 132);
+            this.lblProduct.Size = new System.Drawing.Size(250, 18);
+            this.lblProduct.Name = "lblProduct";
+            this.lblProduct.TabIndex = 93;
+            this.lblProduct.Text = "Product";
+            this.Controls.Add(this.lblProduct);
+            // 
+            // txtProduct
+            // 
+            this.txtProduct.Location = new System.Drawing.Point(132, 150);
+            this.txtProduct.Size = new System.Drawing.Size(250, 22);
+            this.txtProduct.Name = "txtProduct";
+            this.txtProduct.TabIndex = 19;
+            this.Controls.Add(this.txtProduct);
+            // 
+            // lblBatch
+            // 
+            this.lblBatch.Location = new System.Drawing.Point(386, 132);
+            this.lblBatch.Size = new System.Drawing.Size(90, 18);
+            this.lblBatch.Name = "lblBatch";
+            this.lblBatch.TabIndex = 94;
+            this.lblBatch.Text = "Batch";
+            this.Controls.Add(this.lblBatch);
+            // 
+            // txtBatchNo
+            // 
+            this.txtBatchNo.Location = new System.Drawing.Point(386, 150);
+            this.txtBatchNo.Size = new System.Drawing.Size(90, 22);
+            this.txtBatchNo.Name = "txtBatchNo";
+            this.txtBatchNo.TabIndex = 20;
+            this.Controls.Add(this.txtBatchNo);
+            // 
             // lblMfg
-            this.lblMfg.Location = new System.Drawing.Point(760, 1752);
-            this.lblMfg.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.lblMfg.Location = new System.Drawing.Point(480, 132);
+            this.lblMfg.Size = new System.Drawing.Size(62, 18);
             this.lblMfg.Name = "lblMfg";
+            this.lblMfg.TabIndex = 95;
             this.lblMfg.Text = "Mfg";
+            this.lblMfg.Visible = false;
             this.Controls.Add(this.lblMfg);
+            // 
+            // txtMfg
+            // 
+            this.txtMfg.Location = new System.Drawing.Point(480, 150);
+            this.txtMfg.Size = new System.Drawing.Size(62, 22);
+            this.txtMfg.Name = "txtMfg";
+            this.txtMfg.TabIndex = 21;
+            this.txtMfg.Visible = false;
+            this.Controls.Add(this.txtMfg);
+            // 
+            // lblExp
+            // 
+            this.lblExp.Location = new System.Drawing.Point(546, 132);
+            this.lblExp.Size = new System.Drawing.Size(62, 18);
+            this.lblExp.Name = "lblExp";
+            this.lblExp.TabIndex = 96;
+            this.lblExp.Text = "Exp";
+            this.Controls.Add(this.lblExp);
+            // 
+            // txtExp
+            // 
+            this.txtExp.Location = new System.Drawing.Point(546, 150);
+            this.txtExp.Size = new System.Drawing.Size(62, 22);
+            this.txtExp.Name = "txtExp";
+            this.txtExp.TabIndex = 22;
+            this.Controls.Add(this.txtExp);
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(612, 132);
+            this.label7.Size = new System.Drawing.Size(62, 18);
+            this.label7.Name = "label7";
+            this.label7.TabIndex = 97;
+            this.label7.Text = "Qty";
+            this.Controls.Add(this.label7);
+            // 
+            // txtQty
+            // 
+            this.txtQty.Location = new System.Drawing.Point(612, 150);
+            this.txtQty.Size = new System.Drawing.Size(62, 22);
+            this.txtQty.Name = "txtQty";
+            this.txtQty.TabIndex = 23;
+            this.Controls.Add(this.txtQty);
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(678, 132);
+            this.label8.Size = new System.Drawing.Size(50, 18);
+            this.label8.Name = "label8";
+            this.label8.TabIndex = 98;
+            this.label8.Text = "Free";
+            this.Controls.Add(this.label8);
+            // 
+            // txtFree
+            // 
+            this.txtFree.Location = new System.Drawing.Point(678, 150);
+            this.txtFree.Size = new System.Drawing.Size(50, 22);
+            this.txtFree.Name = "txtFree";
+            this.txtFree.TabIndex = 24;
+            this.Controls.Add(this.txtFree);
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(732, 132);
+            this.label10.Size = new System.Drawing.Size(55, 18);
+            this.label10.Name = "label10";
+            this.label10.TabIndex = 99;
+            this.label10.Text = "Disc %";
+            this.Controls.Add(this.label10);
+            // 
+            // txtDisc
+            // 
+            this.txtDisc.Location = new System.Drawing.Point(732, 150);
+            this.txtDisc.Size = new System.Drawing.Size(55, 22);
+            this.txtDisc.Name = "txtDisc";
+            this.txtDisc.TabIndex = 25;
+            this.Controls.Add(this.txtDisc);
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(791, 132);
+            this.label12.Size = new System.Drawing.Size(70, 18);
+            this.label12.Name = "label12";
+            this.label12.TabIndex = 100;
+            this.label12.Text = "MRP";
+            this.Controls.Add(this.label12);
+            // 
+            // txtMRP
+            // 
+            this.txtMRP.Location = new System.Drawing.Point(791, 150);
+            this.txtMRP.Size = new System.Drawing.Size(70, 22);
+            this.txtMRP.Name = "txtMRP";
+            this.txtMRP.TabIndex = 26;
+            this.Controls.Add(this.txtMRP);
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(865, 132);
+            this.label9.Size = new System.Drawing.Size(75, 18);
+            this.label9.Name = "label9";
+            this.label9.TabIndex = 101;
+            this.label9.Text = "Rate";
+            this.Controls.Add(this.label9);
+            // 
+            // txtRate
+            // 
+            this.txtRate.Location = new System.Drawing.Point(865, 150);
+            this.txtRate.Size = new System.Drawing.Size(75, 22);
+            this.txtRate.Name = "txtRate";
+            this.txtRate.TabIndex = 27;
+            this.Controls.Add(this.txtRate);
+            // 
             // lblProductCase
-            this.lblProductCase.Location = new System.Drawing.Point(885, 1752);
-            this.lblProductCase.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.lblProductCase.Location = new System.Drawing.Point(944, 132);
+            this.lblProductCase.Size = new System.Drawing.Size(55, 18);
             this.lblProductCase.Name = "lblProductCase";
-            this.lblProductCase.Text = "Product Case";
+            this.lblProductCase.TabIndex = 102;
+            this.lblProductCase.Text = "Cases";
+            this.lblProductCase.Visible = false;
             this.Controls.Add(this.lblProductCase);
+            // 
             // txtProductCase
-            this.txtProductCase.Location = new System.Drawing.Point(10, 1778);
-            this.txtProductCase.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.txtProductCase.Location = new System.Drawing.Point(944, 150);
+            this.txtProductCase.Size = new System.Drawing.Size(55, 22);
             this.txtProductCase.Name = "txtProductCase";
-            this.txtProductCase.TabIndex = 80;
+            this.txtProductCase.TabIndex = 28;
+            this.txtProductCase.Visible = false;
             this.Controls.Add(this.txtProductCase);
-            // lblOldTotal
-            this.lblOldTotal.Location = new System.Drawing.Point(135, 1778);
-            this.lblOldTotal.Size = new System.Drawing.Size(120, 20);
-            this.lblOldTotal.Name = "lblOldTotal";
-            this.lblOldTotal.Text = "Old Total";
-            this.Controls.Add(this.lblOldTotal);
-            // txtOldTotal
-            this.txtOldTotal.Location = new System.Drawing.Point(260, 1778);
-            this.txtOldTotal.Size = new System.Drawing.Size(120, 20);
-            this.txtOldTotal.Name = "txtOldTotal";
-            this.txtOldTotal.TabIndex = 81;
-            this.Controls.Add(this.txtOldTotal);
+            // 
+            // lblTradeRate
+            // 
+            this.lblTradeRate.Location = new System.Drawing.Point(1003, 132);
+            this.lblTradeRate.Size = new System.Drawing.Size(79, 18);
+            this.lblTradeRate.Name = "lblTradeRate";
+            this.lblTradeRate.TabIndex = 103;
+            this.lblTradeRate.Text = "Avl. Qty";
+            this.lblTradeRate.Visible = false;
+            this.Controls.Add(this.lblTradeRate);
+            // 
+            // txtAvlQty
+            // 
+            this.txtAvlQty.Location = new System.Drawing.Point(1003, 150);
+            this.txtAvlQty.Size = new System.Drawing.Size(79, 22);
+            this.txtAvlQty.Name = "txtAvlQty";
+            this.txtAvlQty.TabIndex = 104;
+            this.txtAvlQty.Visible = false;
+            this.Controls.Add(this.txtAvlQty);
+            // 
+            // lblProductWithPack
+            // 
+            this.lblProductWithPack.Location = new System.Drawing.Point(132, 175);
+            this.lblProductWithPack.Size = new System.Drawing.Size(600, 17);
+            this.lblProductWithPack.Name = "lblProductWithPack";
+            this.lblProductWithPack.TabIndex = 105;
+            this.lblProductWithPack.Text = "";
+            this.Controls.Add(this.lblProductWithPack);
+            // 
+            // dgv1
+            // 
+            this.dgv1.Location = new System.Drawing.Point(8, 194);
+            this.dgv1.Size = new System.Drawing.Size(1074, 190);
+            this.dgv1.Name = "dgv1";
+            this.dgv1.TabIndex = 42;
+            this.dgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Sr, this.Make, this.Items, this.UOM, this.BatchNo, this.MfgDate, this.ExpDate, this.Quantity, this.Fre, this.Dis, this.mr, this.Rates, this.Amt, this.Tax, this.TaxA, this.Excise, this.ExciseA, this.ProdCode, this.Remark1, this.Remark2, this.OrderNo, this.TaxAmt, this.ExcAmtt, this.NoOfBox, this.NoOfCase, this.Store, this.Rate2, this.DiscRs, this.EntryType, this.BundleType, this.SerNoReq, this.PurRate, this.PurCost, this.PurMfgBy });
+            this.Controls.Add(this.dgv1);
+            // 
+            // pnlBillDetails
+            // 
+            this.pnlBillDetails.Location = new System.Drawing.Point(8, 390);
+            this.pnlBillDetails.Size = new System.Drawing.Size(512, 122);
+            this.pnlBillDetails.Name = "pnlBillDetails";
+            this.pnlBillDetails.TabIndex = 43;
+            this.pnlBillDetails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlBillDetails);
+            // 
+            // btnBillDetails
+            // 
+            this.btnBillDetails.Location = new System.Drawing.Point(446, 0);
+            this.btnBillDetails.Size = new System.Drawing.Size(62, 22);
+            this.btnBillDetails.Name = "btnBillDetails";
+            this.btnBillDetails.TabIndex = 106;
+            this.btnBillDetails.Text = "Close";
+            this.pnlBillDetails.Controls.Add(this.btnBillDetails);
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(4, 2);
+            this.label4.Size = new System.Drawing.Size(200, 18);
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 107;
+            this.label4.Text = "Bill Details";
+            this.label4.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
+            this.pnlBillDetails.Controls.Add(this.label4);
+            // 
+            // lblOrderNo
+            // 
+            this.lblOrderNo.Location = new System.Drawing.Point(4, 25);
+            this.lblOrderNo.Size = new System.Drawing.Size(72, 18);
+            this.lblOrderNo.Name = "lblOrderNo";
+            this.lblOrderNo.TabIndex = 108;
+            this.lblOrderNo.Text = "Order No.";
+            this.pnlBillDetails.Controls.Add(this.lblOrderNo);
+            // 
+            // txtOrderNo
+            // 
+            this.txtOrderNo.Location = new System.Drawing.Point(76, 22);
+            this.txtOrderNo.Size = new System.Drawing.Size(92, 22);
+            this.txtOrderNo.Name = "txtOrderNo";
+            this.txtOrderNo.TabIndex = 44;
+            this.pnlBillDetails.Controls.Add(this.txtOrderNo);
+            // 
+            // lblOrderDate
+            // 
+            this.lblOrderDate.Location = new System.Drawing.Point(172, 25);
+            this.lblOrderDate.Size = new System.Drawing.Size(76, 18);
+            this.lblOrderDate.Name = "lblOrderDate";
+            this.lblOrderDate.TabIndex = 109;
+            this.lblOrderDate.Text = "Order Date";
+            this.pnlBillDetails.Controls.Add(this.lblOrderDate);
+            // 
+            // dtpOrderDate
+            // 
+            this.dtpOrderDate.Location = new System.Drawing.Point(248, 22);
+            this.dtpOrderDate.Size = new System.Drawing.Size(100, 22);
+            this.dtpOrderDate.Name = "dtpOrderDate";
+            this.dtpOrderDate.TabIndex = 45;
+            this.dtpOrderDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpOrderDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.pnlBillDetails.Controls.Add(this.dtpOrderDate);
+            // 
+            // lblDueDays
+            // 
+            this.lblDueDays.Location = new System.Drawing.Point(352, 25);
+            this.lblDueDays.Size = new System.Drawing.Size(64, 18);
+            this.lblDueDays.Name = "lblDueDays";
+            this.lblDueDays.TabIndex = 110;
+            this.lblDueDays.Text = "Due Days";
+            this.pnlBillDetails.Controls.Add(this.lblDueDays);
+            // 
             // txtDueDays
-            this.txtDueDays.Location = new System.Drawing.Point(385, 1778);
-            this.txtDueDays.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.txtDueDays.Location = new System.Drawing.Point(416, 22);
+            this.txtDueDays.Size = new System.Drawing.Size(92, 22);
             this.txtDueDays.Name = "txtDueDays";
-            this.txtDueDays.TabIndex = 82;
-            this.Controls.Add(this.txtDueDays);
-            // txtDeleveryTerms
-            this.txtDeleveryTerms.Location = new System.Drawing.Point(510, 1778);
-            this.txtDeleveryTerms.Size = new System.Drawing.Size(120, 20);
-            this.txtDeleveryTerms.Name = "txtDeleveryTerms";
-            this.txtDeleveryTerms.TabIndex = 83;
-            this.Controls.Add(this.txtDeleveryTerms);
+            this.txtDueDays.TabIndex = 54;
+            this.pnlBillDetails.Controls.Add(this.txtDueDays);
+            // 
+            // lblChallanNo
+            // 
+            this.lblChallanNo.Location = new System.Drawing.Point(4, 49);
+            this.lblChallanNo.Size = new System.Drawing.Size(72, 18);
+            this.lblChallanNo.Name = "lblChallanNo";
+            this.lblChallanNo.TabIndex = 111;
+            this.lblChallanNo.Text = "Challan No.";
+            this.pnlBillDetails.Controls.Add(this.lblChallanNo);
+            // 
+            // txtChallanNo
+            // 
+            this.txtChallanNo.Location = new System.Drawing.Point(76, 46);
+            this.txtChallanNo.Size = new System.Drawing.Size(92, 22);
+            this.txtChallanNo.Name = "txtChallanNo";
+            this.txtChallanNo.TabIndex = 46;
+            this.pnlBillDetails.Controls.Add(this.txtChallanNo);
+            // 
+            // lblChallanDate
+            // 
+            this.lblChallanDate.Location = new System.Drawing.Point(172, 49);
+            this.lblChallanDate.Size = new System.Drawing.Size(76, 18);
+            this.lblChallanDate.Name = "lblChallanDate";
+            this.lblChallanDate.TabIndex = 112;
+            this.lblChallanDate.Text = "Challan Date";
+            this.pnlBillDetails.Controls.Add(this.lblChallanDate);
+            // 
+            // dtpChallanDate
+            // 
+            this.dtpChallanDate.Location = new System.Drawing.Point(248, 46);
+            this.dtpChallanDate.Size = new System.Drawing.Size(100, 22);
+            this.dtpChallanDate.Name = "dtpChallanDate";
+            this.dtpChallanDate.TabIndex = 47;
+            this.dtpChallanDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpChallanDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.pnlBillDetails.Controls.Add(this.dtpChallanDate);
+            // 
+            // lblCase
+            // 
+            this.lblCase.Location = new System.Drawing.Point(352, 49);
+            this.lblCase.Size = new System.Drawing.Size(64, 18);
+            this.lblCase.Name = "lblCase";
+            this.lblCase.TabIndex = 113;
+            this.lblCase.Text = "Cases";
+            this.pnlBillDetails.Controls.Add(this.lblCase);
+            // 
+            // txtCase
+            // 
+            this.txtCase.Location = new System.Drawing.Point(416, 46);
+            this.txtCase.Size = new System.Drawing.Size(92, 22);
+            this.txtCase.Name = "txtCase";
+            this.txtCase.TabIndex = 50;
+            this.pnlBillDetails.Controls.Add(this.txtCase);
+            // 
+            // lblLRNo
+            // 
+            this.lblLRNo.Location = new System.Drawing.Point(4, 73);
+            this.lblLRNo.Size = new System.Drawing.Size(72, 18);
+            this.lblLRNo.Name = "lblLRNo";
+            this.lblLRNo.TabIndex = 114;
+            this.lblLRNo.Text = "L.R. No.";
+            this.pnlBillDetails.Controls.Add(this.lblLRNo);
+            // 
+            // txtLRNo
+            // 
+            this.txtLRNo.Location = new System.Drawing.Point(76, 70);
+            this.txtLRNo.Size = new System.Drawing.Size(92, 22);
+            this.txtLRNo.Name = "txtLRNo";
+            this.txtLRNo.TabIndex = 52;
+            this.pnlBillDetails.Controls.Add(this.txtLRNo);
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(172, 73);
+            this.label6.Size = new System.Drawing.Size(76, 18);
+            this.label6.Name = "label6";
+            this.label6.TabIndex = 115;
+            this.label6.Text = "L.R. Date";
+            this.pnlBillDetails.Controls.Add(this.label6);
+            // 
+            // dtpLRDate
+            // 
+            this.dtpLRDate.Location = new System.Drawing.Point(248, 70);
+            this.dtpLRDate.Size = new System.Drawing.Size(100, 22);
+            this.dtpLRDate.Name = "dtpLRDate";
+            this.dtpLRDate.TabIndex = 53;
+            this.dtpLRDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpLRDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.pnlBillDetails.Controls.Add(this.dtpLRDate);
+            // 
+            // lblWeight
+            // 
+            this.lblWeight.Location = new System.Drawing.Point(352, 73);
+            this.lblWeight.Size = new System.Drawing.Size(64, 18);
+            this.lblWeight.Name = "lblWeight";
+            this.lblWeight.TabIndex = 116;
+            this.lblWeight.Text = "Weight";
+            this.pnlBillDetails.Controls.Add(this.lblWeight);
+            // 
+            // txtWeight
+            // 
+            this.txtWeight.Location = new System.Drawing.Point(416, 70);
+            this.txtWeight.Size = new System.Drawing.Size(92, 22);
+            this.txtWeight.Name = "txtWeight";
+            this.txtWeight.TabIndex = 51;
+            this.pnlBillDetails.Controls.Add(this.txtWeight);
+            // 
+            // lblTransporter
+            // 
+            this.lblTransporter.Location = new System.Drawing.Point(4, 97);
+            this.lblTransporter.Size = new System.Drawing.Size(72, 18);
+            this.lblTransporter.Name = "lblTransporter";
+            this.lblTransporter.TabIndex = 117;
+            this.lblTransporter.Text = "Transporter";
+            this.pnlBillDetails.Controls.Add(this.lblTransporter);
+            // 
+            // cbTransporter
+            // 
+            this.cbTransporter.Location = new System.Drawing.Point(76, 94);
+            this.cbTransporter.Size = new System.Drawing.Size(268, 22);
+            this.cbTransporter.Name = "cbTransporter";
+            this.cbTransporter.TabIndex = 48;
+            this.pnlBillDetails.Controls.Add(this.cbTransporter);
+            // 
+            // lblWayBill
+            // 
+            this.lblWayBill.Location = new System.Drawing.Point(352, 97);
+            this.lblWayBill.Size = new System.Drawing.Size(64, 18);
+            this.lblWayBill.Name = "lblWayBill";
+            this.lblWayBill.TabIndex = 118;
+            this.lblWayBill.Text = "Way Bill";
+            this.pnlBillDetails.Controls.Add(this.lblWayBill);
+            // 
+            // txtWayBill
+            // 
+            this.txtWayBill.Location = new System.Drawing.Point(416, 94);
+            this.txtWayBill.Size = new System.Drawing.Size(92, 22);
+            this.txtWayBill.Name = "txtWayBill";
+            this.txtWayBill.TabIndex = 49;
+            this.pnlBillDetails.Controls.Add(this.txtWayBill);
+            // 
+            // lblRemarks
+            // 
+            this.lblRemarks.Location = new System.Drawing.Point(8, 519);
+            this.lblRemarks.Size = new System.Drawing.Size(96, 18);
+            this.lblRemarks.Name = "lblRemarks";
+            this.lblRemarks.TabIndex = 119;
+            this.lblRemarks.Text = "Remarks";
+            this.Controls.Add(this.lblRemarks);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Location = new System.Drawing.Point(106, 516);
+            this.txtRemarks.Size = new System.Drawing.Size(414, 22);
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.TabIndex = 55;
+            this.Controls.Add(this.txtRemarks);
+            // 
+            // lblFreightDet
+            // 
+            this.lblFreightDet.Location = new System.Drawing.Point(8, 543);
+            this.lblFreightDet.Size = new System.Drawing.Size(96, 18);
+            this.lblFreightDet.Name = "lblFreightDet";
+            this.lblFreightDet.TabIndex = 120;
+            this.lblFreightDet.Text = "Freight Detail";
+            this.Controls.Add(this.lblFreightDet);
+            // 
+            // cbFreghtHead
+            // 
+            this.cbFreghtHead.Location = new System.Drawing.Point(106, 540);
+            this.cbFreghtHead.Size = new System.Drawing.Size(150, 22);
+            this.cbFreghtHead.Name = "cbFreghtHead";
+            this.cbFreghtHead.TabIndex = 56;
+            this.Controls.Add(this.cbFreghtHead);
+            // 
             // label16
-            this.label16.Location = new System.Drawing.Point(635, 1778);
-            this.label16.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.label16.Location = new System.Drawing.Point(264, 543);
+            this.label16.Size = new System.Drawing.Size(96, 18);
             this.label16.Name = "label16";
+            this.label16.TabIndex = 121;
             this.label16.Text = "Delivery Terms";
             this.Controls.Add(this.label16);
-            // txtExciseTerms
-            this.txtExciseTerms.Location = new System.Drawing.Point(760, 1778);
-            this.txtExciseTerms.Size = new System.Drawing.Size(120, 20);
-            this.txtExciseTerms.Name = "txtExciseTerms";
-            this.txtExciseTerms.TabIndex = 84;
-            this.Controls.Add(this.txtExciseTerms);
+            // 
+            // txtDeleveryTerms
+            // 
+            this.txtDeleveryTerms.Location = new System.Drawing.Point(362, 540);
+            this.txtDeleveryTerms.Size = new System.Drawing.Size(158, 22);
+            this.txtDeleveryTerms.Name = "txtDeleveryTerms";
+            this.txtDeleveryTerms.TabIndex = 57;
+            this.Controls.Add(this.txtDeleveryTerms);
+            // 
             // label17
-            this.label17.Location = new System.Drawing.Point(885, 1778);
-            this.label17.Size = new System.Drawing.Size(120, 20);
+            // 
+            this.label17.Location = new System.Drawing.Point(8, 567);
+            this.label17.Size = new System.Drawing.Size(96, 18);
             this.label17.Name = "label17";
+            this.label17.TabIndex = 122;
             this.label17.Text = "Excise Terms";
             this.Controls.Add(this.label17);
-            this.pnlLedger.Location = new System.Drawing.Point(30, 400);
-            this.pnlLedger.Size = new System.Drawing.Size(1010, 254);
-            this.pnlLedger.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlLedger.BringToFront();
-            this.pnlCashDetail.Location = new System.Drawing.Point(30, 400);
-            this.pnlCashDetail.Size = new System.Drawing.Size(1010, 46);
-            this.pnlCashDetail.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlCashDetail.BringToFront();
-            this.pnlStoreSelection.Location = new System.Drawing.Point(30, 400);
-            this.pnlStoreSelection.Size = new System.Drawing.Size(1010, 46);
-            this.pnlStoreSelection.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlStoreSelection.BringToFront();
-            this.pnlBillDetails.Location = new System.Drawing.Point(30, 400);
-            this.pnlBillDetails.Size = new System.Drawing.Size(1010, 46);
-            this.pnlBillDetails.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlBillDetails.BringToFront();
-            this.panelPrint.Location = new System.Drawing.Point(30, 400);
-            this.panelPrint.Size = new System.Drawing.Size(1010, 46);
-            this.panelPrint.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelPrint.BringToFront();
-            this.pnlEntryType.Location = new System.Drawing.Point(30, 400);
-            this.pnlEntryType.Size = new System.Drawing.Size(1010, 46);
-            this.pnlEntryType.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlEntryType.BringToFront();
-            this.pnlBundle.Location = new System.Drawing.Point(30, 400);
-            this.pnlBundle.Size = new System.Drawing.Size(1010, 228);
+            // 
+            // txtExciseTerms
+            // 
+            this.txtExciseTerms.Location = new System.Drawing.Point(106, 564);
+            this.txtExciseTerms.Size = new System.Drawing.Size(150, 22);
+            this.txtExciseTerms.Name = "txtExciseTerms";
+            this.txtExciseTerms.TabIndex = 58;
+            this.Controls.Add(this.txtExciseTerms);
+            // 
+            // lblExtra
+            // 
+            this.lblExtra.Location = new System.Drawing.Point(264, 567);
+            this.lblExtra.Size = new System.Drawing.Size(96, 18);
+            this.lblExtra.Name = "lblExtra";
+            this.lblExtra.TabIndex = 123;
+            this.lblExtra.Text = "Extra";
+            this.Controls.Add(this.lblExtra);
+            // 
+            // cbExtra
+            // 
+            this.cbExtra.Location = new System.Drawing.Point(362, 564);
+            this.cbExtra.Size = new System.Drawing.Size(90, 22);
+            this.cbExtra.Name = "cbExtra";
+            this.cbExtra.TabIndex = 59;
+            this.Controls.Add(this.cbExtra);
+            // 
+            // txtExtra
+            // 
+            this.txtExtra.Location = new System.Drawing.Point(455, 564);
+            this.txtExtra.Size = new System.Drawing.Size(65, 22);
+            this.txtExtra.Name = "txtExtra";
+            this.txtExtra.TabIndex = 60;
+            this.Controls.Add(this.txtExtra);
+            // 
+            // lblTotalQty
+            // 
+            this.lblTotalQty.Location = new System.Drawing.Point(8, 591);
+            this.lblTotalQty.Size = new System.Drawing.Size(96, 18);
+            this.lblTotalQty.Name = "lblTotalQty";
+            this.lblTotalQty.TabIndex = 124;
+            this.lblTotalQty.Text = "Total Qty";
+            this.Controls.Add(this.lblTotalQty);
+            // 
+            // txtTotalQty
+            // 
+            this.txtTotalQty.Location = new System.Drawing.Point(106, 588);
+            this.txtTotalQty.Size = new System.Drawing.Size(80, 22);
+            this.txtTotalQty.Name = "txtTotalQty";
+            this.txtTotalQty.TabIndex = 125;
+            this.Controls.Add(this.txtTotalQty);
+            // 
+            // lblReplacement
+            // 
+            this.lblReplacement.Location = new System.Drawing.Point(194, 591);
+            this.lblReplacement.Size = new System.Drawing.Size(80, 18);
+            this.lblReplacement.Name = "lblReplacement";
+            this.lblReplacement.TabIndex = 126;
+            this.lblReplacement.Text = "Replacement";
+            this.lblReplacement.Visible = false;
+            this.Controls.Add(this.lblReplacement);
+            // 
+            // txtReturnAmt
+            // 
+            this.txtReturnAmt.Location = new System.Drawing.Point(276, 588);
+            this.txtReturnAmt.Size = new System.Drawing.Size(80, 22);
+            this.txtReturnAmt.Name = "txtReturnAmt";
+            this.txtReturnAmt.TabIndex = 127;
+            this.txtReturnAmt.Visible = false;
+            this.Controls.Add(this.txtReturnAmt);
+            // 
+            // lblOldTotal
+            // 
+            this.lblOldTotal.Location = new System.Drawing.Point(364, 591);
+            this.lblOldTotal.Size = new System.Drawing.Size(65, 18);
+            this.lblOldTotal.Name = "lblOldTotal";
+            this.lblOldTotal.TabIndex = 128;
+            this.lblOldTotal.Text = "Old Total";
+            this.lblOldTotal.Visible = false;
+            this.Controls.Add(this.lblOldTotal);
+            // 
+            // txtOldTotal
+            // 
+            this.txtOldTotal.Location = new System.Drawing.Point(432, 588);
+            this.txtOldTotal.Size = new System.Drawing.Size(88, 22);
+            this.txtOldTotal.Name = "txtOldTotal";
+            this.txtOldTotal.TabIndex = 129;
+            this.txtOldTotal.Visible = false;
+            this.Controls.Add(this.txtOldTotal);
+            // 
+            // dgvTaxDetails
+            // 
+            this.dgvTaxDetails.Location = new System.Drawing.Point(526, 390);
+            this.dgvTaxDetails.Size = new System.Drawing.Size(262, 120);
+            this.dgvTaxDetails.Name = "dgvTaxDetails";
+            this.dgvTaxDetails.TabIndex = 130;
+            this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
+            this.Controls.Add(this.dgvTaxDetails);
+            // 
+            // dgvExciseDetails
+            // 
+            this.dgvExciseDetails.Location = new System.Drawing.Point(526, 514);
+            this.dgvExciseDetails.Size = new System.Drawing.Size(262, 96);
+            this.dgvExciseDetails.Name = "dgvExciseDetails";
+            this.dgvExciseDetails.TabIndex = 131;
+            this.dgvExciseDetails.Visible = false;
+            this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
+            this.Controls.Add(this.dgvExciseDetails);
+            // 
+            // lblTotalAmount
+            // 
+            this.lblTotalAmount.Location = new System.Drawing.Point(794, 393);
+            this.lblTotalAmount.Size = new System.Drawing.Size(66, 18);
+            this.lblTotalAmount.Name = "lblTotalAmount";
+            this.lblTotalAmount.TabIndex = 132;
+            this.lblTotalAmount.Text = "Total Amount";
+            this.Controls.Add(this.lblTotalAmount);
+            // 
+            // txtTotalAmount
+            // 
+            this.txtTotalAmount.Location = new System.Drawing.Point(990, 390);
+            this.txtTotalAmount.Size = new System.Drawing.Size(92, 22);
+            this.txtTotalAmount.Name = "txtTotalAmount";
+            this.txtTotalAmount.TabIndex = 133;
+            this.Controls.Add(this.txtTotalAmount);
+            // 
+            // lblDiscount
+            // 
+            this.lblDiscount.Location = new System.Drawing.Point(794, 417);
+            this.lblDiscount.Size = new System.Drawing.Size(66, 18);
+            this.lblDiscount.Name = "lblDiscount";
+            this.lblDiscount.TabIndex = 134;
+            this.lblDiscount.Text = "Disc %";
+            this.Controls.Add(this.lblDiscount);
+            // 
+            // txtDiscountPer
+            // 
+            this.txtDiscountPer.Location = new System.Drawing.Point(954, 414);
+            this.txtDiscountPer.Size = new System.Drawing.Size(34, 22);
+            this.txtDiscountPer.Name = "txtDiscountPer";
+            this.txtDiscountPer.TabIndex = 61;
+            this.Controls.Add(this.txtDiscountPer);
+            // 
+            // txtDiscountBill
+            // 
+            this.txtDiscountBill.Location = new System.Drawing.Point(990, 414);
+            this.txtDiscountBill.Size = new System.Drawing.Size(92, 22);
+            this.txtDiscountBill.Name = "txtDiscountBill";
+            this.txtDiscountBill.TabIndex = 62;
+            this.Controls.Add(this.txtDiscountBill);
+            // 
+            // lblOther
+            // 
+            this.lblOther.Location = new System.Drawing.Point(794, 441);
+            this.lblOther.Size = new System.Drawing.Size(66, 18);
+            this.lblOther.Name = "lblOther";
+            this.lblOther.TabIndex = 135;
+            this.lblOther.Text = "Other";
+            this.Controls.Add(this.lblOther);
+            // 
+            // cbOther
+            // 
+            this.cbOther.Location = new System.Drawing.Point(860, 438);
+            this.cbOther.Size = new System.Drawing.Size(90, 22);
+            this.cbOther.Name = "cbOther";
+            this.cbOther.TabIndex = 63;
+            this.Controls.Add(this.cbOther);
+            // 
+            // txtOther
+            // 
+            this.txtOther.Location = new System.Drawing.Point(990, 438);
+            this.txtOther.Size = new System.Drawing.Size(92, 22);
+            this.txtOther.Name = "txtOther";
+            this.txtOther.TabIndex = 64;
+            this.Controls.Add(this.txtOther);
+            // 
+            // lblExcise
+            // 
+            this.lblExcise.Location = new System.Drawing.Point(794, 465);
+            this.lblExcise.Size = new System.Drawing.Size(66, 18);
+            this.lblExcise.Name = "lblExcise";
+            this.lblExcise.TabIndex = 136;
+            this.lblExcise.Text = "Excise";
+            this.Controls.Add(this.lblExcise);
+            // 
+            // cbExcise
+            // 
+            this.cbExcise.Location = new System.Drawing.Point(860, 462);
+            this.cbExcise.Size = new System.Drawing.Size(90, 22);
+            this.cbExcise.Name = "cbExcise";
+            this.cbExcise.TabIndex = 65;
+            this.Controls.Add(this.cbExcise);
+            // 
+            // txtExcisePer
+            // 
+            this.txtExcisePer.Location = new System.Drawing.Point(954, 462);
+            this.txtExcisePer.Size = new System.Drawing.Size(34, 22);
+            this.txtExcisePer.Name = "txtExcisePer";
+            this.txtExcisePer.TabIndex = 66;
+            this.Controls.Add(this.txtExcisePer);
+            // 
+            // txtExcise
+            // 
+            this.txtExcise.Location = new System.Drawing.Point(990, 462);
+            this.txtExcise.Size = new System.Drawing.Size(92, 22);
+            this.txtExcise.Name = "txtExcise";
+            this.txtExcise.TabIndex = 137;
+            this.Controls.Add(this.txtExcise);
+            // 
+            // lblTax
+            // 
+            this.lblTax.Location = new System.Drawing.Point(794, 489);
+            this.lblTax.Size = new System.Drawing.Size(66, 18);
+            this.lblTax.Name = "lblTax";
+            this.lblTax.TabIndex = 138;
+            this.lblTax.Text = "Tax";
+            this.Controls.Add(this.lblTax);
+            // 
+            // cbTax
+            // 
+            this.cbTax.Location = new System.Drawing.Point(860, 486);
+            this.cbTax.Size = new System.Drawing.Size(90, 22);
+            this.cbTax.Name = "cbTax";
+            this.cbTax.TabIndex = 67;
+            this.Controls.Add(this.cbTax);
+            // 
+            // txtTaxPer
+            // 
+            this.txtTaxPer.Location = new System.Drawing.Point(954, 486);
+            this.txtTaxPer.Size = new System.Drawing.Size(34, 22);
+            this.txtTaxPer.Name = "txtTaxPer";
+            this.txtTaxPer.TabIndex = 68;
+            this.Controls.Add(this.txtTaxPer);
+            // 
+            // txtTax
+            // 
+            this.txtTax.Location = new System.Drawing.Point(990, 486);
+            this.txtTax.Size = new System.Drawing.Size(92, 22);
+            this.txtTax.Name = "txtTax";
+            this.txtTax.TabIndex = 139;
+            this.Controls.Add(this.txtTax);
+            // 
+            // lblFreight
+            // 
+            this.lblFreight.Location = new System.Drawing.Point(794, 513);
+            this.lblFreight.Size = new System.Drawing.Size(66, 18);
+            this.lblFreight.Name = "lblFreight";
+            this.lblFreight.TabIndex = 140;
+            this.lblFreight.Text = "Freight";
+            this.Controls.Add(this.lblFreight);
+            // 
+            // cbFreight
+            // 
+            this.cbFreight.Location = new System.Drawing.Point(860, 510);
+            this.cbFreight.Size = new System.Drawing.Size(90, 22);
+            this.cbFreight.Name = "cbFreight";
+            this.cbFreight.TabIndex = 69;
+            this.Controls.Add(this.cbFreight);
+            // 
+            // txtFreight
+            // 
+            this.txtFreight.Location = new System.Drawing.Point(990, 510);
+            this.txtFreight.Size = new System.Drawing.Size(92, 22);
+            this.txtFreight.Name = "txtFreight";
+            this.txtFreight.TabIndex = 70;
+            this.Controls.Add(this.txtFreight);
+            // 
+            // lblMisc
+            // 
+            this.lblMisc.Location = new System.Drawing.Point(794, 537);
+            this.lblMisc.Size = new System.Drawing.Size(66, 18);
+            this.lblMisc.Name = "lblMisc";
+            this.lblMisc.TabIndex = 141;
+            this.lblMisc.Text = "Misc.";
+            this.Controls.Add(this.lblMisc);
+            // 
+            // cbMisc
+            // 
+            this.cbMisc.Location = new System.Drawing.Point(860, 534);
+            this.cbMisc.Size = new System.Drawing.Size(90, 22);
+            this.cbMisc.Name = "cbMisc";
+            this.cbMisc.TabIndex = 71;
+            this.Controls.Add(this.cbMisc);
+            // 
+            // txtMisc
+            // 
+            this.txtMisc.Location = new System.Drawing.Point(990, 534);
+            this.txtMisc.Size = new System.Drawing.Size(92, 22);
+            this.txtMisc.Name = "txtMisc";
+            this.txtMisc.TabIndex = 72;
+            this.Controls.Add(this.txtMisc);
+            // 
+            // lblRound
+            // 
+            this.lblRound.Location = new System.Drawing.Point(794, 561);
+            this.lblRound.Size = new System.Drawing.Size(66, 18);
+            this.lblRound.Name = "lblRound";
+            this.lblRound.TabIndex = 142;
+            this.lblRound.Text = "Round Off";
+            this.Controls.Add(this.lblRound);
+            // 
+            // txtRound
+            // 
+            this.txtRound.Location = new System.Drawing.Point(990, 558);
+            this.txtRound.Size = new System.Drawing.Size(92, 22);
+            this.txtRound.Name = "txtRound";
+            this.txtRound.TabIndex = 73;
+            this.Controls.Add(this.txtRound);
+            // 
+            // lblGrand
+            // 
+            this.lblGrand.Location = new System.Drawing.Point(794, 585);
+            this.lblGrand.Size = new System.Drawing.Size(66, 18);
+            this.lblGrand.Name = "lblGrand";
+            this.lblGrand.TabIndex = 143;
+            this.lblGrand.Text = "Grand Total";
+            this.Controls.Add(this.lblGrand);
+            // 
+            // txtGrand
+            // 
+            this.txtGrand.Location = new System.Drawing.Point(990, 582);
+            this.txtGrand.Size = new System.Drawing.Size(92, 22);
+            this.txtGrand.Name = "txtGrand";
+            this.txtGrand.TabIndex = 74;
+            this.Controls.Add(this.txtGrand);
+            // 
+            // chbAdditionalTax
+            // 
+            this.chbAdditionalTax.Location = new System.Drawing.Point(794, 606);
+            this.chbAdditionalTax.Size = new System.Drawing.Size(110, 22);
+            this.chbAdditionalTax.Name = "chbAdditionalTax";
+            this.chbAdditionalTax.TabIndex = 144;
+            this.chbAdditionalTax.Text = "Additional Tax";
+            this.chbAdditionalTax.Visible = false;
+            this.Controls.Add(this.chbAdditionalTax);
+            // 
+            // txtAddTaxPer
+            // 
+            this.txtAddTaxPer.Location = new System.Drawing.Point(954, 606);
+            this.txtAddTaxPer.Size = new System.Drawing.Size(34, 22);
+            this.txtAddTaxPer.Name = "txtAddTaxPer";
+            this.txtAddTaxPer.TabIndex = 145;
+            this.txtAddTaxPer.Visible = false;
+            this.Controls.Add(this.txtAddTaxPer);
+            // 
+            // txtAddTaxValue
+            // 
+            this.txtAddTaxValue.Location = new System.Drawing.Point(990, 606);
+            this.txtAddTaxValue.Size = new System.Drawing.Size(92, 22);
+            this.txtAddTaxValue.Name = "txtAddTaxValue";
+            this.txtAddTaxValue.TabIndex = 146;
+            this.txtAddTaxValue.Visible = false;
+            this.Controls.Add(this.txtAddTaxValue);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Location = new System.Drawing.Point(560, 194);
+            this.tabControl1.Size = new System.Drawing.Size(522, 176);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.TabIndex = 29;
+            this.tabControl1.Visible = false;
+            this.Controls.Add(this.tabControl1);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.TabIndex = 147;
+            this.tabPage1.Text = "Product Details";
+            this.tabControl1.Controls.Add(this.tabPage1);
+            // 
+            // lblProductTax
+            // 
+            this.lblProductTax.Location = new System.Drawing.Point(4, 9);
+            this.lblProductTax.Size = new System.Drawing.Size(62, 18);
+            this.lblProductTax.Name = "lblProductTax";
+            this.lblProductTax.TabIndex = 148;
+            this.lblProductTax.Text = "Tax";
+            this.tabPage1.Controls.Add(this.lblProductTax);
+            // 
+            // cbProductTax
+            // 
+            this.cbProductTax.Location = new System.Drawing.Point(68, 6);
+            this.cbProductTax.Size = new System.Drawing.Size(190, 22);
+            this.cbProductTax.Name = "cbProductTax";
+            this.cbProductTax.TabIndex = 30;
+            this.tabPage1.Controls.Add(this.cbProductTax);
+            // 
+            // txtProductTax
+            // 
+            this.txtProductTax.Location = new System.Drawing.Point(262, 6);
+            this.txtProductTax.Size = new System.Drawing.Size(50, 22);
+            this.txtProductTax.Name = "txtProductTax";
+            this.txtProductTax.TabIndex = 31;
+            this.tabPage1.Controls.Add(this.txtProductTax);
+            // 
+            // cbTaxOn
+            // 
+            this.cbTaxOn.Location = new System.Drawing.Point(316, 6);
+            this.cbTaxOn.Size = new System.Drawing.Size(80, 22);
+            this.cbTaxOn.Name = "cbTaxOn";
+            this.cbTaxOn.TabIndex = 32;
+            this.cbTaxOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
+            this.tabPage1.Controls.Add(this.cbTaxOn);
+            // 
+            // cbTaxMrpType
+            // 
+            this.cbTaxMrpType.Location = new System.Drawing.Point(400, 6);
+            this.cbTaxMrpType.Size = new System.Drawing.Size(100, 22);
+            this.cbTaxMrpType.Name = "cbTaxMrpType";
+            this.cbTaxMrpType.TabIndex = 33;
+            this.cbTaxMrpType.Items.AddRange(new object[] { "Exclusive", "Inclusive" });
+            this.tabPage1.Controls.Add(this.cbTaxMrpType);
+            // 
+            // lblProductExcise
+            // 
+            this.lblProductExcise.Location = new System.Drawing.Point(4, 35);
+            this.lblProductExcise.Size = new System.Drawing.Size(62, 18);
+            this.lblProductExcise.Name = "lblProductExcise";
+            this.lblProductExcise.TabIndex = 149;
+            this.lblProductExcise.Text = "Excise";
+            this.tabPage1.Controls.Add(this.lblProductExcise);
+            // 
+            // cbProductExcise
+            // 
+            this.cbProductExcise.Location = new System.Drawing.Point(68, 32);
+            this.cbProductExcise.Size = new System.Drawing.Size(190, 22);
+            this.cbProductExcise.Name = "cbProductExcise";
+            this.cbProductExcise.TabIndex = 34;
+            this.tabPage1.Controls.Add(this.cbProductExcise);
+            // 
+            // txtProductExcise
+            // 
+            this.txtProductExcise.Location = new System.Drawing.Point(262, 32);
+            this.txtProductExcise.Size = new System.Drawing.Size(50, 22);
+            this.txtProductExcise.Name = "txtProductExcise";
+            this.txtProductExcise.TabIndex = 35;
+            this.tabPage1.Controls.Add(this.txtProductExcise);
+            // 
+            // cbExciseOn
+            // 
+            this.cbExciseOn.Location = new System.Drawing.Point(316, 32);
+            this.cbExciseOn.Size = new System.Drawing.Size(80, 22);
+            this.cbExciseOn.Name = "cbExciseOn";
+            this.cbExciseOn.TabIndex = 36;
+            this.cbExciseOn.Items.AddRange(new object[] { "Trade", "M.R.P." });
+            this.tabPage1.Controls.Add(this.cbExciseOn);
+            // 
+            // cbExciseMRPType
+            // 
+            this.cbExciseMRPType.Location = new System.Drawing.Point(400, 32);
+            this.cbExciseMRPType.Size = new System.Drawing.Size(100, 22);
+            this.cbExciseMRPType.Name = "cbExciseMRPType";
+            this.cbExciseMRPType.TabIndex = 37;
+            this.cbExciseMRPType.Items.AddRange(new object[] { "Exclusive", "Inclusive" });
+            this.tabPage1.Controls.Add(this.cbExciseMRPType);
+            // 
+            // lblRate2
+            // 
+            this.lblRate2.Location = new System.Drawing.Point(4, 61);
+            this.lblRate2.Size = new System.Drawing.Size(62, 18);
+            this.lblRate2.Name = "lblRate2";
+            this.lblRate2.TabIndex = 150;
+            this.lblRate2.Text = "Rate 2";
+            this.tabPage1.Controls.Add(this.lblRate2);
+            // 
+            // txtRate2
+            // 
+            this.txtRate2.Location = new System.Drawing.Point(68, 58);
+            this.txtRate2.Size = new System.Drawing.Size(90, 22);
+            this.txtRate2.Name = "txtRate2";
+            this.txtRate2.TabIndex = 38;
+            this.tabPage1.Controls.Add(this.txtRate2);
+            // 
+            // lblDiscInRs
+            // 
+            this.lblDiscInRs.Location = new System.Drawing.Point(170, 61);
+            this.lblDiscInRs.Size = new System.Drawing.Size(90, 18);
+            this.lblDiscInRs.Name = "lblDiscInRs";
+            this.lblDiscInRs.TabIndex = 151;
+            this.lblDiscInRs.Text = "Disc. (Rs.)";
+            this.tabPage1.Controls.Add(this.lblDiscInRs);
+            // 
+            // txtDiscInRs
+            // 
+            this.txtDiscInRs.Location = new System.Drawing.Point(262, 58);
+            this.txtDiscInRs.Size = new System.Drawing.Size(90, 22);
+            this.txtDiscInRs.Name = "txtDiscInRs";
+            this.txtDiscInRs.TabIndex = 39;
+            this.tabPage1.Controls.Add(this.txtDiscInRs);
+            // 
+            // lblProdRemark
+            // 
+            this.lblProdRemark.Location = new System.Drawing.Point(4, 87);
+            this.lblProdRemark.Size = new System.Drawing.Size(62, 18);
+            this.lblProdRemark.Name = "lblProdRemark";
+            this.lblProdRemark.TabIndex = 152;
+            this.lblProdRemark.Text = "Remarks";
+            this.tabPage1.Controls.Add(this.lblProdRemark);
+            // 
+            // txtProdRemark1
+            // 
+            this.txtProdRemark1.Location = new System.Drawing.Point(68, 84);
+            this.txtProdRemark1.Size = new System.Drawing.Size(432, 22);
+            this.txtProdRemark1.Name = "txtProdRemark1";
+            this.txtProdRemark1.TabIndex = 40;
+            this.tabPage1.Controls.Add(this.txtProdRemark1);
+            // 
+            // txtProdRemark2
+            // 
+            this.txtProdRemark2.Location = new System.Drawing.Point(68, 110);
+            this.txtProdRemark2.Size = new System.Drawing.Size(432, 22);
+            this.txtProdRemark2.Name = "txtProdRemark2";
+            this.txtProdRemark2.TabIndex = 41;
+            this.tabPage1.Controls.Add(this.txtProdRemark2);
+            // 
+            // dgvProductDetails
+            // 
+            this.dgvProductDetails.Location = new System.Drawing.Point(132, 194);
+            this.dgvProductDetails.Size = new System.Drawing.Size(837, 241);
+            this.dgvProductDetails.Name = "dgvProductDetails";
+            this.dgvProductDetails.TabIndex = 153;
+            this.dgvProductDetails.Visible = false;
+            this.Controls.Add(this.dgvProductDetails);
+            // 
+            // dgvBatchDetails
+            // 
+            this.dgvBatchDetails.Location = new System.Drawing.Point(386, 194);
+            this.dgvBatchDetails.Size = new System.Drawing.Size(525, 88);
+            this.dgvBatchDetails.Name = "dgvBatchDetails";
+            this.dgvBatchDetails.TabIndex = 154;
+            this.dgvBatchDetails.Visible = false;
+            this.dgvBatchDetails.AllowUserToAddRows = false;
+            this.Controls.Add(this.dgvBatchDetails);
+            // 
+            // dgvLastTranDetails
+            // 
+            this.dgvLastTranDetails.Location = new System.Drawing.Point(8, 284);
+            this.dgvLastTranDetails.Size = new System.Drawing.Size(1033, 100);
+            this.dgvLastTranDetails.Name = "dgvLastTranDetails";
+            this.dgvLastTranDetails.TabIndex = 155;
+            this.dgvLastTranDetails.Visible = false;
+            this.Controls.Add(this.dgvLastTranDetails);
+            // 
+            // pnlBundle
+            // 
+            this.pnlBundle.Location = new System.Drawing.Point(8, 194);
+            this.pnlBundle.Size = new System.Drawing.Size(1074, 190);
+            this.pnlBundle.Name = "pnlBundle";
+            this.pnlBundle.TabIndex = 156;
+            this.pnlBundle.Visible = false;
             this.pnlBundle.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlBundle.BringToFront();
-            this.pnlReSave.Location = new System.Drawing.Point(30, 400);
-            this.pnlReSave.Size = new System.Drawing.Size(1010, 46);
+            this.Controls.Add(this.pnlBundle);
+            // 
+            // dgvBundle
+            // 
+            this.dgvBundle.Location = new System.Drawing.Point(4, 4);
+            this.dgvBundle.Size = new System.Drawing.Size(1064, 180);
+            this.dgvBundle.Name = "dgvBundle";
+            this.dgvBundle.TabIndex = 157;
+            this.dgvBundle.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.Serial, this.BundleProduct, this.ProductName, this.Packing, this.QtyReqrd, this.QtyAvl, this.Batch, this.mDate, this.eDate, this.MRP, this.StoreName, this.ProCode, this.BundleCode });
+            this.pnlBundle.Controls.Add(this.dgvBundle);
+            // 
+            // pnlLedger
+            // 
+            this.pnlLedger.Location = new System.Drawing.Point(78, 54);
+            this.pnlLedger.Size = new System.Drawing.Size(941, 443);
+            this.pnlLedger.Name = "pnlLedger";
+            this.pnlLedger.TabIndex = 158;
+            this.pnlLedger.Visible = false;
+            this.pnlLedger.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlLedger);
+            // 
+            // dgvPartyDetails
+            // 
+            this.dgvPartyDetails.Location = new System.Drawing.Point(4, 4);
+            this.dgvPartyDetails.Size = new System.Drawing.Size(929, 360);
+            this.dgvPartyDetails.Name = "dgvPartyDetails";
+            this.dgvPartyDetails.TabIndex = 159;
+            this.pnlLedger.Controls.Add(this.dgvPartyDetails);
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(8, 372);
+            this.label1.Size = new System.Drawing.Size(70, 18);
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 160;
+            this.label1.Text = "Address";
+            this.pnlLedger.Controls.Add(this.label1);
+            // 
+            // lblLedgAddress
+            // 
+            this.lblLedgAddress.Location = new System.Drawing.Point(80, 372);
+            this.lblLedgAddress.Size = new System.Drawing.Size(850, 18);
+            this.lblLedgAddress.Name = "lblLedgAddress";
+            this.lblLedgAddress.TabIndex = 161;
+            this.lblLedgAddress.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgAddress);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(8, 394);
+            this.label2.Size = new System.Drawing.Size(70, 18);
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 162;
+            this.label2.Text = "Mobile";
+            this.pnlLedger.Controls.Add(this.label2);
+            // 
+            // lblLedgMobile
+            // 
+            this.lblLedgMobile.Location = new System.Drawing.Point(80, 394);
+            this.lblLedgMobile.Size = new System.Drawing.Size(400, 18);
+            this.lblLedgMobile.Name = "lblLedgMobile";
+            this.lblLedgMobile.TabIndex = 163;
+            this.lblLedgMobile.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgMobile);
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(8, 416);
+            this.label3.Size = new System.Drawing.Size(70, 18);
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 164;
+            this.label3.Text = "GSTIN";
+            this.pnlLedger.Controls.Add(this.label3);
+            // 
+            // lblLedgTin
+            // 
+            this.lblLedgTin.Location = new System.Drawing.Point(80, 416);
+            this.lblLedgTin.Size = new System.Drawing.Size(400, 18);
+            this.lblLedgTin.Name = "lblLedgTin";
+            this.lblLedgTin.TabIndex = 165;
+            this.lblLedgTin.Text = "";
+            this.pnlLedger.Controls.Add(this.lblLedgTin);
+            // 
+            // dgvList
+            // 
+            this.dgvList.Location = new System.Drawing.Point(8, 28);
+            this.dgvList.Size = new System.Drawing.Size(1033, 560);
+            this.dgvList.Name = "dgvList";
+            this.dgvList.TabIndex = 166;
+            this.dgvList.Visible = false;
+            this.dgvList.AllowUserToAddRows = false;
+            this.Controls.Add(this.dgvList);
+            // 
+            // panelPrint
+            // 
+            this.panelPrint.Location = new System.Drawing.Point(380, 230);
+            this.panelPrint.Size = new System.Drawing.Size(330, 96);
+            this.panelPrint.Name = "panelPrint";
+            this.panelPrint.TabIndex = 167;
+            this.panelPrint.Visible = false;
+            this.panelPrint.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.panelPrint);
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(10, 10);
+            this.label11.Size = new System.Drawing.Size(250, 18);
+            this.label11.Name = "label11";
+            this.label11.TabIndex = 168;
+            this.label11.Text = "Print Format";
+            this.panelPrint.Controls.Add(this.label11);
+            // 
+            // cbPrintFormat
+            // 
+            this.cbPrintFormat.Location = new System.Drawing.Point(10, 34);
+            this.cbPrintFormat.Size = new System.Drawing.Size(250, 22);
+            this.cbPrintFormat.Name = "cbPrintFormat";
+            this.cbPrintFormat.TabIndex = 169;
+            this.cbPrintFormat.Items.AddRange(new object[] { "Format 1" });
+            this.panelPrint.Controls.Add(this.cbPrintFormat);
+            // 
+            // btnClosePnlPrint
+            // 
+            this.btnClosePnlPrint.Location = new System.Drawing.Point(268, 32);
+            this.btnClosePnlPrint.Size = new System.Drawing.Size(52, 26);
+            this.btnClosePnlPrint.Name = "btnClosePnlPrint";
+            this.btnClosePnlPrint.TabIndex = 170;
+            this.btnClosePnlPrint.Text = "Close";
+            this.panelPrint.Controls.Add(this.btnClosePnlPrint);
+            // 
+            // pnlEntryType
+            // 
+            this.pnlEntryType.Location = new System.Drawing.Point(380, 230);
+            this.pnlEntryType.Size = new System.Drawing.Size(300, 50);
+            this.pnlEntryType.Name = "pnlEntryType";
+            this.pnlEntryType.TabIndex = 171;
+            this.pnlEntryType.Visible = false;
+            this.pnlEntryType.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlEntryType);
+            // 
+            // lblEntryType
+            // 
+            this.lblEntryType.Location = new System.Drawing.Point(10, 16);
+            this.lblEntryType.Size = new System.Drawing.Size(85, 18);
+            this.lblEntryType.Name = "lblEntryType";
+            this.lblEntryType.TabIndex = 172;
+            this.lblEntryType.Text = "Entry Type";
+            this.pnlEntryType.Controls.Add(this.lblEntryType);
+            // 
+            // cbEntryType
+            // 
+            this.cbEntryType.Location = new System.Drawing.Point(98, 13);
+            this.cbEntryType.Size = new System.Drawing.Size(190, 22);
+            this.cbEntryType.Name = "cbEntryType";
+            this.cbEntryType.TabIndex = 173;
+            this.cbEntryType.Items.AddRange(new object[] { "Sale", "Replacement", "Negative", "Other Charges" });
+            this.pnlEntryType.Controls.Add(this.cbEntryType);
+            // 
+            // pnlReSave
+            // 
+            this.pnlReSave.Location = new System.Drawing.Point(380, 230);
+            this.pnlReSave.Size = new System.Drawing.Size(300, 50);
+            this.pnlReSave.Name = "pnlReSave";
+            this.pnlReSave.TabIndex = 174;
+            this.pnlReSave.Visible = false;
             this.pnlReSave.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnlReSave.BringToFront();
-            this.tabControl1.Location = new System.Drawing.Point(30, 400);
-            this.tabControl1.Size = new System.Drawing.Size(1010, 46);
-            this.tabControl1.BringToFront();
+            this.Controls.Add(this.pnlReSave);
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(10, 16);
+            this.label15.Size = new System.Drawing.Size(85, 18);
+            this.label15.Name = "label15";
+            this.label15.TabIndex = 175;
+            this.label15.Text = "Re-Save";
+            this.pnlReSave.Controls.Add(this.label15);
+            // 
+            // txtReSave
+            // 
+            this.txtReSave.Location = new System.Drawing.Point(98, 13);
+            this.txtReSave.Size = new System.Drawing.Size(190, 22);
+            this.txtReSave.Name = "txtReSave";
+            this.txtReSave.TabIndex = 176;
+            this.pnlReSave.Controls.Add(this.txtReSave);
+            // 
+            // pnlStoreSelection
+            // 
+            this.pnlStoreSelection.Location = new System.Drawing.Point(380, 230);
+            this.pnlStoreSelection.Size = new System.Drawing.Size(300, 50);
+            this.pnlStoreSelection.Name = "pnlStoreSelection";
+            this.pnlStoreSelection.TabIndex = 177;
+            this.pnlStoreSelection.Visible = false;
+            this.pnlStoreSelection.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Controls.Add(this.pnlStoreSelection);
+            // 
+            // lblStoreSelect
+            // 
+            this.lblStoreSelect.Location = new System.Drawing.Point(10, 16);
+            this.lblStoreSelect.Size = new System.Drawing.Size(85, 18);
+            this.lblStoreSelect.Name = "lblStoreSelect";
+            this.lblStoreSelect.TabIndex = 178;
+            this.lblStoreSelect.Text = "Store";
+            this.pnlStoreSelection.Controls.Add(this.lblStoreSelect);
+            // 
+            // cbStoreSelection
+            // 
+            this.cbStoreSelection.Location = new System.Drawing.Point(98, 13);
+            this.cbStoreSelection.Size = new System.Drawing.Size(190, 22);
+            this.cbStoreSelection.Name = "cbStoreSelection";
+            this.cbStoreSelection.TabIndex = 179;
+            this.pnlStoreSelection.Controls.Add(this.cbStoreSelection);
+            // 
+            // pnlMain
+            // 
+            this.pnlMain.Location = new System.Drawing.Point(8, 616);
+            this.pnlMain.Size = new System.Drawing.Size(10, 10);
+            this.pnlMain.Name = "pnlMain";
+            this.pnlMain.TabIndex = 180;
+            this.pnlMain.Visible = false;
+            this.Controls.Add(this.pnlMain);
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(8, 616);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(10, 10);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.TabIndex = 181;
+            this.tableLayoutPanel1.Visible = false;
+            this.Controls.Add(this.tableLayoutPanel1);
+            // 
+            // textBox1
+            // 
+            this.textBox1.Location = new System.Drawing.Point(8, 616);
+            this.textBox1.Size = new System.Drawing.Size(10, 22);
+            this.textBox1.Name = "textBox1";
+            this.textBox1.TabIndex = 182;
+            this.textBox1.Visible = false;
+            this.Controls.Add(this.textBox1);
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(8, 616);
+            this.label13.Size = new System.Drawing.Size(10, 18);
+            this.label13.Name = "label13";
+            this.label13.TabIndex = 183;
+            this.label13.Text = "";
+            this.label13.Visible = false;
+            this.Controls.Add(this.label13);
+            // 
             // Sr
+            // 
             this.Sr.Name = "Sr";
             this.Sr.HeaderText = "Sr";
+            // 
             // Make
+            // 
             this.Make.Name = "Make";
             this.Make.HeaderText = "Make";
+            // 
             // Items
+            // 
             this.Items.Name = "Items";
             this.Items.HeaderText = "Items";
+            // 
             // UOM
+            // 
             this.UOM.Name = "UOM";
             this.UOM.HeaderText = "UOM";
+            // 
             // BatchNo
+            // 
             this.BatchNo.Name = "BatchNo";
             this.BatchNo.HeaderText = "Batch No";
+            // 
             // MfgDate
+            // 
             this.MfgDate.Name = "MfgDate";
             this.MfgDate.HeaderText = "Mfg Date";
+            // 
             // ExpDate
+            // 
             this.ExpDate.Name = "ExpDate";
             this.ExpDate.HeaderText = "Exp Date";
+            // 
             // Quantity
+            // 
             this.Quantity.Name = "Quantity";
             this.Quantity.HeaderText = "Quantity";
+            // 
             // Fre
+            // 
             this.Fre.Name = "Fre";
             this.Fre.HeaderText = "Fre";
+            // 
             // Dis
+            // 
             this.Dis.Name = "Dis";
             this.Dis.HeaderText = "Dis";
+            // 
             // mr
+            // 
             this.mr.Name = "mr";
             this.mr.HeaderText = "mr";
+            // 
             // Rates
+            // 
             this.Rates.Name = "Rates";
             this.Rates.HeaderText = "Rates";
+            // 
             // Amt
+            // 
             this.Amt.Name = "Amt";
             this.Amt.HeaderText = "Amt";
+            // 
             // Tax
+            // 
             this.Tax.Name = "Tax";
             this.Tax.HeaderText = "Tax";
+            // 
             // TaxA
+            // 
             this.TaxA.Name = "TaxA";
             this.TaxA.HeaderText = "Tax A";
+            // 
             // Excise
+            // 
             this.Excise.Name = "Excise";
             this.Excise.HeaderText = "Excise";
+            // 
             // ExciseA
+            // 
             this.ExciseA.Name = "ExciseA";
             this.ExciseA.HeaderText = "Excise A";
+            // 
             // ProdCode
+            // 
             this.ProdCode.Name = "ProdCode";
             this.ProdCode.HeaderText = "Prod Code";
+            // 
             // Remark1
+            // 
             this.Remark1.Name = "Remark1";
             this.Remark1.HeaderText = "Remark1";
+            // 
             // Remark2
+            // 
             this.Remark2.Name = "Remark2";
             this.Remark2.HeaderText = "Remark2";
+            // 
             // OrderNo
+            // 
             this.OrderNo.Name = "OrderNo";
             this.OrderNo.HeaderText = "Order No";
+            // 
             // TaxAmt
+            // 
             this.TaxAmt.Name = "TaxAmt";
             this.TaxAmt.HeaderText = "Tax Amt";
+            // 
             // ExcAmtt
+            // 
             this.ExcAmtt.Name = "ExcAmtt";
             this.ExcAmtt.HeaderText = "Exc Amtt";
+            // 
             // NoOfBox
+            // 
             this.NoOfBox.Name = "NoOfBox";
             this.NoOfBox.HeaderText = "No Of Box";
+            // 
             // NoOfCase
+            // 
             this.NoOfCase.Name = "NoOfCase";
             this.NoOfCase.HeaderText = "No Of Case";
+            // 
             // Store
+            // 
             this.Store.Name = "Store";
             this.Store.HeaderText = "Store";
+            // 
             // Rate2
+            // 
             this.Rate2.Name = "Rate2";
             this.Rate2.HeaderText = "Rate2";
+            // 
             // DiscRs
+            // 
             this.DiscRs.Name = "DiscRs";
             this.DiscRs.HeaderText = "Disc Rs";
+            // 
             // EntryType
+            // 
             this.EntryType.Name = "EntryType";
             this.EntryType.HeaderText = "Entry Type";
+            // 
             // BundleType
+            // 
             this.BundleType.Name = "BundleType";
             this.BundleType.HeaderText = "Bundle Type";
+            // 
             // SerNoReq
+            // 
             this.SerNoReq.Name = "SerNoReq";
             this.SerNoReq.HeaderText = "Ser No Req";
+            // 
             // PurRate
+            // 
             this.PurRate.Name = "PurRate";
             this.PurRate.HeaderText = "Pur Rate";
+            // 
             // PurCost
+            // 
             this.PurCost.Name = "PurCost";
             this.PurCost.HeaderText = "Pur Cost";
+            // 
             // PurMfgBy
+            // 
             this.PurMfgBy.Name = "PurMfgBy";
             this.PurMfgBy.HeaderText = "Pur Mfg By";
+            // 
             // ExcName
+            // 
             this.ExcName.Name = "ExcName";
             this.ExcName.HeaderText = "Exc Name";
+            // 
             // ExcAmt
+            // 
             this.ExcAmt.Name = "ExcAmt";
             this.ExcAmt.HeaderText = "Exc Amt";
+            // 
             // ExcValue
+            // 
             this.ExcValue.Name = "ExcValue";
             this.ExcValue.HeaderText = "Exc Value";
+            // 
             // TaxName
+            // 
             this.TaxName.Name = "TaxName";
             this.TaxName.HeaderText = "Tax Name";
+            // 
             // TaxAmount
+            // 
             this.TaxAmount.Name = "TaxAmount";
             this.TaxAmount.HeaderText = "Tax Amount";
+            // 
             // Value
+            // 
             this.Value.Name = "Value";
             this.Value.HeaderText = "Value";
+            // 
             // Serial
+            // 
             this.Serial.Name = "Serial";
             this.Serial.HeaderText = "Serial";
+            // 
             // BundleProduct
+            // 
             this.BundleProduct.Name = "BundleProduct";
             this.BundleProduct.HeaderText = "Bundle Product";
+            // 
             // ProductName
+            // 
             this.ProductName.Name = "ProductName";
             this.ProductName.HeaderText = "Product Name";
+            // 
             // Packing
+            // 
             this.Packing.Name = "Packing";
             this.Packing.HeaderText = "Packing";
+            // 
             // QtyReqrd
+            // 
             this.QtyReqrd.Name = "QtyReqrd";
             this.QtyReqrd.HeaderText = "Qty Reqrd";
+            // 
             // QtyAvl
+            // 
             this.QtyAvl.Name = "QtyAvl";
             this.QtyAvl.HeaderText = "Qty Avl";
+            // 
             // Batch
+            // 
             this.Batch.Name = "Batch";
             this.Batch.HeaderText = "Batch";
+            // 
             // mDate
+            // 
             this.mDate.Name = "mDate";
             this.mDate.HeaderText = "m Date";
+            // 
             // eDate
+            // 
             this.eDate.Name = "eDate";
             this.eDate.HeaderText = "e Date";
+            // 
             // MRP
+            // 
             this.MRP.Name = "MRP";
             this.MRP.HeaderText = "MRP";
+            // 
             // StoreName
+            // 
             this.StoreName.Name = "StoreName";
             this.StoreName.HeaderText = "Store Name";
+            // 
             // ProCode
+            // 
             this.ProCode.Name = "ProCode";
             this.ProCode.HeaderText = "Pro Code";
+            // 
             // BundleCode
+            // 
             this.BundleCode.Name = "BundleCode";
             this.BundleCode.HeaderText = "Bundle Code";
-            // events
+            // The lists and panels the code shows on demand lie in front of the entry area.
+            this.tabControl1.BringToFront();
+            this.dgvProductDetails.BringToFront();
+            this.dgvBatchDetails.BringToFront();
+            this.dgvLastTranDetails.BringToFront();
+            this.pnlBundle.BringToFront();
+            this.pnlLedger.BringToFront();
+            this.dgvList.BringToFront();
+            this.panelPrint.BringToFront();
+            this.pnlEntryType.BringToFront();
+            this.pnlReSave.BringToFront();
+            this.pnlStoreSelection.BringToFront();
             this.Load += new System.EventHandler(this.frmSale_Load);
             this.txtParty.TextChanged += new System.EventHandler(this.txtParty_TextChanged);
             this.txtParty.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtParty_KeyPress);
@@ -1691,13 +2317,29 @@ namespace DRATAVIO
             ((System.ComponentModel.ISupportInitialize)(this.dgvList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvLastTranDetails)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBundle)).EndInit();
-            this.ClientSize = new System.Drawing.Size(1040, 720);
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1090, 648);
+            this.KeyPreview = true;
             this.Name = "frmSalePerforma";
             this.Text = "Sale Proforma";
-            this.KeyPreview = true;
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.pnlMain.ResumeLayout(false);
+            this.pnlStoreSelection.ResumeLayout(false);
+            this.pnlReSave.ResumeLayout(false);
+            this.pnlEntryType.ResumeLayout(false);
+            this.panelPrint.ResumeLayout(false);
+            this.pnlLedger.ResumeLayout(false);
+            this.pnlBundle.ResumeLayout(false);
+            this.tabPage1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            this.pnlBillDetails.ResumeLayout(false);
+            this.pnlCashDetail.ResumeLayout(false);
+            this.pnlParty.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label lblProduct;
 
     }
 }
