@@ -116,6 +116,27 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>The main window's toolbar List lists the receipts of the stock receive it opened.</summary>
+        [Fact]
+        public void StockReceiveListedFromTheMainWindowsToolbar()
+        {
+            Open<frmStockReceive>().Close();
+            var login = new frmLoginFormNew();
+            Dialogs.Answer(() => { login.Show(); Application.DoEvents(); });
+            Set(login, "txtUserID", "ADMIN"); Set(login, "txtPassword", "ADMIN");
+            Call(login, "btnVerify_Click", null, EventArgs.Empty);
+            Call(login, "btnSignIn_Click", null, EventArgs.Empty);
+            var main = Application.OpenForms.OfType<MDIParent1>().Single();
+            try
+            {
+                Call(main, "stockReceiveToolStripMenuItem_Click", null, EventArgs.Empty);
+                var f = main.ActiveMdiChild;
+                Call(main, "btnList_Click", null, EventArgs.Empty);
+                Assert.True(!Dialogs.Shown.Contains("No Active Form") && C(f, "dgvList").Visible, Says());
+            }
+            finally { main.Dispose(); login.Dispose(); }
+        }
+
         [Fact]
         public void StockIssueSavedListedOpenedModifiedPrintedDeleted()
         {
