@@ -571,9 +571,6 @@ namespace DRATAVIO
             this.dgvBatchDetails.Visible = false;
             this.dgvBatchDetails.Location = new System.Drawing.Point(386, 164);
             this.dgvBatchDetails.Size = new System.Drawing.Size(464, 148);
-            this.dgvLastTranDetails.Visible = false;
-            this.dgvLastTranDetails.Location = new System.Drawing.Point(10, 250);
-            this.dgvLastTranDetails.Size = new System.Drawing.Size(1035, 130);
             this.tabProductDetails.Visible = false;
             this.tabProductDetails.Location = new System.Drawing.Point(250, 164);
             this.tabProductDetails.Size = new System.Drawing.Size(640, 160);
@@ -623,6 +620,9 @@ namespace DRATAVIO
             this.txtProdRemark1.Size = new System.Drawing.Size(555, 22);
             this.txtProdRemark2.Location = new System.Drawing.Point(70, 108);
             this.txtProdRemark2.Size = new System.Drawing.Size(555, 22);
+            this.dgvLastTranDetails.Visible = false;
+            this.dgvLastTranDetails.Location = new System.Drawing.Point(10, 262);
+            this.dgvLastTranDetails.Size = new System.Drawing.Size(1035, 120);
             this.lblSaleType.Text = "Issue Type";
             this.lblSaleType.Location = new System.Drawing.Point(10, 11);
             this.lblSaleType.Size = new System.Drawing.Size(70, 20);
@@ -953,7 +953,6 @@ namespace DRATAVIO
             this.pnlLedger.Controls.Add(this.lblLedgTin);
             this.Controls.Add(this.dgvProductDetails);
             this.Controls.Add(this.dgvBatchDetails);
-            this.Controls.Add(this.dgvLastTranDetails);
             this.Controls.Add(this.tabProductDetails);
             this.tabProductDetails.Controls.Add(this.tabPage1);
             this.tabPage1.Controls.Add(this.label_txtProductTax);
@@ -974,6 +973,7 @@ namespace DRATAVIO
             this.tabPage1.Controls.Add(this.lblProdRemark);
             this.tabPage1.Controls.Add(this.txtProdRemark1);
             this.tabPage1.Controls.Add(this.txtProdRemark2);
+            this.Controls.Add(this.dgvLastTranDetails);
             this.Controls.Add(this.lblSaleType);
             this.Controls.Add(this.cbInvoiceType);
             this.Controls.Add(this.lblStIssueNo);

@@ -491,9 +491,6 @@ namespace DRATAVIO
             this.dgvProductDetails.Visible = false;
             this.dgvProductDetails.Location = new System.Drawing.Point(133, 138);
             this.dgvProductDetails.Size = new System.Drawing.Size(816, 281);
-            this.dgvLastTranDetails.Visible = false;
-            this.dgvLastTranDetails.Location = new System.Drawing.Point(10, 300);
-            this.dgvLastTranDetails.Size = new System.Drawing.Size(1053, 120);
             this.tabProductDetails.Visible = false;
             this.tabProductDetails.Location = new System.Drawing.Point(250, 140);
             this.tabProductDetails.Size = new System.Drawing.Size(640, 215);
@@ -548,6 +545,9 @@ namespace DRATAVIO
             this.txtProdRemark1.Size = new System.Drawing.Size(540, 22);
             this.txtProdRemark2.Location = new System.Drawing.Point(70, 164);
             this.txtProdRemark2.Size = new System.Drawing.Size(540, 22);
+            this.dgvLastTranDetails.Visible = false;
+            this.dgvLastTranDetails.Location = new System.Drawing.Point(10, 262);
+            this.dgvLastTranDetails.Size = new System.Drawing.Size(1053, 120);
             this.lblParty.Text = "Party";
             this.lblParty.Location = new System.Drawing.Point(10, 11);
             this.lblParty.Size = new System.Drawing.Size(70, 20);
@@ -830,7 +830,6 @@ namespace DRATAVIO
             this.pnlLedger.Controls.Add(this.label3);
             this.pnlLedger.Controls.Add(this.lblLedgTin);
             this.Controls.Add(this.dgvProductDetails);
-            this.Controls.Add(this.dgvLastTranDetails);
             this.Controls.Add(this.tabProductDetails);
             this.tabProductDetails.Controls.Add(this.tabPage1);
             this.tabPage1.Controls.Add(this.label_txtProductTax);
@@ -853,6 +852,7 @@ namespace DRATAVIO
             this.tabPage1.Controls.Add(this.lblProdRemark);
             this.tabPage1.Controls.Add(this.txtProdRemark1);
             this.tabPage1.Controls.Add(this.txtProdRemark2);
+            this.Controls.Add(this.dgvLastTranDetails);
             this.Controls.Add(this.lblParty);
             this.Controls.Add(this.txtParty);
             this.Controls.Add(this.lblStRecNo);
