@@ -44,6 +44,10 @@ namespace DRATAVIO
             foreach (TextBox t in new TextBox[] { txtMobile, txtMobile2, txtCrLimit, txtCrDays, txtCrDaysForInt, txtIntPer, txtBillDiscPer, txtCreditBills, txtPPDBillPer, txtPPDQtrPer, txtQtdBillPer, txtQTDQtrPer, txtCODBillDays, txtCODQtrPer, txtSize, txtOpenAmt, txtChairPersonMobile, txtExecutiveMobile })
                 t.Text = "0";
             cbStatus.Text = "Active";
+            // Index 1 is "Dr", as frmOpeningLedger starts its balance type; OpeningSave posts only Dr or Cr.
+            cbBalAmtType.SelectedIndex = 1;
+            foreach (DateTimePicker d in new DateTimePicker[] { dtpTinDate, dtpCstDate, dtpDLexpiry, dtpDLexpiry2, dtpInsuValidUpto, dtpDrivLivValidUpto, dtpVehPerValidUptoDate, dtpDOB, dtpDOM, dtpVehPerValidFromDate, dtpFitnessValidUpto })
+                d.Checked = false;
             ClearCodeBoxes();
             fillDtParties();
             fillGrid();

@@ -110,6 +110,12 @@ namespace DRATAVIO
         {
             try
             {
+                if (txtParty.Text.Trim() == "")
+                {
+                    MessageBox.Show("You Have Not Selected Any Ledger", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtParty.Focus();
+                    return;
+                }
                 dgvDetail.Rows.Clear();
                 fillGridPartyDetailNew(txtParty.Text, dtpBillsFrom.Value, dtpBillsTo.Value);
             }

@@ -305,6 +305,25 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerSavedWithItsOpeningBoxAsItStartsIsPostedAndTheNextLedgerStartsWithNoDates()
+        {
+            var f = Open<frmLedger>();
+            Action<string, string, DateTime> save = (party, date, value) =>
+            {
+                Set(f, "cbUnderGrp", "SUNDRY CREDITORS"); Set(f, "cbParty", party);
+                var d = (DateTimePicker)C(f, date); d.Checked = true; d.Value = value;
+                Call(f, "SAVE");
+                Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
+            };
+            save("TRUCK OWNER A", "dtpInsuValidUpto", new DateTime(2027, 1, 31));
+            save("TRUCK OWNER B", "dtpVehPerValidUptoDate", new DateTime(2027, 2, 28));
+            // opening 0 Dr, as the box starts, posted where the party lists read it; B keeps no date of A
+            Assert.Equal("0.00|0.00", One("Select concat_ws('|', PLCredit, PLDebit) from tPartyLedger Join mLedger on PLLdgCode=LdgCode Where Party='TRUCK OWNER B' and PLTranType='Opening'"));
+            Assert.Equal("1900-01-01|2027-02-28", One("Select concat_ws('|', date(InsuValidUpto), date(VehPerValidUpto)) from mLedger Where Party='TRUCK OWNER B'"));
+            f.Close();
+        }
+
+        [Fact]
         public void LedgerListShowsTheLedgersSavedSinceItOpened()
         {
             var f = Open<frmLedger>();
@@ -395,6 +414,15 @@ namespace DRATAVIO.Tests
             var v = Application.OpenForms.OfType<frmVoucherEntry>().Single();
             Assert.Equal("Receipt", GeneralClass.VoucherType);
             v.Close(); f.Close();
+        }
+
+        [Fact]
+        public void PartyLedgerShownWithNoLedgerPickedSaysSo()
+        {
+            var f = Open<frmPartyLedger>();
+            Call(f, "SHOW");
+            Assert.Equal(new[] { "You Have Not Selected Any Ledger" }, Dialogs.Shown);
+            f.Close();
         }
 
         [Fact]
