@@ -251,7 +251,7 @@ namespace DRATAVIO
                 txtAdvance.Text, CashBankCode, txtChequeNo.Text, chequeDate, txtTdsTpt.Text, TdsTptCode, txtTdsVeh.Text, TdsVehCode };
             cmd.CommandText = " Insert into tptBookingRegister (BookingNo, BookingDate, LrNo, LrDate, Party, FromStation, GrossAmount, AdvanceRecv, MamulPaid, LoadingTpt, RemarksTpt," +
                 " Freight, AdvancePaid, Commission, CommMode, MamulRecd, LoadingVeh, Broker, VehCode, ReachDate, ReceivingDate," +
-                " CompId, DeleveryDate, RemarksVeh, Particulars, NoOfCase, Weight, PayMode, BillNo, BillDate, AdvanceRecvType," +
+                " CompId, DeliveryDate, RemarksVeh, Particulars, NoOfCase, Weight, PayMode, BillNo, BillDate, AdvanceRecvType," +
                 " ExtraDaysTpt, ExtraRateTpt, ExtraAmountTpt, ExtraTypeTpt, ShortAmtTpt, ExtraDaysVeh, ExtraRateVeh, ExtraAmountVeh, ExtraTypeVeh, ShortAmtVeh," +
                 " LhcNo, FnYrCode, VehType, Size, BillingOn, ToStation, LoadingSlipNo, LsSno, EntryTaxTpt, BehtiCharge, EntryTaxVeh," +
                 " UnloadingDate, UntCode, Consignee, Consignor, VasuliTpt, VasuliVeh, VasuliMode, OrderNo, EGPNo, UnloadingTpt, UnloadingVeh, DeleveryMode, FeulVeh," +

@@ -117,7 +117,7 @@ CREATE TABLE `tptBookingRegister` (
   `ReachDate` DATETIME NULL,
   `ReceivingDate` DATETIME NULL,
   `CompId` VARCHAR(8) NULL,
-  `DeleveryDate` DATETIME NULL,
+  `DeliveryDate` DATETIME NULL,
   `RemarksVeh` VARCHAR(100) NULL,
   `Particulars` VARCHAR(100) NULL,
   `NoOfCase` BIGINT NOT NULL DEFAULT 0,

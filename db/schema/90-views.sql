@@ -710,7 +710,7 @@ SELECT tptLRdetail.*, tptBookingRegister.ToStation, tptBookingRegister.Consignee
        tptBookingRegister.TdsVehCode, tptBookingRegister.Weight, tptBookingRegister.NoOfCase,
        tptBookingRegister.LoadingTpt AS LabourTpt, tptBookingRegister.GrossAmount,
        tptBookingRegister.ExtraAmountTpt AS ExtraAmtTpt, tptBookingRegister.ExtraTypeTpt,
-       tptBookingRegister.DeleveryDate AS DeliveryDate, tptBookingRegister.ReachDate,
+       tptBookingRegister.DeliveryDate, tptBookingRegister.ReachDate,
        tptBookingRegister.AdvanceRecv, mLedger.LdgCode, mLedger.PrintAs, mDistrict.DstCode,
        mDistrict.District
 FROM tptLRdetail
@@ -759,7 +759,7 @@ SELECT B.BookingNo, B.BookingDate, B.LrNo, B.LrDate, PartyLedger.Party AS Party,
        B.GrossAmount, B.AdvanceRecv, B.MamulPaid, B.LoadingTpt, B.RemarksTpt,
        B.Freight, B.AdvancePaid, B.Commission, B.CommMode, B.MamulRecd, B.LoadingVeh,
        B.Broker, B.VehCode, B.ReachDate, B.ReceivingDate, B.CompId,
-       B.DeleveryDate, B.RemarksVeh, B.Particulars, B.NoOfCase, B.Weight, B.PayMode, B.BillNo, B.BillDate, B.AdvanceRecvType,
+       B.DeliveryDate, B.RemarksVeh, B.Particulars, B.NoOfCase, B.Weight, B.PayMode, B.BillNo, B.BillDate, B.AdvanceRecvType,
        B.ExtraDaysTpt, B.ExtraRateTpt, B.ExtraAmountTpt, B.ExtraTypeTpt, B.ShortAmtTpt,
        B.ExtraDaysVeh, B.ExtraRateVeh, B.ExtraAmountVeh, B.ExtraTypeVeh, B.ShortAmtVeh,
        B.LhcNo, B.FnYrCode, B.VehType, B.Size, B.BillingOn, B.ToStation, B.LoadingSlipNo, B.LsSno,

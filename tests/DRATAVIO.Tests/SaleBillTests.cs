@@ -240,6 +240,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GeneralCompanysBillReopensWithItsBookingsDeliveryDate()
+        {
+            Seed();
+            GeneralClass.CompSubType = "General"; GeneralClass.TptManualBillingReqrd = "False";
+            foreach (string s in new[] {
+                "Insert into tptBookingRegister (CompId, FnYrCode, BookingNo, BookingDate, LrNo, LrDate, Party, FromStation, ToStation, VehCode, BillingOn, Weight, GrossAmount, Freight, DeliveryDate, ReachDate, UnloadingDate) values ('COID1001', 'FNY10001', 'BK963', '2026-06-10', 'GG-963', '2026-06-10', 'LDG96001', 'DST961', 'DST961', 'LDG96002', 'Fix', '12', 3000, 2500, '2026-06-13', '2026-06-13', '2026-06-14')",
+                "Insert into tptLRdetail (CompId, FnYrCode, LRNo, LRDate, Party, BookingNo, Available, ToStnCode, VehCode) values ('COID1001', 'FNY10001', 'GG-963', '2026-06-10', 'LDG96001', 'BK963', 1, 'DST961', 'LDG96002')" })
+                GeneralClass.InsUpDeleCall(s);
+            var f = Open();
+            string inv = BillFirstListed(f, "GG", "GG-963");
+            Dialogs.Answer(() => f.BillOpen(inv));
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal("GG-963|13/06/2026", C<DataGridView>(f, "dgv1").Rows[0].Cells["DcGrNo"].Value + "|" + C<DataGridView>(f, "dgv1").Rows[0].Cells[15].Value);
+            f.Close();
+        }
+
+        [Fact]
         public void BillWithoutPartyGivesTheCodesMessage()
         {
             Seed();
