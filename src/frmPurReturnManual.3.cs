@@ -254,12 +254,10 @@ namespace DRATAVIO
             {
                 if (Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                 {
-                    // In the tax grid, cell 1 holds the taxable amount and cell 2 the tax amount;
-                    // the name match against dtTaxMasters reads cell 1, so it only finds a row
-                    // when that cell's text equals a TaxName. First() throws when nothing matches,
-                    // and the throw rolls back the whole save.
-                    TaxCode = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[1].Value.ToString().Trim()) select d.Field<Object>("Amount")).First().ToString();
-                    TaxName = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[1].Value.ToString().Trim()) select d.Field<Object>("Tax")).First().ToString();
+                    // In the tax grid, cell 0 holds the tax name, cell 1 the taxable amount and
+                    // cell 2 the tax amount; the name finds the tax head in dtTaxMasters.
+                    TaxCode = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) select d.Field<Object>("Amount")).First().ToString();
+                    TaxName = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) select d.Field<Object>("Tax")).First().ToString();
 
                     AcTranType = "Pur/Ret Amount";
                     // Each taxed row writes two party-ledger rows under the same return number,
@@ -319,7 +317,7 @@ namespace DRATAVIO
 
             for (int i = 0; i < (int)(dgvTaxDetails.RowCount - 1); i++)
             {
-                string TaxCd = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[1].Value.ToString().Trim()) select d.Field<Object>("TaxCode")).First().ToString();
+                string TaxCd = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) select d.Field<Object>("TaxCode")).First().ToString();
                 // The grid row index is written as the serial number, so serials restart at 0 for
                 // every return.
                 SQL = " Insert into tTaxPurRet values ('" + GeneralClass.CompID + "',?," + i + ", ?,?, ?,'" + GeneralClass.FnYrCode + "')";
@@ -366,7 +364,7 @@ namespace DRATAVIO
 
             for (int i = 0; i < (int)(dgvTaxDetails.RowCount - 1); i++)
             {
-                TaxCode = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[1].Value.ToString().Trim()) select d.Field<Object>("TaxCode")).First().ToString();
+                TaxCode = (from d in dtTaxMasters.AsEnumerable().Where(d => d.Field<string>("TaxName") == this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) select d.Field<Object>("TaxCode")).First().ToString();
                 SQL = " Insert into tTaxPurRetCh values ('" + GeneralClass.CompID + "',?," + i + ", ?,?, ?,'" + GeneralClass.FnYrCode + "')";
 
                 ExecuteInsert(cmd, SQL, PurRetNo.Trim(), TaxCode, Convert.ToDecimal(this.dgvTaxDetails.Rows[i].Cells[1].Value), Convert.ToDecimal(this.dgvTaxDetails.Rows[i].Cells[2].Value));

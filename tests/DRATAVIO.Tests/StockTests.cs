@@ -306,6 +306,24 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void ManualPurchaseReturnChallanSavesItsTaxUnderItsHead()
+        {
+            var f = Open<frmPurReturnManual>("PROD");
+            // stock of its own, whatever the returns before it took
+            foreach (var b in new[] { "PRD70001','B1", "PRD70002','B2" })
+                GeneralClass.SelectionQuery("Insert into tProductLedger (CompId, PrdlPrdCode, PrdlBatchNo, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, PrdlMfg, PrdlExp, StoreCode, FnYrCode) values ('COID1001','" + b + "','IN7009','2026-05-02',5,0,5,'Purchase',8,8,12,'2026-01-01','2028-01-28','STR70001','FNY10001')");
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            ((ComboBox)C(f, "cbPurcType")).SelectedItem = "Pur Return Challan";
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            Dialogs.Answer(() => { ReturnLine(f, "PEN", "2", "8"); ReturnLine(f, "INK", "1", "40"); });
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
+            Assert.Equal("TAX70001|56.00|6.72", One("Select concat_ws('|', PrcTaxCode, PrcTaxAmount, PrcTaxTax) from tTaxPurRetCh Where PrcPurRetNo='" + no + "'"));
+            f.Close();
+        }
+
         /// <summary>
         /// A return saved on the screen from a supplier of the company's own state (its tax goes to
         /// two halves; the state as the sign-in takes it), then opened from its list on the screen
