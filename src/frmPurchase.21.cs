@@ -398,7 +398,7 @@ namespace DRATAVIO
                         }
                         TaxDetRemove(); ExciseDetRemove();
                     }
-                    cbMfgBy.Text = dgv1.Rows[e.RowIndex].Cells["DcLPL"].Value.ToString();
+                    cbMfgBy.Text = dgv1.Rows[e.RowIndex].Cells["DcMfgBy"].Value.ToString();
                     txtDiscInRs.Text = dgv1.Rows[e.RowIndex].Cells["DcDiscRs"].Value.ToString();
                     CodePrd = dgv1.Rows[e.RowIndex].Cells["DcPrdCode"].Value.ToString();
                     if (DRATAVIO.GeneralClass.InPurchaseProductRemark2Reqrd == "True")

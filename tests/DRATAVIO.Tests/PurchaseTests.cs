@@ -332,6 +332,22 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void PurchaseLineOpenedByDoubleClickIsEnteredAgainAndTheBillModified()
+        {
+            string inward = SaveBill("KP-651");
+            var f = OpenListed(inward);
+            var g = (DataGridView)C(f, "dgv1");
+            g.CurrentCell = g.Rows[0].Cells[2];
+            Call(f, "dgv11_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
+            Set(f, "txtQty", "20");
+            Dialogs.Answer(() => { Invoke(f, "txtRate_KeyDown", null, new KeyEventArgs(Keys.Return)); Invoke(f, "tabConProdDetails_KeyDown", null, new KeyEventArgs(Keys.Next)); });
+            Call(f, "MODIFY");
+            Assert.True(Dialogs.Shown.Last() == "Updated", string.Join("|", Dialogs.Shown));
+            Assert.Equal("22.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
+            f.Close();
+        }
+
+        [Fact]
         public void PurchaseBillIsDeleted()
         {
             string inward = SaveBill("KP-701");
