@@ -1099,7 +1099,7 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.Type1.Items.AddRange(new object[] { "Dr", "Cr" });
             // dataGridViewTextBoxColumn1
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Bill Amount";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Narration";
             // Balance1
             this.Balance1.Name = "Balance1";
             this.Balance1.HeaderText = "Balance";

@@ -1441,7 +1441,7 @@ namespace DRATAVIO
             this.Type1.Name = "Type1";
             this.Type1.Items.AddRange(new object[] { "Dr", "Cr" });
             // dataGridViewTextBoxColumn1
-            this.dataGridViewTextBoxColumn1.HeaderText = "Bill Amount";
+            this.dataGridViewTextBoxColumn1.HeaderText = "Narration";
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             // Balance1
             this.Balance1.HeaderText = "Balance";
