@@ -119,7 +119,7 @@ namespace DRATAVIO
             object r = cmd.ExecuteScalar();
             return r == null || r is System.DBNull ? 0 : System.Convert.ToDecimal(r);
         }
-            /// <summary>
+        /// <summary>
         /// The party's open sale bills (debited more than credited in tParLedgBillAdjust, this
         /// return's own rows left out), listed for the return to be adjusted against, as the
         /// manual sale return lists them.
