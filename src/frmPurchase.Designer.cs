@@ -482,7 +482,7 @@ namespace DRATAVIO
             this.btnCloseDiscountPanel.Size = new System.Drawing.Size(76, 25);
             this.btnCloseDiscountPanel.Text = "Close";
             this.pnlDiscounts.Controls.Add(this.btnCloseDiscountPanel);
-            this.pnlSerial.Location = new System.Drawing.Point(300, 170);
+            this.pnlSerial.Location = new System.Drawing.Point(150, 165);
             this.pnlSerial.Size = new System.Drawing.Size(502, 287);
             this.pnlSerial.Visible = false;
             this.Controls.Add(this.pnlSerial);
@@ -520,7 +520,7 @@ namespace DRATAVIO
             this.btnCloseChallanToBill.Size = new System.Drawing.Size(80, 25);
             this.btnCloseChallanToBill.Text = "Close";
             this.pnlChallanToBill.Controls.Add(this.btnCloseChallanToBill);
-            this.pnlOtherCharges.Location = new System.Drawing.Point(250, 170);
+            this.pnlOtherCharges.Location = new System.Drawing.Point(250, 158);
             this.pnlOtherCharges.Size = new System.Drawing.Size(676, 221);
             this.pnlOtherCharges.Visible = false;
             this.Controls.Add(this.pnlOtherCharges);
@@ -549,7 +549,7 @@ namespace DRATAVIO
             this.dgvOtherCharges.Size = new System.Drawing.Size(660, 160);
             this.pnlOtherCharges.Controls.Add(this.dgvOtherCharges);
             this.pnlBillDetails.Location = new System.Drawing.Point(12, 410);
-            this.pnlBillDetails.Size = new System.Drawing.Size(462, 158);
+            this.pnlBillDetails.Size = new System.Drawing.Size(450, 158);
             this.pnlBillDetails.Visible = false;
             this.Controls.Add(this.pnlBillDetails);
             this.pnlBillDetails.Controls.Add(this.txtOrderNo);
@@ -565,7 +565,7 @@ namespace DRATAVIO
             this.pnlBillDetails.Controls.Add(this.txtRemarks);
             this.pnlBillDetails.Controls.Add(this.lblDueDays);
             this.txtDueDays.Location = new System.Drawing.Point(406, 128);
-            this.txtDueDays.Size = new System.Drawing.Size(50, 23);
+            this.txtDueDays.Size = new System.Drawing.Size(44, 23);
             this.pnlBillDetails.Controls.Add(this.txtDueDays);
             this.pnlBillDetails.Controls.Add(this.lblOrderNo);
             this.pnlBillDetails.Controls.Add(this.lblOrderDate);
