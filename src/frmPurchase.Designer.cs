@@ -548,8 +548,8 @@ namespace DRATAVIO
             this.dgvOtherCharges.Location = new System.Drawing.Point(8, 52);
             this.dgvOtherCharges.Size = new System.Drawing.Size(660, 160);
             this.pnlOtherCharges.Controls.Add(this.dgvOtherCharges);
-            this.pnlBillDetails.Location = new System.Drawing.Point(12, 410);
-            this.pnlBillDetails.Size = new System.Drawing.Size(450, 158);
+            this.pnlBillDetails.Location = new System.Drawing.Point(4, 410);
+            this.pnlBillDetails.Size = new System.Drawing.Size(458, 158);
             this.pnlBillDetails.Visible = false;
             this.Controls.Add(this.pnlBillDetails);
             this.pnlBillDetails.Controls.Add(this.txtOrderNo);
@@ -565,7 +565,7 @@ namespace DRATAVIO
             this.pnlBillDetails.Controls.Add(this.txtRemarks);
             this.pnlBillDetails.Controls.Add(this.lblDueDays);
             this.txtDueDays.Location = new System.Drawing.Point(406, 128);
-            this.txtDueDays.Size = new System.Drawing.Size(44, 23);
+            this.txtDueDays.Size = new System.Drawing.Size(48, 23);
             this.pnlBillDetails.Controls.Add(this.txtDueDays);
             this.pnlBillDetails.Controls.Add(this.lblOrderNo);
             this.pnlBillDetails.Controls.Add(this.lblOrderDate);
