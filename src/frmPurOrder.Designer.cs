@@ -983,7 +983,7 @@ namespace DRATAVIO
             this.cbSeries.SelectedIndexChanged += new System.EventHandler(this.cbSeries_SelectedIndexChanged);
             this.cbSeries.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbSeries_KeyDown);
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(1160, 575);
+            this.ClientSize = new System.Drawing.Size(1160, 625);
             this.Name = "frmPurOrder";
             this.Text = "Purchase Order";
             this.ResumeLayout(false);
