@@ -891,7 +891,6 @@ namespace DRATAVIO
             this.txtParty.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtParty_KeyPress);
             this.dgvPartyDetails.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartyDetails_CellClick);
             this.dgvPartyDetails.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartyDetails_CellContentClick);
-            this.dgvPartyDetails.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPartyDetails_CellEnter);
             this.txtParty.Leave += new System.EventHandler(this.txtParty_Leave);
             this.cbCompany.Leave += new System.EventHandler(this.cbCompany_Leave);
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
