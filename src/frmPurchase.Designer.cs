@@ -404,6 +404,7 @@ namespace DRATAVIO
             this.panelPrint.Controls.Add(this.label15);
             this.cbPrintFormat.Location = new System.Drawing.Point(96, 11);
             this.cbPrintFormat.Size = new System.Drawing.Size(190, 22);
+            this.cbPrintFormat.Items.AddRange(new object[] { "Preview", "Print" });
             this.panelPrint.Controls.Add(this.cbPrintFormat);
             this.btnClosePnlPrint.Location = new System.Drawing.Point(210, 50);
             this.btnClosePnlPrint.Size = new System.Drawing.Size(76, 25);
