@@ -58,6 +58,15 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[22].Value = DTPurRetCh.Rows[i][21];
                 // Column 23 is PrcStoreCode, and it is shown as the store name.
                 dgv1.Rows[i].Cells[23].Value = GeneralClass.FindCode("Select Store From mStore Where StorCode='" + EscapeSqlLiteral(DTPurRetCh.Rows[i][23]) + "'", "mStore");
+                // The purchase rate, cost and maker come back as the challan's own stock rows hold
+                // them, so that Modify writes them again.
+                System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(" Select PrdlPurRate, PrdlCost, PrdlMfgBy from tProductLedger Where PrdlTranNo=? and PrdlPrdCode=? and PrdlBatchNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+                SetCommandParameters(cmd, dgvList.SelectedCells[0].Value.ToString(), DTPurRetCh.Rows[i][22], DTPurRetCh.Rows[i][4], GeneralClass.CompID, GeneralClass.FnYrCode);
+                DataTable dtCost = new DataTable();
+                new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(dtCost);
+                dgv1.Rows[i].Cells["DcPurRate"].Value = dtCost.Rows[0][0];
+                dgv1.Rows[i].Cells["DcPurCost"].Value = dtCost.Rows[0][1];
+                dgv1.Rows[i].Cells["DcPurMfgBy"].Value = dtCost.Rows[0][2];
             }
 
         }

@@ -439,13 +439,14 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Runs a statement on the shared connection with no transaction, so each call commits on
-        /// its own and cannot be rolled back as part of a save.
+        /// Runs a statement on the shared connection within the modify's transaction (OlTrSave),
+        /// as the statements around it run.
         /// </summary>
         private void InsUpDeleCall(string SQL1)
         {
             OleDbCommand command = new OleDbCommand(SQL1);
             command.Connection = GeneralClass.con;
+            command.Transaction = OlTrSave;
             command.CommandType = CommandType.Text;
             command.ExecuteNonQuery();
         }

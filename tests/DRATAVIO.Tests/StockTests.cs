@@ -328,7 +328,7 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void ManualPurchaseReturnChallanSavesItsTaxUnderItsHead()
+        public void ManualPurchaseReturnChallanSavesItsTaxUnderItsHead_AndIsModified()
         {
             var f = Open<frmPurReturnManual>("PROD");
             // stock of its own, whatever the returns before it took
@@ -342,6 +342,18 @@ namespace DRATAVIO.Tests
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
             Assert.Equal("TAX70001|56.00|6.72", One("Select concat_ws('|', PrcTaxCode, PrcTaxAmount, PrcTaxTax) from tTaxPurRetCh Where PrcPurRetNo='" + no + "'"));
+            f.Close();
+            // reopened with one line taken off, Modify writes the lines and stock rows again
+            f = Open<frmPurReturnManual>("PROD");
+            ((ComboBox)C(f, "cbPurcType")).SelectedItem = "Pur Return Challan";
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == no).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, null);
+            ((DataGridView)C(f, "dgv1")).Rows.RemoveAt(1);
+            Call(f, "MODIFY");
+            Assert.True("1" == One("Select count(*) from tPurReturnChallanDetail Where PrcPurRetNo='" + no + "'"), Says());
+            Assert.Equal("1", One("Select count(*) from tProductLedger Where prdlTranNo='" + no + "'"));
             f.Close();
         }
 
