@@ -383,6 +383,7 @@ namespace DRATAVIO
             this.pnlMain.Name = "pnlMain";
             this.dgvList.Name = "dgvList";
             this.dgvList.AllowUserToAddRows = false;
+            this.dgvList.ReadOnly = true;
             this.dgvExciseDetails.Name = "dgvExciseDetails";
             this.dgvExciseDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.ExcName, this.ExcAmt, this.ExcValue });
             this.ExcName.Name = "ExcName";
