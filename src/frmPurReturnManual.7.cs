@@ -156,8 +156,8 @@ namespace DRATAVIO
                                 ModifyPurRetChallan();
                                 ModifyPurRetChallanDetail();
                                 // On the challan path, tax and excise are rewritten only when
-                                // CompTaxType is exactly "BILL".
-                                if (GeneralClass.CompTaxType == "BILL")
+                                // CompTaxType is "PROD", as the challan's save writes them.
+                                if (GeneralClass.CompTaxType == "PROD")
                                     ModifyProdWiseTaxExcChallan();
                             }
 

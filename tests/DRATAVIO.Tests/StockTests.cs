@@ -350,10 +350,13 @@ namespace DRATAVIO.Tests
             var list = (DataGridView)C(f, "dgvList");
             list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == no).Cells[0];
             Call(f, "dgvList_CellDoubleClick", list, null);
-            ((DataGridView)C(f, "dgv1")).Rows.RemoveAt(1);
+            var grid = (DataGridView)C(f, "dgv1");
+            grid.CurrentCell = grid.Rows[1].Cells[1];
+            Call(f, "DelRow");
             Call(f, "MODIFY");
             Assert.True("1" == One("Select count(*) from tPurReturnChallanDetail Where PrcPurRetNo='" + no + "'"), Says());
             Assert.Equal("1", One("Select count(*) from tProductLedger Where prdlTranNo='" + no + "'"));
+            Assert.Equal("TAX70001|16.00|1.92", One("Select concat_ws('|', PrcTaxCode, PrcTaxAmount, PrcTaxTax) from tTaxPurRetCh Where PrcPurRetNo='" + no + "'"));
             f.Close();
         }
 
