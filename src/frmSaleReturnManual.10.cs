@@ -53,7 +53,7 @@ namespace DRATAVIO
             ProductAdd();
             txtProduct.Focus();
         }
-            private void dgvDueAdjustList_KeyDown(object sender, KeyEventArgs e)
+        private void dgvDueAdjustList_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Next) btnSave.Focus();
         }
