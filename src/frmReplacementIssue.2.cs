@@ -278,6 +278,7 @@ namespace DRATAVIO {
 			SQL = " Select * from tRepIssue " + "Where RpiInvoiceNo='" + BlNo + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
 			DataTable dt = GeneralClass.SelectionQuery(SQL);
 			txtSno.Text = dt.Rows[0][2].ToString();
+			txtBillNo.Text = dt.Rows[0][4].ToString();
 			txtRepNo.Text = dt.Rows[0][5].ToString();
 			dtpRep.Value = Convert.ToDateTime(dt.Rows[0][6]);
 			CodeParty = dt.Rows[0][7].ToString();

@@ -456,6 +456,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ReplacementIssueKeepsItsBillNoOnModify()
+        {
+            var f = Open<frmReplacementIssue>();
+            GeneralClass.SelectionQuery("Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',3,'RC9003','2026-05-03','LDG90001','FNY10001','Customer')");
+            foreach (var l in new[] { "1,'PRD90001','B8'", "2,'PRD90002','B9'" })
+                GeneralClass.SelectionQuery("Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9003'," + l + ",'2026-01-01','2028-01-01',1,'FNY10001',1,'2026-12-15')");
+            f.Text = "ISSUE TO CUSTOMER";
+            string no = C(f, "txtRepNo").Text;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try
+            {
+                Set(f, "txtParty", "RAM TRADERS");
+                Call(f, "txtParty_Leave", null, EventArgs.Empty);
+                Call(f, "fillReceiveGridCust");
+                foreach (DataGridViewRow r in ((DataGridView)C(f, "dgv1")).Rows)
+                    if (r.Cells["DcAgRepNo"].Value.ToString() == "RC9003") r.Cells["DcSameBack"].Value = true;
+                Set(f, "txtBillNo", "IC-1");
+                Call(f, "SAVE");
+                Call(f, "OpenReplaceBill", no);
+                Assert.Equal("IC-1", C(f, "txtBillNo").Text);
+                Call(f, "MODIFY");
+                Assert.True("IC-1" == One("Select RpiBillNo from tRepIssue Where RpiInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+                Call(f, "OpenReplaceBill", no);
+                Call(f, "DELETE");
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            f.Close();
+        }
+
+        [Fact]
         public void RetailCustomerAddedAndFound()
         {
             var f = Open<frmCustomerRetail>();
