@@ -1928,17 +1928,17 @@ namespace DRATAVIO
             // Fre
             // 
             this.Fre.Name = "Fre";
-            this.Fre.HeaderText = "Fre";
+            this.Fre.HeaderText = "Free";
             // 
             // Dis
             // 
             this.Dis.Name = "Dis";
-            this.Dis.HeaderText = "Dis";
+            this.Dis.HeaderText = "Disc.%";
             // 
             // mr
             // 
             this.mr.Name = "mr";
-            this.mr.HeaderText = "mr";
+            this.mr.HeaderText = "M.R.P.";
             // 
             // Rates
             // 
@@ -1958,7 +1958,7 @@ namespace DRATAVIO
             // TaxA
             // 
             this.TaxA.Name = "TaxA";
-            this.TaxA.HeaderText = "Tax A";
+            this.TaxA.HeaderText = "Tax Amount";
             // 
             // Excise
             // 
@@ -1968,7 +1968,7 @@ namespace DRATAVIO
             // ExciseA
             // 
             this.ExciseA.Name = "ExciseA";
-            this.ExciseA.HeaderText = "Excise A";
+            this.ExciseA.HeaderText = "Excise Amt";
             // 
             // ProdCode
             // 
@@ -1998,7 +1998,7 @@ namespace DRATAVIO
             // ExcAmtt
             // 
             this.ExcAmtt.Name = "ExcAmtt";
-            this.ExcAmtt.HeaderText = "Exc Amtt";
+            this.ExcAmtt.HeaderText = "Exc Amt";
             // 
             // NoOfBox
             // 
