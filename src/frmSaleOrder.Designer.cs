@@ -702,6 +702,7 @@ namespace DRATAVIO
             this.dgvList.CurrentCellChanged += new System.EventHandler(this.dgvList_CurrentCellChanged);
             this.dgvList.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgvList_KeyPress);
             this.Controls.Add(this.dgvList);
+            this.dgvList.BringToFront();
             // panelPrint
             this.panelPrint.Name = "panelPrint";
             this.panelPrint.Location = new System.Drawing.Point(350, 250);
