@@ -297,7 +297,7 @@ namespace DRATAVIO
                         dgvTaxDetails.Rows[TaxNo].Cells[4].Value = Taxes[x, 3];
                         // The tax percent comes from the tax master by name. First throws when the
                         // name is missing from dtTaxMasters.
-                        dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == Taxes[x, 3]).Select(row => row["TaxPer"].ToString()).First();
+                        dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == Taxes[x, 0]).Select(row => row["TaxPer"].ToString()).First();
                         TaxNo++;
                     }
                 }
@@ -496,7 +496,7 @@ namespace DRATAVIO
                                 dgvTaxDetails.Rows[TaxNo].Cells[1].Value = Taxes[x, 1];
                                 dgvTaxDetails.Rows[TaxNo].Cells[2].Value = Taxes[x, 2];
                                 dgvTaxDetails.Rows[TaxNo].Cells[4].Value = Taxes[x, 3];
-                                dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == Taxes[x, 3]).Select(d => d["TaxPer"].ToString()).First();
+                                dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == Taxes[x, 0]).Select(d => d["TaxPer"].ToString()).First();
                                 TaxNo++;
                             }
                         }

@@ -128,6 +128,25 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSaleNew_LineChangedOnReopen_ModifySavesItsTotals()
+        {
+            var f = Open<frmSaleCounterNew>(Login);
+            string no = C(f, "txtInvoice").Text;
+            NewItem(f, "PRC1", "Tea Cup", "3");
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            Call(f, "SAVE");
+            Call(f, "BillOpen", no);
+            Call(f, "dgv1_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));   // the first line back in the entry boxes
+            C(f, "txtQty").Text = "4";
+            Call(f, "ProductRowAddModify");
+            Assert.Empty(Dialogs.Shown);
+            Call(f, "MODIFY");
+            Assert.Contains(" BILL Updated", Dialogs.Shown);
+            Assert.Equal("65.00|3.25", One("Select Concat(SalTotalAmount, '|', SalTax) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("65.00|3.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
         public void CounterSaleNew_ProductSearch_TakesAllCompaniesAndCategoriesFirst()
         {
             Data();
