@@ -71,10 +71,10 @@ namespace DRATAVIO
                         challanNo = r.Cells[1].Value.ToString() + "," + challanNo;
                         foreach (DataRow rw1 in dt1.Rows)
                         {
-                            SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType) values ('" + GeneralClass.CompID + "','" + cbInvoiceType.Text + "','" + txtInvoice.Text.Trim() + "', '" + rw1[3].ToString() + "'," + cnt + ",'" + rw1[5].ToString() + "',"
+                            SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + cbInvoiceType.Text + "','" + txtInvoice.Text.Trim() + "', '" + rw1[3].ToString() + "'," + cnt + ",'" + rw1[5].ToString() + "',"
                                 + "'" + rw1[6].ToString() + "','" + rw1[7].ToString() + "','" + rw1[8].ToString() + "', '" + rw1[9].ToString() + "', '" + rw1[10].ToString() + "','" + rw1[11].ToString() + "', '" + rw1[12].ToString() + "',"
                                + rw1[13].ToString() + ", " + rw1[14].ToString() + ",'" + rw1[15].ToString() + "'," + rw1[16].ToString() + ",'" + rw1[17].ToString() + "'," + rw1[18].ToString() + ", '" + rw1[19].ToString() + "','" + rw1[20].ToString() + "',"
-                               + rw1[21].ToString() + ", " + rw1[22].ToString() + "," + rw1[23].ToString() + ", " + rw1[24].ToString() + ", '" + rw1[25].ToString() + "'," + 0 + "," + rw1[26].ToString() + ",'Sale')";
+                               + rw1[21].ToString() + ", " + rw1[22].ToString() + "," + rw1[23].ToString() + ", " + rw1[24].ToString() + ", '" + rw1[25].ToString() + "'," + 0 + "," + rw1[26].ToString() + ",'Sale','" + GeneralClass.FnYrCode + "')";
                             InsUpDeleCall(SQL);
                             cnt = cnt + 1;
                         }
@@ -139,21 +139,21 @@ namespace DRATAVIO
                 dtpOrderDate.Value = Convert.ToDateTime(dts.Rows[0]["SchOrderDate"]);
                 dtpChallanDate.Value = Convert.ToDateTime(dts.Rows[0]["SchChallanDate"]);
                 dtpLRDate.Value = Convert.ToDateTime(dts.Rows[0]["SchLRDate"]);
-                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount) values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + cbInvoiceType.Text.Trim() + "',  '" + cbPayType.Text.Trim() + "', "
+                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + cbInvoiceType.Text.Trim() + "',  '" + cbPayType.Text.Trim() + "', "
               + "'" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', '" + dts.Rows[0]["SchOrderNo"] + "',"
               + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + challanNo + "','" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dts.Rows[0]["SchTptCode"] + "',"
               + "'" + dts.Rows[0]["SchWayBill"] + "','" + totBox + "','" + dts.Rows[0]["SchWeight"] + "','" + dts.Rows[0]["SchLRNo"] + "', "
               + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + dts.Rows[0]["SchRemarks"] + "', " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
               + "" + ExciseAmt + ", " + TaxAmt + "," + FrgAmt + "," + OthAmt + ", " + MisAmt + "," + Round + "," + TotalAmtt + ",'" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', "
-              + "'" + MiscCode + "','" + txtCashParty.Text + "','" + txtCashAddress.Text + "','" + cbBillSeries.Text + "','" + dts.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "','" + txtMobile.Text + "'," + txtReturnAmt.Text + ")";
+              + "'" + MiscCode + "','" + txtCashParty.Text + "','" + txtCashAddress.Text + "','" + cbBillSeries.Text + "','" + dts.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "','" + txtMobile.Text + "'," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
                 AcTranType = "Sale";
                 BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");
 
                 if (BalType.CompareTo("Bill By Bill") == 0)
                 {
-                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "','" + txtInvoice.Text.Trim() + "', "
-                      + "'" + 0 + "','" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + TotDueamt + ", '" + txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.ToString("dd-MM-yyyy") + "',' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "') ";
+                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "','" + txtInvoice.Text.Trim() + "', "
+                      + "'" + 0 + "','" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + TotDueamt + ", '" + txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.ToString("dd-MM-yyyy") + "',' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
 
@@ -161,45 +161,45 @@ namespace DRATAVIO
                 AcTranType = "Disc on Sale";
                 string LdgCode;
                 LdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "','" + txtInvoice.Text.Trim() + "','"
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "','" + txtInvoice.Text.Trim() + "','"
                     + "" + 0 + "', '" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
-                    + "" + DisAmt + "," + 0 + ") ";
+                    + "" + DisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 //Add Round off in PartyLedger    
                 AcTranType = "Round Off";
                 string RndofLdgCode;
                 RndofLdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "','" + txtInvoice.Text.Trim() + "','"
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "','" + txtInvoice.Text.Trim() + "','"
                     + "" + 0 + "', '" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
-                    + "" + Round + "," + 0 + ") ";
+                    + "" + Round + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 if (cbPayType.SelectedIndex == 1)
                 {
                     AcTranType = "Sale";
-                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
+                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                         + "'" + CodeParty + "','" + txtInvoice.Text + "','" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                        + "" + 0 + "," + TotalAmtt + "," + 0 + "," + 0 + ") ";
+                        + "" + 0 + "," + TotalAmtt + "," + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
                 // Insert Freight Code
                 AcTranType = "Freight (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + FreightCode + "','" + txtInvoice.Text + "','" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + "" + 0 + "," + 0 + "," + FrgAmt + "," + 0 + ") ";
+                    + "" + 0 + "," + 0 + "," + FrgAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
                 //Insert Other Code
                 AcTranType = "Other (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + OtherCode + "','" + txtInvoice.Text + "', '" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + "" + 0 + "," + 0 + "," + OthAmt + "," + 0 + ") ";
+                    + "" + 0 + "," + 0 + "," + OthAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
                 //Insert Misc Code
                 AcTranType = "Misc (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + MiscCode + "','" + txtInvoice.Text + "', '" + 0 + "', '" + txtInvoice.Text + "','" + DateInvoice + "',"
-                    + "" + 0 + "," + 0 + "," + MisAmt + "," + 0 + ") ";
+                    + "" + 0 + "," + 0 + "," + MisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
 

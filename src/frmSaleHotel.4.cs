@@ -55,15 +55,15 @@ namespace DRATAVIO
                         TaxAcCode = dt.Rows[0][1].ToString();
 
                         AcTranType = "Sale Amount";
-                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleAcCode + "'," +
+                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(dgvTaxDetails.Rows[I].Cells[1].Value) + "," + 0 + ") ";
+                              "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(dgvTaxDetails.Rows[I].Cells[1].Value) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                         AcTranType = "Sale Tax";
-                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxAcCode + "'," +
+                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(dgvTaxDetails.Rows[I].Cells[2].Value) + "," + 0 + ") ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(dgvTaxDetails.Rows[I].Cells[2].Value) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                     }
@@ -95,21 +95,21 @@ namespace DRATAVIO
                         // The excise name goes into the transaction type so each excise slab's
                         // rows can be told apart in the ledger.
                         AcTranType = "Sale Excise " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
-                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + ExcAcCode + "'," +
+                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + ExcAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcSur + "," + 0 + ") ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcSur + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                         AcTranType = "Sale Cess on " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
-                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + CessAcCode + "'," +
+                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + CessAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ") ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                         AcTranType = "Sale HE Cess on " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
-                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + HECessAcCode + "'," +
+                        SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + HECessAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ") ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
                     }
                  }
@@ -121,7 +121,7 @@ namespace DRATAVIO
                     Code = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgvTaxDetails.Rows[I1].Cells[0].Value.ToString().Trim()) + "' ", "mTax");
                     // I1 is stored as the line's sequence number, so rows of one invoice are
                     // numbered from 0 in grid order.
-                    SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "', " + SqlNum(dgvTaxDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvTaxDetails.Rows[I1].Cells[2].Value) + ")";
+                    SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "', " + SqlNum(dgvTaxDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvTaxDetails.Rows[I1].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
                     InsUpDeleCall(SQL);
                 }
 
@@ -130,7 +130,7 @@ namespace DRATAVIO
                 for (I1 = 0; I1 < dgvExciseDetails.RowCount - 1; I1++)
                 {
                      Code1 = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlText(dgvExciseDetails.Rows[I1].Cells[0].Value.ToString().Trim()) + "' ", "mExcise");
-                     SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "', " + SqlNum(dgvExciseDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvExciseDetails.Rows[I1].Cells[2].Value) + ")";
+                     SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "', " + SqlNum(dgvExciseDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvExciseDetails.Rows[I1].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
                      InsUpDeleCall(SQL);
                 }
             }
@@ -145,15 +145,15 @@ namespace DRATAVIO
                 TaxAcCode = dt.Rows[0][1].ToString();
 
                 AcTranType = "Sale Amount";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleAcCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(txtTotalAmount.Text) + "," + 0 + ") ";
+                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(txtTotalAmount.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 AcTranType = "Sale Tax";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxAcCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(txtTax.Text) + "," + 0 + ") ";
+                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(txtTax.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + SqlText(cbExcise.Text.Trim()) + "' "; 
@@ -171,32 +171,32 @@ namespace DRATAVIO
                 ExcHECess = ExcSur * (Convert.ToDecimal(1)) / 100;
 
                 AcTranType = "Sale Excise ";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + ExcAcCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + ExcAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "',"  + 0 + "," + 0 + "," + ExcSur + "," + 0 + ") ";
+                      "'" + DateInvoice + "',"  + 0 + "," + 0 + "," + ExcSur + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 AcTranType = "Sale Cess on ";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CessAcCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CessAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ") ";
+                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 AcTranType = "Sale HE Cess on ";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + HECessAcCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + HECessAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ") ";
+                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             
                 // In bill mode there is a single tax line and a single excise line, so each is
                 // stored with sequence 0.
                 I1 = 0;
                 Code = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(cbTax.Text.Trim()) + "' ", "mTax");
-                SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtTax.Text) + ")";
+                SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtTax.Text) + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
 
                 Code1 = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlText(cbExcise.Text.Trim()) + "' ", "mExcise");
-                SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + ")";
+                SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
             }
         }
@@ -213,26 +213,26 @@ namespace DRATAVIO
             BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");
             if (BalType.CompareTo("Bill By Bill") == 0)
             {
-                SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "'," +
+                SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "'," +
                       "'" + SqlText(txtInvoice.Text.Trim()) + "', '" + 0 + "','" + SqlText(txtInvoice.Text.Trim()) + "','" + DateInvoice + "',"
                      + 0 + "," + SqlNum(txtGrand.Text) + ", '" + SqlText(txtInvoice.Text) + " Dt. " + dtpInvoiceDate.Value.Day + "-" +
                        dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year + "',' ', '" +
-                       dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "') ";
+                       dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
 
             AcTranType = "Disc on Sale";
             // Assumes ledgers named DISCOUNT A/C and ROUND OFF A/C exist in mLedger.
             string Code = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
-            SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Code + "'," +
+            SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Code + "'," +
                   "'" + SqlText(txtInvoice.Text.Trim()) + "', '" + 0 + "','" + SqlText(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtDiscountBill.Text) + "," +
-                  "" + 0 + ") ";
+                  "" + 0 + ",'" + GeneralClass.FnYrCode + "') ";
             InsUpDeleCall(SQL);
 
             AcTranType = "Round Off";
             string Code1 = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
-            SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Code1 + "'," +
-                  "'" + SqlText(txtInvoice.Text.Trim()) + "', '" + 0 + "','" + SqlText(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtRound.Text) + "," + 0 + ") ";
+            SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Code1 + "'," +
+                  "'" + SqlText(txtInvoice.Text.Trim()) + "', '" + 0 + "','" + SqlText(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtRound.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
             InsUpDeleCall(SQL);
 
             FreightCode = GeneralClass.FindCode("select LdgCode from mLedger where Party='" + SqlText(cbFreight.Text) + "'", "mLedger");
@@ -244,9 +244,9 @@ namespace DRATAVIO
             if (cbPayType.SelectedIndex == 1)
             {
                 AcTranType = "Sale";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','"+ CodeParty + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','"+ CodeParty + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "',"+ 0 + "," + SqlNum(txtGrand.Text) + "," + 0 + "," + 0 + ") ";
+                      "'" + DateInvoice + "',"+ 0 + "," + SqlNum(txtGrand.Text) + "," + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
             // A charge is posted only when its ledger is chosen and its amount is positive;
@@ -255,25 +255,25 @@ namespace DRATAVIO
             if (cbFreight.Text != "" && Convert.ToDecimal(txtFreight.Text) > 0)
             {
                 AcTranType = "Freight (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + FreightCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + FreightCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtFreight.Text) + "," + 0 + ") ";
+                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtFreight.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
             if (cbOther.Text != "" && Convert.ToDecimal(txtOther.Text) > 0)
             {
                 AcTranType = "Other (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + OtherCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + OtherCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtOther.Text) + "," + 0 + ") ";
+                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtOther.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
             if (cbMisc.Text != "" && Convert.ToDecimal(txtMisc.Text) > 0)
             {
                 AcTranType = "Misc (Sale)";
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + MiscCode + "'," +
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + MiscCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtMisc.Text) + "," + 0 + ") ";
+                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(txtMisc.Text) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
         }

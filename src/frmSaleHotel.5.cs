@@ -91,7 +91,7 @@ namespace DRATAVIO
                         // The values are positional and must follow the column order of
                         // tSaleChallanDetail exactly; text goes through SqlEscape and numbers
                         // through SqlNumber.
-                        SQL = " Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchOrderNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchRemark1, SchRemark2, SchAmtWoTax, SchAmtWoExc, SchNoOfBox, SchNoOfCase, SchStore, SchRate2, SchDiscRs, SchEntryType) values ('" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchOrderNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchRemark1, SchRemark2, SchAmtWoTax, SchAmtWoExc, SchNoOfBox, SchNoOfCase, SchStore, SchRate2, SchDiscRs, SchEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" +
                             SqlEscape(cbInvoiceType.Text) + "','" + SqlEscape(txtInvoice.Text.Trim()) + "', '" +
                             SqlEscape(dgv1.Rows[lin].Cells[20].Value.ToString().Trim()) + "'," +
                             SqlNumber(dgv1.Rows[lin].Cells[0].Value) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
@@ -104,7 +104,7 @@ namespace DRATAVIO
                             "','" + SqlEscape(dgv1.Rows[lin].Cells[19].Value.ToString().Trim()) +
                             "',  " + SqlNumber(dgv1.Rows[lin].Cells[21].Value) + ", " + SqlNumber(dgv1.Rows[lin].Cells[22].Value) +
                             ", " + SqlNumber(dgv1.Rows[lin].Cells[23].Value) + ", " + SqlNumber(dgv1.Rows[lin].Cells[24].Value) +
-                            ", '" + StrCode + "'," + SqlNumber(dgv1.Rows[lin].Cells[26].Value) + "," + SqlNumber(dgv1.Rows[lin].Cells[27].Value) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[28].Value.ToString()) + "')";
+                            ", '" + StrCode + "'," + SqlNumber(dgv1.Rows[lin].Cells[26].Value) + "," + SqlNumber(dgv1.Rows[lin].Cells[27].Value) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[28].Value.ToString()) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
 
                     // Units moved are Cells[7] plus Cells[8] (e.g. 10 + 2 = 12); the ledger rows
@@ -127,25 +127,25 @@ namespace DRATAVIO
                     if (dgv1.Rows[lin].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
                     {
                         AcTranType = "Sale Challan";
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
                          SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 +
                          "," + Qty + " ," + NegQty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
                          DateMfg + "', '" + DateExp + "'," + SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," +
                          SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + prdlCost + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
-                         CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "')";
+                         CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
                     else
                     {
                         AcTranType = "Replacement";
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
                          SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + Qty +
                          "," + 0 + " ," + Qty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
                          DateMfg + "', '" + DateExp + "'," + SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," +
                          SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + prdlCost + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
-                         CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "')";
+                         CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
                     }
@@ -170,8 +170,8 @@ namespace DRATAVIO
                     {
                         string taxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEscape(dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim()) + "' ", "mTax");
 
-                        SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + taxCode + "', " +
-                            SqlNumber(dgvTaxDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvTaxDetails.Rows[i].Cells[2].Value) + ")";
+                        SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + taxCode + "', " +
+                            SqlNumber(dgvTaxDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvTaxDetails.Rows[i].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
 
                         InsUpDeleCall(SQL);
                     }
@@ -180,8 +180,8 @@ namespace DRATAVIO
                     {
                         string excCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlEscape(dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim()) + "' ", "mExcise");
 
-                        SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + excCode + "', " +
-                            SqlNumber(dgvExciseDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvExciseDetails.Rows[i].Cells[2].Value) + ")";
+                        SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + i + ",'" + excCode + "', " +
+                            SqlNumber(dgvExciseDetails.Rows[i].Cells[1].Value) + ", " + SqlNumber(dgvExciseDetails.Rows[i].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
 
                         InsUpDeleCall(SQL);
                     }
@@ -190,15 +190,15 @@ namespace DRATAVIO
                 {
                     string taxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEscape(cbTax.Text.Trim()) + "' ", "mTax");
 
-                    SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + taxCode + "', " +
-                        SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtTax.Text) + ")";
+                    SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + taxCode + "', " +
+                        SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtTax.Text) + ",'" + GeneralClass.FnYrCode + "')";
 
                     InsUpDeleCall(SQL);
 
                     string excCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlEscape(cbExcise.Text.Trim()) + "' ", "mExcise");
 
-                    SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + excCode + "', " +
-                        SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtExcise.Text) + ")";
+                    SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlEscape(txtInvoice.Text.Trim()) + "'," + 0 + ",'" + excCode + "', " +
+                        SqlNumber(txtTotalAmount.Text) + ", " + SqlNumber(txtExcise.Text) + ",'" + GeneralClass.FnYrCode + "')";
 
                     InsUpDeleCall(SQL);
                 }

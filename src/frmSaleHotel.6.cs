@@ -59,10 +59,10 @@ namespace DRATAVIO
                         string MAmount = dtMAmtTax.Rows[0][0].ToString();
                         string MTax = dtMAmtTax.Rows[0][1].ToString();
                         this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[1].Value + "," + 0 + ") ";
+                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[1].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL);
                         this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MTax + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[2].Value + "," + 0 + ") ";
+                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MTax + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[2].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL);
                     }
                 }
@@ -131,13 +131,13 @@ namespace DRATAVIO
                         decimal MCess = (MExciseper * 2) / 100;
                         decimal MHECess = (MExciseper * 1) / 100;
                         this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ") ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL);
                         this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "','" + this.txtInvoice.Text + "',  '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ") ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "','" + this.txtInvoice.Text + "',  '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL);
                         this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ") ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL);
                     }
                 }
@@ -160,13 +160,13 @@ namespace DRATAVIO
                 for (int i = 0; i < (this.dgvTaxDetails.RowCount - 1); i++)
                 {
                     string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mTax");
-                    this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ", '" + TaxCode + "'," + this.dgvTaxDetails.Rows[i].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[i].Cells[2].Value + ")";
+                    this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ", '" + TaxCode + "'," + this.dgvTaxDetails.Rows[i].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
                     this.InsUpDeleCall(this.SQL);
                 }
                 for (int i = 0; i < (this.dgvExciseDetails.RowCount - 1); i++)
                 {
                     string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
-                    this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ",'" + ExciseCode + "', " + this.dgvExciseDetails.Rows[i].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[i].Cells[2].Value + ")";
+                    this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ",'" + ExciseCode + "', " + this.dgvExciseDetails.Rows[i].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
                     this.InsUpDeleCall(this.SQL);
                 }
             }
@@ -204,10 +204,10 @@ namespace DRATAVIO
                 //////////////////  Add Tax and ExciseAmt ////////////
                 int st = 0;
                 string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
-                this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + TaxCode + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ")";
+                this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + TaxCode + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ",'" + GeneralClass.FnYrCode + "')";
                 this.InsUpDeleCall(this.SQL);
                 string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
-                this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + ExciseCode + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ")";
+                this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + ExciseCode + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ",'" + GeneralClass.FnYrCode + "')";
                 this.InsUpDeleCall(this.SQL);
             }
         }
@@ -224,13 +224,13 @@ namespace DRATAVIO
                 for (j = 0; j < (this.dgvTaxDetails.RowCount - 1); j++)
                 {
                     CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mTax");
-                    this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.dgvTaxDetails.Rows[j].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[j].Cells[2].Value + ")";
+                    this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.dgvTaxDetails.Rows[j].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
                     this.InsUpDeleCall(this.SQL);
                 }
                 for (j = 0; j < (this.dgvExciseDetails.RowCount - 1); j++)
                 {
                     CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
-                    this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.dgvExciseDetails.Rows[j].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[j].Cells[2].Value + ")";
+                    this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.dgvExciseDetails.Rows[j].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
                     this.InsUpDeleCall(this.SQL);
                 }
             }
@@ -238,10 +238,10 @@ namespace DRATAVIO
             {
                 j = 0;
                  CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
-                this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ")";
+                this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ",'" + GeneralClass.FnYrCode + "')";
                 this.InsUpDeleCall(this.SQL);
                 CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
-                this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ") ";
+                this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ",'" + GeneralClass.FnYrCode + "') ";
                 this.InsUpDeleCall(this.SQL);
             }
         }

@@ -21,10 +21,10 @@ namespace DRATAVIO
                 flge = GeneralClass.DataCheck(cmdtxtpl);
                 if (flge == false)
                 {
-                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate) values ('" + GeneralClass.CompID + "','" + 
+                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + CodeParty + "','" + txtInvoice.Text.Trim() + "', '" + 0 + "','" + txtInvoice.Text.Trim() + "','" + 
                         DateInvoice + "'," + 0.00 + "," + txtGrand.Text + ", '" 
-                         + txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.Day + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year + "',' ', '" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "') ";
+                         + txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.Day + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year + "',' ', '" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
                 else
@@ -45,10 +45,10 @@ namespace DRATAVIO
             if (flge == false)
             {
                 Cptycode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + 
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                     AcTranType + "','" + Cptycode + "','" + txtInvoice.Text.Trim() + "', '" + 0 + 
                     "','" + txtInvoice.Text.Trim() + "','" + DateInvoice + "'," + 0.00 + "," + 
-                    0.00 + "," + txtDiscountBill.Text + "," + 0.00 + ") ";
+                    0.00 + "," + txtDiscountBill.Text + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
             else
@@ -71,10 +71,10 @@ namespace DRATAVIO
             if (flge == false)
             {
                 Cmisccode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + 
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                     AcTranType + "','" + Cmisccode + "','" + txtInvoice.Text.Trim() + 
                     "', '" + 0 + "','" + txtInvoice.Text.Trim() + "','" + DateInvoice + "'," + 
-                    0.00 + "," + 0.00 + "," + txtRound.Text + "," + 0.00 + ") ";
+                    0.00 + "," + 0.00 + "," + txtRound.Text + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             }
             else
@@ -101,10 +101,10 @@ namespace DRATAVIO
                 if (flge == false)
                 {
                     AcTranType = "Freight (Sale)";
-                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + 
+                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + FreightCode + "','" + txtInvoice.Text + "', '" + 
                         0 + "','" + txtInvoice.Text + "','" + DateInvoice + "'," + 0.00 + "," + 
-                        0.00 + "," + txtFreight.Text + "," + 0.00 + ") ";
+                        0.00 + "," + txtFreight.Text + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
                 else
@@ -129,10 +129,10 @@ namespace DRATAVIO
                 flge = GeneralClass.DataCheck(cmdtxtpl);
                 if (flge == false)
                 {
-                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + 
+                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + OtherCode + "','" + txtInvoice.Text + "',  '" + 0 + 
                         "','" + txtInvoice.Text + "','" + DateInvoice + "'," + 0.00 + "," + 0.00 + 
-                        "," + txtOther.Text + "," + 0.00 + ") ";
+                        "," + txtOther.Text + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
                 else
@@ -157,10 +157,10 @@ namespace DRATAVIO
                 flge = GeneralClass.DataCheck(cmdtxtpl);
                 if (flge == false)
                 {
-                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('" + GeneralClass.CompID + "','" + 
+                    SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + MiscCode + "','" + txtInvoice.Text + "', '" + 0 + 
                         "','" + txtInvoice.Text + "','" + DateInvoice + "'," + 0.00 + "," + 
-                        0.00 + "," + txtMisc.Text + "," + 0.00 + ") ";
+                        0.00 + "," + txtMisc.Text + "," + 0.00 + ",'" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL);
                 }
                 else

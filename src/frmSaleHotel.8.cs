@@ -220,7 +220,7 @@ namespace DRATAVIO
 
                     // Positional insert: the value order must follow the tSaleDetail column order
                     // exactly. Cell 28 (Sale or Replacement) is the last column.
-                    SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType) values ('" + GeneralClass.CompID + "','" + SqlText(cbInvoiceType.Text) + "','" + SqlText(txtInvoice.Text.Trim()) + "', '" + SqlText(dgv1.Rows[x].Cells[20].Value.ToString().Trim()) +
+                    SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(cbInvoiceType.Text) + "','" + SqlText(txtInvoice.Text.Trim()) + "', '" + SqlText(dgv1.Rows[x].Cells[20].Value.ToString().Trim()) +
                                "'," + (x + 1) + ",'" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) +
                                "', '" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "','" + SqlText(DateMfg) + "','" + SqlText(DateExp) +
                               "'," + SqlNumber(dgv1.Rows[x].Cells[7].Value) + ",  " + SqlNumber(dgv1.Rows[x].Cells[8].Value) + "," + SqlNumber(dgv1.Rows[x].Cells[9].Value) +
@@ -229,7 +229,7 @@ namespace DRATAVIO
                                ", '" + CodeTax + "'," + SqlNumber(dgv1.Rows[x].Cells[14].Value) + ",'" + SqlText(dgv1.Rows[x].Cells[18].Value.ToString().Trim()) + 
                                "', '" + SqlText(dgv1.Rows[x].Cells[19].Value.ToString().Trim()) + "','" + SqlText(dgv1.Rows[x].Cells[21].Value.ToString().Trim()) + 
                                "', '" + SqlText(dgv1.Rows[x].Cells[22].Value.ToString().Trim()) + "', " + SqlNumber(dgv1.Rows[x].Cells[23].Value) + ", " + SqlNumber(dgv1.Rows[x].Cells[24].Value) +
-                               ", '" + StrCode + "'," + SqlNumber(dgv1.Rows[x].Cells[26].Value) + "," + SqlNumber(dgv1.Rows[x].Cells[27].Value) + ",'" + SqlText(dgv1.Rows[x].Cells[28].Value.ToString()) + "' ) "; 
+                               ", '" + StrCode + "'," + SqlNumber(dgv1.Rows[x].Cells[26].Value) + "," + SqlNumber(dgv1.Rows[x].Cells[27].Value) + ",'" + SqlText(dgv1.Rows[x].Cells[28].Value.ToString()) + "' ,'" + GeneralClass.FnYrCode + "') "; 
                     InsUpDeleCall(SQL);
 
                     decimal sfval;
@@ -257,10 +257,10 @@ namespace DRATAVIO
                         // Sale row values, in order: purchase 0, sale sfval, balance -sfval. With
                         // 12 units that gives 0, 12, -12. The value order must match the
                         // tProductLedger columns.
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
                         "','" + DateInvoice + "'," + 0 + "," + sfval + " ," + ndif + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
                         SqlNumber(dgv1.Rows[x].Cells[11].Value)  + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + Cost + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
-                        StrCode + "','" + SqlText(Mfgby) + "')"; 
+                        StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);
                         // The product is chosen here by CodePrd, not by the row's cell 17.
                         SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1.Rows[x].Cells[11].Value.ToString().Trim()) + "  where PrdCode='" + CodePrd + "' "; 
@@ -272,10 +272,10 @@ namespace DRATAVIO
                         Trtype = "Replacement";
                         // Replacement row values, in order: purchase sfval, sale 0, balance
                         // +sfval, so 12 units add 12 to stock.
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
                        "','" + DateInvoice + "'," + sfval + "," + 0 + " ," + sfval + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
                        SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + Cost + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
-                       StrCode + "','" + SqlText(Mfgby) + "')"; 
+                       StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);
                     }
                 }

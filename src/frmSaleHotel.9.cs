@@ -236,14 +236,14 @@ namespace DRATAVIO
                     // Values are positional, so their order must match the column order of
                     // tSaleChallanDetail exactly. Any column added to the table needs a value
                     // here.
-                    SQL = " Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchOrderNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchRemark1, SchRemark2, SchAmtWoTax, SchAmtWoExc, SchNoOfBox, SchNoOfCase, SchStore, SchRate2, SchDiscRs, SchEntryType) values ('" + GeneralClass.CompID + "','" + SqlText(cbInvoiceType.Text) + "','"
+                    SQL = " Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchOrderNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchRemark1, SchRemark2, SchAmtWoTax, SchAmtWoExc, SchNoOfBox, SchNoOfCase, SchStore, SchRate2, SchDiscRs, SchEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(cbInvoiceType.Text) + "','"
                         + SqlText((txtInvoice.Text).Trim()) + "', '" + SqlText(dgv1[20, gRow].Value.ToString().Trim()) + "'," + (gRow + 1)
                         + ",'" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText(dgv1[4, gRow].Value.ToString().Trim())
                         + "','" + SqlText(DateMfg) + "','" + SqlText(DateExp) + "'," + SqlNumber(dgv1[7, gRow].Value) + ",  " + SqlNumber(dgv1[8, gRow].Value) + "," + SqlNumber(dgv1[9, gRow].Value) + ", " + SqlNumber(dgv1[10, gRow].Value) + ",  "
                         + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[12, gRow].Value) + ",'" + CodeExcise + "'," + SqlNumber(dgv1[16, gRow].Value) + ", '"
                         + CodeTax + "'," + SqlNumber(dgv1[14, gRow].Value) + ",'" + SqlText(dgv1[18, gRow].Value.ToString().Trim()) + "', '" + SqlText(dgv1[19, gRow].Value.ToString().Trim())
                         + "','" + SqlText(dgv1[21, gRow].Value.ToString().Trim()) + "', '" + SqlText(dgv1[22, gRow].Value.ToString().Trim()) + "', " + SqlNumber(dgv1[23, gRow].Value) + ", " + SqlNumber(dgv1[24, gRow].Value)
-                        + ", '" + StrCode + "'," + SqlNumber(dgv1[26, gRow].Value) + "," + SqlNumber(dgv1[27, gRow].Value) + ",'" + SqlText(dgv1[28, gRow].Value.ToString()) + "')";
+                        + ", '" + StrCode + "'," + SqlNumber(dgv1[26, gRow].Value) + "," + SqlNumber(dgv1[27, gRow].Value) + ",'" + SqlText(dgv1[28, gRow].Value.ToString()) + "','" + GeneralClass.FnYrCode + "')";
                     InsUpDeleCall(SQL);
 
                     // Quantity plus free is the amount leaving stock. Its negation is stored as
@@ -269,9 +269,9 @@ namespace DRATAVIO
                         AcTranType = "Sale Challan";
                         // Positional insert into tProductLedger. For a sale the quantity values
                         // are 0, iQty and -iQty, e.g. 12 units give 0, 12, -12.
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
                             + "','" + DateInvoice + "'," + 0 + "," + iQty + " ," + iPurQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "')";
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
 
                         SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1[11, gRow].Value) + "  where PrdCode='"
@@ -283,9 +283,9 @@ namespace DRATAVIO
                         AcTranType = "Replacement";
                         // For a replacement the quantity values are iQty, 0 and iQty, so the same
                         // 12 units give 12, 0, 12 and are counted as stock coming in.
-                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
+                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
                             + "','" + DateInvoice + "'," + iQty + "," + 0 + " ," + iQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "')";
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
                 }

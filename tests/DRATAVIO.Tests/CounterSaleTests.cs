@@ -262,6 +262,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_RowsTakeTheCompanysYear()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            GeneralClass.FnYrCode = "FNY10002";   // a company's year other than the column's default
+            C(f, "txtInvoice").Text = "HY-1";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            C(f, "txtBatchNo").Text = "B1";   // a batch as picked from the stock list
+            C(f, "txtMfg").Text = "04/2026";
+            C(f, "txtExp").Text = "03/2028";
+            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtProduct").Text = "Tea Cup";
+            SetField(f, "CodePrd", "PRC1");
+            C(f, "txtQty").Text = "2";
+            C(f, "txtRate").Text = "10";
+            Call(f, "ProductRowAddModify");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("FNY10002", One("Select group_concat(distinct FnYrCode) from (Select FnYrCode from tSale Where SalInvoiceNo='HY-1' union all Select FnYrCode from tSaleDetail Where SalInvoiceNo='HY-1' union all Select FnYrCode from tProductLedger Where prdlTranNo='HY-1' union all Select FnYrCode from tPartyLedger Where PLTranNo='HY-1' union all Select FnYrCode from tTaxSale Where SalTaxInvoiceNo='HY-1' union all Select FnYrCode from tExcSale Where SalExcInvoiceNo='HY-1') y"));
+        }
+
+        [Fact]
         public void HotelSale_ProductTyped_IsListedPickedWithItsBatchesAndSaved()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompSubType = "Hotel"; });   // the company's own product-wise tax
