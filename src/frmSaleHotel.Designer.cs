@@ -429,7 +429,7 @@ namespace DRATAVIO
             this.dgvTaxDetails.Location = new System.Drawing.Point(10, 394);
             this.dgvTaxDetails.Size = new System.Drawing.Size(380, 130);
             this.Dis.Name = "Dis";
-            this.Dis.HeaderText = "Dis";
+            this.Dis.HeaderText = "Disc.%";
             this.DiscRs.Name = "DiscRs";
             this.DiscRs.HeaderText = "Disc Rs";
             // dtpChallanDate
@@ -461,11 +461,11 @@ namespace DRATAVIO
             this.ExcAmt.Name = "ExcAmt";
             this.ExcAmt.HeaderText = "Exc Amt";
             this.ExcAmtt.Name = "ExcAmtt";
-            this.ExcAmtt.HeaderText = "Exc Amtt";
+            this.ExcAmtt.HeaderText = "ExcOnAmt";
             this.Excise.Name = "Excise";
             this.Excise.HeaderText = "Excise";
             this.ExciseA.Name = "ExciseA";
-            this.ExciseA.HeaderText = "Excise A";
+            this.ExciseA.HeaderText = "Excise Amt";
             this.ExcName.Name = "ExcName";
             this.ExcName.HeaderText = "Exc Name";
             this.ExcValue.Name = "ExcValue";
@@ -473,7 +473,7 @@ namespace DRATAVIO
             this.ExpDate.Name = "ExpDate";
             this.ExpDate.HeaderText = "Exp Date";
             this.Fre.Name = "Fre";
-            this.Fre.HeaderText = "Fre";
+            this.Fre.HeaderText = "Free";
             this.Items.Name = "Items";
             this.Items.HeaderText = "Items";
             // label1
@@ -811,7 +811,7 @@ namespace DRATAVIO
             this.MfgDate.Name = "MfgDate";
             this.MfgDate.HeaderText = "Mfg Date";
             this.mr.Name = "mr";
-            this.mr.HeaderText = "mr";
+            this.mr.HeaderText = "M.R.P.";
             this.NoOfBox.Name = "NoOfBox";
             this.NoOfBox.HeaderText = "No Of Box";
             this.NoOfCase.Name = "NoOfCase";
@@ -887,7 +887,7 @@ namespace DRATAVIO
             this.Tax.Name = "Tax";
             this.Tax.HeaderText = "Tax";
             this.TaxA.Name = "TaxA";
-            this.TaxA.HeaderText = "Tax A";
+            this.TaxA.HeaderText = "Tax Amount";
             this.TaxAmount.Name = "TaxAmount";
             this.TaxAmount.HeaderText = "Tax Amount";
             this.TaxAmt.Name = "TaxAmt";
