@@ -426,8 +426,8 @@ namespace DRATAVIO
             this.dgvTaxDetails.Name = "dgvTaxDetails";
             this.dgvTaxDetails.AllowUserToAddRows = true;
             this.dgvTaxDetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.TaxName, this.TaxAmount, this.Value });
-            this.dgvTaxDetails.Location = new System.Drawing.Point(10, 394);
-            this.dgvTaxDetails.Size = new System.Drawing.Size(380, 130);
+            this.dgvTaxDetails.Location = new System.Drawing.Point(780, 556);
+            this.dgvTaxDetails.Size = new System.Drawing.Size(380, 116);
             this.Dis.Name = "Dis";
             this.Dis.HeaderText = "Disc.%";
             this.DiscRs.Name = "DiscRs";
