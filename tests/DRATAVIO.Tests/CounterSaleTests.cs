@@ -128,6 +128,25 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSaleNew_LineChangedOnReopen_ModifySavesItsTotals()
+        {
+            var f = Open<frmSaleCounterNew>(Login);
+            string no = C(f, "txtInvoice").Text;
+            NewItem(f, "PRC1", "Tea Cup", "3");
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            Call(f, "SAVE");
+            Call(f, "BillOpen", no);
+            Call(f, "dgv1_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));   // the first line back in the entry boxes
+            C(f, "txtQty").Text = "4";
+            Call(f, "ProductRowAddModify");
+            Assert.Empty(Dialogs.Shown);
+            Call(f, "MODIFY");
+            Assert.Contains(" BILL Updated", Dialogs.Shown);
+            Assert.Equal("65.00|3.25", One("Select Concat(SalTotalAmount, '|', SalTax) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("65.00|3.25", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+        }
+
+        [Fact]
         public void CounterSaleNew_ProductSearch_TakesAllCompaniesAndCategoriesFirst()
         {
             Data();
@@ -240,6 +259,29 @@ namespace DRATAVIO.Tests
             Assert.Equal("Cash Sale", C(f, "txtParty").Text);
             var line = ((DataGridView)C(f, "dgv1")).Rows[0];
             Assert.Equal("B1|3/2028|2.000", line.Cells[4].Value + "|" + line.Cells[6].Value + "|" + line.Cells[7].Value);
+        }
+
+        [Fact]
+        public void HotelSale_RowsTakeTheCompanysYear()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            GeneralClass.FnYrCode = "FNY10002";   // a company's year other than the column's default
+            C(f, "txtInvoice").Text = "HY-1";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            C(f, "txtBatchNo").Text = "B1";   // a batch as picked from the stock list
+            C(f, "txtMfg").Text = "04/2026";
+            C(f, "txtExp").Text = "03/2028";
+            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtProduct").Text = "Tea Cup";
+            SetField(f, "CodePrd", "PRC1");
+            C(f, "txtQty").Text = "2";
+            C(f, "txtRate").Text = "10";
+            Call(f, "ProductRowAddModify");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("FNY10002", One("Select group_concat(distinct FnYrCode) from (Select FnYrCode from tSale Where SalInvoiceNo='HY-1' union all Select FnYrCode from tSaleDetail Where SalInvoiceNo='HY-1' union all Select FnYrCode from tProductLedger Where prdlTranNo='HY-1' union all Select FnYrCode from tPartyLedger Where PLTranNo='HY-1' union all Select FnYrCode from tTaxSale Where SalTaxInvoiceNo='HY-1' union all Select FnYrCode from tExcSale Where SalExcInvoiceNo='HY-1') y"));
         }
 
         [Fact]
