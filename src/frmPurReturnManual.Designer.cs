@@ -519,6 +519,9 @@ namespace DRATAVIO
             this.cbCompany.KeyPress += this.cbCompany_KeyPress;
             this.dgvDuesList.KeyDown += this.dgvDuesList_KeyDown;
             this.dgvDuesList.KeyPress += this.dgvDuesList_KeyPress;
+            this.dgvDueAdjustList.KeyDown += this.dgvDueAdjustList_KeyDown;
+            this.dgvDueAdjustList.PreviewKeyDown += this.dgvDueAdjustList_PreviewKeyDown;
+            this.btnSave.Click += this.btnSave_Click;
             this.txtRound.Leave += this.txtRound_Leave;
             this.dgvBatchDetails.Leave += this.dgvBatchDetails_Leave;
             this.dgvBatchDetails.KeyPress += this.dgvBatchDetails_KeyPress;

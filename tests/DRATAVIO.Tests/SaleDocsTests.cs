@@ -308,7 +308,7 @@ namespace DRATAVIO.Tests
         /// panel's Save is refused while the rest is not adjusted, then New Ref takes the rest and
         /// Save writes the rows.
         /// </summary>
-        static void AdjustAgainst(Form f, string bill)
+        internal static void AdjustAgainst(Form f, string bill)
         {
             var adj = (DataGridView)C(f, "dgvDueAdjustList"); var dues = (DataGridView)C(f, "dgvDuesList");
             Assert.True(C(f, "pnlDuesAdjustment").Visible && "New Ref" == (string)adj.Rows[0].Cells[0].Value, string.Join("|", Dialogs.Shown));

@@ -327,6 +327,28 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A manual return of a Bill By Bill supplier: its Save opens the dues adjustment, which
+        /// takes it against an open purchase bill and the rest as New Ref, as the sale returns do.
+        /// </summary>
+        [Fact]
+        public void ManualPurchaseReturnOfABillByBillPartyIsAdjustedAgainstAPurchaseBill()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmPurReturnManual>("PROD");
+            GeneralClass.SelectionQuery("Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70009','SHYAM TRADERS','STT10001','ACG10002',0,'Bill By Bill')");
+            GeneralClass.SelectionQuery("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt) values ('COID1001','Purchase','LDG70009','B7009','IN7009','2026-05-02',5,0,'New Ref','2026-05-02','2026-05-02',5)");
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "SHYAM TRADERS");
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            Dialogs.Answer(() => ReturnLine(f, "INK", "1", "40"));
+            Call(f, "SAVE");   // 44.80: 5 against B7009, the rest on the return
+            SaleDocsTests.AdjustAgainst(f, "B7009");
+            Assert.Equal("Adj Ref|B7009|5.00;New Ref|" + no + "|39.80",
+                string.Join(";", GeneralClass.SelectionQuery("Select Concat(PlaRefType, '|', PlaInvoiceNo, '|', PlaDebit) from tParLedgBillAdjust Where PlaTranNo='" + no + "' Order by PlaSerial").Rows.Cast<DataRow>().Select(r => r[0])));
+            f.Close();
+        }
+
         [Fact]
         public void ManualPurchaseReturnChallanSavesItsTaxUnderItsHead_AndIsModified()
         {
