@@ -211,6 +211,18 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>The dues panel, shown, lies in view in front of the entry: its open bills, adjustment rows and Save one under the other.</summary>
+        [Fact]
+        public void PurchaseReturnAgainstPurchaseShowsItsDuesPanelInView()
+        {
+            var f = Open<frmPurReturn>();
+            Control p = C(f, "pnlDuesAdjustment"), dues = C(f, "dgvDuesList"), adj = C(f, "dgvDueAdjustList"), save = C(f, "btnSave");
+            p.Visible = true;
+            Assert.True(f.ClientRectangle.Contains(p.Bounds) && f.GetChildAtPoint(new System.Drawing.Point(p.Left + 1, p.Top + 1)) == p, p.Bounds.ToString());
+            Assert.True(dues.Bottom <= adj.Top && adj.Bottom <= save.Top && save.Bottom <= p.ClientSize.Height, dues.Bounds + " " + adj.Bounds + " " + save.Bounds);
+            f.Close();
+        }
+
         [Fact]
         public void ManualPurchaseReturnLowersStockAndIsListedOpenedModifiedPrintedDeleted()
         {
