@@ -93,5 +93,43 @@ namespace DRATAVIO
             cbStore.Items.Clear();
             foreach (DataRow r in dtStores.Rows) cbStore.Items.Add(r[0].ToString());
         }
+
+        /// <summary>
+        /// The party list as the name is typed, as the stock issue screen fills its own: the
+        /// active Sundry Debtors (every active ledger after F7 in the list) whose name starts with
+        /// the text (holds it, after F8), with their balances; Down goes into it.
+        /// </summary>
+        private void txtParty_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                string Bal = "((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit)))";
+                SQL = " Select Party, Place, District, " + Bal + " as Balance, PlLdgCode, Address, Mobile, Tin, CASE WHEN " + Bal + " >0 THEN Cast(" + Bal + " as Varchar) + ' Dr' ELSE Cast(-" + Bal + " as Varchar) + ' Cr' END " +
+                      " from tPartyLedger Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where " + (GeneralClass.JointMastersReqrd == "False" ? "" : "tPartyLedger.CompId=? and ") + (AllLedgerSelect ? "" : "Party IN (select Party from V_ParMas Where GroupName='Sundry Debtors') and ") +
+                      " Party Like ? and LdgStatus='Active' Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
+                string Sear = (PartySearchingStyle2 ? "%" : "") + txtParty.Text + "%";
+                DataTable dt = GeneralClass.JointMastersReqrd == "False" ? SelectWithParameters(SQL, Sear) : SelectWithParameters(SQL, GeneralClass.CompID, Sear);
+                if (dt.Rows.Count > 0)
+                {
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
+                    pnlLedger.Visible = true;
+                    dgvPartyDetails.DataSource = dt;
+                }
+                else
+                {
+                    pnlLedger.Visible = false;
+                    rtbPartyDetails.Text = "";
+                }
+                dgvPartyDetails.Columns[0].Width = 511;
+                dgvPartyDetails.Columns[1].Width = 131;
+                for (int i = 3; i < 8; i++) dgvPartyDetails.Columns[i].Visible = false;
+                dgvPartyDetails.Columns[8].HeaderText = "Balance";
+                dgvPartyDetails.Columns[8].Width = 131;
+                dgvPartyDetails.Columns[8].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            }
+            catch (Exception)
+            {
+            }
+        }
     }
 }

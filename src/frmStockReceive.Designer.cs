@@ -443,6 +443,7 @@ namespace DRATAVIO
             this.cbCompany.Enter += this.cbCompany_Enter;
             this.txtProduct.Enter += this.txtProduct_Enter;
             this.txtParty.Enter += this.txtParty_Enter;
+            this.txtParty.TextChanged += this.txtParty_TextChanged;
             this.tabProductDetails.KeyDown += this.tabProductDetails_KeyDown;
             this.txtQty.Leave += this.txtQty_Leave;
             this.txtCase.Leave += this.txtCase_Leave;

@@ -137,6 +137,20 @@ namespace DRATAVIO.Tests
             finally { main.Dispose(); login.Dispose(); }
         }
 
+        /// <summary>Part of a party's name typed lists the parties; Down and Enter in the list take one.</summary>
+        [Fact]
+        public void StockReceiveTakesAPartyPickedFromItsList()
+        {
+            GeneralClass.SelectionQuery("Insert into tPartyLedger values ('COID1001','Opening','LDG70001','OPL1','0','OPL1','2026-04-01',0,0,0,0,'FNY10001')");
+            var f = Open<frmStockReceive>();
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "RAM"); });
+            Call(f, "txtParty_KeyDown", null, new KeyEventArgs(Keys.Down));
+            Grid(f, "dgvPartyDetails").CurrentCell = Grid(f, "dgvPartyDetails").Rows[1].Cells[0];   // Enter has moved the list down a row
+            Call(f, "dgvPartyDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text && !C(f, "pnlLedger").Visible, Says());
+            f.Close();
+        }
+
         [Fact]
         public void StockIssueSavedListedOpenedModifiedPrintedDeleted()
         {
