@@ -137,6 +137,20 @@ namespace DRATAVIO.Tests
             finally { main.Dispose(); login.Dispose(); }
         }
 
+        /// <summary>Part of a party's name typed lists the parties; Down and Enter in the list take one.</summary>
+        [Fact]
+        public void StockReceiveTakesAPartyPickedFromItsList()
+        {
+            GeneralClass.SelectionQuery("Insert into tPartyLedger values ('COID1001','Opening','LDG70001','OPL1','0','OPL1','2026-04-01',0,0,0,0,'FNY10001')");
+            var f = Open<frmStockReceive>();
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "RAM"); });
+            Call(f, "txtParty_KeyDown", null, new KeyEventArgs(Keys.Down));
+            Grid(f, "dgvPartyDetails").CurrentCell = Grid(f, "dgvPartyDetails").Rows[1].Cells[0];   // Enter has moved the list down a row
+            Call(f, "dgvPartyDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text && !C(f, "pnlLedger").Visible, Says());
+            f.Close();
+        }
+
         [Fact]
         public void StockIssueSavedListedOpenedModifiedPrintedDeleted()
         {
@@ -208,6 +222,18 @@ namespace DRATAVIO.Tests
             Call(f, "DELETE");
             Assert.True("0" == One("Select count(*) from tPurReturn Where PrtPurRetNo='PR0001'"), Says());
             Assert.Equal("0", One("Select count(*) from tProductLedger Where prdlTranNo='PR0001'"));
+            f.Close();
+        }
+
+        /// <summary>The dues panel, shown, lies in view in front of the entry: its open bills, adjustment rows and Save one under the other.</summary>
+        [Fact]
+        public void PurchaseReturnAgainstPurchaseShowsItsDuesPanelInView()
+        {
+            var f = Open<frmPurReturn>();
+            Control p = C(f, "pnlDuesAdjustment"), dues = C(f, "dgvDuesList"), adj = C(f, "dgvDueAdjustList"), save = C(f, "btnSave");
+            p.Visible = true;
+            Assert.True(f.ClientRectangle.Contains(p.Bounds) && f.GetChildAtPoint(new System.Drawing.Point(p.Left + 1, p.Top + 1)) == p, p.Bounds.ToString());
+            Assert.True(dues.Bottom <= adj.Top && adj.Bottom <= save.Top && save.Bottom <= p.ClientSize.Height, dues.Bounds + " " + adj.Bounds + " " + save.Bounds);
             f.Close();
         }
 
@@ -324,6 +350,28 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
             Assert.Equal("2", One("Select count(*) from tPurReturnDetail Where PrtPurRetNo='" + no + "' and PrtTaxCode='TAX70001' and PrtBatch<>''"));
             Assert.Equal("-3.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD70001' and PrdlBatchNo='B1'"));
+            f.Close();
+        }
+
+        /// <summary>
+        /// A manual return of a Bill By Bill supplier: its Save opens the dues adjustment, which
+        /// takes it against an open purchase bill and the rest as New Ref, as the sale returns do.
+        /// </summary>
+        [Fact]
+        public void ManualPurchaseReturnOfABillByBillPartyIsAdjustedAgainstAPurchaseBill()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmPurReturnManual>("PROD");
+            GeneralClass.SelectionQuery("Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70009','SHYAM TRADERS','STT10001','ACG10002',0,'Bill By Bill')");
+            GeneralClass.SelectionQuery("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt) values ('COID1001','Purchase','LDG70009','B7009','IN7009','2026-05-02',5,0,'New Ref','2026-05-02','2026-05-02',5)");
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "SHYAM TRADERS");
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            Dialogs.Answer(() => ReturnLine(f, "INK", "1", "40"));
+            Call(f, "SAVE");   // 44.80: 5 against B7009, the rest on the return
+            SaleDocsTests.AdjustAgainst(f, "B7009");
+            Assert.Equal("Adj Ref|B7009|5.00;New Ref|" + no + "|39.80",
+                string.Join(";", GeneralClass.SelectionQuery("Select Concat(PlaRefType, '|', PlaInvoiceNo, '|', PlaDebit) from tParLedgBillAdjust Where PlaTranNo='" + no + "' Order by PlaSerial").Rows.Cast<DataRow>().Select(r => r[0])));
             f.Close();
         }
 
