@@ -112,9 +112,9 @@ namespace DRATAVIO
 
             for (int i = 0; i < PlaDicCls.dtDueList.Rows.Count; i++)
             {
-                // First() throws if dtPurDueDates has no row for this inward number in the current
-                // company. Every due bill needs a due-date entry there.
-                PlaDicCls.dtDueList.Rows[i]["DueDate"] = dtPurDueDates.AsEnumerable().Where(d => d["CompId"].ToString() == GeneralClass.CompID.ToString() && d["PlaInwardNo"].ToString() == PlaDicCls.dtDueList.Rows[i]["PurInwardNo"].ToString()).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First();
+                // First() throws if dtPurDueDates has no row for this bill of the party. Every due
+                // bill needs a due-date entry there.
+                PlaDicCls.dtDueList.Rows[i]["DueDate"] = dtPurDueDates.AsEnumerable().Where(d => d["PlaLdgCode"].ToString() == CodeParty && d["PlaInvoiceNo"].ToString() == PlaDicCls.dtDueList.Rows[i]["PlaInvoiceNo"].ToString()).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First();
             }
 
             // Both start at the grand total, so Convert.ToDecimal throws if txtGrand is empty or

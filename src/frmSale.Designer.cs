@@ -1516,6 +1516,8 @@ namespace DRATAVIO
             this.btnSave.Location = new System.Drawing.Point(810, 310);
             this.btnSave.Size = new System.Drawing.Size(95, 26);
             this.dgvDuesList.Name = "dgvDuesList";
+            this.dgvDuesList.ReadOnly = true;
+            this.dgvDuesList.AllowUserToAddRows = false;
             this.dgvDuesList.Columns.Add(this.BillNo);
             this.dgvDuesList.Columns.Add(this.BillRecDate);
             this.dgvDuesList.Columns.Add(this.DueDate);
@@ -1527,6 +1529,7 @@ namespace DRATAVIO
             this.dgvDuesList.Size = new System.Drawing.Size(897, 130);
             this.dgvDuesList.Visible = false;
             this.dgvDueAdjustList.Name = "dgvDueAdjustList";
+            this.dgvDueAdjustList.AllowUserToAddRows = false;
             this.dgvDueAdjustList.Columns.Add(this.Ref1);
             this.dgvDueAdjustList.Columns.Add(this.Particulars1);
             this.dgvDueAdjustList.Columns.Add(this.DueDate1);
@@ -1613,6 +1616,7 @@ namespace DRATAVIO
             this.InwardNo.HeaderText = "Inward No";
             this.Ref1.Name = "Ref1";
             this.Ref1.HeaderText = "Ref";
+            this.Ref1.Items.AddRange(new object[] { "New Ref", "Adj Ref" });
             this.Particulars1.Name = "Particulars1";
             this.Particulars1.HeaderText = "Particulars";
             this.DueDate1.Name = "DueDate1";
@@ -1621,6 +1625,7 @@ namespace DRATAVIO
             this.Amountt.HeaderText = "Amount";
             this.Type1.Name = "Type1";
             this.Type1.HeaderText = "Type";
+            this.Type1.Items.AddRange(new object[] { "Dr", "Cr" });
             this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
             this.dataGridViewTextBoxColumn1.HeaderText = "Narration";
             this.Balance1.Name = "Balance1";

@@ -207,6 +207,31 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void BillByBillPartyHoldingACreditIsAdjustedAgainstIt()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE BBB PARTY";
+            AddProduct(f, "SALE PROD A", "1", "100");
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");   // 112: 80 against the return's credit, 32 left on the bill
+            var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
+            adj.Rows[0].Cells[0].Value = "Adj Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            dues.CurrentCell = dues.Rows[0].Cells[0];
+            Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+            adj.Rows[1].Cells[0].Value = "New Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            Call(f, "btnSave_Click", null, EventArgs.Empty);
+            f.Close();
+            Assert.True("0.00" == One("Select Sum(PlaCredit)-Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='SR/7001'"), string.Join(" | ", Dialogs.Shown));
+            Assert.Equal("32.00", One("Select Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='" + inv + "' and PlaRefType='New Ref'"));
+        }
+
+        [Fact]
         public void EmptyPartyGivesTheCodesMessage()
         {
             var f = Open();
@@ -280,6 +305,9 @@ namespace DRATAVIO.Tests
                 "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX70001', 'Sales', 'GST 12% SALE', 12, 'LDG70005', 'LDG70006', 6, 6, 12, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008')",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70001', 'SALE PARTY', 'STT10001', 'Dr', 0)",
                 "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70002', 'CASH', 'STT10001', 'Dr', 0)",
+                // a Bill By Bill party holding the credit a manual sale return left (New Ref)
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70009', 'SALE BBB PARTY', 'STT10001', 'Bill By Bill', 0)",
+                "Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', 'LDG70009', 'SR/7001', '0', 'SR/7001', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70001', 'SALE PROD A', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 120, 100, 'Active')",
                 "Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70002', 'SALE PROD B', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')",
                 "Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70001', 'OP', '2026-04-01', 80, 1000, 0, 'B1', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')",
