@@ -1564,8 +1564,8 @@ namespace DRATAVIO
             this.pnlStoreSelection.BringToFront();
             this.panelPrint.BringToFront();
             this.dgvList.BringToFront();
-            this.pnlDuesAdjustment.BringToFront();
             this.dgvProductDetails.BringToFront();
+            this.pnlDuesAdjustment.BringToFront();
             this.ClientSize = new System.Drawing.Size(1095, 660);
             this.AutoScroll = true;
             this.KeyPreview = true;

@@ -398,6 +398,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualSaleReturnsDuesPanelShowsInFrontOfTheProductList()
+        {
+            var f = Open<frmSaleReturnManual>();
+            Dialogs.Answer(() => C(f, "txtProduct").Focus());   // entering the box lists every product
+            var list = C(f, "dgvProductDetails");
+            C(f, "pnlDuesAdjustment").Visible = true;   // as Save shows it for a Bill By Bill party
+            Assert.True(list.Visible);
+            Assert.Same(C(f, "pnlDuesAdjustment"), f.GetChildAtPoint(new System.Drawing.Point(list.Left + 20, list.Top + 20)));
+            f.Close();
+        }
+
+        [Fact]
         public void ReplacementIssuedToCustomer()
         {
             var f = Open<frmReplacementIssue>();
