@@ -75,8 +75,8 @@ namespace DRATAVIO
 
 
             // The last grid row is skipped because it is the new-row placeholder. Every saved row
-            // adds a detail line, a stock ledger line and, when the party is not bill-by-bill, a
-            // bill adjustment for the whole grand total.
+            // adds a detail line and a stock ledger line; after them, when the party is not
+            // bill-by-bill, one bill adjustment for the whole grand total.
             for (int i = 0; i < dgv1.Rows.Count - 1; i++)
             {
                 if (GeneralClass.CompTaxType == "PROD")
@@ -150,26 +150,26 @@ namespace DRATAVIO
 
                 OlCmdSave.CommandText = SQL;
                 OlCmdSave.ExecuteNonQuery();
-
-                #region ParLedgBillAdjust
-                DateTime dt1 = ((Convert.ToDateTime(dtpSaleRetDate.Value)).AddDays(Convert.ToInt16(this.dday)));
-                // The due date is the return date plus the party's credit days (dday). Adding 30
-                // days to 2024-01-15 gives "2024-2-14", with no zero padding.
-                string DueDate = dt1.Year + "-" + dt1.Month + "-" + dt1.Day;
-                string SendDate = dtpSaleRetDate.Value.ToString("yyyy-MM-dd");
-                // Parties kept bill-by-bill get no automatic adjustment here; all others get an
-                // 'Adj Ref' credit entry.
-                if (this.BalType.CompareTo("Bill By Bill") != 0)
-                {
-                    SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '0', ?, ?, ?, 0, 'Cr', 'Adj Ref', ?, ?, 0, ? )";
-                    SetSaveParameters(OlCmdSave, GeneralClass.CompID, this.AcTranType, this.CodeParty, txtInvoiceNo.Text, txtSaleRetNo.Text, dtpSaleRetDate.Value.ToString("yyyy-MM-dd"),
-                        txtGrand.Text, SendDate, GeneralClass.FnYrCode, DueDate);
-
-                    OlCmdSave.CommandText = SQL;
-                    OlCmdSave.ExecuteNonQuery();
-                }
-                #endregion
             }
+
+            #region ParLedgBillAdjust
+            DateTime dt1 = ((Convert.ToDateTime(dtpSaleRetDate.Value)).AddDays(Convert.ToInt16(this.dday)));
+            // The due date is the return date plus the party's credit days (dday). Adding 30
+            // days to 2024-01-15 gives "2024-2-14", with no zero padding.
+            string DueDate = dt1.Year + "-" + dt1.Month + "-" + dt1.Day;
+            string SendDate = dtpSaleRetDate.Value.ToString("yyyy-MM-dd");
+            // Parties kept bill-by-bill get no automatic adjustment here; all others get an
+            // 'Adj Ref' credit entry.
+            if (this.BalType.CompareTo("Bill By Bill") != 0)
+            {
+                SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '0', ?, ?, ?, 0, 'Cr', 'Adj Ref', ?, ?, 0, ? )";
+                SetSaveParameters(OlCmdSave, GeneralClass.CompID, this.AcTranType, this.CodeParty, txtInvoiceNo.Text, txtSaleRetNo.Text, dtpSaleRetDate.Value.ToString("yyyy-MM-dd"),
+                    txtGrand.Text, SendDate, GeneralClass.FnYrCode, DueDate);
+
+                OlCmdSave.CommandText = SQL;
+                OlCmdSave.ExecuteNonQuery();
+            }
+            #endregion
 
         }
 

@@ -410,6 +410,27 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualSaleReturnOfAnOnAccountPartyWritesOneAdjustment()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9004");
+            foreach (var p in new[] { "PEN|B1|1", "INK|B2|1" })
+            {
+                var v = p.Split('|');
+                Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
+                Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+                Set(f, "txtBatchNo", v[1]);
+                Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
+                Set(f, "txtQty", v[2]);
+                Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
+            }
+            Call(f, "SAVE");   // 60 + 7.2, 67 rounded off
+            Assert.Equal("1|Adj Ref|67.00", One("Select Concat(count(*), '|', Max(PlaRefType), '|', Sum(PlaCredit)) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
         public void ReplacementIssuedToCustomer()
         {
             var f = Open<frmReplacementIssue>();
