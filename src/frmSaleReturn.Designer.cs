@@ -770,6 +770,7 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.dgvList.Size = new System.Drawing.Size(1085, 551);
             this.dgvList.Name = "dgvList";
             this.dgvList.ReadOnly = true;
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Visible = false;
             this.Controls.Add(this.dgvList);
             // txtInvoiceNo

@@ -1322,6 +1322,7 @@ namespace DRATAVIO
             this.dgvList.Location = new System.Drawing.Point(5, 18);
             this.dgvList.Name = "dgvList";
             this.dgvList.ReadOnly = true;
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Visible = false;
             this.dgvList.Size = new System.Drawing.Size(1085, 551);
             this.dgvList.TabIndex = 71;

@@ -431,6 +431,26 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SaleReturnListsOpenEveryRow()
+        {
+            foreach (Form f in new Form[] { Open<frmSaleReturn>(), Open<frmSaleReturnManual>() })
+            {
+                Call(f, "LIST");
+                var list = (DataGridView)C(f, "dgvList");
+                int rows = list.Rows.Count;
+                for (int i = 0; i < rows; i++)
+                {
+                    list.CurrentCell = list.Rows[i].Cells[0];
+                    Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, i));
+                    Assert.Empty(Dialogs.Shown);
+                    Call(f, "LIST");
+                }
+                Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value == null);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void ReplacementIssuedToCustomer()
         {
             var f = Open<frmReplacementIssue>();
