@@ -93,7 +93,6 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
 	 private System.Windows.Forms.Panel pnlStoreSelection;
 	 private System.Windows.Forms.ComboBox cbStoreSelection;
 	 private System.Windows.Forms.Label lblStoreSelect;
-	 private System.Windows.Forms.Button btnBillDetails;
 	 private System.Windows.Forms.Panel pnlBillDetails;
 	 private System.Windows.Forms.Label label4;
 	 private System.Windows.Forms.Label label6;
@@ -263,7 +262,6 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.pnlStoreSelection = new System.Windows.Forms.Panel();
             this.cbStoreSelection = new System.Windows.Forms.ComboBox();
             this.lblStoreSelect = new System.Windows.Forms.Label();
-            this.btnBillDetails = new System.Windows.Forms.Button();
             this.pnlBillDetails = new System.Windows.Forms.Panel();
             this.label4 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -842,12 +840,6 @@ public partial class frmSaleReturn : System.Windows.Forms.Form, ICommon
             this.lblStoreSelect.Name = "lblStoreSelect";
             this.lblStoreSelect.Text = "Store";
             this.pnlStoreSelection.Controls.Add(this.lblStoreSelect);
-            // btnBillDetails
-            this.btnBillDetails.Location = new System.Drawing.Point(2, 2);
-            this.btnBillDetails.Size = new System.Drawing.Size(144, 23);
-            this.btnBillDetails.Name = "btnBillDetails";
-            this.btnBillDetails.Text = "Bill Details";
-            this.pnlBillDetails.Controls.Add(this.btnBillDetails);
             // pnlBillDetails
             this.pnlBillDetails.Name = "pnlBillDetails";
             this.pnlBillDetails.Visible = false;

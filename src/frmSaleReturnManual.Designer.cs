@@ -939,7 +939,7 @@ namespace DRATAVIO
             this.btnBillDetails.Location = new System.Drawing.Point(2, 2);
             this.btnBillDetails.Name = "btnBillDetails";
             this.btnBillDetails.Size = new System.Drawing.Size(144, 23);
-            this.btnBillDetails.Text = "Bill Details";
+            this.btnBillDetails.Text = "Close";
             this.btnBillDetails.TabIndex = 38;
             this.pnlBillDetails.Controls.Add(this.btnBillDetails);
             // label4
