@@ -939,7 +939,7 @@ namespace DRATAVIO
             this.btnBillDetails.Location = new System.Drawing.Point(2, 2);
             this.btnBillDetails.Name = "btnBillDetails";
             this.btnBillDetails.Size = new System.Drawing.Size(144, 23);
-            this.btnBillDetails.Text = "Bill Details";
+            this.btnBillDetails.Text = "Close";
             this.btnBillDetails.TabIndex = 38;
             this.pnlBillDetails.Controls.Add(this.btnBillDetails);
             // label4
@@ -1322,6 +1322,7 @@ namespace DRATAVIO
             this.dgvList.Location = new System.Drawing.Point(5, 18);
             this.dgvList.Name = "dgvList";
             this.dgvList.ReadOnly = true;
+            this.dgvList.AllowUserToAddRows = false;
             this.dgvList.Visible = false;
             this.dgvList.Size = new System.Drawing.Size(1085, 551);
             this.dgvList.TabIndex = 71;
@@ -1564,8 +1565,8 @@ namespace DRATAVIO
             this.pnlStoreSelection.BringToFront();
             this.panelPrint.BringToFront();
             this.dgvList.BringToFront();
-            this.pnlDuesAdjustment.BringToFront();
             this.dgvProductDetails.BringToFront();
+            this.pnlDuesAdjustment.BringToFront();
             this.ClientSize = new System.Drawing.Size(1095, 660);
             this.AutoScroll = true;
             this.KeyPreview = true;

@@ -398,6 +398,59 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualSaleReturnsDuesPanelShowsInFrontOfTheProductList()
+        {
+            var f = Open<frmSaleReturnManual>();
+            Dialogs.Answer(() => C(f, "txtProduct").Focus());   // entering the box lists every product
+            var list = C(f, "dgvProductDetails");
+            C(f, "pnlDuesAdjustment").Visible = true;   // as Save shows it for a Bill By Bill party
+            Assert.True(list.Visible);
+            Assert.Same(C(f, "pnlDuesAdjustment"), f.GetChildAtPoint(new System.Drawing.Point(list.Left + 20, list.Top + 20)));
+            f.Close();
+        }
+
+        [Fact]
+        public void ManualSaleReturnOfAnOnAccountPartyWritesOneAdjustment()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9004");
+            foreach (var p in new[] { "PEN|B1|1", "INK|B2|1" })
+            {
+                var v = p.Split('|');
+                Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
+                Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
+                Set(f, "txtBatchNo", v[1]);
+                Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
+                Set(f, "txtQty", v[2]);
+                Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
+            }
+            Call(f, "SAVE");   // 60 + 7.2, 67 rounded off
+            Assert.Equal("1|Adj Ref|67.00", One("Select Concat(count(*), '|', Max(PlaRefType), '|', Sum(PlaCredit)) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SaleReturnListsOpenEveryRow()
+        {
+            foreach (Form f in new Form[] { Open<frmSaleReturn>(), Open<frmSaleReturnManual>() })
+            {
+                Call(f, "LIST");
+                var list = (DataGridView)C(f, "dgvList");
+                int rows = list.Rows.Count;
+                for (int i = 0; i < rows; i++)
+                {
+                    list.CurrentCell = list.Rows[i].Cells[0];
+                    Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, i));
+                    Assert.Empty(Dialogs.Shown);
+                    Call(f, "LIST");
+                }
+                Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value == null);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void ReplacementIssuedToCustomer()
         {
             var f = Open<frmReplacementIssue>();
