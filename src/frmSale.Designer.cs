@@ -2061,9 +2061,9 @@ namespace DRATAVIO
             this.DcOrderNo.Name = "DcOrderNo";
             this.DcOrderNo.HeaderText = "Order No";
             this.DcTaxAmtt.Name = "DcTaxAmtt";
-            this.DcTaxAmtt.HeaderText = "Taxable Amt.";
+            this.DcTaxAmtt.HeaderText = "TaxOnAmt";
             this.DcExcAmtt.Name = "DcExcAmtt";
-            this.DcExcAmtt.HeaderText = "Excisable Amt.";
+            this.DcExcAmtt.HeaderText = "ExcOnAmt";
             this.DcNoOfBox.Name = "DcNoOfBox";
             this.DcNoOfBox.HeaderText = "No Of Box";
             this.DcNoOfCase.Name = "DcNoOfCase";

@@ -1998,7 +1998,7 @@ namespace DRATAVIO
             // ExcAmtt
             // 
             this.ExcAmtt.Name = "ExcAmtt";
-            this.ExcAmtt.HeaderText = "Exc Amt";
+            this.ExcAmtt.HeaderText = "ExcOnAmt";
             // 
             // NoOfBox
             // 

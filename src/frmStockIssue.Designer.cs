@@ -399,7 +399,7 @@ namespace DRATAVIO
             this.TaxAmt.Name = "TaxAmt";
             this.TaxAmt.HeaderText = "Tax Amt";
             this.ExcAmtt.Name = "ExcAmtt";
-            this.ExcAmtt.HeaderText = "Exc Amt";
+            this.ExcAmtt.HeaderText = "ExcOnAmt";
             this.Store.Name = "Store";
             this.Store.HeaderText = "Store";
             this.StoreTo.Name = "StoreTo";
