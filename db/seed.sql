@@ -71,6 +71,16 @@ INSERT INTO mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceT
     ('COID1001', 'LDG10001', 'Cash', 'Cash', 'ACG10006', 'STT10001', 'Dr'),
     ('COID1001', 'LDG09998', 'ROUND OFF A/C', 'ROUND OFF A/C', 'ACG10018', 'STT10001', 'Dr'),
     ('COID1001', 'LDG09999', 'DISCOUNT A/C', 'DISCOUNT A/C', 'ACG10018', 'STT10001', 'Dr');
+-- Their opening rows, as the ledger master writes them for a ledger saved with no opening (0, Dr,
+-- at the year's first day): the vouchers list ledgers through tPartyLedger.
+INSERT INTO mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) VALUES
+    ('COID1001', 'OPL10001', 'LDG10001', 0, 'Dr', '2026-04-01', 'FNY10001'),
+    ('COID1001', 'OPL10002', 'LDG09998', 0, 'Dr', '2026-04-01', 'FNY10001'),
+    ('COID1001', 'OPL10003', 'LDG09999', 0, 'Dr', '2026-04-01', 'FNY10001');
+INSERT INTO tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) VALUES
+    ('COID1001', 'Opening', 'LDG10001', 'OPL10001', '0', 'OPL10001', '2026-04-01', 0, 0, 0, 0, 'FNY10001'),
+    ('COID1001', 'Opening', 'LDG09998', 'OPL10002', '0', 'OPL10002', '2026-04-01', 0, 0, 0, 0, 'FNY10001'),
+    ('COID1001', 'Opening', 'LDG09999', 'OPL10003', '0', 'OPL10003', '2026-04-01', 0, 0, 0, 0, 'FNY10001');
 
 -- The excise head at nil rate that the bill screens select on every line (a GST company's menu
 -- hides the excise master, so none can be made there).

@@ -121,6 +121,8 @@ namespace DRATAVIO
                 int ldg = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(LdgCode),5) from mLedger ", "mLedger"));
                 string cash = "LDG" + (ldg + 1), roundOff = "LDG" + (ldg + 2), discount = "LDG" + (ldg + 3);
                 int exc = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(ExcCode),5) from mExcise ", "mExcise"));
+                string opl = GeneralClass.FindCode(" Select right(max(OplCode),5) from mOpLedger ", "mOpLedger");
+                int op = opl == "" ? 10000 : Convert.ToInt32(opl);
                 object[] values = new object[] { comp, "TRIAL" };
                 Array.Resize(ref values, 2 + Columns.Length);
                 Values().CopyTo(values, 2);
@@ -131,7 +133,13 @@ namespace DRATAVIO
                 Execute(tr, " Insert into mCtrl (CompID, FnYrCode, DataFreezUpto, BankFreezUpto, CashSaleLedgerCode, CardSaleLedgerCode, PaytmSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode) values (?, ?, ?, ?, ?, ?, ?, ?, ?) ",
                     comp, fnYr, from.AddDays(-1), from.AddDays(-1), cash, cash, cash, roundOff, discount);
                 foreach (string[] l in new[] { new[] { cash, "Cash", "ACG10006" }, new[] { roundOff, "ROUND OFF A/C", "ACG10018" }, new[] { discount, "DISCOUNT A/C", "ACG10018" } })
+                {
                     Execute(tr, " Insert into mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceType) values (?, ?, ?, ?, ?, ?, 'Dr') ", comp, l[0], l[1], l[1], l[2], StateCode());
+                    // its opening rows, as the ledger master writes them (0, Dr): the vouchers list ledgers through tPartyLedger
+                    string opCode = "OPL" + (++op);
+                    Execute(tr, " Insert into mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) values (?, ?, ?, 0, 'Dr', ?, ?) ", comp, opCode, l[0], from, fnYr);
+                    Execute(tr, " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values (?, 'Opening', ?, ?, '0', ?, ?, 0, 0, 0, 0, ?) ", comp, l[0], opCode, opCode, from, fnYr);
+                }
                 Execute(tr, " Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer) values (?, ?, 'NIL', 0, 0) ", comp, "EXC" + (exc + 1));
                 Execute(tr, " Insert into mCtrlOther (CompId, FnYrCode, TaxSystem, TaxPattern, SmsSenderID, SmsMsgStart, SmsMsgEnd) values (?, ?, ?, ?, '', '', '') ", comp, fnYr, cbTaxType.Text, cbTaxPattern.Text);
                 foreach (string table in new[] { "mCtrlOther2", "mCtrlOther3", "mCtrlTrans", "mCtrlTrans2", "mCtrlTrans3" })

@@ -116,7 +116,7 @@ namespace DRATAVIO.Tests
             Call(f, "SHOW");
             Assert.Empty(Dialogs.Shown);
             Assert.Equal(new[] { "TRADING ACCOUNT||", "OPENING STOCK||", "PURCHASE|590.00|", "SALES||1180.00", "CLOSING STOCK||", "GROSS PROFIT|590.00|",
-                "PROFIT AND LOSS ACCOUNT||", "GROSS PROFIT B/D||590.00", "NET PROFIT|590.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2));
+                "PROFIT AND LOSS ACCOUNT||", "GROSS PROFIT B/D||590.00", "INDIRECT EXPENSE||", "NET PROFIT|590.00|" }, Rows(Grid(f, "dgvDetail"), 0, 1, 2));
             Assert.Equal("590.00", C(f, "txtNetProfit").Text);
             Call(f, "SAVE");
             Assert.Equal(new[] { "Are you sure to Post Profit & Loss ?", "Profit & Loss Posted" }, Dialogs.Shown);

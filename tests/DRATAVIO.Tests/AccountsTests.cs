@@ -129,7 +129,7 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to Save OPENING LEDGER ?", "Opening Saved" }, Dialogs.Shown);
             Assert.Equal("LDG10107|2500.00|Cr", One("Select concat_ws('|', LdgCode, Opening, BalType) from mOpLedger Where OplCode='" + code + "'"));
             Assert.Equal("2500.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + code + "' and PLTranType='Opening'"));
-            Assert.Equal("GOPAL AGENCIES", Cell(f, "dataGridView1", 0, 2));
+            Assert.Contains("GOPAL AGENCIES", Enumerable.Range(0, ((DataGridView)C(f, "dataGridView1")).RowCount).Select(r => Cell(f, "dataGridView1", r, 2)));
             f.Close();
         }
 

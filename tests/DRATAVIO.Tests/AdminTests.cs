@@ -341,6 +341,37 @@ namespace DRATAVIO.Tests
             finally { y.Close(); }
         }
 
+        /// <summary>A company added here has its Cash listed at once in a payment of its own (its lists kept to its own ledgers).</summary>
+        [Fact]
+        public void CompanyAdded_ListsItsOwnCashInAPaymentAtOnce()
+        {
+            var f = Open<frmMainCompany>();
+            string code = Screen.C(f, "txtCode").Text;
+            Screen.Set(f, "txtName", "Cash Branch"); Screen.Set(f, "txtShortName", "CASHBR"); Screen.Set(f, "cbState", ((ComboBox)Screen.C(f, "cbState")).Items.IndexOf("Maharashtra"));
+            Screen.Set(f, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(f, "dtpYearTo", new DateTime(2027, 3, 31));
+            Screen.Call(f, "SAVE");
+            f.Close();
+            string joint = GeneralClass.JointMastersReqrd;
+            GeneralClass.JointMastersReqrd = "True";
+            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
+            GeneralClass.BackDateAccountVoucherEntryAllowed = true; GeneralClass.VoucherType = "Payment";
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('" + code + "', 'PYB', 'Payment', 'PB-', '', 4, 1, 'PB-0001', '" + GeneralClass.FnYrCode + "')");
+            try
+            {
+                var v = new frmVoucherEntry();
+                Dialogs.Answer(() => { v.Show(); Application.DoEvents(); });
+                Screen.Set(v, "dtpVoucherDate", new DateTime(2026, 5, 10));
+                VoucherTests.Line(v, "Dr", "ROUND OFF", 60);
+                Dialogs.Answer(() => Screen.Set(v, "txtParty", "Cash"));
+                Assert.Equal(One("Select CashSaleLedgerCode from mCtrl Where CompID='" + code + "'"), Screen.Cell(Screen.Grid(v, "dgvPartyDetails"), 0, 4));
+                VoucherTests.Line(v, "Cr", "Cash", 60);
+                VoucherTests.Call(v, "SAVE");
+                Assert.Equal("Payment Saved", Dialogs.Shown.Last());
+                v.Close();
+            }
+            finally { GeneralClass.JointMastersReqrd = joint; }
+        }
+
         /// <summary>The change of database reconnects to the year copy and reads its company; a database that is not there keeps the old connection.</summary>
         [Fact]
         public void DatabaseIsChangedOrKeptWhenTheNewOneFails()

@@ -242,6 +242,27 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>The company's own Cash and DISCOUNT A/C, which no voucher has posted to yet, are listed and taken.</summary>
+        [Fact]
+        public void Payment_TakesTheCompanysCash_AndAJournalItsDiscountAccount()
+        {
+            var f = Open("Payment");
+            string no = C(f, "txtVoucherNo").Text;
+            Line(f, "Dr", "Vparty", 250);
+            Line(f, "Cr", "Cash", 250);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  PAYMENT ?", "Payment Saved" }, Dialogs.Shown);
+            Assert.Equal("250.00", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG10001'"));
+            f.Close();
+            f = Open("Journal");
+            no = C(f, "txtVoucherNo").Text;
+            Line(f, "Cr", "Vparty", 40);
+            Line(f, "Dr", "DISCOUNT", 40);
+            Call(f, "SAVE");
+            Assert.Equal("40.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG09999'"));
+            f.Close();
+        }
+
         [Fact]
         public void EmptyOrUnbalancedVoucher_IsRefusedWithTheCodesMessage()
         {
