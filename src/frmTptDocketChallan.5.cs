@@ -119,10 +119,10 @@ namespace DRATAVIO
             try
             {
                 cbFromStnChallan.Text = (from d in dtStationsChallan.AsEnumerable()
-                                         where d["StCode"].ToString() == dt.Rows[0][18].ToString()
+                                         where d["DstCode"].ToString() == dt.Rows[0][18].ToString()
                                          select d["District"].ToString()).First();
                 cbToStnChallan.Text = (from d in dtStationsChallan.AsEnumerable()
-                                       where d["StCode"].ToString() == dt.Rows[0][19].ToString()
+                                       where d["DstCode"].ToString() == dt.Rows[0][19].ToString()
                                        select d["District"].ToString()).First();
             }
             catch (Exception)
@@ -182,13 +182,19 @@ namespace DRATAVIO
             txtCommAmt.Text = dt.Rows[0]["tSchComission"].ToString();
             cbCommBaseOn.Text = dt.Rows[0]["tSchCommBaseOn"].ToString();
             // The cash or bank account is found from the party-ledger credit posted as 'Paid
-            // Advance' against this challan number. When no such row exists, cbCashBank keeps its
-            // current text.
+            // Advance' against this challan number. When no such row exists (the ledger effect
+            // waits for a POD), it is the one kept with the challan in tptDocChallanCashBank.
             SQL = " Select PLLdgCode, Party from tPartyLEdger join mLedger on tPartyLedger.PLLdgCode=mLedger.LdgCode " +
             " Where PLTranType='Paid Advance' and PLCredit > 0 and PLTranNo='" + EscapeSql(ChNo) + "' and tPartyLedger.CompId='" + EscapeSql(GeneralClass.CompID) + "' ";
             dt = GeneralClass.SelectionQuery(SQL);
             if (dt.Rows.Count > 0)
                 cbCashBank.Text = dt.Rows[0][1].ToString();
+            else
+            {
+                dt = SelectWithParameters(" Select tSchCashBank from tptDocChallanCashBank Where tSchChallanNo=? and CompId=? and FnYrCode=? ", ChNo, GeneralClass.CompID, GeneralClass.FnYrCode);
+                if (dt.Rows.Count > 0)
+                    cbCashBank.Text = dtCashBank.AsEnumerable().Where(r => r["LdgCode"].ToString() == dt.Rows[0][0].ToString()).Select(d => d["Party"].ToString()).FirstOrDefault();
+            }
         }
 
         /// <summary>

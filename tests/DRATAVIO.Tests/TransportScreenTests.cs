@@ -588,6 +588,99 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>On a General company the challan picks the bookings of Booking Entry by their LR and is issued for two.</summary>
+        [Fact]
+        public void Challan_OnAGeneralCompany_IsIssuedForTwoBookings()
+        {
+            string subType = GeneralClass.CompSubType;
+            GeneralClass.CompSubType = "General";
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";
+            try
+            {
+                foreach (string lr in new[] { "GB-1", "GB-2" })
+                {
+                    var b = Open<frmTptBooking>();
+                    C<TextBox>(b, "txtGRNo").Text = lr;
+                    C<TextBox>(b, "txtTransporter").Text = "TPT SHIPPER";
+                    C<TextBox>(b, "txtVehicleNo").Text = "MH12AB1234";
+                    C<TextBox>(b, "txtFromStation").Text = "PUNE";
+                    C<TextBox>(b, "txtToStation").Text = "NAGPUR";
+                    C<ComboBox>(b, "cbConsignee").Text = "RECEIVER STORES";
+                    C<TextBox>(b, "txtWeight").Text = "100";
+                    C<TextBox>(b, "txtGrossAmount").Text = "3000";
+                    Call(b, "SAVE");
+                    Assert.Contains("Booking Saved", Dialogs.Shown);
+                    b.Close();
+                }
+                GeneralClass.InsUpDeleCall("Insert into mDoctors (CompId, DoctCode, Doctor) values ('COID1001', 'TDR01', 'TPT AGENT')");
+                var f = Open<frmTptDocketChallan>();
+                string challan = C<TextBox>(f, "txtChallanNo").Text;
+                C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+                C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+                Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                C<ComboBox>(f, "cbBroker").Text = "TPT AGENT";
+                C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+                C<ComboBox>(f, "cbFromStnChallan").Text = "PUNE";
+                C<ComboBox>(f, "cbToStnChallan").Text = "NAGPUR";
+                foreach (string lr in new[] { "GB-1", "GB-2" })
+                {
+                    C<TextBox>(f, "txtProduct").Text = lr;
+                    Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
+                }
+                Assert.Equal("6000.00", C<TextBox>(f, "txtGrandTotal").Text);
+                Call(f, "SAVE");
+                Assert.True(Dialogs.Shown.Any(m => m.Contains("Saved")), string.Join("|", Dialogs.Shown));
+                Assert.Equal("GB-1 GB-2", One("Select group_concat(tSchLrNo order by tSchLrNo separator ' ') from tptDocChallanDetails Where tSchChallanNo='" + challan + "'"));
+                Assert.Equal("1", One("Select min(ChallanDone+0) from tptBookingRegister Where LrNo in ('GB-1', 'GB-2')"));
+                f.Close();
+            }
+            finally { GeneralClass.CompSubType = subType; }
+        }
+
+        /// <summary>The challan screen with the challan opened from its list, as a double-click on the list opens it.</summary>
+        static Form Reopen(string challan)
+        {
+            GeneralClass.InsUpDeleCall("Update mLedger Set PrintAs=Party Where LdgCode='TPV01'");   // the vehicle's print name, as the ledger master gives it, which the reopen shows
+            var f = Open<frmTptDocketChallan>();
+            Do(f, c => c.LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = GridRow(list, "tSchChallanNo", challan).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.CurrentCell.RowIndex));
+            return f;
+        }
+
+        [Fact]
+        public void Challan_Reopened_ShowsItsStations_WhichModifySavesAsTheyWere()
+        {
+            string challan = Challan("RS-930");
+            var f = Reopen(challan);
+            Assert.Equal(new[] { "PUNE", "NAGPUR" }, new[] { C<ComboBox>(f, "cbFromStnChallan").Text, C<ComboBox>(f, "cbToStnChallan").Text });
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Challan Updated Successfully", Dialogs.Shown);
+            Assert.Equal("TDS01|TDS02", One("Select Concat(tSchFromStn,'|',tSchToStn) from tptDocChallan Where tSchChallanNo='" + challan + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Challan_PaidFromABankBeforeItsPod_ReopensWithThatBank_WhichModifyKeeps()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPK02', 'TPT SBI BANK', 'ACG10005', 'General')");
+            string setting = GeneralClass.VehLedgerEffectAfterPODReqrd, maintainOf = GeneralClass.LedgerMaintainOf;
+            GeneralClass.VehLedgerEffectAfterPODReqrd = "True"; GeneralClass.LedgerMaintainOf = "Vehicle";
+            try
+            {
+                string challan = Challan(c => { C<TextBox>(c, "txtAdvancePaid").Text = "500"; C<ComboBox>(c, "cbCashBank").Text = "TPT SBI BANK"; }, "RS-940");
+                var f = Reopen(challan);
+                Assert.Equal("TPT SBI BANK", C<ComboBox>(f, "cbCashBank").Text);
+                Do(f, c => c.MODIFY());
+                Assert.Contains("Challan Updated Successfully", Dialogs.Shown);
+                Assert.Equal("TPK02", One("Select tSchCashBank from tptDocChallanCashBank Where tSchChallanNo='" + challan + "'"));
+                f.Close();
+            }
+            finally { GeneralClass.VehLedgerEffectAfterPODReqrd = setting; GeneralClass.LedgerMaintainOf = maintainOf; }
+        }
+
         [Fact]
         public void DocketDelivery_WithoutDeliveryBy_GivesTheCodesMessage()
         {
