@@ -840,6 +840,13 @@ namespace DRATAVIO
                 txtConsignee.Focus();
         }
 
+        private void dgvConsignee_RowEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            // Row enter keeps the highlighted consignee's name, which Enter in the box takes.
+            if (e.RowIndex >= 0)
+                ConsigneeName = Convert.ToString(dgvConsignee.Rows[e.RowIndex].Cells[0].Value);
+        }
+
         #endregion
 
 

@@ -193,6 +193,28 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>The consignee highlighted in the list (Down into it, down to the second) is the one Enter in the box takes.</summary>
+        [Fact]
+        public void DocketBooking_TakesTheConsigneeHighlightedInItsList()
+        {
+            Seed();
+            foreach (string s in new[] {
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPN02', 'RECEIVER DEPOT', 'TAG02', 'Consignee')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPN01', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPN02', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')" })
+                GeneralClass.InsUpDeleCall(s);
+            var f = Open<frmTptBookingDocket>();
+            var box = C<TextBox>(f, "txtConsignee");
+            box.Text = "RECEIVER";
+            var list = C<DataGridView>(f, "dgvConsignee");
+            list.CurrentCell = list.Rows[1].Cells[0];
+            Call(f, "txtConsignee_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal("RECEIVER STORES", box.Text);
+            Assert.False(C<Panel>(f, "pnlConsignee").Visible);
+            f.Close();
+        }
+
         /// <summary>Raises a control's event as the user's key or focus change does (OnLeave, OnKeyPress…).</summary>
         static void Raise(Control c, string on, EventArgs e) =>
             typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
