@@ -561,6 +561,7 @@ namespace DRATAVIO
             this.Controls.Add(this.cbAmtEffect);
             // cbBaseOnVeh
             this.cbBaseOnVeh.Name = "cbBaseOnVeh";
+            this.cbBaseOnVeh.Items.AddRange(new object[] { "Weight", "No Of Case", "Fixed" });
             this.cbBaseOnVeh.Location = new System.Drawing.Point(69, 20);
             this.cbBaseOnVeh.Size = new System.Drawing.Size(125, 22);
             this.grpFreightDetailsVeh.Controls.Add(this.cbBaseOnVeh);
