@@ -370,15 +370,10 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
-        [Fact]
-        public void ManualSaleReturnAddsStockAndCreditsParty()
+        /// <summary>Each line as typed on the manual return: name (Enter takes it from the list), batch, quantity, Enter on the rate.</summary>
+        private static void ManualLines(Form f, params string[] lines)
         {
-            var f = Open<frmSaleReturnManual>();
-            string no = C(f, "txtSaleRetNo").Text;
-            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
-            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
-            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
-            foreach (var p in new[] { "PEN|B1|2", "INK|B2|1" })   // each line as typed: name (Enter takes it from the list), batch, quantity, Enter on the rate
+            foreach (var p in lines)
             {
                 var v = p.Split('|');
                 Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
@@ -388,6 +383,17 @@ namespace DRATAVIO.Tests
                 Set(f, "txtQty", v[2]);
                 Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
             }
+        }
+
+        [Fact]
+        public void ManualSaleReturnAddsStockAndCreditsParty()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9002");
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 4);
+            ManualLines(f, "PEN|B1|2", "INK|B2|1");
             Assert.Equal("70|8.4|78.4", C(f, "txtTotalAmount").Text + "|" + C(f, "txtTax").Text + "|" + C(f, "txtGrand").Text);
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
@@ -415,16 +421,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmSaleReturnManual>();
             string no = C(f, "txtSaleRetNo").Text;
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9004");
-            foreach (var p in new[] { "PEN|B1|1", "INK|B2|1" })
-            {
-                var v = p.Split('|');
-                Dialogs.Answer(() => { C(f, "txtProduct").Focus(); Set(f, "txtProduct", v[0]); });
-                Call(f, "txtProduct_KeyPress", C(f, "txtProduct"), new KeyPressEventArgs('\r'));
-                Set(f, "txtBatchNo", v[1]);
-                Call(f, "txtBatchNo_KeyPress", C(f, "txtBatchNo"), new KeyPressEventArgs('\r'));
-                Set(f, "txtQty", v[2]);
-                Call(f, "txtRate_KeyPress", C(f, "txtRate"), new KeyPressEventArgs('\r'));
-            }
+            ManualLines(f, "PEN|B1|1", "INK|B2|1");
             Call(f, "SAVE");   // 60 + 7.2, 67 rounded off
             Assert.Equal("1|Adj Ref|67.00", One("Select Concat(count(*), '|', Max(PlaRefType), '|', Sum(PlaCredit)) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
             f.Close();
