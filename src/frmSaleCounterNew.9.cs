@@ -37,6 +37,9 @@ namespace DRATAVIO
                     // txtProduct is looked up again from mProduct. An unknown code leaves the name
                     // blank.
                     CodePrd = dgv1.Rows[e.RowIndex].Cells[17].Value.ToString();
+                    // The row's product is loaded as picking it does (its tax and excise basis
+                    // included); the row's own values below then take their boxes.
+                    fillProductDetails(CodePrd);
                     using (OleDbCommand cmdPrd = new OleDbCommand("Select Product from mProduct Where PrdCode=? ", GeneralClass.con))
                     {
                         cmdPrd.CommandType = CommandType.Text;

@@ -135,6 +135,7 @@ namespace DRATAVIO.Tests
             NewItem(f, "PRC1", "Tea Cup", "3");
             NewItem(f, "PRC2", "Coffee Mug", "1");
             Call(f, "SAVE");
+            f = Open<frmSaleCounterNew>(Login);   // reopened in a fresh screen
             Call(f, "BillOpen", no);
             Call(f, "dgv1_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));   // the first line back in the entry boxes
             C(f, "txtQty").Text = "4";
