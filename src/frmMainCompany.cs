@@ -117,9 +117,9 @@ namespace DRATAVIO
                 string max = GeneralClass.FindCode(" Select right(max(FinCode),5) from mFinYear ", "mFinYear");
                 string fnYr = "FNY" + (max == "" ? 10001 : Convert.ToInt32(max) + 1);
                 DateTime from = dtpYearFrom.Value.Date, to = dtpYearTo.Value.Date;
-                // its own cash, round off and discount ledgers (the settings read them by company) and nil excise head (so does the product master)
-                int ldg = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(LdgCode),5) from mLedger ", "mLedger"));
-                string cash = "LDG" + (ldg + 1), roundOff = "LDG" + (ldg + 2), discount = "LDG" + (ldg + 3);
+                // the Cash, ROUND OFF A/C and DISCOUNT A/C ledgers there are (masters are joint: the vouchers look a ledger up by its name alone) and its own nil excise head (the product master reads it by company)
+                Func<string, string> ledger = name => Query(" Select LdgCode from mLedger Where Party=? ", name).Rows[0][0].ToString();
+                string cash = ledger("Cash"), roundOff = ledger("ROUND OFF A/C"), discount = ledger("DISCOUNT A/C");
                 int exc = Convert.ToInt32(GeneralClass.FindCode(" Select right(max(ExcCode),5) from mExcise ", "mExcise"));
                 string opl = GeneralClass.FindCode(" Select right(max(OplCode),5) from mOpLedger ", "mOpLedger");
                 int op = opl == "" ? 10000 : Convert.ToInt32(opl);
@@ -132,13 +132,12 @@ namespace DRATAVIO
                 Execute(tr, " Insert into mFinYear (CompID, FinCode, FinYearName, StartDate, EndDate) values (?, ?, ?, ?, ?) ", comp, fnYr, from.Year + "-" + to.Year, from, to);
                 Execute(tr, " Insert into mCtrl (CompID, FnYrCode, DataFreezUpto, BankFreezUpto, CashSaleLedgerCode, CardSaleLedgerCode, PaytmSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode) values (?, ?, ?, ?, ?, ?, ?, ?, ?) ",
                     comp, fnYr, from.AddDays(-1), from.AddDays(-1), cash, cash, cash, roundOff, discount);
-                foreach (string[] l in new[] { new[] { cash, "Cash", "ACG10006" }, new[] { roundOff, "ROUND OFF A/C", "ACG10018" }, new[] { discount, "DISCOUNT A/C", "ACG10018" } })
+                foreach (string l in new[] { cash, roundOff, discount })
                 {
-                    Execute(tr, " Insert into mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceType) values (?, ?, ?, ?, ?, ?, 'Dr') ", comp, l[0], l[1], l[1], l[2], StateCode());
                     // its opening rows, as the ledger master writes them (0, Dr): the vouchers list ledgers through tPartyLedger
                     string opCode = "OPL" + (++op);
-                    Execute(tr, " Insert into mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) values (?, ?, ?, 0, 'Dr', ?, ?) ", comp, opCode, l[0], from, fnYr);
-                    Execute(tr, " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values (?, 'Opening', ?, ?, '0', ?, ?, 0, 0, 0, 0, ?) ", comp, l[0], opCode, opCode, from, fnYr);
+                    Execute(tr, " Insert into mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) values (?, ?, ?, 0, 'Dr', ?, ?) ", comp, opCode, l, from, fnYr);
+                    Execute(tr, " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values (?, 'Opening', ?, ?, '0', ?, ?, 0, 0, 0, 0, ?) ", comp, l, opCode, opCode, from, fnYr);
                 }
                 Execute(tr, " Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer) values (?, ?, 'NIL', 0, 0) ", comp, "EXC" + (exc + 1));
                 Execute(tr, " Insert into mCtrlOther (CompId, FnYrCode, TaxSystem, TaxPattern, SmsSenderID, SmsMsgStart, SmsMsgEnd) values (?, ?, ?, ?, '', '', '') ", comp, fnYr, cbTaxType.Text, cbTaxPattern.Text);

@@ -280,8 +280,8 @@ namespace DRATAVIO.Tests
                 Screen.Call(f, "SAVE");
                 Assert.Equal(new[] { "Are you sure to Save Company ?", "Company Saved" }, Dialogs.Shown);
                 Assert.Equal("TRIAL", One("Select cCLNO from Company Where CompID='" + code + "'"));
-                // its settings name its own cash ledger, which its settings screen lists under CASH-IN-HAND
-                Assert.Equal("Cash|ACG10006", One("Select Party + '|' + AcgCode from mLedger Join mCtrl on LdgCode=CashSaleLedgerCode and mLedger.CompID=mCtrl.CompID Where mCtrl.CompID='" + code + "'"));
+                // its settings name the Cash ledger there is, under CASH-IN-HAND
+                Assert.Equal("Cash|ACG10006", One("Select Party + '|' + AcgCode from mLedger Join mCtrl on LdgCode=CashSaleLedgerCode Where mCtrl.CompID='" + code + "'"));
                 Assert.Contains("BRANCH2", GeneralClass.SelectionQuery(" Select cName +' - '+ cShortName as Name, cName, cShortName, CompId  from Company Order by cSno ").Rows.Cast<DataRow>().Select(r => r["cShortName"].ToString()));
 
                 Pick(f, "dgv1", 0, code);
@@ -341,9 +341,9 @@ namespace DRATAVIO.Tests
             finally { y.Close(); }
         }
 
-        /// <summary>A company added here has its Cash listed at once in a payment of its own (its lists kept to its own ledgers).</summary>
+        /// <summary>A company added here takes the Cash, ROUND OFF A/C and DISCOUNT A/C there are (masters joint, as its settings start): its payment lists Cash once and posts to the codes its settings name.</summary>
         [Fact]
-        public void CompanyAdded_ListsItsOwnCashInAPaymentAtOnce()
+        public void CompanyAdded_TakesTheCashRoundOffAndDiscountLedgersThereAre()
         {
             var f = Open<frmMainCompany>();
             string code = Screen.C(f, "txtCode").Text;
@@ -351,25 +351,22 @@ namespace DRATAVIO.Tests
             Screen.Set(f, "dtpYearFrom", new DateTime(2026, 4, 1)); Screen.Set(f, "dtpYearTo", new DateTime(2027, 3, 31));
             Screen.Call(f, "SAVE");
             f.Close();
-            string joint = GeneralClass.JointMastersReqrd;
-            GeneralClass.JointMastersReqrd = "True";
+            Assert.Equal("LDG10001|LDG09998|LDG09999", One("Select concat_ws('|', CashSaleLedgerCode, RoundOffLedgerCode, DiscountLedgerCode) from mCtrl Where CompID='" + code + "'"));
             GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
             GeneralClass.BackDateAccountVoucherEntryAllowed = true; GeneralClass.VoucherType = "Payment";
             Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('" + code + "', 'PYB', 'Payment', 'PB-', '', 4, 1, 'PB-0001', '" + GeneralClass.FnYrCode + "')");
-            try
-            {
-                var v = new frmVoucherEntry();
-                Dialogs.Answer(() => { v.Show(); Application.DoEvents(); });
-                Screen.Set(v, "dtpVoucherDate", new DateTime(2026, 5, 10));
-                VoucherTests.Line(v, "Dr", "ROUND OFF", 60);
-                Dialogs.Answer(() => Screen.Set(v, "txtParty", "Cash"));
-                Assert.Equal(One("Select CashSaleLedgerCode from mCtrl Where CompID='" + code + "'"), Screen.Cell(Screen.Grid(v, "dgvPartyDetails"), 0, 4));
-                VoucherTests.Line(v, "Cr", "Cash", 60);
-                VoucherTests.Call(v, "SAVE");
-                Assert.Equal("Payment Saved", Dialogs.Shown.Last());
-                v.Close();
-            }
-            finally { GeneralClass.JointMastersReqrd = joint; }
+            var v = new frmVoucherEntry();
+            Dialogs.Answer(() => { v.Show(); Application.DoEvents(); });
+            Screen.Set(v, "dtpVoucherDate", new DateTime(2026, 5, 10));
+            string no = Screen.C(v, "txtVoucherNo").Text;
+            VoucherTests.Line(v, "Dr", "ROUND OFF", 60);
+            Dialogs.Answer(() => Screen.Set(v, "txtParty", "Cash"));
+            Assert.Equal(new[] { "LDG10001" }, Screen.Grid(v, "dgvPartyDetails").Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[0].Value) == "Cash").Select(r => Convert.ToString(r.Cells[4].Value)));
+            VoucherTests.Line(v, "Cr", "Cash", 60);
+            VoucherTests.Call(v, "SAVE");
+            Assert.Equal("Payment Saved", Dialogs.Shown.Last());
+            Assert.Equal("LDG09998|LDG10001", One("Select group_concat(PLLdgCode order by PLDebit desc separator '|') from tPartyLedger Where CompId='" + code + "' and PLTranNo='" + no + "'"));
+            v.Close();
         }
 
         /// <summary>The change of database reconnects to the year copy and reads its company; a database that is not there keeps the old connection.</summary>
