@@ -570,7 +570,7 @@ namespace DRATAVIO
             this.dgvDueAdjustList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.dgvDueAdjustList_RefType, this.dgvDueAdjustList_InvoiceNo, this.dgvDueAdjustList_InvoiceDate, this.dgvDueAdjustList_Amount, this.dgvDueAdjustList_DrCr, this.dgvDueAdjustList_Column6 });
             this.dgvDueAdjustList_RefType.Name = "RefType";
             this.dgvDueAdjustList_RefType.HeaderText = "Ref Type";
-            this.dgvDueAdjustList_RefType.Items.AddRange(new object[] { "New Ref", "Adj Ref" });
+            this.dgvDueAdjustList_RefType.Items.AddRange(new object[] { "New Ref", "Adj Ref", "Done", "Clear" });
             this.dgvDueAdjustList_InvoiceNo.Name = "InvoiceNo";
             this.dgvDueAdjustList_InvoiceNo.HeaderText = "Invoice No";
             this.dgvDueAdjustList_InvoiceDate.Name = "InvoiceDate";

@@ -1616,7 +1616,7 @@ namespace DRATAVIO
             this.InwardNo.HeaderText = "Inward No";
             this.Ref1.Name = "Ref1";
             this.Ref1.HeaderText = "Ref";
-            this.Ref1.Items.AddRange(new object[] { "New Ref", "Adj Ref" });
+            this.Ref1.Items.AddRange(new object[] { "New Ref", "Adj Ref", "Done", "Clear" });
             this.Particulars1.Name = "Particulars1";
             this.Particulars1.HeaderText = "Particulars";
             this.DueDate1.Name = "DueDate1";

@@ -231,6 +231,53 @@ namespace DRATAVIO.Tests
             Assert.Equal("32.00", One("Select Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='" + inv + "' and PlaRefType='New Ref'"));
         }
 
+        /// <summary>
+        /// A Bill By Bill party's bill adjusted against its credit, reopened and a line added:
+        /// Modify's dues panel is started over by Clear in the Ref cell, adjusted again, and the
+        /// bill's balance follows the new amount.
+        /// </summary>
+        [Fact]
+        public void BillByBillPartysBillModifiedIsAdjustedAgainAfterClear()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70010', 'SALE BBB PARTY 2', 'STT10001', 'Bill By Bill', 0)");
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', 'LDG70010', 'SR/7002', '0', 'SR/7002', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')");
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE BBB PARTY 2";
+            AddProduct(f, "SALE PROD A", "1", "100");
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");   // 112: 80 against the credit, 32 left on the bill
+            Action againstTheCredit = () =>
+            {
+                var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
+                adj.Rows[0].Cells[0].Value = "Adj Ref";
+                Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+                dues.CurrentCell = dues.Rows[0].Cells[0];
+                Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+                adj.Rows[1].Cells[0].Value = "New Ref";
+                Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+            };
+            againstTheCredit();
+            f.Close();
+            f = OpenInvoice(inv);
+            AddProduct(f, "SALE PROD B", "1", "50");
+            Call(f, "MODIFY");   // 168: the panel holds the old 80 and 32
+            var grid = Ctl<DataGridView>(f, "dgvDueAdjustList");
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            grid.BeginEdit(false);
+            ((ComboBox)grid.EditingControl).SelectedItem = "Clear";
+            grid.EndEdit();
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", grid, new PreviewKeyDownEventArgs(Keys.Return));
+            againstTheCredit();
+            f.Close();
+            Assert.True("0.00" == One("Select Sum(PlaCredit)-Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='SR/7002'"), string.Join(" | ", Dialogs.Shown));
+            Assert.Equal("88.00", One("Select Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='" + inv + "' and PlaRefType='New Ref'"));
+        }
+
         [Fact]
         public void EmptyPartyGivesTheCodesMessage()
         {

@@ -375,6 +375,57 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A return against the purchase of a Bill By Bill supplier, adjusted against its bill,
+        /// reopened with more returned: Modify's dues panel is started over by Clear in the Ref
+        /// cell, adjusted again, and the bill's balance follows the new amount.
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnAgainstPurchaseOfABillByBillPartyModifiedIsAdjustedAgainAfterClear()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmPurReturn>("PROD");
+            foreach (var s in new[] {
+                "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70010','GOPAL TRADERS','STT10001','ACG10002',0,'Bill By Bill')",
+                "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurChallanDate, PurLRDate, PurDiscPer, PurDiscAmt, PurTotalAmount, PurGrandTotal, FnYrCode) values ('COID1001',2,'IN7010','2026-05-02','B7010','2026-05-02','LDG70010','2026-05-02','2026-05-02',0,0,80,89.6,'FNY10001')",
+                "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7010',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,0,'TAX70001',0,'','',80,80,'STR70001','FNY10001')",
+                "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt) values ('COID1001','Purchase','LDG70010','B7010','IN7010','2026-05-02',89.6,0,'New Ref','2026-05-02','2026-05-02',89.6)" })
+                GeneralClass.SelectionQuery(s);
+            string no = C(f, "txtPurRetNo").Text;
+            Set(f, "txtParty", "GOPAL TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInward", "IN7010");
+            Call(f, "cbAgainstInward_Leave", null, EventArgs.Empty);
+            Grid(f).Rows[0].Cells["DcRetQty"].Value = 2;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            Call(f, "SAVE");   // 17.92, all against B7010
+            Action againstTheBill = () =>
+            {
+                var adj = Grid(f, "dgvDueAdjustList"); var dues = Grid(f, "dgvDuesList");
+                adj.Rows[0].Cells[0].Value = "Adj Ref";
+                Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+                dues.CurrentCell = dues.Rows[1].Cells[0];   // Enter has moved down from the bill
+                Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+            };
+            againstTheBill();
+            f.Close();
+            f = Open<frmPurReturn>("PROD");   // opened again, as its list opens it
+            Call(f, "OpenPurRet", no);
+            Grid(f).Rows[0].Cells["DcRetQty"].Value = 3;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            Call(f, "MODIFY");   // 26.88: the panel holds the old 17.92 against B7010
+            var adj = Grid(f, "dgvDueAdjustList");
+            adj.CurrentCell = adj.Rows[adj.Rows.Count - 1].Cells[0];
+            adj.BeginEdit(false);
+            ((ComboBox)adj.EditingControl).SelectedItem = "Clear";
+            adj.EndEdit();
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            againstTheBill();
+            Assert.True("62.72" == One("Select Sum(PlaCredit)-Sum(PlaDebit) from tParLedgBillAdjust Where PlaInvoiceNo='B7010'"), Says());
+            f.Close();
+        }
+
         [Fact]
         public void ManualPurchaseReturnChallanSavesItsTaxUnderItsHead_AndIsModified()
         {
