@@ -9,7 +9,14 @@ namespace DRATAVIO
         [STAThread]
         static void Main()
         {
+            Application.ThreadException += ShowException;
             Application.Run(new frmLoginFormNew());
+        }
+
+        /// <summary>An exception a screen's handler leaves uncaught shows its message, and the program goes on.</summary>
+        private static void ShowException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            MessageBox.Show(e.Exception.Message);
         }
     }
 }

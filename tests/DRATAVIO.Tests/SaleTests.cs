@@ -278,6 +278,47 @@ namespace DRATAVIO.Tests
             Assert.Equal("88.00", One("Select Sum(PlaDebit) from tParLedgBillAdjust where PlaInvoiceNo='" + inv + "' and PlaRefType='New Ref'"));
         }
 
+        /// <summary>
+        /// A line over the stock, Enter on its last box: the stock check's message, which the
+        /// screen leaves to the program's start, is shown, no line is added and the sale goes on.
+        /// </summary>
+        [Fact]
+        public void LineOverStockShowsTheChecksMessageAndTheSaleGoesOn()
+        {
+            var show = (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), typeof(Program), "ShowException");
+            Application.ThreadException += show;
+            try
+            {
+                GeneralClass.InsUpDeleCall("Update mProduct set QtyCase=1 Where PrdCode='PRD70001'");   // Enter on the rate counts its cases
+                var f = Open();
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                Ctl<TextBox>(f, "txtProduct").Text = "SALE PROD A";
+                var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+                pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
+                Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
+                bd.CurrentCell = bd.Rows[0].Cells[0];
+                Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                Ctl<TextBox>(f, "txtQty").Text = "100000";
+                Call(f, "txtRate_KeyDown", null, new KeyEventArgs(Keys.Return));
+                // Enter typed in the second remark box (WM_CHAR), handled in the screen's message loop
+                var ui = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+                var post = ui.GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).First(m => m.Name == "PostMessage");
+                var box = Ctl<TextBox>(f, "txtProdRemark2");
+                Dialogs.Answer(() => { post.Invoke(null, new object[] { box.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x0102), (IntPtr)13, IntPtr.Zero }); Application.DoEvents(); });
+                var grid = Ctl<DataGridView>(f, "dgv1");
+                Assert.True(Dialogs.Shown.Contains("Quantity Should be Less than or Equal To Available Quantity"), string.Join(" | ", Dialogs.Shown));
+                Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["DcPrdCode"].Value != null));
+                Ctl<TextBox>(f, "txtQty").Text = "3";
+                Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+                Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => r.Cells["DcPrdCode"].Value != null));
+                f.Close();
+            }
+            finally { Application.ThreadException -= show; }
+        }
+
         [Fact]
         public void EmptyPartyGivesTheCodesMessage()
         {
