@@ -827,6 +827,7 @@ namespace DRATAVIO
             this.pnlLedger.Visible = false;
             this.pnlLedger.BorderStyle = BorderStyle.FixedSingle;
             this.Controls.Add(this.pnlLedger);
+            this.pnlLedger.BringToFront();
             // label5
             this.label5.Name = "label5";
             this.label5.Location = new System.Drawing.Point(3, 3);
@@ -890,6 +891,7 @@ namespace DRATAVIO
             this.dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvList_CellDoubleClick);
             this.Controls.Add(this.dgvList);
+            this.dgvList.BringToFront();
             // panelPrint
             this.panelPrint.Name = "panelPrint";
             this.panelPrint.Location = new System.Drawing.Point(380, 250);

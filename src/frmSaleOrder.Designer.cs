@@ -658,6 +658,7 @@ namespace DRATAVIO
             this.pnlLedger.Visible = false;
             this.pnlLedger.BorderStyle = BorderStyle.FixedSingle;
             this.Controls.Add(this.pnlLedger);
+            this.pnlLedger.BringToFront();
             // dgvPartyDetails
             this.dgvPartyDetails.Name = "dgvPartyDetails";
             this.dgvPartyDetails.Location = new System.Drawing.Point(3, 3);

@@ -97,7 +97,8 @@ namespace DRATAVIO
         /// <summary>
         /// The party list as the name is typed, as the stock issue screen fills its own: the
         /// active Sundry Debtors (every active ledger after F7 in the list) whose name starts with
-        /// the text (holds it, after F8), with their balances; Down goes into it.
+        /// the text (holds it, after F8), with their balances; Down goes into it. An empty box, as the
+        /// screen opens and its party box is entered, lists none.
         /// </summary>
         private void txtParty_TextChanged(object sender, EventArgs e)
         {
@@ -109,7 +110,7 @@ namespace DRATAVIO
                       " Party Like ? and LdgStatus='Active' Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
                 string Sear = (PartySearchingStyle2 ? "%" : "") + txtParty.Text + "%";
                 DataTable dt = GeneralClass.JointMastersReqrd == "False" ? SelectWithParameters(SQL, Sear) : SelectWithParameters(SQL, GeneralClass.CompID, Sear);
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 0 && txtParty.Text != "")
                 {
                     dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlLedger.Visible = true;

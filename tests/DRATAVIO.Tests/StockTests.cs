@@ -151,6 +151,19 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>The screen opens with its party list hidden; part of a name typed shows it.</summary>
+        [Fact]
+        public void StockReceiveShowsItsPartyListOnlyAsANameIsTyped()
+        {
+            Database.Ready();
+            GeneralClass.SelectionQuery("Insert into tPartyLedger values ('COID1001','Opening','LDG70001','OPL1','0','OPL1','2026-04-01',0,0,0,0,'FNY10001')");
+            var f = Open<frmStockReceive>();
+            Assert.False(C(f, "pnlLedger").Visible, Says());
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "RA"); });
+            Assert.True(C(f, "pnlLedger").Visible && "RAM TRADERS" == Grid(f, "dgvPartyDetails").Rows[0].Cells[0].Value.ToString(), Says());
+            f.Close();
+        }
+
         [Fact]
         public void StockIssueSavedListedOpenedModifiedPrintedDeleted()
         {
