@@ -81,7 +81,7 @@ namespace DRATAVIO
                         " tSchAdvanceVeh, V_ParMas.Party, mLedger.PrintAs as Vehicle,tSchChequeNo,tSchChequeDate, tSchVasuli, tSchTotToPay, tSchTotPaid, tSchTotToBB, " +
                         " BrokerLed.Doctor as Broker , tSchFromStn, tSchToStn, tSchVehBalanceMode, tSchRemarks, tSchExpecDelv, tSchLateDays, tSchFine, tSchAdvanceVehCash, " +
                         " tSchBookingType, tSchVasuliRecdType, tSchrChallanEntryType, tSchBaseOn, tSchChargedWeight, tSchRate, tSchFeulPaid, tSchDeductionVeh, " +
-                        " tSchTdsCode, tSchTdsVeh, TdsType, tSchDoorDelvChrgsTot, tSchOtherChrgsTot, tSchCommPer, tSchComission, tSchCommBaseOn" +
+                        " tSchTdsCode, tSchTdsVeh, mLedger.TdsType AS TdsType, tSchDoorDelvChrgsTot, tSchOtherChrgsTot, tSchCommPer, tSchComission, tSchCommBaseOn" +
                         " from tptDocChallan Join V_ParMas on tptDocChallan.tSchLdgCode= V_ParMas.LdgCode " +
                         " Join mLedger on tptDocChallan.tSchVehCode=mLedger.LdgCode " +
                         " Left Join mDoctors as BrokerLed on tptDocChallan.tSchBrokCode=BrokerLed.DoctCode " +

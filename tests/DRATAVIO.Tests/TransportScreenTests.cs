@@ -588,9 +588,9 @@ namespace DRATAVIO.Tests
             }
         }
 
-        /// <summary>On a General company the challan picks the bookings of Booking Entry by their LR and is issued for two.</summary>
+        /// <summary>On a General company the challan picks the bookings of Booking Entry by their LR, is issued for two, and reopens from its list, which Modify saves.</summary>
         [Fact]
-        public void Challan_OnAGeneralCompany_IsIssuedForTwoBookings()
+        public void Challan_OnAGeneralCompany_IsIssuedForTwoBookings_ReopensAndIsModified()
         {
             string subType = GeneralClass.CompSubType;
             GeneralClass.CompSubType = "General";
@@ -633,6 +633,12 @@ namespace DRATAVIO.Tests
                 Assert.Equal("GB-1 GB-2", One("Select group_concat(tSchLrNo order by tSchLrNo separator ' ') from tptDocChallanDetails Where tSchChallanNo='" + challan + "'"));
                 Assert.Equal("1", One("Select min(ChallanDone+0) from tptBookingRegister Where LrNo in ('GB-1', 'GB-2')"));
                 f.Close();
+                var r = Reopen(challan);
+                Assert.Equal("TPT SHIPPER", C<TextBox>(r, "txtParty").Text);
+                Do(r, c => c.MODIFY());
+                Assert.Contains("Challan Updated Successfully", Dialogs.Shown);
+                Assert.Equal("GB-1 GB-2", One("Select group_concat(tSchLrNo order by tSchLrNo separator ' ') from tptDocChallanDetails Where tSchChallanNo='" + challan + "'"));
+                r.Close();
             }
             finally { GeneralClass.CompSubType = subType; }
         }
