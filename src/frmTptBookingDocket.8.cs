@@ -814,7 +814,11 @@ namespace DRATAVIO
 
                 }
                 else
+                {
+                    // Nothing listed: no consignee stays highlighted, so Enter in the box takes none.
                     pnlConsignee.Visible = false;
+                    ConsigneeName = "";
+                }
 
                 dgvConsignee.Columns[0].Width = 401;
                 dgvConsignee.Columns[1].Width = 115;
@@ -838,6 +842,25 @@ namespace DRATAVIO
         {
             if (e.KeyData == Keys.Escape)
                 txtConsignee.Focus();
+        }
+
+        private void dgvConsignee_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                if (e.KeyChar == 13)
+                {
+                    // Enter has already moved the grid down one row, so the pick is the row above.
+                    int SIndex = dgvConsignee.CurrentRow.Index - 1;
+                    ConsigneeName = dgvConsignee.Rows[SIndex].Cells[0].Value.ToString();
+                    txtConsignee.Text = ConsigneeName;
+                    pnlConsignee.Visible = false;
+                    txtConsignee.Focus();
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void dgvConsignee_RowEnter(object sender, DataGridViewCellEventArgs e)

@@ -1381,6 +1381,7 @@ namespace DRATAVIO
             this.txtConsignee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignee_KeyPress);
             this.txtConsignor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbConsignor_KeyPress);
             this.dgvConsignee.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvConsignee_KeyDown);
+            this.dgvConsignee.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgvConsignee_KeyPress);
             this.dgvConsignee.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvConsignee_RowEnter);
             this.txtFreight.Leave += new System.EventHandler(this.txt_Leave);
             this.txtFreight.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_KeyPress);

@@ -215,6 +215,33 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A consignee picked in its list with Down and Enter is taken; Enter on a name that lists nothing takes none.</summary>
+        [Fact]
+        public void DocketBooking_TakesTheConsigneePickedWithDownAndEnter_AndNoneForANameThatListsNothing()
+        {
+            Seed();
+            foreach (string s in new[] {
+                "Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPN03', 'KUMAR TRADERS', 'TAG02', 'Consignee')",
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'TPN03', 'OP', '2026-04-01', 0, 0, 0, 0, 'FNY10001')" })
+                GeneralClass.InsUpDeleCall(s);
+            var f = Open<frmTptBookingDocket>();
+            var box = C<TextBox>(f, "txtConsignee");
+            var list = C<DataGridView>(f, "dgvConsignee");
+            box.Text = "KUM";
+            Dialogs.Answer(() =>   // focus leaving the booking date warns of the trial's date limit
+            {
+                Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Raise(list, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Raise(list, "OnKeyPress", new KeyPressEventArgs('\r'));
+            });
+            Assert.Equal("KUMAR TRADERS", box.Text);
+            Assert.False(C<Panel>(f, "pnlConsignee").Visible);
+            box.Text = "ZZZ";
+            Call(f, "txtConsignee_KeyDown", box, new KeyEventArgs(Keys.Return));
+            Assert.Contains("You Have Not Selected Any Consignee", Dialogs.Shown);
+            f.Close();
+        }
+
         /// <summary>Raises a control's event as the user's key or focus change does (OnLeave, OnKeyPress…).</summary>
         static void Raise(Control c, string on, EventArgs e) =>
             typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
