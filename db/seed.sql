@@ -31,8 +31,9 @@ INSERT INTO mCtrlTrans3 (CompId, FnYrCode) VALUES ('COID1001', 'FNY10001');
 INSERT INTO mCtrlnew (First, Second) VALUES (NULL, NULL);
 
 -- the store the settings name as the default store for replacements (DefaultStoreCodeForReplacement
--- defaults to STOR1001) and the stock valuation of the balance sheet reads
-INSERT INTO mStore (StorCode, DcStore, Store, StorType, StorRetailer) VALUES ('STOR1001', '', 'STORE', 'Godown', 'N');
+-- defaults to STOR1001), the stock valuation of the balance sheet reads and Stock Receive books
+-- to (by its name, GODOWN)
+INSERT INTO mStore (StorCode, DcStore, Store, StorType, StorRetailer) VALUES ('STOR1001', '', 'GODOWN', 'Godown', 'N');
 
 -- The standard account groups, all under MAIN GROUPS (the balance sheet starts there). The
 -- program reads some by code: the settings offer cash-sale ledgers under ACG10006, card and Paytm

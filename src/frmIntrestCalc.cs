@@ -608,7 +608,7 @@ namespace DRATAVIO
                         else if (indx + 1 == dt.Rows.Count)
                             days =  Convert.ToDouble(dgvDetail.Rows[indx].Cells[6].Value);
                         else
-                            days = totDays - Convert.ToDouble(dgvDetail.Rows[indx - 1].Cells[6].Value);
+                            days = Convert.ToDouble(dgvDetail.Rows[indx].Cells[6].Value);
                         dgvDetail.Rows[indx].Cells[7].Value = Math.Round(intPer * days, 2);
                         totInt += Convert.ToSingle(dgvDetail.Rows[indx].Cells[7].Value);
                     }

@@ -26,7 +26,8 @@ namespace DRATAVIO
         public frmReplacementIssue()
         {
             InitializeComponent();
-            RefreshForm();
+            // the main window sets the title (its job) after making the form, before showing it
+            Load += delegate { RefreshForm(); };
         }
 
         public void RefreshForm()
@@ -60,7 +61,8 @@ namespace DRATAVIO
             DateTime today = GeneralClass.FinyrEnd > DateTime.Now.Date ? DateTime.Now.Date : GeneralClass.FinyrEnd;
             foreach (DateTimePicker d in new[] { dtpRep, dtpBill, dtpOrderDate, dtpChallanDate, dtpLRDate })
                 d.Value = today;
-            if (cbType.SelectedIndex != 0) cbType.SelectedIndex = 0;
+            int type = this.Text == "RECEIVE FROM DEALER" ? 1 : 0;
+            if (cbType.SelectedIndex != type) cbType.SelectedIndex = type;
             else fillSeries();
         }
 

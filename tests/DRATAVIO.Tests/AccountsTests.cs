@@ -166,6 +166,30 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void InterestOfEachRowIsWorkedOnItsOwnDays()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType) values ('COID1001', 'LDG10108', 'RAMA TRADERS', 'ACG10001', 'On Account')");
+            foreach (var v in new[] { "Sale|RS-1|2026-04-01|10000|0", "Receipt|RR-1|2026-04-11|0|3000", "Receipt|RR-2|2026-04-21|0|2000", "Credit Note|CN-1|2026-04-26|0|1000" })
+            {
+                var p = v.Split('|');
+                Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('COID1001', '" + p[0] + "', 'LDG10108', '', '" + p[1] + "', '" + p[2] + "', 0, " + p[3] + ", " + p[4] + ", 0)");
+            }
+            var f = Open<frmIntrestCalc>();
+            Set(f, "cbParty", "RAMA TRADERS");
+            Set(f, "dtpBillsFrom", new DateTime(2026, 4, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 5, 26));
+            // under the regional setting the program runs in, which reads back the grid's dd/MM/yyyy dates
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try { Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r')); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            // 10000, 7000, 5000 and 4000 at 24% over 365 days for 10, 10, 5 and 30 days
+            Assert.Equal(new[] { "65.75", "46.03", "16.44", "78.9" }, Enumerable.Range(0, 4).Select(r => Cell(f, "dgvDetail", r, 7)));
+            Assert.Equal("207.12", C(f, "txtPayable").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void InterestIsCalculatedAgainstOpenBills()
         {
             Data();

@@ -11,7 +11,7 @@ namespace DRATAVIO.Tests
     /// The manufacturing screens (formula, job card, approval and issue, return, finish goods
     /// transfer, one-to-many transfer, product conversion and their registers), the kitchen order
     /// and the transactions report, driven through their own code under Xvfb over ReportData's
-    /// masters: SANDAL (PRD10002) is made of INK and PAPER, whose batches R1 and R2 lie in MAIN
+    /// masters: SANDAL (PRD10002) is made of INK and PAPER, whose batches R1 and R2 lie in CENTRAL
     /// STORE; each sale order of SANDAL is its own, so no test sees another's jobs.
     /// </summary>
     public class ManufacturingTests : ReportTest

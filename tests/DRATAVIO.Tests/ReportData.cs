@@ -34,7 +34,8 @@ namespace DRATAVIO.Tests
             GeneralClass.CashSaleLedgerCode = "LDG40101"; GeneralClass.CardSaleLedgerCode = "LDG40102"; GeneralClass.PaytmSaleLedgerCode = "LDG40103";
             if (done == Database.Made) return;
             done = Database.Made;
-            Row("mStore", "StorCode", "STR10001", "Store", "MAIN STORE");
+            // the store the screens open on: listed first, before the seed's GODOWN
+            Row("mStore", "StorCode", "STR10001", "Store", "CENTRAL STORE");
             Row("mState", "SttCode", "STT10002", "State", "Delhi", "CntCode", "CNT10001", "SttNo", 7);
             Row("mArea", "AreCode", "ARE10001", "Area", "NORTH");
             Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40001", "Party", "ACME TRADERS", "AcgCode", "ACG10002", "SttCode", "STT10001", "Tin", "TIN1", "GSTNo", "27AAAAA0000A1Z5", "Area", "NORTH", "CODQtrPer", 1);

@@ -16,7 +16,8 @@ namespace DRATAVIO.Tests
     {
         static bool seeded;
 
-        static T Open<T>() where T : Form, new()
+        /// <summary>The form made, given the title the main window gives it, and shown.</summary>
+        static T Open<T>(string title = null) where T : Form, new()
         {
             Database.Ready();
             GeneralClass.CompID = "COID1001"; GeneralClass.FnYrCode = "FNY10001"; GeneralClass.CurrUser = "ADMIN";
@@ -62,6 +63,7 @@ namespace DRATAVIO.Tests
             }
             SettingClass.CtrlSetting();
             var f = new T();
+            if (title != null) f.Text = title;
             Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
         }
@@ -470,6 +472,24 @@ namespace DRATAVIO.Tests
             Assert.Equal("PRD90003", One("Select RepIssPrdCode from tReplacement Where RepIssTranNo='RI0001' and RepRecTranNo='RC9001'"));
             Assert.Equal("0.000", One("Select RprPQty from tReplReceiveDetail Where RprInwardNo='RC9001'"));
             Assert.Equal("1.000", One("Select PrdlSaleQty from tProductLedger Where prdlTranNo='RI0001' and PrdlTranType='RepCust(Issue)' and PrdlPrdCode='PRD90003'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void ReplacementReceivedFromDealerOpensAsDealerAndSavesInItsSeries()
+        {
+            Database.Ready();
+            GeneralClass.SelectionQuery("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','SER90006','Replacement (Receive)','RD','',4,1)");
+            GeneralClass.SelectionQuery("Insert into tReplReceive (CompID, RprSno, RprInwardNo, RprInwardDate, RprLdgCode, FnYrCode, RprType) values ('COID1001',4,'RC9004','2026-05-03','LDG90002','FNY10001','Dealer')");
+            GeneralClass.SelectionQuery("Insert into tReplReceiveDetail (CompId, RprInwardNo, RprSerial, RprPrdCode, RprBatch, RprMfg, RprExp, RprQty, FnYrCode, RprPQty, RprDateOfSale) values ('COID1001','RC9004',1,'PRD90001','B4','2026-01-01','2028-01-01',1,'FNY10001',1,'2026-04-15')");
+            var f = Open<frmReplacementIssue>("RECEIVE FROM DEALER");
+            Assert.Equal("Dealer|RD0001", C(f, "cbType").Text + "|" + C(f, "txtRepNo").Text);
+            Set(f, "txtParty", "SHYAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Call(f, "fillReceiveGridCust");
+            ((DataGridView)C(f, "dgv1")).Rows[0].Cells["DcSameBack"].Value = true;
+            Call(f, "SAVE");
+            Assert.True("Dealer|Replacement (Receive)" == One("Select concat_ws('|', RpiType, RpiTranType) from tRepIssue Where RpiInvoiceNo='RD0001'"), string.Join("|", Dialogs.Shown));
             f.Close();
         }
 

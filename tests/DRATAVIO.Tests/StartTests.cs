@@ -99,11 +99,11 @@ namespace DRATAVIO.Tests
             {
                 foreach (string h in new[] { "againstSaleToolStripMenuItem_Click", "manualToolStripMenuItem1_Click" })
                 {
-                    Assert.Equal("STORE", Screen.C(Opens(main, h), "cbStoreSelection").Text);
+                    Assert.Equal("GODOWN", Screen.C(Opens(main, h), "cbStoreSelection").Text);
                     Assert.Equal(new[] { "Series Not Created \n\n Make From Admin >> Series" }, Dialogs.Shown);
                 }
-                Assert.Equal("STORE", Screen.C(Opens(main, "categoryWiseStockToolStripMenuItem_Click"), "cbStoreSelection").Text);
-                Assert.Equal("STORE", Screen.C(Opens(main, "settingsToolStripMenuItem_Click"), "cbDefaultStoreForReplacement").Text);
+                Assert.Equal("GODOWN", Screen.C(Opens(main, "categoryWiseStockToolStripMenuItem_Click"), "cbStoreSelection").Text);
+                Assert.Equal("GODOWN", Screen.C(Opens(main, "settingsToolStripMenuItem_Click"), "cbDefaultStoreForReplacement").Text);
             }
             finally { main.Dispose(); login.Dispose(); }
             // the store master numbers on from it

@@ -9,7 +9,7 @@ namespace DRATAVIO.Tests
     /// <summary>
     /// The stock report screens of the Stocks menu under Xvfb, over the report data's sales and
     /// purchase (ReportData: RUNNER bought 20 on 11 May and sold 10 on 10 May, SANDAL sold 4 and 2)
-    /// in the MAIN STORE, as those screens leave their ledger rows, and the rows the other screens
+    /// in the CENTRAL STORE, as those screens leave their ledger rows, and the rows the other screens
     /// write: SANDAL's opening batch S9 (10, expiring 28 Dec 2026), 5 RUNNER received into the
     /// SHOWROOM store, LACES bought and sold (nil), SOCKS never stocked, scrap and replacement rows.
     /// </summary>
@@ -214,7 +214,7 @@ namespace DRATAVIO.Tests
         static int transferred;
 
         /// <summary>
-        /// 4 BELTs moved from the MAIN STORE to the SHOWROOM on 10 June, saved once by the stock
+        /// 4 BELTs moved from the CENTRAL STORE to the SHOWROOM on 10 June, saved once by the stock
         /// issue screen as a store transfer (its sale tax and excise masters made first, as a user
         /// makes them); returns the issue number.
         /// </summary>
@@ -233,7 +233,7 @@ namespace DRATAVIO.Tests
                 Screen.Set(issue, "cbExcise", 0);
                 Screen.Set(issue, "cbInvoiceType", "StoreTrans");
                 Screen.Set(issue, "dtpStIssueDate", new DateTime(2026, 6, 10));
-                Screen.Grid(issue, "dgv1").Rows.Add("1", "", "BELT", "PCS", "BT1", "6/2026", "6/2027", 4, 0, 0, 10, 10, 40, "", 0, "", 0, "PRD10005", "", "", 0, 0, "MAIN STORE", "SHOWROOM", 8, 8, "");
+                Screen.Grid(issue, "dgv1").Rows.Add("1", "", "BELT", "PCS", "BT1", "6/2026", "6/2027", 4, 0, 0, 10, 10, 40, "", 0, "", 0, "PRD10005", "", "", 0, 0, "CENTRAL STORE", "SHOWROOM", 8, 8, "");
                 Screen.Set(issue, "txtTotalAmount", "40");
                 Screen.Call(issue, "SAVE");
                 Assert.True(Dialogs.Shown.Contains("Saved"), string.Join(" | ", Dialogs.Shown));
@@ -249,14 +249,14 @@ namespace DRATAVIO.Tests
             var f = Open<frmStockStoreWiseReport>();
             Screen.Set(f, "dtpBillsFrom", new DateTime(2026, 6, 1));
             var g = Show(f, June30);
-            Assert.Equal(new object[] { "SI0001", "BELT", "MAIN STORE", "SHOWROOM" }, new[] { "Issue No", "Product", "From Store", "To Store" }.Select(c => g.Rows[0].Cells[c].Value));
+            Assert.Equal(new object[] { "SI0001", "BELT", "CENTRAL STORE", "SHOWROOM" }, new[] { "Issue No", "Product", "From Store", "To Store" }.Select(c => g.Rows[0].Cells[c].Value));
             Assert.Equal(4m, Screen.Dec(g.Rows[0].Cells["Qty"].Value));
 
             Screen.Set(f, "cbType", 1);
             Screen.Set(f, "chbSelectAllStore", true);
             g = Show(f, June30);
             var belt = g.Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells["Product"].Value == "BELT").ToDictionary(r => (string)r.Cells["Store"].Value, r => Screen.Dec(r.Cells["Balance"].Value));
-            Assert.Equal(6m, belt["MAIN STORE"]);
+            Assert.Equal(6m, belt["CENTRAL STORE"]);
             Assert.Equal(4m, belt["SHOWROOM"]);
             Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Store"].Value == "SHOWROOM" && (string)r.Cells["Product"].Value == "Total");
             f.Close();

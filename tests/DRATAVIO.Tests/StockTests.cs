@@ -25,8 +25,8 @@ namespace DRATAVIO.Tests
             {
                 // What a user makes before these screens: parties, the round-off and discount
                 // ledgers, a make, two products (with the company's nil excise head), a purchase
-                // and a sale tax, the series of each screen, the stores (stock receive books to
-                // GODOWN) and a saved purchase with its stock.
+                // and a sale tax, the series of each screen, a store and a saved purchase with its
+                // stock (stock receive books to the seed's store, GODOWN).
                 foreach (var s in new[] {
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType, LdgGstType) values ('COID1001','LDG70001','RAM TRADERS','STT10001','ACG10001',0,'Dr','REGISTERED')",
                     "Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, CrDays, BalanceType) values ('COID1001','LDG70002','ROUND OFF A/C','STT10001','ACG10001',0,'Dr')",
@@ -42,7 +42,6 @@ namespace DRATAVIO.Tests
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70002','Stock Issue','SI','',4,1)",
                     "Insert into mSeries (CompId, FnYrCode, SerCode, Type, Prefix, Suffix, Digit, [Starting]) values ('COID1001','FNY10001','SER70003','Purchase Return','PR','',4,1)",
                     "Insert into mStore (StorCode, DcStore, Store) values ('STR70001','','MAIN')",
-                    "Insert into mStore (StorCode, DcStore, Store) values ('STR70002','','GODOWN')",
                     // a purchase of 10 pens and 5 ink bottles, as frmPurchase writes it
                     "Insert into tPurchase (CompId, PurSno, PurInwardNo, PurInwardDate, PurInvoiceNo, PurInvoiceDate, PurLdgCode, PurChallanDate, PurLRDate, PurDiscPer, PurDiscAmt, PurTotalAmount, PurGrandTotal, FnYrCode) values ('COID1001',1,'IN7001','2026-05-02','B7001','2026-05-02','LDG70001','2026-05-02','2026-05-02',0,0,280,280,'FNY10001')",
                     "Insert into tPurchaseDetail (CompId, PurInwardNo, PurSerial, PurPrdCode, PurBatch, PurMfg, PurExp, PurQty, PurQty2, PurFree, PurDisc, PurMRP, PurRate, PurAmount, PurExciseAmt, PurTaxCode, PurTaxAmt, PurRemark1, PurRemark2, PurAmtOnTax, PurAmtOnExc, PurStoreCode, FnYrCode) values ('COID1001','IN7001',1,'PRD70001','B1','2026-01-01','2028-01-28',10,0,0,0,12,8,80,0,'TAX70001',0,'','',80,80,'STR70001','FNY10001')",
@@ -96,7 +95,7 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
             Assert.Equal("LDG70001", One("Select StrLdgCode from tStockReceive Where StrStRecNo='SR0001'"));
             // received stock goes to the GODOWN store, deal units included
-            Assert.Equal("5.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='SR0001' and StoreCode='STR70002'"));
+            Assert.Equal("5.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='SR0001' and StoreCode='STOR1001'"));
 
             Call(f, "LIST");
             Assert.Equal("SR0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
