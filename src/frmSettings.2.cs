@@ -15,8 +15,13 @@ namespace DRATAVIO
             rbtnMfgExpDateUpdateTools.Checked = true;
 
             // Only the Party name goes into the picker; the matching LdgCode stays in
-            // dtCashLedgers so a saved code can be turned back into a name further down.
-            SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10006' ";
+            // dtCashLedgers so a saved code can be turned back into a name further down. Each
+            // ledger list holds every company's ledgers when joint masters are off (the text
+            // "False"), as the vouchers list them, and the current company's alone otherwise.
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from mLedger Where AcgCode='ACG10006' ";
+            else
+                SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10006' ";
             dtCashLedgers = GeneralClass.SelectionQuery(SQL);
             cbCashSaleLedger.Items.Clear();
             for (int i = 0; i < dtCashLedgers.Rows.Count; i++)
@@ -24,7 +29,10 @@ namespace DRATAVIO
                 cbCashSaleLedger.Items.Add(dtCashLedgers.Rows[i][0].ToString());
             }
 
-            SQL = " Select Party, LdgCode from V_ParMas Where CompID='" + GeneralClass.CompID + "' and  GroupName IN ('INDIRECT EXPENSE','DIRECT EXPENSE','DIRECT INCOME','INDIRECT INCOME') ";
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from V_ParMas Where GroupName IN ('INDIRECT EXPENSE','DIRECT EXPENSE','DIRECT INCOME','INDIRECT INCOME') ";
+            else
+                SQL = " Select Party, LdgCode from V_ParMas Where CompID='" + GeneralClass.CompID + "' and  GroupName IN ('INDIRECT EXPENSE','DIRECT EXPENSE','DIRECT INCOME','INDIRECT INCOME') ";
             dtExpLedgers = GeneralClass.SelectionQuery(SQL);
             cbRoundOffLedger.Items.Clear();
             cbDiscountLedger.Items.Clear();
@@ -47,7 +55,10 @@ namespace DRATAVIO
                 cbDeductionLedgerForChallanIssue.Items.Add(dtExpLedgers.Rows[i][0].ToString());
             }
 
-            SQL = " Select Party, LdgCode from V_ParMas Where CompID='" + GeneralClass.CompID + "' and  GroupName IN ('SUNDRY CREDITORS')  AND TptType='General' Order By Party ";
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from V_ParMas Where GroupName IN ('SUNDRY CREDITORS')  AND TptType='General' Order By Party ";
+            else
+                SQL = " Select Party, LdgCode from V_ParMas Where CompID='" + GeneralClass.CompID + "' and  GroupName IN ('SUNDRY CREDITORS')  AND TptType='General' Order By Party ";
             dtExpCreditrLedgers = GeneralClass.SelectionQuery(SQL);
 
             // This clears the expense and income names added to this picker just above, so it ends
@@ -58,7 +69,10 @@ namespace DRATAVIO
                 cbTptFeulLedgerForChallan.Items.Add(dtExpCreditrLedgers.Rows[i][0].ToString());
             }
 
-            SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10005' ";
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from mLedger Where AcgCode='ACG10005' ";
+            else
+                SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10005' ";
             dtCardLedgers = GeneralClass.SelectionQuery(SQL);
             cbCardSaleLedger.Items.Clear();
             cbPaytmSaleLedger.Items.Clear();
@@ -68,7 +82,10 @@ namespace DRATAVIO
                 cbPaytmSaleLedger.Items.Add(dtCardLedgers.Rows[i][0].ToString());
             }
 
-            SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10014' ";
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party, LdgCode from mLedger Where AcgCode='ACG10014' ";
+            else
+                SQL = " Select Party, LdgCode from mLedger Where CompID='" + GeneralClass.CompID + "' and AcgCode='ACG10014' ";
             dtDutiesAndTaxLedgers = GeneralClass.SelectionQuery(SQL);
             cbDutiesAndTaxAdjstLeder.Items.Clear();
             for (int i = 0; i < dtDutiesAndTaxLedgers.Rows.Count; i++)

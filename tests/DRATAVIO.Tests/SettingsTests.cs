@@ -256,6 +256,39 @@ namespace DRATAVIO.Tests
             again.Close();
         }
 
+        /// <summary>A company added by Admin › Main Company (masters joint, as its settings start) shows the ledgers there are and saves its own settings alone.</summary>
+        [Fact]
+        public void ACompanyAddedByMainCompanyShowsAndSavesTheLedgersThereAre()
+        {
+            var co = Open<frmMainCompany>();
+            string code = C(co, "txtCode").Text;
+            Set(co, "txtName", "Second"); Set(co, "txtShortName", "SECOND"); ((ComboBox)C(co, "cbState")).SelectedIndex = 0;
+            Call(co, "SAVE");
+            co.Close();
+            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
+            SettingClass.CtrlSetting();
+            try
+            {
+                Func<frmSettings> settings = () => { var s = new frmSettings(); Dialogs.Answer(() => { s.Show(); Application.DoEvents(); }); return s; };
+                var f = settings();
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal("Cash|ROUND OFF A/C|DISCOUNT A/C", C(f, "cbCashSaleLedger").Text + "|" + C(f, "cbRoundOffLedger").Text + "|" + C(f, "cbDiscountLedger").Text);
+                Set(f, "cbRoundOffLedger", "DISCOUNT A/C");
+                Call(f, "btnAccSAVE_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Updated" }, Dialogs.Shown);
+                var again = settings();
+                Assert.Equal("DISCOUNT A/C", C(again, "cbRoundOffLedger").Text);
+                again.Close();
+                Assert.Equal("LDG09998", One("Select RoundOffLedgerCode from mCtrl Where CompID='COID1001'"));
+            }
+            finally
+            {
+                // the company goes again, so the Fin. Year tests find the year codes and settings rows of a fresh database
+                foreach (string t in new[] { "Company", "mFinYear", "mCtrl", "mCtrlOther", "mCtrlOther2", "mCtrlOther3", "mCtrlTrans", "mCtrlTrans2", "mCtrlTrans3", "mOpLedger", "tPartyLedger", "mExcise" })
+                    Sql("Delete from " + t + " Where CompID='" + code + "'");
+            }
+        }
+
         /// <summary>
         /// The year-end copy (Fin. Year tab, "1.Create New DB"): the next year's database, made as
         /// the README's script makes one, gets this year's masters.
