@@ -195,7 +195,10 @@ namespace DRATAVIO
 
        private void fillLedger()
         {
-            SQL = " Select Party from mLedger Where CompId='" + GeneralClass.CompID + "' Order By Party";
+            if (GeneralClass.JointMastersReqrd == "False")
+                SQL = " Select Party from mLedger Order By Party";
+            else
+                SQL = " Select Party from mLedger Where CompId='" + GeneralClass.CompID + "' Order By Party";
             DataTable dt = SelectionQuery(SQL);
             cbLedger.Items.Clear();
             int i = 0;
@@ -215,7 +218,7 @@ namespace DRATAVIO
             this.cbLedger.Text = dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString().Trim();
             this.txtOpenAmt.Text = dataGridView1.Rows[e.RowIndex].Cells[3].Value.ToString().Trim();
             this.cbBalType.Text = dataGridView1.Rows[e.RowIndex].Cells[4].Value.ToString().Trim();
-            this.dtpOpenDate.Text = dataGridView1.Rows[e.RowIndex].Cells[5].Value.ToString().Trim();
+            this.dtpOpenDate.Value = Convert.ToDateTime(dataGridView1.Rows[e.RowIndex].Cells[5].Value);
             // StatusCheck true means modify mode. SAVE refuses to run in it, while MODIFY and
             // DELETE require it.
             StatusCheck = true;

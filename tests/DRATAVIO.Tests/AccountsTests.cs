@@ -147,6 +147,59 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void OpeningOnAnAddedCompanyIsGivenToTheJointLedgersUnderItsOwnYear()
+        {
+            Data();
+            var co = Open<frmMainCompany>();
+            string comp = C(co, "txtCode").Text;
+            Set(co, "txtName", "Second"); Set(co, "txtShortName", "SECOND"); Set(co, "cbState", ((ComboBox)C(co, "cbState")).Items.IndexOf("Maharashtra"));
+            Set(co, "dtpYearFrom", new DateTime(2026, 4, 1)); Set(co, "dtpYearTo", new DateTime(2027, 3, 31));
+            Call(co, "SAVE");
+            co.Close();
+            string joint = GeneralClass.JointMastersReqrd;
+            GeneralClass.JointMastersReqrd = "False";
+            var f = Open<frmOpeningLedger>();
+            GeneralClass.CompID = comp; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + comp + "'");
+            Call(f, "RefreshForm");
+            Assert.Contains("GOPAL AGENCIES", ((ComboBox)C(f, "cbLedger")).Items.Cast<string>());
+            Dialogs.Answer(() => Set(f, "cbLedger", "Cash"));
+            Set(f, "txtOpenAmt", "500"); Set(f, "cbBalType", "Dr");
+            Call(f, "MODIFY");
+            GeneralClass.JointMastersReqrd = joint;
+            Assert.Equal(new[] { "Are you sure to MODIFY OPENING LEDGER ?", "Opening Modified" }, Dialogs.Shown);
+            Assert.Equal("500.00|Dr|" + GeneralClass.FnYrCode, One("Select concat_ws('|', Opening, BalType, FnYrCode) from mOpLedger Where LdgCode='LDG10001' and CompID='" + comp + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void OpeningIsOpenedFromTheListModifiedAndDeleted()
+        {
+            Data();
+            Sql("Insert into mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) values ('COID1001', 'OPL19001', 'LDG10106', 700, 'Cr', '2026-04-01', 'FNY10001')");
+            var f = Open<frmOpeningLedger>();
+            var grid = (DataGridView)C(f, "dataGridView1");
+            Action open = () => Call(f, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(2, Enumerable.Range(0, grid.RowCount).Single(r => Cell(f, "dataGridView1", r, 1) == "OPL19001")));
+            // under the regional setting the program runs in, which reads the list's dates day first
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            try
+            {
+                open();
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal("INTREST A/C|700.00|Cr|2026-04-01", string.Join("|", C(f, "cbLedger").Text, C(f, "txtOpenAmt").Text, C(f, "cbBalType").Text, ((DateTimePicker)C(f, "dtpOpenDate")).Value.ToString("yyyy-MM-dd")));
+                Set(f, "txtOpenAmt", "900");
+                Call(f, "MODIFY");
+                Assert.Equal("900.00|Cr|2026-04-01", One("Select concat_ws('|', Opening, BalType, date(OpenDate)) from mOpLedger Where OplCode='OPL19001'"));
+                open();
+                Call(f, "DELETE");
+                Assert.Equal("Ledger Opening Deleted", Dialogs.Shown.Last());
+                Assert.Equal("0", One("Select count(*) from mOpLedger Where OplCode='OPL19001'"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            f.Close();
+        }
+
+        [Fact]
         public void InterestIsCalculatedForAPartyAndPosted()
         {
             Data();
