@@ -22,14 +22,15 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Takes the codes of the bank, transporter, MR, route and area the boxes show (SAVE and
-        /// MODIFY write them), then throws with the message SAVE and MODIFY show when the party or
+        /// Takes the codes of the place, bank, transporter, MR, route and area the boxes show (SAVE
+        /// and MODIFY write them), then throws with the message SAVE and MODIFY show when the party or
         /// its group is missing.
         /// </summary>
         private void ValidationCheck()
         {
             CodeBnk = CodeOf(dtBank, "Bank", "BnkCode", cbBank.Text); CodeTpt = CodeOf(dtTransporter, "Transporter", "TptCode", cbTransport.Text);
             MRcode = CodeOf(dtMR, "Party", "LdgCode", cbMR.Text); RouteCode = CodeOf(dtRoute, "Route", "RutCode", cbRoute.Text); AreaCode = CodeOf(dtArea, "Area", "AreCode", cbArea.Text);
+            PlcCode = CodeOf(dtPlace, "Place", "PlcCode", cbPlace.Text);
             if (cbParty.Text.Trim() == "")
                 throw new Exception("Enter Party Name");
             if (CodeACG == "")
@@ -137,9 +138,11 @@ namespace DRATAVIO
 
         private void cbUnderGrp_SelectedIndexChanged(object sender, EventArgs e) => CodeACG = CodeOf(dtAcGroup, "GroupName", "AcgCode", cbUnderGrp.Text);
         private void cbPlace_Leave(object sender, EventArgs e) => PlcCode = CodeOf(dtPlace, "Place", "PlcCode", cbPlace.Text);
-        private void cbCountry_SelectedIndexChanged(object sender, EventArgs e) => CntCode = CodeOf(dtCountry, "Country", "CntCode", cbCountry.Text);
-        private void cbState_SelectedIndexChanged(object sender, EventArgs e) => SttCode = CodeOf(dtState, "State", "SttCode", cbState.Text);
-        private void cbDist_SelectedIndexChanged(object sender, EventArgs e) => DstCode = CodeOf(dtDistt, "District", "DstCode", cbDist.Text);
+        // Picking a country, state or district fills the next list, as leaving the box does, so the
+        // texts fillPartyDetailforModify sets select their items.
+        private void cbCountry_SelectedIndexChanged(object sender, EventArgs e) { CntCode = CodeOf(dtCountry, "Country", "CntCode", cbCountry.Text); fillState(); }
+        private void cbState_SelectedIndexChanged(object sender, EventArgs e) { SttCode = CodeOf(dtState, "State", "SttCode", cbState.Text); fillDistrict(); }
+        private void cbDist_SelectedIndexChanged(object sender, EventArgs e) { DstCode = CodeOf(dtDistt, "District", "DstCode", cbDist.Text); fillPlace(); }
 
         /// <summary>
         /// The code (column codeCol) of the row of a fill function's table whose nameCol is the

@@ -267,6 +267,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerOpenedFromTheListAndModifiedKeepsItsStateDistrictAndPlace()
+        {
+            var f = SaveLedger("RAMA MEDICOS", "0");
+            Sql("Insert into mDistrict (DstCode, SttCode, District) values ('DST31301', 'STT10001', 'PUNE')");
+            Sql("Insert into mPlace (DstCode, PlcCode, SttCode, Place) values ('DST31301', 'PLC31301', 'STT10001', 'HADAPSAR')");
+            Sql("Update mLedger Set CntCode='CNT10001', SttCode='STT10001', DstCode='DST31301', PlcCode='PLC31301' Where Party='RAMA MEDICOS'");
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dataGridView1");
+            Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "RAMA MEDICOS")).Index));
+            Assert.Equal("Maharashtra|PUNE|HADAPSAR", string.Join("|", C(f, "cbState").Text, C(f, "cbDist").Text, C(f, "cbPlace").Text));
+            Set(f, "txtMobile", "9822000001");
+            Call(f, "MODIFY");
+            Assert.Equal("CNT10001|STT10001|DST31301|PLC31301|9822000001", One("Select concat_ws('|', CntCode, SttCode, DstCode, PlcCode, Mobile) from mLedger Where Party='RAMA MEDICOS'"));
+            f.Close();
+        }
+
+        [Fact]
         public void LedgerSavesTheBankTransportMrRouteAndAreaItsBoxesShow_AndAModifiedLedgerKeepsItsOwn()
         {
             Data();
