@@ -675,7 +675,7 @@ namespace DRATAVIO
             defaultCellStyle.WrapMode = DataGridViewTriState.False;
             this.dataGridView1.DefaultCellStyle = defaultCellStyle;
             this.dataGridView1.GridColor = Color.White;
-            this.dataGridView1.Location = new Point(2, 604);
+            this.dataGridView1.Location = new Point(2, 644);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.ReadOnly = true;
             rowHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -693,7 +693,7 @@ namespace DRATAVIO
             rowStyle.SelectionBackColor = Color.FromArgb(192, 192, 255);
             rowStyle.SelectionForeColor = Color.Black;
             this.dataGridView1.RowsDefaultCellStyle = rowStyle;
-            this.dataGridView1.Size = new Size(767, 14);
+            this.dataGridView1.Size = new Size(767, 150);
             this.dataGridView1.TabIndex = 40;
             this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
             this.dataGridView1.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
@@ -3688,7 +3688,7 @@ namespace DRATAVIO
             this.panel1.ForeColor = Color.Black;
             this.panel1.Location = new Point(8, 22);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(781, 620);
+            this.panel1.Size = new Size(781, 800);
             this.panel1.TabIndex = 3;
             // 
             // cbStatus
@@ -3801,7 +3801,7 @@ namespace DRATAVIO
             this.lblForList.AutoSize = true;
             this.lblForList.Font = new Font("Book Antiqua", 9.75F, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, ((byte)(0)));
             this.lblForList.ForeColor = Color.White;
-            this.lblForList.Location = new Point(292, 583);
+            this.lblForList.Location = new Point(292, 624);
             this.lblForList.Name = "lblForList";
             this.lblForList.Size = new Size(152, 18);
             this.lblForList.TabIndex = 527;
@@ -3835,7 +3835,7 @@ namespace DRATAVIO
             this.AutoScaleDimensions = new SizeF(7F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(68, 18, 34);
-            this.ClientSize = new Size(801, 647);
+            this.ClientSize = new Size(801, 827);
             this.Controls.Add(this.lblHeader);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.lblCode);
