@@ -1274,6 +1274,7 @@ namespace DRATAVIO
             this.textBox1.Size = new System.Drawing.Size(0, 0);
             this.textBox1.Visible = false;
             this.cbCompany.Name = "cbCompany";
+            this.cbCompany.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbCompany.Location = new System.Drawing.Point(8, 158);
             this.cbCompany.Size = new System.Drawing.Size(110, 21);
             this.pnlStoreSelection.Name = "pnlStoreSelection";

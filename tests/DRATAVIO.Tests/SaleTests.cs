@@ -319,6 +319,29 @@ namespace DRATAVIO.Tests
             finally { Application.ThreadException -= show; }
         }
 
+        /// <summary>
+        /// The party picked with Enter, which puts "All" in the company box, and Enter there: the
+        /// product box lists the products that begin with what is typed.
+        /// </summary>
+        [Fact]
+        public void ProductTypedAfterTheCompanyBoxIsListed()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Call(f, "txtParty_KeyPress", null, new KeyPressEventArgs('\r'));
+            // Enter typed in the company box (WM_CHAR), handled in the screen's message loop
+            var ui = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            var post = ui.GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).First(m => m.Name == "PostMessage");
+            var box = Ctl<ComboBox>(f, "cbCompany");
+            Dialogs.Answer(() => { post.Invoke(null, new object[] { box.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x0102), (IntPtr)13, IntPtr.Zero }); Application.DoEvents(); });
+            Ctl<TextBox>(f, "txtProduct").Text = "SALE PROD B";
+            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+            string listed = string.Join("|", pd.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+            f.Close();
+            Assert.Equal("SALE PROD B|", listed);
+        }
+
         [Fact]
         public void EmptyPartyGivesTheCodesMessage()
         {
