@@ -63,6 +63,15 @@ namespace DRATAVIO
             List<string> cols = dtTaxMasterImport.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
             foreach (DataRow r in dtTaxMasterImport.Rows)
             {
+                // a head whose name this company lists already (with joint masters, every company's, as the Tax master lists them) is
+                // not taken twice: the bill screens find a head by its name; the others take the next free code, as the Tax master
+                // numbers a new one (the views join mTax by its code alone)
+                OleDbCommand had = new OleDbCommand(" Select TaxName from mTax Where TaxName=? " + (GeneralClass.JointMastersReqrd == "False" ? "" : " and CompId=? "), GeneralClass.con);
+                had.Parameters.AddWithValue("?", r["TaxName"]);
+                if (GeneralClass.JointMastersReqrd != "False") had.Parameters.AddWithValue("?", GeneralClass.CompID);
+                if (had.ExecuteScalar() != null) continue;
+                string max = GeneralClass.FindCode(" Select right(max(TaxCode),5) from mTax ", "mTax");
+                r["TaxCode"] = "TAX" + (max == "" ? 10001 : Convert.ToInt32(max) + 1);
                 OleDbCommand cmd = new OleDbCommand(" Insert into mTax (" + string.Join(", ", cols) + ") values (" + string.Join(", ", cols.Select(c => "?")) + ") ", GeneralClass.con);
                 foreach (string c in cols)
                     cmd.Parameters.AddWithValue("?", c.Equals("CompId", StringComparison.OrdinalIgnoreCase) ? GeneralClass.CompID : r[c]);

@@ -377,5 +377,37 @@ namespace DRATAVIO.Tests
             Assert.Contains("Password Not Mathed", Dialogs.Shown);
             Assert.Equal("0", One("Select count(*) from mFinYear Where FinYearName='2028-29'"));
         }
+
+        /// <summary>
+        /// Import tab of a company added by Main Company: branch My Company, Tax Master, SAVE. With joint
+        /// masters, as it starts, it lists My Company's heads already and none comes twice; with masters
+        /// of its own it gets them. My Company's products are still listed once.
+        /// </summary>
+        [Fact]
+        public void ImportedTaxMasterLeavesEachProductOnce()
+        {
+            var m = Open<frmMainCompany>();
+            string code = C(m, "txtCode").Text;
+            Set(m, "txtName", "Import Branch"); Set(m, "txtShortName", "IMPBR");
+            var state = (ComboBox)C(m, "cbState"); state.SelectedIndex = state.Items.IndexOf("Maharashtra");
+            Call(m, "SAVE");
+            m.Close();
+            Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TAX19901', 'Sales', 'GST 12%', 12)");
+            Sql("Insert into mProduct (CompId, PrdCode, Product, TaxCode) values ('COID1001', 'PRD900002', 'IMPORTED TAX ITEM', 'TAX19901')");
+            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
+            GeneralClass.JointMastersReqrd = One("Select JointMastersReqrd from mCtrl Where CompID='" + code + "'");
+            var f = new frmSettings();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            ((ComboBox)C(f, "cbBranchImport")).SelectedItem = "My Company";
+            ((ComboBox)C(f, "cbOptionsImport")).SelectedItem = "Tax Master";
+            Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
+            Assert.Equal("1", One("Select count(*) from mTax Where TaxName='GST 12%'"));
+            GeneralClass.JointMastersReqrd = "True";   // Joint Masters Not Required
+            Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
+            f.Close();
+            Assert.Contains("Imported Successfully", Dialogs.Shown);
+            Assert.Equal("GST 12%", One("Select TaxName from mTax Where CompId='" + code + "'"));
+            Assert.Equal("1", One("Select count(*) from V_ProMas Where PrdCode='PRD900002'"));
+        }
     }
 }
