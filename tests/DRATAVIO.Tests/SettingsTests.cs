@@ -260,13 +260,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void ACompanyAddedByMainCompanyShowsAndSavesTheLedgersThereAre()
         {
-            var co = Open<frmMainCompany>();
-            string code = C(co, "txtCode").Text;
-            Set(co, "txtName", "Second"); Set(co, "txtShortName", "SECOND"); ((ComboBox)C(co, "cbState")).SelectedIndex = 0;
-            Call(co, "SAVE");
-            co.Close();
-            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
-            SettingClass.CtrlSetting();
+            string code = AddCompany("Second", "SECOND");
             try
             {
                 Func<frmSettings> settings = () => { var s = new frmSettings(); Dialogs.Answer(() => { s.Show(); Application.DoEvents(); }); return s; };
@@ -281,12 +275,27 @@ namespace DRATAVIO.Tests
                 again.Close();
                 Assert.Equal("LDG09998", One("Select RoundOffLedgerCode from mCtrl Where CompID='COID1001'"));
             }
-            finally
-            {
-                // the company goes again, so the Fin. Year tests find the year codes and settings rows of a fresh database
-                foreach (string t in new[] { "Company", "mFinYear", "mCtrl", "mCtrlOther", "mCtrlOther2", "mCtrlOther3", "mCtrlTrans", "mCtrlTrans2", "mCtrlTrans3", "mOpLedger", "tPartyLedger", "mExcise" })
-                    Sql("Delete from " + t + " Where CompID='" + code + "'");
-            }
+            finally { DropCompany(code); }
+        }
+
+        /// <summary>Adds a company through Admin › Main Company's SAVE and works in it, with the settings it starts with.</summary>
+        static string AddCompany(string name, string shortName)
+        {
+            var co = Open<frmMainCompany>();
+            string code = C(co, "txtCode").Text;
+            Set(co, "txtName", name); Set(co, "txtShortName", shortName); ((ComboBox)C(co, "cbState")).SelectedIndex = 0;
+            Call(co, "SAVE");
+            co.Close();
+            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
+            SettingClass.CtrlSetting();
+            return code;
+        }
+
+        /// <summary>The company goes again, so the Fin. Year tests find the year codes and settings rows of a fresh database.</summary>
+        static void DropCompany(string code)
+        {
+            foreach (string t in new[] { "Company", "mFinYear", "mCtrl", "mCtrlOther", "mCtrlOther2", "mCtrlOther3", "mCtrlTrans", "mCtrlTrans2", "mCtrlTrans3", "mOpLedger", "tPartyLedger", "mExcise", "mTax" })
+                Sql("Delete from " + t + " Where CompID='" + code + "'");
         }
 
         /// <summary>
@@ -419,28 +428,25 @@ namespace DRATAVIO.Tests
         [Fact]
         public void ImportedTaxMasterLeavesEachProductOnce()
         {
-            var m = Open<frmMainCompany>();
-            string code = C(m, "txtCode").Text;
-            Set(m, "txtName", "Import Branch"); Set(m, "txtShortName", "IMPBR");
-            var state = (ComboBox)C(m, "cbState"); state.SelectedIndex = state.Items.IndexOf("Maharashtra");
-            Call(m, "SAVE");
-            m.Close();
             Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TAX19901', 'Sales', 'GST 12%', 12)");
             Sql("Insert into mProduct (CompId, PrdCode, Product, TaxCode) values ('COID1001', 'PRD900002', 'IMPORTED TAX ITEM', 'TAX19901')");
-            GeneralClass.CompID = code; GeneralClass.FnYrCode = One("Select FinCode from mFinYear Where CompID='" + code + "'");
-            GeneralClass.JointMastersReqrd = One("Select JointMastersReqrd from mCtrl Where CompID='" + code + "'");
-            var f = new frmSettings();
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
-            ((ComboBox)C(f, "cbBranchImport")).SelectedItem = "My Company";
-            ((ComboBox)C(f, "cbOptionsImport")).SelectedItem = "Tax Master";
-            Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
-            Assert.Equal("1", One("Select count(*) from mTax Where TaxName='GST 12%'"));
-            GeneralClass.JointMastersReqrd = "True";   // Joint Masters Not Required
-            Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
-            f.Close();
-            Assert.Contains("Imported Successfully", Dialogs.Shown);
-            Assert.Equal("GST 12%", One("Select TaxName from mTax Where CompId='" + code + "'"));
-            Assert.Equal("1", One("Select count(*) from V_ProMas Where PrdCode='PRD900002'"));
+            string code = AddCompany("Import Branch", "IMPBR");
+            try
+            {
+                var f = new frmSettings();
+                Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+                ((ComboBox)C(f, "cbBranchImport")).SelectedItem = "My Company";
+                ((ComboBox)C(f, "cbOptionsImport")).SelectedItem = "Tax Master";
+                Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
+                Assert.Equal("1", One("Select count(*) from mTax Where TaxName='GST 12%'"));
+                GeneralClass.JointMastersReqrd = "True";   // Joint Masters Not Required
+                Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
+                f.Close();
+                Assert.Contains("Imported Successfully", Dialogs.Shown);
+                Assert.Equal("GST 12%", One("Select TaxName from mTax Where CompId='" + code + "'"));
+                Assert.Equal("1", One("Select count(*) from V_ProMas Where PrdCode='PRD900002'"));
+            }
+            finally { DropCompany(code); }
         }
     }
 }
