@@ -72,9 +72,9 @@ INSERT INTO mLedger (CompID, LdgCode, Party, PrintAs, AcgCode, SttCode, BalanceT
     ('COID1001', 'LDG10001', 'Cash', 'Cash', 'ACG10006', 'STT10001', 'Dr'),
     ('COID1001', 'LDG09998', 'ROUND OFF A/C', 'ROUND OFF A/C', 'ACG10018', 'STT10001', 'Dr'),
     ('COID1001', 'LDG09999', 'DISCOUNT A/C', 'DISCOUNT A/C', 'ACG10018', 'STT10001', 'Dr');
--- Their country, and their dates as the ledger master writes a date left blank, so each opens in it
--- from its list with its state.
-UPDATE mLedger SET CntCode='CNT10001', TinDate='1900-01-01', CstDate='1900-01-01', DlExpiry='1900-01-01', Dl2expiry='1900-01-01',
+-- Their country, interest days, and their dates as the ledger master writes a date left blank, so each
+-- opens in it from its list with its state and is modified there.
+UPDATE mLedger SET CntCode='CNT10001', CrDaysForInt='0', TinDate='1900-01-01', CstDate='1900-01-01', DlExpiry='1900-01-01', Dl2expiry='1900-01-01',
     InsuValidUpto='1900-01-01', DriverLicenseValidUpto='1900-01-01', VehPerValidUpto='1900-01-01', LdgDateOfBirth='1900-01-01',
     LdgDateOfMarriage='1900-01-01', VehPerValidFrom='1900-01-01', VehFitnessValidUpto='1900-01-01';
 -- Their opening rows, as the ledger master writes them for a ledger saved with no opening (0, Dr,

@@ -337,13 +337,15 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void TheSeedsCashOpensFromTheLedgerListWithItsCountryAndState()
+        public void TheSeedsCashOpensFromTheLedgerListWithItsCountryAndStateAndIsModified()
         {
             var f = Open<frmLedger>();
             var g = (DataGridView)C(f, "dataGridView1");
             Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "Cash")).Index));
             Assert.Empty(Dialogs.Shown);
             Assert.Equal("LDG10001|India|Maharashtra", string.Join("|", C(f, "txtCode").Text, C(f, "cbCountry").Text, C(f, "cbState").Text));
+            Call(f, "MODIFY");
+            Assert.Contains("Ledger Master Updated", Dialogs.Shown);
             f.Close();
         }
 
