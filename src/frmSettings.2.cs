@@ -16,8 +16,8 @@ namespace DRATAVIO
 
             // Only the Party name goes into the picker; the matching LdgCode stays in
             // dtCashLedgers so a saved code can be turned back into a name further down. Each
-            // ledger list holds every company's ledgers when joint masters are off (the text
-            // "False"), as the vouchers list them, and the current company's alone otherwise.
+            // ledger list holds every company's ledgers under joint masters (JointMastersReqrd, "Joint
+            // Masters Not Required", is "False"), as the vouchers list them, and the company's own otherwise.
             if (GeneralClass.JointMastersReqrd == "False")
                 SQL = " Select Party, LdgCode from mLedger Where AcgCode='ACG10006' ";
             else

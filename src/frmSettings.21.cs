@@ -63,9 +63,9 @@ namespace DRATAVIO
             List<string> cols = dtTaxMasterImport.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
             foreach (DataRow r in dtTaxMasterImport.Rows)
             {
-                // a head whose name this company lists already (with joint masters, every company's, as the Tax master lists them) is
-                // not taken twice: the bill screens find a head by its name; the others take the next free code, as the Tax master
-                // numbers a new one (the views join mTax by its code alone)
+                // A head whose name the company lists already (every company's under joint masters) is not taken twice, as the
+                // bill screens find a head by its name. The others take the next free code, as the Tax master numbers a new one,
+                // since the views join mTax by its code alone.
                 OleDbCommand had = new OleDbCommand(" Select TaxName from mTax Where TaxName=? " + (GeneralClass.JointMastersReqrd == "False" ? "" : " and CompId=? "), GeneralClass.con);
                 had.Parameters.AddWithValue("?", r["TaxName"]);
                 if (GeneralClass.JointMastersReqrd != "False") had.Parameters.AddWithValue("?", GeneralClass.CompID);
