@@ -19,6 +19,18 @@ namespace DRATAVIO
         }
 
         /// <summary>
+        /// Mono maximizes a window only through a window manager, so with none the window that is to
+        /// be maximized is given the screen's working area before its Load lays out the licence panel
+        /// and the shortcut button by its width, as a maximized window has it on Windows.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized)
+                Bounds = Screen.FromControl(this).WorkingArea;
+            base.OnLoad(e);
+        }
+
+        /// <summary>
         /// Under Mono the MDI area's window stays stacked above the main window's own controls (the
         /// toolbar, the licence message, the marquee), which the designer adds before it; they are
         /// brought in front of it again, keeping their order, as Windows shows them.

@@ -115,8 +115,8 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Opens the ledger of the row (its code is column 0) in MODIFY mode; the bank, transporter,
-        /// MR, route and area boxes show only what the ledger holds.
+        /// Opens the ledger of the row (its code is column 0) in MODIFY mode; the district, place, bank,
+        /// transporter, MR, route and area boxes show only what the ledger holds.
         /// </summary>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -127,13 +127,15 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Empties the bank, transporter, MR, route and area boxes (a drop-down list given a text it
-        /// does not hold keeps its choice, so fillPartyDetailforModify's empty text would leave it).
+        /// Empties the district, place, bank, transporter, MR, route and area boxes (a drop-down list
+        /// given a text it does not hold keeps its choice, so fillPartyDetailforModify's text would
+        /// leave the one before).
         /// </summary>
         private void ClearCodeBoxes()
         {
-            foreach (ComboBox c in new ComboBox[] { cbBank, cbTransport, cbMR, cbRoute, cbArea })
+            foreach (ComboBox c in new ComboBox[] { cbDist, cbPlace, cbBank, cbTransport, cbMR, cbRoute, cbArea })
                 c.SelectedIndex = -1;
+            cbPlace.Text = "";   // the place box takes a typed text too
         }
 
         private void cbUnderGrp_SelectedIndexChanged(object sender, EventArgs e) => CodeACG = CodeOf(dtAcGroup, "GroupName", "AcgCode", cbUnderGrp.Text);

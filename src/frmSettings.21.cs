@@ -43,25 +43,36 @@ namespace DRATAVIO
         {
             if (cbBranchImport.SelectedIndex >= 0)
                 OtherCompIdForImport = dtBranchImport.Rows[cbBranchImport.SelectedIndex]["CompID"].ToString();
+            cbOptionsImport_SelectedIndexChanged(sender, e);
         }
 
+        /// <summary>"Tax Master" lists the chosen branch's heads in the grid (Sr, name, Select, code).</summary>
         private void cbOptionsImport_SelectedIndexChanged(object sender, EventArgs e)
         {
+            dgvOptionsImport.Rows.Clear();
             if (cbOptionsImport.Text == "Tax Master")
             {
-                OleDbCommand cmd = new OleDbCommand(" Select * from mTax Where CompId=? ", GeneralClass.con);
+                OleDbCommand cmd = new OleDbCommand(" Select * from mTax Where CompId=? Order By TaxName ", GeneralClass.con);
                 cmd.Parameters.AddWithValue("?", OtherCompIdForImport);
                 dtTaxMasterImport = new DataTable();
                 new OleDbDataAdapter(cmd).Fill(dtTaxMasterImport);
+                foreach (DataRow r in dtTaxMasterImport.Rows)
+                    dgvOptionsImport.Rows.Add(dgvOptionsImport.Rows.Count + 1, r["TaxName"], false, r["TaxCode"]);
             }
         }
 
-        /// <summary>Copies the chosen branch's tax master into this company.</summary>
+        /// <summary>Copies the heads ticked in the grid from the chosen branch's tax master into this company, once IMPORT is typed.</summary>
         private void btnSaveImport_Click(object sender, EventArgs e)
         {
+            if (!txtPasswordImport.Text.ToUpper().Trim().Equals("IMPORT"))
+            {
+                MessageBox.Show("Please Enter Right Password", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             if (dtTaxMasterImport == null) return;
             List<string> cols = dtTaxMasterImport.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
-            foreach (DataRow r in dtTaxMasterImport.Rows)
+            List<string> ticked = dgvOptionsImport.Rows.Cast<DataGridViewRow>().Where(g => Convert.ToBoolean(g.Cells[DcSelect.Index].Value)).Select(g => g.Cells[DcCode.Index].Value.ToString()).ToList();
+            foreach (DataRow r in dtTaxMasterImport.Rows.Cast<DataRow>().Where(t => ticked.Contains(t["TaxCode"].ToString())).ToList())
             {
                 // A head whose name the company lists already (every company's under joint masters) is not taken twice, as the
                 // bill screens find a head by its name. The others take the next free code, as the Tax master numbers a new one,

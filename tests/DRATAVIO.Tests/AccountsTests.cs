@@ -320,19 +320,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void LedgerOpenedFromTheListAndModifiedKeepsItsStateDistrictAndPlace()
+        public void LedgersOpenedFromTheListOneAfterAnotherAreModifiedWithOnlyTheirOwnDistrictAndPlace()
         {
+            SaveLedger("SHIVA STORES", "0").Close();
             var f = SaveLedger("RAMA MEDICOS", "0");
-            Sql("Insert into mDistrict (DstCode, SttCode, District) values ('DST31301', 'STT10001', 'PUNE')");
-            Sql("Insert into mPlace (DstCode, PlcCode, SttCode, Place) values ('DST31301', 'PLC31301', 'STT10001', 'HADAPSAR')");
+            Sql("Insert into mDistrict (DstCode, SttCode, District) values ('DST31301', 'STT10001', 'PUNE'), ('DST31302', 'STT10001', 'NAGPUR')");
+            Sql("Insert into mPlace (DstCode, PlcCode, SttCode, Place) values ('DST31301', 'PLC31301', 'STT10001', 'HADAPSAR'), ('DST31302', 'PLC31302', 'STT10001', 'SITABULDI')");
             Sql("Update mLedger Set CntCode='CNT10001', SttCode='STT10001', DstCode='DST31301', PlcCode='PLC31301' Where Party='RAMA MEDICOS'");
+            Sql("Update mLedger Set CntCode='CNT10001', SttCode='STT10001', DstCode='DST31302', PlcCode='PLC31302' Where Party='SHIVA STORES'");
             Call(f, "LIST");
             var g = (DataGridView)C(f, "dataGridView1");
-            Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "RAMA MEDICOS")).Index));
-            Assert.Equal("Maharashtra|PUNE|HADAPSAR", string.Join("|", C(f, "cbState").Text, C(f, "cbDist").Text, C(f, "cbPlace").Text));
+            Action<string> open = p => Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, p)).Index));
+            Func<string, string> codes = p => One("Select concat_ws('|', CntCode, SttCode, DstCode, PlcCode, Mobile) from mLedger Where Party='" + p + "'");
+            open("RAMA MEDICOS"); open("SHIVA STORES");
+            Assert.Equal("Maharashtra|NAGPUR|SITABULDI", string.Join("|", C(f, "cbState").Text, C(f, "cbDist").Text, C(f, "cbPlace").Text));
             Set(f, "txtMobile", "9822000001");
             Call(f, "MODIFY");
-            Assert.Equal("CNT10001|STT10001|DST31301|PLC31301|9822000001", One("Select concat_ws('|', CntCode, SttCode, DstCode, PlcCode, Mobile) from mLedger Where Party='RAMA MEDICOS'"));
+            Assert.Equal("CNT10001|STT10001|DST31302|PLC31302|9822000001", codes("SHIVA STORES"));
+            // the seed's Cash has no district nor place
+            open("SHIVA STORES"); open("Cash");
+            Assert.Equal("Maharashtra||", string.Join("|", C(f, "cbState").Text, C(f, "cbDist").Text, C(f, "cbPlace").Text));
+            Set(f, "txtMobile", "9822000002");
+            Call(f, "MODIFY");
+            Assert.Equal("CNT10001|STT10001|||9822000002", codes("Cash"));
             f.Close();
         }
 

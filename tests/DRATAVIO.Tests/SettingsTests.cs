@@ -421,14 +421,15 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
-        /// Import tab of a company added by Main Company: branch My Company, Tax Master, SAVE. With joint
-        /// masters, as it starts, it lists My Company's heads already and none comes twice; with masters
-        /// of its own it gets them. My Company's products are still listed once.
+        /// Import tab of a company added by Main Company: branch My Company, Tax Master lists its heads,
+        /// two are ticked; SAVE brings in nothing until IMPORT is typed. With joint masters, as it starts,
+        /// it lists My Company's heads already and none comes twice; with masters of its own it gets the
+        /// ticked ones. My Company's products are still listed once.
         /// </summary>
         [Fact]
-        public void ImportedTaxMasterLeavesEachProductOnce()
+        public void ImportListsTheBranchsHeadsAndBringsInTheTickedOnesOnceImportIsTyped_EachProductListedOnce()
         {
-            Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TAX19901', 'Sales', 'GST 12%', 12)");
+            Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001', 'TAX19901', 'Sales', 'GST 12%', 12), ('COID1001', 'TAX19902', 'Sales', 'GST 18%', 18), ('COID1001', 'TAX19903', 'Sales', 'GST 28%', 28)");
             Sql("Insert into mProduct (CompId, PrdCode, Product, TaxCode) values ('COID1001', 'PRD900002', 'IMPORTED TAX ITEM', 'TAX19901')");
             string code = AddCompany("Import Branch", "IMPBR");
             try
@@ -437,13 +438,23 @@ namespace DRATAVIO.Tests
                 Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
                 ((ComboBox)C(f, "cbBranchImport")).SelectedItem = "My Company";
                 ((ComboBox)C(f, "cbOptionsImport")).SelectedItem = "Tax Master";
+                var g = (DataGridView)C(f, "dgvOptionsImport");
+                Assert.Equal("1 GST 12%|2 GST 18%|3 GST 28%", string.Join("|", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value)));
+                foreach (DataGridViewRow r in g.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[1].Value.ToString() != "GST 18%"))
+                    r.Cells["DcSelect"].Value = true;
+                GeneralClass.JointMastersReqrd = "True";   // Joint Masters Not Required
+                Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
+                Assert.Equal("Please Enter Right Password", Dialogs.Shown.Last());
+                Assert.Equal("0", One("Select count(*) from mTax Where CompId='" + code + "'"));
+                Set(f, "txtPasswordImport", "import");
+                GeneralClass.JointMastersReqrd = "False";   // joint masters: the company lists MYCOMPANY's heads already
                 Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
                 Assert.Equal("1", One("Select count(*) from mTax Where TaxName='GST 12%'"));
-                GeneralClass.JointMastersReqrd = "True";   // Joint Masters Not Required
+                GeneralClass.JointMastersReqrd = "True";
                 Call(f, "btnSaveImport_Click", null, EventArgs.Empty);
                 f.Close();
                 Assert.Contains("Imported Successfully", Dialogs.Shown);
-                Assert.Equal("GST 12%", One("Select TaxName from mTax Where CompId='" + code + "'"));
+                Assert.Equal("GST 12%|GST 28%", One("Select group_concat(TaxName order by TaxName separator '|') from mTax Where CompId='" + code + "'"));
                 Assert.Equal("1", One("Select count(*) from V_ProMas Where PrdCode='PRD900002'"));
             }
             finally { DropCompany(code); }

@@ -44,6 +44,11 @@ namespace DRATAVIO.Tests
             var main = SignIn(login, "MYCOMPANY");
             try
             {
+                Application.DoEvents();
+                // maximized: with no window manager to do it, the window is given the screen's working area
+                // before its Load places the shortcut button by its width
+                Assert.Equal(System.Windows.Forms.Screen.FromControl(main).WorkingArea, main.Bounds);
+                Assert.InRange(Screen.C(main, "btnVertMenuRight").Left, 0, main.Width - 1);
                 Assert.Equal("COID1001", GeneralClass.CompID); Assert.Equal("FNY10001", GeneralClass.FnYrCode);
                 Assert.True(Screen.C(main, "lblLicMessage").Visible);
                 Assert.Equal("Unregistered Software", Screen.C(main, "lblLicMessage").Text);
