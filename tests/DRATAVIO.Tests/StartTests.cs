@@ -44,7 +44,6 @@ namespace DRATAVIO.Tests
             var main = SignIn(login, "MYCOMPANY");
             try
             {
-                Application.DoEvents();
                 // maximized: with no window manager to do it, the window is given the screen's working area
                 // before its Load places the shortcut button by its width
                 Assert.Equal(System.Windows.Forms.Screen.FromControl(main).WorkingArea, main.Bounds);
