@@ -75,7 +75,7 @@ namespace DRATAVIO
                     if (strPreRow.Equals(strNextRow))
                     {
                         dt.Rows.RemoveAt(currentRowP + 1);
-                        currentRowP++;
+                        currentRowP--;
                     }
                 }
                 else
@@ -179,7 +179,7 @@ namespace DRATAVIO
                     r["DcMrp"] = dt.Rows[i]["MRP"].ToString();
                     r["DcBalance"] = dt.Rows[i]["Bal"].ToString();
                     r["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
-                    r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]).ToString("dd/MM/yyyy");
+                    r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]);
                     r["DcTaxPer"] = Math.Round(Convert.ToDecimal(rw["TaxPer"]), 2);
                     r["DcSaleRateWoTax"] = Math.Round((SaleRate * 100 / (Convert.ToDecimal(rw["TaxPer"]) + 100)), 2);
                     r["DcTariff"] = rw["Tarrif"].ToString();
@@ -203,8 +203,8 @@ namespace DRATAVIO
             for (int j = 0; j < totalProds + 1; j++)
             {
                 int rowMax = 100 + (j * 100);
-                if (j == totalProds - 1)
-                    rowMax = restProds + (j * 100) - 2;
+                if (j == totalProds)
+                    rowMax = restProds + (j * 100);
                 try
                 {
                     OlTrSave = null;
@@ -422,7 +422,7 @@ namespace DRATAVIO
                         r["DcMrp"] = dt.Rows[i]["MRP"].ToString();
                         r["DcMaxQty"] = Convert.ToInt64(dt.Rows[i]["Bal"]);
                         r["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
-                        r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]).ToString("dd/MM/yyyy");
+                        r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]);
                         r["DcTaxPer"] = Math.Round(Convert.ToDecimal(rw["TaxPer"]), 2);
                         r["DcSaleRateWoTax"] = Math.Round((SaleRate * 100 / (Convert.ToDecimal(rw["TaxPer"]) + 100)), 2);
                         r["DcTariff"] = rw["Tarrif"].ToString();
@@ -713,6 +713,8 @@ namespace DRATAVIO
                 OleDbCommand cmdSave = new OleDbCommand();
                 cmdSave.Connection = GeneralClass.con;
                 cmdSave.Transaction = OlTrSave;
+                try
+                {
 
                 string TransNo = string.Empty;
 
@@ -873,7 +875,7 @@ namespace DRATAVIO
 
                 SaleTaxExcSaveGST(PlCode, BillNo);
 
-                SaleParLedSAVE(PlCode, BillNo, TrCode, NetTotal, RoundOff);
+                SaleParLedSAVE(PlCode, BillNo, GeneralClass.CashSaleLedgerCode, NetTotal, RoundOff);
 
                 string CodePartyy = GeneralClass.CashSaleLedgerCode;
 
@@ -928,6 +930,12 @@ namespace DRATAVIO
                 cmdSave.ExecuteNonQuery();
 
                 OlTrSave.Commit();
+                }
+                catch (Exception)
+                {
+                    OlTrSave.Rollback();
+                    throw;
+                }
 
                 BillNos = BillNos + PlCode + ",";
             }

@@ -79,6 +79,8 @@ namespace DRATAVIO
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = GeneralClass.con;
                 cmd.Transaction = OlTrSave;
+                try
+                {
                 String Msg1 = String.Empty;
                 DataTable dtTax = new DataTable();
                 dtTax.Columns.Add("TaxCode", typeof(String));
@@ -238,6 +240,12 @@ namespace DRATAVIO
                            ", '','" + newtDate + "','" + ReverseCharge + "' ,  '" + newtDate + "', '" + newtDate + "',  '" + newtDate + "', '', '',  '','', '', '', '', " + AcBillRefNo + ", '" + TaxCode + "', " + DCTCSAmt + " ) ";
                 cmd.CommandText = SQL; cmd.ExecuteNonQuery();
                 OlTrSave.Commit();
+                }
+                catch (Exception)
+                {
+                    OlTrSave.Rollback();
+                    throw;
+                }
                 Msg = Msg + InvNo + ",";
 
                 if (Msg != "")

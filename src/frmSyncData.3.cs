@@ -41,6 +41,8 @@ using System.Data;
                 OleDbCommand cmdSave = new OleDbCommand();
                 cmdSave.Connection = GeneralClass.con;
                 cmdSave.Transaction = OlTrSave;
+                try
+                {
 
                 string AccString = string.Empty;
                 DataTable dtTaxDetails = new DataTable();
@@ -405,6 +407,12 @@ using System.Data;
                 cmdSave.Parameters.AddWithValue("@PhoneNo", pPhNo);
                 cmdSave.ExecuteNonQuery();
                 OlTrSave.Commit();
+                }
+                catch (Exception)
+                {
+                    OlTrSave.Rollback();
+                    throw;
+                }
                 // Only bills that reached the commit are added to the list. Each number is
                 // followed by a comma.
                 InvoiceList = InvoiceList + InvoiceNo + ",";

@@ -167,9 +167,7 @@ namespace DRATAVIO
                     rwStockNew["DcMaxQty"] = Convert.ToInt64(dt.Rows[i]["Bal"]);
                     rwStockNew["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
                     
-                    // Written as a dd/MM/yyyy string into a DateTime column, so the DataTable
-                    // parses it back using the current culture.
-                    rwStockNew["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]).ToString("dd/MM/yyyy");
+                    rwStockNew["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]);
                     rwStockNew["DcTaxPer"] = Math.Round(Convert.ToDecimal(rw["TaxPer"]), 2);
                     // Backs the tax out of the tax-inclusive rate: 118 at 18% tax gives 118 * 100
                     // / 118 = 100.00.

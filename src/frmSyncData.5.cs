@@ -183,6 +183,8 @@ namespace DRATAVIO
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = GeneralClass.con;
                 cmd.Transaction = OlTrSave;
+                try
+                {
 
                 string DocNo = string.Empty;
 
@@ -371,7 +373,7 @@ namespace DRATAVIO
 
 
                 SaleTaxExcSaveGST(SaleInvoiceNo, dtDate);
-                SaleParLedSAVE(SaleInvoiceNo, dtDate, PBillNo, TotNetAmt, NetDAmt);
+                SaleParLedSAVE(SaleInvoiceNo, dtDate, GeneralClass.CashSaleLedgerCode, TotNetAmt, NetDAmt);
 
 
 
@@ -439,6 +441,12 @@ namespace DRATAVIO
                 cmd.ExecuteNonQuery();
 
                 OlTrSave.Commit();
+                }
+                catch (Exception)
+                {
+                    OlTrSave.Rollback();
+                    throw;
+                }
 
                 online += SaleInvoiceNo + ",";
 

@@ -176,10 +176,7 @@ namespace DRATAVIO
                         row["DcMrp"] = dt.Rows[i]["MRP"].ToString();
                         row["DcMaxQty"] = Convert.ToInt64(dt.Rows[i]["Bal"]);
                         row["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
-                        // The date is stored as a dd/MM/yyyy string and the DateTime column parses
-                        // it back using the current culture. A culture that reads MM/dd can swap
-                        // day and month, or fail when the day is over 12.
-                        row["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]).ToString("dd/MM/yyyy");
+                        row["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]);
                         row["DcTaxPer"] = Math.Round(Convert.ToDecimal(rw["TaxPer"]), 2);
                         // This backs tax out of a tax-inclusive rate, e.g. 118 at 18% gives
                         // 118*100/118 = 100.00.

@@ -173,7 +173,7 @@ namespace DRATAVIO
                     if (k.Equals(l))
                     {
                         dt.Rows.RemoveAt(i + 1);
-                        i = i + 1;
+                        i = i - 1;
                     }
                 }
                 else
@@ -262,7 +262,7 @@ namespace DRATAVIO
                 r["DcMrp"] = dt.Rows[i]["MRP"].ToString();
                 r["DcBalance"] = dt.Rows[i]["Bal"].ToString();
                 r["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
-                r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]).ToString("dd/MM/yyyy");
+                r["DcExp"] = Convert.ToDateTime(dt.Rows[i]["PrdlExp"]);
                 dd.Rows.Add(r);
             }
           
