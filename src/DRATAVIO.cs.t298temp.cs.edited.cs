@@ -427,7 +427,7 @@ namespace DRATAVIO
             dataGridViewCellStyle18.SelectionForeColor = Color.Black;
             this.dgvProductDetails.RowsDefaultCellStyle = dataGridViewCellStyle18;
             this.dgvProductDetails.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgvProductDetails.Size = new System.Drawing.Size(35, 228);
+            this.dgvProductDetails.Size = new System.Drawing.Size(493, 228);
             this.dgvProductDetails.TabIndex = 8;
             this.dgvProductDetails.RowEnter += new DataGridViewCellEventHandler(this.dgvProductDetails_RowEnter);
             this.dgvProductDetails.KeyDown += new KeyEventHandler(this.dgvProductDetails_KeyDown);
