@@ -523,9 +523,9 @@ namespace DRATAVIO
             cbState.Items.Clear();
             if (cbCountry.Text.Trim() != "")
             {
-                // First() throws if the typed text matches no country, so the text must equal an
-                // item from the list.
-                CntCode = dtCountry.AsEnumerable().Where(r => r["Country"].ToString() == cbCountry.Text).Select(d => d["CntCode"].ToString()).First();
+                // If the typed text matches no country the code is empty and no states are
+                // listed, so the text should equal an item from the list.
+                CntCode = dtCountry.AsEnumerable().Where(r => r["Country"].ToString() == cbCountry.Text).Select(d => d["CntCode"].ToString()).FirstOrDefault() ?? "";
                 SQL = " Select State, SttCode, SttNo from mState where CntCode='" + CntCode + "' Order By State";
                 dtState = SelectionQuery(SQL);
 
