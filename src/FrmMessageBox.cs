@@ -432,7 +432,9 @@ namespace DRATAVIO
             // would throw on an empty box. Setting the text to "0" raises this handler again once,
             // and that second pass finds "0" and stops. For example, a grand total of 1250.50 with
             // 1000 received shows a credit balance of 250.50.
-            txtCreditBalance.Text = Math.Round(Convert.ToDecimal(txtGrandTotal.Text) - Convert.ToDecimal(txtCashReceived.Text), 2).ToString();
+            decimal dcCashRecd;
+            decimal.TryParse(txtCashReceived.Text, out dcCashRecd);
+            txtCreditBalance.Text = Math.Round(Convert.ToDecimal(txtGrandTotal.Text) - dcCashRecd, 2).ToString();
         }
 
         private void txtCashReceived_KeyDown(object sender, KeyEventArgs e)
@@ -589,7 +591,7 @@ namespace DRATAVIO
                     string printer = printDocument1.PrinterSettings.PrinterName;
                     ReportDocument cryRpt = new ReportDocument();  //Creating Report Document Class
                     string rptstr = Application.StartupPath + @"\repTptGR.rpt";
-                    cryRpt.Load("repTptGR.rpt");
+                    cryRpt.Load(rptstr);
                     cryRpt.SetDatabaseLogon("sa", "<db-password>");
                     int rows = 0;
                     if (GeneralClass.TptCategoriesMoreThanOneInGrEntryReqrd)
@@ -608,6 +610,8 @@ namespace DRATAVIO
                     cryRpt.RecordSelectionFormula = "{V_TptBookingDocket.DocBookingNo}='" + GeneralClass.repvar + "' ";
                     cryRpt.PrintOptions.PrinterName = printer;
                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                    cryRpt.Close();
+                    cryRpt.Dispose();
                 }
             }
         }
@@ -639,7 +643,7 @@ namespace DRATAVIO
                 {
                     ReportDocument reportdoc = new ReportDocument();
                     string rptstr = Application.StartupPath + @"\repTptGR.rpt";
-                    reportdoc.Load("repTptGR.rpt");
+                    reportdoc.Load(rptstr);
 
                     oDb = reportdoc.Database;
                     oTables = oDb.Tables;
