@@ -176,7 +176,7 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "BILL")
                     {
                         if (cbTaxType.SelectedIndex != 0)
-                            One_Amt = One_Amt + Convert.ToDecimal(dgv1.Rows[i].Cells["DcAmt"].Value) * Convert.ToDecimal(txtTaxPer.Text) / 100;
+                            One_Amt = One_Amt + Convert.ToDecimal(dgv1.Rows[i].Cells["DcAmt"].Value) * Convert.ToDecimal(txtTaxPer.Text) / 100 / GByTot;
                     }
                     
 
