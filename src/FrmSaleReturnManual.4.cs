@@ -141,13 +141,13 @@ namespace DRATAVIO
 
             AcTranType = "Sale/Ret Amount" ;
             SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-            // This method always uses the invoice number as the reference, even when it is blank,
-            // unlike the AcTranNo fallback computed above.
-            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, AcNo, txtInvoiceNo.Text, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, txtTotalAmount.Text, GeneralClass.FnYrCode);
+            // Every ledger entry uses AcTranNo as the reference, so a blank invoice number falls
+            // back to the return number, as in the line-wise path.
+            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, AcNo, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, txtTotalAmount.Text, GeneralClass.FnYrCode);
 
             AcTranType = "Sale/Ret Tax";
             SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, AcNo1, txtInvoiceNo.Text, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, txtTax.Text, GeneralClass.FnYrCode);
+            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, AcNo1, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, txtTax.Text, GeneralClass.FnYrCode);
 
             exAcNo = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExciseAmount"]).First().ToString();
             CeAcNo = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["CessAmount"]).First().ToString();
@@ -163,15 +163,15 @@ namespace DRATAVIO
 
             AcTranType = "Sale/Ret Excise ";
             SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, exAcNo, txtInvoiceNo.Text, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, ExAmt, GeneralClass.FnYrCode);
+            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, exAcNo, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, ExAmt, GeneralClass.FnYrCode);
 
             AcTranType = "Sale/Ret Cess on " ;
             SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, CeAcNo, txtInvoiceNo.Text, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, CeessAmount, GeneralClass.FnYrCode);
+            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, CeAcNo, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, CeessAmount, GeneralClass.FnYrCode);
 
             AcTranType = "Sale/Ret HE Cess on ";
             SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, HeAcNo, txtInvoiceNo.Text, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, HEssAmount, GeneralClass.FnYrCode);
+            ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, HeAcNo, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, HEssAmount, GeneralClass.FnYrCode);
 
             // A bill-wise save has only one breakdown row, so its serial is always 0.
             int i = 0;
