@@ -717,9 +717,9 @@ namespace DRATAVIO
                             TaxPerOrg = 0;
                             RateDiff = 0;
 
-                            // Contains matches on a substring, so a tax name that is part of
-                            // another slot's label also matches that slot.
-                            if (Taxes[k, 0].Contains(dtTaxPer[l].ToString().Trim()))
+                            // The match is exact, so a tax name that is part of another
+                            // slot's label does not match that slot.
+                            if (Taxes[k, 0].Trim().Equals(dtTaxPer[l].ToString().Trim()))
                             {
                                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                                 {

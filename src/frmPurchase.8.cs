@@ -235,7 +235,7 @@ namespace DRATAVIO
 							{
 								decimal dTaxableAmt = 0, dTaxAmt = 0, dCessAmt = 0;
 
-								if (Taxes[i, 0].Contains(Tp[P].ToString().Trim()))
+								if (Taxes[i, 0].Trim().Equals(Tp[P].ToString().Trim()))
 								{
 									for (int j = 0; j <= dgv1.Rows.Count - 2; j++)
 									{

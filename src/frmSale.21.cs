@@ -131,9 +131,8 @@ namespace DRATAVIO
 
             for (i = 0; i < NoOfExcise; i++)
             {
-                // This is a substring match, so several excise names can be updated at once. An
-                // empty cbProductExcise.Text matches every entry.
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                // The name must match exactly, as ExciseDetRemove matches it.
+                if (Excises[i, 0].Trim().Equals(cbProductExcise.Text.Trim()))
                 {
                     // ExcTot and rownoexc must already be set for the current line before this
                     // call.

@@ -79,9 +79,9 @@ namespace DRATAVIO
                             TAmt = 0;
                             TVAmt = 0;
                             CESSAmt = 0;
-                            // The match uses Contains, so a tax name that sits inside a longer
-                            // entry of Taxes also matches that entry.
-                            if (Taxes[i, 0].Contains(ListTaxx[k].ToString().Trim()))
+                            // The match is exact, so a tax name that sits inside a longer
+                            // entry of Taxes does not match that entry.
+                            if (Taxes[i, 0].Trim().Equals(ListTaxx[k].ToString().Trim()))
                             {
 
                                 for (int j = 0; j < dgv1.Rows.Count - 1; j++)

@@ -162,16 +162,15 @@ namespace DRATAVIO
                                                 for (; t < NoOfTaxes; t++)
                                                 {
 
-                                                    // Matches by substring. A summary name that contains
-                                                    // the line's tax name counts as a match, and the
+                                                    // Matches the line's tax name exactly, and the
                                                     // first match wins.
-                                                    if (Taxes[t, 0].Contains(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()))
+                                                    if (Taxes[t, 0].Trim().Equals(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()))
                                                     {
                                                         Taxes[t, 1] = (Convert.ToDecimal(Taxes[t, 1]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmtt"].Value)).ToString();
                                                         Taxes[t, 2] = (Convert.ToDecimal(Taxes[t, 2]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value)).ToString();
                                                         for (int k = 0; k < dgv1.Rows.Count - 1; k++)
                                                         {
-                                                            if (Taxes[t, 0].Contains(dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim()))
+                                                            if (Taxes[t, 0].Trim().Equals(dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim()))
                                                             {
                                                                 TaxAmtt += Convert.ToDecimal(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
                                                                 TaxAmtot += Convert.ToDecimal(dgv1.Rows[k].Cells["DcTaxAmt"].Value);
@@ -190,14 +189,14 @@ namespace DRATAVIO
                                                 for (t = 0; t < NoOfExcise; t++)
                                                 {
 
-                                                    if (Excises[t, 0].Contains(dgv1.Rows[i].Cells["DcExcise"].Value.ToString().Trim()))
+                                                    if (Excises[t, 0].Trim().Equals(dgv1.Rows[i].Cells["DcExcise"].Value.ToString().Trim()))
                                                     {
                                                         Excises[t, 1] = (Convert.ToDecimal(Excises[t, 1]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmtt"].Value)).ToString();
                                                         Excises[t, 2] = (Convert.ToDecimal(Excises[t, 2]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcExciseAmt"].Value)).ToString();
                                                     }
                                                     for (int k = 0; k < dgv1.Rows.Count - 1; k++)
                                                     {
-                                                        if (Excises[t, 0].Contains(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
+                                                        if (Excises[t, 0].Trim().Equals(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
                                                         {
                                                             ExciseAmtt += Convert.ToDecimal(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
                                                             ExciseAmtot += Convert.ToDecimal(dgv1.Rows[k].Cells["DcExciseAmt"].Value);

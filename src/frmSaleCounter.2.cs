@@ -358,9 +358,9 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfTaxes; i++)
             {
-                // Adding uses a substring match on the product's tax name, so one name can add to
-                // more than one row. Removing compares the exact name stored in cell 13.
-                if (Taxes[i, 0].Contains(cbProductTax.Text.Trim()))
+                // Adding matches the product's tax name exactly, as removing compares the exact
+                // name stored in cell 13.
+                if (Taxes[i, 0].Equals(cbProductTax.Text.Trim()))
                 {
                     // Uses rownotax as set by the caller. Cell 21 adds to column 1 and cell 14
                     // adds to column 2.
@@ -418,7 +418,7 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     // Column 1 adds ExcTot, computed by the caller. Column 2 adds cell 16 of row
                     // rownoexc.

@@ -460,9 +460,9 @@ namespace DRATAVIO
                 int i = 0;
                 for (i = 0; i < NoOfTaxes; i++)
                 {
-                    // Contains matching means a tax name that holds the selected name as a
-                    // substring also matches. The first match ends the search.
-                    if (Taxes[i, 0].Contains(cbProductTax.Text.Trim()))
+                    // The tax whose name equals the selected name matches. The first match ends
+                    // the search.
+                    if (Taxes[i, 0].Equals(cbProductTax.Text.Trim()))
                     {
                         Taxes[i, 1] = (Convert.ToSingle(Taxes[i, 1]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[21].Value)).ToString();
                         Taxes[i, 2] = (Convert.ToSingle(Taxes[i, 2]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[14].Value)).ToString();
@@ -472,7 +472,7 @@ namespace DRATAVIO
                         // grid.
                         for (int j = 0; j < dgv1.Rows.Count - 1; j++)
                         {
-                            if (Taxes[i,0].Contains(dgv1.Rows[j].Cells["DcTax"].Value.ToString().Trim()))
+                            if (Taxes[i,0].Equals(dgv1.Rows[j].Cells["DcTax"].Value.ToString().Trim()))
                             {
                                 SumOfValues += Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmtt"].Value);
                                 SumOfTaxs += Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmt"].Value);
@@ -483,11 +483,13 @@ namespace DRATAVIO
                     }
 
                 }
-                // If no tax matched, i equals NoOfTaxes here, and these writes fall outside the
-                // array.
-                Taxes[i, 1] = SumOfValues.ToString();
-                Taxes[i, 2] = SumOfTaxs.ToString();
-                Taxes[i, 3] = SumOfCess.ToString();
+                // If no tax matched, i equals NoOfTaxes here, and no slot is written.
+                if (i < NoOfTaxes)
+                {
+                    Taxes[i, 1] = SumOfValues.ToString();
+                    Taxes[i, 2] = SumOfTaxs.ToString();
+                    Taxes[i, 3] = SumOfCess.ToString();
+                }
             
         }
         private void TaxDetRemove()
@@ -538,9 +540,9 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                // Unlike TaxDetails, this loop does not stop at the first match. Every excise name
-                // that contains the selected text gets the amounts added.
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                // Unlike TaxDetails, this loop does not stop at the first match. The excise whose
+                // name equals the selected text gets the amounts added.
+                if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + ExcTot).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();

@@ -415,9 +415,9 @@ namespace DRATAVIO
             int i = 0;
             for (i = 0; i < NoOfTaxes; i++)
             {
-                // Contains rather than equality means a short or empty tax name can match the
-                // first tax in the list. The list is ordered by TaxName descending.
-                if (Taxes[i, 0].Contains(cbProductTax.Text.Trim()))
+                // Only the tax whose name equals the product's tax name matches, so a short or
+                // empty tax name matches no other tax in the list.
+                if (Taxes[i, 0].Equals(cbProductTax.Text.Trim()))
                 {
                     // These increments are discarded, because the lines after the loop overwrite
                     // the same slot.
@@ -427,7 +427,7 @@ namespace DRATAVIO
                     //Loop for multiple Rows with same Tax Percentag
                     for (int j = 0; j < dgv1.Rows.Count - 1; j++)
                     {
-                        if (Taxes[i, 0].Contains(dgv1.Rows[j].Cells["DcTax"].Value.ToString().Trim()))
+                        if (Taxes[i, 0].Equals(dgv1.Rows[j].Cells["DcTax"].Value.ToString().Trim()))
                         {
                             SumAmt = SumAmt + Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmtt"].Value);
                             SumTaxAmt = SumTaxAmt + Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmt"].Value);
@@ -438,11 +438,14 @@ namespace DRATAVIO
                 }
             }
             // These assignments overwrite whatever the loop added to the slot, so the slot ends up
-            // holding only the grid sums. If no tax name matched, i equals NoOfTaxes here and the
-            // index is out of range.
-            Taxes[i, 1] = SumAmt.ToString();
-            Taxes[i, 2] = SumTaxAmt.ToString();
-            Taxes[i, 3] = SumCessAmt.ToString();
+            // holding only the grid sums. If no tax name matched, i equals NoOfTaxes here and no
+            // slot is written.
+            if (i < NoOfTaxes)
+            {
+                Taxes[i, 1] = SumAmt.ToString();
+                Taxes[i, 2] = SumTaxAmt.ToString();
+                Taxes[i, 3] = SumCessAmt.ToString();
+            }
 
         }
 
@@ -501,9 +504,9 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                // Unlike TaxDetails, this adds to every excise whose name contains the product's
-                // excise name, so several entries can each grow by the same amounts.
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                // Unlike TaxDetails, this loop does not stop at the first match; it adds to the
+                // excise whose name equals the product's excise name.
+                if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + ExcTot).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();
@@ -516,8 +519,7 @@ namespace DRATAVIO
             for (int i = NoOfExcise; i > 0; i--)
             {
                 rownoexc = dgv1.CurrentRow.Index;
-                // Removal matches the name exactly, so an entry increased through a partial match
-                // in ExciseDetails is not reduced here.
+                // Removal matches the name exactly, as ExciseDetails does.
                 if (Excises[i - 1, 0].ToString().CompareTo(dgv1.Rows[rownoexc].Cells[15].Value.ToString().Trim()) == 0)
                 {
                     Excises[i - 1, 1] = (Convert.ToSingle(Excises[i - 1, 1]) - Convert.ToSingle(dgv1.Rows[rownoexc].Cells[22].Value)).ToString();

@@ -567,7 +567,7 @@ namespace DRATAVIO
 
             for (int i = 0; i < NoOfTaxes; i++)
             {
-                if (Taxes[i, 0].Contains(cbProductTax.Text.Trim()))
+                if (Taxes[i, 0].Equals(cbProductTax.Text.Trim()))
                 {
                     Taxes[i, 1] = (Convert.ToSingle(Taxes[i, 1]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[21].Value)).ToString();
                     Taxes[i, 2] = (Convert.ToSingle(Taxes[i, 2]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[14].Value)).ToString();
@@ -643,7 +643,7 @@ namespace DRATAVIO
 
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = ((Convert.ToSingle(Excises[i, 1]) + ExcTot).ToString());
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();

@@ -302,14 +302,14 @@ namespace DRATAVIO
 
             for (j = 0; j < NoOfTaxes; j++)
             {
-                if (Taxes[j, 0].Contains(cbProductTax.Text.Trim()))
+                if (Taxes[j, 0].Trim().Equals(cbProductTax.Text.Trim()))
                 {
                     Taxes[j, 1] = (Convert.ToSingle(Taxes[j, 1]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[21].Value)).ToString();
                     Taxes[j, 2] = (Convert.ToSingle(Taxes[j, 2]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[14].Value)).ToString();
 
                     for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     {
-                        if (Taxes[j, 0].Contains(dgv1.Rows[i].Cells[13].Value.ToString().Trim()))
+                        if (Taxes[j, 0].Trim().Equals(dgv1.Rows[i].Cells[13].Value.ToString().Trim()))
                         {
                             TotTax += Convert.ToSingle(dgv1.Rows[i].Cells[21].Value);
                             Total += Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
@@ -329,7 +329,7 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].Trim().Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + ExcTot).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();

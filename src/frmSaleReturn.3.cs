@@ -385,7 +385,7 @@ namespace DRATAVIO
         }
         /// <summary>
         /// Adds each item row's amount (cell 22) and tax (cell 17) into every Taxes entry whose
-        /// name contains the row's tax name. Only rows with cell 8 above zero count. The totals
+        /// name equals the row's tax name. Only rows with cell 8 above zero count. The totals
         /// build up on every call, so TaxDetRemove has to run first to avoid counting rows twice.
         /// </summary>
         private void TaxDetails()
@@ -394,9 +394,8 @@ namespace DRATAVIO
             {
                 for (int j = 0; j < NoOfTaxes; j++)
                 {
-                    // This is a substring match, so a short tax name can add the same row into
-                    // more than one Taxes entry.
-                    if (Taxes[j, 0].Contains(dgv1.Rows[i].Cells[16].Value.ToString().Trim()))
+                    // The name must match exactly, so a row goes into one Taxes entry only.
+                    if (Taxes[j, 0].Trim().Equals(dgv1.Rows[i].Cells[16].Value.ToString().Trim()))
                     {
                         if (Convert.ToSingle(dgv1.Rows[i].Cells[8].Value) > 0f)
                         {
@@ -482,7 +481,7 @@ namespace DRATAVIO
             {
                 for (int j = 0; j < NoOfExcise; j++)
                 {
-                    if (Excises[j, 0].Contains(dgv1.Rows[i].Cells[14].Value.ToString().Trim()))
+                    if (Excises[j, 0].Trim().Equals(dgv1.Rows[i].Cells[14].Value.ToString().Trim()))
                     {
                         if (Convert.ToSingle(dgv1.Rows[i].Cells[8].Value) > 0f)
                         {

@@ -197,7 +197,7 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].Trim().Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[20].Value)).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[13].Value)).ToString();

@@ -800,6 +800,8 @@ namespace DRATAVIO
                 // screen is used.
                 if (!dgvList.Visible)
                     GeneralClass.repvar = txtStIssueNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
                 switch (cbPrintFormat.SelectedIndex)

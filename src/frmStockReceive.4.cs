@@ -426,10 +426,8 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfTaxes; i++)
             {
-                // Matching uses Contains, so a tax name that is a substring of another adds the
-                // row to both entries; TaxDetRemove matches exactly, so the two can drift apart
-                // for such names.
-                if (Taxes[i, 0].Contains(cbProductTax.Text.Trim()))
+                // Matching is exact, as in TaxDetRemove, so a row goes into one entry only.
+                if (Taxes[i, 0].Trim().Equals(cbProductTax.Text.Trim()))
                 {
                     // Column 20 feeds slot 1 and column 14 feeds slot 2; TaxDetRemove subtracts
                     // the same columns, so the pairing must stay in step between the two methods.
@@ -494,9 +492,8 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                // Same substring match as the tax list; ExciseDetRemove compares exactly against
-                // column 15.
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                // Exact match, as ExciseDetRemove compares against column 15.
+                if (Excises[i, 0].Trim().Equals(cbProductExcise.Text.Trim()))
                 {
                     // Column 21 feeds slot 1 and column 16 feeds slot 2; ExciseDetRemove subtracts
                     // the same columns.

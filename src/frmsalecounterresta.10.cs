@@ -131,10 +131,9 @@ namespace DRATAVIO
                             float total1 = 0.0f;
                             for (j = 0; j < NoOfTaxes; j++)
                             {
-                                // Matching uses Contains, so a row's tax name matches any summary
-                                // name that includes it as a substring. A row with an empty tax
-                                // name matches the first entry.
-                                if (Taxes[j, 0].Contains(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()))
+                                // A row's tax name matches only the summary name equal to it. A
+                                // row with an empty tax name matches no entry.
+                                if (Taxes[j, 0].Equals(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()))
                                 {
                                     Taxes[j, 1] = Convert.ToString(Convert.ToSingle(Taxes[j, 1]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcTaxAmtt"].Value));
                                     Taxes[j, 2] = Convert.ToString(Convert.ToSingle(Taxes[j, 2]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcTaxAmt"].Value));
@@ -143,7 +142,7 @@ namespace DRATAVIO
                                     // summary from double-counting across repeated passes.
                                     for (k = 0; k < dgv1.Rows.Count - 1; k++)
                                     {
-                                        if (Taxes[j, 0].Contains(dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim()))
+                                        if (Taxes[j, 0].Equals(dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim()))
                                         {
                                             total = total + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
                                             total1 = total1 + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmt"].Value);
@@ -153,9 +152,12 @@ namespace DRATAVIO
                                 }
                             }
                             // After the break, j indexes the matched tax. With no match, j equals
-                            // NoOfTaxes, and the writes here would fall outside the array.
-                            Taxes[j, 1] = total.ToString();
-                            Taxes[j, 2] = total1.ToString();
+                            // NoOfTaxes, and nothing is written.
+                            if (j < NoOfTaxes)
+                            {
+                                Taxes[j, 1] = total.ToString();
+                                Taxes[j, 2] = total1.ToString();
+                            }
 
                             float total2 = 0.0f;
                             float total3 = 0.0f;
@@ -163,7 +165,7 @@ namespace DRATAVIO
                             // is considered.
                             for (j = 0; j < NoOfExcise; j++)
                             {
-                                if (Excises[j, 0].Contains(dgv1.Rows[i].Cells["DcExcise"].Value.ToString().Trim()))
+                                if (Excises[j, 0].Equals(dgv1.Rows[i].Cells["DcExcise"].Value.ToString().Trim()))
                                 {
                                     Excises[j, 1] = Convert.ToString(Convert.ToSingle(Excises[j, 1]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcTaxAmtt"].Value));
                                     Excises[j, 2] = Convert.ToString(Convert.ToSingle(Excises[j, 2]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcExciseAmt"].Value));
