@@ -185,10 +185,10 @@ namespace DRATAVIO
                                         and FnYrCode='" + GeneralClass.FnYrCode + @"' ";
                         try
                         {
-                            // This query adds one to VouManNo without converting it to INT first,
-                            // unlike the receipt, payment, contra and journal queries.
+                            // This query converts VouManNo to INT before taking the maximum,
+                            // like the receipt, payment, contra and journal queries.
                             if (!FillSeriasButNotManualNo)
-                                txtVouNoManual.Text = GeneralClass.FindCode(@"Select max(VouManNo)+1 from vDebitNote where CompId='" + GeneralClass.CompID +
+                                txtVouNoManual.Text = GeneralClass.FindCode(@"Select MAX(CONVERT(INT, VouManNo))+1 from vDebitNote where CompId='" + GeneralClass.CompID +
                                     @"' and FnYrCode='" + GeneralClass.FnYrCode + @"' ", "vDebitNote");
                         }
                         catch (Exception ex) { }
@@ -203,7 +203,7 @@ namespace DRATAVIO
                         try
                         {
                             if (!FillSeriasButNotManualNo)
-                                txtVouNoManual.Text = GeneralClass.FindCode(@"Select max(VouManNo)+1 from vCreditNote where CompId='" + GeneralClass.CompID +
+                                txtVouNoManual.Text = GeneralClass.FindCode(@"Select MAX(CONVERT(INT, VouManNo))+1 from vCreditNote where CompId='" + GeneralClass.CompID +
                                      @"' and FnYrCode='" + GeneralClass.FnYrCode + @"' ", "vCreditNote");
                         }
                         catch (Exception ex) { }

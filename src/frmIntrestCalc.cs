@@ -686,7 +686,7 @@ namespace DRATAVIO
 
                         // If the manual voucher number lookup fails, vManNo keeps whatever value
                         // it had before.
-                        try { vManNo = GeneralClass.FindCode("Select max(VouManNo)+1 from vJournal where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "vJournal"); }
+                        try { vManNo = GeneralClass.FindCode("Select MAX(CONVERT(INT, VouManNo))+1 from vJournal where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "vJournal"); }
                         catch (Exception) { }
                         DataTable dts = new DataTable();
                         dts = GeneralClass.SelectionQuery(Ssql);
