@@ -314,6 +314,7 @@ namespace DRATAVIO
             {
                 // On any failure, such as no matching row or a NULL date, the fields filled so far
                 // stay and the rest keep their old values.
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -374,6 +375,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }

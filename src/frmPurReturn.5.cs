@@ -193,8 +193,8 @@ namespace DRATAVIO
         {
             try
             {
-                // Errors here are swallowed, so an unknown return number leaves the fields partly
-                // filled with no message.
+                // On an error, such as an unknown return number, the fields filled so far stay and
+                // the error is shown.
                 SQL = " Select * from tPurReturn  Where PrtPurRetNo='" + QuoteSafe(BlNo) + "' and CompId='" + GeneralClass.CompID + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 DataTable dt = SelectionQuery(SQL);
                 txtSno.Text = dt.Rows[0]["PrtSno"].ToString();
@@ -238,8 +238,9 @@ namespace DRATAVIO
                 cbOther.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + QuoteSafe(dt.Rows[0]["PrtOtherCode"].ToString()) + "'", "mLedger");
                 cbMisc.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + QuoteSafe(dt.Rows[0]["PrtMiscCode"].ToString()) + "'", "mLedger");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
