@@ -12,7 +12,7 @@ namespace DRATAVIO
         /// Connection string for reading the Products.xls sheet through the Jet provider; HDR=NO
         /// makes the first sheet row data, not column names.
         /// </summary>
-        string con = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "Products.xls;Extended Properties='Excel 3.0;HDR=NO;'";
+        string con = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\Products.xls;Extended Properties='Excel 3.0;HDR=NO;'";
         /// <summary>
         /// False while a new series is being entered; set true once a grid row is loaded by
         /// double-click. SaveSeries runs only when it is false, and DeleteSeries only when it is
@@ -92,6 +92,7 @@ namespace DRATAVIO
         {
             StatusCheck = false;
             float GetMaxSerCode = 1;
+            OleDbDataReader dr = null;
             txtPrefix.Text = "";
             txtPreview.Text = "";
             txtStartNo.Text = "";
@@ -109,7 +110,7 @@ namespace DRATAVIO
 
                 OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
                 cmd.CommandType = CommandType.Text;
-                OleDbDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 if (dr.HasRows)
                 {
                     while (dr.Read())
@@ -134,6 +135,11 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
             }
             fillSeriesGrid();
         }
@@ -345,7 +351,8 @@ namespace DRATAVIO
             int TxtLen = 0;
             int TxtDigit = 0;
             TxtLen = txtStartNo.Text.Trim().Length;
-            TxtDigit = Convert.ToInt32(cbDigit.Text);
+            if (!int.TryParse(cbDigit.Text.Trim(), out TxtDigit))
+                return;
             switch (TxtDigit - TxtLen)
             {
                 case 0: txtPreview.Text = txtPrefix.Text + txtStartNo.Text + txtSuffix.Text; break;
@@ -392,7 +399,7 @@ namespace DRATAVIO
                     dgvSeries.Focus();
                     // Clears the fields back to a new-series state after the warning.
                     RefreshSeries();
-                    break;
+                    return;
                 }
             }
             StatusCheck = true;
