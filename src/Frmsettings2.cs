@@ -363,8 +363,8 @@ namespace DRATAVIO
                 case 5: txtPreview.Text = txtPrefix.Text + "00000" + txtStartNo.Text + txtSuffix.Text; break;
                 case 6: txtPreview.Text = txtPrefix.Text + "000000" + txtStartNo.Text + txtSuffix.Text; break;
                 // A start number longer than the digit count, or padding of more than six zeros,
-                // falls here. The preview is then the bare start number, without prefix or suffix.
-                default: txtPreview.Text = txtStartNo.Text; break;
+                // falls here. The preview keeps prefix and suffix, as GeneralClass.makeSeries does.
+                default: txtPreview.Text = txtPrefix.Text + (TxtDigit - TxtLen > 0 ? new string('0', TxtDigit - TxtLen) : "") + txtStartNo.Text + txtSuffix.Text; break;
             }
         }
         /// <summary>

@@ -577,8 +577,8 @@ namespace DRATAVIO
             bool ffs = false;
             OleDbCommand cmd2 = new OleDbCommand(s1, con);
             cmd2.CommandType = CommandType.Text;
-            // Needs con to be open. The reader is not closed here, and OLE DB allows only one open
-            // reader per connection unless the connection string enables multiple result sets.
+            // Needs con to be open. The reader is closed before returning, as OLE DB allows only one
+            // open reader per connection unless the connection string enables multiple result sets.
             OleDbDataReader dar = cmd2.ExecuteReader();
             if (dar.HasRows)
             {
@@ -592,6 +592,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            dar.Close();
             return ffs;
         }
         /// <summary>
@@ -623,7 +624,7 @@ namespace DRATAVIO
         /// <summary>
         /// Left-pads start with zeros to dig digits and wraps it in pre and suf. Example: pre
         /// "INV/", suf "/24", dig "5", start 42 gives 2 digits, 3 short, so the result is
-        /// "INV/00042/24". Padding covers differences of 0 to 6.
+        /// "INV/00042/24". Any positive difference is padded, and a number wider than dig gets no padding.
         /// </summary>
         public static string makeSeries(string pre, string suf, string dig, int start)
         {
@@ -644,7 +645,7 @@ namespace DRATAVIO
                 case 4: xx = pre + "0000" + start + suf; break;
                 case 5: xx = pre + "00000" + start + suf; break;
                 case 6: xx = pre + "000000" + start + suf; break;
-                default: xx = start.ToString(); break;
+                default: xx = pre + (dd - ss > 0 ? new string('0', dd - ss) : "") + start + suf; break;
             }
             return xx;
         }
