@@ -263,7 +263,7 @@ namespace DRATAVIO
                     // The report must define formula fields with exactly the names CompanyName and
                     // TaxPattern. Each value is wrapped in single quotes so the formula yields
                     // text.
-                    TransactionReport.DataDefinition.FormulaFields["CompanyName"].Text = "'" + GeneralClass.CompNameMain + "'";
+                    TransactionReport.DataDefinition.FormulaFields["CompanyName"].Text = "'" + (GeneralClass.CompNameMain + "").Replace("'", "''") + "'";
                     TransactionReport.DataDefinition.FormulaFields["TaxPattern"].Text = "'" + GeneralClass.TaxPattern + "'";
 
                     crystalReportViewer1.ReportSource = TransactionReport;
@@ -282,7 +282,7 @@ namespace DRATAVIO
                     }
 
                     // Same formula fields and quoting as the full transaction report.
-                    TransactionReportSummary.DataDefinition.FormulaFields["CompanyName"].Text = "'" + GeneralClass.CompNameMain + "'";
+                    TransactionReportSummary.DataDefinition.FormulaFields["CompanyName"].Text = "'" + (GeneralClass.CompNameMain + "").Replace("'", "''") + "'";
                     TransactionReportSummary.DataDefinition.FormulaFields["TaxPattern"].Text = "'" + GeneralClass.TaxPattern + "'";
 
                     crystalReportViewer1.ReportSource = TransactionReportSummary;
@@ -301,7 +301,7 @@ namespace DRATAVIO
                     }
 
                     // Same formula fields and quoting as the full transaction report.
-                    TransactionReportSummarySingleParty.DataDefinition.FormulaFields["CompanyName"].Text = "'" + GeneralClass.CompNameMain + "'";
+                    TransactionReportSummarySingleParty.DataDefinition.FormulaFields["CompanyName"].Text = "'" + (GeneralClass.CompNameMain + "").Replace("'", "''") + "'";
                     TransactionReportSummarySingleParty.DataDefinition.FormulaFields["TaxPattern"].Text = "'" + GeneralClass.TaxPattern + "'";
 
                     crystalReportViewer1.ReportSource = TransactionReportSummarySingleParty;
@@ -320,7 +320,7 @@ namespace DRATAVIO
                     }
 
                     // Same formula fields and quoting as the full transaction report.
-                    TransactionRepSummaryWithPartyTotal.DataDefinition.FormulaFields["CompanyName"].Text = "'" + GeneralClass.CompNameMain + "'";
+                    TransactionRepSummaryWithPartyTotal.DataDefinition.FormulaFields["CompanyName"].Text = "'" + (GeneralClass.CompNameMain + "").Replace("'", "''") + "'";
                     TransactionRepSummaryWithPartyTotal.DataDefinition.FormulaFields["TaxPattern"].Text = "'" + GeneralClass.TaxPattern + "'";
 
                     crystalReportViewer1.ReportSource = TransactionRepSummaryWithPartyTotal;
