@@ -229,7 +229,7 @@ namespace DRATAVIO
                                     tableLogonInfo.ConnectionInfo = crConnectionInfo;
                                     table.ApplyLogOnInfo(tableLogonInfo);
                                 }
-                                if (GeneralClass.CompTaxType == "BILL") crystalReportViewer1.SelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "' ";
+                                crystalReportViewer1.SelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + FormulaText(GeneralClass.repvar) + "' ";
                                 crystalReportViewer1.ReportSource = SaleChallan;
                             }
                         }
