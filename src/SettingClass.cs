@@ -112,7 +112,7 @@ namespace DRATAVIO
                 GeneralClass.MrpReqrdInPurchase = dtCtrl.Rows[0][52].ToString();
                 GeneralClass.MrpReqrdInSale = dtCtrl.Rows[0][53].ToString();
                 GeneralClass.AdhibharWrbLedgerCode = dtCtrl.Rows[0][54].ToString();
-                GeneralClass.AdhibharWrbLedgerCode = dtCtrl.Rows[0][55].ToString();
+                GeneralClass.AssessmentWrbLedgerCode = dtCtrl.Rows[0][55].ToString();
                 GeneralClass.BatchNoMaxReqrd = dtCtrl.Rows[0][56].ToString();
                 GeneralClass.VoucherEntryTypeReqrd = dtCtrl.Rows[0][57].ToString();
 
