@@ -388,8 +388,10 @@ namespace DRATAVIO
                     decimal prDebit1 = 0;
                     if (dt1.Rows.Count > 0)
                     {
-                        prCredit1 = Convert.ToDecimal(dt1.Rows[0]["PLCredit"]);
-                        prDebit1 = Convert.ToDecimal(dt1.Rows[0]["PLDebit"]);
+                        if (!(dt1.Rows[0]["PLCredit"] is System.DBNull))
+                            prCredit1 = Convert.ToDecimal(dt1.Rows[0]["PLCredit"]);
+                        if (!(dt1.Rows[0]["PLDebit"] is System.DBNull))
+                            prDebit1 = Convert.ToDecimal(dt1.Rows[0]["PLDebit"]);
                     }
                     dgvDetail.Rows.Add();
                     if (prCredit1 > 0)
@@ -404,9 +406,9 @@ namespace DRATAVIO
                     else if (prDebit1 > 0)
                     {
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[0].Value = "        PREVIOUS YEAR LOSS ";
-                        // A prior net loss goes in the assets column as credit minus debit, so it
+                        // A prior net loss goes in the liabilities column as credit minus debit, so it
                         // is negative. For example, 1000 - 4000 shows -3000.
-                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = (-prDebit1 + prCredit1);
+                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = (-prDebit1 + prCredit1);
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Red;
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].DefaultCellStyle.ForeColor = Color.White;
                     }
@@ -511,8 +513,10 @@ namespace DRATAVIO
                     decimal prDebit1 = 0;
                     if (dt1.Rows.Count > 0)
                     {
-                        prCredit1 = Convert.ToDecimal(dt1.Rows[0][0]);
-                        prDebit1 = Convert.ToDecimal(dt1.Rows[0][1]);
+                        if (!(dt1.Rows[0][0] is System.DBNull))
+                            prCredit1 = Convert.ToDecimal(dt1.Rows[0][0]);
+                        if (!(dt1.Rows[0][1] is System.DBNull))
+                            prDebit1 = Convert.ToDecimal(dt1.Rows[0][1]);
                     }
                     dgvDetail.Rows.Add();
                     if (prCredit1 > 0)
@@ -1048,6 +1052,8 @@ namespace DRATAVIO
         /// </summary>
         private void dgvDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgvDetail.CurrentCell == null || dgvDetail.CurrentCell.Value == null)
+                return;
             GrpLdgName = dgvDetail.CurrentCell.Value.ToString().TrimStart();
             if (GrpLdgName.Contains("-->"))
             {
