@@ -98,7 +98,7 @@ namespace DRATAVIO
             if (cbType.SelectedIndex == 0)
             {
                 //Get Category code
-                CatCode = GeneralClass.FindCode("Select CatCode from mCategory where Category='" + cbCategory.Text + "' ", "mCategory");
+                CatCode = GeneralClass.FindCode("Select CatCode from mCategory where Category='" + cbCategory.Text.Replace("'", "''") + "' ", "mCategory");
                 SQL = @" Select PrdlPrdCode, PrdlBatchNo from tProductLedger join mProduct on tProductLedger.PrdlPrdCode=mProduct.PrdCode 
                         Where CatCode=? and tProductLedger.CompId=? 
                         order by PrdlBatchNo ";
