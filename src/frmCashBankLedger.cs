@@ -428,10 +428,10 @@ namespace DRATAVIO
                 dgvDetail.Columns[5].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvDetail.Columns[5].HeaderText = "Balance";
 
-                // Totals include the opening row. Float is used here, so very large amounts can
-                // lose cents before the rounding below.
-                float sumAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-                float sumAmt2 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
+                // Totals include the opening row. Double is used here, so large amounts keep
+                // their cents before the rounding below.
+                double sumAmt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
+                double sumAmt2 = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value));
 
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[3].Value = Math.Round(sumAmt, 2).ToString();
@@ -447,6 +447,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 
@@ -469,7 +470,7 @@ namespace DRATAVIO
                 if (i == 0 || i == dgvDetail.Rows.Count - 1)
                 {
                     // The opening row is stored with blank type and numbers and the From date as
-                    // its date, which Convert.ToDateTime below needs.
+                    // its date, which the date parse below needs.
                     dgvDetail.Rows[i].Cells[2].Value = "";
                     dgvDetail.Rows[i].Cells[0].Value = "";
                     dgvDetail.Rows[i].Cells[1].Value = dtp_BillsFrom.Value.ToString("dd/MM/yyyy");
@@ -490,7 +491,7 @@ namespace DRATAVIO
                 // columns.
                 SQL = " Insert into rCashLedg values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
                 InsUpDeleCall(SQL, GeneralClass.CompID, i,
-                        dgvDetail.Rows[i].Cells[6].Value.ToString().Trim(), Convert.ToDateTime(dgvDetail.Rows[i].Cells[1].Value).ToString("yyyy-MM-dd"),
+                        dgvDetail.Rows[i].Cells[6].Value.ToString().Trim(), DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[1].Value), "dd/MM/yyyy", null).ToString("yyyy-MM-dd"),
                         Convert.ToString(dgvDetail.Rows[i].Cells[2].Value), Convert.ToString(dgvDetail.Rows[i].Cells[3].Value), Convert.ToString(dgvDetail.Rows[i].Cells[4].Value),
                         Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), Convert.ToString(dgvDetail.Rows[i].Cells[7].Value), PartyCode, dtp_BillsFrom.Value.ToString("yyyy-MM-dd"),
                         dtp_BillsTo.Value.ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[8].Value.ToString().Trim(), dgvDetail.Rows[i].Cells[9].Value.ToString().Trim());
@@ -818,7 +819,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            switch (dgvDetail.CurrentRow.Cells[2].Value.ToString())
+            switch (Convert.ToString(dgvDetail.CurrentRow.Cells[2].Value))
             {
                 case "Freight Charges":
                 case "Labour Charges":
