@@ -126,6 +126,8 @@ namespace DRATAVIO
             fillCompanies();
             fillHsnCodes();
             fillStore();
+            cbHsn.SelectedIndex = 0;
+            cbCompany.SelectedIndex = 0;
 
             // Index 0 or 1 picks the first or second store from the alphabetical list, so the
             // multi-store case needs at least two rows in mStore. This assignment is the only
@@ -897,7 +899,7 @@ namespace DRATAVIO
         /// </summary>
         private void cbStoreSelection_SelectedIndexChanged(object sender, EventArgs e)
         {
-            StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + cbStoreSelection.Text + "' ", "mStore");
+            StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + cbStoreSelection.Text.Replace("'", "''") + "' ", "mStore");
         }
 
         /// <summary>
@@ -908,7 +910,7 @@ namespace DRATAVIO
         {
             if (e.KeyData == Keys.Return)
             {
-                StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + cbStoreSelection.Text + "' ", "mStore");
+                StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + cbStoreSelection.Text.Replace("'", "''") + "' ", "mStore");
                 SHOW();
                 chbWithZero.Focus();
             }
