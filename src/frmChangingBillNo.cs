@@ -42,7 +42,7 @@ namespace DRATAVIO
                     break;
                     
                 case Keys.Control | Keys.S:
-                    this.SAVE();
+                    this.btnGenSave_Click(btnGenSave, EventArgs.Empty);
                     break;
 
                 case Keys.Control | Keys.M:
@@ -137,7 +137,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Renames the selected bill or challan to the number typed in txtConvetInBillNo. The new
-        /// number must be non-empty and must not already exist as an invoice number; the serial
+        /// number must be non-empty and must not already exist as an invoice (or, for a challan, challan) number; the serial
         /// number box must also be non-empty. cbType index 0 means INVOICE and index 1 means
         /// CHALLAN, following the order of the items in the designer.
         /// </summary>
@@ -152,7 +152,9 @@ namespace DRATAVIO
                     // Quotes are doubled so that a number containing an apostrophe still forms a
                     // valid SQL literal. The lookup goes to tptSale instead of tSale when CompType
                     // is "TPT".
-                    if (GeneralClass.CompType != "TPT")
+                    if (cbType.SelectedIndex == 1 && GeneralClass.CompType != "TPT")
+                        check = " Select SchChallanNo from tSaleChallan where SchChallanNo='" + txtConvetInBillNo.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    else if (GeneralClass.CompType != "TPT")
                         check = " Select SalInvoiceNo from tSale where SalInvoiceNo='" + txtConvetInBillNo.Text.Trim().Replace("'", "''") + "' ";
                     else
                         check = " Select SalbInvoiceNo from tptSale where SalbInvoiceNo='" + txtConvetInBillNo.Text.Trim().Replace("'", "''") + "' ";
@@ -331,12 +333,13 @@ namespace DRATAVIO
                 SetParameters(cmd, txtConvetInBillNo.Text.Trim(), cbSelectBill.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
-                // Both PLInvoiceNo and PLTranNo receive the new number, but rows are matched on
-                // PLInvoiceNo only. Here no PLTranType filter is applied, unlike the TPT methods.
+                // Both PLInvoiceNo and PLTranNo receive the new number; rows are matched on
+                // both, so every row of this bill is renamed, and a purchase or return that
+                // names the old number only as its invoice number is left alone.
                 SQL = " Update tPartyLedger set PLInvoiceNo=? , PLTranNo=?  " +
-                        " where PLInvoiceNo=? and CompId=? and FnYrCode=? ";
+                        " where PLInvoiceNo=? and PLTranNo=? and CompId=? and FnYrCode=? ";
                 cmd.CommandText = SQL;
-                SetParameters(cmd, txtConvetInBillNo.Text.Trim(), txtConvetInBillNo.Text.Trim(), cbSelectBill.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetParameters(cmd, txtConvetInBillNo.Text.Trim(), txtConvetInBillNo.Text.Trim(), cbSelectBill.Text.Trim(), cbSelectBill.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Update tProductLedger set PrdlTranNo=? " +

@@ -309,10 +309,10 @@ namespace DRATAVIO
                 SQL = " Update tExcSale set SalExcInvoiceNo='" + newNo + "' where SalExcInvoiceNo='" + oldNo + "' " + 
                       " and  CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 GeneralClass.InsUpDeleCall(SQL);
-                // PLTranNo is set to the new number as well, but rows are matched only on
-                // PLInvoiceNo.
+                // PLTranNo is set to the new number as well; rows are matched on both, so a
+                // purchase that names the old number only as its invoice number keeps it.
                 SQL = " Update tPartyLedger set PLInvoiceNo='" + newNo + "' , " +
-                      " PLTranNo='" + newNo + "'  where PLInvoiceNo='" + oldNo + "' and " + 
+                      " PLTranNo='" + newNo + "'  where PLInvoiceNo='" + oldNo + "' and PLTranNo='" + oldNo + "' and " + 
                       " CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 GeneralClass.InsUpDeleCall(SQL);
                 // Unlike the purchase version, this does not filter by PrdlTranType. Any product
