@@ -217,7 +217,8 @@ namespace DRATAVIO
                         SQL = " Update mCustomersRetail "
                            + "Set CustName='" + SqlText(txtName.Text) + "', CustAddress='" + SqlText(txtAddress.Text) + "', "
                            + "CustMobile='" + SqlText(txtMobileNo.Text) + "', CustTinNo='" + SqlText(txtEmail.Text) + "' "
-                           + "Where sno='" + SqlText(snoForCode) + "' and CompId='" + GeneralClass.CompID + "' ";
+                           + "Where sno='" + SqlText(snoForCode) + "' "
+                           + (GeneralClass.JointMastersReqrd == "False" ? "" : "and CompId='" + GeneralClass.CompID + "' ");
                         GeneralClass.InsUpDeleCall(SQL);
                         MessageBox.Show("Updated Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         RefreshForm();
