@@ -265,10 +265,10 @@ namespace DRATAVIO
                 // Sums run over every grid row, including the Other and Bill Amount cells; the
                 // totals row is added only after this, so it is not counted in its own sum. A
                 // blank cell converts to zero.
-                float  Amt = Convert.ToSingle( dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[8].Value)));
-                float  Tax = Convert.ToSingle( dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[9].Value)));
-                float  Othr = Convert.ToSingle( dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[10].Value)));
-                float  BAmt = Convert.ToSingle( dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[11].Value)));
+                decimal  Amt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => CellToDecimal(r.Cells[8].Value));
+                decimal  Tax = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => CellToDecimal(r.Cells[9].Value));
+                decimal  Othr = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => CellToDecimal(r.Cells[10].Value));
+                decimal  BAmt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => CellToDecimal(r.Cells[11].Value));
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[ctr].Cells[8].Value = Math.Round(Amt,2).ToString();
                 dgvDetail.Rows[ctr].Cells[9].Value = Math.Round(Tax, 2).ToString();
@@ -283,6 +283,12 @@ namespace DRATAVIO
             catch (Exception ex)
             {
             }
+        }
+
+        private static decimal CellToDecimal(object value)
+        {
+            string s = Convert.ToString(value);
+            return string.IsNullOrWhiteSpace(s) ? 0m : Convert.ToDecimal(s);
         }
 
         private  void InsData()
@@ -394,7 +400,7 @@ namespace DRATAVIO
                 }
                 // The quantity total is rounded to 2 places, although each row shows 3.
                 float Qty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-                float Amt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[10].Value)));
+                decimal Amt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => CellToDecimal(r.Cells[10].Value));
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[ctr].Cells[7].Value = Math.Round(Qty, 2).ToString();
                 dgvDetail.Rows[ctr].Cells[10].Value = Math.Round(Amt, 2).ToString();

@@ -207,9 +207,9 @@ namespace DRATAVIO
                     i++;
                 }
                 // Runs before the totals row is added, so only bill rows are summed. For example,
-                // bills of 1200.50 and 799.255 give 1999.755, shown as 2000 rounded to 2 places
-                // after float rounding, or 1999.76.
-                float Bamt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+                // bills of 1200.50 and 799.255 give 1999.755, shown rounded to 2 places as
+                // 1999.76.
+                decimal Bamt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value));
                 // AllowUserToAddRows is false, so the new row's index equals i, the count of data
                 // rows. With no matching bills, i is 0 and the totals row is the only row.
                 dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[5].Value = Math.Round(Bamt, 2).ToString();
@@ -240,7 +240,7 @@ namespace DRATAVIO
                 // Both sums run before the totals row exists. Quantity is shown to 3 places and
                 // amount to 2, matching the per-line rounding above.
                 float Qt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-                float Bamt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[10].Value)));
+                decimal Bamt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[10].Value));
                 // The totals row fills only the Quantity and Amount cells. Cell 0 stays null, so a
                 // double-click on it throws inside the handler's try and opens nothing.
                 dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[7].Value = Math.Round(Qt, 3).ToString(); dgvDetail.Rows[i].Cells[10].Value = Math.Round(Bamt, 2).ToString();
