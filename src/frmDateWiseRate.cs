@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace DRATAVIO
 {
@@ -42,6 +43,10 @@ namespace DRATAVIO
         /// </summary>
         bool flag = false;
         string SQL = string.Empty;
+        /// <summary>
+        /// Transaction that InsUpDeleCall commands join while a rate set is being replaced.
+        /// </summary>
+        OleDbTransaction trans = null;
         /// <summary>
         /// Product rows in the same order as the cbProduct items. cbProduct.SelectedIndex is used
         /// directly as a row index into this table.
@@ -740,6 +745,7 @@ namespace DRATAVIO
         {
             OleDbCommand cmd = new OleDbCommand(SQL1);
             cmd.Connection = GeneralClass.con;
+            cmd.Transaction = trans;
             cmd.CommandType = CommandType.Text;
             foreach (object value in values) cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
             cmd.ExecuteNonQuery();
@@ -793,6 +799,7 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             StatusCheck = false;
+            flag = false;
             
             // Only the From date is reset, to the start of the financial year. The To date keeps
             // its last value.
@@ -840,6 +847,7 @@ namespace DRATAVIO
                         else { Ser = Convert.ToSingle(dr.GetValue(0).ToString()); Ser = Ser + 1; }
                     }
                 }
+                dr.Close();
                 txtCode.Text = "DWR"+Ser.ToString();
 
             }
@@ -930,12 +938,26 @@ namespace DRATAVIO
                         // message and the form refresh still follow.
                         if (dgv1.Rows[0].Cells[0].Value != null)
                         {
-                            SQL = " Delete from mDateWiseRate where DwrCode=? and CompId=? ";
-                            InsUpDeleCall(SQL, txtCode.Text, GeneralClass.CompID);
-                            for (int i = 0; i < dgv1.Rows.Count - 1; i++)
+                            trans = GeneralClass.con.BeginTransaction();
+                            try
                             {
-                                SQL = " Insert into mDateWiseRate values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
-                                InsUpDeleCall(SQL, GeneralClass.CompID, txtCode.Text, dgv1.Rows[i].Cells[0].Value, dgv1.Rows[i].Cells[10].Value.ToString().Trim(), DateFrom, DateTo, dgv1.Rows[i].Cells[6].Value, dgv1.Rows[i].Cells[7].Value, dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[9].Value);
+                                SQL = " Delete from mDateWiseRate where DwrCode=? and CompId=? ";
+                                InsUpDeleCall(SQL, txtCode.Text, GeneralClass.CompID);
+                                for (int i = 0; i < dgv1.Rows.Count - 1; i++)
+                                {
+                                    SQL = " Insert into mDateWiseRate values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+                                    InsUpDeleCall(SQL, GeneralClass.CompID, txtCode.Text, dgv1.Rows[i].Cells[0].Value, dgv1.Rows[i].Cells[10].Value.ToString().Trim(), DateFrom, DateTo, dgv1.Rows[i].Cells[6].Value, dgv1.Rows[i].Cells[7].Value, dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[9].Value);
+                                }
+                                trans.Commit();
+                            }
+                            catch
+                            {
+                                trans.Rollback();
+                                throw;
+                            }
+                            finally
+                            {
+                                trans = null;
                             }
                         }
                         MessageBox.Show("Rates are Modified", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information); RefreshForm();
@@ -1122,6 +1144,7 @@ namespace DRATAVIO
         {
             if (dgv1.CurrentRow == null || dgv1.CurrentRow.IsNewRow) return;
             dgv1.Rows.Remove(dgv1.CurrentRow);
+            flag = false;
             for (int i = 0; i < dgv1.Rows.Count; i++)
             {
                 dgv1.Rows[i].Cells[0].Value = (i + 1);
@@ -1206,8 +1229,8 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Appends the rows of the set chosen in dgvList to dgv1, starting at index 0. It expects
-        /// dgv1 to hold only its placeholder row.
+        /// Appends the rows of the set chosen in dgvList to dgv1, starting at index 0. It first
+        /// clears dgv1 down to its placeholder row.
         /// </summary>
         private void fillModifiedGrid()
         {
@@ -1217,6 +1240,10 @@ namespace DRATAVIO
                 // The code and the company are bound in the same order as their placeholders in
                 // the query.
                 DataTable dt = SelectionQuery(SQL, dgvList.SelectedCells[1].Value.ToString(), GeneralClass.CompID);
+                for (int i = dgv1.Rows.Count - 2; i >= 0; i--)
+                {
+                    dgv1.Rows.RemoveAt(i);
+                }
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     dgv1.Rows.Add();
@@ -1242,11 +1269,11 @@ namespace DRATAVIO
         {
             fillModifiedGrid();
             txtCode.Text = dgvList.SelectedCells[1].Value.ToString();
-            // The list dates are text in day/month/year form. They are parsed back using the
-            // current culture.
-            DateTime dtFrom = Convert.ToDateTime(dgvList.SelectedCells[2].Value.ToString());
+            // The list dates are text in day/month/year form. They are parsed back in that
+            // same form.
+            DateTime dtFrom = DateTime.ParseExact(dgvList.SelectedCells[2].Value.ToString(), "d/M/yyyy", CultureInfo.InvariantCulture);
             dtpFrom.Value=dtFrom;
-            DateTime dtTo = Convert.ToDateTime(dgvList.SelectedCells[3].Value.ToString());
+            DateTime dtTo = DateTime.ParseExact(dgvList.SelectedCells[3].Value.ToString(), "d/M/yyyy", CultureInfo.InvariantCulture);
             dtpTo.Value = dtTo;
             dtpFrom.Enabled = false;
             dtpTo.Enabled = false;
