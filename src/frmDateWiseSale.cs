@@ -213,7 +213,7 @@ namespace DRATAVIO
                             // against the current working directory, which may not be the program
                             // folder.
                             reportPath = Application.StartupPath + @"\DateWiseSaleGST.rpt";
-                            reportDocument.Load("DateWiseSaleGST.rpt");
+                            reportDocument.Load(GeneralClass.TaxPattern == "VAT" ? "DateWiseSaleTin.rpt" : "DateWiseSaleGST.rpt");
                             database = reportDocument.Database;
                             tables = database.Tables;
                             // Every table in the report gets the program's login details so that
@@ -238,8 +238,8 @@ namespace DRATAVIO
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
                             report = new ReportDocument();
-                            str3 = Application.StartupPath + @"\DateWiseSaleGST.rpt";
-                            report.Load("DateWiseSaleGST.rpt");
+                            str3 = Application.StartupPath + (GeneralClass.TaxPattern == "VAT" ? @"\DateWiseSaleTin.rpt" : @"\DateWiseSaleGST.rpt");
+                            report.Load(str3);
                             database = report.Database;
                             tables = database.Tables;
                             foreach (Table table3 in tables)
@@ -466,13 +466,12 @@ namespace DRATAVIO
                 this.dgvDetail.Rows[num4].Cells[10].Value = row[10].ToString();
                 num4++;
             }
-            // The totals are summed as float over every grid row, then rounded to 2 places. Float
-            // keeps about 7 significant digits, so a large total such as 1234567.89 may lose its
-            // paise before rounding.
-            float v = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[6].Value))));
-            float num6 = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[7].Value))));
-            float num7 = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[8].Value))));
-            float num8 = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[9].Value))));
+            // The totals are summed as double over every grid row, then rounded to 2 places.
+            // Double keeps about 15 significant digits, so large totals keep their paise.
+            double v = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[6].Value)));
+            double num6 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[7].Value)));
+            double num7 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[8].Value)));
+            double num8 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[9].Value)));
             // The totals row is added after the sums so it is not counted in them. It sits at
             // index num4, which is the same as the number of data rows.
             this.dgvDetail.Rows.Add();
@@ -770,6 +769,7 @@ namespace DRATAVIO
             this.btnClosePnlPrint.TabIndex = 0x147;
             this.btnClosePnlPrint.Text = "X";
             this.btnClosePnlPrint.UseVisualStyleBackColor = false;
+            this.btnClosePnlPrint.Click += new EventHandler(this.btnClosePnlPrint_Click);
             this.label13.AutoSize = true;
             this.label13.BackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
             this.label13.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -975,13 +975,13 @@ namespace DRATAVIO
                 {
                     // The quantity is boxes times QtyBox plus loose units. When a second unit is
                     // required, the unit shown comes from UntCode2 through a left join, so it can
-                    // be blank. This query ignores the series selection and does not exclude
-                    // CANCEL bills.
-                    this.SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, Product, PackSize, SalBatch, (SalQty*QtyBox)+SalQty2 as SalQty,  mUnit.Unit, SalDisc, SalDiscRs, SalMRP, SalRate, SalAmount, V_ProMas.Category as Category, ProductMode as MODE, HsnName as HSN, Party  from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode  left join mUnit on V_ProMas.UntCode2=mUnit.UntCode Join mLedger on tSale.SalLdgCode=mLedger.LdgCode  Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.FnYrCode=? Order By SalInvoiceDate, SalInvoiceNo ";
+                    // be blank. This query ignores the series selection and excludes CANCEL
+                    // bills.
+                    this.SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, Product, PackSize, SalBatch, (SalQty*QtyBox)+SalQty2 as SalQty,  mUnit.Unit, SalDisc, SalDiscRs, SalMRP, SalRate, SalAmount, V_ProMas.Category as Category, ProductMode as MODE, HsnName as HSN, Party  from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode  left join mUnit on V_ProMas.UntCode2=mUnit.UntCode Join mLedger on tSale.SalLdgCode=mLedger.LdgCode  Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.FnYrCode=? and tSale.SalSaleType != 'CANCEL' Order By SalInvoiceDate, SalInvoiceNo ";
                 }
                 else
                 {
-                    this.SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, Product, PackSize, SalBatch, (SalQty*QtyBox)+SalQty2 as SalQty, Unit, SalDisc, SalDiscRs,  SalMRP, SalRate, SalAmount, V_ProMas.Category as Category, ProductMode as MODE, HsnName as HSN, Party  from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode  Join mLedger on tSale.SalLdgCode=mLedger.LdgCode  Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.FnYrCode=? Order By SalInvoiceDate, SalInvoiceNo ";
+                    this.SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, Product, PackSize, SalBatch, (SalQty*QtyBox)+SalQty2 as SalQty, Unit, SalDisc, SalDiscRs,  SalMRP, SalRate, SalAmount, V_ProMas.Category as Category, ProductMode as MODE, HsnName as HSN, Party  from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode  Join mLedger on tSale.SalLdgCode=mLedger.LdgCode  Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.FnYrCode=? and tSale.SalSaleType != 'CANCEL' Order By SalInvoiceDate, SalInvoiceNo ";
                 }
                 // The parameter order here is dates first, then company and year, matching this
                 // query's placeholders.
@@ -1009,7 +1009,7 @@ namespace DRATAVIO
                     num++;
                 }
                 float v = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[5].Value))));
-                float num3 = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[11].Value))));
+                double num3 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[11].Value)));
                 this.dgvDetail.Rows.Add();
                 // The quantity total adds quantities of different units together, so it only means
                 // something when every item uses the same unit.
@@ -1034,6 +1034,11 @@ namespace DRATAVIO
         {
             this.chlSeries.Height = 0x16;
             this.chlSeries.ForeColor = Color.Black;
+        }
+
+        private void btnClosePnlPrint_Click(object sender, EventArgs e)
+        {
+            this.panelPrint.Visible = false;
         }
     }
 }
