@@ -262,10 +262,10 @@ namespace DRATAVIO
             }
 
             //Grand Total Calulation
-            float GTamt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-            float GTTax = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[8].Value)));
-            float GTOth = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[9].Value)));
-            float GT = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[10].Value)));
+            decimal GTamt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[7].Value));
+            decimal GTTax = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[8].Value));
+            decimal GTOth = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[9].Value));
+            decimal GT = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[10].Value));
             // The total row is always the last grid row. InsData stops at Count - 1 to skip it,
             // but the export writes it.
             dgvDetail.Rows.Add();
@@ -398,7 +398,7 @@ namespace DRATAVIO
                         " mUnit.Unit, SalDisc, SalDiscRs, SalMRP, SalRate, SalAmount, Category, ProductMode as MODE, HsnName as HSN " +
                         " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
                         " left join mUnit on V_ProMas.UntCode2=mUnit.UntCode " +
-                        " Where SalInvoiceDate between ? and ?  and tSale.CompId=? " +
+                        " Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.SalSaleType != 'CANCEL' " +
                         " Order By SalInvoiceDate, SalInvoiceNo ";
                 }
                 else
@@ -406,7 +406,7 @@ namespace DRATAVIO
                     SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, SalInvoiceIssueDateTime, Product, PackSize, SalBatch, SalQty, " +
                         " Unit, SalDisc, SalDiscRs,  SalMRP, SalRate, SalAmount, Category, ProductMode as MODE, HsnName as HSN " +
                         " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
-                        " Where SalInvoiceDate between ? and ?  and tSale.CompId=? " +
+                        " Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.SalSaleType != 'CANCEL' " +
                         " Order By SalInvoiceDate, SalInvoiceNo ";
                 }
 
@@ -440,7 +440,7 @@ namespace DRATAVIO
 
                 //Grand Total Calulation
                 float GTQty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[6].Value)));
-                float GT = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[12].Value)));
+                decimal GT = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[12].Value));
                 // The product total row fills only the quantity and amount cells. The other cells
                 // stay null and are exported as blanks.
                 dgvDetail.Rows.Add();
