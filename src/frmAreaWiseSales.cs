@@ -244,7 +244,7 @@ namespace DRATAVIO
             if (cbPlace.SelectedIndex > 0 && cbMR.SelectedIndex > 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +
@@ -254,7 +254,7 @@ namespace DRATAVIO
             else if (cbPlace.SelectedIndex > 0 && cbMR.SelectedIndex == 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Left Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd")
@@ -263,7 +263,7 @@ namespace DRATAVIO
             else if (cbDist.SelectedIndex > 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex > 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +
@@ -273,7 +273,7 @@ namespace DRATAVIO
             else if (cbDist.SelectedIndex > 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex == 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Left Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd")
@@ -282,7 +282,7 @@ namespace DRATAVIO
             else if (cbState.SelectedIndex == 0 && cbDist.SelectedIndex == 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex > 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +
@@ -291,7 +291,7 @@ namespace DRATAVIO
             else if (cbState.SelectedIndex == 0 && cbDist.SelectedIndex == 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex == 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Left Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +
@@ -300,7 +300,7 @@ namespace DRATAVIO
             else if (cbState.SelectedIndex > 0 && cbDist.SelectedIndex == 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex > 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +
@@ -309,7 +309,7 @@ namespace DRATAVIO
             else if (cbState.SelectedIndex > 0 && cbDist.SelectedIndex == 0 && cbPlace.SelectedIndex == 0 && cbMR.SelectedIndex == 0)
             {
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty from tSaleDetail"
-                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
+                    + " Join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode  Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode"
                     + " Join mLedger on  tSale.SalLdgCode=mLedger.LdgCode  Left Join mLedger as MrLedger"
                     + " on tSale.SalMRCode=MrLedger.LdgCode"
                         + " Where tSaleDetail.CompID='" + SqlText(GeneralClass.CompID) + "' and  SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" +

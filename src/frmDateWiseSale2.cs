@@ -396,7 +396,7 @@ namespace DRATAVIO
                 {
                     SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, SalInvoiceIssueDateTime, Product, PackSize, SalBatch, (SalQty*QtyBox)+SalQty2 as SalQty, " +
                         " mUnit.Unit, SalDisc, SalDiscRs, SalMRP, SalRate, SalAmount, Category, ProductMode as MODE, HsnName as HSN " +
-                        " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
+                        " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo and tSale.CompId=tSaleDetail.CompId and tSale.FnYrCode=tSaleDetail.FnYrCode Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
                         " left join mUnit on V_ProMas.UntCode2=mUnit.UntCode " +
                         " Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.SalSaleType != 'CANCEL' " +
                         " Order By SalInvoiceDate, SalInvoiceNo ";
@@ -405,7 +405,7 @@ namespace DRATAVIO
                 {
                     SQL = " Select tSale.SalInvoiceNo as SalInvoiceNo, SalInvoiceDate, SalInvoiceIssueDateTime, Product, PackSize, SalBatch, SalQty, " +
                         " Unit, SalDisc, SalDiscRs,  SalMRP, SalRate, SalAmount, Category, ProductMode as MODE, HsnName as HSN " +
-                        " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
+                        " from tSale Join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo and tSale.CompId=tSaleDetail.CompId and tSale.FnYrCode=tSaleDetail.FnYrCode Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
                         " Where SalInvoiceDate between ? and ?  and tSale.CompId=? and tSale.SalSaleType != 'CANCEL' " +
                         " Order By SalInvoiceDate, SalInvoiceNo ";
                 }

@@ -71,7 +71,7 @@ namespace DRATAVIO
             // Carton lines are those with tariff 48192010, summed per invoice. Dates are sent as
             // yyyy-MM-dd, and BETWEEN includes both end dates.
             SQL = " Select tSaleDetail.SalInvoiceNo as InvoiceNo, SUM(SalQty) as Qty, SUM(SalAmount) as Amt from tSaleDetail " +
-                  " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode " +
+                  " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode " +
                   " Where Tarrif='48192010' and tSaleDetail.CompID='" + GeneralClass.CompID + "' and tSaleDetail.FnYrCode='" + GeneralClass.FnYrCode + "' " +
                   " and SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
                   " Group By tSaleDetail.SalInvoiceNo ";
@@ -82,7 +82,7 @@ namespace DRATAVIO
             // Label lines are those with tariff 48211020, summed per invoice in the same way as
             // cartons.
             SQL = " Select tSaleDetail.SalInvoiceNo as InvoiceNo, SUM(SalQty) as Qty, SUM(SalAmount) as Amt from tSaleDetail " +
-                 " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode " +
+                 " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode " +
                  " Where Tarrif='48211020' and tSaleDetail.CompID='" + GeneralClass.CompID + "' and tSaleDetail.FnYrCode='" + GeneralClass.FnYrCode + "' " +
                  " and SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
                  " Group By tSaleDetail.SalInvoiceNo ";
@@ -153,21 +153,21 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[16].Value = dtSale.Rows[i]["LdgCode"].ToString();
             }
 
-            // Column totals are summed as float over every grid row. The totals row is not added
+            // Column totals are summed as decimal over every grid row. The totals row is not added
             // yet, so it is not counted. A null cell converts to 0.
-            float Qty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
-            float Amt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[6].Value)));
-            float LQty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-            float LAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[8].Value)));
-            float CAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[9].Value)));
+            decimal Qty = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value)));
+            decimal Amt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[6].Value)));
+            decimal LQty = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[7].Value)));
+            decimal LAmt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[8].Value)));
+            decimal CAmt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[9].Value)));
 
-            float CExAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[10].Value)));
-            float LExAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[11].Value)));
+            decimal CExAmt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[10].Value)));
+            decimal LExAmt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[11].Value)));
 
-            float TExAmt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[12].Value)));
-            float TVatCst = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[13].Value)));
-            float Others = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[14].Value)));
-            float Tot = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[15].Value)));
+            decimal TExAmt = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[12].Value)));
+            decimal TVatCst = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[13].Value)));
+            decimal Others = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[14].Value)));
+            decimal Tot = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[15].Value)));
 
             // This totals row is styled blue on white so it stands apart from the invoice rows.
             dgvDetail.Rows.Add();

@@ -243,7 +243,7 @@ namespace DRATAVIO
                 // Units are SalQty*QtyBox+SalQty2. SaleRate is the untaxed amount per unit, for
                 // example 120 / 10 = 12. The > 0 condition keeps only lines with positive units.
                 SQL = " Select tSaleDetail.SalInvoiceNo, Product, PackSize, Cast(SalQty*QtyBox+SalQty2 as decimal(12,3)) as Qty, Cast(AmtWoTax/(SalQty*QtyBox+SalQty2) as decimal(12,3)) as SaleRate,  tSaleDetail.SalCost as PurcRate, SalDiscPer2, SalDiscPer3, SalDiscRs, SalCashDiscAmtDet, SalOtherDiscAmtDet, ProductType, SalTaxAmt as TaxAmtTot from tSaleDetail "
-                    + " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode "
+                    + " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode "
                     + " Where SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' "
                     + " and  tSaleDetail.CompId='" + GeneralClass.CompID + "' "
                     + " and SalQty*QtyBox+SalQty2 > 0 "
@@ -274,7 +274,7 @@ namespace DRATAVIO
                     CompNames = CompNames.ToString().Substring(1, CompNames.ToString().Length - 1);
                 }
                 SQL = " Select tSaleDetail.SalInvoiceNo, Product, PackSize, Cast(SalQty*QtyBox+SalQty2 as decimal(12,3)) as Qty, Cast(AmtWoTax/(SalQty*QtyBox+SalQty2) as decimal(12,3)) as SaleRate,  tSaleDetail.SalCost as PurcRate, SalDiscPer2, SalDiscPer3, SalDiscRs, SalCashDiscAmtDet, SalOtherDiscAmtDet, ProductType, SalTaxAmt as TaxAmtTot from tSaleDetail "
-                    + " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode "
+                    + " Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode "
                     + " Where SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' "
                     + " and  tSaleDetail.CompId='" + GeneralClass.CompID + "' "
                     + " and CompanyMkt IN ('" + CompNames + "')"
@@ -395,7 +395,7 @@ namespace DRATAVIO
                     + " Cast(AVG(SalCost) as decimal(12,3)) as SalCost, "
                     + " Cast( SUM(((SalRate*(SalQty+SalFree))-(SalRate*(SalQty+SalFree))*SalDisc/100) - SalCost*(SalQty+SalFree)) as decimal(12,3)) as Profit,"
                     + " SUM(SalQty2) as Qty2, SUM(SalTaxAmt) as TaxAmtTot "
-                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo"
+                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode"
                     + " Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode Where SalInvoiceDate between "
                     + " '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "'"
                     + " and  tSaleDetail.CompID='" + GeneralClass.CompID + "'"
@@ -403,7 +403,7 @@ namespace DRATAVIO
                 dtSaleDet = GeneralClass.SelectionQuery(SQL);
 
                 SQL = " Select SalPrdCode, ((SalRate * SalQty)*SalDiscPer/100) as TotDisc "
-                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo"
+                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode"
                     + " Where SalInvoiceDate between  '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and "
                     + "'" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and tSale.CompID='" + GeneralClass.CompID + "' Order By SalPrdCode ";
                 dtSale = GeneralClass.SelectionQuery(SQL);
@@ -430,7 +430,7 @@ namespace DRATAVIO
                     + " Cast(AVG(SalCost) as decimal(12,3)) as SalCost, "
                     + " Cast(SUM(((SalRate*(SalQty+SalFree))-(SalRate*(SalQty+SalFree))*SalDisc/100) - SalCost*(SalQty+SalFree)) as decimal(12,3)) as Profit,"
                     + " SUM(SalQty2) as Qty2, SUM(SalTaxAmt) as TaxAmtTot "
-                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join V_ProMas on"
+                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join V_ProMas on"
                     + " tSaleDetail.SalPrdCode=V_ProMas.PrdCode  Where SalInvoiceDate between"
                     + " '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "'"
                     + " and  tSaleDetail.CompID='" + GeneralClass.CompID + "'"
@@ -439,7 +439,7 @@ namespace DRATAVIO
                 dtSaleDet = GeneralClass.SelectionQuery(SQL);
 
                 SQL = " Select SalPrdCode, ((SalRate * (SalQty*QtyBox+SalQty2))*SalDiscPer/100) as TotDisc "
-                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo Join V_ProMas on"
+                    + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode Join V_ProMas on"
                     + " tSaleDetail.SalPrdCode=V_ProMas.PrdCode  Where SalInvoiceDate between"
                     + " '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' "
                     + " and tSale.CompID='" + GeneralClass.CompID + "'"

@@ -449,14 +449,14 @@ namespace DRATAVIO
             // Index 0 is the "ALL" entry added in fillCombos.
             if (cbCompany.SelectedIndex == 0)
                 SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty, SalAmount from tSaleDetail " +
-                      " join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo " +
+                      " join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode " +
                       " join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
                       " Where SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" + GeneralClass.FinyrEnd.ToString("yyyy-MM-dd") +
                       "' and  tSaleDetail.CompID='" + GeneralClass.CompID + "' " +
                       " Order by Product ";
             else
                  SQL = " Select PrdCode, CompanyMkt, Product, PackSize, SalInvoiceDate, SalQty, SalAmount from tSaleDetail " +
-                       " join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo " +
+                       " join tSale on  tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode " +
                        " join V_ProMas on tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
                        " Where SalInvoiceDate between '" + GeneralClass.FinYrSt.ToString("yyyy-MM-dd") + "' and '" + GeneralClass.FinyrEnd.ToString("yyyy-MM-dd") +
                        "' and  tSaleDetail.CompID='" + GeneralClass.CompID + "' and CompanyMkt='" + cbCompany.Text.Replace("'", "''") +

@@ -282,7 +282,7 @@ namespace DRATAVIO {
                     // the grid and in the export.
                     this.SQL = " Select tSale.SalInvoiceNo, SalInvoiceDate, Product, PackSize, SalBatch, SalQty, SalRate, (SalQty*SalRate) as Amount, " +
                                " ' '+SalRemark1 as Remarks1, ' '+SalRemark2 as Remarks2 from tSale "+
-                               " Join mLedger On tSale.SalLdgCode=mLedger.LdgCode join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo " +
+                               " Join mLedger On tSale.SalLdgCode=mLedger.LdgCode join tSaleDetail on tSale.SalInvoiceNo=tSaleDetail.SalInvoiceNo and tSale.CompId=tSaleDetail.CompId and tSale.FnYrCode=tSaleDetail.FnYrCode " +
                                " Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode " +
                                " Where tSale.CompId=? and Party=?" +
                                " and tSale.SalSaleType !='CANCEL' and  SalInvoiceDate between '" + this.dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + this.dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +

@@ -330,13 +330,13 @@ namespace DRATAVIO
                 if (GeneralClass.SaleLastTranOf == "All Party")
                     SQL = " Select Top 10 Party, tSale.SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalBatch as BatchNo, SalMRP as MRP, SalQty as Qty, " +
                     " SalRate as Rate, SalDisc as Disc, SalFree as Deal from tSaleDetail join V_ProMas on " +
-                    " tSaleDetail.SalPrdCode=V_ProMas.PrdCode join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo join V_ParMas " +
+                    " tSaleDetail.SalPrdCode=V_ProMas.PrdCode join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode join V_ParMas " +
                     " on tSale.SalLdgCode=V_ParMas.LdgCode where PrdCode='" + CodePrd + "' and tSaleDetail.CompId='" + GeneralClass.CompID + "' "
                     + " Order by SalInvoiceDate Desc ";
                 else
                     SQL = " Select Top 10 Party, tSale.SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalBatch as BatchNo, SalMRP as MRP, SalQty as Qty, " +
                     " SalRate as Rate, SalDisc as Disc, SalFree as Deal from tSaleDetail join V_ProMas on " +
-                    " tSaleDetail.SalPrdCode=V_ProMas.PrdCode join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo join V_ParMas " +
+                    " tSaleDetail.SalPrdCode=V_ProMas.PrdCode join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode join V_ParMas " +
                     " on tSale.SalLdgCode=V_ParMas.LdgCode where PrdCode='" + CodePrd + "' and tSaleDetail.CompId='" +
                     GeneralClass.CompID + "' and  tSale.SalLdgCode='" + CodeParty + "' Order By SalInvoiceDate Desc ";
 

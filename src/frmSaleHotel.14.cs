@@ -466,7 +466,7 @@ namespace DRATAVIO
                 SQL = "Select Top 10 Party,tSale.SalInvoiceNo,SalInvoiceDate," +
                   "SalBatch,SalMRP,SalRate,SalFree from tSaleDetail " +
                   "join V_ProMas on  tSaleDetail.SalPrdCode=V_ProMas.PrdCode " +
-                  "join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo " +
+                  "join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode " +
                   "join V_ParMas  on tSale.SalLdgCode=V_ParMas.LdgCode " +
                   "where PrdCode='" + (CodePrd ?? "").Replace("'", "''") + "' and tSaleDetail.CompId='" + GeneralClass.CompID + "' ";
 
