@@ -661,10 +661,10 @@ namespace DRATAVIO
             InsData();
 
 
-            // Sums are taken in float over the data rows only, then rounded to 2 places for
+            // Sums are taken in double over the data rows only, then rounded to 2 places for
             // display.
-            float SumDebit = Convert.ToSingle(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-            float SumCredit = Convert.ToSingle(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+            double SumDebit = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value));
+            double SumCredit = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
 
             // The totals row leaves Type empty. The double-click handler stops on that null, so
             // this row opens nothing.
@@ -690,10 +690,10 @@ namespace DRATAVIO
 
             for (int i = 0; i < this.dgvDetail.Rows.Count; i++)
             {
-                // Column 0 holds dd/MM/yyyy text. Convert.ToDateTime parses it with the current
-                // culture before it is written back as yyyy-MM-dd.
+                // Column 0 holds dd/MM/yyyy text. DateTime.ParseExact reads it in that same layout
+                // before it is written back as yyyy-MM-dd.
                 SQL = " Insert Into rDayBook Values ('" + GeneralClass.CompID + "', '" + GeneralClass.FnYrCode + "','" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "', " +
-                    " '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "', " + (i + 1) + ", '" + Convert.ToDateTime(this.dgvDetail.Rows[i].Cells[0].Value).ToString("yyyy-MM-dd") + "' ," +
+                    " '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "', " + (i + 1) + ", '" + DateTime.ParseExact(this.dgvDetail.Rows[i].Cells[0].Value.ToString(), "dd/MM/yyyy", null).ToString("yyyy-MM-dd") + "' ," +
                     " '" + this.dgvDetail.Rows[i].Cells[1].Value.ToString().Replace("'", "''") + "', '" + this.dgvDetail.Rows[i].Cells[2].Value.ToString().Replace("'", "''") + "', '" + this.dgvDetail.Rows[i].Cells[3].Value.ToString() +
                     "', " + this.dgvDetail.Rows[i].Cells[4].Value + ", " + this.dgvDetail.Rows[i].Cells[5].Value + ", " +
                     " '" + this.dgvDetail.Rows[i].Cells[7].Value.ToString() + "', '" + this.dgvDetail.Rows[i].Cells[6].Value.ToString() + "') ";
