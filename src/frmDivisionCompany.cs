@@ -174,7 +174,7 @@ namespace DRATAVIO
                 // "DIV10008". An empty table yields a single NULL row, which starts numbering at
                 // DIV10001. The max is taken across all companies, not filtered by CompID.
                 this.SQL = " Select right(max(DivCode),5) from mDivision";
-                OleDbDataReader dr = new OleDbCommand(this.SQL, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                using (OleDbDataReader dr = new OleDbCommand(this.SQL, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader())
                 if (dr.HasRows)
                 {
                     while (dr.Read())
@@ -262,10 +262,9 @@ namespace DRATAVIO
                     {
                         if (this.txtDivision.Text != "")
                         {
-                            // Renaming to the current name is reported as a duplicate, because the
-                            // row being edited matches itself; changing only the company therefore
-                            // needs a name change too.
-                            this.SQL = " Select Division from mDivision where Division='" + this.txtDivision.Text.Replace("'", "''") + "'";
+                            // The row being edited is left out of the duplicate check, so keeping
+                            // the current name while changing only the company is allowed.
+                            this.SQL = " Select Division from mDivision where Division='" + this.txtDivision.Text.Replace("'", "''") + "' and DivCode<>'" + this.txtCode.Text.Replace("'", "''") + "'";
                             bool boolCheck = GeneralClass.DataCheck(this.SQL);
                             if (!boolCheck)
                             {
