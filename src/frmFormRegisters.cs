@@ -145,7 +145,7 @@ namespace DRATAVIO
                             }
                         }
                         // Issuable forms come from existing stock rows (Available=1, see
-                        // cbType_SelectedIndexChanged). Saving marks the matching row used
+                        // ProcessData). Saving marks the matching row used
                         // (Available=0) and attaches the invoices and party. Receivable forms are
                         // new numbers, so a new row is inserted directly with Available=0.
                         if (cbType.SelectedIndex == 0)
@@ -216,7 +216,7 @@ namespace DRATAVIO
                 dtFormDet = GeneralClass.SelectionQuery(SQL);
                 // Available=1 rows are unused issuable stock; Available=0 rows are forms already
                 // tied to invoices. This table feeds the invoice-to-form map in ProcessData.
-                SQL = " Select FormNo,FormName,InvoiceNos,ValueOn,LdgCode,IssueDate from tFormsIssue Where Available=1 ";
+                SQL = " Select FormNo,FormName,InvoiceNos,ValueOn,LdgCode,IssueDate from tFormsIssue Where Available=0 ";
                 dtFormIssRecd = GeneralClass.SelectionQuery(SQL);
             }
             else
@@ -245,7 +245,8 @@ namespace DRATAVIO
 
         /// <summary>
         /// Runs one query per tax code of the selected form and merges the results into dtTrans,
-        /// using the bill date range. It is rebuilt only when the "To" date picker loses focus.
+        /// using the bill date range. It is rebuilt when the "To" date picker loses focus and
+        /// before each grid load.
         /// </summary>
         private void filldtTrans()
         {
@@ -336,7 +337,7 @@ namespace DRATAVIO
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString()).Select(d => d["InvoiceNos"].ToString()).First();
+                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == rwld).Select(d => d["InvoiceNos"].ToString()).First();
                         List<string> inLl = vihInvs.Split(',').ToList();
                         for (int rx = 0; rx < inLl.Count - 1; rx++)
                         {
@@ -412,7 +413,7 @@ namespace DRATAVIO
                         Hashtable ht = new Hashtable();
                         for (int x = 0; x < IssForms.Count; x++)
                         {
-                            string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString()).Select(d => d["InvoiceNos"].ToString()).First();
+                            string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == rwld).Select(d => d["InvoiceNos"].ToString()).First();
                             List<string> inLl = vihInvs.Split(',').ToList();
                             for (int rx = 0; rx < inLl.Count - 1; rx++)
                             {
@@ -463,7 +464,7 @@ namespace DRATAVIO
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString()).Select(d => d["InvoiceNos"].ToString()).First();
+                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
                         List<string> inLl = vihInvs.Split(',').ToList();
                         for (int rx = 0; rx < inLl.Count - 1; rx++)
                         {
@@ -516,8 +517,6 @@ namespace DRATAVIO
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        // Here the form's invoice list is also matched on party, while the other
-                        // three branches take the first row with that form number from any party.
                         string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
                         List<string> inLl = vihInvs.Split(',').ToList();
                         for (int rx = 0; rx < inLl.Count - 1; rx++)
@@ -588,6 +587,7 @@ namespace DRATAVIO
             {
                 try
                 {
+                    filldtTrans();
                     ProcessData();
                     InsData();
                 }
