@@ -314,9 +314,9 @@ namespace DRATAVIO
 
                     if (chbAddTaxInSaleRate.Checked)
                     {
-                        // The line's total tax amount is added to the rate as it stands. The
+                        // The line's tax amount per unit is added to the rate as it stands. The
                         // result is rounded to 3 places.
-                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = Math.Round(Convert.ToDecimal(dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value) + Convert.ToDecimal(dtSaleDet.Rows[i]["TaxAmtTot"]), 3);
+                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = Math.Round(Convert.ToDecimal(dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value) + Convert.ToDecimal(dtSaleDet.Rows[i]["TaxAmtTot"]) / Convert.ToDecimal(dtSaleDet.Rows[i][3]), 3);
                     }
 
                     dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[7].Value = Math.Round(Convert.ToDecimal(dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value) - Convert.ToDecimal(dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value), 3);
@@ -402,8 +402,9 @@ namespace DRATAVIO
                     + " Group by SalPrdCode Order by SalPrdCode ";
                 dtSaleDet = GeneralClass.SelectionQuery(SQL);
 
-                SQL = " Select SalPrdCode, ((SalRate * SalQty)*SalDiscPer/100) as TotDisc "
+                SQL = " Select SalPrdCode, ((SalRate * (SalQty*QtyBox+SalQty2))*SalDiscPer/100) as TotDisc "
                     + " from tSaleDetail Join tSale on tSaleDetail.SalInvoiceNo=tSale.SalInvoiceNo and tSaleDetail.CompID=tSale.CompID and tSaleDetail.FnYrCode=tSale.FnYrCode"
+                    + " Join mProduct on tSaleDetail.SalPrdCode=mProduct.PrdCode"
                     + " Where SalInvoiceDate between  '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and "
                     + "'" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and tSale.CompID='" + GeneralClass.CompID + "' Order By SalPrdCode ";
                 dtSale = GeneralClass.SelectionQuery(SQL);
@@ -502,9 +503,13 @@ namespace DRATAVIO
                 if (chbAddTaxInSaleRate.Checked)
                 {
                     decimal TaxAmtPerQty = dtSaleDet.AsEnumerable().Where(r => r["SalPrdCode"].ToString() == Prd).Select(d => Convert.ToDecimal(d["TaxAmtTot"])).First();
-                    // The tax total is divided by the displayed quantity. There is no catch here,
-                    // so a zero quantity throws out of the whole summary build.
-                    TaxAmtPerQty = TaxAmtPerQty / Convert.ToDecimal(dgvDetail.Rows[i].Cells[3].Value);  //Tax Amt
+                    // The tax total is divided by the displayed quantity. A zero quantity adds no
+                    // tax, as with the discount above.
+                    try
+                    {
+                        TaxAmtPerQty = TaxAmtPerQty / Convert.ToDecimal(dgvDetail.Rows[i].Cells[3].Value);  //Tax Amt
+                    }
+                    catch (DivideByZeroException) { TaxAmtPerQty = 0; }
                     dgvDetail.Rows[i].Cells[5].Value = Math.Round(Convert.ToDecimal(dgvDetail.Rows[i].Cells[5].Value) + TaxAmtPerQty, 3); //Sale Rate add tax amt
                 }
 
