@@ -120,23 +120,27 @@ namespace DRATAVIO
                 // max() compares codes as text, so it picks the numerically highest only while
                 // every code keeps the same "HSN" + 7 digits shape.
                 string MaxPO = "Select right(max(HsnCode),7) from mHsn";
-                OleDbCommand cmd = new OleDbCommand(MaxPO, GeneralClass.con);
-                cmd.CommandType = CommandType.Text;
-                OleDbDataReader dr = cmd.ExecuteReader();
-                if (dr.HasRows)
+                using (OleDbCommand cmd = new OleDbCommand(MaxPO, GeneralClass.con))
                 {
-                    while (dr.Read())
+                    cmd.CommandType = CommandType.Text;
+                    using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
-                        // An empty table still returns one row, with a NULL max, so the first
-                        // number is set here.
-                        if (dr.IsDBNull(0))
+                        if (dr.HasRows)
                         {
-                            TcNo = 1000001;
-                        }
-                        else
-                        {
-                            TcNo = Convert.ToSingle(dr.GetValue(0).ToString());
-                            TcNo++;
+                            while (dr.Read())
+                            {
+                                // An empty table still returns one row, with a NULL max, so the first
+                                // number is set here.
+                                if (dr.IsDBNull(0))
+                                {
+                                    TcNo = 1000001;
+                                }
+                                else
+                                {
+                                    TcNo = Convert.ToSingle(dr.GetValue(0).ToString());
+                                    TcNo++;
+                                }
+                            }
                         }
                     }
                 }
