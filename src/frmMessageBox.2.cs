@@ -131,6 +131,7 @@ namespace DRATAVIO
             // The attachment is written to a fixed file, GR.pdf, in the program folder. Each send
             // overwrites the previous file.
             rptDoc.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, Application.StartupPath + "/GR" + ".pdf");
+            rptDoc.Close(); rptDoc.Dispose();
             try
             {
                 System.Net.Mail.MailMessage eMail = new System.Net.Mail.MailMessage();
@@ -166,10 +167,16 @@ namespace DRATAVIO
                         // encrypted connection.
                         smtp.EnableSsl = true;
                         eMail.Attachments.Add(new System.Net.Mail.Attachment(Application.StartupPath + "/GR" + ".pdf"));
-                        smtp.Send(eMail);
-                        MessageBox.Show("GR has been sent to " + PartyEmail, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        // The message and client are disposed only after a successful send.
-                        eMail.Dispose(); smtp.Dispose();
+                        try
+                        {
+                            smtp.Send(eMail);
+                            MessageBox.Show("GR has been sent to " + PartyEmail, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
+                        finally
+                        {
+                            // The message and client are disposed whether or not the send succeeds.
+                            eMail.Dispose(); smtp.Dispose();
+                        }
                     }
                     else
                         MessageBox.Show("Please Check Email ID of Ledger", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -194,11 +201,12 @@ namespace DRATAVIO
             {
                 if (cbCategory.Text.Trim() != "" && cbUnit.Text.Trim() != "")
                 {
-                    // Convert.ToSingle throws a FormatException on blank or non-numeric text. A
+                    // Blank or non-numeric text counts as not above zero. A
                     // row is accepted when either the box count or the charged weight is above
                     // zero. The charged weight is converted only when the box count is not
                     // positive.
-                    if (Convert.ToSingle(txtNoOfCase.Text) > 0 || Convert.ToSingle(txtChargedWeight.Text) > 0)
+                    float NoOfCase, ChargedWeight;
+                    if ((float.TryParse(txtNoOfCase.Text, out NoOfCase) && NoOfCase > 0) || (float.TryParse(txtChargedWeight.Text, out ChargedWeight) && ChargedWeight > 0))
                     {
                         // First() throws if no row matches, so the unit text must equal a listed
                         // unit exactly, including case. The same holds for the category lookup
@@ -537,7 +545,11 @@ namespace DRATAVIO
             {
                 CrystalDecisions.CrystalReports.Engine.ReportDocument rptDoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 string FileName = "";
-                if (GeneralClass.BillChallanMode == "Invoice")
+                if (cbPrintStyle.Text.Trim().Equals("BUNDLE"))
+                {
+                    FileName = "SaleBundle.rpt";
+                }
+                else if (GeneralClass.BillChallanMode == "Invoice")
                 {
                     if (GeneralClass.SaleInvTypeWhsRtl == "WholeSale")
                     {
@@ -568,7 +580,7 @@ namespace DRATAVIO
                     }
                 }
                 // In the PDF export, the file name depends only on the mode, the sale type and the
-                // style index. There is no BUNDLE branch here.
+                // style index, unless BUNDLE is selected.
                 rptDoc.Load(FileName);
                 crSubDB = rptDoc.Database;
                 crTables = crSubDB.Tables;
