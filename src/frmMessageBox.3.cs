@@ -32,7 +32,17 @@ namespace DRATAVIO
             ReportDocument pDocToOpen = new ReportDocument();
 
             string sFileNameWHS = "";
-            if (GeneralClass.SaleInvTypeWhsRtl == "WholeSale")
+            if (GeneralClass.BillChallanMode != "Invoice")
+            {
+                if (cbPrintStyle.SelectedIndex == 0)
+                    sFileNameWHS = GeneralClass.SaleReportFileNameChallan;
+                else
+                {
+                    sFileNameWHS = GeneralClass.SaleReportFileNameChallan.Substring(0, GeneralClass.SaleReportFileNameChallan.Length - 4);
+                    sFileNameWHS = sFileNameWHS + (cbPrintStyle.SelectedIndex + 1).ToString() + ".rpt";
+                }
+            }
+            else if (GeneralClass.SaleInvTypeWhsRtl == "WholeSale")
             {
                 if (cbPrintStyle.SelectedIndex == 0)
                     sFileNameWHS = GeneralClass.SaleReportFileNameWHS;
@@ -51,7 +61,7 @@ namespace DRATAVIO
                     sFileNameWHS = GeneralClass.SaleReportFileNameRetail;
                 else
                 {
-                    sFileNameWHS = GeneralClass.SaleReportFileNameWHS.Substring(0, GeneralClass.SaleReportFileNameWHS.Length - 4);
+                    sFileNameWHS = GeneralClass.SaleReportFileNameRetail.Substring(0, GeneralClass.SaleReportFileNameRetail.Length - 4);
                     sFileNameWHS = sFileNameWHS + (cbPrintStyle.SelectedIndex + 1).ToString() + ".rpt";
                 }
             }
@@ -91,9 +101,13 @@ namespace DRATAVIO
             // overwrites the last file. The export runs outside the try below, so its failures are
             // not caught here.
             pDocToOpen.ExportToDisk(ExportFormatType.PortableDocFormat, Application.StartupPath + "/Sale" + GeneralClass.BillChallanMode + ".pdf");
+            pDocToOpen.Close();
+            pDocToOpen.Dispose();
+            MailMessage email = null;
+            SmtpClient smtp = null;
             try
             {
-                MailMessage email = new MailMessage();
+                email = new MailMessage();
 
                 email.From = new MailAddress(GeneralClass.EmailIdSender);
 
@@ -114,7 +128,7 @@ namespace DRATAVIO
 
                     // The port is parsed with Convert.ToInt32, so a non-numeric setting throws;
                     // the catch below shows that message.
-                    SmtpClient smtp = new SmtpClient(GeneralClass.EmailSmtpHost, Convert.ToInt32(GeneralClass.EmailSmtpPortNo));
+                    smtp = new SmtpClient(GeneralClass.EmailSmtpHost, Convert.ToInt32(GeneralClass.EmailSmtpPortNo));
 
                     smtp.Credentials = new System.Net.NetworkCredential(GeneralClass.EmailIdSender, GeneralClass.EmailPassword);
                     smtp.EnableSsl = true;
@@ -125,7 +139,8 @@ namespace DRATAVIO
                     smtp.Send(email);
                     MessageBox.Show("Your " + GeneralClass.BillChallanMode + " has been sent to " + sEmailId, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    // The message and client are disposed only after a successful send.
+                    // The message and client are disposed here after a successful send; the
+                    // finally block below also disposes them when the send fails.
                     email.Dispose();
                     smtp.Dispose();
                 }
@@ -139,6 +154,13 @@ namespace DRATAVIO
                 // Any failure in lookup, addressing or sending is shown as the raw exception
                 // message.
                 MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                if (email != null)
+                    email.Dispose();
+                if (smtp != null)
+                    smtp.Dispose();
             }
         }
 
@@ -197,7 +219,7 @@ namespace DRATAVIO
                                 sFileNameWHS = GeneralClass.SaleReportFileNameRetail;
                             else
                             {
-                                sFileNameWHS = GeneralClass.SaleReportFileNameWHS.Substring(0, GeneralClass.SaleReportFileNameWHS.Length - 4);
+                                sFileNameWHS = GeneralClass.SaleReportFileNameRetail.Substring(0, GeneralClass.SaleReportFileNameRetail.Length - 4);
                                 sFileNameWHS = sFileNameWHS + (cbPrintStyle.SelectedIndex + 1).ToString() + ".rpt";
                             }
                         }
@@ -295,7 +317,7 @@ namespace DRATAVIO
                                 sFileNameWHS = GeneralClass.SaleReportFileNameRetail;
                             else
                             {
-                                sFileNameWHS = GeneralClass.SaleReportFileNameWHS.Substring(0, GeneralClass.SaleReportFileNameWHS.Length - 4);
+                                sFileNameWHS = GeneralClass.SaleReportFileNameRetail.Substring(0, GeneralClass.SaleReportFileNameRetail.Length - 4);
                                 sFileNameWHS = sFileNameWHS + (cbPrintStyle.SelectedIndex + 1).ToString() + ".rpt";
                             }
                         }
