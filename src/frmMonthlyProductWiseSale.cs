@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -149,49 +150,48 @@ namespace DRATAVIO
             StYear = GeneralClass.FinYrSt.Year.ToString();
             EndYear = GeneralClass.FinyrEnd.Year.ToString();
 
-            // The strings are written day/month/year. Convert.ToDateTime parses them with the
-            // current culture, so that culture must read the day first for these dates to come out
-            // as intended.
-            AprSt = Convert.ToDateTime("01/04/" + StYear);
-            AprEnd = Convert.ToDateTime("30/04/" + StYear);
+            // The strings are written day/month/year and parsed with that exact pattern, so the
+            // dates come out the same whatever the current culture.
+            AprSt = DateTime.ParseExact("01/04/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            AprEnd = DateTime.ParseExact("30/04/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            MaySt = Convert.ToDateTime("01/05/" + StYear);
-            MayEnd = Convert.ToDateTime("31/05/" + StYear);
+            MaySt = DateTime.ParseExact("01/05/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            MayEnd = DateTime.ParseExact("31/05/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            JunSt = Convert.ToDateTime("01/06/" + StYear);
-            JunEnd = Convert.ToDateTime("30/06/" + StYear);
+            JunSt = DateTime.ParseExact("01/06/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            JunEnd = DateTime.ParseExact("30/06/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            JulSt = Convert.ToDateTime("01/07/" + StYear);
-            JulEnd = Convert.ToDateTime("31/07/" + StYear);
+            JulSt = DateTime.ParseExact("01/07/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            JulEnd = DateTime.ParseExact("31/07/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            AugSt = Convert.ToDateTime("01/08/" + StYear);
-            AugEnd = Convert.ToDateTime("31/08/" + StYear);
+            AugSt = DateTime.ParseExact("01/08/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            AugEnd = DateTime.ParseExact("31/08/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            SepSt = Convert.ToDateTime("01/09/" + StYear);
-            SepEnd = Convert.ToDateTime("30/09/" + StYear);
+            SepSt = DateTime.ParseExact("01/09/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            SepEnd = DateTime.ParseExact("30/09/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            OctSt = Convert.ToDateTime("01/10/" + StYear);
-            OctEnd = Convert.ToDateTime("31/10/" + StYear);
+            OctSt = DateTime.ParseExact("01/10/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            OctEnd = DateTime.ParseExact("31/10/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            NovSt = Convert.ToDateTime("01/11/" + StYear);
-            NovEnd = Convert.ToDateTime("30/11/" + StYear);
+            NovSt = DateTime.ParseExact("01/11/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            NovEnd = DateTime.ParseExact("30/11/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            DecSt = Convert.ToDateTime("01/12/" + StYear);
-            DecEnd = Convert.ToDateTime("31/12/" + StYear);
+            DecSt = DateTime.ParseExact("01/12/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            DecEnd = DateTime.ParseExact("31/12/" + StYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            JanSt = Convert.ToDateTime("01/01/" + EndYear);
-            JanEnd = Convert.ToDateTime("31/01/" + EndYear);
+            JanSt = DateTime.ParseExact("01/01/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            JanEnd = DateTime.ParseExact("31/01/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            FebSt = Convert.ToDateTime("01/02/" + EndYear);
+            FebSt = DateTime.ParseExact("01/02/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
             // February end by divisibility by 4. 2024 gives 29/02 and 2023 gives 28/02.
             if (Convert.ToDouble(EndYear) % 4 == 0)
-                FebEnd = Convert.ToDateTime("29/02/" + EndYear);
+                FebEnd = DateTime.ParseExact("29/02/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
             else
-                FebEnd = Convert.ToDateTime("28/02/" + EndYear);
+                FebEnd = DateTime.ParseExact("28/02/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
 
-            MarSt = Convert.ToDateTime("01/03/" + EndYear);
-            MarEnd = Convert.ToDateTime("31/03/" + EndYear);
+            MarSt = DateTime.ParseExact("01/03/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            MarEnd = DateTime.ParseExact("31/03/" + EndYear, "dd/MM/yyyy", CultureInfo.InvariantCulture);
         }
 
         public void SAVE()
@@ -938,19 +938,19 @@ namespace DRATAVIO
                 float mar = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[24].Value)));
                 float tot = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[26].Value)));
 
-                float apr1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-                float may1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
-                float jun1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-                float jul1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[9].Value)));
-                float aug1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[11].Value)));
-                float sep1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[13].Value)));
-                float oct1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[15].Value)));
-                float nov1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[17].Value)));
-                float dec1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[19].Value)));
-                float jan1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[21].Value)));
-                float feb1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[23].Value)));
-                float mar1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[25].Value)));
-                float tot1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[27].Value)));
+                decimal apr1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[3].Value)));
+                decimal may1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value)));
+                decimal jun1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[7].Value)));
+                decimal jul1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[9].Value)));
+                decimal aug1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[11].Value)));
+                decimal sep1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[13].Value)));
+                decimal oct1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[15].Value)));
+                decimal nov1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[17].Value)));
+                decimal dec1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[19].Value)));
+                decimal jan1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[21].Value)));
+                decimal feb1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[23].Value)));
+                decimal mar1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[25].Value)));
+                decimal tot1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[27].Value)));
                
                 // Totals row at index i. Serial number and description stay empty, and only the
                 // numeric columns are written.
