@@ -89,7 +89,7 @@ namespace DRATAVIO
                                     // dtDebit.
                                     k = 0;
                                     var UsingIEnumerableX = dtDebit.AsEnumerable();
-                                    DataRow dr = UsingIEnumerableX.Where(d => d["Debit"] != DBNull.Value && Convert.ToDecimal(d["Debit"]) > 0).Single();
+                                    DataRow dr = UsingIEnumerableX.Where(d => d["Debit"] != DBNull.Value && Convert.ToDecimal(d["Debit"]) > 0).First();
                                     decimal DebitX = Convert.ToDecimal(dr["Debit"]);
                                     if (DebitX > 0 && dtTableAfterComparision.Rows.Count > 0)
                                     {
