@@ -147,7 +147,7 @@ namespace DRATAVIO
                                 // The absorbed amount is capped at the credit balance. Example:
                                 // balance -300 and debit 500 absorb 300; with debit 200 the whole
                                 // 200 is absorbed.
-                                newEntry = -CrAmountTot;
+                                newEntry = newDebitAmt - Debit;
                                 Debit = -CrAmountTot;
                                 ref_ = "Adj Ref";
                             }
@@ -156,8 +156,8 @@ namespace DRATAVIO
                                 newEntry = Debit;
                                 ref_ = "Adj Ref";
                             }
-                            // After a new bill is opened, newEntry turns negative, so the matching
-                            // loop below does not run for that row.
+                            // After a new bill is opened, newEntry holds the absorbed amount negated,
+                            // so it is turned positive here for the matching loop below.
                             if (IsNewInvoice) newEntry = -newEntry;
                             for (int j = 0; j < dtAdjustBillByBill.Rows.Count; j++)
                             {
@@ -182,7 +182,7 @@ namespace DRATAVIO
                                         // towards zero; a reference reaching zero is removed at
                                         // the start of the next ledger row.
                                         dtAdjustBillByBill.Rows[j]["Amount"] = Convert.ToDecimal(dtAdjustBillByBill.Rows[j]["Amount"]) + EntryForSale;
-                                        CrAmountTot = 0;
+                                        if (!IsNewInvoice) CrAmountTot += EntryForSale;
                                     }
                                     else
                                     {
@@ -194,7 +194,7 @@ namespace DRATAVIO
                                         SetBillAdjustParameters(Cmd, PLTranType, PlaLdgCodeTmp, InvoiceNo, InwardNo, BillNo, PLTranDate, Credit, EntryForSale, ref_, dt1.Rows[0]["FnYrCode"].ToString());
                                         Cmd.ExecuteNonQuery();
                                         dtAdjustBillByBill.Rows[j]["Amount"] = Convert.ToDecimal(dtAdjustBillByBill.Rows[j]["Amount"]) + EntryForSale;
-                                        CrAmountTot = 0;
+                                        if (!IsNewInvoice) CrAmountTot += EntryForSale;
                                         Debit -= EntryForSale;
                                     }
 
