@@ -232,6 +232,7 @@ namespace DRATAVIO
             // With multiple series, leaving Type only fills the series list. The bill lists are
             // filled when the series box is left.
             if (GeneralClass.MultiSeries == "True") fillSubSeries();
+            else if (GeneralClass.CompType == "TPT") fillBillsTpt();
             else fillBills();
         }
 
@@ -259,9 +260,15 @@ namespace DRATAVIO
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 SQL = " Select SalInvoiceNo, SalSaleType from tSale where SalInvoiceNo between ? and ?  and CompId=? and FnYrCode=? Order by SalInvoiceNo ";
-                // This selects by number range, not by date or series. Each row is printed on its
-                // own, in invoice-number order.
-                DataTable dt = SelectWithParams(SQL, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                // This selects by number range, and by series when multiple series are on, not by
+                // date. Each row is printed on its own, in invoice-number order.
+                DataTable dt;
+                if (GeneralClass.MultiSeries == "True")
+                {
+                    SQL = " Select SalInvoiceNo, SalSaleType from tSale where SalSeries=? and SalInvoiceNo between ? and ?  and CompId=? and FnYrCode=? Order by SalInvoiceNo ";
+                    dt = SelectWithParams(SQL, cbSeries.Text, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                }
+                else dt = SelectWithParams(SQL, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     ForPrint(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString());
@@ -280,7 +287,12 @@ namespace DRATAVIO
                 {
                     case "Invoice":
                         SQL = " Select SalbInvoiceNo, SalbMode from tptSale Where SalbInvoiceNo between ? and ?  and CompId=? and FnYrCode=? Order by SalbInvoiceNo ";
-                        dt = SelectWithParams(SQL, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                        if (GeneralClass.MultiSeries == "True")
+                        {
+                            SQL = " Select SalbInvoiceNo, SalbMode from tptSale Where SalSeries=? and SalbInvoiceNo between ? and ?  and CompId=? and FnYrCode=? Order by SalbInvoiceNo ";
+                            dt = SelectWithParams(SQL, cbSeries.Text, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                        }
+                        else dt = SelectWithParams(SQL, cbBillsFrom.Text.Trim(), cbBillsTo.Text.Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                         // The second column is the invoice mode. ForPrintTpt uses it to choose the
                         // report view.
                         for (i = 0; i < dt.Rows.Count; i++) ForPrintTpt(dt.Rows[i][0].ToString(), dt.Rows[i][1].ToString());
@@ -373,6 +385,8 @@ namespace DRATAVIO
             crDocs.PrintOptions.PrinterName = prinname;
             // This prints one copy, collated. Start and end page 0 mean all pages.
             crDocs.PrintToPrinter(1, true, 0, 0);
+            crDocs.Close();
+            crDocs.Dispose();
         }
 
         // For TPT
@@ -450,6 +464,8 @@ namespace DRATAVIO
             }
             crDocs.PrintOptions.PrinterName = prinname;
             crDocs.PrintToPrinter(1, true, 0, 0);
+            crDocs.Close();
+            crDocs.Dispose();
         }
 
         private void frmMultiPrinting_KeyPress(object sender, KeyPressEventArgs e)
