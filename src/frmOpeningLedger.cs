@@ -214,6 +214,8 @@ namespace DRATAVIO
 
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             this.txtCode.Text = dataGridView1.Rows[e.RowIndex].Cells[1].Value.ToString().Trim();
             this.cbLedger.Text = dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString().Trim();
             this.txtOpenAmt.Text = dataGridView1.Rows[e.RowIndex].Cells[3].Value.ToString().Trim();
@@ -266,7 +268,8 @@ namespace DRATAVIO
         private void DelRow()
         {
             // CurrentRow is null when the grid is empty.
-            dgvBillByBill.Rows.Remove(dgvBillByBill.CurrentRow);
+            if (dgvBillByBill.CurrentRow != null)
+                dgvBillByBill.Rows.Remove(dgvBillByBill.CurrentRow);
         }
         //-----------------------------------------------------------------------
 
@@ -342,6 +345,7 @@ namespace DRATAVIO
                             }
                         }
                     }
+                    dr1.Close();
                     this.txtCode.Text = "OPL" + l.ToString();
                 }
             }
@@ -399,6 +403,7 @@ namespace DRATAVIO
                         }
                     }
                 }
+                dr1.Close();
                 this.txtCode.Text = "OPL" + l.ToString(); ;
             }
             catch (System.Exception ex)
@@ -834,12 +839,13 @@ namespace DRATAVIO
                                 // opening minus every bill balance in the grid. For example, 1000
                                 // − 600 − 300 = 100. It then becomes the default amount for the
                                 // next bill.
-                                bal = Convert.ToSingle(txtOpenAmt.Text);
+                                decimal rest = Convert.ToDecimal(txtOpenAmt.Text);
                                 for (int i = 0; i < dgvBillByBill.Rows.Count; i++)
                                 {
-                                    bal = bal - Convert.ToSingle(dgvBillByBill.Rows[i].Cells[4].Value);
+                                    rest = rest - Convert.ToDecimal(dgvBillByBill.Rows[i].Cells[4].Value);
                                 }
-                                txtOpeningBillByBill.Text = bal.ToString();
+                                bal = (float)rest;
+                                txtOpeningBillByBill.Text = rest.ToString();
                             }
                             else
                                 throw new Exception("Check Opening Amount & Date ");
