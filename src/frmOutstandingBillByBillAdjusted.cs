@@ -143,9 +143,10 @@ namespace DRATAVIO
             dgvDetail.Rows.Clear();
 
             // The selected name is matched against the creditor list loaded by fillParties, and
-            // the first ledger code found is used. First throws if the text matches no party, so
-            // this must run only after the list has been filled for the supplier type.
-            var dtFirst = dtPartyCrditor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).First();
+            // the first ledger code found is used. Nothing is shown if the text matches no party,
+            // so this must run only after the list has been filled for the supplier type.
+            var dtFirst = dtPartyCrditor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (dtFirst == null) return;
             CodeParty = dtFirst;
 
             //creditor entry
@@ -167,8 +168,8 @@ namespace DRATAVIO
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
             if (txtTotalDr.Text.Trim() == "" || txtTotalDr.Text == null) txtTotalDr.Text = "0";
             // The balance carries the side of the larger total. For example, Cr 1500.00 and Dr
-            // 1200.00 give "300.00 Cr". When the totals are equal, neither branch runs and
-            // txtBalance is not written here.
+            // 1200.00 give "300.00 Cr". When the totals are equal, the balance stays "0".
+            txtBalance.Text = "0";
             if (Convert.ToDecimal(txtTotalCr.Text) > Convert.ToDecimal(txtTotalDr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalCr.Text) - Convert.ToDecimal(txtTotalDr.Text), 2).ToString() + " Cr"; else if (Convert.ToDecimal(txtTotalDr.Text) > Convert.ToDecimal(txtTotalCr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalDr.Text) - Convert.ToDecimal(txtTotalCr.Text), 2).ToString() + " Dr";
 
             int RowCount = 0;
@@ -261,16 +262,18 @@ namespace DRATAVIO
             {
                 try
                 {
-                    // Single throws when more than one adjustment row carries the invoice number.
-                    // The catch then skips that number, so only numbers with exactly one row are
-                    // shown here.
-                    DataRow rw = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString() == LstFiltered[i].ToString()).Single();
-                    dgvDetail.Rows.Add();
-                    dgvDetail.Rows[RowCount].Cells[5].Value = rw["PlaTranType"].ToString();
-                    dgvDetail.Rows[RowCount].Cells[6].Value = rw["PlaTranNo"].ToString();
-                    dgvDetail.Rows[RowCount].Cells[7].Value = Convert.ToDateTime(rw["PlaTranDate"]).ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[RowCount].Cells[8].Value = rw["PlaDebit"].ToString();
-                    RowCount++;
+                    // Every adjustment row that carries the invoice number is shown here. Rows
+                    // with no invoice number are listed below, by transaction number.
+                    if (LstFiltered[i].Trim() == "") continue;
+                    foreach (DataRow rw in dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString() == LstFiltered[i].ToString()))
+                    {
+                        dgvDetail.Rows.Add();
+                        dgvDetail.Rows[RowCount].Cells[5].Value = rw["PlaTranType"].ToString();
+                        dgvDetail.Rows[RowCount].Cells[6].Value = rw["PlaTranNo"].ToString();
+                        dgvDetail.Rows[RowCount].Cells[7].Value = Convert.ToDateTime(rw["PlaTranDate"]).ToString("dd/MM/yyyy");
+                        dgvDetail.Rows[RowCount].Cells[8].Value = rw["PlaDebit"].ToString();
+                        RowCount++;
+                    }
                 }
                 catch (Exception ex)
                 { }
@@ -302,7 +305,8 @@ namespace DRATAVIO
         {
             dgvDetail.Rows.Clear();
 
-            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).First();
+            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (dtFirst == null) return;
             CodeParty = dtFirst;
 
             //debtor entry
@@ -318,6 +322,7 @@ namespace DRATAVIO
            
             txtTotalDr.Text = System.Math.Round((dtFirst2.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString();
             txtTotalCr.Text = System.Math.Round((dt.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))), 2).ToString(); ;
+            txtBalance.Text = "0";
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
             if (txtTotalDr.Text.Trim() == "" || txtTotalDr.Text == null) txtTotalDr.Text = "0";
             if (Convert.ToDecimal(txtTotalCr.Text) > Convert.ToDecimal(txtTotalDr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalCr.Text) - Convert.ToDecimal(txtTotalDr.Text), 2).ToString() + " Cr"; else if (Convert.ToDecimal(txtTotalDr.Text) > Convert.ToDecimal(txtTotalCr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalDr.Text) - Convert.ToDecimal(txtTotalCr.Text), 2).ToString() + " Dr";
@@ -419,7 +424,8 @@ namespace DRATAVIO
         {
             dgvDetail.Rows.Clear();
 
-            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).First();
+            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (dtFirst == null) return;
             CodeParty = dtFirst ;
             
             //debtor entry
@@ -450,7 +456,7 @@ namespace DRATAVIO
             
             //******************            
             //debitor adjustment
-            SQL = " Select PlaTranType, PlaInvoiceNo, PlaInvoiceDate, PlaTranNo, PlaTranDate, PlaCredit, PlaTranNo+PlaInvoiceNo as TranInv  from tParLedgBillAdjust  Where PlaLdgCode='" + SqlText(CodeParty) + "' and PlaCredit > 0  Order By PlaTranDate, PlaInvoiceNo ";
+            SQL = " Select PlaTranType, PlaInvoiceNo, PlaInvoiceDate, PlaTranNo, PlaTranDate, PlaCredit, PlaTranNo+PlaInvoiceNo as TranInv  from tParLedgBillAdjust  Where PlaLdgCode='" + SqlText(CodeParty) + "' and PlaCredit > 0  and CompID='" + SqlText(GeneralClass.CompID) + "' Order By PlaTranDate, PlaInvoiceNo ";
             DataTable dt = GeneralClass.SelectionQuery(SQL);
 
             SQL = " Select PayNo, PayChNo from vPayment Where PayLdgCode='" + SqlText(CodeParty) + "' and CompID='" + SqlText(GeneralClass.CompID) + "' Order By PayNo ";
@@ -460,6 +466,7 @@ namespace DRATAVIO
             // txtTotalDr, the reverse of ProcessDataCustomer.
             txtTotalCr.Text = System.Math.Round((dtFirst2.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString(); 
             txtTotalDr.Text = System.Math.Round((dt.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))),2).ToString();
+            txtBalance.Text = "0";
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
             if (txtTotalDr.Text.Trim() == "" || txtTotalDr.Text == null) txtTotalDr.Text = "0";
             if (Convert.ToDecimal(txtTotalCr.Text) > Convert.ToDecimal(txtTotalDr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalCr.Text) - Convert.ToDecimal(txtTotalDr.Text), 2).ToString() + " Cr"; else if (Convert.ToDecimal(txtTotalDr.Text) > Convert.ToDecimal(txtTotalCr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalDr.Text) - Convert.ToDecimal(txtTotalCr.Text), 2).ToString() + " Dr";
@@ -690,7 +697,7 @@ namespace DRATAVIO
                         {
                             if (dgvDetail.Rows[rowIndex].Cells[colIndex].Value != null && dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString().Trim() != "")
                             {
-                                string strNX = Convert.ToDateTime(dgvDetail.Rows[rowIndex].Cells[colIndex].Value).ToString("dd/MM/yyyy");
+                                string strNX = DateTime.ParseExact(dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString(), "dd/MM/yyyy", null).ToString("dd/MM/yyyy");
                                 worksheets[0].Cells[rowIndex + 2, colIndex + 1] = " ";
                                 worksheets[0].Cells[rowIndex + 2, colIndex + 1] = " " + strNX + " ";
                             }
@@ -933,12 +940,12 @@ namespace DRATAVIO
                         case "Purchase (Booking)":
                             // Purchase (Booking) rows are looked up by challan number. The first
                             // result row supplies the destination and vehicle, so a challan with
-                            // no rows throws at Rows[0].
+                            // no rows leaves the second remark empty.
                             SQL = " Select tSchLrNo, FromStnChallan, ToStnChallan, Vehicle from V_TptDocChallanRep  Where tSchChallanNo='" + SqlText(dgvDetail.CurrentRow.Cells["DcInvoice"].Value.ToString()) + "' and CompId='" + SqlText(GeneralClass.CompID) + "' Order By tSchLrNo ";
                             DataTable dtLr = GeneralClass.SelectionQuery(SQL);
                             List<string> val1 = dtLr.AsEnumerable().Select(d => d["tSchLrNo"].ToString()).Distinct().ToList();
                             lblRemarks1.Text =  string.Join(",", val1);
-                            lblRemarks2.Text = "To : " + dtLr.Rows[0]["ToStnChallan"].ToString() + "  Vehicle : " + dtLr.Rows[0]["Vehicle"].ToString();
+                            if (dtLr.Rows.Count > 0) lblRemarks2.Text = "To : " + dtLr.Rows[0]["ToStnChallan"].ToString() + "  Vehicle : " + dtLr.Rows[0]["Vehicle"].ToString();
                             break;
 
                         case "Sale":
