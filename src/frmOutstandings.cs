@@ -699,7 +699,7 @@ namespace DRATAVIO
                 // and bills that net to exactly zero are dropped. The earliest transaction date
                 // stands in as the invoice date. Example: debit 1000 and credit 400 on one bill
                 // give Balance 600.
-                SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where CompId='" + GeneralClass.CompID + "' Group By PlaInvoiceNo, PlaLdgCode  Having (SUM(PlaDebit)-SUM(PlaCredit))  != 0  Order By PlaInvoiceNo ";
+                SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where CompId='" + GeneralClass.CompID + "' and PlaTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Group By PlaInvoiceNo, PlaLdgCode  Having (SUM(PlaDebit)-SUM(PlaCredit))  != 0  Order By PlaInvoiceNo ";
                 dtDebAdj = GeneralClass.SelectionQuery(SQL);
                 dtDebAdj.Columns.Add("SalDueDate", typeof(DateTime));
 
@@ -716,7 +716,7 @@ namespace DRATAVIO
                 // Supplier bills are kept only while credits exceed debits, so overpaid bills drop
                 // out too, unlike the customer query, which keeps any nonzero remainder. Example:
                 // credit 500 and debit 200 give Balance 300.
-                SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as PurInwardDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaCredit)-SUM(PlaDebit) as Balance,  Max(PlaInwardNo) as PurInwardNo, PlaLdgCode from tParLedgBillAdjust Where CompId='" + GeneralClass.CompID + "' Group By PlaInvoiceNo, PlaLdgCode  Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 Order By PlaInvoiceNo ";
+                SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as PurInwardDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaCredit)-SUM(PlaDebit) as Balance,  Max(PlaInwardNo) as PurInwardNo, PlaLdgCode from tParLedgBillAdjust Where CompId='" + GeneralClass.CompID + "' and PlaTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Group By PlaInvoiceNo, PlaLdgCode  Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 Order By PlaInvoiceNo ";
                 dtCreAdj = GeneralClass.SelectionQuery(SQL);
                 dtCreAdj.Columns.Add("PurDueDate", typeof(DateTime));
 
@@ -924,14 +924,28 @@ namespace DRATAVIO
         /// </summary>
         private void chbZeroChecking_KeyPress(object sender, KeyPressEventArgs e)
         {
-            this.ClearGrid();
-            this.fillGridPartyDetail();
+            try
+            {
+                this.ClearGrid();
+                this.fillGridPartyDetail();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void chbZeroChecking_CheckedChanged(object sender, EventArgs e)
         {
-            this.ClearGrid();
-            this.fillGridPartyDetail();
+            try
+            {
+                this.ClearGrid();
+                this.fillGridPartyDetail();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void dgvDetail_KeyDown(object sender, KeyEventArgs e)
