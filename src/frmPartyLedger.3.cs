@@ -76,11 +76,12 @@ namespace DRATAVIO
                     // The grid index i goes in as the second value, so the report keeps the grid
                     // order, with the opening row at 0. Column map: 0 date, 1 ref no, 2 bill no, 3
                     // type, 4 and 5 amounts, 7, 8 cheque details, 9 read by, 10 manual no. Dates
-                    // are written as yyyy-MM-dd so the database does not read them by the screen's
-                    // dd/MM/yyyy format; for example 05/03/2024 goes in as 2024-03-05. Cells 1, 2,
+                    // are read in the screen's dd/MM/yyyy layout and written as yyyy-MM-dd, so
+                    // the database does not misread them; for example 05/03/2024 goes in as
+                    // 2024-03-05. Cells 1, 2,
                     // 8, 9 and 10 use Value.ToString(), so a null there throws. Cells 3, 4, 5 and
                     // 7 use Convert.ToString, which turns null into an empty string.
-                    SQL = " Insert into rParLedg values ('" + SqlSafe(GeneralClass.CompID) + "', " + i + ", '" + SqlSafe(dgvDetail.Rows[i].Cells[2].Value.ToString().Trim()) + "','" + SqlSafe(dgvDetail.Rows[i].Cells[1].Value.ToString().Trim()) + "', '" + Convert.ToDateTime(dgvDetail.Rows[i].Cells[0].Value).ToString("yyyy-MM-dd") + "'," +
+                    SQL = " Insert into rParLedg values ('" + SqlSafe(GeneralClass.CompID) + "', " + i + ", '" + SqlSafe(dgvDetail.Rows[i].Cells[2].Value.ToString().Trim()) + "','" + SqlSafe(dgvDetail.Rows[i].Cells[1].Value.ToString().Trim()) + "', '" + DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[0].Value), "dd/MM/yyyy", null).ToString("yyyy-MM-dd") + "'," +
                  " '" + SqlSafe(Convert.ToString(dgvDetail.Rows[i].Cells[3].Value)) + "', '" + SqlSafe(Convert.ToString(dgvDetail.Rows[i].Cells[4].Value)) + "', '" + SqlSafe(Convert.ToString(dgvDetail.Rows[i].Cells[5].Value)) + "'," +
                   " '" + SqlSafe(Convert.ToString(dgvDetail.Rows[i].Cells[7].Value)) + "', '" + SqlSafe(PCode) + "','" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "','" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "',  " +
                  "'" + SqlSafe(dgvDetail.Rows[i].Cells[8].Value.ToString().Trim()) + "', '" + SqlSafe(dgvDetail.Rows[i].Cells[9].Value.ToString().Trim()) + "',  '" + SqlSafe(dgvDetail.Rows[i].Cells[10].Value.ToString().Trim()) + "') ";
