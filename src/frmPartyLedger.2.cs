@@ -567,12 +567,12 @@ public partial class frmPartyLedger : Form, ICommon
 
 
                 // These sums cover the opening row and every transaction row, and they are taken
-                // before the totals row is added. They are summed as float and rounded to 2
-                // places, so they can differ in the last places from DrTot and CrTot.
-                float v = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
+                // before the totals row is added. They are summed as double and rounded to 2
+                // places, the same type as DrTot and CrTot.
+                double v = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
 
                        
-                float v1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+                double v1 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
                         
 
                 dgvDetail.Rows.Add();

@@ -82,8 +82,9 @@ namespace DRATAVIO
                
                  // Non-transport companies and Logistics transport companies use this first query
                  // set. In it, mode 0 shows PLInvoiceNo alone as column 2. Other transport
-                 // companies use the second set, which always shows "TranNo/InvoiceNo".
-                 if (GeneralClass.CompType != "TPT" || GeneralClass.CompSubType == "Logistics")
+                 // companies use the second set, which always shows "TranNo/InvoiceNo", except
+                 // for modes 7 to 10, which only this first set provides.
+                 if (GeneralClass.CompType != "TPT" || GeneralClass.CompSubType == "Logistics" || (cbSearch.SelectedIndex >= 7 && cbSearch.SelectedIndex <= 10))
                 {
                 
 
@@ -709,10 +710,10 @@ namespace DRATAVIO
                 // These totals include the OPENING row, because the sum loop started at row 0.
                 txtTotalDr.Text = TDrAmt.ToString();
                 txtTotalCr.Text = TCrAmt.ToString();
-                // The footer sums parse the grid cells again as float, separately from TDrAmt and
+                // The footer sums parse the grid cells again as double, separately from TDrAmt and
                 // TCrAmt.
-                float Amt1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-                float Amt2 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+                double Amt1 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
+                double Amt2 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
                 // The footer row is added only after the sums, so it is not counted in them.
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(Amt1, 2).ToString();

@@ -649,20 +649,19 @@ namespace DRATAVIO
             }
 
             // The text boxes use the double totals from the balance loop. The totals row below
-            // sums the grid cells again as float.
+            // sums the grid cells again as double.
             txtTotalDr.Text = drTotal.ToString();
             txtTotalCr.Text = crTotal.ToString();
 
             // These sums are taken before the totals row is added, so they cover the opening row
-            // and every entry but not the totals row itself. Convert.ToSingle parses the string
+            // and every entry but not the totals row itself. Convert.ToDouble parses the string
             // cells, so every cell in columns 4 and 5 must hold numeric text.
-            float xxDr = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-            float xxCr = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+            double xxDr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
+            double xxCr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
 
             dgvDetail.Rows.Add();
 
-            // Rounding to 2 places hides float precision loss in the displayed totals. The results
-            // can differ slightly from txtTotalDr and txtTotalCr on large amounts.
+            // Rounding to 2 places hides the double's binary fractions in the displayed totals.
             dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(xxDr, 2).ToString();
             dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[5].Value = Math.Round(xxCr, 2).ToString();
             // The totals row repeats the closing balance of the row just above it, which is the
