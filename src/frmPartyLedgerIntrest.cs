@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace DRATAVIO
 {
@@ -321,14 +322,14 @@ namespace DRATAVIO
                             // The two prior-period sums are netted into a single side, so the
                             // opening row carries a value in only one column. For example, debits
                             // of 1200 and credits of 800 become Debit 400 and Credit 0.
-                            if (Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value) > Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value))
+                            if (Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value) > Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value))
                             {
-                                dgvDetail.Rows[0].Cells[4].Value = Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value) - Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value);
+                                dgvDetail.Rows[0].Cells[4].Value = Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value) - Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value);
                                 dgvDetail.Rows[0].Cells[5].Value = "0";
                             }
                             else
                             {
-                                dgvDetail.Rows[0].Cells[5].Value = Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value) - Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value);
+                                dgvDetail.Rows[0].Cells[5].Value = Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value) - Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value);
                                 dgvDetail.Rows[0].Cells[4].Value = "0";
                             }
                         }
@@ -359,14 +360,14 @@ namespace DRATAVIO
                             if (dt1.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
                             else dgvDetail.Rows[0].Cells[4].Value = dt1.Rows[0][1].ToString();
 
-                            if (Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value) > Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value))
+                            if (Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value) > Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value))
                             {
-                                dgvDetail.Rows[0].Cells[4].Value = Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value) - Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value);
+                                dgvDetail.Rows[0].Cells[4].Value = Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value) - Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value);
                                 dgvDetail.Rows[0].Cells[5].Value = "0";
                             }
                             else
                             {
-                                dgvDetail.Rows[0].Cells[5].Value = Convert.ToSingle(dgvDetail.Rows[0].Cells[5].Value) - Convert.ToSingle(dgvDetail.Rows[0].Cells[4].Value);
+                                dgvDetail.Rows[0].Cells[5].Value = Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value) - Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value);
                                 dgvDetail.Rows[0].Cells[4].Value = "0";
                             }
                         }
@@ -545,8 +546,8 @@ namespace DRATAVIO
 
                 // These sums cover the opening row and every transaction row, but they run before
                 // the totals row is added, so the totals row itself is not counted.
-                float Dr = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-                float Cr = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+                double Dr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
+                double Cr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
 
                 // The totals row is appended last. ForIns skips it because its loop stops at Count
                 // - 1.
@@ -611,7 +612,7 @@ namespace DRATAVIO
                 {
                     // On the opening row, the voucher and bill numbers are blanked and the From
                     // date is written into the Date cell. This is needed because row 0 has no date
-                    // of its own, and Convert.ToDateTime below would fail on it.
+                    // of its own, and the date parse below would fail on it.
                     if (i == 0 || i == dgvDetail.Rows.Count - 1)
                     {
                         dgvDetail.Rows[i].Cells[2].Value = "";
@@ -627,7 +628,7 @@ namespace DRATAVIO
                     // The column order must match the 14 columns of rParLedg, since the insert
                     // gives no column list. The grid row index i is stored as the row's sequence
                     // number.
-                    InsUpDeleCall(SQL, GeneralClass.CompID, i, dgvDetail.Rows[i].Cells[2].Value.ToString().Trim(), dgvDetail.Rows[i].Cells[1].Value.ToString().Trim(), Convert.ToDateTime(dgvDetail.Rows[i].Cells[0].Value).ToString("yyyy-MM-dd"), Convert.ToString(dgvDetail.Rows[i].Cells[3].Value), Convert.ToString(dgvDetail.Rows[i].Cells[4].Value), Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), Convert.ToString(dgvDetail.Rows[i].Cells[7].Value), PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[8].Value.ToString().Trim(), dgvDetail.Rows[i].Cells[9].Value.ToString().Trim());
+                    InsUpDeleCall(SQL, GeneralClass.CompID, i, dgvDetail.Rows[i].Cells[2].Value.ToString().Trim(), dgvDetail.Rows[i].Cells[1].Value.ToString().Trim(), DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[0].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), Convert.ToString(dgvDetail.Rows[i].Cells[3].Value), Convert.ToString(dgvDetail.Rows[i].Cells[4].Value), Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), Convert.ToString(dgvDetail.Rows[i].Cells[7].Value), PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[8].Value.ToString().Trim(), dgvDetail.Rows[i].Cells[9].Value.ToString().Trim());
                 }
             }
             catch (Exception e1)
@@ -777,7 +778,8 @@ namespace DRATAVIO
                 // Enter on the From date moves the To date forward to the party's last
                 // transaction, but only when the To date is not already the financial-year end,
                 // and never moves it backward.
-                DateTime LastDt = Convert.ToDateTime(FindValue("Select Max(PLTranDate) from tPartyLedger Where PLLdgCode=? ", PCode));
+                string LastTx = FindValue("Select Max(PLTranDate) from tPartyLedger Where PLLdgCode=? ", PCode);
+                DateTime LastDt = LastTx == "" ? dtpBillsTo.Value : Convert.ToDateTime(LastTx);
 
                 if (dtpBillsTo.Value != GeneralClass.FinyrEnd)
                 {
@@ -798,6 +800,7 @@ namespace DRATAVIO
 
         private void dgvDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgvDetail.CurrentRow.Cells[3].Value == null) return;
             switch (dgvDetail.CurrentRow.Cells[3].Value.ToString())
             {
                 case "Freight Charges":
