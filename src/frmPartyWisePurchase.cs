@@ -297,7 +297,7 @@ namespace DRATAVIO
 
         private void dtpBillsTo_Leave(object sender, EventArgs e)
         {
-            if (dtpBillsTo.Value > GeneralClass.FinYrSt)
+            if (dtpBillsTo.Value < GeneralClass.FinYrSt || dtpBillsTo.Value.Date > GeneralClass.FinyrEnd.Date)
                 MessageBox.Show("Please Check Date", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             // Leaving the To date refreshes the grid. Leaving the From date only warns, so the
             // grid updates once To is left or the mode changes.
