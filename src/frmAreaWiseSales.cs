@@ -565,8 +565,13 @@ namespace DRATAVIO
                 object misvalue = System.Reflection.Missing.Value;
                 oWB = oXL.Workbooks.Add(misvalue);
                 oSheet[0] = (Worksheet)oWB.Worksheets[1];
-                // The sheet is named after the state combo text, "All" when no state is chosen.
-                oSheet[0].Name = cbState.Text;
+                // The sheet is named after the state combo text, "All" when no state is chosen. If
+                // Excel rejects the name, the default sheet name is kept.
+                try
+                {
+                    oSheet[0].Name = cbState.Text;
+                }
+                catch (System.Runtime.InteropServices.COMException) { }
 
                 Microsoft.Office.Interop.Excel.Range cell = oXL.ActiveCell;
                 cell.EntireRow.Font.Bold = true;
@@ -589,7 +594,11 @@ namespace DRATAVIO
                     }
                 }
 
-                oWB.SaveAs(dlgExcel.FileName, XlFileFormat.xlWorkbookNormal, misvalue, misvalue,
+                XlFileFormat fileFormat = XlFileFormat.xlWorkbookNormal;
+                string ext = System.IO.Path.GetExtension(dlgExcel.FileName).ToLowerInvariant();
+                if (ext == ".xlsx") fileFormat = XlFileFormat.xlOpenXMLWorkbook;
+                else if (ext == ".xlsm") fileFormat = XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                oWB.SaveAs(dlgExcel.FileName, fileFormat, misvalue, misvalue,
                     misvalue, misvalue, XlSaveAsAccessMode.xlExclusive,
                     misvalue, misvalue, misvalue, misvalue, misvalue);
 

@@ -1821,8 +1821,12 @@ namespace DRATAVIO
                 xlWorkSheet[0] = (Excel.Worksheet)xlWorkBook.Worksheets.get_Item(1);
 
                 // The sheet is named from the type and filter texts, for example "Sale
-                // Invoice-All".
-                xlWorkSheet[0].Name = cbType.Text + "-" + cbBills.Text;
+                // Invoice-All". If Excel rejects the name, the default sheet name is kept.
+                try
+                {
+                    xlWorkSheet[0].Name = cbType.Text + "-" + cbBills.Text;
+                }
+                catch (System.Runtime.InteropServices.COMException) { }
 
                 Excel.Range XlRange = xlApp.ActiveCell;
 
@@ -1864,9 +1868,13 @@ namespace DRATAVIO
                     }
                 }
 
-                // The workbook is saved in the legacy workbook format, whatever extension is
-                // chosen in the dialog.
-                xlWorkBook.SaveAs(saveFileDialog1.FileName, Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+                // The workbook format follows the extension chosen in the dialog; the legacy
+                // workbook format for .xls and anything else.
+                Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
+                string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant();
+                if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
+                else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                xlWorkBook.SaveAs(saveFileDialog1.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                 xlWorkBook.Close(true, misValue, misValue);
                 xlApp.Quit();
 

@@ -1040,9 +1040,13 @@ namespace DRATAVIO
                     object misValue = System.Reflection.Missing.Value;
                     excelworkBook = excel.Workbooks.Add(misValue);
                     excelSheets[0] = (Excel.Worksheet)excelworkBook.Worksheets.get_Item(1);
-                    // The sheet is named after the chosen company, "ALL" when unfiltered. Excel
-                    // has its own rules on which sheet names it accepts.
-                    excelSheets[0].Name = cbCompany.Text;
+                    // The sheet is named after the chosen company, "ALL" when unfiltered. If
+                    // Excel rejects the name, the default sheet name is kept.
+                    try
+                    {
+                        excelSheets[0].Name = cbCompany.Text;
+                    }
+                    catch (System.Runtime.InteropServices.COMException) { }
 
                     //Heading Adding
                     Microsoft.Office.Interop.Excel.Range activeCell = excel.ActiveCell;
@@ -1069,8 +1073,13 @@ namespace DRATAVIO
                         }
                     }
                     // xlExclusive opens the file for exclusive access during the save. The format
-                    // is fixed to xlWorkbookNormal whatever extension the user picks.
-                    excelworkBook.SaveAs(sfd.FileName, Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+                    // follows the extension the user picked; xlWorkbookNormal for .xls and
+                    // anything else.
+                    Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
+                    string ext = System.IO.Path.GetExtension(sfd.FileName).ToLowerInvariant();
+                    if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
+                    else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                    excelworkBook.SaveAs(sfd.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                     excelworkBook.Close(true, misValue, misValue);
                     excel.Quit();
 

@@ -664,9 +664,13 @@ namespace DRATAVIO
 
                 worksheets[0] = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Worksheets[1];             
 
-                // The sheet is named after the party, so Excel's sheet-name rules apply to the
-                // party text.
-                worksheets[0].Name = cbParty.Text;
+                // The sheet is named after the party; if Excel rejects the name, the default
+                // sheet name is kept.
+                try
+                {
+                    worksheets[0].Name = cbParty.Text;
+                }
+                catch (System.Runtime.InteropServices.COMException) { }
 
                 Microsoft.Office.Interop.Excel.Range range = app.ActiveCell;
                 range.EntireRow.Font.Bold = true;
@@ -704,9 +708,13 @@ namespace DRATAVIO
                         }
                     }
                 }
-                // xlWorkbookNormal writes the workbook format regardless of the extension chosen
-                // in the dialog.
-                workbook.SaveAs(saveFileDialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                // The workbook format follows the extension chosen in the dialog;
+                // xlWorkbookNormal for .xls and anything else.
+                Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
+                string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant();
+                if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
+                else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                workbook.SaveAs(saveFileDialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                 workbook.Close(true, missing, missing);
                 app.Quit();
 

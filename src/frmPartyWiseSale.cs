@@ -4,6 +4,7 @@ namespace DRATAVIO {
     using System.Data;
     using System.Data.OleDb;
     using System.Drawing;
+    using System.Globalization;
     using System.Linq;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
@@ -74,9 +75,12 @@ namespace DRATAVIO {
                     object missing = Type.Missing;
                     book = app.Workbooks.Add(missing);
                     sheets[0] = book.Worksheets[(object) 1];
-                    // The worksheet takes the party name as its title; Excel rejects names that
-                    // are too long or contain certain characters.
-                    sheets[0].Name = this.cbParty.Text;
+                    // The worksheet takes the party name as its title; if Excel rejects the
+                    // name, the default sheet name is kept.
+                    try {
+                        sheets[0].Name = this.cbParty.Text;
+                    } catch (COMException) {
+                    }
                     Microsoft.Office.Interop.Excel.Range range = app.ActiveCell;
                     range.EntireRow.Font.Bold = true;
                     for (int i = 0; i < 1; i++) {
@@ -102,10 +106,10 @@ namespace DRATAVIO {
                                     sheets[0].Cells[j + 2, r + 1] = this.dgvDetail.Rows[j].Cells[r].Value.ToString();
                                 }
                             } else if ((this.dgvDetail.Rows[j].Cells[r].Value != null) && (this.dgvDetail.Rows[j].Cells[r].Value.ToString().Trim() != "")) {
-                                // The cell holds text already formatted as dd/MM/yyyy, so
-                                // Convert.ToDateTime parses it with the current culture before
+                                // The cell holds text already formatted as dd/MM/yyyy, so it
+                                // is parsed with that exact pattern and the current culture before
                                 // reformatting it as day, full month name and year.
-                                string Date = Convert.ToDateTime(this.dgvDetail.Rows[j].Cells[r].Value).ToString("ddMMMMyyyy");
+                                string Date = DateTime.ParseExact(this.dgvDetail.Rows[j].Cells[r].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("ddMMMMyyyy");
                                 sheets[0].Cells[j + 2, r + 1] = "            ";
                                 // The apostrophes and padding around the date make Excel keep it
                                 // as text instead of converting it to a date value. The blank
@@ -114,9 +118,16 @@ namespace DRATAVIO {
                             }
                         }
                     }
-                    // The workbook is saved in the legacy normal format whatever extension the
-                    // user picked in the dialog.
-                    book.SaveAs(dialog1.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                    // The workbook format follows the extension the user picked in the dialog;
+                    // the legacy normal format is used for .xls and anything else.
+                    Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
+                    string ext = System.IO.Path.GetExtension(dialog1.FileName).ToLowerInvariant();
+                    if (ext == ".xlsx") {
+                        fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
+                    } else if (ext == ".xlsm") {
+                        fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                    }
+                    book.SaveAs(dialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                     book.Close(true, missing, missing);
                     app.Quit();
                     // Only sheets[0] is ever assigned, so only that one is released. The other
@@ -267,9 +278,8 @@ namespace DRATAVIO {
                     num2++;
                 }
                 // This runs before the totals row is added, so the sum covers only the data rows.
-                // Float sums can drift in the last digits; the rounding to 2 places hides most of
-                // that.
-                float num3 = Convert.ToSingle(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToSingle(r.Cells[3].Value)));
+                // Decimal sums keep the exact paise; the total is then rounded to 2 places.
+                decimal num3 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[3].Value)));
                 this.dgvDetail.Rows.Add();
                 this.dgvDetail.Rows[num2].Cells[3].Value = Math.Round(num3, 2).ToString();
                 this.dgvDetail.Rows[num2].DefaultCellStyle.BackColor = Color.Blue;
@@ -315,8 +325,8 @@ namespace DRATAVIO {
                 }
                 // Quantity and amount are summed over the data rows only. The totals row fills
                 // only columns 5 and 7.
-                float num4 = Convert.ToSingle(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToSingle(r.Cells[5].Value)));
-                float num3 = Convert.ToSingle(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToSingle(r.Cells[7].Value)));
+                decimal num4 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[5].Value)));
+                decimal num3 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[7].Value)));
                 this.dgvDetail.Rows.Add();
                 this.dgvDetail.Rows[num2].Cells[5].Value = Math.Round(num4, 3).ToString();
                 this.dgvDetail.Rows[num2].Cells[7].Value = Math.Round(num3, 2).ToString();

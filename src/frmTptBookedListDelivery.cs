@@ -782,7 +782,11 @@ namespace DRATAVIO
                 }
 
                 //save the excel file at desired path  
-                workbook.SaveAs(save.FileName, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
+                Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
+                string ext = System.IO.Path.GetExtension(save.FileName).ToLowerInvariant();
+                if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
+                else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                workbook.SaveAs(save.FileName, fileFormat, Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
 
                 // exit from excel program    
                 workbook.Close(true, Missing, Missing);

@@ -1342,9 +1342,13 @@ namespace DRATAVIO
 
                     worksheet[0] = (Excel.Worksheet)workbook.Worksheets[1];
                     // The sheet takes the party name, e.g. "All". Excel rejects sheet names over
-                    // 31 characters or with characters such as / \ ? * [ ], and this assignment
-                    // throws for them.
-                    worksheet[0].Name = cbParty.Text;
+                    // 31 characters or with characters such as / \ ? * [ ]; then the default
+                    // sheet name is kept.
+                    try
+                    {
+                        worksheet[0].Name = cbParty.Text;
+                    }
+                    catch (COMException) { }
                     Excel.Range range;
                     range = application.ActiveCell;
                     // The bold font goes to the row of the active cell, which in a new workbook is
@@ -1384,7 +1388,11 @@ namespace DRATAVIO
                                     worksheet[0].Cells[i + 2, j + 1] = dgvList.Rows[i].Cells[j].Value.ToString();
                         }
                     }
-                    ((Excel._Workbook)workbook).SaveAs(svDialog.FileName, Excel.XlFileFormat.xlWorkbookNormal, range1,
+                    Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
+                    string ext = System.IO.Path.GetExtension(svDialog.FileName).ToLowerInvariant();
+                    if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
+                    else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                    ((Excel._Workbook)workbook).SaveAs(svDialog.FileName, fileFormat, range1,
                     range1, range1, range1, Excel.XlSaveAsAccessMode.xlExclusive, range1, range1, range1, range1, range1);
                     ((Excel._Workbook)workbook).Close(true, range1, range1);
                     // Quit comes before the releases so the Excel process can end once the last

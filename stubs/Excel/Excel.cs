@@ -11,7 +11,7 @@ using System.Text;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlFileFormat { xlWorkbookNormal = -4143 }
+    public enum XlFileFormat { xlWorkbookNormal = -4143, xlOpenXMLWorkbook = 51, xlOpenXMLWorkbookMacroEnabled = 52 }
     public enum XlSaveAsAccessMode { xlNoChange = 1, xlExclusive = 3 }
 
     public interface _Application
