@@ -369,10 +369,9 @@ namespace DRATAVIO
 
 
                          dgv1.Rows.Add();
-                         // Single() needs exactly one order row for each order and product. An
-                         // order that lists the same product twice throws here, after the empty
-                         // grid row above has already been added.
-                         System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).Single();
+                         // First() takes the first order row for each order and product, so an
+                         // order that lists the same product twice shows that first line's details.
+                         System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                          // In the single-party view Sr runs continuously from 1 across the whole
                          // grid.
                          dgv1.Rows[RwNo].Cells[0].Value = (RwNo + 1).ToString();
@@ -449,10 +448,9 @@ namespace DRATAVIO
                                     SaleQt = 0;
                                 }
 
-                                // Same one-row-per-order-and-product rule as in the single-party
-                                // branch. Here the lookup runs before Rows.Add, so a throw leaves
-                                // no blank row.
-                                System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).Single();
+                                // Same first-row-per-order-and-product lookup as in the single-party
+                                // branch. Here the lookup runs before Rows.Add.
+                                System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                                 dgv1.Rows.Add();
                                 dgv1.Rows[RwNo].Cells[0].Value = (j + 1).ToString();
                                 dgv1.Rows[RwNo].Cells[1].Value = Ro["Category"].ToString();
