@@ -212,12 +212,12 @@ namespace DRATAVIO
                         catch (Exception ex)
                         {
                             // This path adds the row without comparing against job cards. The
-                            // quantity goes in as text of the full OrderQty. The Single lookup
-                            // below is repeated, so a second throw leaves this handler and stops
-                            // the loop.
+                            // quantity goes in as text of the full OrderQty. The lookup below
+                            // takes the first matching row, so duplicate product lines in an
+                            // order still give one row.
                             Desp = 0;
                             dgv1.Rows.Add();
-                            dr = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).Single();
+                            dr = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                             dgv1.Rows[RwNo].Cells[0].Value = (RwNo + 1).ToString();
                             dgv1.Rows[RwNo].Cells[1].Value = dr["Category"].ToString();
                             dgv1.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["SoOrderDate"]).ToString("dd/MM/yyy");
@@ -282,7 +282,7 @@ namespace DRATAVIO
                             {
                                 Desp = 0;
                                 dgv1.Rows.Add();
-                                dr = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).Single();
+                                dr = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                                 dgv1.Rows[RwNo].Cells[0].Value = (RwNo + 1).ToString();
                                 dgv1.Rows[RwNo].Cells[1].Value = dr["Category"].ToString();
                                 dgv1.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["SoOrderDate"]).ToString("dd/MM/yyy");
