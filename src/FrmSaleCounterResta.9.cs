@@ -365,15 +365,14 @@ namespace DRATAVIO
                                 if (dgvList.Visible || GeneralClass.CompSubType == "Woolen")
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameWHS);
-                                    // Load is given only the file name, so it resolves against the
-                                    // current working directory. strReportPath is built but not
-                                    // passed on.
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameWHS);
+                                    // The layout is loaded from the startup folder held in
+                                    // strReportPath.
+                                    cryRpt.Load(strReportPath);
                                 }
                                 else
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameRetail);
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameRetail);
+                                    cryRpt.Load(strReportPath);
                                 }
                                 cryRpt.DataDefinition.FormulaFields["PrintType"].Text = strPrintType;
 
@@ -447,7 +446,7 @@ namespace DRATAVIO
                                 String printerName = printDocument1.PrinterSettings.PrinterName;
                                 ReportDocument cryRpt = new ReportDocument();
                                 string strReportPath = (Application.StartupPath + "\\SaleOrgOnLetter.rpt");
-                                cryRpt.Load("SaleOrgOnLetter.rpt");
+                                cryRpt.Load(strReportPath);
                                 cryRpt.SetDatabaseLogon("sa", "<db-password>", GeneralClass.ServerNameReport, "DratavioData");
 
                                 cryRpt.DataDefinition.FormulaFields["PrintType"].Text = strPrintType;
@@ -481,12 +480,12 @@ namespace DRATAVIO
                                 if (dgvList.Visible || GeneralClass.CompSubType == "Woolen")
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameWHS);
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameWHS);
+                                    cryRpt.Load(strReportPath);
                                 }
                                 else
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameRetail);
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameRetail);
+                                    cryRpt.Load(strReportPath);
                                 }
                                 cryRpt.DataDefinition.FormulaFields["PrintType"].Text = strPrintType;
 
@@ -525,12 +524,12 @@ namespace DRATAVIO
                                 if (dgvList.Visible || GeneralClass.CompSubType == "Woolen")
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameWHS);
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameWHS);
+                                    cryRpt.Load(strReportPath);
                                 }
                                 else
                                 {
                                     strReportPath = (Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameRetail);
-                                    cryRpt.Load(GeneralClass.SaleReportFileNameRetail);
+                                    cryRpt.Load(strReportPath);
                                 }
                                 cryRpt.DataDefinition.FormulaFields["PrintType"].Text = strPrintType;
 

@@ -188,7 +188,7 @@ namespace DRATAVIO
                             string ssqlCodes = "Select right(max(PtyCode),5) from mProductType";
                             OleDbCommand cmdCode = new OleDbCommand(ssqlCodes, GeneralClass.con);
                             cmdCode.CommandType = System.Data.CommandType.Text;
-                            OleDbDataReader dr = cmdCode.ExecuteReader();
+                            using (OleDbDataReader dr = cmdCode.ExecuteReader())
                             if (dr.HasRows == true)
                             {
                                 while (dr.Read())
@@ -214,9 +214,9 @@ namespace DRATAVIO
                         }
                         catch (Exception ex)
                         {
-                            // After a failure here the insert below still runs, with PTYCode left
-                            // as the empty string it started with.
+                            // After a failure here nothing is inserted.
                             MessageBox.Show(ex.Message);
+                            return;
                         }
                         // The typed text has single quotes doubled so a name such as "Men's Care"
                         // does not end the SQL string literal early.
@@ -337,7 +337,7 @@ namespace DRATAVIO
                             string ssqlCodes = " Select right(max(CatCode),5) from mCategory ";
                             OleDbCommand cmdCode = new OleDbCommand(ssqlCodes, GeneralClass.con);
                             cmdCode.CommandType = System.Data.CommandType.Text;
-                            OleDbDataReader dr = cmdCode.ExecuteReader();
+                            using (OleDbDataReader dr = cmdCode.ExecuteReader())
                             if (dr.HasRows == true)
                             {
                                 while (dr.Read())
@@ -356,6 +356,7 @@ namespace DRATAVIO
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
                         // The typed text is kept before fillCategory() rebinds the combo, which
                         // would otherwise replace it, and is put back afterwards.
@@ -393,7 +394,7 @@ namespace DRATAVIO
                             string ssqlCodes = " Select right(max(HsnCode),7) from mHsn ";
                             OleDbCommand cmdCode = new OleDbCommand(ssqlCodes, GeneralClass.con);
                             cmdCode.CommandType = System.Data.CommandType.Text;
-                            OleDbDataReader dr = cmdCode.ExecuteReader();
+                            using (OleDbDataReader dr = cmdCode.ExecuteReader())
                             if (dr.HasRows == true)
                             {
                                 while (dr.Read())
@@ -412,6 +413,7 @@ namespace DRATAVIO
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
                         string prevvalue = cbHsnCodes.Text.Trim();
                         // The typed text fills both the second and third text columns; the three
@@ -507,10 +509,9 @@ namespace DRATAVIO
 
                                 ReportDocument oRD = new ReportDocument();
                                 string repPath = System.Windows.Forms.Application.StartupPath + "\\ProductMaster.rpt";
-                                // The report file is loaded by relative name, so it resolves
-                                // against the current working directory, not necessarily the
-                                // startup folder held in repPath.
-                                oRD.Load("ProductMaster.rpt");
+                                // The report file is loaded from the startup folder held in
+                                // repPath.
+                                oRD.Load(repPath);
                                 CS.ConnectionInfo connectionInfo = new CrystalDecisions.Shared.ConnectionInfo();
                                 connectionInfo.ServerName = GeneralClass.ServerNameReport;
                                 connectionInfo.DatabaseName = GeneralClass.DataBaseName;
@@ -543,7 +544,7 @@ namespace DRATAVIO
                             {
                                 ReportDocument oRD = new ReportDocument();
                                 string repPath = System.Windows.Forms.Application.StartupPath + "\\ProductMaster.rpt";
-                                oRD.Load("ProductMaster.rpt");
+                                oRD.Load(repPath);
                                 CS.ConnectionInfo connectionInfo = new CrystalDecisions.Shared.ConnectionInfo();
                                 connectionInfo.ServerName = GeneralClass.ServerNameReport;
                                 connectionInfo.DatabaseName = GeneralClass.DataBaseName;

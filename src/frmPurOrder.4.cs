@@ -398,9 +398,8 @@ namespace DRATAVIO
 
                 ReportDocument crystalDocument = new ReportDocument();
                 string Path = Application.StartupPath + "\\PurchaseOrder.rpt";
-                // The report is loaded by a relative name, so it is resolved against the current
-                // working directory, not against Path.
-                crystalDocument.Load("PurchaseOrder.rpt");
+                // The report is loaded from the startup folder held in Path.
+                crystalDocument.Load(Path);
 
                 crDatabase = crystalDocument.Database;
                 crTables = crDatabase.Tables;

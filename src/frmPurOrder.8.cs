@@ -382,7 +382,7 @@ namespace DRATAVIO
                                 string ldPrinterName = this.printDocument1.PrinterSettings.PrinterName;
                                 CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                                 string a = Application.StartupPath + "\\PurchaseOrder.rpt";
-                                repdoc.Load("PurchaseOrder.rpt");
+                                repdoc.Load(a);
                                 // The PrintType formula takes report syntax, so the value keeps
                                 // its own single quotes.
                                 repdoc.DataDefinition.FormulaFields["PrintType"].Text = lPrintType;
@@ -415,7 +415,7 @@ namespace DRATAVIO
                             {
                                 CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                                 string a = Application.StartupPath + "\\PurchaseOrder.rpt";
-                                repdoc.Load("PurchaseOrder.rpt");
+                                repdoc.Load(a);
                                 database = repdoc.Database;
                                 tables = database.Tables;
                                 foreach (CrystalDecisions.CrystalReports.Engine.Table table in tables)
@@ -441,7 +441,7 @@ namespace DRATAVIO
                                 string ldPrinterName = this.printDocument1.PrinterSettings.PrinterName;
                                 CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                                 string a = Application.StartupPath + "\\PurchaseOrder2.rpt";
-                                repdoc.Load("PurchaseOrder2.rpt");
+                                repdoc.Load(a);
                                 repdoc.DataDefinition.FormulaFields["PrintType"].Text = lPrintType;
                                 database = repdoc.Database;
                                 tables = database.Tables;
@@ -463,7 +463,7 @@ namespace DRATAVIO
                         {
                             CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                             string a = Application.StartupPath + "\\PurchaseOrder.rpt";
-                            repdoc.Load("PurchaseOrder.rpt");
+                            repdoc.Load(a);
                             database = repdoc.Database;
                             tables = database.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table table in tables)

@@ -74,11 +74,11 @@ namespace DRATAVIO
                                 // "General" it is replaced by the vehicle layout, so PrintType and
                                 // logon must be set after this point to reach the report that
                                 // actually prints.
-                                rptdoc.Load(GeneralClass.SaleReportFileNameWHS);
+                                rptdoc.Load(stpath);
                                 if (BillingMode != "General")
                                 {
                                     stpath = Application.StartupPath + "\\SaleTptVeh.rpt";
-                                    rptdoc.Load("SaleTptVeh.rpt");
+                                    rptdoc.Load(stpath);
                                 }
                                 // The value keeps its single quotes because a Crystal formula
                                 // needs a quoted string literal. The report shows it as the copy
@@ -139,11 +139,11 @@ namespace DRATAVIO
 
                                         ReportDocument rptdoc = new ReportDocument();
                                         string stpath = Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameWHS;
-                                        rptdoc.Load(GeneralClass.SaleReportFileNameWHS);
+                                        rptdoc.Load(stpath);
                                         if (BillingMode != "General")
                                         {
                                             stpath = Application.StartupPath + "\\SaleTptVeh.rpt";
-                                            rptdoc.Load("SaleTptVeh.rpt");
+                                            rptdoc.Load(stpath);
                                         }
                                         rptdoc.DataDefinition.FormulaFields["PrintType"].Text = htmlValue;
                                         db = rptdoc.Database;
@@ -197,11 +197,11 @@ namespace DRATAVIO
 
                                         ReportDocument rptdoc = new ReportDocument();
                                         string stpath = Application.StartupPath + "\\" + GeneralClass.SaleReportFileNameWHS;
-                                        rptdoc.Load(GeneralClass.SaleReportFileNameWHS);
+                                        rptdoc.Load(stpath);
                                         if (BillingMode != "General")
                                         {
                                             stpath = Application.StartupPath + "\\SaleTptVeh.rpt";
-                                            rptdoc.Load("SaleTptVeh.rpt");
+                                            rptdoc.Load(stpath);
                                         }
                                         rptdoc.DataDefinition.FormulaFields["PrintType"].Text = htmlValue;
                                         db = rptdoc.Database;

@@ -72,7 +72,7 @@ namespace DRATAVIO
                     p = this.printDocument1.PrinterSettings.PrinterName;
                     ReportDocument ReportDocument1 = new ReportDocument();
                     String reportPath = Application.StartupPath + "\\SaleRetail.rpt";
-                    ReportDocument1.Load("SaleRetail.rpt");
+                    ReportDocument1.Load(reportPath);
 
                     rDB = ReportDocument1.Database;
                     rTables = rDB.Tables;

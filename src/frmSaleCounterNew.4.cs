@@ -195,9 +195,8 @@ namespace DRATAVIO
                     ReportDocument crystalReport = new ReportDocument();
 
                     string strPath = Application.StartupPath + "\\SaleRetail.rpt";
-                    // The report is loaded by a relative name, so it is found through the current
-                    // working directory. The strPath built above is not used by the call.
-                    crystalReport.Load("SaleRetail.rpt");
+                    // The report is loaded from the startup folder held in strPath.
+                    crystalReport.Load(strPath);
 
                     Database oDB;
                     Tables oTables;
@@ -233,7 +232,7 @@ namespace DRATAVIO
                     if (GeneralClass.TokenPrintAfterCounterInvoiceReqrd)
                     {
                         strPath = Application.StartupPath + "\\SaleRetailToken.rpt";
-                        crystalReport.Load("SaleRetailToken.rpt");
+                        crystalReport.Load(strPath);
 
                         oDB = crystalReport.Database;
                         oTables = oDB.Tables;

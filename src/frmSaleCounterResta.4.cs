@@ -164,9 +164,8 @@ namespace DRATAVIO
                     CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
 
                     string ReportName = Application.StartupPath + "\\SaleRetail.rpt";
-                    // The file is loaded by a relative name, so it resolves against the working
-                    // directory. ReportName is built but not passed.
-                    cryRpt.Load("SaleRetail.rpt");
+                    // The file is loaded from the startup folder held in ReportName.
+                    cryRpt.Load(ReportName);
 
                     CrystalDecisions.CrystalReports.Engine.Database CryDatabase;
                     CrystalDecisions.CrystalReports.Engine.Tables CryTables;

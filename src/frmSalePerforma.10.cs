@@ -279,7 +279,7 @@ namespace DRATAVIO
                             ReportDocument RD = new ReportDocument();
                             string RptPath;
                             RptPath = System.Windows.Forms.Application.StartupPath + "\\SalePerforma.rpt";
-                            RD.Load("SalePerforma.rpt");
+                            RD.Load(RptPath);
                             CrDb = RD.Database;
                             CrTables = CrDb.Tables;
                             // Every table in the report gets the application's own server and
@@ -306,7 +306,7 @@ namespace DRATAVIO
                             ReportDocument RD = new ReportDocument();
                             string RptPath;
                             RptPath = System.Windows.Forms.Application.StartupPath + "\\SalePerforma.rpt";
-                            RD.Load("SalePerforma.rpt");
+                            RD.Load(RptPath);
                             CrDb = RD.Database;
                             CrTables = CrDb.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table CrTable in CrTables)
@@ -328,7 +328,7 @@ namespace DRATAVIO
                             ReportDocument RD = new ReportDocument();
                             string RptPath;
                             RptPath = System.Windows.Forms.Application.StartupPath + "\\SalePerforma2.rpt";
-                            RD.Load("SalePerforma2.rpt");
+                            RD.Load(RptPath);
                             CrDb = RD.Database;
                             CrTables = CrDb.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table CrTable in CrTables)
@@ -347,7 +347,7 @@ namespace DRATAVIO
                         ReportDocument RD1 = new ReportDocument();
                         string RptPath1;
                         RptPath1 = System.Windows.Forms.Application.StartupPath + "\\SalePerforma.rpt";
-                        RD1.Load("SalePerforma.rpt");
+                        RD1.Load(RptPath1);
                         CrDb = RD1.Database;
                         CrTables = CrDb.Tables;
                         foreach (CrystalDecisions.CrystalReports.Engine.Table CrTable in CrTables)

@@ -254,7 +254,7 @@ namespace DRATAVIO
                     CrystalDecisions.CrystalReports.Engine.ReportDocument frm = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                     string fourthFilePath = Application.StartupPath + "\\SaleRegister.rpt";
 
-                    frm.Load("SaleRegister.rpt");
+                    frm.Load(fourthFilePath);
                     database = frm.Database;
                     tables = database.Tables;
 

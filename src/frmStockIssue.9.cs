@@ -825,9 +825,8 @@ namespace DRATAVIO
 
                             ReportDocument cryRpt = new ReportDocument();
                             string rptname = Application.StartupPath + "\\StockIssue.rpt";
-                            // The report path is relative, so it resolves against the process
-                            // working directory.
-                            cryRpt.Load("StockIssue.rpt");
+                            // The report is loaded from the startup folder held in rptname.
+                            cryRpt.Load(rptname);
 
                             cryRpt.DataDefinition.FormulaFields["PrintType"].Text = printtype; 
                             db = cryRpt.Database;

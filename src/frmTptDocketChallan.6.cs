@@ -275,11 +275,11 @@ namespace DRATAVIO
                             string PrintUsing = printDocument1.PrinterSettings.PrinterName;
                             CrystalDecisions.CrystalReports.Engine.ReportDocument CrpRepDoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                             string CrpPath = Application.StartupPath + "\\ChallanTpt.rpt";
-                            CrpRepDoc.Load("ChallanTpt.rpt");
+                            CrpRepDoc.Load(CrpPath);
                             if (GeneralClass.RepVoucName == "TptChallanVeh")
                             {
                                 CrpPath = Application.StartupPath + "\\ChallanTptVeh.rpt";
-                                CrpRepDoc.Load("ChallanTptVeh.rpt");
+                                CrpRepDoc.Load(CrpPath);
                             }
                             CrystalDecisions.CrystalReports.Engine.Database CrpDatabase = CrpRepDoc.Database;
                             CrystalDecisions.CrystalReports.Engine.Tables CrpTables = CrpDatabase.Tables;
@@ -315,11 +315,11 @@ namespace DRATAVIO
                             string PrintUsing = printDocument1.PrinterSettings.PrinterName;
                             CrystalDecisions.CrystalReports.Engine.ReportDocument CrpRepDoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                             string CrpPath = Application.StartupPath + "\\ChallanTpt2.rpt";
-                            CrpRepDoc.Load("ChallanTpt2.rpt");
+                            CrpRepDoc.Load(CrpPath);
                             if (GeneralClass.RepVoucName == "TptChallanVeh")
                             {
                                 CrpPath = Application.StartupPath + "\\ChallanTptVeh2.rpt";
-                                CrpRepDoc.Load("ChallanTptVeh2.rpt");
+                                CrpRepDoc.Load(CrpPath);
                             }
                             CrystalDecisions.CrystalReports.Engine.Database CrpDatabase = CrpRepDoc.Database;
                             CrystalDecisions.CrystalReports.Engine.Tables CrpTables = CrpDatabase.Tables;
@@ -348,11 +348,11 @@ namespace DRATAVIO
                             CrystalDecisions.CrystalReports.Engine.ReportDocument CrpRepDoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                             string CrpPath = Application.StartupPath + "\\ChallanTpt.rpt";
 
-                            CrpRepDoc.Load("ChallanTpt.rpt");
+                            CrpRepDoc.Load(CrpPath);
                             if (GeneralClass.RepVoucName == "TptChallanVeh")
                             {
                                 CrpPath = Application.StartupPath + "\\ChallanTptVeh.rpt";
-                                CrpRepDoc.Load("ChallanTptVeh.rpt");
+                                CrpRepDoc.Load(CrpPath);
                             }
 
                             CrystalDecisions.CrystalReports.Engine.Database CrpDatabase = CrpRepDoc.Database;
@@ -379,11 +379,11 @@ namespace DRATAVIO
                     case "Email To Party":
                         CrystalDecisions.CrystalReports.Engine.ReportDocument CrpRepDoc1 = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                         string CrpPath1 = Application.StartupPath + "\\ChallanTpt.rpt";
-                        CrpRepDoc1.Load("ChallanTpt.rpt");
+                        CrpRepDoc1.Load(CrpPath1);
                         if (GeneralClass.RepVoucName == "TptChallanVeh")
                         {
                             CrpPath1 = Application.StartupPath + "\\ChallanTptVeh.rpt";
-                            CrpRepDoc1.Load("ChallanTptVeh.rpt");
+                            CrpRepDoc1.Load(CrpPath1);
                         }
                         CrystalDecisions.CrystalReports.Engine.Database CrpDatabase1 = CrpRepDoc1.Database;
                         CrystalDecisions.CrystalReports.Engine.Tables CrpTables1 = CrpDatabase1.Tables;

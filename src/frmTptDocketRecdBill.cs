@@ -1252,7 +1252,7 @@ namespace DRATAVIO
 								}
 								ReportDocument reportDocument = new ReportDocument();
 								string reportFileName = Application.StartupPath + "\\DocketRecdSaleTpt.rpt";
-								reportDocument.Load("DocketRecdSaleTpt.rpt");
+								reportDocument.Load(reportFileName);
 								IEnumerator enumerator = reportDocument.Database.Tables.GetEnumerator();
 								try
 								{
@@ -1324,7 +1324,7 @@ namespace DRATAVIO
 							}
 							ReportDocument reportDocument2 = new ReportDocument();
 							string reportFileName2 = Application.StartupPath + "\\DocketRecdSaleTpt.rpt";
-							reportDocument2.Load("DocketRecdSaleTpt.rpt");
+							reportDocument2.Load(reportFileName2);
 							IEnumerator enumerator2 = reportDocument2.Database.Tables.GetEnumerator();
 							try
 							{
@@ -1358,7 +1358,7 @@ namespace DRATAVIO
 						string printerName = this.printDocument1.PrinterSettings.PrinterName;
 						ReportDocument reportDocument3 = new ReportDocument();
 						string reportFileName3 = Application.StartupPath + "\\DocketRecdSaleTpt.rpt";
-						reportDocument3.Load("DocketRecdSaleTpt.rpt");
+						reportDocument3.Load(reportFileName3);
 						IEnumerator enumerator3 = reportDocument3.Database.Tables.GetEnumerator();
 						try
 						{

@@ -1421,7 +1421,7 @@ namespace DRATAVIO
                             string printerName = printDocument1.PrinterSettings.PrinterName;
                             ReportDocument cryRpt = new ReportDocument();
                             string AppPathTemp = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                            cryRpt.Load("QuotationSaleTpt.rpt");
+                            cryRpt.Load(AppPathTemp);
                             tdb = cryRpt.Database;
                             MyDatabaseTablesForPrinting = tdb.Tables;
                             // The report's own stored logon is replaced table by table with the
@@ -1448,7 +1448,7 @@ namespace DRATAVIO
                         {
                             ReportDocument cryRpt = new ReportDocument();
                             string AppPathTemp = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                            cryRpt.Load("QuotationSaleTpt.rpt");
+                            cryRpt.Load(AppPathTemp);
                             tdb = cryRpt.Database;
                             MyDatabaseTablesForPrinting = tdb.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table myTableForPrinting in MyDatabaseTablesForPrinting)
@@ -1468,7 +1468,7 @@ namespace DRATAVIO
                     case "Email To Party":
                         ReportDocument cryRpt1 = new ReportDocument();
                         string Append = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                        cryRpt1.Load("QuotationSaleTpt.rpt");
+                        cryRpt1.Load(Append);
                         tdb = cryRpt1.Database;
                         MyDatabaseTablesForPrinting = tdb.Tables;
                         foreach (CrystalDecisions.CrystalReports.Engine.Table myTableForPrinting in MyDatabaseTablesForPrinting)

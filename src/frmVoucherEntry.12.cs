@@ -68,10 +68,8 @@ namespace DRATAVIO
                             ReportDocument Crd = new ReportDocument();
 
                             reportfilePath = Application.StartupPath + "\\" + repName;
-                            // Loaded by bare file name, so it is resolved against the process's
-                            // current directory. The reportfilePath built above is not what gets
-                            // loaded.
-                            Crd.Load(repName);
+                            // Loaded from the startup folder held in reportfilePath.
+                            Crd.Load(reportfilePath);
                             Databases = Crd.Database;
                             Tables = Databases.Tables;
                             // Each report table has to get the connection details, or the report
@@ -129,7 +127,7 @@ namespace DRATAVIO
                             ReportDocument Crd = new ReportDocument();
 
                             reportfilePath = Application.StartupPath + "\\" + repName;
-                            Crd.Load(repName);
+                            Crd.Load(reportfilePath);
                             Databases = Crd.Database;
                             Tables = Databases.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table table in Tables)
