@@ -61,6 +61,8 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            dr.Close();
+                            com.Dispose();
                             // If the query throws, Code stays empty and the message box below is
                             // the only signal.
                             Code = "GEN" + Maxcd.ToString();
@@ -125,6 +127,8 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            dr.Close();
+                            com.Dispose();
                             Code = "CMKT" + Maxcd.ToString();
                         }
                         catch (Exception ex)
@@ -191,6 +195,8 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            dr.Close();
+                            com.Dispose();
                             Code = "CMFG" + Maxcd.ToString();
                         }
                         catch (Exception ex)
@@ -1012,13 +1018,16 @@ namespace DRATAVIO
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            fillDtProducts();
-            fillHsnCodes();
-            fillGeneric();
-            fillCompMkt();
-            fillCompMfg();
-            fillProductType();
-            fillCategory();
+            this.Invoke((MethodInvoker)delegate
+            {
+                fillDtProducts();
+                fillHsnCodes();
+                fillGeneric();
+                fillCompMkt();
+                fillCompMfg();
+                fillProductType();
+                fillCategory();
+            });
         }
 
         private void txtQtyInCase_Leave(object sender, EventArgs e)
