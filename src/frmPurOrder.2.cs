@@ -174,7 +174,7 @@ namespace DRATAVIO
                                                                 "Confirmation",
                                                                 MessageBoxButtons.YesNo,
                                                                 MessageBoxIcon.Question);
-            if (Dr == DialogResult.Yes)
+            if (Dr == DialogResult.Yes && dgv1.CurrentRow != null && !dgv1.CurrentRow.IsNewRow)
             {
                 if (GeneralClass.CompTaxType == "PROD")
                 {
@@ -199,9 +199,9 @@ namespace DRATAVIO
                     excise = excise + Convert.ToSingle(dgv1.Rows[i].Cells[13].Value);                   
                 }
                 txtTotalAmount.Text = totamt.ToString();
-                txtGrand.Text = (Convert.ToSingle(txtTax.Text) + Convert.ToSingle(txtExcise.Text) + totamt).ToString();
                 txtTax.Text = tax.ToString();
                 txtExcise.Text = excise.ToString();
+                txtGrand.Text = (Convert.ToSingle(txtTax.Text) + Convert.ToSingle(txtExcise.Text) + totamt).ToString();
 
                 if (GeneralClass.CompTaxType == "PROD")
                 {
@@ -450,8 +450,11 @@ namespace DRATAVIO
                     break;
                 }
             }
-            Taxes[x, 1] = potax.ToString();
-            Taxes[x, 2] = tax.ToString();
+            if (x < NoOfTaxes)
+            {
+                Taxes[x, 1] = potax.ToString();
+                Taxes[x, 2] = tax.ToString();
+            }
         }
         private void TaxDetRemove()
         {
@@ -499,7 +502,7 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].Trim().Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[19].Value)).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[13].Value)).ToString();
