@@ -202,6 +202,8 @@ namespace DRATAVIO
                                         txtPayDays.Text, txtExciseTerms.Text, Gsttype, seriesName);
                                     cmd.ExecuteNonQuery();
 
+                                    string hdrTaxCode = TaxCode;
+                                    string hdrExciseCode = ExciseCode;
                                     for (int i = 0; i < dgv1.Rows.Count; i++)
                                     {
                                         // Rows whose first cell is empty, including the trailing
@@ -251,6 +253,11 @@ namespace DRATAVIO
 
                                     // This is called before Commit so the tax and excise rows
                                     // belong to the same transaction.
+                                    if (GeneralClass.CompTaxType != "PROD")
+                                    {
+                                        TaxCode = hdrTaxCode;
+                                        ExciseCode = hdrExciseCode;
+                                    }
                                     SaveTaxExc();
 
                                     OlTrSave.Commit();

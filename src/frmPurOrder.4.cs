@@ -75,6 +75,8 @@ namespace DRATAVIO
                 olcmdUpdate.Transaction = OlTrSave;
 
 
+                string hdrTaxCode = TaxCode;
+                string hdrExciseCode = ExciseCode;
                 // The grid keeps a trailing blank new-row, so the loop stops one short of
                 // Rows.Count; with only that row, no detail lines are written.
                 for (int x = 0; x < dgv1.Rows.Count - 1; x++)
@@ -167,8 +169,13 @@ namespace DRATAVIO
 
                 }
 
-                // ExciseCode and TaxCode here are whatever the last grid row left behind, or empty
-                // when there were no rows or the mode is not PROD.
+                // In PROD mode ExciseCode and TaxCode here are whatever the last grid row left
+                // behind; in other modes they are the header's codes again.
+                if (GeneralClass.CompTaxType != "PROD")
+                {
+                    TaxCode = hdrTaxCode;
+                    ExciseCode = hdrExciseCode;
+                }
                 SQL = " Update tPurOrder set PoOrderDate=?, PoQuoteNo=?,  PoQuoteDate=?," +
                       "PoLdgCode=?, PoWayBill=?, PoTptCode=?,  PoTerms=?, PoRemarks=?, " +
                       "PoDiscPer=?,  PoDiscAmt=?, PoTotalAmount=?, PoExcise=?, PoTax=?, PoFreight=?, " +
