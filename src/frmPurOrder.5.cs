@@ -191,19 +191,19 @@ namespace DRATAVIO
                     RateTax = Convert.ToDouble(dgv1.Rows[rno].Cells[9].Value);
                     SumValueExc = RateTax;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     double SumValue = 0;
-                    SumValue = Convert.ToDouble(dgv1.Rows[rno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rno].Cells[5].Value);
+                    SumValue = Convert.ToDouble(dgv1.Rows[rno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rno].Cells[7].Value);
                     SumValueExc = SumValue * 100 / (Convert.ToDouble(txtProductExcise.Text) + 100);
-                    ExNDebtServCess = TaxablValue * Convert.ToDouble(txtProductExcise.Text) / 100;
-                    RateTax = TaxablValue;
-                    SumValueExc = TaxablValue;
+                    ExNDebtServCess = SumValueExc * Convert.ToDouble(txtProductExcise.Text) / 100;
+                    RateTax = SumValueExc;
+                    SumValueExc = RateTax;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     double SumValue = 0;
-                    SumValue = Convert.ToDouble(dgv1.Rows[rno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rno].Cells[11].Value);
+                    SumValue = Convert.ToDouble(dgv1.Rows[rno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rno].Cells[7].Value);
                     ExNDebtServCess = SumValue * (Convert.ToDouble(txtProductExcise.Text) / 100);
                     RateTax = SumValue;
                     SumValueExc = SumValue;
@@ -397,19 +397,19 @@ namespace DRATAVIO
                     RateTax = Convert.ToDouble(dgv1.Rows[rowno].Cells[9].Value);
                     SumValueExc = RateTax;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     double SumValue = 0;
-                    SumValue = Convert.ToDouble(dgv1.Rows[rowno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rowno].Cells[5].Value);
+                    SumValue = Convert.ToDouble(dgv1.Rows[rowno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rowno].Cells[7].Value);
                     SumValueExc = SumValue * 100 / (Convert.ToDouble(txtProductExcise.Text) + 100);
-                    ExNDebtServCess = TaxablValue * Convert.ToDouble(txtProductExcise.Text) / 100;
-                    RateTax = TaxablValue;
-                    SumValueExc = TaxablValue;
+                    ExNDebtServCess = SumValueExc * Convert.ToDouble(txtProductExcise.Text) / 100;
+                    RateTax = SumValueExc;
+                    SumValueExc = RateTax;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     double SumValue = 0;
-                    SumValue = Convert.ToDouble(dgv1.Rows[rowno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rowno].Cells[11].Value);
+                    SumValue = Convert.ToDouble(dgv1.Rows[rowno].Cells[4].Value) * Convert.ToDouble(dgv1.Rows[rowno].Cells[7].Value);
                     ExNDebtServCess = SumValue * (Convert.ToDouble(txtProductExcise.Text) / 100);
                     RateTax = SumValue;
                     SumValueExc = SumValue;
@@ -536,7 +536,7 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 // This sum adds freight, other, misc, round, tax and excise to the total amount.
                 // Every field must hold decimal text or the catch below is reached.
-                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
 
                 // Excise, grand total and tax are each rounded to 2 decimal places only after the
                 // grand total has been summed, so the grand total is built from the unrounded tax
@@ -591,7 +591,7 @@ namespace DRATAVIO
         {
             txtProductTax.Text = (from r in dtTaxMasters.AsEnumerable()
                                   where r["TaxName"].ToString() == cbProductTax.Text
-                                  select r["TaxPer"].ToString()).First();
+                                  select r["TaxPer"].ToString()).FirstOrDefault();
         }
         private void cbProductExcise_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -606,7 +606,7 @@ namespace DRATAVIO
         {
             txtProductExcise.Text = (from r in dtExcMasters.AsEnumerable()
                                      where r["ExciseName"].ToString() == cbProductExcise.Text
-                                     select r["TaxPer"].ToString()).First();
+                                     select r["TaxPer"].ToString()).FirstOrDefault();
         }
         private void btnItemRemarks_Click(object sender, EventArgs e)
         {
