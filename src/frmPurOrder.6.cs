@@ -28,6 +28,8 @@ namespace DRATAVIO
         {
             // The row index is recorded for the tax and excise rows before the fields are
             // overwritten from the grid.
+            if (e.RowIndex < 0 || dgv1.CurrentRow == null)
+                return;
             rownotax = dgv1.CurrentRow.Index;
             rownoexc = dgv1.CurrentRow.Index;
 
