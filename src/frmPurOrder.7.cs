@@ -36,8 +36,8 @@ namespace DRATAVIO
                     dgv1.Rows[i].Cells[9].Value = dt.Rows[i][9];
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        dgv1.Rows[i].Cells[10].Value = dtTaxMasters.AsEnumerable().Where(d => d.Field<int>("TaxCode") == Convert.ToInt32(dt.Rows[i][10].ToString())).Select(d => d["TaxName"].ToString()).First();
-                        dgv1.Rows[i].Cells[12].Value = dtExcMasters.AsEnumerable().Where(d => d.Field<int>("ExciseCode") == Convert.ToInt32(dt.Rows[i][12].ToString())).Select(d => d["ExciseName"].ToString()).First();
+                        dgv1.Rows[i].Cells[10].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i]["PoTaxCode"].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        dgv1.Rows[i].Cells[12].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i]["PoExcCode"].ToString()).Select(d => d["ExciseName"].ToString()).First();
                     }
                     else
                     {
