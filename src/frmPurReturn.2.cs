@@ -293,7 +293,7 @@ namespace DRATAVIO
                     DataRow dr;
                     // Single() throws if the tax name matches no master row or more than one,
                     // which aborts the whole save.
-                    dr = dtTaxMasters.AsEnumerable().Where(row => row.Field<string>("TaxType") == dgvTaxDetails.Rows[i].Cells["TaxName"].Value).Single();
+                    dr = dtTaxMasters.AsEnumerable().Where(row => row.Field<string>("TaxName") == dgvTaxDetails.Rows[i].Cells["TaxName"].Value.ToString()).Single();
 
                     // The master's Amount and Tax columns are used as the ledger codes for the
                     // taxable-amount entry and the tax entry.
@@ -331,7 +331,7 @@ namespace DRATAVIO
                 if (Convert.ToSingle(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                 {
                     DataRow dr;
-                    dr = dtExcMasters.AsEnumerable().Where(row => row.Field<string>("ExciseType") == dgvExciseDetails.Rows[i].Cells["ExciseType"].Value).Single();
+                    dr = dtExcMasters.AsEnumerable().Where(row => row.Field<string>("ExciseName") == dgvExciseDetails.Rows[i].Cells["ExciseType"].Value.ToString()).Single();
 
                     string ExcAmt = dr["ExciseAmount"].ToString();
                     string CessAmt = dr["CessAmount"].ToString();
