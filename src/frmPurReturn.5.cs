@@ -460,6 +460,14 @@ namespace DRATAVIO
             amount = 0; float amtEx = 0, amtTax = 0;
             for (int i = 0; i < dgv1.Rows.Count - 1; i++)
             {
+                if (Convert.ToDecimal(dgv1.Rows[i].Cells["DcRetQty"].Value) <= 0)
+                {
+                    dgv1.Rows[i].Cells["DcAmount"].Value = 0d;
+                    dgv1.Rows[i].Cells["DcTaxAmt"].Value = "0";
+                    dgv1.Rows[i].Cells["DcExciseAmt"].Value = "0";
+                    dgv1.Rows[i].Cells[22].Value = "0.00";
+                    dgv1.Rows[i].Cells[21].Value = "0.00";
+                }
                 amount = amount + Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value);
                 amtTax = amtTax + Convert.ToSingle(dgv1.Rows[i].Cells["DcTaxAmt"].Value);
                 amtEx = amtEx + Convert.ToSingle(dgv1.Rows[i].Cells["DcExciseAmt"].Value);
@@ -480,6 +488,7 @@ namespace DRATAVIO
             if (GeneralClass.CompTaxType == "BILL")
             {
                 txtExcisePer.Text = GeneralClass.FindCode("Select TaxPer from mExcise where ExciseName='" + QuoteSafe(cbExcise.Text) + "'", "mExcise");
+                if (txtExcisePer.Text.Trim() == "") txtExcisePer.Text = "0";
                 // Bill-wise excise is charged on the total less the bill discount. For example, a
                 // total of 1000, a discount of 100 and 10% excise give an excise of 90.
                 txtExcise.Text = (Convert.ToDecimal(txtExcisePer.Text) * ((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text))) / 100).ToString();
