@@ -54,7 +54,7 @@ namespace DRATAVIO
             {
                 for (int j = 0; j < NoOfTaxes; j++)
                 {
-                        if (Taxes[j, 0].Contains(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()) == true)
+                        if (Taxes[j, 0].Trim().Equals(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim()) == true)
                         {
                             if (Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) > 0)
                             {
@@ -134,7 +134,7 @@ namespace DRATAVIO
             {
                 for (int j = 0; j < NoOfExcise; j++)
                 {
-                    if (Excises[j, 0].Contains(dgv1.Rows[i].Cells[14].Value.ToString().Trim()) == true)
+                    if (Excises[j, 0].Trim().Equals(dgv1.Rows[i].Cells[14].Value.ToString().Trim()) == true)
                     {
                         if (Convert.ToSingle(dgv1.Rows[i].Cells[8].Value) > 0)
                         {
@@ -737,6 +737,7 @@ namespace DRATAVIO
             {
                 MessageBox.Show("Blank Serial No(s) Not Allowed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 dgvSerialNoS.Focus();
+                return;
             }
             
             DupliCheckFunc(dgvSerialNoS);
