@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using DRATAVIO;
 using System.Windows.Forms;
 using System.Linq;
+using System.Collections.Generic;
 
 namespace DRATAVIO
 {
@@ -345,6 +346,7 @@ namespace DRATAVIO
             // Every insert joins OlTrSave, so the caller must have begun that transaction on
             // GeneralClass.con before this runs.
             cmd.Transaction = OlTrSave;
+            HashSet<string> SerialPrdDone = new HashSet<string>();
             // The last grid row is skipped because it is the grid's new-row placeholder.
             for (int i = 0; i < dgv1.Rows.Count - 1; i++)
             {
@@ -437,17 +439,18 @@ namespace DRATAVIO
                     }
                     AcTranType = "Purchase Return";
                     // Products that track serial numbers get one ledger row and one serial row per
-                    // matching serial, each with fixed quantities 1/1. Other products get a single
+                    // matching serial, each with fixed quantities 1/-1. Other products get a single
                     // ledger row carrying the totals.
                     if (GeneralClass.SerialNosReqrd == "True" && dgv1.Rows[i].Cells["DcSerReq"].Value.ToString().CompareTo("True") == 0)
                     {
+                        if (SerialPrdDone.Add(dgv1.Rows[i].Cells["DcPrdCode"].Value.ToString().Trim()))
                         for (int ji = 0; ji < dgvSerialNoS.Rows.Count; ji++)
                         {
-                            // Serials are matched to a line by product code alone. Two grid lines
-                            // for the same product would each write every serial of that product.
+                            // Serials are matched to a line by product code alone, so a product's
+                            // serials are written only once, under its first grid line.
                             if (dgvSerialNoS.Rows[ji].Cells[3].Value.ToString().CompareTo(dgv1.Rows[i].Cells["DcPrdCode"].Value.ToString().Trim()) == 0)
                             {
-                                SQL = " Insert into tProductLedger values ( ?, ?, ?, ?, 0, 1, 1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
+                                SQL = " Insert into tProductLedger values ( ?, ?, ?, ?, 0, 1, -1, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
                                 cmd.CommandText = SQL;
                                 SetParameters(cmd,
                                     Convert.ToString(GeneralClass.CompID),
