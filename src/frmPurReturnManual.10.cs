@@ -143,18 +143,16 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rno].Cells[13].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     L_TP = Convert.ToSingle(dgv1.Rows[rno].Cells[8].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[11].Value);
                     excTo = L_TP * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    // This branch tests cbTaxMrpType rather than cbExciseMRPType, and the excise
-                    // figures come from TaxTo, the tax base computed above, not from excTo
-                    // computed on the previous line.
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    // The excise figures come from excTo, the excise base computed on the
+                    // previous line.
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     L_TP = Convert.ToSingle(dgv1.Rows[rno].Cells[8].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[11].Value);
                     excT = L_TP * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -435,17 +433,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells[13].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     L_TP = Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
                     excTo = L_TP * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    // As in PrdRowAdd, this branch checks cbTaxMrpType and takes excise from the
-                    // tax base to.
-                    excT = to * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = to;
-                    excTo = to;
+                    // As in PrdRowAdd, excise is taken from the excise base excTo.
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     L_TP = Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
                     excT = L_TP * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -455,9 +451,8 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells[17].Value = t;
                 dgv1.Rows[rowno].Cells[14].Value = cbProductExcise.Text;
-                // Cell 15 is overwritten with rate times excise percent, not the excT computed
-                // above, so the excise total sums this value.
-                dgv1.Rows[rowno].Cells[15].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                // Cell 15 holds the excT computed above, so the excise total sums this value.
+                dgv1.Rows[rowno].Cells[15].Value = excT;
                 dgv1.Rows[rowno].Cells[21].Value = excTo;
                 dgv1.Rows[rowno].Cells[22].Value = to;
 
@@ -613,7 +608,8 @@ namespace DRATAVIO
             {
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    if ((txtProduct.Text.Trim()).CompareTo(dgv1.Rows[i].Cells[2].Value.ToString().Trim()) == 0
+                    if (((txtProduct.Text.Trim()).CompareTo(dgv1.Rows[i].Cells[2].Value.ToString().Trim()) == 0
+                            || (txtProduct.Text + " - " + lblPackSize.Text).Trim().CompareTo(dgv1.Rows[i].Cells[2].Value.ToString().Trim()) == 0)
                             && (txtBatchNo.Text.Trim()).CompareTo(dgv1.Rows[i].Cells[4].Value.ToString().Trim()) == 0)
                     {
                         flag1 = false;
@@ -715,9 +711,9 @@ namespace DRATAVIO
                     txtTax.Text = (Convert.ToDecimal(txtTaxPer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text)) / 100).ToString();
                 }
                 txtGrand.Text = "0.00";
-                // The final grand total does not subtract txtDiscountBill; it uses the unrounded
+                // The final grand total subtracts txtDiscountBill; it uses the unrounded
                 // tax, which is only rounded afterwards.
-                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 t = Convert.ToSingle(txtTax.Text);
                 t = (float)Math.Round(t, 2);
                 txtTax.Text = t.ToString();

@@ -420,15 +420,14 @@ namespace DRATAVIO
                         ExcTot = Convert.ToDecimal(dgv1.Rows[rno].Cells["DcAmt"].Value);
                         excTo = ExcTot;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                     {
                         Decimal normalamt = Convert.ToDecimal(dgv1.Rows[rno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rno].Cells["DcMrp"].Value);
                         excTo = ((normalamt) * 100) / ((Convert.ToDecimal(txtProductExcise.Text) + 100));
-                        excT = TaxTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
-                        ExcTot = TaxTo;
-                        excTo = TaxTo;
+                        excT = excTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
+                        ExcTot = excTo;
                     }
-                    if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                    if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                     {
 
                         Decimal normalamt = 0;

@@ -323,18 +323,15 @@ namespace DRATAVIO
                     }
                     else if (cbExciseOn.Text == "M.R.P.")
                     {
-                        if (cbTaxMrpType.Text == "Inclusive")
+                        if (cbExciseMRPType.Text == "Inclusive")
                         {
                             P = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) *
                                 Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMrp"].Value);
                             excTo = P * 100 / (Convert.ToDecimal(txtProductExcise.Text) + 100);
-                            // Excise uses TaxableAmt from the tax step, so that step must run
-                            // first. The excTo value from P is overwritten.
-                            excT = TaxableAmt * Convert.ToDecimal(txtProductExcise.Text) / 100;
-                            ExcTot = TaxableAmt;
-                            excTo = TaxableAmt;
+                            excT = excTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
+                            ExcTot = excTo;
                         }
-                        else if (cbTaxMrpType.Text == "Exclusive")
+                        else if (cbExciseMRPType.Text == "Exclusive")
                         {
                             P = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) *
                                 Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMrp"].Value);
@@ -347,11 +344,8 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells["DcTaxAmt"].Value = tax;     //22
                 dgv1.Rows[rowno].Cells["DcExcise"].Value = this.cbProductExcise.Text;     //23
-                // The stored excise amount is recomputed from the final line amount at the excise
-                // rate, separately from excT.
                 if (GeneralClass.TaxPattern == "VAT")
-                    dgv1.Rows[rowno].Cells["DcExciseAmt"].Value
-                        = (Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value) * Convert.ToDecimal(txtProductExcise.Text) / 100).ToString();
+                    dgv1.Rows[rowno].Cells["DcExciseAmt"].Value = excT;
                 else
                     dgv1.Rows[rowno].Cells["DcExciseAmt"].Value = 0;
 

@@ -145,16 +145,15 @@ namespace DRATAVIO
                             ExcTot = Convert.ToDecimal(dgv1.Rows[i].Cells["DcAmt"].Value);
                             excTo = ExcTot;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                         {
                            
                             MrpAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMrp"].Value);
                             excTo = (MrpAmt * 100) / (Convert.ToDecimal(txtProductExcise.Text) + 100);
-                            excT = TaxTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
-                            ExcTot = TaxTo;
-                            excTo = TaxTo;
+                            excT = excTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
+                            ExcTot = excTo;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                         {
                             
                             MrpAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMrp"].Value);

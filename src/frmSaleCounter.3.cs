@@ -405,9 +405,8 @@ namespace DRATAVIO
                 {
                     float AmtM = Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excTo = Convert.ToSingle(AmtM) * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
                 else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {

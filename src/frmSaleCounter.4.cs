@@ -107,22 +107,19 @@ namespace DRATAVIO
                     ExcTot = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value));
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {                     float Mrp = (Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value));                     excTo = Mrp * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                                        excT = TaxTot * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTot;
-                    excTo = TaxTot;
+                                        excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     float Mrp = (Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value));                     excT = Mrp * (Convert.ToSingle(txtProductExcise.Text) / 100);
                     ExcTot = Mrp;
                     excTo = Mrp;
                 }
                 dgv1.Rows[rowno].Cells[14].Value = TaxAmt; 
-                // Cell 16 is always cell 12 × excise% / 100, whatever excise branch ran. Cell 12
-                // has already been reduced by any inclusive tax at this point.
-                dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;                 dgv1.Rows[rowno].Cells[16].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * Convert.ToSingle(txtProductExcise.Text) / 100).ToString();                 dgv1.Rows[rowno].Cells[21].Value = TaxTot; 
+                dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;                 dgv1.Rows[rowno].Cells[16].Value = excT;                 dgv1.Rows[rowno].Cells[21].Value = TaxTot; 
                 dgv1.Rows[rowno].Cells[22].Value = excTo;                 float TT = 0; float ET = 0;
                 taxper = 0;
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)

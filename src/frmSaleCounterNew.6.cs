@@ -195,17 +195,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     TaxLtr = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
-                    // This value is replaced two lines below. The stored excise base ends up as
-                    // the tax base.
+                    // The excise amount and the stored excise base are taken from this base.
                     excTo = TaxLtr * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100); //for print
-                    excT = txp * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = txp;
-                    excTo = txp;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     TaxLtr = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excT = TaxLtr * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -217,9 +215,7 @@ namespace DRATAVIO
                 // below read the tax amount and excise amount cells back from every row.
                 dgv1.Rows[rowno].Cells[14].Value = tPer;
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;
-                // The excise amount cell is always computed as line amount times excise percent.
-                // This holds whichever excise branch ran above.
-                dgv1.Rows[rowno].Cells[16].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                dgv1.Rows[rowno].Cells[16].Value = excT;
                 dgv1.Rows[rowno].Cells[21].Value = txp;
                 dgv1.Rows[rowno].Cells[22].Value = excTo;
 

@@ -402,17 +402,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
-                    // This branch tests cbTaxMrpType, not cbExciseMRPType. It reads TaxTo from the
-                    // tax step above, so tax must be computed before excise.
+                    // The excise amount is taken from the excise base excTo computed here.
                     Single chg1 = Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excTo = (chg1 * 100) / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     Single chg1 = Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excT = chg1 * (Convert.ToSingle(txtProductExcise.Text) / 100);

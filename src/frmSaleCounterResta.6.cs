@@ -169,17 +169,16 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     float amntt = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excTo = amntt * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    // The excise amount and base are taken from the tax base taxT; the excTo
-                    // computed just above is overwritten.
-                    excT = taxT * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = taxT;
-                    excTo = taxT;
+                    // The excise amount and base are taken from the excise base excTo computed
+                    // just above.
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     float amntt = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excT = amntt * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -190,9 +189,7 @@ namespace DRATAVIO
                 dgv1.Rows[rowno].Cells[14].Value = tax;
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;
 
-                // Column 16, the excise that is actually summed into the totals, is always line
-                // amount × excise %, whichever excise branch ran above.
-                dgv1.Rows[rowno].Cells[16].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                dgv1.Rows[rowno].Cells[16].Value = excT;
                 dgv1.Rows[rowno].Cells[21].Value = taxT;
                 dgv1.Rows[rowno].Cells[22].Value = excTo;
 

@@ -229,15 +229,14 @@ namespace DRATAVIO
                     ExcTot = System.Convert.ToSingle(dgv1.Rows[rno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excTo = total * 100 / (System.Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * System.Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * System.Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excT = total * (System.Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -454,15 +453,14 @@ namespace DRATAVIO
                     ExcTot = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excTo = total * 100 / (System.Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * System.Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * System.Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excT = total * (System.Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -471,9 +469,7 @@ namespace DRATAVIO
                 }
                 dgv1.Rows[rowno].Cells[14].Value = TaxT;
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;
-                // The stored excise is always column 12 times the excise rate, whichever excise
-                // branch ran above.
-                dgv1.Rows[rowno].Cells[16].Value = (System.Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * System.Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                dgv1.Rows[rowno].Cells[16].Value = excT;
                 dgv1.Rows[rowno].Cells[21].Value = TaxTo;
                 dgv1.Rows[rowno].Cells[22].Value = excTo;
                 float TaxAmt = 0;

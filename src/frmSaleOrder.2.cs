@@ -119,18 +119,14 @@ namespace DRATAVIO
                         ExcTot = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value);
                         excTo = ExcTot;
                     }
-                    else if (this.cbExciseOn.Text == "M.R.P." && this.cbTaxMrpType.Text == "Inclusive")
+                    else if (this.cbExciseOn.Text == "M.R.P." && this.cbExciseMRPType.Text == "Inclusive")
                     {
                         MRPAmt = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMrp"].Value);
                         excTo = MRPAmt * 100 / (Convert.ToDecimal(txtProductExcise.Text) + 100);
-                        // Excise here is taken on TaxAmtTot from the tax step above, so it depends
-                        // on that step having run first; the excTo worked out just before is
-                        // replaced by TaxAmtTot.
-                        excT = (TaxAmtTot * Convert.ToDecimal(txtProductExcise.Text) / 100);
-                        ExcTot = TaxAmtTot;
-                        excTo = TaxAmtTot;
+                        excT = (excTo * Convert.ToDecimal(txtProductExcise.Text) / 100);
+                        ExcTot = excTo;
                     }
-                    else if (this.cbExciseOn.Text == "M.R.P." && this.cbTaxMrpType.Text == "Exclusive")
+                    else if (this.cbExciseOn.Text == "M.R.P." && this.cbExciseMRPType.Text == "Exclusive")
                     {
                         MRPAmt = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMrp"].Value);
                         excT =  MRPAmt * (Convert.ToDecimal(txtProductExcise.Text) / 100);
@@ -143,10 +139,10 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells["DcExcise"].Value = cbProductExcise.Text;
                 
-                // The stored excise amount is always the flat rate on the line amount under VAT,
-                // whichever excise branch ran above, and zero under any other pattern.
+                // The stored excise amount is the excise worked out above under VAT, and zero
+                // under any other pattern.
                 if (GeneralClass.TaxPattern == "VAT")
-                    dgv1.Rows[rowno].Cells["DcExciseAmt"].Value = (Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value) * Convert.ToDecimal(txtProductExcise.Text) / 100).ToString();
+                    dgv1.Rows[rowno].Cells["DcExciseAmt"].Value = excT;
                 else dgv1.Rows[rowno].Cells["DcExciseAmt"].Value = 0;
 
                 decimal TotTaxAmt = 0,TotExcAmt=0;

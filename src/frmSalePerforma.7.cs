@@ -155,15 +155,14 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     tot4Exc = Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excTo = tot4Exc * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     tot4Exc = Convert.ToSingle(dgv1.Rows[rno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[10].Value);
                     excT = tot4Exc * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -431,16 +430,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     tot4Exc = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) *
                               Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     excTo = tot4Exc * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = taxableAmt * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = taxableAmt;
-                    excTo = taxableAmt;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     tot4Exc = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) *
                               Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
@@ -451,8 +449,7 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells[14].Value = tax;
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;
-                dgv1.Rows[rowno].Cells[16].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) *
-                                                    Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                dgv1.Rows[rowno].Cells[16].Value = excT;
 
                 dgv1.Rows[rowno].Cells[21].Value = taxableAmt;
                 dgv1.Rows[rowno].Cells[22].Value = excTo;

@@ -243,16 +243,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rno].Cells[11].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     float T = 0;
                     T = Convert.ToSingle(dgv1.Rows[rno].Cells[6].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[9].Value);
                     excTo = T * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     float T = 0;
                     T = Convert.ToSingle(dgv1.Rows[rno].Cells[6].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[9].Value);
@@ -455,16 +454,15 @@ namespace DRATAVIO
                     ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
                     excTo = ExcTot;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
                     float T = 0;
                     T = Convert.ToSingle(dgv1.Rows[rowno].Cells[6].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[9].Value);
                     excTo = T * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
                     float T = 0;
                     T = Convert.ToSingle(dgv1.Rows[rowno].Cells[6].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[9].Value);

@@ -252,7 +252,7 @@ namespace DRATAVIO
                    excTo = ExcTot;
                 }
 
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
 
                     float t1;
@@ -260,13 +260,10 @@ namespace DRATAVIO
                     t1 = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
 
                     excTo = t1 * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    // Excise in this branch comes from TaxTo set above, not from excTo, so it
-                    // depends on the tax branch run first.
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
 
                     float t1;
@@ -495,18 +492,17 @@ namespace DRATAVIO
                     excTo = ExcTot;
                 }
 
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
 
                     float t1;
                     t1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
 
                     excTo = t1 * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                    excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                    ExcTot = TaxTo;
-                    excTo = TaxTo;
+                    excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                    ExcTot = excTo;
                 }
-                else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
 
                     float t1;
@@ -518,9 +514,7 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells[(int)StockIssueEn.TaxOn].Value = TaxValue;
                 dgv1.Rows[rowno].Cells[(int)StockIssueEn.ExciseApp].Value = cbProductExcise.Text;
-                // The stored excise is always amount × excise percent, whichever excise branch ran
-                // above; excT is used only in excTo.
-                dgv1.Rows[rowno].Cells[(int)StockIssueEn.ExciseOn].Value = (Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Amount].Value) * Convert.ToSingle(txtProductExcise.Text) / 100).ToString();
+                dgv1.Rows[rowno].Cells[(int)StockIssueEn.ExciseOn].Value = excT;
                 dgv1.Rows[rowno].Cells[(int)StockIssueEn.OriginalTaxOn].Value = TaxTo; //To calculate amount eg. To By Remove Tax
                 dgv1.Rows[rowno].Cells[(int)StockIssueEn.OriginalExcOn].Value = excTo; // To calculate amount eg. To By Remove Excise
 

@@ -138,15 +138,14 @@ namespace DRATAVIO
                             ExcTot = Convert.ToSingle(dgv1.Rows[rno].Cells["DcAmount"].Value);
                             excTo = ExcTot;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                         {
                             mrpAmt = Convert.ToSingle(dgv1.Rows[rno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells["DcMrp"].Value);
                             excTo = mrpAmt * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                            excT = TaxTo * Convert.ToSingle(txtProductExcise.Text) / 100;
-                            ExcTot = TaxTo;
-                            excTo = TaxTo;
+                            excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                            ExcTot = excTo;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                         {
                             mrpAmt = Convert.ToSingle(dgv1.Rows[rno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells["DcMrp"].Value);
                             excT = mrpAmt * (Convert.ToSingle(txtProductExcise.Text) / 100);
@@ -333,15 +332,14 @@ namespace DRATAVIO
                             ExcTot = Convert.ToSingle(dgv1.Rows[rowno].Cells["DcAmount"].Value);
                             excTo = ExcTot;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                         {
                             mrpAmt = Convert.ToSingle(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells["DcMrp"].Value);
                             excTo = mrpAmt * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
-                            excT = taxOnAmt * Convert.ToSingle(txtProductExcise.Text) / 100;
-                            ExcTot = taxOnAmt;
-                            excTo = taxOnAmt;
+                            excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
+                            ExcTot = excTo;
                         }
-                        else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                        else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                         {
                             mrpAmt = Convert.ToSingle(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells["DcMrp"].Value);
                             excT = mrpAmt * (Convert.ToSingle(txtProductExcise.Text) / 100);
