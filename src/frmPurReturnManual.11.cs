@@ -48,8 +48,9 @@ namespace DRATAVIO
                 DataRow dr = dtDueList.Rows[i];
                 // First throws InvalidOperationException when no row in dtPurDueDates (credit rows
                 // only) matches the ledger code and invoice; for the TPT branch the result has no
-                // PlaLdgCode column, so the lookup fails there too.
-                dr["DueDate"] = dtPurDueDates.AsEnumerable().Where(d => Equals(d["PlaLdgCode"], dtDueList.Rows[i]["PlaLdgCode"]) && Equals(d["PlaInvoiceNo"], dtDueList.Rows[i]["PlaInvoiceNo"])).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First<DateTime>();
+                // PlaLdgCode column, so the lookup is skipped there.
+                if (GeneralClass.CompType != "TPT" || GeneralClass.CompSubType == "Logistics")
+                    dr["DueDate"] = dtPurDueDates.AsEnumerable().Where(d => Equals(d["PlaLdgCode"], dtDueList.Rows[i]["PlaLdgCode"]) && Equals(d["PlaInvoiceNo"], dtDueList.Rows[i]["PlaInvoiceNo"])).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First<DateTime>();
             }
 
             DrAmt = 0;
@@ -126,7 +127,7 @@ namespace DRATAVIO
                 // fires, so the bill the user chose is the row above; row 0 is used as is.
                 if (dgvDuesList.CurrentRow.Index > 0)
                     c = dgvDuesList.CurrentRow.Index - 1;
-                if (e.KeyChar == '\r')
+                if (e.KeyChar == '\r' && Amtt > 0)
                 {
                     dgvDueAdjustList.CurrentRow.Cells[1].Value = dgvDuesList.Rows[c].Cells[0].Value;
                     dgvDueAdjustList.CurrentRow.Cells[2].Value = dgvDuesList.Rows[c].Cells[2].Value;
