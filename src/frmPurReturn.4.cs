@@ -28,7 +28,7 @@ namespace DRATAVIO
                             DataRow dr1 = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
                             if (Convert.ToBoolean(dr1["OpModify"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
                             int NoofDays = Convert.ToInt32(dr1["OpModifyDays"]);
-                            DateTime RecDate = Convert.ToDateTime(GeneralClass.FindCode("Select PrtPurRetDate from tPurReturn Where PrtPurRetNo='" + txtPurRetNo.Text.Replace("'", "''") + "' ", "tPurReturn"));
+                            DateTime RecDate = Convert.ToDateTime(GeneralClass.FindCode("Select PrtPurRetDate from tPurReturn Where PrtPurRetNo='" + txtPurRetNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "tPurReturn"));
                             // Days counts whole elapsed days and drops the remainder. For example,
                             // a return dated the 1st and edited on the 3rd at 09:00 gives 2. With
                             // OpModifyDays = 2 that edit is allowed, and it is refused from the

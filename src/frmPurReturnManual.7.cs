@@ -40,7 +40,8 @@ namespace DRATAVIO
                             // picker. Editing the date on screen therefore cannot get round the
                             // day limit.
                             DateTime EntryDate = Convert.ToDateTime(GeneralClass.FindCode("Select PrtPurRetDate " +
-                                "from tPurReturn Where PrtPurRetNo='" + txtPurRetNo.Text.Replace("'", "''") + "' ", "tPurReturn"));
+                                "from tPurReturn Where PrtPurRetNo='" + txtPurRetNo.Text.Replace("'", "''") + "' " +
+                                "and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "tPurReturn"));
                             // TimeSpan.Days counts whole days only, and Now includes the time of
                             // day. An entry made 3 days and 20 hours ago gives 3, so a limit of 3
                             // still allows the change and a limit of 2 does not.
@@ -167,9 +168,10 @@ namespace DRATAVIO
                         {
                             MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             OlTrSave.Rollback();
+                            return;
                         }
 
-                        // This branch runs once the transaction block finishes. For "Bill By Bill"
+                        // This branch runs once the transaction is committed. For "Bill By Bill"
                         // parties it opens the dues adjustment panel, and CLOSE and LIST refuse to
                         // proceed until that panel is hidden again. Amtt takes the grand total to
                         // be spread across the bills.
@@ -257,7 +259,7 @@ namespace DRATAVIO
 
         private void ModifyPurRetChallanDetail()
         {
-            // Errors inside this method are shown here under "Error in Modify". They are not
+            // Errors inside this method are shown here under "Error in Modify". They are then
             // passed on to MODIFY's handler.
             try
             {
@@ -279,6 +281,7 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error in Modify", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                throw;
             }
         }
 
