@@ -323,10 +323,8 @@ namespace DRATAVIO
         {
             try
             {
-                // The return number is taken from the first selected cell, so the list's first
-                // column must stay the return number.
                 SQL = " Select * from tPurReturnChallan "
-                    + " where PrcPurRetNo='" + dgvList.SelectedCells[0].Value.ToString().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    + " where PrcPurRetNo='" + PurRetChallanNo.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 DataTable dtget = SelectionQuery(SQL);
                 // Fields are read by position from SELECT *. Adding or reordering columns in
                 // tPurReturnChallan shifts every assignment below.

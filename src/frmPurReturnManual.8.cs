@@ -6,6 +6,7 @@ namespace DRATAVIO
 {
     public partial class frmPurReturnManual : Form ,ICommon
     {
+        private string PurRetChallanNo;
         private void fillModyPRGridChallan()
         {
             // Rows are ordered by PrcSerial so that grid row i matches result row i. Distinct
@@ -13,7 +14,7 @@ namespace DRATAVIO
             SQL = " Select Distinct PrcSerial, CompanyMkt, Product, Unit, PrcBatch, PrcMfg, PrcExp, PrcQty, PrcRetQty, PrcFree, PrcDisc, " +
                   " PrcMRP, PrcRate, PrcAmount, ExciseName, PrcExciseAmt, TaxName, PrcTaxAmt, PrcRemark1, PrcRemark2, PrcAmtOnExc, PrcAmtOnTax, " +
                   " PrcPrdCode, PrcStoreCode, PrcExcCode, PrcTaxCode from tPurReturnChallanDetail Join V_ProMas on tPurReturnChallanDetail.PrcPrdCode=V_ProMas.PrdCode " +
-                  "  Where PrcPurRetNo='" + EscapeSqlLiteral(dgvList.SelectedCells[0].Value.ToString()) + "' and tPurReturnChallanDetail.CompId='" + GeneralClass.CompID + "' " +
+                  "  Where PrcPurRetNo='" + EscapeSqlLiteral(PurRetChallanNo) + "' and tPurReturnChallanDetail.CompId='" + GeneralClass.CompID + "' " +
                   " and tPurReturnChallanDetail.FnYrCode='" + GeneralClass.FnYrCode + "' Order By PrcSerial ";
 
             DataTable DTPurRetCh = SelectionQuery(SQL);
@@ -261,9 +262,8 @@ namespace DRATAVIO
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                // Contains is used here, not equality, so a selected name such as "Ex 5" also adds
-                // to every excise whose name includes it, for example "Ex 5.5".
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                // Only the excise whose name equals the selected name is raised.
+                if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     // The excise amount comes from cell 21 and the amount it is charged on comes
                     // from cell 15. These are the same cells that ExciseDetRemove subtracts.
@@ -363,6 +363,7 @@ namespace DRATAVIO
             }
             else
             {
+                PurRetChallanNo = BlNo;
                 fillPurReturnChallan();
                 fillModyPRGridChallan();
             }
