@@ -537,24 +537,29 @@ namespace DRATAVIO
 
             try
             {
-                // The appended blank row has DBNull dates, so Convert.ToDateTime throws on it. The
-                // catch then ends the loop after that row has been added, which leaves the grid
-                // ending in one empty row.
+                // The appended blank row has DBNull dates, so its date cells stay empty, which
+                // leaves the grid ending in one empty row.
                 for (int i = 0; i < Dt.Rows.Count; i++)
                 {
                     dgvBatchDetails.Rows.Add();
                     dgvBatchDetails.Rows[i].Cells[0].Value = Dt.Rows[i][0];
-                    DateTime dt = Convert.ToDateTime(Dt.Rows[i][1]);
-                    // Shown as month/year with no leading zero. For example, March 2025 becomes
-                    // "3/2025".
-                    string Exp = dt.Month + "/" + dt.Year;
-                    dgvBatchDetails.Rows[i].Cells[1].Value = Exp;
+                    if (Dt.Rows[i][1] != DBNull.Value && Dt.Rows[i][1].ToString().Trim() != "")
+                    {
+                        DateTime dt = Convert.ToDateTime(Dt.Rows[i][1]);
+                        // Shown as month/year with no leading zero. For example, March 2025 becomes
+                        // "3/2025".
+                        string Exp = dt.Month + "/" + dt.Year;
+                        dgvBatchDetails.Rows[i].Cells[1].Value = Exp;
+                    }
                     dgvBatchDetails.Rows[i].Cells[2].Value = Dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = Dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = Dt.Rows[i][4];
-                    DateTime dt1 = Convert.ToDateTime(Dt.Rows[i][5]);
-                    string Mfg = dt1.Month + "/" + dt1.Year;
-                    dgvBatchDetails.Rows[i].Cells[5].Value = Mfg;
+                    if (Dt.Rows[i][5] != DBNull.Value && Dt.Rows[i][5].ToString().Trim() != "")
+                    {
+                        DateTime dt1 = Convert.ToDateTime(Dt.Rows[i][5]);
+                        string Mfg = dt1.Month + "/" + dt1.Year;
+                        dgvBatchDetails.Rows[i].Cells[5].Value = Mfg;
+                    }
                 }
             }
             catch (Exception Ex)
