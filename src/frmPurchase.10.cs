@@ -246,7 +246,7 @@ namespace DRATAVIO
                                 if (GeneralClass.CompType == "WRB")
                                     PurAmtTaxed = (PurAmtTaxed + Convert.ToDecimal(dgv1.Rows[i].Cells["DcMomentFee"].Value)) / QtyExc + cCostOth;
                                 else
-                                    PurAmtTaxed = (PurAmtTaxed + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value)) / QtyExc + cCostOth;
+                                    PurAmtTaxed = (PurAmtTaxed + (GeneralClass.TaxShouldbeAddInProductCost == true ? 0m : Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value))) / QtyExc + cCostOth;
                             }
                             else
                             {
@@ -289,7 +289,7 @@ namespace DRATAVIO
                             // per-unit split. This differs from the second-unit branch, which
                             // checks for index 1 exactly.
                             if (cbTaxType.SelectedIndex != 0)
-                                PurAmtTaxed = (PurAmtTaxed + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value)) / QtyExc + cCostOth;
+                                PurAmtTaxed = (PurAmtTaxed + (GeneralClass.TaxShouldbeAddInProductCost == true ? 0m : Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value))) / QtyExc + cCostOth;
                             else
                                 PurAmtTaxed = PurAmtTaxed / QtyExc + cCostOth;
                         }
