@@ -32,6 +32,8 @@ namespace DRATAVIO
                     CodeTax = "";
                     Mfg = "";
                     Exp = "";
+                    MfgByCode = "";
+                    StrCode = "";
 
                     if (GeneralClass.CompTaxType == "PROD")
                     {
@@ -98,9 +100,8 @@ namespace DRATAVIO
                     }
 
 
-                    // A blank DcMfgBy leaves MfgByCode with whatever value it already held, and
-                    // the same holds for StrCode below. A code that is not in the master makes
-                    // First throw.
+                    // A blank DcMfgBy leaves MfgByCode empty, and the same holds for StrCode
+                    // below. A code that is not in the master makes First throw.
                     if(dgv1.Rows[i].Cells["DcMfgBy"].Value.ToString().Trim() != "")
                      this.MfgByCode = (from d in this.dtCompanyMfg.AsEnumerable()
                                                        where d["ComMfgCode"].ToString() == dgv1.Rows[i].Cells["DcMfgBy"].Value.ToString().Trim()

@@ -31,7 +31,7 @@ namespace DRATAVIO
                 if (dgv1.Rows[i].Cells["DcSr"].Value != null)
                 {
                     //Compute Cost
-                    CodeExcise = ""; CodeTax = ""; Mfg = ""; Exp = "";
+                    CodeExcise = ""; CodeTax = ""; Mfg = ""; Exp = ""; MfgByCode = ""; StrCode = "";
 
                     // Excise and tax codes are looked up only for PROD companies. Under the GST
                     // pattern the excise code stays empty.
@@ -173,11 +173,11 @@ namespace DRATAVIO
 
                     // For BILL companies the tax is added to Cost only after the detail row is
                     // written, so only the ledger rows below carry it. For example, an amount of
-                    // 1000 at 5 percent adds 50 to the unit cost.
+                    // 1000 at 5 percent over 10 pieces adds 5 to the unit cost.
                     if (GeneralClass.CompTaxType == "BILL")
                     {
                         if (cbTaxType.SelectedIndex != 0)
-                            Cost = Cost + ((Convert.ToDecimal(dgv1.Rows[i].Cells["DcAmt"].Value) * Convert.ToDecimal(txtTaxPer.Text)) / 100);
+                            Cost = Cost + (((Convert.ToDecimal(dgv1.Rows[i].Cells["DcAmt"].Value) * Convert.ToDecimal(txtTaxPer.Text)) / 100) / IPSQty);
                     }
 
                     // Serial-tracked lines need both the company setting and the line's DcSerNoReq
