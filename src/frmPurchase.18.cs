@@ -47,7 +47,7 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    SQL = " Update tPartyLedger Set PLLdgCode='" + DiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "',  PLTranDate='" + DateInward + "',PLDebit=" + txtDiscountBill.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    SQL = " Update tPartyLedger Set PLLdgCode='" + DiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "',  PLTranDate='" + DateInward + "',PLDebit=" + txtDiscountBill.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     InsUpDeleCall(SQL);
                 }
             }
@@ -55,7 +55,7 @@ namespace DRATAVIO
             {
                 AcTranType = "PPD (Purc)";
                 DiscCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='PPD A/C' ", "mLedger");
-                SQL = " Update tPartyLedger Set PLLdgCode='" + DiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + ppd + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Update tPartyLedger Set PLLdgCode='" + DiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + ppd + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
                 SQL = " Update tPpdQpdCodLedgAdjust set PlqpcLdgCode= '" + CodeParty + "',PlqpcInvoiceNo='" + txtInvoiceNo.Text.Trim() + "',PlqpcCredit=" + ppd + " , PlqpcTranDate='" + DateInward + "'  ,  PlqpcNarration='" + txtInvoiceNo.Text + " Dt. " + dtpInvoiceDate.Value.Day + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year + "'  Where PlqpcTranNo='" + txtInwardNo.Text.Trim() + "' and PlqpcTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
@@ -92,18 +92,18 @@ namespace DRATAVIO
             }
             else
             {
-                SQL = " Update tPartyLedger Set PLLdgCode='" + RoffCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "',  PLTranDate='" + DateInward + "',PLDebit=" + txtRound.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Update tPartyLedger Set PLLdgCode='" + RoffCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "',  PLTranDate='" + DateInward + "',PLDebit=" + txtRound.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
             }
 
             AcTranType = "Purchase";
 
-            strS = "Select PlLdgCode from tPartyLedger Where PlTranType='" + AcTranType + "' and PlLdgCode='" + CodeParty + "' and PlTranNo='" + txtInwardNo.Text + "' ";
+            strS = "Select PlLdgCode from tPartyLedger Where PlTranType='" + AcTranType + "' and PlLdgCode='" + CodeParty + "' and PlTranNo='" + txtInwardNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
             exist = GeneralClass.DataCheck(strS);
 
             if (exist)
             {
-                SQL = " Update tPartyLedger Set PLTranType='" + AcTranType + "', PLLdgCode='" + CodeParty + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "',  PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLpTotal=" + txtGrand.Text + " Where PLTranNo='" + txtInwardNo.Text + "'  and PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Update tPartyLedger Set PLTranType='" + AcTranType + "', PLLdgCode='" + CodeParty + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "',  PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLpTotal=" + txtGrand.Text + " Where PLTranNo='" + txtInwardNo.Text + "'  and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
             }
             else
@@ -117,7 +117,7 @@ namespace DRATAVIO
             if (cbFreight.Text != "" && Convert.ToDecimal(txtFreight.Text) > 0)
             {
                 exist = true;
-                strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text + "' and  PLTranType='" + AcTranType + "'";
+                strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 exist = GeneralClass.DataCheck(strS);
                 if (!exist)
                 {
@@ -126,13 +126,13 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    SQL = " Update tPartyLedger Set PLLdgCode='" + FreightCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + txtFreight.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    SQL = " Update tPartyLedger Set PLLdgCode='" + FreightCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + txtFreight.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     InsUpDeleCall(SQL);
                 }
             }
             else
             {
-                SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
             }
 
@@ -143,7 +143,7 @@ namespace DRATAVIO
                 if (cbOther.Text != "" && Convert.ToDecimal(txtOther.Text) > 0)
                 {
                     exist = true;
-                    strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     exist = GeneralClass.DataCheck(strS);
 
                     if (!exist)
@@ -153,13 +153,13 @@ namespace DRATAVIO
                     }
                     else
                     {
-                        SQL = " Update tPartyLedger Set PLLdgCode='" + OtherCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLDebit=" + txtOther.Text + "  Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        SQL = " Update tPartyLedger Set PLLdgCode='" + OtherCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLDebit=" + txtOther.Text + "  Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                         InsUpDeleCall(SQL);
                     }
                 }
                 else
                 {
-                    SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     InsUpDeleCall(SQL);
                 }
             }
@@ -168,7 +168,7 @@ namespace DRATAVIO
                 AcTranType = "QTD (Purc)";
  
                 String QPDCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='QTD A/C' ", "mLedger");
-                SQL = " Update tPartyLedger Set PLLdgCode='" + QPDCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + qpd + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Update tPartyLedger Set PLLdgCode='" + QPDCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "',PLDebit=" + qpd + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "'  and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
                 SQL = " Update tPpdQpdCodLedgAdjust set PlqpcLdgCode= '" + CodeParty + "',PlqpcInvoiceNo='" + txtInvoiceNo.Text.Trim() + "',PlqpcCredit=" + qpd + " , PlqpcTranDate='" + DateInward + "'  ,  PlqpcNarration='" + txtInvoiceNo.Text + " Dt. " + dtpInvoiceDate.Value.Day + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year + "'  Where PlqpcTranNo='" + txtInwardNo.Text.Trim() + "' and PlqpcTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
@@ -193,7 +193,7 @@ namespace DRATAVIO
             if (cbMisc.Text != "" && Convert.ToDecimal(txtMisc.Text) > 0)
             {
                 exist = true;
-                strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                strS = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 exist = GeneralClass.DataCheck(strS);
 
                 if (!exist)
@@ -203,13 +203,13 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    SQL = " Update tPartyLedger Set PLLdgCode='" + MiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLDebit=" + txtMisc.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    SQL = " Update tPartyLedger Set PLLdgCode='" + MiscCode + "', PLInvoiceNo='" + txtInvoiceNo.Text.Trim() + "', PLInwardNo='" + txtInwardNo.Text.Trim() + "', PLTranDate='" + DateInward + "', PLDebit=" + txtMisc.Text + " Where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "'  and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     InsUpDeleCall(SQL);
                 }
             }
             else
             {
-                SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Delete from tPartyLedger where PLTranNo='" + txtInwardNo.Text.Trim() + "' and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 InsUpDeleCall(SQL);
             }
 
