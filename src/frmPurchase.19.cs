@@ -254,10 +254,10 @@ namespace DRATAVIO
 
                 OlTrSave.Commit();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageBox.Show(ex.Message);
                 OlTrSave.Rollback();
+                throw;
             }
         }
 
