@@ -350,7 +350,8 @@ namespace DRATAVIO
             // only entries whose amount in column 1 is above 0.
             if (GeneralClass.CompTaxType == "PROD")
             {
-                tt = NoOfTaxes - (NoOfTaxes - 1);
+                tt = dgvTaxDetails.Rows.Count - 1;
+                TaxNo = 0;
                 if (dgvTaxDetails.Rows.Count > 1)
                 {
                     for (i = tt - 1; i >= 0; i += -1)
@@ -364,8 +365,6 @@ namespace DRATAVIO
                     if (Convert.ToSingle(Taxes[i, 1]) > 0)
                     {
                         dgvTaxDetails.Rows.Add();
-                        // TaxNo is not reset here, unlike ExcNo, so row indexes carry on from its
-                        // current value.
                         dgvTaxDetails.Rows[TaxNo].Cells[0].Value = Taxes[i, 0];
                         dgvTaxDetails.Rows[TaxNo].Cells[1].Value = Taxes[i, 1];
                         dgvTaxDetails.Rows[TaxNo].Cells[2].Value = Taxes[i, 2];
