@@ -325,8 +325,8 @@ namespace DRATAVIO
                                                 where r.Field<string>("Product").StartsWith(txtProduct.Text.ToUpper())
                                                 select r;
                                     // CopyToDataTable throws when the query returns no rows. The
-                                    // empty catch then skips the grid layout, and the previous
-                                    // result list stays on screen.
+                                    // catch then skips the grid layout and hides the previous
+                                    // result list.
                                     dtproduct = query.CopyToDataTable<DataRow>();
                                 }
                                 else
@@ -427,6 +427,8 @@ namespace DRATAVIO
                 }
                 catch (Exception)
                 {
+                    dgvProductDetails.Visible = false;
+                    dgvLastTranDetails.Visible = false;
                 }
             }
             else
@@ -471,6 +473,7 @@ namespace DRATAVIO
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtProduct.Focus();
+                        return;
                     }
                 }
                 else
@@ -497,7 +500,7 @@ namespace DRATAVIO
                 {
                     // This reads column 3, the balance, of the grid's current row, which is the
                     // product last highlighted.
-                    if (!(dgvProductDetails.CurrentRow.Cells[3].Value is System.DBNull))
+                    if (!ProdCodeWiseSearch && dgvProductDetails.CurrentRow != null && !(dgvProductDetails.CurrentRow.Cells[3].Value is System.DBNull))
                     {
                         if (Convert.ToSingle(dgvProductDetails.CurrentRow.Cells[3].Value) > Convert.ToSingle(MaxQty))
                             MessageBox.Show("Product Crossed Max. Level = " + MaxQty);
