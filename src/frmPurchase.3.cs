@@ -266,7 +266,7 @@ namespace DRATAVIO
                         ExcTot = Convert.ToDecimal(dgv1.Rows[rno].Cells["DcAmt"].Value);
                         excTo = ExcTot;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                     {
                         // MRP-based duty uses quantity*MRP, not the discounted amount. Free goods
                         // are not included here, unlike the MRP tax below.
@@ -280,7 +280,7 @@ namespace DRATAVIO
                         excT = excTo * (Convert.ToDecimal(txtProductExcise.Text) / 100);
                         ExcTot = excTo;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                     {
                         decimal mrp = 0;
                         if (GeneralClass.SecondUnitReqrd == "False")
