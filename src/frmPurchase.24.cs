@@ -235,9 +235,9 @@ namespace DRATAVIO
                             // A "+" in the free-quantity box means the free units are not counted
                             // into the tax base. Otherwise DcQty2 is added to DcQuantity.
                             if (txtFree.Text.Trim().Contains("+") == true)
-                                MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value);
+                                MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMRP"].Value);
                             else
-                                MRPAmt = (Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value)) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value);
+                                MRPAmt = (Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value)) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMRP"].Value);
                             TaxTo = MRPAmt * 100 / (Convert.ToDecimal(txtProductTax.Text) + 100);
                             TaxT = TaxTo * Convert.ToDecimal(txtProductTax.Text) / 100;
                             TaxTot = TaxTo;
@@ -246,7 +246,7 @@ namespace DRATAVIO
                     else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
                     {
                         decimal MRPAmt;
-                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value);
+                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMRP"].Value);
                         MRPAmt -= MRPAmt * (Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value) / 100);
                         TaxT = MRPAmt * (Convert.ToDecimal(txtProductTax.Text) / 100);
                         TaxTot = MRPAmt;
@@ -274,20 +274,19 @@ namespace DRATAVIO
                         excTo = ExcTot;
 
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                     {
                         decimal MRPAmt;
-                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value);
+                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMRP"].Value);
                         excTo = MRPAmt * 100 / (Convert.ToDecimal(txtProductExcise.Text) + 100);
-                        excT = TaxTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
-                        ExcTot = TaxTo;
-                        excTo = TaxTo;
+                        excT = excTo * Convert.ToDecimal(txtProductExcise.Text) / 100;
+                        ExcTot = excTo;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                     {
                         decimal MRPAmt;
 
-                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value);
+                        MRPAmt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcMRP"].Value);
                         excT = MRPAmt * (Convert.ToDecimal(txtProductExcise.Text) / 100);
                         ExcTot = MRPAmt;
                         excTo = MRPAmt;

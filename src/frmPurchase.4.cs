@@ -290,7 +290,7 @@ namespace DRATAVIO
                         ExcTot = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value);
                         excTo = ExcTot;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                     {
                         decimal txttemp = 0;
                         if (GeneralClass.SecondUnitReqrd == "False")
@@ -301,7 +301,7 @@ namespace DRATAVIO
                         excT = excTo * (Convert.ToDecimal(this.txtProductExcise.Text) / 100);
                         ExcTot = excTo;
                     }
-                    else if (cbExciseOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
+                    else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                     {
                         decimal txttemp = 0;
                         if (GeneralClass.SecondUnitReqrd == "False")
