@@ -28,11 +28,11 @@ namespace DRATAVIO
                 else
                 {
                     ProdRowModify();
-                    flag = false;
                 }
                 decimal OtherDiscountPer = 0;
                 int rowid = rno - 1;
                 if (flag) rowid = rowno;
+                flag = false;
                 // The rate lookup is only for the other-discount percent; if the product has no
                 // rate row, the batch is stored with a discount of zero.
                 SQL = " Select ProdWrRate1, ProdWrDisc from mProductWiseRate Where ProdWrPrdCode='" + QuoteText(dgv1.Rows[rowid].Cells["DcPrdCode"].Value.ToString().Trim()) + "'  and CompId='" + GeneralClass.CompID + "' ";
@@ -211,7 +211,7 @@ namespace DRATAVIO
                             // Removing a row moves the following rows up by one, so k is stepped
                             // back to check the row that has just moved into this index. Column 3
                             // holds the product code that the serial number belongs to.
-                            if (dgvSerialNoS.Rows[k].Cells[3].Value.ToString().CompareTo(CodePrd) == 0)
+                            if (Convert.ToString(dgvSerialNoS.Rows[k].Cells[3].Value).CompareTo(CodePrd) == 0)
                             {
                                 dgvSerialNoS.Rows.Remove(dgvSerialNoS.Rows[k]);
                                 k--;
@@ -261,7 +261,7 @@ namespace DRATAVIO
                     txtGrand.Text = "0.00";
                     // Other charges count toward the grand total here, in addition to freight,
                     // other and miscellaneous amounts.
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text) + otherChargesAmt).ToString();
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtCess.Text) + Convert.ToDecimal(txtExcise.Text) + otherChargesAmt).ToString();
                     float e = Convert.ToSingle(txtExcise.Text);
                     e = (float)Math.Round(e, 2);
 
