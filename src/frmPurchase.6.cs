@@ -57,8 +57,10 @@ namespace DRATAVIO
                 {
                     if (GeneralClass.CompTaxType == "BILL")
                     {
-                        String profitMargin = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == dt.Rows[0][29].ToString() select d["TaxName"].ToString()).First();
-                        String exciseDuty = (from d in dtExcMasters.AsEnumerable() where d["ExciseName"].ToString() == dt.Rows[0][28].ToString() select d["ExciseName"].ToString()).First();
+                        String savedTaxName = GeneralClass.FindCode("Select TaxName from mTax where TaxCode='" + SqlText(dt.Rows[0][29].ToString()) + "'", "mTax");
+                        String savedExciseName = GeneralClass.FindCode("Select ExciseName from mExcise where ExcCode='" + SqlText(dt.Rows[0][28].ToString()) + "'", "mExcise");
+                        String profitMargin = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == savedTaxName select d["TaxName"].ToString()).First();
+                        String exciseDuty = (from d in dtExcMasters.AsEnumerable() where d["ExciseName"].ToString() == savedExciseName select d["ExciseName"].ToString()).First();
                         cbExcise.SelectedIndex = cbExcise.Items.IndexOf(exciseDuty);
                         cbTax.SelectedIndex = cbTax.Items.IndexOf(profitMargin);
                     }
@@ -67,13 +69,13 @@ namespace DRATAVIO
                 // Each extra-charge ledger has its own try so that a missing ledger name leaves
                 // just that combo unchanged and the others still load.
                 try
-                { cbFreight.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == dt.Rows[0][30].ToString() select d["Party"].ToString()).First(); }
+                { String freightName = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(dt.Rows[0][30].ToString()) + "'", "mLedger"); cbFreight.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == freightName select d["Party"].ToString()).First(); }
                 catch (Exception) { }
                 try
-                { cbOther.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == dt.Rows[0][31].ToString() select d["Party"].ToString()).First(); }
+                { String otherName = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(dt.Rows[0][31].ToString()) + "'", "mLedger"); cbOther.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == otherName select d["Party"].ToString()).First(); }
                 catch (Exception) { }
                 try
-                { cbMisc.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == dt.Rows[0][32].ToString() select d["Party"].ToString()).First(); }
+                { String miscName = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(dt.Rows[0][32].ToString()) + "'", "mLedger"); cbMisc.Text = (from d in dtLedgers.AsEnumerable() where d["Party"].ToString() == miscName select d["Party"].ToString()).First(); }
                 catch (Exception) { }
                 // Ledger party name; for replacement records it may be overwritten below by the
                 // retail customer name.
