@@ -263,8 +263,8 @@ namespace DRATAVIO
                                     OlTrSave.Commit();
 
                                     // The print prompt runs after Commit; a failure while printing
-                                    // still reaches the catch below, which then calls Rollback on
-                                    // a transaction that has already been committed.
+                                    // still reaches the catch below, which rolls back only a
+                                    // transaction that is still open.
                                     DialogResult dlgres1 = MessageBox.Show("Purchase Order Saved Successfully !!! \n\n Do you want to take PRINT ?", "Confirm For PRINT", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                     if (dlgres1 == DialogResult.Yes)
                                     {                                       
@@ -292,10 +292,9 @@ namespace DRATAVIO
                                 catch (Exception lexp)
                                 {
                                     MessageBox.Show(lexp.Message);
-                                    // The message is shown first and Rollback comes after it, so
-                                    // an exception thrown by Rollback itself reaches the outer
-                                    // handler.
-                                    OlTrSave.Rollback();
+                                    // The message is shown first and Rollback comes after it, and
+                                    // only while the transaction is still open.
+                                    if (OlTrSave.Connection != null) OlTrSave.Rollback();
                                 }
                             
                         }

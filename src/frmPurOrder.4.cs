@@ -204,7 +204,7 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-                OlTrSave.Rollback();
+                if (OlTrSave.Connection != null) OlTrSave.Rollback();
             }
         }
 
@@ -279,7 +279,7 @@ namespace DRATAVIO
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
-                            OlTrSave.Rollback();
+                            if (OlTrSave.Connection != null) OlTrSave.Rollback();
                         }
 
                     }

@@ -313,7 +313,7 @@ namespace DRATAVIO
                                           MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                           // Rollback happens after the message box. The
                                           // transaction stays open while the message is shown.
-                                          OlTrSave.Rollback();
+                                          if (OlTrSave.Connection != null) OlTrSave.Rollback();
                                       }
                                   }
                               }
@@ -332,7 +332,7 @@ namespace DRATAVIO
                                   catch (Exception exe)
                                   {
                                       MessageBox.Show(exe.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                      OlTrSave.Rollback();
+                                      if (OlTrSave.Connection != null) OlTrSave.Rollback();
                                   }
                               }
                           }
@@ -349,7 +349,7 @@ namespace DRATAVIO
                               catch (Exception ex)
                               {
                                   MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                  OlTrSave.Rollback();
+                                  if (OlTrSave.Connection != null) OlTrSave.Rollback();
                               }                        
                           }
                         }

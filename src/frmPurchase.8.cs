@@ -141,7 +141,7 @@ namespace DRATAVIO
 								catch (Exception ex)
 								{
 									MessageBox.Show(ex.Message);
-									OlTrSave.Rollback();
+									if (OlTrSave.Connection != null) OlTrSave.Rollback();
 								}
 							}
 							else
@@ -162,7 +162,7 @@ namespace DRATAVIO
 								catch (Exception ex)
 								{
 									MessageBox.Show(ex.Message);
-									OlTrSave.Rollback();
+									if (OlTrSave.Connection != null) OlTrSave.Rollback();
 								}
 							}
 						}
@@ -193,7 +193,7 @@ namespace DRATAVIO
 							catch (Exception ex)
 							{
 								MessageBox.Show(ex.Message);
-								OlTrSave.Rollback();
+								if (OlTrSave.Connection != null) OlTrSave.Rollback();
 							}
 						}
 					}
