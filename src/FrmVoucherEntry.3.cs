@@ -482,6 +482,7 @@ namespace DRATAVIO
                         MessageBox.Show("YOU ARE NOT AUTHORISED TO   SAVE   !!!   " + cbVoucherType.Text + "  !!! ", "WARNING !!! " + lblHeader.Text + " !!! ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         this.Hide();
+                        this.BeginInvoke(new MethodInvoker(this.Close));
                     }
                 }
 

@@ -361,6 +361,7 @@ namespace DRATAVIO
                 {
                     MessageBox.Show("YOU ARE NOT AUTHORISED TO   SAVE   !!!   " + this.lblHeader.Text + "  !!! ", "WARNING !!! " + this.lblHeader.Text + " !!! ", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.Hide();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                 }
             }
         }
