@@ -106,13 +106,14 @@ namespace DRATAVIO
                 else
                 {
                     if (!(dtt3.Rows[0][0] is DBNull)) ppdP = Convert.ToDecimal(dtt3.Rows[0][0]);
-                    ppd = (Amt * ppdP) / 100;
+                    ppd = Convert.ToDecimal(txtDiscountBill.Text);
                     ppd = Math.Round(ppd, 2);
 
                     if (!(dtt3.Rows[0][2] is DBNull)) qtdP = Convert.ToDecimal(dtt3.Rows[0][2]);
-                    // When the PPD was changed by hand, QPD is set equal to the newly worked PPD.
-                    // The QTD percentage read just above is not used on this path.
-                    qpd = ppd;
+                    // When the PPD was changed by hand, the amount entered is kept and QPD is the
+                    // QTD percentage applied to what is left after that PPD.
+                    qpd = ((Amt - ppd) * qtdP) / 100;
+                    qpd = Math.Round(qpd, 2);
                     txtOther.Text = Math.Round(qpd, 2).ToString();
                 }
                 // The placeholder new-row at the end of the grid is left out of the excise base.
@@ -516,9 +517,12 @@ namespace DRATAVIO
             }
             // These lines use the index the loop stopped on. A match leaves i at the matched slot,
             // and the recomputed sums replace the running values added a few lines above.
-            Taxes[i, 1] = IntabT.ToString();
-            Taxes[i, 2] = singleTaxT.ToString();
-            Taxes[i, 3] = singleTaxCessT.ToString();
+            if (i < NoOfTaxes)
+            {
+                Taxes[i, 1] = IntabT.ToString();
+                Taxes[i, 2] = singleTaxT.ToString();
+                Taxes[i, 3] = singleTaxCessT.ToString();
+            }
         }
         /// <summary>
         /// Takes the current grid row's taxable amount, tax and cess away from every slot whose
@@ -599,15 +603,14 @@ namespace DRATAVIO
         }
         /// <summary>
         /// Adds the excise-on amount and the excise amount of row rownoexc to every excise slot
-        /// whose name contains cbProductExcise's text. Containment is used here, not equality.
-        /// Because of that, a short name can match several slots, and an empty selection matches
-        /// all of them.
+        /// whose name equals cbProductExcise's text. Equality is used here, as it is on removal,
+        /// so a short name or an empty selection matches no other slot.
         /// </summary>
         private void ExciseDetails()
         {
             for (int i = 0; i < NoOfExcise; i++)
             {
-                if (Excises[i, 0].Contains(cbProductExcise.Text.Trim()))
+                if (Excises[i, 0].CompareTo(cbProductExcise.Text.Trim()) == 0)
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells["DcExcOnAmt"].Value)).ToString();
                     Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells["DcExciseAmt"].Value)).ToString();
