@@ -114,7 +114,10 @@ namespace DRATAVIO
         {
             ClearGrid();
             if (chbDetail.Checked)
+            {
                 fillBillDetail();
+                ForIns();
+            }
             else
                 fillGridBLLPL();
         }
@@ -357,8 +360,8 @@ namespace DRATAVIO
                 txtAmount.Visible = true;
                 txtMomentFee.Visible = true;
                 fillBillDetail();
-                // The report table is filled only here, when Detail is ticked. SHOW does not
-                // refill it, so PRINT opens whatever the last tick stored.
+                // The report table is filled here when Detail is ticked, and again by SHOW in
+                // detail mode, so PRINT opens the last detail run.
                 ForIns();
             }
             else
