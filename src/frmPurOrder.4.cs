@@ -372,6 +372,8 @@ namespace DRATAVIO
             // is visible.
             if (!dgvList.Visible)
                 GeneralClass.repvar = txtOrderNo.Text;
+            else if (dgvList.CurrentRow == null)
+                return;
             else
                 GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
             DialogResult Dalert = MessageBox.Show("For Print Select Yes \n\n For Direct Email To Party Select NO ? ",

@@ -299,6 +299,7 @@ namespace DRATAVIO
                 {
                     // While the list is visible, the print uses the selected row's first cell.
                     // Otherwise it uses the return number on screen.
+                    if (dgvList.Visible && dgvList.CurrentRow == null) return;
                     if (dgvList.Visible) GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                     else GeneralClass.repvar = txtPurRetNo.Text;
                     GeneralClass.RepVoucName = "Pur Return";

@@ -95,6 +95,8 @@ namespace DRATAVIO
                 // from the form.
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtPurRetNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
 

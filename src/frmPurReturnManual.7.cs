@@ -548,6 +548,8 @@ namespace DRATAVIO
                 {
                     // When the list is visible, the voucher number comes from the first cell of
                     // the current list row. Otherwise it comes from the number box.
+                    if (dgvList.Visible && dgvList.CurrentRow == null)
+                        return;
                     if (dgvList.Visible)
                         GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                     else

@@ -248,6 +248,7 @@ namespace DRATAVIO
             DialogResult dlgRslt = MessageBox.Show("Are you sure to take PRINT ?", "Confirm for PRINT", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dlgRslt == DialogResult.Yes)
             {
+                if (dgvList.Visible && dgvList.CurrentRow == null) return;
                 if (dgvList.Visible) GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                 else GeneralClass.repvar = txtInwardNo.Text;
                 if (GeneralClass.AskPrintDetailReqrd == "False")

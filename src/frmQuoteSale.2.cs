@@ -249,6 +249,8 @@ namespace DRATAVIO
             // list row.
             if (dgvList.Visible == false)
                 GeneralClass.repvar = txtQuoteNo.Text;
+            else if (dgvList.CurrentRow == null)
+                return;
             else
                 GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
 
@@ -349,13 +351,13 @@ namespace DRATAVIO
                     dgv1.Rows[i - 1].Cells[0].Value = i;
                 }
                 //Code to Calculate Amount	
-                float sum = 0;
+                decimal sum = 0;
                 decimal TaxSum = 0;
                 decimal ExciseSum = 0;
                 // Count - 1 leaves out the trailing blank row.
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    sum = sum + Convert.ToSingle(dgv1.Rows[i].Cells[9].Value);
+                    sum = sum + Convert.ToDecimal(dgv1.Rows[i].Cells[9].Value);
                     TaxSum = TaxSum + Convert.ToDecimal(dgv1.Rows[i].Cells[11].Value);
                     ExciseSum = ExciseSum + Convert.ToDecimal(dgv1.Rows[i].Cells[13].Value);
                 }

@@ -337,6 +337,8 @@ namespace DRATAVIO
             {
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtQuoteNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                 switch (cbPrintFormat.Text)

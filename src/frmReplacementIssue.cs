@@ -317,6 +317,8 @@ namespace DRATAVIO
                 // number in txtRepNo.
                 if (!dgvList.Visible)
                     GeneralClass.repvar = txtRepNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
 

@@ -86,6 +86,8 @@ namespace DRATAVIO
             ClassForLocVar.BundlePrintForMsgBox = false;
             if (!dgvList.Visible)
                 GeneralClass.repvar = txtInvoice.Text;
+            else if (dgvList.CurrentRow == null)
+                return;
             else
                 GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
 

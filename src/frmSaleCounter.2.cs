@@ -20,6 +20,8 @@ namespace DRATAVIO
         
         public void PRINT()
         {
+            if (dgvList.Visible && dgvList.CurrentRow == null)
+                return;
             PrintSale();
         }
 

@@ -114,8 +114,10 @@ namespace DRATAVIO
 
         public   void PRINT()
         {
-            // PRINT is the ICommon entry point. It always goes through PrintSale, which also
-            // increments the invoice's print counter.
+            // PRINT is the ICommon entry point. It goes through PrintSale, which also increments
+            // the invoice's print counter, unless the list shows no current row.
+            if (dgvList.Visible && dgvList.CurrentRow == null)
+                return;
             PrintSale();
         }
         

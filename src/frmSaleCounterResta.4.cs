@@ -101,6 +101,8 @@ namespace DRATAVIO
 
         public void PRINT()
         {
+            if (dgvList.Visible && dgvList.CurrentRow == null)
+                return;
             PrintSale();
         }
 
@@ -115,8 +117,8 @@ namespace DRATAVIO
 
 
             // The report target comes from the invoice text box when the list is hidden (editing
-            // one invoice) or from the selected list row otherwise. dgvList.CurrentRow is null
-            // when the list is empty, so the list path throws.
+            // one invoice) or from the selected list row otherwise. PRINT does not come here
+            // while the list shows no current row.
             if (GeneralClass.CompSubType == "Woolen" && GeneralClass.AskPrintDetailReqrd == "True")
             {
                 if (dgvList.Visible == false)

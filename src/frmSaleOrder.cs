@@ -141,6 +141,7 @@ namespace DRATAVIO
         {
             if (this.dgvList.Visible == false)
                 GeneralClass.repvar = this.txtSONo.Text;
+            else if (dgvList.CurrentRow == null) return;
             else GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
             if (GeneralClass.AskPrintDetailReqrd == "False")
             {

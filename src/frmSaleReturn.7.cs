@@ -326,6 +326,8 @@ namespace DRATAVIO
         /// </summary>
         public void PRINT()
         {
+            if (dgvList.Visible && dgvList.CurrentRow == null)
+                return;
             DialogResult resp = MessageBox.Show("For Print Sale Return Select YES \n\n\t OR \n\n For Credit Note Select NO ", "Confirm for PRINT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (resp == DialogResult.Yes)

@@ -464,6 +464,8 @@ namespace DRATAVIO
         }
         public void PRINT()
         {
+            if (dgvList.Visible && dgvList.CurrentRow == null)
+                return;
 
             // Yes prints the sale return, No prints the credit note, and Cancel does nothing.
             DialogResult dr = MessageBox.Show("For Print Sale Return Select YES \n\n\t OR \n\n For Credit Note Select NO ", "Confirm for PRINT", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

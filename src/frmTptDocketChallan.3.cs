@@ -385,6 +385,8 @@ namespace DRATAVIO
                 // the list's current row gives the challan number.
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtChallanNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
 

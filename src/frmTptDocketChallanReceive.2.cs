@@ -333,6 +333,8 @@ namespace DRATAVIO
                 // it is the receive number in the selected list row.
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtReceiveNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                 RptVouchers frm = new RptVouchers();

@@ -388,6 +388,8 @@ namespace DRATAVIO
                 GeneralClass.RepVoucName = "TptChallanRecv";
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtReceiveNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
 

@@ -528,6 +528,7 @@ namespace DRATAVIO
             EnterKeyPressedForPrint = false;
 
             if (dgvList.Visible == false) GeneralClass.repvar = txtQuoteNo.Text;
+            else if (dgvList.CurrentRow == null) return;
             else GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString().Trim();
 
             if (GeneralClass.AskPrintDetailReqrd == "False")

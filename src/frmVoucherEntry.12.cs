@@ -31,6 +31,8 @@ namespace DRATAVIO
                 // from the open voucher.
                 if (!dgvList.Visible)
                     GeneralClass.repvar = txtVoucherNo.Text;
+                else if (dgvList.CurrentRow == null)
+                    return;
                 else
                     GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
 
