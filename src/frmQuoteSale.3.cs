@@ -117,19 +117,18 @@ namespace DRATAVIO
         
         /// <summary>
         /// Commits the product panel either as a new row or as an edit of the selected row, then
-        /// rebuilds the bill total and grand total. The grand total here does not subtract
-        /// txtDiscountBill, unlike the charge-field Leave handlers.
+        /// rebuilds the bill total and grand total. The grand total here subtracts
+        /// txtDiscountBill, like the charge-field Leave handlers.
         /// </summary>
         private void ProductAddModify()
         {
             decimal amt1, amt, Excise;
-            // First() throws when no tax or excise name matches, for example when the combo is
-            // blank. The empty catch then leaves the previous codes in place. If the tax lookup
-            // throws, the excise lookup is skipped as well.
+            // When no tax or excise name matches, for example when the combo is blank, the
+            // matching code is left empty.
             try
             {
-                CodeOfPrdTax = (from r in dtTax.AsEnumerable() where r["TaxName"].ToString() == cbProductTax.Text select r["TaxCode"]).First().ToString();
-                CodeOfPrdExc = (from r in dtExcise.AsEnumerable() where r["ExciseName"].ToString() == cbProductExcise.Text select r["ExcCode"]).First().ToString();
+                CodeOfPrdTax = Convert.ToString((from r in dtTax.AsEnumerable() where r["TaxName"].ToString() == cbProductTax.Text select r["TaxCode"]).FirstOrDefault());
+                CodeOfPrdExc = Convert.ToString((from r in dtExcise.AsEnumerable() where r["ExciseName"].ToString() == cbProductExcise.Text select r["ExcCode"]).FirstOrDefault());
             }
             catch (Exception)
             {
@@ -172,7 +171,7 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 // The sum reads every charge box. An empty box makes Convert.ToDecimal throw, so
                 // the Leave handlers first turn blanks into "0".
-                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 // Excise, grand total and tax are rounded to two places for display after the sum.
                 // The grand total is therefore built from unrounded tax and excise values.
                 amt = Convert.ToDecimal(txtExcise.Text);
