@@ -118,9 +118,9 @@ namespace DRATAVIO
                             }
                             else
                             {
-                                SQL = " Select CompanyMkt, Product, PackSize, ((SUM(PrdlPurQty)*QtyBox)-SUM(PrdlSaleQty)) as bal, mUnit.Unit, QtyBox, PrdCode from V_ProMas " +
-                                " Left Join tProductLedger on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode Join mUnit on V_ProMas.UntCode2=mUnit.UntCode " +
-                                " Where CompanyMkt='" + company + "' and Product like '%" + product + "%' and PrdStatus='Active'  Group by Product, PackSize, mUnit.Unit, QtyBox, PrdCode, CompanyMkt Order By Product ";
+                                SQL = " Select CompanyMkt, Product, PackSize, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from mProduct " +
+                                      " Join mCompanyMkt on mProduct.CompMkt=mCompanyMkt.ComMktCode Join mUnit on mProduct.UntCode=mUnit.UntCode " +
+                                      " Left Join tProductLedger on tProductLedger.PrdlPrdCode=mProduct.PrdCode Where CompanyMkt='" + company + "' and  Product like '%" + product + "%' and PrdStatus='Active'  Group By Product, CompanyMkt, PackSize, Unit, QtyBox, PrdCode Order By Product ";
                             }
                         }
                     }
@@ -136,7 +136,7 @@ namespace DRATAVIO
                             }
                             else
                             {
-                                SQL = " Select CompanyMkt, Product, PackSize, ((SUM(PrdlPurQty)*QtyBox)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from V_ProMas " +
+                                SQL = " Select CompanyMkt, Product, PackSize, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from V_ProMas " +
                                " Left Join tProductLedger on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode  " +
                                " Where Product like '%" + product + "%' and PrdStatus='Active' and tProductLedger.CompID='" + GeneralClass.CompID + "'  " +
                                " Group by Product, PackSize, Unit, QtyBox, PrdCode, CompanyMkt Order By Product ";
@@ -152,7 +152,7 @@ namespace DRATAVIO
                             }
                             else
                             {
-                                SQL = " Select CompanyMkt, Product, PackSize, ((SUM(PrdlPurQty)*QtyBox)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from V_ProMas " +
+                                SQL = " Select CompanyMkt, Product, PackSize, (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as bal, Unit, QtyBox, PrdCode from V_ProMas " +
                               " Left Join tProductLedger on tProductLedger.PrdlPrdCode=V_ProMas.PrdCode  " +
                               " Where CompanyMkt='" + company + "' and Product like '%" + product + "%' and PrdStatus='Active'  and tProductLedger.CompID='" + GeneralClass.CompID + "'  " +
                               " Group by Product, PackSize, Unit, QtyBox, PrdCode, CompanyMkt Order By Product ";
