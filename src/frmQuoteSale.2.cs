@@ -32,6 +32,7 @@ namespace DRATAVIO
                         // item) leaves it that way. The lookups take the code from the first row
                         // whose name matches the combo text.
                         TaxCode = "NA"; ExciseCode = "NA";
+                        FreightCode = ""; OtherCode = ""; MiscCode = ""; TptCode = "";
                         if (cbTax.SelectedIndex > 0) TaxCode = dtTax.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxCode"]).First().ToString();
                         if (cbExcise.SelectedIndex > 0) ExciseCode = dtExcise.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
                         if(cbFreight.Text.Trim()!="") FreightCode = dtLedger.AsEnumerable().Where(r => r["Party"].ToString() == cbFreight.Text).Select(d => d["LdgCode"]).First().ToString();

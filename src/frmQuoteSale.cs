@@ -310,6 +310,10 @@ namespace DRATAVIO
 
                         TaxCode = "NA";
                         ExciseCode = "NA";
+                        FreightCode = "";
+                        OtherCode = "";
+                        MiscCode = "";
+                        TptCode = "";
                         // The tax is looked up by its display name, and the first row with that
                         // name supplies the code.
                         if (cbTax.SelectedIndex > 0)
