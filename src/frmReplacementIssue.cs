@@ -88,6 +88,7 @@ namespace DRATAVIO
                 }
                 else
                 {
+                    AcTranType = "RepCust(Issue)";
                     ValidationCheck();
                     // Replacing an issue is done as one transaction: DeleteRep puts the pending
                     // counts back and removes the old issue and ledger rows, then SaveReplacement
