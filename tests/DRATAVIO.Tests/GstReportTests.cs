@@ -139,7 +139,10 @@ namespace DRATAVIO.Tests
         {
             var f = Open<frmDateWiseSaleExciseMfg1>();
             Range(f, Day1, Day2);
-            Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            // another company's bill of the same number in the range leaves S1's lines counted once
+            Row("tSale", "CompId", "COID1002", "SalSno", 1, "SalSaleType", "Invoice", "SalInvoiceNo", "S1", "SalInvoiceDate", Day1, "SalLdgCode", "LDG40001", "SalSeries", "Sale");
+            try { Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Enter)); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where CompId='COID1002'"); }
             var g = Grid(f, "dgvDetail");
             Assert.Equal(3, g.Rows.Count);
             Assert.Equal(1000m, Dec(Cell(g, 0, 6)));    // carton amount of S1

@@ -53,6 +53,14 @@ namespace DRATAVIO.Tests
             var g = Grid(f, "dgv1");
             Assert.Equal(new object[] { "RUNNER - ", "PCS", 95m }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Dec(Cell(g, 0, 6)) });
             Assert.Empty(Dialogs.Shown);
+            // opened again, the set replaces the grid's rows, so a modify saves it as it is
+            Call(f, "LIST");
+            list.CurrentCell = list.Rows[0].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(2, g.Rows.Count);      // the product and the new-entry row
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to Modify RATES of This Range ?", "Rates are Modified" }, Dialogs.Shown);
+            Assert.Equal(1, GeneralClass.SelectionQuery("Select DwrCode from mDateWiseRate").Rows.Count);
             f.Close();
         }
 
@@ -240,6 +248,17 @@ namespace DRATAVIO.Tests
             Assert.Equal("2", C(f, "txtNoOfBills").Text);
             Call(f, "PRINT");
             Assert.Equal(new[] { "S1", "S2" }, ViewerRows().Select(r => r["SalInvoiceNo"].ToString()).OrderBy(x => x));
+            // a bill of over a million keeps its paise in the total
+            var day = new DateTime(2026, 7, 1);
+            Row("tSale", "CompId", "COID1001", "SalSno", 9, "SalSaleType", "Invoice", "SalPayType", "Credit", "SalInvoiceNo", "S9", "SalInvoiceDate", day, "SalLdgCode", "LDG40001",
+                "SalTotalAmount", 1234567.89m, "SalGrandTotal", 1234567.89m, "SalSeries", "Sale");
+            try
+            {
+                Range(f, day, day);
+                Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal("1234567.89", C(f, "txtTotal").Text);
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where SalInvoiceNo='S9'"); }
             f.Close();
         }
 
