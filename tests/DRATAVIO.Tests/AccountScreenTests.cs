@@ -242,6 +242,12 @@ namespace DRATAVIO.Tests
             var bills = Rows(Grid(o, "dgvDetail"), 1);
             Assert.DoesNotContain(bills, r => r.StartsWith("S801"));
             Assert.Contains(bills, r => r.StartsWith("S802 Date : 10/06/26 = 300.00"));
+            // up to a day before the receipt, both bills are still wholly open
+            Set(o, "dtpBillsTo", new DateTime(2026, 6, 15));
+            Call(o, "SHOW");
+            bills = Rows(Grid(o, "dgvDetail"), 1);
+            Assert.Contains(bills, r => r.StartsWith("S801 Date : 01/06/26 = 1000.00"));
+            Assert.Contains(bills, r => r.StartsWith("S802 Date : 10/06/26 = 500.00"));
             o.Close();
 
             f = Open<frmVoucherBillWise>();

@@ -638,5 +638,24 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "SUNDRY DEBTORS|0|190.00", "CASH-IN-HAND|0|500.00" }, Enumerable.Range(0, g.RowCount).Select(r => string.Join("|", AccountsTests.Row(g, r, 0, 1, 2))));
             f.Close();
         }
+
+        [Fact]
+        public void BalanceSheetShowsAYearThatFollowsOneWithoutProfitAndLoss()
+        {
+            AccountsTests.Books();
+            // the year before, with no profit and loss posted: what it carries forward sums to nothing
+            GeneralClass.InsUpDeleCall("Insert into mFinYear (CompID, FinCode, FinYearName, StartDate, EndDate) values ('COID1001', 'FNY10000', '2025-2026', '2025-04-01', '2026-03-31')");
+            try
+            {
+                var f = AccountsTests.Open<frmBalanceSheet>();
+                AccountsTests.Set(f, "dtpBillsFrom", AccountsTests.May1); AccountsTests.Set(f, "dtpBillsTo", AccountsTests.May31);
+                Dialogs.Answer(() => AccountsTests.Set(f, "cbFormatType", 0));
+                var g = (DataGridView)AccountsTests.C(f, "dgvDetail");
+                Assert.Equal(new[] { "No Profit / No Loss", "No Profit / No Loss" }, new[] { g.RowCount - 2, g.RowCount - 1 }.Select(r => AccountsTests.Row(g, r, 0)[0]));
+                Assert.Equal(new[] { "0", "690.00" }, new[] { "txtTotalDr", "txtTotalCr" }.Select(n => AccountsTests.C(f, n).Text));
+                f.Close();
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from mFinYear Where FinCode='FNY10000'"); }
+        }
     }
 }

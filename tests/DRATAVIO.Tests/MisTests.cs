@@ -35,6 +35,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GrossProfitDetailAddsTheTaxOfOneUnitToTheSaleRate()
+        {
+            var f = Open<frmGrossProfit>();
+            Range(f, ReportData.Day1, ReportData.Day2);
+            Set(f, "chbSummary", false); Set(f, "chbAddTaxInSaleRate", true);
+            Call(f, "SHOW");
+            var r = Grid(f, "dgvDetail").Rows.Cast<DataGridViewRow>().Single(x => Equals(x.Cells[1].Value, "S1"));
+            // S1 sells 10 at 100 with 180 of tax: 18 a unit
+            Assert.Equal(118m, Dec(r.Cells[6].Value));
+            f.Close();
+        }
+
+        [Fact]
         public void GrossProfitBillWiseShowsSaleCostAndMargin()
         {
             SaleData.Ready();
