@@ -167,7 +167,7 @@ namespace DRATAVIO.Tests
         /// <summary>
         /// The prints whose callers leave their rows in a report table and set no formula: each
         /// shows those rows (the party ledger's viewer too), as the proforma's preview shows the
-        /// view its layout reads when no formula is set.
+        /// chosen proforma from the view its layout reads.
         /// </summary>
         [Fact]
         public void ReportTablePrints_ShowTheRowsTheirCallersLeft()
@@ -184,10 +184,10 @@ namespace DRATAVIO.Tests
                 GeneralClass.RepVoucName = n[0];
                 if (!Shows(n[0] == "PartyLedger" ? (Form)new RptPartyLedger() : new RptMasters())) empty.Add(n[0]);
             }
-            // a proforma's preview when the print details are not asked for: a PROD company's sets no formula
+            // a proforma's preview when the print details are not asked for: a PROD company's picks the chosen proforma
             ReportData.Row("tSalePerf", "CompId", "COID1001", "SalpInvoiceNo", "PI-1");
             ReportData.Row("tSalePerfDetail", "CompId", "COID1001", "SalpInvoiceNo", "PI-1");
-            GeneralClass.RepSaleInvoiceType = "P1"; GeneralClass.AskPrintDetailReqrd = "False"; GeneralClass.CompTaxType = "PROD";
+            GeneralClass.RepSaleInvoiceType = "P1"; GeneralClass.AskPrintDetailReqrd = "False"; GeneralClass.CompTaxType = "PROD"; GeneralClass.repvar = "PI-1";
             if (!Shows(new RptSale())) empty.Add("P1");
             Assert.Empty(empty);
         }
