@@ -174,6 +174,9 @@ namespace DRATAVIO.Tests
             Range(f, Empty1, Empty2);
             Call(f, "SHOW");
             Assert.Equal(new[] { "No Records Found" }, Dialogs.Shown);
+            // the print follows the range shown last, not the one ticked
+            Call(f, "PRINT");
+            Assert.Empty(ViewerRows());
             f.Close();
         }
     }

@@ -266,6 +266,13 @@ namespace DRATAVIO.Tests
         public void DateWisePurchaseShowsTheRangesBills()
         {
             string inward = SaveBill("KP-301");
+            // and a bill worth lakhs, whose paise the total keeps
+            var b = OpenPurchase();
+            Set(b, "txtParty", "KRISHNA PHARMA"); Set(b, "txtInvoiceNo", "KP-302");
+            Line(b, "ASPIRIN", "AS02", "12/2028", "98765", "0", "30", "20.37");
+            Call(b, "SAVE");
+            Assert.True(Dialogs.Shown.Last().Contains("Saved"), string.Join("|", Dialogs.Shown));
+            b.Close();
             var f = Open<frmDateWisePurchase>();
             Assert.True(ReportRows(f, "2026-04-01", "2027-03-31", inward), string.Join("|", Dialogs.Shown));
             Assert.Equal(Convert.ToDecimal(One("Select sum(PurGrandTotal) from tPurchase")), Convert.ToDecimal(C(f, "txtTotal").Text));
@@ -492,6 +499,8 @@ namespace DRATAVIO.Tests
         public void FormRegisterShowsTheRangesPurchasesAndPrints()
         {
             string inward = SaveBill("KP-901");
+            // C FORM 0042 already issued to the supplier against it
+            GeneralClass.InsUpDeleCall("Insert into tFormsIssue (CompId, FnYrCode, FormName, EntryDate, FormNo, IssueDate, InvoiceNos, ValueOn, Available, LdgCode) Select 'COID1001', 'FNY10001', 'C FORM', '2026-07-01', '0042', '2026-07-10', 'KP-901, ', 'Taxable', 0, PurLdgCode from tPurchase Where PurInwardNo='" + inward + "'");
             // the register reads its grid's dates day first, as the regional setting it is made for does
             var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
@@ -508,6 +517,7 @@ namespace DRATAVIO.Tests
             var row = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[3].Value) == "KP-901");
             Assert.Equal("KRISHNA PHARMA", row.Cells[1].Value);
             Assert.Equal(Convert.ToDecimal(One("Select round(PurTaxAmount+PurTaxTax,0) from tTaxPur Where PurTaxInwardNo='" + inward + "'")), Convert.ToDecimal(row.Cells[5].Value));
+            Assert.Equal("0042", row.Cells[6].Value);
             Assert.Equal(g.Rows.Count.ToString(), One("Select count(*) from rFormRegister"));
             Call(f, "PRINT");
             var rep = Application.OpenForms.OfType<RptVouchers>().Last();
