@@ -93,12 +93,14 @@ namespace DRATAVIO.Tests
             var f = Open<frmQuoteSale>();
             Assert.True("QS0001" == C(f, "txtQuoteNo").Text, string.Join("|", Dialogs.Shown));
             Set(f, "txtParty", "RAM TRADERS");
+            Set(f, "cbFreight", "SHYAM TRADERS");
             Lines((DataGridView)C(f, "dgv1"),
                 new object[] { 1, "ACME", "PEN", "PCS", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD90001", "", "", "", "", "" },
                 new object[] { 2, "ACME", "INK", "PCS", 1, 0, 0, 60, 50, 50, "", 0, "", 0, "PRD90002", "", "", "", "", "" });
             Set(f, "txtTotalAmount", "70"); Set(f, "txtGrand", "70");
             Call(f, "SAVE");
             Assert.Equal("2", One("Select count(*) from tQuoteSaleDetail Where QtsQuoteSrNo='QS0001'"));
+            Assert.Equal("LDG90002", One("Select QtsFreightCode from tQuoteSale Where QtsQuoteSrNo='QS0001'"));
             Assert.Equal("LDG90001", One("Select QtsLdgCode from tQuoteSale Where QtsQuoteSrNo='QS0001'"));
 
             Call(f, "LIST");
@@ -117,6 +119,16 @@ namespace DRATAVIO.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptQuoteSale);
             Call(f, "DELETE");
             Assert.Equal("0", One("Select count(*) from tQuoteSale Where QtsQuoteSrNo='QS0001'"));
+
+            // the next quotation, with no freight ledger, keeps none of the first one's
+            string next = C(f, "txtQuoteNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            Lines((DataGridView)C(f, "dgv1"), new object[] { 1, "ACME", "PEN", "PCS", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD90001", "", "", "", "", "" });
+            Set(f, "txtTotalAmount", "20"); Set(f, "txtGrand", "20");
+            Call(f, "SAVE");
+            Assert.True("" == One("Select QtsFreightCode from tQuoteSale Where QtsQuoteSrNo='" + next + "'"), string.Join("|", Dialogs.Shown));
+            Call(f, "QuoteOpen", next);
+            Call(f, "DELETE");
             f.Close();
         }
 

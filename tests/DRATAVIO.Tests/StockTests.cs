@@ -362,6 +362,11 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains("SAVED"), Says());
             Assert.Equal("2", One("Select count(*) from tPurReturnDetail Where PrtPurRetNo='" + no + "' and PrtTaxCode='TAX70001' and PrtBatch<>''"));
             Assert.Equal("-3.000", One("Select PrdlBalQty from tProductLedger Where prdlTranNo='" + no + "' and PrdlPrdCode='PRD70001' and PrdlBatchNo='B1'"));
+            // a line added once the bill discount is in: the grand total takes the discount off
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            Set(f, "txtDiscountBill", "4");
+            Dialogs.Answer(() => ReturnLine(f, "PEN", "1", "8"));
+            Assert.True("4.96" == C(f, "txtGrand").Text, Says());
             f.Close();
         }
 
@@ -542,6 +547,10 @@ namespace DRATAVIO.Tests
             Call(f, "txtParty_Leave", null, EventArgs.Empty);
             Set(f, "cbAgainstInward", "IN7001");
             Call(f, "cbAgainstInward_Leave", null, EventArgs.Empty);
+            // an ink bottle keyed in and taken off again: its line adds nothing
+            Grid(f).Rows[1].Cells["DcRetQty"].Value = 1;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);
+            Grid(f).Rows[1].Cells["DcRetQty"].Value = 0;
             Grid(f).Rows[0].Cells["DcRetQty"].Value = 10;
             Call(f, "dgv1_Leave", null, EventArgs.Empty);
             // the freight box left empty reads 0 again once left
