@@ -346,8 +346,10 @@ namespace DRATAVIO.Tests
             var g = (DataGridView)C(f, "dgv1");
             g.CurrentCell = g.Rows[0].Cells[2];
             Call(f, "dgv11_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
-            Set(f, "txtQty", "20");
+            Set(f, "txtQty", "20"); Set(f, "cbBatch", "AS02");
             Dialogs.Answer(() => { Invoke(f, "txtRate_KeyDown", null, new KeyEventArgs(Keys.Return)); Invoke(f, "tabConProdDetails_KeyDown", null, new KeyEventArgs(Keys.Next)); });
+            // the line's new batch is registered for its own product
+            Assert.Equal("1", One("Select count(*) from tBatchRegister Where BatchNo='AS02' and PrdCode='PRD70001'"));
             Call(f, "MODIFY");
             Assert.True(Dialogs.Shown.Last() == "Updated", string.Join("|", Dialogs.Shown));
             Assert.Equal("22.000", One("Select sum(PrdlPurQty) from tProductLedger Where PrdlTranNo='" + inward + "' and PrdlPrdCode='PRD70001'"));
@@ -453,6 +455,22 @@ namespace DRATAVIO.Tests
             Assert.Equal(2, rows.Rows.Count);
             Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(no, r["PoOrderNo"].ToString()));
             rep.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseOrderIsOpenedFromTheListWithItsLinesTaxAndExcise()
+        {
+            string no = SaveOrder();
+            var f = OpenOrder();
+            Call(f, "LIST");
+            var g = (DataGridView)C(f, "dgvList");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == no).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(0, g.CurrentCell.RowIndex));
+            Assert.True(Dialogs.Shown.Count == 0, string.Join("|", Dialogs.Shown));
+            var lines = ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+            Assert.Equal(2, lines.Count);
+            Assert.All(lines, r => { Assert.Equal("GST 12%", r.Cells[10].Value); Assert.Equal("NIL", r.Cells[12].Value); });
             f.Close();
         }
 
