@@ -8,7 +8,7 @@ namespace DRATAVIO.Tests
         public void MakeSeriesPadsTheNumberToTheDigitCount()
         {
             Assert.Equal("INV/00042/24", GeneralClass.makeSeries("INV/", "/24", "5", 42));
-            Assert.Equal("7", GeneralClass.makeSeries("A", "B", "9", 7));
+            Assert.Equal("A000000007B", GeneralClass.makeSeries("A", "B", "9", 7));
         }
     }
 }

@@ -84,6 +84,9 @@ namespace DRATAVIO.Tests
             Database.Ready();
             GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "GEN";
             SaleBill("CB001", DateTime.Now.ToString("yyyy-MM-dd"));
+            // the bill's own ledger row, and a purchase whose supplier bill has the same number
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Sale Tax', 'LDG19901', 'CB001', 'CB001', CURDATE(), 0, 0, 18, 0, 'FNY10001')");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Purchase', 'LDG19901', 'CB001', 'PUR9001', CURDATE(), 0, 0, 0, 500, 'FNY10001')");
             var f = Open<frmChangingBillNo>();
             ((ComboBox)C(f, "cbSelectBill")).SelectedItem = "CB001";
             Set(f, "txtConvetInBillNo", "CB101");
@@ -92,6 +95,8 @@ namespace DRATAVIO.Tests
             Assert.Equal("1", One("Select count(*) from tSale Where SalInvoiceNo='CB101'"));
             Assert.Equal("1", One("Select count(*) from tSaleDetail Where SalInvoiceNo='CB101'"));
             Assert.Equal("CB101", One("Select NewBillNo from tBillChangeHistory Where OldBillNo='CB001'"));
+            Assert.Equal("CB101", One("Select PLInvoiceNo from tPartyLedger Where PLTranType='Sale Tax' and PLTranNo='CB101'"));
+            Assert.Equal("CB001", One("Select PLInvoiceNo from tPartyLedger Where PLTranNo='PUR9001'"));
             f.Close();
         }
 

@@ -132,6 +132,7 @@ namespace DRATAVIO.Tests
             OnlineBill(701, "Delivered");
             ClassForAutoSync.ShowBillsFromOnlineServerAndSaveAlso();
             Assert.Equal("236.00", One("Select SalGrandTotal from tSale where SalInvoiceNo='701' and CompId='COID1001'"));
+            Assert.Equal("LDC001", One("Select PlaLdgCode from tParLedgBillAdjust where PlaTranNo='701' and CompId='COID1001'"));
 
             Online("Update DB_RalleVex.V_BillDetails set OrderStatus='Cancelled' where BillNo=701");
             ClassForAutoSync.ShowBillsFromOnlineServerAndSaveAlso();

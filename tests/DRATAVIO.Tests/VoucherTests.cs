@@ -185,6 +185,21 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>The next manual number of a debit note follows the highest saved one as a number (10 after 9).</summary>
+        [Fact]
+        public void DebitNote_ManualNumberFollowsTheHighest()
+        {
+            Data();
+            Sql("Insert into vDebitNote (CompId, DnSno, DnNo, DnDate, VouManNo, FnYrCode) values ('COID1001', 1, 'DNM-9', '2026-05-01', '9', 'FNY10001'), ('COID1001', 2, 'DNM-10', '2026-05-02', '10', 'FNY10001')");
+            try
+            {
+                var f = Open("Debit Note");
+                Assert.Equal("11", C(f, "txtVouNoManual").Text);
+                f.Close();
+            }
+            finally { Sql("Delete from vDebitNote Where DnNo in ('DNM-9', 'DNM-10')"); }
+        }
+
         /// <summary>
         /// A bill-by-bill debtor owes an opening bill (300) and a sale of the program's own series
         /// (600): Adj Ref lists both with their due dates, Enter on each takes them in turn (the
