@@ -16,8 +16,8 @@ namespace DRATAVIO.Tests
         static bool seeded;
         readonly System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
 
-        // The sync code writes expiry dates as dd/MM/yyyy text into DateTime columns, read back in
-        // the user's culture: the program's users read dates day first.
+        // The sync code reads and shows dates in the user's culture: the program's users read
+        // dates day first.
         public SyncTests() => System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
         public void Dispose() => System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
