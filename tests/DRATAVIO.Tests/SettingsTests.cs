@@ -153,6 +153,57 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void MultiPrintingPrintsOnlyTheBillsOfTheChosenSeries()
+        {
+            Database.Ready();
+            GeneralClass.MultiSeries = "True"; GeneralClass.CompType = "GEN"; GeneralClass.CompTaxType = "";
+            string retail = GeneralClass.SaleReportFileNameRetail;
+            GeneralClass.SaleReportFileNameWHS = "SaleMultiPrint.rpt"; GeneralClass.SaleReportFileNameRetail = "SaleMultiPrintOther.rpt";
+            Sql("Delete from mSeriesSub Where sSerCode in ('SSMPA', 'SSMPB')");
+            Sql("Insert into mSeriesSub (CompId, sSerCode, sType, sName, FnYrCode) values ('COID1001', 'SSMPA', 'Sale', 'MPA', 'FNY10001'), ('COID1001', 'SSMPB', 'Sale', 'MPB', 'FNY10001')");
+            // both series hold a bill numbered MS002
+            SaleBill("MS001", "2026-06-01", "WholeSale", "MPA"); SaleBill("MS002", "2026-06-02", "WholeSale", "MPA");
+            SaleBill("MS002", "2026-06-02", "Retail", "MPB");
+            try
+            {
+                var f = Open<frmMultiPrinting>();
+                ((ComboBox)C(f, "cbType")).SelectedItem = "Sale";
+                Call(f, "cbType_Leave", null, EventArgs.Empty);
+                ((ComboBox)C(f, "cbSeries")).SelectedItem = "MPA";
+                Call(f, "cbSeries_Leave", null, EventArgs.Empty);
+                ((ComboBox)C(f, "cbBillsFrom")).SelectedItem = "MS001"; ((ComboBox)C(f, "cbBillsTo")).SelectedItem = "MS002";
+                string other = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaleMultiPrintOther.txt");
+                if (System.IO.File.Exists(other)) System.IO.File.Delete(other);
+                AnswerPrintDialog(() => Call(f, "btnPrint_Click", null, EventArgs.Empty));
+                Assert.Contains("MS002", System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SaleMultiPrint.txt")));
+                Assert.False(System.IO.File.Exists(other));   // series MPB's bill is not printed
+                f.Close();
+            }
+            finally
+            {
+                Sql("Delete from mSeriesSub Where sSerCode in ('SSMPA', 'SSMPB')");
+                GeneralClass.MultiSeries = "False"; GeneralClass.SaleReportFileNameRetail = retail;
+            }
+        }
+
+        [Fact]
+        public void MultiPrintingListsTheTransportInvoicesOfASingleSeries()
+        {
+            Database.Ready();
+            GeneralClass.MultiSeries = "False"; GeneralClass.CompType = "TPT";
+            Sql("Insert into tptSale (SalbInvoiceNo, CompId, SalbInvoiceDate, FnYrCode) values ('TMP001', 'COID1001', '2026-06-01', 'FNY10001')");
+            try
+            {
+                var f = Open<frmMultiPrinting>();
+                ((ComboBox)C(f, "cbType")).SelectedItem = "Invoice";
+                Call(f, "cbType_Leave", null, EventArgs.Empty);
+                Assert.Contains("TMP001", ((ComboBox)C(f, "cbBillsFrom")).Items.Cast<object>().Select(o => o.ToString()));
+                f.Close();
+            }
+            finally { Sql("Delete from tptSale Where SalbInvoiceNo='TMP001'"); GeneralClass.CompType = "GEN"; }
+        }
+
         /// <summary>Presses OK on the print dialog a screen opens.</summary>
         static void AnswerPrintDialog(Action a)
         {
