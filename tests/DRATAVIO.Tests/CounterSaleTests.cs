@@ -329,7 +329,11 @@ namespace DRATAVIO.Tests
         [Fact]
         public void CounterSale_ProductWiseTax_IsSavedWithItsTaxRows()
         {
-            var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "PROD"; });
+            var f = Open<frmSaleCounter>(() =>
+            {
+                Login(); GeneralClass.CompTaxType = "PROD";
+                Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAXC2', 'Sales', 'Local VAT 5%', 5, 'L002', 'L003')");   // a second tax whose name holds the products' tax name
+            });
             string no = C(f, "txtInvoice").Text;
             foreach (var p in new[] { "PRC1|Tea Cup|2|10", "PRC2|Coffee Mug|1|25" })
             {
