@@ -183,6 +183,11 @@ namespace DRATAVIO.Tests
             Assert.Contains(Application.OpenForms.Cast<Form>(), x => x is RptPurOrder);
             Call(f, "DELETE");
             Assert.Equal("0", One("Select count(*) from tSaleOrder Where SoOrderNo='SO0001'"));
+
+            // printed from the list when it holds no order, nothing is printed and nothing breaks
+            Call(f, "LIST");
+            Assert.Equal(0, list.Rows.Count);
+            Call(f, "PRINT");
             f.Close();
         }
 
