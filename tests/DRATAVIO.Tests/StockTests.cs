@@ -610,6 +610,37 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Another purchase tax whose name holds the line's ("GST 12% IGST" beside "GST 12%"): the
+        /// line's tax is saved under its own head only.
+        /// </summary>
+        [Fact]
+        public void StockReceiveSavesALinesTaxUnderItsOwnHeadBesideALongerNamedOne()
+        {
+            Database.Ready();
+            GeneralClass.SelectionQuery("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX70003','Purchase','GST 12% IGST',12)");
+            try
+            {
+                var f = Open<frmStockReceive>("PROD");
+                string no = C(f, "txtStRecNo").Text;
+                Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-23");
+                Dialogs.Answer(() =>
+                {
+                    Pick(f, "PEN", false);
+                    Set(f, "txtBatchNo", "R5"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
+                    Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                });
+                Call(f, "SAVE");
+                Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
+                Assert.Equal("TAX70001|80.00", string.Join(";", GeneralClass.SelectionQuery("Select Concat(StrTaxCode, '|', StrTaxAmount) from tTaxStRec Where StrTaxStRecNo='" + no + "'").Rows.Cast<DataRow>().Select(r => r[0])));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.SelectionQuery("Delete from mTax Where TaxCode='TAX70003'");
+            }
+        }
+
         [Fact]
         public void StockReceiveLineReopensForEditingWithItsProductsTax()
         {
