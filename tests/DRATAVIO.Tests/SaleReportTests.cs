@@ -119,7 +119,10 @@ namespace DRATAVIO.Tests
         public void AreaWiseSalesSpreadsQuantitiesOverMonths()
         {
             var f = Open<frmAreaWiseSales>();
-            Call(f, "SHOW");
+            // another company's bill of the same number in the year leaves S1's lines counted once
+            Row("tSale", "CompId", "COID1002", "SalSno", 1, "SalSaleType", "Invoice", "SalInvoiceNo", "S1", "SalInvoiceDate", Day1, "SalLdgCode", "LDG40001", "SalSeries", "Sale");
+            try { Call(f, "SHOW"); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where CompId='COID1002'"); }
             var g = Grid(f, "dgvDetail");
             var runner = g.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[1].Value).StartsWith("RUNNER"));
             Assert.Equal(10m, Dec(runner.Cells[3].Value));     // May
