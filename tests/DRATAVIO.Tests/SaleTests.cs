@@ -366,6 +366,23 @@ namespace DRATAVIO.Tests
             f.Close();
             Assert.Contains("No Items Entered", Dialogs.Shown);
         }
+
+        [Fact]
+        public void AUserWithoutTheSaveRightGetsNoSaleScreen()
+        {
+            var rights = new DataTable();
+            rights.Columns.Add("FormName"); rights.Columns.Add("OpSave", typeof(bool));
+            rights.Rows.Add("frmSale", false);
+            SaleData.Ready();
+            GeneralClass.dtUsrAuthAssigned = rights;
+            GeneralClass.CurrUser = "CLERK";
+            var f = new frmSale();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); Application.DoEvents(); });
+            bool closed = f.IsDisposed;
+            if (!closed) f.Close();
+            Assert.Contains("YOU ARE NOT AUTHORISED TO   SAVE   !!!   ", string.Join("|", Dialogs.Shown));
+            Assert.True(closed);
+        }
     }
 
     /// <summary>
