@@ -622,6 +622,19 @@ namespace DRATAVIO
             return st;
         }
         /// <summary>
+        /// The workbook format for the file name picked in an export dialog: .xlsx and .xlsm get
+        /// their own formats, .xls and anything else the normal workbook format.
+        /// </summary>
+        public static Microsoft.Office.Interop.Excel.XlFileFormat ExcelFormat(string fileName)
+        {
+            switch (System.IO.Path.GetExtension(fileName).ToLowerInvariant())
+            {
+                case ".xlsx": return Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
+                case ".xlsm": return Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
+                default: return Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
+            }
+        }
+        /// <summary>
         /// Left-pads start with zeros to dig digits and wraps it in pre and suf. Example: pre
         /// "INV/", suf "/24", dig "5", start 42 gives 2 digits, 3 short, so the result is
         /// "INV/00042/24". Any positive difference is padded, and a number wider than dig gets no padding.

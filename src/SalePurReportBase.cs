@@ -317,11 +317,7 @@ namespace DRATAVIO
                         sheet.Cells[j + 2, q + 1] = dgvDetail.Rows[j].Cells[q].FormattedValue.ToString();
                 }
             }
-            Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
-            string ext = System.IO.Path.GetExtension(dialog1.FileName).ToLowerInvariant();
-            if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
-            else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-            book.SaveAs(dialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+            book.SaveAs(dialog1.FileName, GeneralClass.ExcelFormat(dialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
             book.Close(true, missing, missing);
             app.Quit();
             Marshal.ReleaseComObject(sheet);

@@ -594,11 +594,7 @@ namespace DRATAVIO
                     }
                 }
 
-                XlFileFormat fileFormat = XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(dlgExcel.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                oWB.SaveAs(dlgExcel.FileName, fileFormat, misvalue, misvalue,
+                oWB.SaveAs(dlgExcel.FileName, GeneralClass.ExcelFormat(dlgExcel.FileName), misvalue, misvalue,
                     misvalue, misvalue, XlSaveAsAccessMode.xlExclusive,
                     misvalue, misvalue, misvalue, misvalue, misvalue);
 

@@ -66,9 +66,7 @@ namespace DRATAVIO
             for (int i = 0; i < GridRows.Rows.Count; i++)
                 for (int j = 0; j < GridRows.Columns.Count; j++)
                     xlWorkSheet.Cells[i + 2, j + 1] = GridRows.Rows[i][j].ToString();
-            Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-            if (System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant() == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-            xlWorkBook.SaveAs(saveFileDialog1.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+            xlWorkBook.SaveAs(saveFileDialog1.FileName, GeneralClass.ExcelFormat(saveFileDialog1.FileName), misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
             xlWorkBook.Close(true, misValue, misValue);
             xlApp.Quit();
             System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);

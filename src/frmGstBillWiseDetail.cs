@@ -1870,11 +1870,7 @@ namespace DRATAVIO
 
                 // The workbook format follows the extension chosen in the dialog; the legacy
                 // workbook format for .xls and anything else.
-                Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                xlWorkBook.SaveAs(saveFileDialog1.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+                xlWorkBook.SaveAs(saveFileDialog1.FileName, GeneralClass.ExcelFormat(saveFileDialog1.FileName), misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                 xlWorkBook.Close(true, misValue, misValue);
                 xlApp.Quit();
 

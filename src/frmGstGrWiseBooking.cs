@@ -59,11 +59,7 @@ namespace DRATAVIO
                 for (int i = 0; i < dgvDetail.Rows.Count; i++)
                     for (int j = 0; j < dgvDetail.Columns.Count; j++)
                         xlWorkSheet.Cells[i + 2, j + 1] = Convert.ToString(dgvDetail.Rows[i].Cells[j].Value);
-                Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                xlWorkBook.SaveAs(saveFileDialog1.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+                xlWorkBook.SaveAs(saveFileDialog1.FileName, GeneralClass.ExcelFormat(saveFileDialog1.FileName), misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                 xlWorkBook.Close(true, misValue, misValue);
                 xlApp.Quit();
                 MessageBox.Show("Exported Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);

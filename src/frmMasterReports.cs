@@ -106,11 +106,7 @@ namespace DRATAVIO
                 for (int r = 0; r < dgvList.Rows.Count; r++)
                     for (int c = 0; c < dgvList.Columns.Count; c++)
                         sheet.Cells[r + 2, c + 1] = Convert.ToString(dgvList.Rows[r].Cells[c].Value);
-                Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(dialog1.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                book.SaveAs(dialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                book.SaveAs(dialog1.FileName, GeneralClass.ExcelFormat(dialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                 book.Close(true, missing, missing);
                 app.Quit();
                 Marshal.ReleaseComObject(sheet);

@@ -1075,11 +1075,7 @@ namespace DRATAVIO
                     // xlExclusive opens the file for exclusive access during the save. The format
                     // follows the extension the user picked; xlWorkbookNormal for .xls and
                     // anything else.
-                    Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-                    string ext = System.IO.Path.GetExtension(sfd.FileName).ToLowerInvariant();
-                    if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                    else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                    excelworkBook.SaveAs(sfd.FileName, fileFormat, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+                    excelworkBook.SaveAs(sfd.FileName, GeneralClass.ExcelFormat(sfd.FileName), misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                     excelworkBook.Close(true, misValue, misValue);
                     excel.Quit();
 

@@ -710,11 +710,7 @@ namespace DRATAVIO
                 }
                 // The workbook format follows the extension chosen in the dialog;
                 // xlWorkbookNormal for .xls and anything else.
-                Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                workbook.SaveAs(saveFileDialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                workbook.SaveAs(saveFileDialog1.FileName, GeneralClass.ExcelFormat(saveFileDialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                 workbook.Close(true, missing, missing);
                 app.Quit();
 

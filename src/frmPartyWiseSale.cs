@@ -120,14 +120,7 @@ namespace DRATAVIO {
                     }
                     // The workbook format follows the extension the user picked in the dialog;
                     // the legacy normal format is used for .xls and anything else.
-                    Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
-                    string ext = System.IO.Path.GetExtension(dialog1.FileName).ToLowerInvariant();
-                    if (ext == ".xlsx") {
-                        fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
-                    } else if (ext == ".xlsm") {
-                        fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                    }
-                    book.SaveAs(dialog1.FileName, fileFormat, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                    book.SaveAs(dialog1.FileName, GeneralClass.ExcelFormat(dialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                     book.Close(true, missing, missing);
                     app.Quit();
                     // Only sheets[0] is ever assigned, so only that one is released. The other

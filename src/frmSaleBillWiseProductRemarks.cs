@@ -639,11 +639,7 @@ namespace DRATAVIO
 
                     // The workbook format follows the extension the user picked in the dialog;
                     // xlWorkbookNormal for .xls and anything else.
-                    Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-                    string ext = System.IO.Path.GetExtension(saveFile.FileName).ToLowerInvariant();
-                    if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                    else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                    xlWorkBook.SaveAs(saveFile.FileName, fileFormat, misValue, misValue, misValue, misValue,
+                    xlWorkBook.SaveAs(saveFile.FileName, GeneralClass.ExcelFormat(saveFile.FileName), misValue, misValue, misValue, misValue,
                            Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue,
                            misValue, misValue, misValue);
                     xlWorkBook.Close(true, misValue, misValue);

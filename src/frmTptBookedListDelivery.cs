@@ -782,11 +782,7 @@ namespace DRATAVIO
                 }
 
                 //save the excel file at desired path  
-                Microsoft.Office.Interop.Excel.XlFileFormat fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal;
-                string ext = System.IO.Path.GetExtension(save.FileName).ToLowerInvariant();
-                if (ext == ".xlsx") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook;
-                else if (ext == ".xlsm") fileFormat = Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                workbook.SaveAs(save.FileName, fileFormat, Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
+                workbook.SaveAs(save.FileName, GeneralClass.ExcelFormat(save.FileName), Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
 
                 // exit from excel program    
                 workbook.Close(true, Missing, Missing);

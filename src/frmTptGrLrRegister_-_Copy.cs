@@ -1388,11 +1388,7 @@ namespace DRATAVIO
                                     worksheet[0].Cells[i + 2, j + 1] = dgvList.Rows[i].Cells[j].Value.ToString();
                         }
                     }
-                    Excel.XlFileFormat fileFormat = Excel.XlFileFormat.xlWorkbookNormal;
-                    string ext = System.IO.Path.GetExtension(svDialog.FileName).ToLowerInvariant();
-                    if (ext == ".xlsx") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbook;
-                    else if (ext == ".xlsm") fileFormat = Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled;
-                    ((Excel._Workbook)workbook).SaveAs(svDialog.FileName, fileFormat, range1,
+                    ((Excel._Workbook)workbook).SaveAs(svDialog.FileName, GeneralClass.ExcelFormat(svDialog.FileName), range1,
                     range1, range1, range1, Excel.XlSaveAsAccessMode.xlExclusive, range1, range1, range1, range1, range1);
                     ((Excel._Workbook)workbook).Close(true, range1, range1);
                     // Quit comes before the releases so the Excel process can end once the last
