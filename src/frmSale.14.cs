@@ -79,9 +79,9 @@ namespace DRATAVIO
                         // rate writes no ledger rows.
                         if (Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                         {
-                            // Single() throws unless exactly one tax master has the name chosen in
-                            // cbTax. That exception aborts the save inside the transaction.
-                            dr = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text.ToString()).Single();
+                            // First() throws if no tax master has the grid row's tax name. That
+                            // exception aborts the save inside the transaction.
+                            dr = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).First();
                             strAmount = dr["Amount"].ToString();
                             strTaxAmount = dr["Tax"].ToString();
                             strCgstAmtCode = dr["CgstAmtCode"].ToString();
