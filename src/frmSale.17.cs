@@ -44,7 +44,8 @@ namespace DRATAVIO
                         float CNo = 1, ID;
                         var strMConn = "Select right(max(PwrCode),5) from mPartyWiseRate";
                         var cmd = new OleDbCommand(strMConn, GeneralClass.con) { CommandType = CommandType.Text };
-                        var dr = cmd.ExecuteReader();
+                        using (var dr = cmd.ExecuteReader())
+                        {
                         if (dr.HasRows == true)
                         {
                             while (dr.Read() == true)
@@ -59,6 +60,7 @@ namespace DRATAVIO
                                     CNo = ID + 1;
                                 }
                             }
+                        }
                         }
                         var PwrCode = "PWR" + CNo;
 
