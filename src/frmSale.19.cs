@@ -199,7 +199,11 @@ namespace DRATAVIO
                             string findCOST = GeneralClass.FindCode(SQL, "tProductLedger");
                             decimal dCOST = new Decimal(0);
                             if (findCOST != "") dCOST = Convert.ToDecimal(findCOST);
-                            else dCOST = Convert.ToDecimal(dgv1.Rows[Rcount].Cells[11].Value.ToString().Trim());
+                            else
+                            {
+                                DataGridViewRow gRow = dgv1.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => !r.IsNewRow && Convert.ToString(r.Cells["DcPrdCode"].Value).Trim() == dtSaleCh1.Rows[Ccount][0].ToString().Trim());
+                                if (gRow != null) dCOST = Convert.ToDecimal(gRow.Cells[11].Value.ToString().Trim());
+                            }
 
                             string AcType;
                             AcType = "Sale Challan";
@@ -302,6 +306,7 @@ namespace DRATAVIO
                 cmd.ExecuteNonQuery();
 
                     OlTrSave.Commit();
+                    OlTrSave = null;
                     //Updation Of PArty Ledger
                     try
                     {
@@ -323,6 +328,7 @@ namespace DRATAVIO
                                     SaleChallanParLedSAVE();
                                     SaleChallanTaxExcSaveGST();
                                     OlTrSave.Commit();
+                                    OlTrSave = null;
                                 }
                             }
                         }
@@ -330,7 +336,7 @@ namespace DRATAVIO
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
-                        OlTrSave.Rollback();
+                        if (OlTrSave != null) OlTrSave.Rollback();
                     }
 
 
