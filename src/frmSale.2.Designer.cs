@@ -117,7 +117,7 @@ public partial class frmSale : Form, ICommon
                             }
                             else
                             {
-                                ProductStocksTable = dtProMasForNegStock;
+                                ProductStocksTable = dtProMasForNegStock.Copy();
                             }
                         }
                     }
