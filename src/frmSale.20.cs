@@ -51,7 +51,7 @@ namespace DRATAVIO
                 //STARTS----if DirectPrintReqrd is False
                 if (cbSaTypeBCH.SelectedIndex == 0) //SaleType INVOICE
                 {
-                    if (cbInvoiceType.Text == "Retail")
+                    if (GeneralClass.SaleInvTypeWhsRtl == "Retail")
                     {
                         if (GeneralClass.AskPrintDetailReqrd == "True")
                         {

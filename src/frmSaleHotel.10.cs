@@ -172,7 +172,7 @@ namespace DRATAVIO
                         if (cbSaTypeBCH.SelectedIndex == 0)
                         {
 
-                            if (cbInvoiceType.Text == "Retail")
+                            if ((dgvList.Visible ? dgvList.CurrentRow.Cells[2].Value.ToString().Trim() : cbInvoiceType.Text) == "Retail")
                             {
                                 if (dgvList.Visible == false)
                                     GeneralClass.repvar = txtInvoice.Text;
