@@ -14,8 +14,8 @@ namespace DRATAVIO
             if (e.KeyChar == 13)
             {
                 // In code-wise search the typed text is the product's user code; a hit replaces
-                // the text with the product name and sets CodePrd. A miss leaves the text as
-                // typed, so the empty check below may still pass with an old CodePrd.
+                // the text with the product name and sets CodePrd. A miss shows a warning and
+                // stops here.
                 if (ProdCodeWiseSearch)
                 {
                     SQL = " Select Product, PrdCode from mProduct Where ProdUsrCode='" + txtProduct.Text.Replace("'", "''") + "' ";
@@ -29,6 +29,7 @@ namespace DRATAVIO
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtProduct.Focus();
+                        return;
                     }
                 }
                 else
@@ -280,6 +281,7 @@ namespace DRATAVIO
                                 this.txtRate.Text = dr.GetValue(0).ToString();
                         }
                     }
+                    dr.Close();
                 }
                 else
                 {
@@ -319,7 +321,9 @@ namespace DRATAVIO
                                         this.txtRate.Text = dr1.GetValue(0).ToString();
                                 }
                             }
+                            dr1.Close();
                         }
+                        dr.Close();
                     }                    
                     else
                     {
@@ -335,6 +339,7 @@ namespace DRATAVIO
                                 this.txtRate.Text = dr.GetValue(0).ToString();
                             }
                         }
+                        dr.Close();
                         // A date-wise rate valid on the invoice date overrides the product sale
                         // rate just loaded; if several rows match, the last one read wins.
                         string SQL2 = "Select DwrRate from mDateWiseRate where DwrPrdCode=? and '" + Date + "' between  DwrFromDate and DwrToDate  ";
@@ -348,9 +353,11 @@ namespace DRATAVIO
                             {
                                 this.txtRate.Text = DR.GetValue(0).ToString();
                             }
+                            DR.Close();
                         }
                         else
                         {
+                            DR.Close();
                             // Party-wise rate and discount are only looked at when no date-wise
                             // rate exists. The discount is changed only when it is above zero, so
                             // an existing discount stays otherwise.
@@ -368,9 +375,11 @@ namespace DRATAVIO
                                     if (Convert.ToDecimal(dr4.GetValue(1)) > 0)
                                         this.txtDisc.Text = dr4.GetValue(1).ToString();
                                 }
+                                dr4.Close();
                             }
                             else
                             {
+                                dr4.Close();
                                 string Cnt1;
                                 // The party's SaleRate type names the product-wise rate column,
                                 // for example a type A selects column ProdWrA. Closing brackets
@@ -393,9 +402,11 @@ namespace DRATAVIO
                                         if (Convert.ToDecimal(dr5.GetValue(1)) > 0)
                                             this.txtDisc.Text = dr5.GetValue(1).ToString();
                                     }
+                                    dr5.Close();
                                 }
                                 else
                                 {
+                                    dr5.Close();
                                     string SQL6 = "Select SaleRate from V_ProMas where PrdCode=? ";
                                     OleDbCommand cmdSale7 = new OleDbCommand(SQL6, GeneralClass.con);
                                     cmdSale7.CommandType = CommandType.Text;
@@ -408,6 +419,7 @@ namespace DRATAVIO
                                             this.txtRate.Text = dr6.GetValue(0).ToString();
                                         }
                                     }
+                                    dr6.Close();
                                 }
                             }
                         }
@@ -502,14 +514,18 @@ namespace DRATAVIO
                                                 }
                                             }
                                         }
+                                        dr03.Close();
                                     }
                                 }
                             }
+                            dr02.Close();
                         }
                     }
+                    dr01.Close();
                 }
                 else
                 {
+                    dr01.Close();
                     // With no date-wise row at all, the same party-wise then product-wise order
                     // applies as when the date-wise deal is zero.
                     string SQL2 = " Select PwrDealQty, PwrDealFree from mPartyWiseRate Where PwrPrdCode=? and PwrLdgCode=? and CompId='" + GeneralClass.CompID + "' ";
@@ -549,11 +565,14 @@ namespace DRATAVIO
                                         }
                                     }
                                 }
+                                dr03.Close();
                             }
                         }
+                        dr02.Close();
                     }
                     else
                     {
+                        dr02.Close();
                         string SQL3 = " Select ProdWrDealQty, ProdWrDealFree from mProductWiseRate Where ProdwrPrdCode=? and CompId='" + GeneralClass.CompID + "' ";
                         OleDbCommand cmdSaleScheme3 = new OleDbCommand(SQL3, GeneralClass.con);
                         cmdSaleScheme3.CommandType = CommandType.Text;
@@ -572,6 +591,7 @@ namespace DRATAVIO
                                 }
                             }
                         }
+                        dr03.Close();
                     }
                 }
             }
@@ -582,14 +602,14 @@ namespace DRATAVIO
 
         /// <summary>
         /// Enter in the product grid picks the row above the current one, since the grid has
-        /// already moved down when Enter is handled. Pressing it on the first row gives index -1
-        /// and throws.
+        /// already moved down when Enter is handled. Pressing it on the first row picks that row
+        /// itself.
         /// </summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
-                int index = this.dgvProductDetails.CurrentRow.Index;
+                int index = Math.Max(this.dgvProductDetails.CurrentRow.Index, 1);
                 PrdName = dgvProductDetails.Rows[index - 1].Cells[1].Value.ToString();
                 CodePrd = dgvProductDetails.Rows[index - 1].Cells[6].Value.ToString();
                 #region Schedule H1 Check
@@ -631,17 +651,17 @@ namespace DRATAVIO
                         }
                     }
 
-                    // Available quantity is taken from the current row, not the index-1 row used
-                    // for the name and code, so these can differ.
+                    // Available quantity is taken from the same index-1 row used for the name and
+                    // code.
                     if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0)
                     {
-                        this.txtAvlQty.Text = this.dgvProductDetails.CurrentRow.Cells[3].Value.ToString();
+                        this.txtAvlQty.Text = this.dgvProductDetails.Rows[index - 1].Cells[3].Value.ToString();
                         fillBatch();
                     }
                     else
                     {
                         this.txtBatchNo.Text = this.txtInvoice.Text;
-                        this.txtAvlQty.Text = this.dgvProductDetails.CurrentRow.Cells[3].Value.ToString();
+                        this.txtAvlQty.Text = this.dgvProductDetails.Rows[index - 1].Cells[3].Value.ToString();
                         this.dgvBatchDetails.Visible = false;
                         this.pnlBatch.Visible = false;
                         this.txtQty.Focus();
@@ -694,7 +714,7 @@ namespace DRATAVIO
                     string MinQty = GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + QuoteText(CodePrd) + "'", "mProduct");
                     if (Convert.ToDecimal(MinQty) != 0)
                     {
-                        if (Convert.ToDecimal(this.dgvProductDetails.CurrentRow.Cells[3].Value) < Convert.ToDecimal(MinQty))
+                        if (Convert.ToDecimal(this.dgvProductDetails.Rows[index - 1].Cells[3].Value) < Convert.ToDecimal(MinQty))
                             MessageBox.Show("Product Crossed Min. Level = " + MinQty);
                     }
                 }
