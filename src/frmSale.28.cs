@@ -271,10 +271,10 @@ namespace DRATAVIO
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcEntryType"].Value = dt.Rows[i][32];
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcBundleType"].Value = dt.Rows[i][33];
 
-                    // Single() throws when tSaleDetail has no row or several rows for this product
-                    // code. Nothing in this method catches it, so the exception reaches the caller
-                    // with the grid half filled.
-                    DataRow rw = dtMasters.AsEnumerable().Where(r => r["SalPrdCode"].ToString() == dt.Rows[i][21].ToString()).Single();
+                    // First() throws when tSaleDetail has no row for this product code; with several
+                    // rows the first is used. Nothing in this method catches it, so the exception
+                    // reaches the caller with the grid half filled.
+                    DataRow rw = dtMasters.AsEnumerable().Where(r => r["SalPrdCode"].ToString() == dt.Rows[i][21].ToString()).First();
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcPurRate"].Value = rw["SalPurRate"].ToString();
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcPurCost"].Value = rw["SalCost"].ToString();
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcPurMfgBy"].Value = rw["SalMfgByCode"].ToString();
