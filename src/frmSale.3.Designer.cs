@@ -231,7 +231,7 @@ namespace DRATAVIO
 
             dgvDueAdjustList.Rows.Clear();
             string Sql1 = " Select PlaRefType, PlaInvoiceNo, PlaInvoiceDate, PlaDebit from tParLedgBillAdjust " +
-                "Where PlaTranNo='" + SqlLiteral(BlNo) + "' and  PlaTranType='Sale' and CompId='" + GeneralClass.CompID + "' order by PlaSerial ";
+                "Where PlaTranNo='" + SqlLiteral(BlNo) + "' and  PlaTranType='Sale' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' order by PlaSerial ";
             var dtLedgerAdj = new System.Data.DataTable();
             dtLedgerAdj = GeneralClass.SelectionQuery(Sql1);
             if (dtLedgerAdj.Rows.Count >= 1)
