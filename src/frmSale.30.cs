@@ -417,6 +417,8 @@ public partial class frmSale : Form, ICommon
             {
                 decimal tamt = 0, ttax = 0, tcess = 0;
                 List<string> Tx = new List<string>();
+                bool retCounted = false;
+                ReturnAmt = 0;
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     Tx.Add(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim());
                 // Distinct tax names mean each tax head's totals are rebuilt once, no matter how
@@ -433,8 +435,8 @@ public partial class frmSale : Form, ICommon
                             for (int k = 0; k < dgv1.Rows.Count - 1; k++)
                             {
                                 // Replacement lines are left out of taxable amounts and added to
-                                // ReturnAmt. This happens once for each matching tax head and each
-                                // Tx entry, so ReturnAmt grows every time this method runs.
+                                // ReturnAmt. ReturnAmt is rebuilt on each run and each line is
+                                // counted only once.
                                 if (dgv1.Rows[k].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Replacement") != 0)
                                 {
                                     if (dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim().Equals(Tx[j].ToString().Trim()))
@@ -444,9 +446,10 @@ public partial class frmSale : Form, ICommon
                                         tccess = tccess + Convert.ToDecimal(dgv1.Rows[k].Cells["DcCessAmt"].Value);
                                     }
                                 }
-                                else
+                                else if (!retCounted)
                                     ReturnAmt += Convert.ToDecimal(dgv1.Rows[k].Cells["DcAmt"].Value);
                             }
+                            retCounted = true;
 
                             // Other charges that carry the same tax name are added to that head's
                             // taxable amount and tax. Cess is not applied to them.
