@@ -302,9 +302,9 @@ namespace DRATAVIO
                               .Select(d => d["TaxPer"].ToString()).First();
                 n1 = 0;
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtOther.Text));
+                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtOther.Text));
                 else
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text));
+                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text));
 
                 n3 = Convert.ToDecimal(txtExcisePer.Text);
                 n2 = ((n1 * n3) / 100);

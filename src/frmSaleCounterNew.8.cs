@@ -643,9 +643,9 @@ namespace DRATAVIO
                 decimal TaxablePurVal = 0;
 
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    TaxablePurVal = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
+                    TaxablePurVal = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
                 else
-                    TaxablePurVal = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
+                    TaxablePurVal = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
 
                 // Excise = rate × taxable value / 100, for example 12.5% on 800 gives 100. The
                 // grand total is then refreshed.
