@@ -43,7 +43,7 @@ namespace DRATAVIO
                             string sql35 = "Select right(max(DoctCode),4) from mDoctors";
                             var cmd = new OleDbCommand(sql35, GeneralClass.con);
                             cmd.CommandType = CommandType.Text;
-                            OleDbDataReader rd = cmd.ExecuteReader();
+                            using (OleDbDataReader rd = cmd.ExecuteReader())
                             if (rd.HasRows)
                             {
                                 while (rd.Read())
@@ -54,7 +54,7 @@ namespace DRATAVIO
                                     {
                                         // The suffix is parsed as a decimal, so it must be purely
                                         // numeric. A non-numeric suffix throws here, and the catch
-                                        // below swallows the error.
+                                        // below reports it and adds no doctor.
                                         Num = Convert.ToDecimal(rd.GetValue(0).ToString());
                                         Num = Num + 1;
                                     }
@@ -64,8 +64,10 @@ namespace DRATAVIO
 
                             DoctCode11 = "DOCT" + Num.ToString();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            return;
                         }
 
                         SQL = "Insert into mDoctors values ( '" + GeneralClass.CompID + "','" + DoctCode11 + "',  '" + cbDoctor.Text.Trim().Replace("'", "''") + "','',0,'' )";
