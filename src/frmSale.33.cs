@@ -66,8 +66,8 @@ namespace DRATAVIO
                         }
                         // Cases 0 to 4, 6 to 8, 14, 16 and 17 open a viewer form. Cases 5, 9, 10,
                         // 11, 12 and 15 print directly after a printer dialog. Case 13 exports a
-                        // PDF. Any other index does nothing, and the flag is still reset because
-                        // no case runs and nothing else sets it.
+                        // PDF. Any other index does nothing, and the reset after the switch
+                        // releases the Enter guard whichever case ran.
                         switch (cbPrintFormat.SelectedIndex)
                         {
                             case 0:
@@ -626,6 +626,7 @@ namespace DRATAVIO
                                 this.EnterKeyPressedForPrint = false;
                                 break;
                         }
+                        this.EnterKeyPressedForPrint = false;
                     }
                     else
                     {
