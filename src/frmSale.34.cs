@@ -18,9 +18,10 @@ namespace DRATAVIO
         {
             if (txtDiscInRs.Text.Trim() == "")
                 txtDiscInRs.Text = "0";
-            // Any text that will not parse as a number throws here, outside the try, so only blank
-            // is turned into zero first.
-            if (Convert.ToDecimal(txtDiscInRs.Text) > Convert.ToDecimal(0))
+            // Text that will not parse as a number skips the check; only blank is turned into zero
+            // first.
+            decimal discInRs;
+            if (decimal.TryParse(txtDiscInRs.Text, out discInRs) && discInRs > Convert.ToDecimal(0))
             {
                 try
                 {
@@ -69,11 +70,12 @@ namespace DRATAVIO
             {
                 cbOther.Focus();
 
-                if (Convert.ToDecimal(txtDiscountBill.Text) != Convert.ToDecimal(0))
+                decimal totalAmt;
+                if (Convert.ToDecimal(txtDiscountBill.Text) != Convert.ToDecimal(0) && decimal.TryParse(txtTotalAmount.Text, out totalAmt) && totalAmt != Convert.ToDecimal(0))
                 {
                     // Bill discount amount becomes a percentage of the total. Example: 50 off a
-                    // total of 1000 gives 5. A zero total throws divide-by-zero out of the
-                    // handler.
+                    // total of 1000 gives 5. A zero or blank total skips this
+                    // calculation.
                     txtDiscountPer.Text = (Convert.ToDecimal(txtDiscountBill.Text) * Convert.ToDecimal(100) / Convert.ToDecimal(txtTotalAmount.Text)).ToString();
                     // Rounded to 2 places before DiscCalc reads the percentage back.
                     txtDiscountPer.Text = Math.Round(Convert.ToDecimal(txtDiscountPer.Text), 2).ToString();
@@ -177,8 +179,9 @@ namespace DRATAVIO
 
         private void txtReturnAmt_TextChanged(object sender, EventArgs e)
         {
-            // Blank text throws here; txtReturnAmt_Leave puts "0" back when the box is left empty.
-            if (Convert.ToDecimal(txtReturnAmt.Text) > Convert.ToDecimal(0))
+            // Blank text is skipped here; txtReturnAmt_Leave puts "0" back when the box is left empty.
+            decimal returnAmt;
+            if (decimal.TryParse(txtReturnAmt.Text, out returnAmt) && returnAmt > Convert.ToDecimal(0))
             {
                 lblReplacement.Visible = true;
                 txtReturnAmt.Visible = true;
@@ -195,9 +198,9 @@ namespace DRATAVIO
         {
             try
             {
-                // Row count includes the new-row placeholder, so this needs at least two real
-                // rows.
-                if (dgvBundle.Rows.Count > 2)
+                // Row count includes the new-row placeholder, so this needs at least one real
+                // row.
+                if (dgvBundle.Rows.Count > 1)
                 {
                     dgvBundle.CurrentRow.Cells[(int)dgv.Column11].Value = GeneralClass.FindCode("Select PrdCode from mProduct Where Product='" + dgvBundle.CurrentRow.Cells[(int)dgv.Column2].Value.ToString().Replace("'", "''") + "'", "mProduct");
 
@@ -216,7 +219,7 @@ namespace DRATAVIO
             if (e.KeyData == Keys.Delete)
             {
                 DialogResult dr = MessageBox.Show("Do You Want To Remove Selected Product From List ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (dr == DialogResult.Yes)
+                if (dr == DialogResult.Yes && !dgvBundle.CurrentRow.IsNewRow)
                 {
                     dgvBundle.Rows.RemoveAt(dgvBundle.CurrentRow.Index);
                 }
