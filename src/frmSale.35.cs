@@ -345,11 +345,11 @@ namespace DRATAVIO
                 if (cbCrNoteNos.Text.Trim() != "")
                 {
                     this.txtCrNoteAmt.Focus();
-                    // First throws when no loaded credit note has this number, because the typed
-                    // text must match SrtSaleRetNo exactly.
-                    txtCrNoteAmt.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtTotalAmount"].ToString()).First();
-                    txtCrNoteTax.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtTax"].ToString()).First();
-                    txtCrNoteTotal.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtGrandTotal"].ToString()).First();
+                    // The fields are left blank when no loaded credit note has this number,
+                    // because the typed text must match SrtSaleRetNo exactly.
+                    txtCrNoteAmt.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtTotalAmount"].ToString()).FirstOrDefault();
+                    txtCrNoteTax.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtTax"].ToString()).FirstOrDefault();
+                    txtCrNoteTotal.Text = dtCrNotes.AsEnumerable().Where(r => r["SrtSaleRetNo"].ToString() == cbCrNoteNos.Text).Select(d => d["SrtGrandTotal"].ToString()).FirstOrDefault();
                 }
                 else
                     MessageBox.Show("Check Properly");
@@ -383,7 +383,8 @@ namespace DRATAVIO
                         break;
                     }
                 }
-                if (isExists == false && cbCrNoteNos.Text.Trim() != "" && Convert.ToDecimal(this.txtCrNoteAmt.Text) > 0 && Convert.ToDecimal(this.txtCrNoteTotal.Text) > 0) 
+                decimal CrNoteAmt, CrNoteTotal;
+                if (isExists == false && cbCrNoteNos.Text.Trim() != "" && decimal.TryParse(this.txtCrNoteAmt.Text, out CrNoteAmt) && CrNoteAmt > 0 && decimal.TryParse(this.txtCrNoteTotal.Text, out CrNoteTotal) && CrNoteTotal > 0) 
                 {
                     dgvCrNoteAdjust.Rows.Add();
                     // After Rows.Add the placeholder is still the last row, so the row just added
@@ -401,7 +402,7 @@ namespace DRATAVIO
 
         private void dgvCrNoteAdjust_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Delete)
+            if (e.KeyData == Keys.Delete && !dgvCrNoteAdjust.CurrentRow.IsNewRow)
             {
                 dgvCrNoteAdjust.Rows.RemoveAt(dgvCrNoteAdjust.CurrentRow.Index);
             }
