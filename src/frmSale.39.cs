@@ -102,6 +102,8 @@ namespace DRATAVIO
                     taxCode = "";
                     remark1 = "";
                     remark2 = "";
+                    mik.mii.Mfg = "";
+                    mik.mii.Exp = "";
                     // A cell equal to the current mik.mii.Mfg value is saved as the 1900/01/01
                     // sentinel. Otherwise a 7-character "MM/YYYY" becomes "YYYY/MM/1", e.g.
                     // "03/2024" gives "2024/03/1". Any other length is read as "M/YYYY", e.g.
@@ -373,7 +375,7 @@ namespace DRATAVIO
                             // non-serial rows.
                             SetSqlParameters(mik.mii.PurCompId, mik.PurInwrdNo, RwNo + 1, mik.mii.dgv1.Rows[loopScope.j].Cells["DcPrdCode"].Value.ToString().Trim(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcBatchNo"].Value.ToString().Trim(),
                                 mik.mii.Mfg, mik.mii.Exp, mik.mii.dgv1.Rows[loopScope.j].Cells["DcQuantity"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcFree"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcDisc"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcMrp"].Value, rate, mik.mii.dgv1.Rows[loopScope.j].Cells["DcAmt"].Value, mik.mii.CodeExcise, mik.mii.dgv1.Rows[loopScope.j].Cells["DcExciseAmt"].Value,
-                                mik.mii.CodeTax, mik.mii.dgv1.Rows[loopScope.j].Cells["DcTaxAmt"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcRemark1"].Value.ToString(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcRemark2"].Value.ToString(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcTaxAmtt"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcExcAmtt"].Value, rowMfgCode, mik.mii.StrCode, mik.mii.dgv1.Rows[loopScope.j].Cells["DcFree"].Value.ToString().Trim(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcQuantity"].Value.ToString().Trim(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcDiscRs"].Value, mik.mii.PurFnYrCd);
+                                mik.mii.CodeTax, mik.mii.dgv1.Rows[loopScope.j].Cells["DcTaxAmt"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcRemark1"].Value.ToString(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcRemark2"].Value.ToString(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcTaxAmtt"].Value, mik.mii.dgv1.Rows[loopScope.j].Cells["DcExcAmtt"].Value, rowMfgCode, mik.mii.StrCode, mik.mii.dgv1.Rows[loopScope.j].Cells["DcFree"].Value.ToString().Trim(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcQty2"].Value.ToString().Trim(), mik.mii.dgv1.Rows[loopScope.j].Cells["DcDiscRs"].Value, mik.mii.PurFnYrCd);
                             mij.command.ExecuteNonQuery();
                             RwNo++;
                             // Set before the ledger insert, which writes AcTranType into two

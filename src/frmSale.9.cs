@@ -191,7 +191,7 @@ namespace DRATAVIO
                             command.Parameters.AddWithValue("@Remark1", dgv1.Rows[i].Cells["DcRemark1"].Value.ToString());
                             command.Parameters.AddWithValue("@Remark2", dgv1.Rows[i].Cells["DcRemark2"].Value.ToString());
                             command.Parameters.AddWithValue("@FreeQty", dgv1.Rows[i].Cells["DcFree"].Value.ToString().Trim());
-                            command.Parameters.AddWithValue("@Quantity", dgv1.Rows[i].Cells["DcQuantity"].Value.ToString().Trim());
+                            command.Parameters.AddWithValue("@Qty2", dgv1.Rows[i].Cells["DcQty2"].Value.ToString().Trim());
                             command.ExecuteNonQuery();
 
                             #region for Product Ledger
