@@ -18,32 +18,33 @@ namespace DRATAVIO
             try
             {
                 DataTable dtChallanMain = null,dtChallanDetail=null,DtMainTax=null,DtMainExc=null;
+                string FnYrFilter = chbChallanFromLastYear.Checked ? "" : " and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 for (int i = 0; i < dgvChallanListForBill.RowCount - 1; i++)
                 {
                     if(Convert.ToBoolean(dgvChallanListForBill.Rows[i].Cells[0].Value))
                     {
-                        SQL = " Select * from tSaleChallan  Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        SQL = " Select * from tSaleChallan  Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "' and CompId='" + GeneralClass.CompID + "' " + FnYrFilter;
                         DataTable dtChallanMain1 = SelectionQuery(SQL);
                         if (dtChallanMain==null)
                             dtChallanMain = dtChallanMain1;
                         else
                             dtChallanMain.Merge(dtChallanMain1);
 
-                        SQL = " Select * from tSaleChallanDetail Where SchChallanNo ='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompID='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' Order by SchSerial ";
+                        SQL = " Select * from tSaleChallanDetail Where SchChallanNo ='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompID='" + GeneralClass.CompID + "' " + FnYrFilter + " Order by SchSerial ";
                         DataTable dtChallanDetail1 = SelectionQuery(SQL);
                         if (dtChallanDetail == null)
                             dtChallanDetail = dtChallanDetail1;
                         else
                             dtChallanDetail.Merge(dtChallanDetail1);
 
-                        SQL = " Select SchTaxChallanNo, SchTaxCode, SchTaxAmount, SchTaxTax from tTaxSaleCh Where SchTaxChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'   and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        SQL = " Select SchTaxChallanNo, SchTaxCode, SchTaxAmount, SchTaxTax from tTaxSaleCh Where SchTaxChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'   and CompId='" + GeneralClass.CompID + "' " + FnYrFilter;
                         DataTable DtMainTax1 = SelectionQuery(SQL);
                         if (DtMainTax == null)
                             DtMainTax = DtMainTax1;
                         else
                             DtMainTax.Merge(DtMainTax1);
 
-                        SQL = " Select SchExcChallanNo, SchExcCode, SchExcAmount, SchExcTax from tExcSaleCh Where SchExcChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        SQL = " Select SchExcChallanNo, SchExcCode, SchExcAmount, SchExcTax from tExcSaleCh Where SchExcChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' " + FnYrFilter;
                         DataTable DtMainExc1 = SelectionQuery(SQL);
                         if (DtMainExc == null)
                             DtMainExc = DtMainExc1;
@@ -64,7 +65,7 @@ namespace DRATAVIO
 
                         if (GeneralClass.CompTaxType == "BILL")
                         {
-                            SQL = " Select SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchDiscAmt, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode,  SchMiscCode, SchTotalAmount, SchBox, SchExtraCode, SchExtra from tSaleChallan Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' ";
+                            SQL = " Select SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchDiscAmt, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode,  SchMiscCode, SchTotalAmount, SchBox, SchExtraCode, SchExtra from tSaleChallan Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' " + FnYrFilter;
                             DataTable dtChallan = SelectionQuery(SQL);
                             ExciseCodes.AddRange(dtChallan.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
                             var unq = ExciseCodes.Select(r => r).Distinct().ToList();
@@ -81,7 +82,7 @@ namespace DRATAVIO
                         }
                         else
                         {
-                            SQL = " Select SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchDiscAmt, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode,  SchMiscCode, SchTotalAmount, SchBox, SchExtraCode, SchExtra from tSaleChallan Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' ";
+                            SQL = " Select SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchDiscAmt, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode,  SchMiscCode, SchTotalAmount, SchBox, SchExtraCode, SchExtra from tSaleChallan Where SchChallanNo='" + dgvChallanListForBill.Rows[i].Cells[1].Value + "'  and CompId='" + GeneralClass.CompID + "' " + FnYrFilter;
                             DataTable dtChallan = SelectionQuery(SQL);
                             FreightCode = dtChallan.AsEnumerable().Where(rp => rp["SchFreightCode"].ToString() != null).Select(r => r["SchFreightCode"].ToString()).Distinct().First();
                             MiscCode = dtChallan.AsEnumerable().Where(rp => rp["SchMiscCode"].ToString() != null).Select(r => r["SchMiscCode"].ToString()).Distinct().First();
@@ -104,12 +105,12 @@ namespace DRATAVIO
                     OCI.Chno = string.Empty;
                     OCI.dtTaxDett = new System.Data.DataTable();
                     OCI.dtTaxDett.Columns.Add("TaxCode", typeof(string));
-                    OCI.dtTaxDett.Columns.Add("TaxAmt", typeof(float));
-                    OCI.dtTaxDett.Columns.Add("TaxValue", typeof(float));
+                    OCI.dtTaxDett.Columns.Add("TaxAmt", typeof(decimal));
+                    OCI.dtTaxDett.Columns.Add("TaxValue", typeof(decimal));
                     OCI.dtExcDett = new System.Data.DataTable();
                     OCI.dtExcDett.Columns.Add("ExcCode", typeof(string));
-                    OCI.dtExcDett.Columns.Add("ExcAmt", typeof(float));
-                    OCI.dtExcDett.Columns.Add("ExcValue", typeof(float));
+                    OCI.dtExcDett.Columns.Add("ExcAmt", typeof(decimal));
+                    OCI.dtExcDett.Columns.Add("ExcValue", typeof(decimal));
                     int Sr = 1;
                     int RowCount = 0;
                     for (int x = 0; x < dgvChallanListForBill.RowCount - 1; x++)
@@ -275,7 +276,10 @@ namespace DRATAVIO
                     InvAmount1 = Math.Round((OCI.Amtt) + OCI.Tax + OCI.Exc + OCI.Frg + OCI.Oth + OCI.Mis - OCI.Disc, 2);
                     Out = InvAmount1 - Math.Round(InvAmount1);
                     if (Out >= Convert.ToDecimal(.50))
+                    {
                         InvAmount1 = Math.Round(InvAmount1) + 1;
+                        Out = Out - 1;
+                    }
                     else
                         InvAmount1 = Math.Round(InvAmount1);
                     string UNQTaxCode1 = string.Empty;
