@@ -73,9 +73,10 @@ namespace DRATAVIO
                 }
             }
             // Divides the charges by the total units summed above; if no rows are entered, or all
-            // quantities and free quantities are zero, Qty stays 0 and decimal division throws
-            // DivideByZeroException.
-            AvgCCost = oCost / Qty;
+            // quantities and free quantities are zero, Qty stays 0 and the average cost is left
+            // at 0.
+            if (Qty != 0)
+                AvgCCost = oCost / Qty;
             return AvgCCost;
         }
         #endregion
