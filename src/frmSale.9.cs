@@ -386,10 +386,10 @@ namespace DRATAVIO
                     {
                         if (Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                         {
-                            CodeHeadTaxExcise = dtExcMasters.AsEnumerable().Where(a => a["ExciseAmount"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["ExciseAmount"]).First().ToString();
-                            CodeHeadTaxExCess = dtExcMasters.AsEnumerable().Where(a => a["ExciseAmount"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["CessAmount"]).First().ToString();
-                            CodeHeadTaxExHeCess = dtExcMasters.AsEnumerable().Where(a => a["ExciseAmount"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["HECessAmount"]).First().ToString();
-                            string TxPr = dtExcMasters.AsEnumerable().Where(a => a["ExciseAmount"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["ExcisePer"]).First().ToString();
+                            CodeHeadTaxExcise = dtExcMasters.AsEnumerable().Where(a => a["ExciseName"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["ExciseAmount"]).First().ToString();
+                            CodeHeadTaxExCess = dtExcMasters.AsEnumerable().Where(a => a["ExciseName"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["CessAmount"]).First().ToString();
+                            CodeHeadTaxExHeCess = dtExcMasters.AsEnumerable().Where(a => a["ExciseName"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["HECessAmount"]).First().ToString();
+                            string TxPr = dtExcMasters.AsEnumerable().Where(a => a["ExciseName"].ToString() == (dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim())).Select(d => d["ExcisePer"]).First().ToString();
                             TaxExc = 0; TaxCs = 0; TaxHc = 0;
                             TaxExc = Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(TxPr) / 100;
                             TaxCs = TaxExc * Convert.ToDecimal(2) / 100; TaxHc = TaxExc * Convert.ToDecimal(1) / 100;
