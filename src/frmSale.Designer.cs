@@ -90,6 +90,7 @@ namespace DRATAVIO
                     }
                     else if (GeneralClass.IncentiveStaffWiseInSaleReqrd == true)
                     {
+                        AcTranType = "Incentive On Sale";
                         for (int iRow = 0; iRow < ClassForLocVar.dtIncFromMsg.Rows.Count; iRow++)
                         {
                             MRCode = ClassForLocVar.dtIncFromMsg.Rows[iRow]["LdgCode"].ToString();
