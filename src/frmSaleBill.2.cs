@@ -197,24 +197,6 @@ namespace DRATAVIO
 
         private void UpdateBill()
         {
-            //********** Deleting Existing according to above updated Invoice***********
-            //Bill by Bill
-            string BillType = "Sale";
-            // These deletes and the balance query below run before the transaction begins. A later
-            // rollback therefore does not restore the removed adjustment rows.
-            SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + txtInvoice.Text.Replace("'", "''") + "' and PLaTranType='" + BillType + "' and  PlaDebit > 0 and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-            GeneralClass.InsUpDeleCall(SQL);
-
-            BillType = "Adjust In Sale";
-            SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + txtInvoice.Text.Replace("'", "''") + "' and PLaTranType='" + BillType + "' and  PlaDebit > 0 and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-            GeneralClass.InsUpDeleCall(SQL);
-
-            // Lists this party's invoices whose adjustments net to a credit balance, oldest first.
-            // It is read before the transaction opens, so it sees only committed data.
-            SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty + "' Group By PlaInvoiceNo, PlaLdgCode   Having (SUM(PlaDebit)-SUM(PlaCredit)) < 0  Order By SalInvoiceDate ";
-            dtPlaAdjst = GeneralClass.SelectionQuery(SQL);
-            //End of Deletion******************************
-
             OlTrSave = null;
             OlTrSave = GeneralClass.con.BeginTransaction();
 
@@ -223,6 +205,28 @@ namespace DRATAVIO
                 OleDbCommand cmd = new OleDbCommand();
                 cmd.Connection = GeneralClass.con;
                 cmd.Transaction = OlTrSave;
+
+                //********** Deleting Existing according to above updated Invoice***********
+                //Bill by Bill
+                string BillType = "Sale";
+                // These deletes and the balance query below run inside the transaction. A later
+                // rollback therefore restores the removed adjustment rows.
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + txtInvoice.Text.Replace("'", "''") + "' and PLaTranType='" + BillType + "' and  PlaDebit > 0 and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                cmd.CommandText = SQL;
+                cmd.ExecuteNonQuery();
+
+                BillType = "Adjust In Sale";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + txtInvoice.Text.Replace("'", "''") + "' and PLaTranType='" + BillType + "' and  PlaDebit > 0 and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                cmd.CommandText = SQL;
+                cmd.ExecuteNonQuery();
+
+                // Lists this party's invoices whose adjustments net to a credit balance, oldest first.
+                // It is read inside the transaction, so it reflects the deletes above.
+                SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance,  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty + "' Group By PlaInvoiceNo, PlaLdgCode   Having (SUM(PlaDebit)-SUM(PlaCredit)) < 0  Order By SalInvoiceDate ";
+                cmd.CommandText = SQL;
+                dtPlaAdjst = new DataTable();
+                new OleDbDataAdapter(cmd).Fill(dtPlaAdjst);
+                //End of Deletion******************************
 
                 //party ledger entry
                 double Billamt = Convert.ToDouble(txtGrandTotal.Text);
@@ -314,8 +318,8 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // Undoes the header, ledger, detail and tax changes made on OlTrSave. It does not
-                // restore the adjustment rows deleted earlier.
+                // Undoes the adjustment deletes and the header, ledger, detail and tax changes
+                // made on OlTrSave.
                 OlTrSave.Rollback();
             }
         }
