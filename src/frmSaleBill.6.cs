@@ -286,7 +286,7 @@ namespace DRATAVIO
         {
             // A count of 1 means only the new-row placeholder is there, so there is nothing to
             // edit.
-            if (dgv1.Rows.Count > 1)
+            if (dgv1.Rows.Count > 1 && !dgv1.CurrentRow.IsNewRow)
             {
                 // The setting is compared as the text "False". Any other value opens the
                 // manual-billing fields instead.
