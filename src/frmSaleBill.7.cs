@@ -230,7 +230,7 @@ namespace DRATAVIO
             {
                 // More than one row is required, which fits a grid that keeps a blank new-entry
                 // row at the end.
-                if (dgv1.Rows.Count > 1)
+                if (dgv1.Rows.Count > 1 && dgv1.CurrentRow != null && !dgv1.CurrentRow.IsNewRow)
                 {
                     // rowno records which grid row is being edited, so LrRowAddModify can update
                     // that row in place.
