@@ -625,7 +625,7 @@ namespace DRATAVIO
                             {
                                 if (dgvDetail.Rows[k].Cells[j].Value != null && dgvDetail.Rows[k].Cells[j].Value.ToString().Trim() != "")
                                 {
-                                    string val = Convert.ToDateTime(dgvDetail.Rows[k].Cells[j].Value).ToString("dd/MM/yyyy");
+                                    string val = DateTime.ParseExact(dgvDetail.Rows[k].Cells[j].Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString("dd/MM/yyyy");
                                     xlWorkSheet[0].Cells[k + 2, j + 1] = " ";
                                     xlWorkSheet[0].Cells[k + 2, j + 1] = " " + val + " ";
                                 }
