@@ -186,10 +186,10 @@ namespace DRATAVIO
                 string heCessAccount = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["HECessAmount"]).First().ToString();
                 string excisePer = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcisePer"]).First().ToString();
 
-                // Excise here is on the total before the bill discount, while the sale amount and
-                // the tTaxSale and tExcSale rows use TaxableAmount, which is after the discount. A
-                // total of 10,000 at 10% always gives 1,000 excise, whatever the discount.
-                decimal exciseValue = Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(excisePer) / 100;
+                // Excise here is on TaxableAmount, after the bill discount, as are the sale amount
+                // and the tTaxSale and tExcSale rows. A total of 10,000 with 500 discount at 10%
+                // gives 950 excise.
+                decimal exciseValue = TaxableAmount * Convert.ToDecimal(excisePer) / 100;
                 decimal cessValue = exciseValue * 2.00M / 100;
                 decimal heCessValue = exciseValue * 1.00M / 100;
 
