@@ -37,13 +37,14 @@ namespace DRATAVIO
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtProduct.Focus();
+                        return;
                     }
                 }
                 else
                     txtProduct.Text = PrdName;
 
-                // Runs even when the code lookup found nothing, so it receives whatever CodePrd
-                // already held.
+                // Runs only after the code lookup found a product, or in name-wise mode, with the
+                // product code held in CodePrd.
                 fillProductDetails(CodePrd);
 
                 if (ProdCodeWiseSearch == false)
