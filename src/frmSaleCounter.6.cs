@@ -140,16 +140,16 @@ namespace DRATAVIO
                 // example text typed by hand.
                 txtExcisePer.Text = dtExcMasters.AsEnumerable().Where(r=>r["ExciseName"].ToString()==cbExcise.Text).Select(d=> d["TaxPer"].ToString()).First();        
 
-                // The base is total minus bill discount plus the excise already in txtExcise. With
+                // The base is total minus bill discount. With
                 // total 1000, discount 100 and excise 0, a 10% excise gives 90.
                 decimal TAX;
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                TAX = (Convert.ToDecimal(txtTotalAmount.Text)) - (Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtExcise.Text);
+                TAX = (Convert.ToDecimal(txtTotalAmount.Text)) - (Convert.ToDecimal(txtDiscountBill.Text));
                 else
-                    TAX = (Convert.ToDecimal(txtTotalAmount.Text)) - (Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtExcise.Text);
-                // The new excise replaces the old one in txtExcise, and the base above included
+                    TAX = (Convert.ToDecimal(txtTotalAmount.Text)) - (Convert.ToDecimal(txtDiscountBill.Text));
+                // The new excise replaces the old one in txtExcise, and the base above leaves out
                 // that old value. Picking 10% twice from 0 with total 1000 and discount 100 gives
-                // 90 and then 99.
+                // 90 both times.
                 txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * TAX) / 100).ToString();
                 fillGrandTotal();
             }
@@ -183,7 +183,7 @@ namespace DRATAVIO
             {
                 // A count of 1 is taken to be only the new-row placeholder, so there is nothing to
                 // edit.
-                if (dgv1.Rows.Count > 1)
+                if (dgv1.Rows.Count > 1 && e.RowIndex >= 0 && !dgv1.Rows[e.RowIndex].IsNewRow)
                 {
                     flag = true;
                     // RwNoLit keeps the row being edited so a later save can write back to that
@@ -203,8 +203,8 @@ namespace DRATAVIO
                         cbProductTax.Text = dgv1.Rows[e.RowIndex].Cells[13].Value.ToString();
                         cbProductExcise.Text = dgv1.Rows[e.RowIndex].Cells[15].Value.ToString();
                         // In product-wise tax mode the percentages are looked up by name. First()
-                        // throws if a stored name is not in the masters, and the empty catch below
-                        // hides this, leaving the form partly filled.
+                        // throws if a stored name is not in the masters, and the catch below
+                        // reports this, leaving the form partly filled.
                         txtProductTax.Text = (dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbProductTax.Text).Select(d => d["TaxPer"].ToString()).First()).ToString();
                         txtProductExcise.Text = (dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First()).ToString();
                     }
@@ -233,7 +233,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void txtCashReturn_KeyDown(object sender, KeyEventArgs e)

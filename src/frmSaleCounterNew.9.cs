@@ -19,15 +19,15 @@ namespace DRATAVIO
         static string BillNoForOpen = "";
         /// <summary>
         /// Double-clicking a row copies that invoice row back into the entry fields so it can be
-        /// edited. A grid with one row or fewer is ignored. Any failure, such as a missing cell
-        /// value, is swallowed silently, so the fields may be left partly filled.
+        /// edited. A grid with one row or fewer, the header and the blank new row are ignored. Any
+        /// failure, such as a missing cell value, is shown, and the fields may be left partly filled.
         /// </summary>
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
 
-                if (dgv1.Rows.Count > 1)
+                if (dgv1.Rows.Count > 1 && e.RowIndex >= 0 && !dgv1.Rows[e.RowIndex].IsNewRow)
                 {
                     // flag and RwNoLit mark that a grid row is being edited rather than a new row
                     // entered; RwNoLit holds the clicked row index.
@@ -59,7 +59,7 @@ namespace DRATAVIO
                         cbProductTax.Text = dgv1.Rows[e.RowIndex].Cells[13].Value.ToString();
                         cbProductExcise.Text = dgv1.Rows[e.RowIndex].Cells[15].Value.ToString();
                         // First() throws when no tax master has this row's tax name. The catch
-                        // below then swallows it and the remaining fields stay unloaded.
+                        // below then shows it and the remaining fields stay unloaded.
                         txtProductTax.Text = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == dgv1.Rows[e.RowIndex].Cells[13].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
                         txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == dgv1.Rows[e.RowIndex].Cells[15].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
                     }
@@ -98,9 +98,9 @@ namespace DRATAVIO
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
