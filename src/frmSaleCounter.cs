@@ -165,11 +165,11 @@ namespace DRATAVIO
                                 throw new Exception("You Are Not Authorised To Use This Option");
                             dayLimit = Convert.ToInt32(drow["OpModifyDays"]);
                             BillDate = DateTime.Now;
-                            OleDbCommand cmdBillDate = new OleDbCommand("Select SalInvoiceDate from tSale Where SalInvoiceNo=? ", GeneralClass.con);
-                            SetSqlParameters(cmdBillDate, txtInvoice.Text);
+                            OleDbCommand cmdBillDate = new OleDbCommand("Select SalInvoiceDate from tSale Where SalInvoiceNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+                            SetSqlParameters(cmdBillDate, txtInvoice.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                             // The bill date is read from the stored bill, not from the date
                             // picker, so changing the date on screen does not move the limit; this
-                            // lookup filters only by invoice number.
+                            // lookup filters by invoice number, company and financial year.
                             BillDate = Convert.ToDateTime(cmdBillDate.ExecuteScalar());
                             // Whole days since entry. With a limit of 3, a bill entered 4 days ago
                             // is refused, and one entered 3 days and 23 hours ago is still
@@ -481,12 +481,12 @@ namespace DRATAVIO
                 cmd.ExecuteNonQuery();
                 OlTrSave.Commit();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // The error is shown here and not passed on, so DELETE still reports the bill as
-                // deleted after a rollback.
-                MessageBox.Show(e.Message);
+                // The error is passed on after the rollback, so DELETE shows it and does not
+                // report the bill as deleted.
                 OlTrSave.Rollback();
+                throw;
             }
         }
 

@@ -146,7 +146,11 @@ namespace DRATAVIO
                                 throw new Exception("You Are Not Authorised To Use This Option");
                             int DtAllow = Convert.ToInt32(row["OpModifyDays"]);
                             DateTime FDate = DateTime.Now;
-                            FDate = Convert.ToDateTime(GeneralClass.FindCode("Select SalInvoiceDate from tSale Where SalInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' ", "tSale"));
+                            OleDbCommand cmdBillDate = new OleDbCommand("Select SalInvoiceDate from tSale Where SalInvoiceNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+                            cmdBillDate.Parameters.AddWithValue("@InvoiceNo", txtInvoice.Text);
+                            cmdBillDate.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
+                            cmdBillDate.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
+                            FDate = Convert.ToDateTime(cmdBillDate.ExecuteScalar());
                             // Days drops part days: a bill dated 3 days and 20 hours ago gives 3.
                             // With OpModifyDays = 2, that bill is blocked, while one dated 2 days
                             // and 23 hours ago passes.
@@ -535,11 +539,13 @@ namespace DRATAVIO
                 cmd.ExecuteNonQuery();
                 OlTrSave.Commit();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MessageBox.Show(ex.Message);
                 // Any failed delete rolls back all the earlier deletes, so the bill stays whole.
+                // The error is passed on, so DELETE shows it and does not report the bill as
+                // deleted.
                 OlTrSave.Rollback();
+                throw;
             }
         }
         public void CLOSE()
