@@ -435,7 +435,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Deletes every row for the invoice in one transaction. In CancelMode the tSale header is
-        /// kept while all ledger, detail, tax, excise and adjustment rows are removed.
+        /// kept while all ledger, detail, bundle, tax, excise and adjustment rows are removed.
         /// </summary>
         private void DeleteSaleCh()
         {
@@ -463,6 +463,10 @@ namespace DRATAVIO
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
                 SQL = " Delete from tSaleDetail where SalInvoiceNo=? and CompId=? and FnYrCode=? ";
+                SetSqlParameters(cmd, txtInvoice.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                cmd.CommandText = SQL;
+                cmd.ExecuteNonQuery();
+                SQL = " Delete from tSaleBundleDetail where SalInvoiceNo=? and CompId=? and FnYrCode=? ";
                 SetSqlParameters(cmd, txtInvoice.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();

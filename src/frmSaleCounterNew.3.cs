@@ -516,6 +516,13 @@ namespace DRATAVIO
                 cmd.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
                 cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
+                SQL = " Delete from tSaleBundleDetail where SalInvoiceNo=? and CompId=? and FnYrCode=? ";
+                cmd.CommandText = SQL;
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@InvoiceNo", txtInvoice.Text);
+                cmd.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
+                cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
+                cmd.ExecuteNonQuery();
                 SQL = " Delete from tTaxSale where SalTaxInvoiceNo=? and CompId=? and FnYrCode=? ";
                 cmd.CommandText = SQL;
                 cmd.Parameters.Clear();
