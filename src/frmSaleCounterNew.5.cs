@@ -12,7 +12,7 @@ namespace DRATAVIO
         {
             try
             {
-                 SQL = " Select PrdCode, Unit, PackSize, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS, Mrp, Product from V_ProMas  Where PrdCode = '" + QuoteSqlText(CodePrd) + "' ";
+                 SQL = " Select PrdCode, Unit, PackSize, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS, Mrp, Product from V_ProMas  Where PrdCode = '" + QuoteSqlText(PRDCODE) + "' ";
                 System.Data.DataTable dtr = GeneralClass.SelectionQuery(SQL);
                 CodePrd = dtr.Rows[0][0].ToString();
                 Unit = dtr.Rows[0][1].ToString();
@@ -77,6 +77,7 @@ namespace DRATAVIO
                             txtRate.Text = dts.GetValue(0).ToString();
                         }
                     }
+                    dts.Close();
                 }
                 else
                 {
@@ -92,10 +93,11 @@ namespace DRATAVIO
                             txtRate.Text = dtr.GetValue(0).ToString();
                         }
                     }
+                    dtr.Close();
                     // Rate priority after the base SaleRate: a date-wise rate overrides it.
                     // Failing that comes the party-wise rate, then the product-wise column, then
                     // SaleRate again. In each reader the last row read wins.
-                    string sqlxx = "Select DwrRate from mDateWiseRate where DwrPrdCode=? and DwrFromDate >='" + str + "'  and DwrToDate <='" + str + "' ";
+                    string sqlxx = "Select DwrRate from mDateWiseRate where DwrPrdCode=? and DwrFromDate <='" + str + "'  and DwrToDate >='" + str + "' ";
                     System.Data.OleDb.OleDbCommand cmdxx = new System.Data.OleDb.OleDbCommand(sqlxx, GeneralClass.con) { CommandType = CommandType.Text };
                     cmdxx.Parameters.AddWithValue("@DwrPrdCode", CodePrd ?? "");
                     System.Data.OleDb.OleDbDataReader dtrxx = cmdxx.ExecuteReader();
@@ -105,9 +107,11 @@ namespace DRATAVIO
                         {
                             txtRate.Text = dtrxx.GetValue(0).ToString();
                         }
+                        dtrxx.Close();
                     }
                     else
                     {
+                        dtrxx.Close();
                         string sqlx = "Select PwrRate from mPartyWiseRate where PwrPrdCode=? and PwrLdgCode=? ";
                         System.Data.OleDb.OleDbCommand cmdx = new System.Data.OleDb.OleDbCommand(sqlx, GeneralClass.con) { CommandType = CommandType.Text };
                         cmdx.Parameters.AddWithValue("@PwrPrdCode", CodePrd ?? "");
@@ -119,9 +123,11 @@ namespace DRATAVIO
                             {
                                 txtRate.Text = dtrx.GetValue(0).ToString();
                             }
+                            dtrx.Close();
                         }
                         else
                         {
+                            dtrx.Close();
                             // The party's SaleRate value picks the rate column by suffix, so
                             // "Rate2" reads [ProdWrRate2]. The name is bracket-quoted and any ']'
                             // is doubled so it stays a single identifier inside the SQL text.
@@ -136,9 +142,11 @@ namespace DRATAVIO
                                 {
                                     txtRate.Text = dtr1.GetValue(0).ToString();
                                 }
+                                dtr1.Close();
                             }
                             else
                             {
+                                dtr1.Close();
                                 string sql2 = "Select SaleRate from V_ProMas where PrdCode=? ";
                                 System.Data.OleDb.OleDbCommand cmd2 = new System.Data.OleDb.OleDbCommand(sql2, GeneralClass.con);
                                 cmd2.CommandType = CommandType.Text;
@@ -151,6 +159,7 @@ namespace DRATAVIO
                                         txtRate.Text = dtr2.GetValue(0).ToString();
                                     }
                                 }
+                                dtr2.Close();
                             }
                         }
                     }
