@@ -192,6 +192,7 @@ namespace DRATAVIO
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         txtProduct.Focus();
+                        return;
                     }
                 }
                 else
