@@ -203,6 +203,8 @@ namespace DRATAVIO
                         
                     }
                 }
+                dr.Close();
+                cmd.Dispose();
             }
         }
         /// <summary>
@@ -399,6 +401,8 @@ namespace DRATAVIO
                                     cryRpt.PrintOptions.PrinterName = printer;
                                     // One copy, collated; start and end page 0 print all pages.
                                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                                    cryRpt.Close();
+                                    cryRpt.Dispose();
                                 }
                             }
                         }
@@ -458,6 +462,8 @@ namespace DRATAVIO
 
                                     cryRpt.PrintOptions.PrinterName = printer;
                                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                                    cryRpt.Close();
+                                    cryRpt.Dispose();
                                 }
                             }
                         }
@@ -512,6 +518,8 @@ namespace DRATAVIO
 
                                     cryRpt.PrintOptions.PrinterName = printer;
                                     cryRpt.PrintToPrinter(1, true, 0, 0);
+                                    cryRpt.Close();
+                                    cryRpt.Dispose();
                                 }
                             }
                         }
@@ -562,6 +570,8 @@ namespace DRATAVIO
 
                             cryRpt.PrintOptions.PrinterName = printer;
                             cryRpt.PrintToPrinter(1, true, 0, 0);
+                            cryRpt.Close();
+                            cryRpt.Dispose();
                         }
                         }
                         break;
