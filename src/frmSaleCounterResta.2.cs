@@ -136,9 +136,9 @@ namespace DRATAVIO
                 var HECessAmount = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["HECessAmount"]).First().ToString();
                 var ExcisePer = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcisePer"]).First().ToString();
 
-                // In bill mode excise is figured on the total before the bill discount, while the
-                // sale amount posted above uses the discounted figure.
-                decimal ExcAmount = (Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(ExcisePer)) / 100;
+                // In bill mode excise is figured on the total after the bill discount, the same
+                // figure as the sale amount posted above.
+                decimal ExcAmount = (TaxAB * Convert.ToDecimal(ExcisePer)) / 100;
                 decimal CessCharge = (ExcAmount * 2) / 100;
                 decimal HECessCharge = (ExcAmount * 1) / 100;
 
