@@ -432,11 +432,13 @@ namespace DRATAVIO
                 MessageBox.Show(Ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
+        private bool SaleDeleteDone;
         private void DeleMainFunc()
         {
-            // DeleteSaleCh commits or rolls back on its own and shows any error itself, so the
-            // message and history row below are written even when that delete failed.
+            // DeleteSaleCh commits or rolls back on its own and shows any error itself; the
+            // message and history row below are written only when that delete was committed.
             DeleteSaleCh();
+            if (!SaleDeleteDone) return;
             MessageBox.Show(" SALE BILL Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             // Every field of the deletion history row, including the reason and the user code, is
@@ -457,6 +459,7 @@ namespace DRATAVIO
             try
             {
 
+                SaleDeleteDone = false;
                 OlTrSave = null;
                 OlTrSave = GeneralClass.con.BeginTransaction();
                 OleDbCommand Com = new OleDbCommand();
@@ -488,6 +491,11 @@ namespace DRATAVIO
                 Com.CommandText = SQL;
                 Com.ExecuteNonQuery();
 
+                SQL = " Delete from tSaleBundleDetail where SalInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID
+                 + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                Com.CommandText = SQL;
+                Com.ExecuteNonQuery();
+
                 SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID
                  + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 Com.CommandText = SQL;
@@ -505,6 +513,7 @@ namespace DRATAVIO
 
 
                 OlTrSave.Commit();
+                SaleDeleteDone = true;
             }
             catch (Exception ExMain)
             {
