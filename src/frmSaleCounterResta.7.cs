@@ -190,11 +190,12 @@ namespace DRATAVIO
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         txtProduct.Focus();
+                        return;
                     }
                 }
                 else txtProduct.Text = PrdName;
-                // fillProductDetails runs even when a code search found nothing, in which case
-                // CodePrd still holds its previous value.
+                // In code search, fillProductDetails is reached only when the code matched a
+                // product, so CodePrd holds that product's code.
                 fillProductDetails(CodePrd);
                 // In name search, the box is rewritten as "name - pack size" only after
                 // fillProductDetails has filled lblPackSize. With no product chosen the text
