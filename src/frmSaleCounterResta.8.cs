@@ -15,7 +15,7 @@ namespace DRATAVIO
             {
                 // The grid has already moved to the next row on Enter, so the party chosen is the
                 // one above the current row.
-                int Row = dgvPartyDetails.CurrentRow.Index - 1;
+                int Row = dgvPartyDetails.CurrentRow.Index > 0 ? dgvPartyDetails.CurrentRow.Index - 1 : 0;
                 Pname = dgvPartyDetails.Rows[Row].Cells[0].Value.ToString();
                 pnlLedger.Visible = false;
                 // Single quotes are doubled so the party code stays one SQL string literal.
@@ -78,7 +78,7 @@ namespace DRATAVIO
             {
                 // Enter has already moved the current row down, so the selected product is at Row
                 // - 1.
-                int Row = dgvProductDetails.CurrentRow.Index;
+                int Row = dgvProductDetails.CurrentRow.Index > 0 ? dgvProductDetails.CurrentRow.Index : 1;
                 PrdName = dgvProductDetails.Rows[Row - 1].Cells[1].Value.ToString();
                 CodePrd = dgvProductDetails.Rows[Row - 1].Cells[6].Value.ToString();
                 string Schdli = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd.Replace("'", "''") + "' ", "mProduct");
@@ -104,8 +104,9 @@ namespace DRATAVIO
                         txtQty.Focus();
                 }
 
-                string MinQty = "0";
-                GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + CodePrd.Replace("'", "''") + "'", "mProduct");
+                string MinQty = GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + CodePrd.Replace("'", "''") + "'", "mProduct");
+                if (MinQty.Trim() == "")
+                    MinQty = "0";
                 if (Convert.ToSingle(MinQty) != 0)
                 {
                     if (Convert.ToSingle(dgvProductDetails.Rows[Row - 1].Cells[3].Value) < Convert.ToSingle(MinQty))
@@ -278,8 +279,8 @@ namespace DRATAVIO
                 dgvExciseDetails.Rows.Clear();
                 fillTax();
                 fillExcise();
-                fillSale(BlNo);
                 fillModifiedGrid(BlNo);
+                fillSale(BlNo);
                 fillTaxGrid(BlNo);
                 fillExciseGrid(BlNo);
                 // StatusCheck marks the form as editing a saved bill. The batch picker reads it to
@@ -575,9 +576,9 @@ namespace DRATAVIO
                 txtExcisePer.Text = (from d in dtExcMasters.AsEnumerable() where d["ExciseName"].ToString() == cbExcise.Text select d["TaxPer"].ToString()).First();
                 decimal AmtAfterTax = 0;
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    AmtAfterTax = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
+                    AmtAfterTax = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
                 else
-                    AmtAfterTax = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
+                    AmtAfterTax = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
                 // Excise is the percent of the base amount. For example, 5% of 950 gives 47.5.
                 txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * AmtAfterTax) / 100).ToString();
                 fillGrandTotal();
