@@ -118,10 +118,10 @@ namespace DRATAVIO
             if (dt.Rows.Count > 0)
             {
                 DataRow dr = dt.NewRow();
-                // A blank row is appended after the batches; the loop below fails on its date
-                // conversion and the empty catch ends filling, so the grid ends with one extra
-                // empty row. Other handlers rely on that row: batch selection steps back one row,
-                // and the serial-number add loop stops one row short.
+                // A blank row is appended after the batches; the loop below leaves its dates
+                // blank, so the grid ends with one extra empty row. Other handlers rely on that
+                // row: batch selection steps back one row, and the serial-number add loop stops
+                // one row short.
                 dt.Rows.InsertAt(dr, dt.Rows.Count);
             }
             try
@@ -133,16 +133,24 @@ namespace DRATAVIO
 
                     // Dates are shown as month/year with no leading zero, e.g. March 2025 becomes
                     // "3/2025".
-                    DateTime ss = Convert.ToDateTime(dt.Rows[i][1]);
-                    string dx = ss.Month + "/" + ss.Year;
+                    string dx = "";
+                    if (dt.Rows[i][1] != DBNull.Value)
+                    {
+                        DateTime ss = Convert.ToDateTime(dt.Rows[i][1]);
+                        dx = ss.Month + "/" + ss.Year;
+                    }
 
                     dgvBatchDetails.Rows[i].Cells[1].Value = dx;
                    
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
-                    DateTime ss2 = Convert.ToDateTime(dt.Rows[i][5]);
-                    string dx2 = ss2.Month + "/" + ss2.Year;
+                    string dx2 = "";
+                    if (dt.Rows[i][5] != DBNull.Value)
+                    {
+                        DateTime ss2 = Convert.ToDateTime(dt.Rows[i][5]);
+                        dx2 = ss2.Month + "/" + ss2.Year;
+                    }
                    
                     dgvBatchDetails.Rows[i].Cells[5].Value = dx2;
                 }
@@ -871,9 +879,9 @@ namespace DRATAVIO
                     ExciseValue = (float)(Math.Round(ExciseValue, 2));
                     txtExcise.Text = ExciseValue.ToString();
                     txtGrand.Text = "0.00";
-                    // With product-wise tax, the grand total leaves out the bill discount and
-                    // return, unlike the total built when Enter is pressed in Round.
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                    // With product-wise tax, the grand total takes off the bill discount and
+                    // return, like the total built when Enter is pressed in Round.
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - (Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text)) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                     float TaxValue = Convert.ToSingle(txtTax.Text);
                     TaxValue = (float)(Math.Round(TaxValue, 2));
                     txtTax.Text = TaxValue.ToString();
