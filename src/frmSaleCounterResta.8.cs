@@ -260,7 +260,7 @@ namespace DRATAVIO
         {
             // A bill opened from the list is always treated as an Invoice.
             GeneralClass.BillChallanMode = "Invoice";
-            BillNoForOpen = dgvList.SelectedCells[0].Value.ToString();
+            BillNoForOpen = dgvList.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
             BillOpen(BillNoForOpen);
         }
         /// <summary>

@@ -504,12 +504,12 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Opens the number in the first selected cell. The list's first column is the invoice or
+        /// Opens the number in the row of the first selected cell. The list's first column is the invoice or
         /// challan number.
         /// </summary>
         private void dgvList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            BillNoForOpen = dgvList.SelectedCells[0].Value.ToString();
+            BillNoForOpen = dgvList.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
             BillOpen(BillNoForOpen);
             // After a document is opened, the type and series combos are locked, so the open
             // document cannot be switched to the other table or to another series.
