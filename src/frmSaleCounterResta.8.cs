@@ -553,11 +553,11 @@ namespace DRATAVIO
             if (e.KeyData == Keys.Return)
             {
                 txtRound.Focus();
-                if (Convert.ToDecimal(txtDiscountBill.Text) != 0)
+                if (Convert.ToDecimal(txtDiscountBill.Text) != 0 && Convert.ToDecimal(txtTotalAmount.Text) != 0)
                 {
                     // The percent is worked back from the rupee discount against the total. For
-                    // example, 50 on 1000 gives 5.00. A zero discount skips this step, so the
-                    // percent already typed is kept.
+                    // example, 50 on 1000 gives 5.00. A zero discount or a zero total skips this
+                    // step, so the percent already typed is kept.
                     txtDiscountPer.Text = (Convert.ToDecimal(txtDiscountBill.Text) * 100 / Convert.ToDecimal(txtTotalAmount.Text)).ToString();
                     // The percent is rounded to 2 decimals before DiscCalc uses it.
                     txtDiscountPer.Text = Math.Round(Convert.ToDecimal(txtDiscountPer.Text), 2).ToString();

@@ -383,9 +383,10 @@ namespace DRATAVIO
         private void txtDiscInRs_Leave(object sender, EventArgs e)
         {
             // This warns when the discount in rupees is larger than rate × qty. For example, 100
-            // against 10 × 5 = 50 warns. Empty or non-numeric rate, quantity or discount makes
-            // Convert.ToSingle throw here. Leaving the field is still allowed after the warning.
-            if (Convert.ToSingle(txtDiscInRs.Text) > (Convert.ToSingle(txtRate.Text) * Convert.ToSingle(txtQty.Text)))
+            // against 10 × 5 = 50 warns. Empty or non-numeric rate, quantity or discount skips
+            // the check. Leaving the field is still allowed after the warning.
+            float discRs, rateVal, qtyVal;
+            if (float.TryParse(txtDiscInRs.Text, out discRs) && float.TryParse(txtRate.Text, out rateVal) && float.TryParse(txtQty.Text, out qtyVal) && discRs > (rateVal * qtyVal))
             {
                 MessageBox.Show("Check Discount Amount", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
@@ -416,12 +417,12 @@ namespace DRATAVIO
 
                 #region for calc discper on the basis of billdisc
                 //to show discpercent on the basis of bill disc
-                if (Convert.ToDecimal(txtDiscountBill.Text) != 0)
+                decimal billDisc, totalAmt;
+                if (decimal.TryParse(txtDiscountBill.Text, out billDisc) && decimal.TryParse(txtTotalAmount.Text, out totalAmt) && billDisc != 0 && totalAmt != 0)
                 {
                     // The bill discount is turned into a percentage of the total before DiscCalc
                     // runs. For example, a discount of 50 on a total of 1200 gives 4.1666…, stored
-                    // as 4.17. A total of 0 throws DivideByZeroException, and that is not caught
-                    // here.
+                    // as 4.17. A total of 0 or a non-numeric value skips the calculation.
                     txtDiscountPer.Text = ((Convert.ToDecimal(txtDiscountBill.Text) * 100) / Convert.ToDecimal(txtTotalAmount.Text)).ToString();
                     txtDiscountPer.Text = Math.Round(Convert.ToDecimal(txtDiscountPer.Text), 2).ToString();
                     DiscCalc();
@@ -687,9 +688,10 @@ namespace DRATAVIO
 
         private void txtReturnAmt_TextChanged(object sender, EventArgs e)
         {
-            // An empty or non-numeric return amount makes Convert.ToSingle throw. The controls are
+            // An empty or non-numeric return amount is ignored. The controls are
             // only ever shown here and never hidden again when the amount goes back to 0.
-            if (Convert.ToSingle(txtReturnAmt.Text) > 0)
+            float returnAmt;
+            if (float.TryParse(txtReturnAmt.Text, out returnAmt) && returnAmt > 0)
             {
                 lblReplacement.Visible = true;
                 txtReturnAmt.Visible = true;
