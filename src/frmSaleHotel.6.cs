@@ -11,15 +11,10 @@ namespace DRATAVIO
     {
         private void TaxExcMODIFY()
         {
-            // Delete Tax and Excise from tables.
-            this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-            this.InsUpDeleCall(this.SQL);
-            this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-            this.InsUpDeleCall(this.SQL);
             if (GeneralClass.CompTaxType == "PROD")
             {
                 this.AcTranType = "Sale Amount";
-                this.SQL = " select SalTaxSerial,TaxName,SalTaxAmount,SalTaxTax from tTaxSale Join mTax on tTaxSale.SalTaxCode=mTax.TaxCode where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' order by SalTaxSerial ";
+                this.SQL = " select SalTaxSerial,TaxName,SalTaxAmount,SalTaxTax from tTaxSale Join mTax on tTaxSale.SalTaxCode=mTax.TaxCode where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and tTaxSale.CompId='" + GeneralClass.CompID + "' order by SalTaxSerial ";
                 DataTable dtModifyTax = SelectionQuery(this.SQL);
                 int[] dtResultT = new int[dtModifyTax.Rows.Count];
                 int ck = 0;
@@ -30,6 +25,7 @@ namespace DRATAVIO
                         this.flagModify = false;
                         break;
                     }
+                    this.flagModify = true;
                     for (int j = 0; j < dtModifyTax.Rows.Count; j++)
                     {
                         if (this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim().CompareTo(dtModifyTax.Rows[j][1].ToString().Trim()) == 0)
@@ -41,10 +37,10 @@ namespace DRATAVIO
                             string sAmount = dtAmount.Rows[0][0].ToString();
                             string sTax = dtAmount.Rows[0][1].ToString();
                             this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sAmount + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[1].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sAmount + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[1].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sTax + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[2].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sTax + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[2].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             this.flagModify = false;
                             break;
@@ -68,7 +64,7 @@ namespace DRATAVIO
                 }
                 for (int k = 0; k < dtModifyTax.Rows.Count; k++)
                 {
-                    if (Convert.ToInt32(dtModifyTax.Rows[k][0]) != dtResultT[k])
+                    if (Array.IndexOf(dtResultT, Convert.ToInt32(dtModifyTax.Rows[k][0]), 0, ck) < 0)
                     {
                         this.AcTranType = "Sale Amount " + dtModifyTax.Rows[k][1].ToString().Trim() + " ";
                         this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -78,7 +74,7 @@ namespace DRATAVIO
                         this.InsUpDeleCall(this.SQL);
                     }
                 }
-                this.SQL = " Select SalExcSerial,ExciseName,SalExcAmount,SalExcTax from tExcSale Join mExcise on tExcSale.SalExcCode=mExcise.ExcCode Where SalExcInvoiceNo='" + this.txtInvoice.Text + "' Order By SalExcSerial ";
+                this.SQL = " Select SalExcSerial,ExciseName,SalExcAmount,SalExcTax from tExcSale Join mExcise on tExcSale.SalExcCode=mExcise.ExcCode Where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and tExcSale.CompId='" + GeneralClass.CompID + "' Order By SalExcSerial ";
                 DataTable dtModifyE = SelectionQuery(this.SQL);
                 int[] dtResultE = new int[dtModifyE.Rows.Count];
                 int s = 0;
@@ -89,6 +85,7 @@ namespace DRATAVIO
                         this.flagModify = false;
                         break;
                     }
+                    this.flagModify = true;
                     for (int j = 0; j < dtModifyE.Rows.Count; j++)
                     {
                         if (this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim().CompareTo(dtModifyE.Rows[j][1].ToString().Trim()) == 0)
@@ -105,13 +102,13 @@ namespace DRATAVIO
                             decimal Cess = (Exciseper * 2) / 100;
                             decimal HECess = (Exciseper * 1) / 100;
                             this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             this.flagModify = false;
                             break;
@@ -143,7 +140,7 @@ namespace DRATAVIO
                 }
                 for (int k = 0; k < dtModifyE.Rows.Count; k++)
                 {
-                    if (Convert.ToInt32(dtModifyE.Rows[k][0]) != dtResultE[k])
+                    if (Array.IndexOf(dtResultE, Convert.ToInt32(dtModifyE.Rows[k][0]), 0, s) < 0)
                     {
                         this.AcTranType = "Sale Excise " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
                         this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -156,6 +153,11 @@ namespace DRATAVIO
                         this.InsUpDeleCall(this.SQL);
                     }
                 }
+                // Delete Tax and Excise from tables.
+                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL);
                 //////////////////  Add Tax and ExciseAmt ////////////
                 for (int i = 0; i < (this.dgvTaxDetails.RowCount - 1); i++)
                 {
@@ -178,10 +180,10 @@ namespace DRATAVIO
                 string MAmountTaxOnly = dtMAmtTaxOnly.Rows[0][0].ToString();
                 string MTaxTaxOnly = dtMAmtTaxOnly.Rows[0][1].ToString();
                 this.AcTranType = "Sale Amount ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + MAmountTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTotalAmount.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MAmountTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTotalAmount.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL);
                 this.AcTranType = "Sale Tax ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + MTaxTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "',  PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTax.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MTaxTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "',  PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTax.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL);
                 this.SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ";
                 DataTable dtEAmtExcOnly = SelectionQuery(this.SQL);
@@ -193,13 +195,18 @@ namespace DRATAVIO
                 decimal CessExcOnly = (ExciseperExcOnly * 2) / 100;
                 decimal HECessExcOnly = (ExciseperExcOnly * 1) / 100;
                 this.AcTranType = "Sale Excise ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL);
                 this.AcTranType = "Sale Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL);
                 this.AcTranType = "Sale HE Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL);
+                // Delete Tax and Excise from tables.
+                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL);
                 //////////////////  Add Tax and ExciseAmt ////////////
                 int st = 0;
