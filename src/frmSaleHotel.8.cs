@@ -40,13 +40,14 @@ namespace DRATAVIO
 
             dgvhsh = new List<string>();
            
-            // Collection stops at the first row whose code or batch cell is null; keys gathered
-            // before it are kept.
+            // Rows whose code or batch cell is null are skipped; keys from the other rows are
+            // kept.
             try
             {
                 // Key is product code (cell 17), a dash, then batch (cell 4), e.g. "ABCD1234-B01".
                 foreach (DataGridViewRow dgvrow in dgv1.Rows)
-                    dgvhsh.Add(dgvrow.Cells[17].Value.ToString() + "-" + dgvrow.Cells[4].Value.ToString());
+                    if (dgvrow.Cells[17].Value != null && dgvrow.Cells[4].Value != null)
+                        dgvhsh.Add(dgvrow.Cells[17].Value.ToString() + "-" + dgvrow.Cells[4].Value.ToString());
             }
             catch (Exception) {  }
 
@@ -161,10 +162,10 @@ namespace DRATAVIO
                         if (dgv1.Rows[x].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
                         {
                             Trtype = "Sale";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + sval +
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + SqlNumber(sval) +
                                   ", PrdlPurQty=" + 0 + " ,  PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) +
                                   "', PrdlMfg='" + SqlText(DateMfg) + "', PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1.Rows[x].Cells[11].Value) +
-                                  ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + Cost +
+                                  ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + SqlNumber(Cost) +
                                   ", PrdlTranType='" + Trtype + "', PrdlOthTranType='" + Trtype + "',  StoreCode='" + StrCode + "', PrdlMfgBy='" + SqlText(Mfgby) +
                                   "'  where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and  PrdlPrdCode='" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "' and PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "'  and CompId='" + GeneralClass.CompID + "' "; 
                             InsUpDeleCall(SQL);
@@ -178,10 +179,10 @@ namespace DRATAVIO
                         else
                         {
                             Trtype = "Replacement";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + sval +
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + SqlNumber(sval) +
                                   ", PrdlSaleQty=" + 0 + " , PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) +
                                   "', PrdlMfg='" + SqlText(DateMfg) + "', PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1.Rows[x].Cells[11].Value) +
-                                  ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + Cost +
+                                  ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + SqlNumber(Cost) +
                                   ", PrdlTranType='" + Trtype + "', PrdlOthTranType='" + Trtype + "',  StoreCode='" + StrCode + "', PrdlMfgBy='" + SqlText(Mfgby) +
                                   "'  where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and  PrdlPrdCode='" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "' and PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "'  and CompId='" + GeneralClass.CompID + "' "; 
                             InsUpDeleCall(SQL); 
@@ -258,12 +259,12 @@ namespace DRATAVIO
                         // 12 units that gives 0, 12, -12. The value order must match the
                         // tProductLedger columns.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
-                        "','" + DateInvoice + "'," + 0 + "," + sfval + " ," + ndif + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
-                        SqlNumber(dgv1.Rows[x].Cells[11].Value)  + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + Cost + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
+                        "','" + DateInvoice + "'," + 0 + "," + SqlNumber(sfval) + " ," + SqlNumber(ndif) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
+                        SqlNumber(dgv1.Rows[x].Cells[11].Value)  + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(Cost) + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
                         StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);
-                        // The product is chosen here by CodePrd, not by the row's cell 17.
-                        SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1.Rows[x].Cells[11].Value.ToString().Trim()) + "  where PrdCode='" + CodePrd + "' "; 
+                        // The product is the row's own (cell 17), within the current company.
+                        SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1.Rows[x].Cells[11].Value.ToString().Trim()) + "  where PrdCode='" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "'  and CompId='" + GeneralClass.CompID + "' "; 
                         InsUpDeleCall(SQL);
                     }
                                  
@@ -273,8 +274,8 @@ namespace DRATAVIO
                         // Replacement row values, in order: purchase sfval, sale 0, balance
                         // +sfval, so 12 units add 12 to stock.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
-                       "','" + DateInvoice + "'," + sfval + "," + 0 + " ," + sfval + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
-                       SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + Cost + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
+                       "','" + DateInvoice + "'," + SqlNumber(sfval) + "," + 0 + " ," + SqlNumber(sfval) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
+                       SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(Cost) + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
                        StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);
                     }
