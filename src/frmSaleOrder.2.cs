@@ -39,14 +39,18 @@ namespace DRATAVIO
             {
                 amount = 0;
                 amt = 0;
-                // Every row's amount is recomputed, not only the edited one, so amount is rebuilt
-                // from scratch as the sum of all line amounts. Example: rate 50, qty 4, disc 10
+                // Only the edited row's amount is recomputed; the others keep their stored amounts,
+                // and amount is rebuilt from scratch as the sum of all line amounts. Example: rate 50, qty 4, disc 10
                 // gives 200 - 20 = 180.
-                for (int i = 0; i < dgv1.Rows.Count; i++)
+                for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    amt = Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
-                    amt = amt - ((amt * Convert.ToDecimal(dgv1.Rows[i].Cells[6].Value)) / 100);
-                    dgv1.Rows[i].Cells[9].Value = amt.ToString();
+                    if (i == rowno)
+                    {
+                        amt = Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
+                        amt = amt - ((amt * Convert.ToDecimal(dgv1.Rows[i].Cells[6].Value)) / 100);
+                        dgv1.Rows[i].Cells[9].Value = amt.ToString();
+                    }
+                    else amt = Convert.ToDecimal(dgv1.Rows[i].Cells[9].Value);
                     amount = amount + amt;
                 }
             }
@@ -216,9 +220,9 @@ namespace DRATAVIO
                 
                 this.txtTotalAmount.Text = Math.Round(amount, 2).ToString();
                 // The first two writes are overwritten right away; only the sum on the next line
-                // counts. Bill discount is not taken off in this total.
+                // counts. Bill discount is taken off in this total.
                 this.txtGrand.Text = amount.ToString(); this.txtGrand.Text = "0.00";
-                this.txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text)+Convert.ToDecimal(txtTax.Text)+Convert.ToDecimal(txtExcise.Text)).ToString();
+                this.txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text)+Convert.ToDecimal(txtTax.Text)+Convert.ToDecimal(txtExcise.Text)).ToString();
                 
                 // Each figure is rounded to two places only after the grand total is built, so the
                 // grand total uses the unrounded tax and excise.
@@ -533,8 +537,9 @@ namespace DRATAVIO
 
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A header double-click gives row index -1, which has no data.
-            if (e.RowIndex < 0) return;
+            // A header double-click gives row index -1, which has no data, and the new-row
+            // placeholder has none either.
+            if (e.RowIndex < 0 || dgv1.Rows[e.RowIndex].IsNewRow) return;
             cbCompany.Text = dgv1.Rows[e.RowIndex].Cells[1].Value.ToString();
             txtProduct.Text = dgv1.Rows[e.RowIndex].Cells[2].Value.ToString();
             UnitName = dgv1.Rows[e.RowIndex].Cells[3].Value.ToString();

@@ -332,11 +332,15 @@ namespace DRATAVIO
                 amount = new decimal(0);
                 tot = new decimal(0);
                 int i = 0;
-                for (i = 0; i < dgv1.Rows.Count; i++)
+                for (i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    tot = Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
-                    tot = tot - ((tot * Convert.ToDecimal(dgv1.Rows[i].Cells[6].Value)) / 100);
-                    dgv1.Rows[i].Cells[9].Value = Math.Round(tot, 2).ToString();
+                    if (i == rno)
+                    {
+                        tot = Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
+                        tot = tot - ((tot * Convert.ToDecimal(dgv1.Rows[i].Cells[6].Value)) / 100);
+                        dgv1.Rows[i].Cells[9].Value = Math.Round(tot, 2).ToString();
+                    }
+                    else tot = Convert.ToDecimal(dgv1.Rows[i].Cells[9].Value);
                     amount = amount + tot;
                 }
             }
