@@ -136,14 +136,15 @@ namespace DRATAVIO
             PackSize = dt.Rows[0][2].ToString();
             CodeOfPrdTax = dt.Rows[0][3].ToString();
 
-            // First throws when no tax code matches. In that case the combo keeps its previous
-            // text.
+            // First throws when no tax code matches. In that case the combo is cleared and the
+            // rate is set to 0.
             try
             {
                 cbProductTax.Text = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == CodeOfPrdTax).Select(d => d["TaxName"].ToString()).First();
             }
             catch (Exception ex)
             {
+                cbProductTax.Text = "";
             }
             try
             {
@@ -151,6 +152,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                txtProductTax.Text = "0";
             }
 
             cbTaxOn.Text = dt.Rows[0][4].ToString();
@@ -220,6 +222,7 @@ namespace DRATAVIO
                         if (Convert.ToSingle(dr3.GetValue(0)) > 0) txtRate.Text = dr3.GetValue(0).ToString();
                     }
                 }
+                dr3.Close();
             }
         }
 
