@@ -102,7 +102,7 @@ namespace DRATAVIO
 
                                 ReportDocument reportDocument1 = new ReportDocument();
                                 string reportPath = Application.StartupPath + @"\SaleOrder.rpt";
-                                reportDocument1.Load("SaleOrder.rpt");
+                                reportDocument1.Load(reportPath);
                                 // PrintType takes formula text, so the value needs its own quotes
                                 // to print as the word ORIGINAL.
                                 reportDocument1.DataDefinition.FormulaFields["PrintType"].Text = _printType;
@@ -142,7 +142,7 @@ namespace DRATAVIO
 
                                 ReportDocument cryRpt1 = new ReportDocument();
                                 string reportPath = Application.StartupPath + @"\SaleOrder.rpt";
-                                cryRpt1.Load("SaleOrder.rpt");
+                                cryRpt1.Load(reportPath);
                                 CrystalDecisions.CrystalReports.Engine.Database db = cryRpt1.Database;
                                 CrystalDecisions.CrystalReports.Engine.Tables tables = db.Tables;
                                 foreach (CrystalDecisions.CrystalReports.Engine.Table table in tables)
@@ -174,7 +174,7 @@ namespace DRATAVIO
                                 // file.
                                 ReportDocument reportDocument1 = new ReportDocument();
                                 string reportPath = Application.StartupPath + @"\SaleOrder2.rpt";
-                                reportDocument1.Load("SaleOrder2.rpt");
+                                reportDocument1.Load(reportPath);
                                 reportDocument1.DataDefinition.FormulaFields["PrintType"].Text = _printType;
 
                                 CrystalDecisions.CrystalReports.Engine.Database db = reportDocument1.Database;
@@ -197,7 +197,7 @@ namespace DRATAVIO
                         {
                             ReportDocument cryRpt1 = new ReportDocument();
                             string reportPath = Application.StartupPath + @"\SaleOrder.rpt";
-                            cryRpt1.Load("SaleOrder.rpt");
+                            cryRpt1.Load(reportPath);
                             CrystalDecisions.CrystalReports.Engine.Database db = cryRpt1.Database;
                             CrystalDecisions.CrystalReports.Engine.Tables tables = db.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table table in tables)
@@ -237,11 +237,16 @@ namespace DRATAVIO
 
                                     MyMailMessage.Attachments.Add(new System.Net.Mail.Attachment(System.Windows.Forms.Application.StartupPath + "/SO.pdf"));
 
-                                    SMTPServer.Send(MyMailMessage);
-                                    MessageBox.Show("Order has been sent to " + _Email, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
-                                    MyMailMessage.Dispose();
-                                    SMTPServer.Dispose();
+                                    try
+                                    {
+                                        SMTPServer.Send(MyMailMessage);
+                                        MessageBox.Show("Order has been sent to " + _Email, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    }
+                                    finally
+                                    {
+                                        MyMailMessage.Dispose();
+                                        SMTPServer.Dispose();
+                                    }
                                 }
                                 else
                                     MessageBox.Show("Please Check Email ID of Ledger", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);

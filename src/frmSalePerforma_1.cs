@@ -406,12 +406,18 @@ namespace DRATAVIO
                         // connection.
                         client.EnableSsl = true;
                         msg.Attachments.Add(new Attachment(Application.StartupPath + "/PI.pdf"));
-                        client.Send(msg);
+                        try
+                        {
+                            client.Send(msg);
 
-                        MessageBox.Show("Performa Invoice has been sent to " + Email, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        // The message and client are disposed only after a send succeeds.
-                        msg.Dispose();
-                        client.Dispose();
+                            MessageBox.Show("Performa Invoice has been sent to " + Email, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+                        finally
+                        {
+                            // The message and client are disposed whether or not the send succeeds.
+                            msg.Dispose();
+                            client.Dispose();
+                        }
                     }
                     else
                     {
