@@ -34,11 +34,11 @@ namespace DRATAVIO
             DataTable dtProdLeds = SelectionQuery(SQL);
 
                 // CodePrd selects which bundle's component products are added. Each component is
-                // passed to AutoAdd by its ProdCode.
+                // passed to AutoAdd by the product name found for its ProdCode.
                 List<string> TestList = dtBundleDetails.AsEnumerable().Where(r => r["BprdCode"].ToString() == CodePrd).Select(p => p["ProdCode"].ToString()).ToList();
                 TestList.ForEach(delegate(string ItemCode)
                 {
-                    AutoAdd(ItemCode, dtProdMas, dtProdLeds);
+                    AutoAdd(dtProdMas.Select("PrdCode ='" + ItemCode + "'")[0]["Product"].ToString(), dtProdMas, dtProdLeds);
                 });
         }
 
