@@ -259,7 +259,7 @@ namespace DRATAVIO
                     OlQrySaveDetail.CommandText = SQL;
                     OlQrySaveDetail.Parameters.Clear();
                     // The numeric cells are sent as parameters with their boxed grid values; a
-                    // null cell is passed through unchanged.
+                    // null cell is sent as DBNull.
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[7].Value);
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[8].Value);
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[9].Value);
@@ -274,6 +274,10 @@ namespace DRATAVIO
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[24].Value);
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[26].Value);
                     OlQrySaveDetail.Parameters.AddWithValue("?", dgv1.Rows[i].Cells[27].Value);
+                    foreach (OleDbParameter p in OlQrySaveDetail.Parameters)
+                    {
+                        if (p.Value == null) p.Value = DBNull.Value;
+                    }
                     OlQrySaveDetail.ExecuteNonQuery();
                 }
             }
