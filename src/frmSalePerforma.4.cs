@@ -106,8 +106,11 @@ namespace DRATAVIO
 
                 SQL = " Select LdgCode, CrDays from mLedger Where Party='" + txtParty.Text.Replace("'", "''") + "' ";
                 DataTable dtTpp = GeneralClass.SelectionQuery(SQL);
-                CodeParty = dtTpp.Rows[0][0].ToString();
-                txtDueDays.Text = dtTpp.Rows[0][1].ToString();
+                if (dtTpp.Rows.Count > 0)
+                {
+                    CodeParty = dtTpp.Rows[0][0].ToString();
+                    txtDueDays.Text = dtTpp.Rows[0][1].ToString();
+                }
 
 
                 cbTax.Text = GeneralClass.FindCode("Select TaxName from tSale join mTax on tSale.SalTaxCode=mTax.TaxCode where SalLdgCode='" + CodeParty + "' ", "tSale");
@@ -412,7 +415,7 @@ namespace DRATAVIO
             if (e.RowIndex >= 0)
             {
                 Pname = dgvPartyDetails.Rows[e.RowIndex].Cells[0].Value.ToString();
-                Pplace = dgvPartyDetails.Rows[e.RowIndex].Cells[2].Value.ToString();
+                Pplace = dgvPartyDetails.Rows[e.RowIndex].Cells[1].Value.ToString();
                 rtbPartyDetails.Text = "";
                 rtbPartyDetails.Text += dgvPartyDetails.Rows[e.RowIndex].Cells[1].Value + "\n";
                 rtbPartyDetails.Text += dgvPartyDetails.Rows[e.RowIndex].Cells[3].Value + "\n";
