@@ -589,7 +589,9 @@ namespace DRATAVIO
 
                         if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0)
                         {
-                            GeneralClass.FindCode("Select QtyBox from mProduct where PrdCode='" + EscapeQuotes(CodePrd) + "' ","mProduct");
+                            S3 = GeneralClass.FindCode("Select QtyBox from mProduct where PrdCode='" + EscapeQuotes(CodePrd) + "' ","mProduct");
+                            // A product saved without a box quantity (0) keeps the M.R.P. as its rate.
+                            if (Convert.ToSingle(S3) == 0) S3 = "1";
                             txtRate.Text = (Convert.ToSingle(txtMRP.Text) / Convert.ToSingle(S3)).ToString();
                         }
                     }
@@ -625,7 +627,7 @@ namespace DRATAVIO
                     string S2 = "0";
 
                     if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0)
-                        GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + EscapeQuotes(CodePrd) + "'","mProduct");
+                        S2 = GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + EscapeQuotes(CodePrd) + "'","mProduct");
 
                     if (Convert.ToSingle(S2) != 0)
                     {
