@@ -284,7 +284,10 @@ namespace DRATAVIO
                         e.Handled = true;
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         //Update In Grid For Product Remark Fields.
         private void txtProdRemark1_KeyPress(object sender, KeyPressEventArgs e)
@@ -813,20 +816,20 @@ namespace DRATAVIO
                 float gr = Convert.ToSingle(txtGrand.Text);
                 gr = (float)(Math.Round(gr, 2));
                 // Convert.ToInt32 rounds to the nearest whole number, so rem falls between -0.5
-                // and 0.5. For example, 1234.37 gives a grand total of 1234 and a Round of 0.37,
-                // while 1234.62 gives 1235 and -0.38.
+                // and 0.5. For example, 1234.37 gives a grand total of 1234 and a Round of -0.37,
+                // while 1234.62 gives 1235 and 0.38.
                 int grand = Convert.ToInt32(gr);
                 float rem = Convert.ToSingle(txtGrand.Text) - grand;
                 if (rem < 0.50)
                 {
                     rem = (float)Math.Round(rem, 2);
-                    txtRound.Text = rem.ToString();
+                    txtRound.Text = (-rem).ToString();
                     txtGrand.Text = grand.ToString();
                 }
                 else
                 {
                     rem = (float)Math.Round(rem, 2);
-                    txtRound.Text = rem.ToString();
+                    txtRound.Text = (1 - rem).ToString();
                     txtGrand.Text = (grand + 1).ToString();
                 }
             }            
