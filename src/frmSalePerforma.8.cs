@@ -374,9 +374,9 @@ namespace DRATAVIO
                 cbFreghtHead.Text = D1.Rows[0][40].ToString();
                 cbExtra.Text = GeneralClass.FindCode("Select Party from mLedger Where LdgCode='" + SqlText(D1.Rows[0][41].ToString()) + "' ", "mLedger");
                 txtExtra.Text = D1.Rows[0][42].ToString();
-                // Total quantity is read from the same column as the extra charge.
-                txtTotalQty.Text = D1.Rows[0][42].ToString();
-                TotItmWiseDisc = Convert.ToSingle(D1.Rows[0][43]);
+                // Total quantity is read from the column after the extra charge.
+                txtTotalQty.Text = D1.Rows[0][43].ToString();
+                TotItmWiseDisc = Convert.ToSingle(D1.Rows[0][44]);
 
                 dtpInvoiceDate.Focus();
                 pnlLedger.Visible = false;
