@@ -706,7 +706,8 @@ namespace DRATAVIO
             if (cbSaTypeBCH.SelectedIndex == 0 && GeneralClass.MultiSeries == "True")
             {
                 fillSubSeries();
-                cbBillSeries.SelectedIndex = 0;
+                if (cbBillSeries.Items.Count > 0)
+                    cbBillSeries.SelectedIndex = 0;
             }
             else
             {

@@ -281,7 +281,8 @@ namespace DRATAVIO
                         cbBillSeries.Items.Clear();
                         fillSeries();
                     }
-                    cbBillSeries.SelectedIndex = 0;
+                    if (cbBillSeries.Items.Count > 0)
+                        cbBillSeries.SelectedIndex = 0;
 
                 }
                 else { cbBillSeries.Visible = false; lblBillSeries.Visible = false; fillSeries(); }

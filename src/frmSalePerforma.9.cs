@@ -151,7 +151,7 @@ namespace DRATAVIO
                 decimal TotalAmount = 0;
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
+                    if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0 || dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Negative") == 0)
                         TotalAmount = TotalAmount + Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value); //Total Amount
                     else
                         ReturnAmt = ReturnAmt + Convert.ToSingle(dgv1.Rows[i].Cells[12].Value); //Total Amount
@@ -206,10 +206,10 @@ namespace DRATAVIO
                 txtExcisePer.Text = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["TaxPer"].ToString()).First();
 
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtOther.Text))) / 100).ToString();
+                    txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtOther.Text))) / 100).ToString();
                 
                 else
-                    txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text))) / 100).ToString();
+                    txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text))) / 100).ToString();
 
                 fillGrandTotal(); 
             }
@@ -426,7 +426,8 @@ namespace DRATAVIO
                 if (cbSaTypeBCH.SelectedIndex == 0)
                 {
                     fillSubSeries();
-                    cbBillSeries.SelectedIndex = 0;
+                    if (cbBillSeries.Items.Count > 0)
+                        cbBillSeries.SelectedIndex = 0;
                 }
                 else
                 {
@@ -575,9 +576,10 @@ namespace DRATAVIO
                         try
                         {
                             string queryMax = "Select right(max(DoctCode),4) from mDoctors";
-                            OleDbCommand combo1 = new OleDbCommand(queryMax, GeneralClass.con);
+                            using (OleDbCommand combo1 = new OleDbCommand(queryMax, GeneralClass.con))
+                            {
                             combo1.CommandType = CommandType.Text;
-                            OleDbDataReader DR = combo1.ExecuteReader();
+                            using (OleDbDataReader DR = combo1.ExecuteReader())
                             if (DR.HasRows)
                             {
                                 while (DR.Read())
@@ -592,6 +594,7 @@ namespace DRATAVIO
                                         MaxDoctorCode = MaxDoctorCode + 1;
                                     }
                                 }
+                            }
                             }
                             DoctCode = "DOCT" + MaxDoctorCode.ToString();
                         }
