@@ -417,7 +417,8 @@ namespace DRATAVIO
                         if(d == DialogResult.Yes)
                         {
                             CancelMode = true;
-                            DeleteSaleCh();
+                            try { DeleteSaleCh(); }
+                            catch (Exception Ex) { CancelMode = false; MessageBox.Show(Ex.Message); break; }
                             SQL = " Update tSalePerf Set SalpSaleType='CANCEL' Where SalpInvoiceNo=? and CompId=? and FnYrCode=? ";
                             OleDbCommand cmdCancel = new OleDbCommand(SQL, GeneralClass.con);
                             cmdCancel.CommandType = CommandType.Text;

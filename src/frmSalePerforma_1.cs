@@ -189,12 +189,12 @@ namespace DRATAVIO
                 OlTrSave.Commit();
 
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
-                MessageBox.Show(Ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // The error is shown before the rollback, so the message box appears while the
-                // transaction is still open.
+                // The error goes on to MODIFY, which shows it after the rollback and keeps the
+                // form as it is.
                 OlTrSave.Rollback();
+                throw;
             }
         }
         private void SaleDetailModifyNew()
@@ -271,9 +271,10 @@ namespace DRATAVIO
 
                 OlTrSave.Commit();
             }
-            catch (Exception Ex)
+            catch (Exception)
             {
-                MessageBox.Show(Ex.Message); OlTrSave.Rollback();
+                OlTrSave.Rollback();
+                throw;
             }
 
         }
@@ -390,7 +391,7 @@ namespace DRATAVIO
                     MailMessage msg = new MailMessage();
                     msg.From = new MailAddress(GeneralClass.EmailIdSender);
 
-                    string Email = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' ", "mLedger");
+                    string Email = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' and tSalePerf.FnYrCode='" + GeneralClass.FnYrCode + "' ", "mLedger");
 
                     // The mail is sent only when the party's ledger e-mail is not blank and
                     // contains "@".
