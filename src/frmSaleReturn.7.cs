@@ -219,11 +219,11 @@ namespace DRATAVIO
                                 SetSqlCommand(cmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 cmd.ExecuteNonQuery();
 
-                                // Unlike the update path, these deletes filter on the number only
-                                // and not on the transaction type. Rows of any type that share
-                                // this number in the same company and year are removed too.
-                                SQL = " Delete from tProductLedger where PrdlTranNo=? and CompId=? and FnYrCode=? ";
-                                SetSqlCommand(cmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                // As in the update path, the stock ledger delete filters on the
+                                // number and the Sale Return type. The tax and excise deletes
+                                // filter on the number only, within the same company and year.
+                                SQL = " Delete from tProductLedger where PrdlTranNo=? and PrdlTranType=? and CompId=? and FnYrCode=? ";
+                                SetSqlCommand(cmd, txtSaleRetNo.Text, "Sale Return", GeneralClass.CompID, GeneralClass.FnYrCode);
                                 cmd.ExecuteNonQuery();
 
                                 SQL = " Delete from tTaxSaleRet where SrtTaxSaleRetNo=? and CompId=? and FnYrCode=? ";
