@@ -215,12 +215,12 @@ namespace DRATAVIO
                 
                 // Excise, grand total and tax are rounded to 2 places after the sum is built. The
                 // sum itself uses the unrounded excise and tax values.
-                float Exci,Grand,Tax;
+                float Exci,Tax;
                 Exci = Convert.ToSingle(txtExcise.Text);
                 Exci = (float)Math.Round(Exci, 2);
 
-                Grand = Convert.ToSingle(txtGrand.Text);
-                Grand = (float)Math.Round(Grand, 2);
+                double Grand = Convert.ToDouble(txtGrand.Text);
+                Grand = Math.Round(Grand, 2);
 
 
                 txtExcise.Text = Exci.ToString();

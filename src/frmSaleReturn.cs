@@ -232,8 +232,8 @@ namespace DRATAVIO
                 txtGrand.Text = ((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text))).ToString();
                 float Excise1 = Convert.ToSingle(txtExcise.Text);
                 Excise1 = (float)Math.Round(Excise1, 2);
-                float GrandT = Convert.ToSingle(txtGrand.Text);
-                GrandT = (float)Math.Round(GrandT, 2);
+                double GrandT = Convert.ToDouble(txtGrand.Text);
+                GrandT = Math.Round(GrandT, 2);
                 txtExcise.Text = Excise1.ToString();
                 txtGrand.Text = GrandT.ToString();
 
