@@ -126,7 +126,10 @@ namespace DRATAVIO
         /// </summary>
         private void fillDueList()
         {
-            dtSalDueDates = GeneralClass.SelectionQuery(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0  Order By PlaLdgCode ");
+            OleDbCommand cmdDue = new OleDbCommand(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0 and PlaLdgCode=? and CompId=? Order By PlaLdgCode ", GeneralClass.con);
+            SetCommandParameters(cmdDue, CodeParty, GeneralClass.CompID);
+            dtSalDueDates = new System.Data.DataTable();
+            new OleDbDataAdapter(cmdDue).Fill(dtSalDueDates);
             SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as SalInvoiceDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaDebit)-SUM(PlaCredit) as Balance, PlaLdgCode from tParLedgBillAdjust" +
                   " Where PlaLdgCode=? and PlaTranNo!=? and CompId=? Group By PlaInvoiceNo, PlaLdgCode Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0  Order By SalInvoiceDate, PlaInvoiceNo ";
             OleDbCommand cmd = new OleDbCommand(SQL, GeneralClass.con);

@@ -19,11 +19,6 @@ namespace DRATAVIO
 
             pnlDuesAdjustment.Visible = false;
             dgvDueAdjustList.Rows.Clear(); dgvDuesList.Rows.Clear();
-            // Due dates are cached once at reset, so fillDueList can look them up by invoice
-            // number without a query for each bill.
-            SQL = " Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0  Order By PlaLdgCode ";
-            dtSalDueDates = GeneralClass.SelectionQuery(SQL);
-
             if (GeneralClass.CompType == "GEN")
             {
                 lblBatch.Text = "   Lot/Serial No ";
@@ -331,6 +326,7 @@ namespace DRATAVIO
                         "  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty + "' and PlaTranNo!='"+txtSaleRetNo.Text.Replace("'", "''")+"' "+
                         "and CompId='"+GeneralClass.CompID+"'  Group By PlaInvoiceNo, PlaLdgCode Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0  Order By SalInvoiceDate, PlaInvoiceNo ";
             dtduelst = SelectionQuery(SQL);
+            dtSalDueDates = GeneralClass.SelectionQuery(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0 and PlaLdgCode='" + CodeParty + "' and CompId='" + GeneralClass.CompID + "' Order By PlaLdgCode ");
             dtduelst.Columns.Add("DueDate", typeof(DateTime));
             foreach (DataRow row in dtduelst.Rows)
                 row["DueDate"] = dtSalDueDates.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString() == row[0].ToString()).Select(d =>Convert.ToDateTime(d["PlaDueDate"])).First();
