@@ -243,9 +243,9 @@ namespace DRATAVIO
                         string BillDueDate = dueday.Year + "-" + dueday.Month + "-" + dueday.Day;
                         string Payment = dtpSaleRetDate.Value.ToString("yyyy-MM-dd");
                         // Parties not kept "Bill By Bill" get an 'Adj Ref' credit entry here. It
-                        // is inserted once per grid line, and each entry carries the full txtGrand
+                        // is inserted once, with the first grid line, and carries the full txtGrand
                         // amount.
-                        if (BalType.CompareTo("Bill By Bill") != 0)
+                        if (BalType.CompareTo("Bill By Bill") != 0 && i == 0)
                         {
                               SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 +
                               "', ?, ?, ?, " + 0.0 +
@@ -341,11 +341,11 @@ namespace DRATAVIO
                                 SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
 
-                                // All product ledger rows for this number are removed, whatever
-                                // their transaction type.
-                                SQL = " Delete from tProductLedger where PrdlTranNo=? and CompId=? and FnYrCode=? ";
+                                // Only the sale return's product ledger rows for this number are
+                                // removed.
+                                SQL = " Delete from tProductLedger where PrdlTranNo=? and PrdlTranType=? and CompId=? and FnYrCode=? ";
                                 OlCmd.CommandText = SQL;
-                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, "Sale Return", GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
                                 SQL = " Delete from tTaxSaleRet where SrtTaxSaleRetNo=? and CompId=? and FnYrCode=? ";
                                 OlCmd.CommandText = SQL;
