@@ -13,11 +13,11 @@ namespace DRATAVIO
                 txtExcisePer.Text = GeneralClass.FindCode("Select TaxPer from mExcise where ExciseName='" + cbExcise.Text.Replace("'", "''") + "'", "mExcise");
                 txtExcise.Text = (Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) / 100M).ToString();
                 txtGrand.Text = "0.00";
-                txtGrand.Text = (((((((Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
-                float single = Convert.ToSingle(txtExcise.Text);
-                single = (float)Math.Round((double)single, 2);
-                float single2 = Convert.ToSingle(txtGrand.Text);
-                single2 = (float)Math.Round((double)single2, 2);
+                txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
+                double single = Convert.ToDouble(txtExcise.Text);
+                single = Math.Round(single, 2);
+                double single2 = Convert.ToDouble(txtGrand.Text);
+                single2 = Math.Round(single2, 2);
                 txtExcise.Text = single.ToString();
                 txtGrand.Text = single2.ToString();
             }
@@ -66,8 +66,8 @@ namespace DRATAVIO
                     txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
                     float single = Convert.ToSingle(txtExcise.Text);
                     single = (float)Math.Round((double)single, 2);
-                    float single2 = Convert.ToSingle(txtGrand.Text);
-                    single2 = (float)Math.Round((double)single2, 2);
+                    double single2 = Convert.ToDouble(txtGrand.Text);
+                    single2 = Math.Round(single2, 2);
                     txtExcise.Text = single.ToString();
                     txtGrand.Text = single2.ToString();
                     float single3 = Convert.ToSingle(txtTax.Text);
@@ -152,8 +152,8 @@ namespace DRATAVIO
                 txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
                 float single = Convert.ToSingle(txtExcise.Text);
                 single = (float)Math.Round((double)single, 2);
-                float single2 = Convert.ToSingle(txtGrand.Text);
-                single2 = (float)Math.Round((double)single2, 2);
+                double single2 = Convert.ToDouble(txtGrand.Text);
+                single2 = Math.Round(single2, 2);
                 txtExcise.Text = single.ToString();
                 txtGrand.Text = single2.ToString();
                 float single3 = Convert.ToSingle(txtTax.Text);

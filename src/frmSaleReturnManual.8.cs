@@ -85,13 +85,12 @@ namespace DRATAVIO
                 // total.
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                // Excise, the grand total and tax are rounded through float after the decimal sum.
-                // Float holds about 7 significant digits, so large totals can lose cents when they
-                // are shown again.
+                // Excise and tax are rounded through float after the decimal sum, the grand total
+                // through double, which keeps the cents of large totals.
                 float tot = Convert.ToSingle(txtExcise.Text);
                 tot = (float)Math.Round(tot, 2);
-                float tot1 = Convert.ToSingle(txtGrand.Text);
-                tot1 = (float)Math.Round(tot1, 2);
+                double tot1 = Convert.ToDouble(txtGrand.Text);
+                tot1 = Math.Round(tot1, 2);
                 txtExcise.Text = tot.ToString();
                 txtGrand.Text = tot1.ToString();
 
@@ -678,9 +677,9 @@ namespace DRATAVIO
                         // after it.
                         txtTax.Text = (Convert.ToDecimal(txtTaxPer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text)) / 100).ToString();
                         txtGrand.Text = "0.00";
-                        // This total adds back charges without taking off the bill discount,
-                        // unlike the formula above and fillGrandTotal.
-                        txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                        // This total takes off the bill discount, as the formula above and
+                        // fillGrandTotal do.
+                        txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                     }
                 }
                 // Tax and grand total are rounded to 2 places last, after every path has set them.
@@ -688,8 +687,8 @@ namespace DRATAVIO
                 Tot1 = (float)Math.Round(Tot1, 2);
                 txtTax.Text = Tot1.ToString();
 
-                float Tot2 = Convert.ToSingle(txtGrand.Text);
-                Tot2 = (float)Math.Round(Tot2, 2);
+                double Tot2 = Convert.ToDouble(txtGrand.Text);
+                Tot2 = Math.Round(Tot2, 2);
                 txtGrand.Text = Tot2.ToString();
             }
             catch (Exception Ex)
