@@ -23,13 +23,12 @@ namespace DRATAVIO
                 DataTable dt = new DataTable();
                 dt = SelectionQuery(SQL);
                 txtSno.Text = dt.Rows[0][1].ToString();
-                // Both invoice type and pay type are read from column 2, so a value of "Cash" puts
-                // the invoice type at index 0 and the pay type at index 0.
+                // Invoice type is read from column 2 and pay type from column 3.
                 if (dt.Rows[0][2].ToString().CompareTo("WholeSales") == 0)
                     cbInvoiceType.SelectedIndex = 1;
                 else
                     cbInvoiceType.SelectedIndex = 0;
-                if (dt.Rows[0][2].ToString().CompareTo("Cash") == 0)
+                if (dt.Rows[0][3].ToString().CompareTo("Cash") == 0)
                     cbPayType.SelectedIndex = 0;
                 else
                     cbPayType.SelectedIndex = 1;
@@ -143,9 +142,8 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[20].Value = dt.Rows[i][20];
                 dgv1.Rows[i].Cells[21].Value = dt.Rows[i]["SrtRetType"].ToString().Trim();
 
-                // No fallback here: a store code missing from dtStores makes First throw out of
-                // this method, which has no try.
-                dgv1.Rows[i].Cells[22].Value = dtStores.AsEnumerable().Where(x => x["StorCode"].ToString() == dt.Rows[i][22].ToString()).Select(d => d["Store"].ToString()).First();
+                // A store code missing from dtStores leaves the cell empty.
+                dgv1.Rows[i].Cells[22].Value = dtStores.AsEnumerable().Where(x => x["StorCode"].ToString() == dt.Rows[i][22].ToString()).Select(d => d["Store"].ToString()).FirstOrDefault();
                 dgv1.Rows[i].Cells[23].Value = dt.Rows[i]["SrtPurRate"].ToString();
                 dgv1.Rows[i].Cells[24].Value = dt.Rows[i]["SrtCost"].ToString();
                 dgv1.Rows[i].Cells[25].Value = dt.Rows[i]["SrtMfgByCode"].ToString();
@@ -251,8 +249,8 @@ namespace DRATAVIO
             BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + EscapeSqlValue(CodeParty) + "' ", "mLedger");
 
             // Uses txtSaleRetNo as filled by fillSaleReturn, not the SRetNo argument, so the
-            // header must load first; only CompId is filtered here, not the financial year.
-            SQL = " Select PlaRefType, PlaInvoiceNo, PlaInvoiceDate, PlaCredit from tParLedgBillAdjust Where PlaTranNo='" + EscapeSqlValue(txtSaleRetNo.Text) + "' and  PlaTranType='Sale Return' and CompId='" + GeneralClass.CompID + "' Order by PlaSerial ";
+            // header must load first; it is filtered by company and financial year.
+            SQL = " Select PlaRefType, PlaInvoiceNo, PlaInvoiceDate, PlaCredit from tParLedgBillAdjust Where PlaTranNo='" + EscapeSqlValue(txtSaleRetNo.Text) + "' and  PlaTranType='Sale Return' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' Order by PlaSerial ";
             DataTable ds = new DataTable();
             ds = SelectionQuery(SQL);
             for (int i = 0; i < ds.Rows.Count; i++)
@@ -352,12 +350,13 @@ namespace DRATAVIO
             if (e.KeyChar == 13)
             {
                 // Enter has already moved the current row down one by the time KeyPress fires, so
-                // the row above is the one chosen; on the first row this gives -1 and throws.
+                // the row above is the one chosen; the list ends in a blank row to move onto.
                 int i = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[i].Cells[0].Value.ToString();
                 txtParty.Text = Pname;
                 pnlLedger.Visible = false;
-                // Pplace comes from the last RowEnter, not from the row picked just above.
+                // Pplace is taken from the row picked just above.
+                Pplace = dgvPartyDetails.Rows[i].Cells[1].Value.ToString();
                 txtPlace.Text = Pplace;
                 txtInvoiceNo.Focus();
                 CodeParty = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + EscapeSqlValue(txtParty.Text) + "'", "mLedger");
