@@ -566,6 +566,7 @@ namespace DRATAVIO
                                     System.Convert.ToDateTime(p["PrdlExp"]).ToString("dd-MMM-yyyy") + "," + System.Convert.ToDateTime(p["PrdlMfg"]).ToString("dd-MMM-yyyy") + "," +
                                 System.Convert.ToDecimal(p["PrdlPurQty"]) + "," + System.Convert.ToDecimal(p["PrdlSaleQty"]) + "," + 0 + "," + 0 + "," + p["PrdlCost"] + "," + p["PrdlMRP"]).ToList();
 
+                        dgvBatchDetails.Rows.Clear();
                         lstPrdCdst.ForEach(delegate(String BatchDetails)
                         {
                             string[] DataSplt = BatchDetails.Split(',');
