@@ -81,6 +81,7 @@ namespace DRATAVIO
                 if (GeneralClass.SerialNosReqrd == "True" && PrdSerNoReq == "True")
                 {
                     dgv1.Rows[rno].Cells["DcQuantity"].Value = "1";
+                    Qty = 1;
                     dgv1.Rows[rno].Cells["DcQty2"].Value = 0;
                     dgv1.Rows[rno].Cells["DcFree"].Value = "0";
                     dgv1.Rows[rno].Cells["DcFreeQty"].Value = "0";
@@ -257,7 +258,10 @@ namespace DRATAVIO
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {             
                 //For Returns Loop
-                    Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
+                    if (GeneralClass.SecondUnitReqrd == "True" && !(GeneralClass.SerialNosReqrd == "True" && Convert.ToString(dgv1.Rows[i].Cells["DcSerNoReq"].Value) == "True"))
+                        Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
+                    else
+                        Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value);
 
                     // Sale, Negative and Other Charges lines add to the bill amount. Every other
                     // entry type is summed into the return amount instead.
@@ -308,9 +312,12 @@ namespace DRATAVIO
 
                     //To exclude Tax from Amount
                     dgv1.Rows[rno].Cells["DcAmt"].Value = Convert.ToDecimal(dgv1.Rows[rno].Cells["DcAmt"].Value) - TaxT;
-                    // The bill amount already holds this row's amount including tax, so the same
-                    // tax is taken off the bill amount to keep it in step with the row.
-                    amount -= TaxT;
+                    // The bill amount already holds a sale row's amount including tax, so the same
+                    // tax is taken off the bill amount to keep it in step with the row. Other
+                    // entry types are summed into the return amount, not the bill amount.
+                    if (dgv1.Rows[rno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Sale") == 0 ||
+                        dgv1.Rows[rno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Negative") == 0 || dgv1.Rows[rno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Other Charges") == 0)
+                        amount -= TaxT;
                 }
                 else if (cbTaxOn.Text == "Trade" && cbTaxMrpType.Text == "Exclusive")
                 {

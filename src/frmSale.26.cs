@@ -205,8 +205,11 @@ namespace DRATAVIO
                 // committed row must have EntryType and Free set, or ToString throws on null.
                 for (i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
-                    Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) +
+                    if (GeneralClass.SecondUnitReqrd == "True" && !(GeneralClass.SerialNosReqrd == "True" && Convert.ToString(dgv1.Rows[i].Cells["DcSerNoReq"].Value) == "True"))
+                        Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) +
                             Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
+                    else
+                        Qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value);
                     // Sale, Negative and Other Charges rows go to the bill amount. Every other
                     // entry type goes to the return amount. TotItmWiseDisc sums only the first
                     // percentage discount on rate*qty.
@@ -246,11 +249,14 @@ namespace DRATAVIO
                     {
                         // An inclusive rate holds tax, so it is backed out. At 1180 and 18%, the
                         // taxable amount is 1180*100/118 = 1000 and tax is 180. Both the line
-                        // amount and the bill amount drop by 180.
+                        // amount and, for a sale line, the bill amount drop by 180; other entry
+                        // types are summed into the return amount, not the bill amount.
                         TaxableAmt = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value) * 100 / (Convert.ToDecimal(txtProductTax.Text) + 100);
                         tax = TaxableAmt * (Convert.ToDecimal(txtProductTax.Text) / 100);
                         dgv1.Rows[rowno].Cells["DcAmt"].Value = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcAmt"].Value) - tax;
-                        amount -= tax;
+                        if (dgv1.Rows[rowno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Sale") == 0 ||
+                            dgv1.Rows[rowno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Negative") == 0 || dgv1.Rows[rowno].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Other Charges") == 0)
+                            amount -= tax;
                     }
                     else if (cbTaxMrpType.Text == "Exclusive")
                     {
