@@ -113,6 +113,41 @@ namespace DRATAVIO.Tests
                 Convert.ToDecimal(One("Select SUM(PLsTotal) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode='LDG70001'")));
         }
 
+        /// <summary>
+        /// Two products under different sales taxes: each rate row of the tax grid posts its tax
+        /// to its own tax's ledgers.
+        /// </summary>
+        [Fact]
+        public void InvoiceOfTwoTaxesPostsEachTaxToItsOwnLedgers()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) values ('COID1001', 'TAX70002', 'Sales', 'GST 5% SALE', 5, 'LDG70015', 'LDG70016', 2.5, 2.5, 5, 'LDG70015', 'LDG70017', 'LDG70015', 'LDG70018')");
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70003', 'SALE FIVE PROD', '1', 'UNT70001', 'CMK70001', 'TAX70002', 'TAX70002', 'Trade', 'Exclusive', 1, 60, 50, 'Active')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70003', 'OP', '2026-04-01', 40, 1000, 0, 'B3', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')");
+            try
+            {
+                var f = Open();
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                AddProduct(f, "SALE PROD A", "1", "100");
+                AddProduct(f, "SALE FIVE PROD", "2", "50");
+                string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+                Call(f, "SAVE");
+                f.Close();
+                Func<string, decimal> posted = l => Convert.ToDecimal("0" + One("Select SUM(PLCredit) from tPartyLedger where PLTranNo='" + inv + "' and PLLdgCode in (" + l + ")"));
+                Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", inv + ": " + string.Join(" | ", Dialogs.Shown));
+                // 12% of 100 and 5% of 2 x 50
+                Assert.Equal(12m, posted("'LDG70006', 'LDG70007', 'LDG70008'"));
+                Assert.Equal(5m, posted("'LDG70016', 'LDG70017', 'LDG70018'"));
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from mProduct Where PrdCode='PRD70003'");
+                GeneralClass.InsUpDeleCall("Delete from mTax Where TaxCode='TAX70002'");
+            }
+        }
+
         [Fact]
         public void CashInvoiceIsSaved()
         {
@@ -204,6 +239,29 @@ namespace DRATAVIO.Tests
             Assert.NotNull(rows);
             Assert.NotEmpty(rows.Rows);
             Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(inv, r["SalInvoiceNo"].ToString()));
+        }
+
+        /// <summary>
+        /// A wholesale invoice picked in the list and printed while the screen's invoice type
+        /// box shows Retail: the wholesale layout is printed.
+        /// </summary>
+        [Fact]
+        public void WholesaleInvoicePickedInTheListPrintsTheWholesaleLayout()
+        {
+            string inv = SaveInvoice("Credit");
+            var f = Open();
+            GeneralClass.DirectPrintReqrd = "False";
+            GeneralClass.AskPrintDetailReqrd = "False";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 0;
+            Call(f, "LIST");
+            var list = Ctl<DataGridView>(f, "dgvList");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == inv).Cells[0];
+            Call(f, "PRINT");
+            bool retail = Application.OpenForms.OfType<RptSaleRetail>().Any();
+            foreach (var r in Application.OpenForms.OfType<Form>().Where(x => x is RptSale || x is RptSaleRetail).ToList()) r.Close();
+            f.Close();
+            Assert.False(retail, string.Join(" | ", Dialogs.Shown));
+            Assert.Equal(inv, GeneralClass.repvar);
         }
 
         [Fact]
@@ -317,6 +375,51 @@ namespace DRATAVIO.Tests
                 f.Close();
             }
             finally { Application.ThreadException -= show; }
+        }
+
+        /// <summary>
+        /// The only product found for the typed name picked with Enter in the product list: the
+        /// available quantity shown is that product's stock.
+        /// </summary>
+        [Fact]
+        public void ProductPickedInTheListShowsItsOwnStock()
+        {
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Ctl<TextBox>(f, "txtProduct").Text = "SALE PROD A";
+            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];   // Enter has moved down to the blank row
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            string shown = Ctl<TextBox>(f, "txtAvlQty").Text;
+            f.Close();
+            decimal stock = Convert.ToDecimal(One("Select SUM(PrdlPurQty)-SUM(PrdlSaleQty) from tProductLedger where PrdlPrdCode='PRD70001' and StoreCode='STR70001'"));
+            Assert.True(decimal.TryParse(shown, out decimal avl) && avl == stock, "shown: " + shown + ", stock: " + stock);
+        }
+
+        /// <summary>
+        /// Without the second unit, a product packed ten to a box sold by the piece: the total
+        /// quantity is the pieces sold.
+        /// </summary>
+        [Fact]
+        public void TotalQuantityOfABoxedProductIsThePiecesSold()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70004', 'SALE BOX PROD', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 10, 120, 100, 'Active')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70004', 'OP', '2026-04-01', 80, 1000, 0, 'B4', '2026-01-01', '2028-01-28', 100, 80, 120, 'Opening', 'STR70001')");
+            try
+            {
+                var f = Open();
+                GeneralClass.SecondUnitReqrd = "False";
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                AddProduct(f, "SALE BOX PROD", "2", "100");
+                string total = Ctl<TextBox>(f, "txtTotalQty").Text;
+                f.Close();
+                Assert.True(decimal.TryParse(total, out decimal qty) && qty == 2m, "total: " + total + " " + string.Join(" | ", Dialogs.Shown));
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from mProduct Where PrdCode='PRD70004'"); }
         }
 
         /// <summary>
