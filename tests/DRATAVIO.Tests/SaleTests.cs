@@ -423,6 +423,42 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// Under the VAT pattern, a sale line and a replacement line of a product whose rate
+        /// includes its tax: the sale total keeps the sale line's amount.
+        /// </summary>
+        [Fact]
+        public void ReplacementLineWithTaxInTheRateLeavesTheSaleTotal()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70005', 'SALE INCL PROD', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Inclusive', 1, 120, 112, 'Active')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70005', 'OP', '2026-04-01', 80, 10, 0, 'B5', '2026-01-01', '2028-01-28', 112, 80, 120, 'Opening', 'STR70001')");
+            try
+            {
+                var f = Open();
+                GeneralClass.NegativeStockReqrd = "True";
+                GeneralClass.TaxPattern = "VAT";
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                AddProduct(f, "SALE PROD A", "1", "100");
+                Ctl<ComboBox>(f, "cbEntryType").SelectedIndex = 1;   // Replacement
+                Ctl<TextBox>(f, "txtProduct").Text = "SALE INCL PROD";
+                var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+                pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
+                Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                Ctl<TextBox>(f, "txtBatchNo").Text = "B5";
+                Ctl<TextBox>(f, "txtQty").Text = "1";
+                Ctl<TextBox>(f, "txtRate").Text = "112";
+                Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+                int lines = Ctl<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["DcPrdCode"].Value != null);
+                string total = Ctl<TextBox>(f, "txtTotalAmount").Text;
+                f.Close();
+                Assert.True(lines == 2, lines + ": " + string.Join(" | ", Dialogs.Shown));
+                Assert.Equal(100m, Convert.ToDecimal(total));
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from mProduct Where PrdCode='PRD70005'"); }
+        }
+
+        /// <summary>
         /// The party picked with Enter, which puts "All" in the company box, and Enter there: the
         /// product box lists the products that begin with what is typed.
         /// </summary>
