@@ -543,10 +543,10 @@ namespace DRATAVIO
                     {
                         if (dgv1.Rows[i].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Sale") == 0 || dgv1.Rows[i].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Negative") == 0 || dgv1.Rows[i].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Other Charges") == 0)
                         {
-                            // The base here uses DcQuantity alone, without the box and loose-unit
-                            // conversion used in CashOtherDiscCalcForProdWiseTax, so the two bases
-                            // can differ.
+                            // The base applies the same box and loose-unit conversion as
+                            // CashOtherDiscCalcForProdWiseTax, so the two bases match.
                             decimal qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value), rt;
+                            qty = qty * ClassForLocVar.dtProductMaster.AsEnumerable().Where(d => d == d).Select(d => Convert.ToDecimal(d["QtyBox"])).First() + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
                             rt = 0;
                             rt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcRates"].Value) * qty;
                             rt -= rt * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value) / 100;
