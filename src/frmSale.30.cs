@@ -421,6 +421,8 @@ public partial class frmSale : Form, ICommon
                 ReturnAmt = 0;
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     Tx.Add(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim());
+                for (int i = 0; i < dgvOtherCharges.RowCount - 1; i++)
+                    Tx.Add(dgvOtherCharges.Rows[i].Cells[2].Value.ToString().Trim());
                 // Distinct tax names mean each tax head's totals are rebuilt once, no matter how
                 // many lines share it.
                 Tx = Tx.Distinct().ToList();

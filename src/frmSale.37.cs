@@ -23,9 +23,9 @@ namespace DRATAVIO
         {
             if (e.KeyData == Keys.Return)
             {
-                // Convert.ToDecimal throws on an empty or non-numeric charge amount, and a zero
-                // amount adds no row.
-                if (cbOtherCharges.Text.Trim() != "" && Convert.ToDecimal(txtOtherCharges.Text) > 0 && cbTaxOtherCharges.Text.Trim() != "")
+                // An empty, non-numeric or zero charge amount adds no row.
+                decimal ocAmt;
+                if (cbOtherCharges.Text.Trim() != "" && decimal.TryParse(txtOtherCharges.Text, out ocAmt) && ocAmt > 0 && cbTaxOtherCharges.Text.Trim() != "")
                 {
                     // Single throws when no tax row, or more than one, carries the chosen name, so
                     // tax names in dtTaxMasters must be unique.
@@ -65,6 +65,12 @@ namespace DRATAVIO
                         // The last dgv1 row is the blank new row, so the loop stops one short, and
                         // every item row must carry a DcTax value.
                         ListTaxx.Add(dgv1.Rows[i].Cells["DcTax"].Value.ToString().Trim());
+                    }
+                    // Other charges add their own tax names, so a charge at a rate that no item
+                    // uses is still summed.
+                    for (i = 0; i < dgvOtherCharges.RowCount - 1; i++)
+                    {
+                        ListTaxx.Add(dgvOtherCharges.Rows[i].Cells[2].Value.ToString().Trim());
                     }
                     // Each distinct tax name is summed only once, so two items at the same rate
                     // fold into one total.
