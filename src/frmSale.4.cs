@@ -193,16 +193,20 @@ namespace DRATAVIO
                                                     {
                                                         Excises[t, 1] = (Convert.ToDecimal(Excises[t, 1]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmtt"].Value)).ToString();
                                                         Excises[t, 2] = (Convert.ToDecimal(Excises[t, 2]) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcExciseAmt"].Value)).ToString();
-                                                    }
-                                                    for (int k = 0; k < dgv1.Rows.Count - 1; k++)
-                                                    {
-                                                        if (Excises[t, 0].Trim().Equals(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
+                                                        for (int k = 0; k < dgv1.Rows.Count - 1; k++)
                                                         {
-                                                            ExciseAmtt += Convert.ToDecimal(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
-                                                            ExciseAmtot += Convert.ToDecimal(dgv1.Rows[k].Cells["DcExciseAmt"].Value);
+                                                            if (Excises[t, 0].Trim().Equals(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
+                                                            {
+                                                                ExciseAmtt += Convert.ToDecimal(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
+                                                                ExciseAmtot += Convert.ToDecimal(dgv1.Rows[k].Cells["DcExciseAmt"].Value);
+                                                            }
                                                         }
+                                                        // The slot is overwritten with the totals
+                                                        // over all grid lines for this excise.
+                                                        Excises[t, 1] = ExciseAmtt.ToString();
+                                                        Excises[t, 2] = ExciseAmtot.ToString();
+                                                        break;
                                                     }
-                                                    break;
                                                 }
                                                 // Removes every summary row except the last one, the
                                                 // blank new-entry row, walking backwards so the
@@ -324,7 +328,10 @@ namespace DRATAVIO
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             // Collects the distinct order numbers that actually produced invoice lines. Orders
             // with no stock in the store add nothing here.
