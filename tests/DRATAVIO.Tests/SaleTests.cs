@@ -522,6 +522,40 @@ namespace DRATAVIO.Tests
             Assert.Contains("YOU ARE NOT AUTHORISED TO   SAVE   !!!   ", string.Join("|", Dialogs.Shown));
             Assert.True(closed);
         }
+
+        /// <summary>
+        /// An other charge taxed at 18% on a bill whose lines are all at 12%: the charge and its
+        /// tax join the taxable total and the tax.
+        /// </summary>
+        [Fact]
+        public void OtherChargeAtARateNoLineUsesIsTaxed()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, TaxPerSgst, TaxPerCgst, TaxPerIgst, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode) Select 'COID1001', 'TAX70002', 'Sales', 'GST 18% SALE', 18, 'LDG70005', 'LDG70006', 9, 9, 18, 'LDG70005', 'LDG70007', 'LDG70005', 'LDG70008' From dual Where Not Exists (Select 1 From mTax Where TaxCode='TAX70002')");
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, BalanceType, CrDays) Select 'COID1001', 'LDG70020', 'PACKING CHARGES', 'STT10001', 'ACG10016', 'Dr', 0 From dual Where Not Exists (Select 1 From mLedger Where LdgCode='LDG70020')");
+            var f = NewInvoice("Credit");   // 250 at 12%: 30 tax
+            Ctl<ComboBox>(f, "cbOtherCharges").Text = "PACKING CHARGES";
+            Ctl<TextBox>(f, "txtOtherCharges").Text = "100";
+            Ctl<ComboBox>(f, "cbTaxOtherCharges").Text = "GST 18% SALE";
+            Call(f, "cbTaxOtherCharges_KeyDown", null, new KeyEventArgs(Keys.Return));
+            string shown = Ctl<TextBox>(f, "txtTotalAmount").Text + "|" + Ctl<TextBox>(f, "txtTax").Text;
+            f.Close();
+            Assert.Equal("350|48", string.Join("|", shown.Split('|').Select(v => decimal.Parse(v).ToString("0.##"))));
+        }
+
+        /// <summary>
+        /// The invoice number also used in an earlier year, with a bill adjustment there: opening
+        /// this year's invoice shows only this year's adjustments.
+        /// </summary>
+        [Fact]
+        public void OpenedInvoiceShowsOnlyThisYearsAdjustments()
+        {
+            string inv = SaveInvoice("Credit");
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale', 'LDG70001', 'S/OLD', '0', '" + inv + "', '2025-05-01', 0, 40, '', 'Adj Ref', '2025-05-01', 'FNY10000', 40, '2025-05-01')");
+            var f = OpenInvoice(inv);
+            var refs = Ctl<DataGridView>(f, "dgvDueAdjustList").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToList();
+            f.Close();
+            Assert.DoesNotContain("S/OLD", refs);
+        }
     }
 
     /// <summary>
