@@ -556,6 +556,36 @@ namespace DRATAVIO.Tests
             f.Close();
             Assert.DoesNotContain("S/OLD", refs);
         }
+
+        /// <summary>
+        /// Bill-wise tax, the excise changed from 5% to 10% once the lines are in: the excise is
+        /// 10% of the bill, not of the bill plus the 5% shown before.
+        /// </summary>
+        [Fact]
+        public void BillWiseExciseChangedIsTakenOnTheBillAlone()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer, ExcisePer) Select 'COID1001', 'EXC70001', 'EXCISE 5% SALE', 5, 5 From dual Where Not Exists (Select 1 From mExcise Where ExcCode='EXC70001')");
+            GeneralClass.InsUpDeleCall("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer, ExcisePer) Select 'COID1001', 'EXC70002', 'EXCISE 10% SALE', 10, 10 From dual Where Not Exists (Select 1 From mExcise Where ExcCode='EXC70002')");
+            SaleData.Ready();
+            GeneralClass.CompTaxType = "BILL";
+            var f = new frmSale();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Ctl<ComboBox>(f, "cbTax").Text = "GST 12% SALE";
+            var excise = Ctl<ComboBox>(f, "cbExcise");
+            Dialogs.Answer(() => excise.SelectedItem = "EXCISE 5% SALE");
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddProduct(f, "SALE PROD B", "1", "50");
+            string before = Ctl<TextBox>(f, "txtExcise").Text;
+            Dialogs.Answer(() => excise.SelectedItem = "EXCISE 10% SALE");
+            string after = Ctl<TextBox>(f, "txtExcise").Text;
+            f.Close();
+            Assert.True(decimal.Parse(before) == 12.5m, before + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.Equal(25m, decimal.Parse(after));
+        }
     }
 
     /// <summary>
