@@ -102,13 +102,13 @@ namespace DRATAVIO
                     // In BILL mode the SubTotal also adds the summed SalOther minus the discount.
                     // In the other mode it is the bare SalTotalAmount.
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount+ (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount+ (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
 
                     else //'wholesale- goods
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
@@ -116,13 +116,13 @@ namespace DRATAVIO
                 else
                 {
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount+ (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount+ (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
 
                     else //'wholesale- goods
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, Tin, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal,LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, Tin, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
@@ -134,7 +134,7 @@ namespace DRATAVIO
                 if (GeneralClass.MultiSeries == "False")
                 {
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
@@ -147,12 +147,12 @@ namespace DRATAVIO
                 else
                 {
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                       " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                       " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                       " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceDate, SalInvoiceNo  ";
                     else //'wholesale- goods
-                         SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                         SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                       " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                       " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                       " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceDate, SalInvoiceNo  ";
