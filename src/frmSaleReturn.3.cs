@@ -322,11 +322,11 @@ namespace DRATAVIO
             {
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float gg = Convert.ToSingle(txtGrand.Text);
-                // The total is rounded to 2 places after passing through float. Large totals can
-                // lose cents to float precision before rounding.
-                gg = (float)Math.Round((double)(gg), 2);
-                // float ToString drops trailing zeros, so 120.50 shows as 120.5.
+                double gg = Convert.ToDouble(txtGrand.Text);
+                // The total is rounded to 2 places through double, which keeps the cents of large
+                // totals.
+                gg = Math.Round(gg, 2);
+                // double ToString drops trailing zeros, so 120.50 shows as 120.5.
                 txtGrand.Text = gg.ToString();
             }
             catch (Exception)
