@@ -447,6 +447,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualCashSaleReturnReopensAsCash()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9007");
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 0;
+            ManualLines(f, "PEN|B1|1");
+            Call(f, "SAVE");
+            Assert.Equal("Cash", One("Select SrtPayType from tSaleReturn Where SrtSaleRetNo='" + no + "'"));
+            Call(f, "OpenSaleRetManual", no);
+            Assert.Equal("Cash", C(f, "cbPayType").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void ManualSaleReturnListsABillSavedAfterTheScreenOpened()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmSaleReturnManual>();
+            // a sale bill of the Bill By Bill party, saved while the return screen is open
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt, PlaCredit) values ('COID1001','Sale','LDG90002','SI9015','SI9015','2026-05-03',5,'New Ref','2026-05-03','2026-05-03',5,0)");
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "SHYAM TRADERS"); Set(f, "txtInvoiceNo", "SI9008");
+            ManualLines(f, "PEN|B1|1");
+            Call(f, "SAVE");   // 11 (11.2 rounded off): 5 against SI9015, 6 left on the return
+            AdjustAgainst(f, "SI9015");
+            Assert.Equal("Adj Ref|SI9015|5.00|0.00;New Ref|" + no + "|6.00|0.00;0.00", Adjusted(no, "SI9015"));
+            f.Close();
+        }
+
+        [Fact]
         public void SaleReturnListsOpenEveryRow()
         {
             foreach (Form f in new Form[] { Open<frmSaleReturn>(), Open<frmSaleReturnManual>() })

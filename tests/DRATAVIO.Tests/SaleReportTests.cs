@@ -101,6 +101,20 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SaleReportListsBillsWithTotalsForABillWiseTaxCompany()
+        {
+            var f = Open<frmSaleReport>();
+            GeneralClass.CompTaxType = "BILL";
+            Range(f, Day1, Day2);
+            Set(f, "cbRemarks", 0);
+            Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return));
+            var g = Grid(f, "dgvList");
+            Assert.Equal("S1", Cell(g, 0, "InvoiceNo"));
+            Assert.Equal(1390m, Dec(Cell(g, 2, "GrandTotal")));
+            f.Close();
+        }
+
+        [Fact]
         public void MonthlyProductWiseSaleSpreadsQuantitiesOverMonthsAndExports()
         {
             var f = Open<frmMonthlyProductWiseSale>();
