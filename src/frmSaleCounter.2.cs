@@ -98,6 +98,8 @@ namespace DRATAVIO
                     // Prints one collated copy. Zero for both the start page and the end page
                     // means all pages.
                     ReportDocument1.PrintToPrinter(1, true, 0, 0);
+                    ReportDocument1.Close();
+                    ReportDocument1.Dispose();
                 }
             }
             
@@ -553,8 +555,11 @@ namespace DRATAVIO
             if (GeneralClass.NegativeStockReqrd == "False")
             {
                 // Without negative stock, the available quantity shown is the balance of the first
-                // listed batch, which is the earliest to expire.
-                txtAvlQty.Text = dtNames.Rows[0][4].ToString();
+                // listed batch, which is the earliest to expire; with no batch listed it is 0.
+                if (dtNames.Rows.Count > 0)
+                    txtAvlQty.Text = dtNames.Rows[0][4].ToString();
+                else
+                    txtAvlQty.Text = "0";
             }
         }
         //-------- Check Batch In Grid ----------
