@@ -49,6 +49,7 @@ namespace DRATAVIO
                             txtRate.Text = DrRate.GetValue(0).ToString();
                         }
                     }
+                    DrRate.Close();
                 }
                 else
                 {
@@ -65,6 +66,7 @@ namespace DRATAVIO
                             txtRate.Text = DrRate.GetValue(0).ToString();
                         }
                     }
+                    DrRate.Close();
 
                     // Date-wise rates take precedence over party-wise rates. The party-wise lookup
                     // runs only when no date range covers the invoice date.
@@ -75,20 +77,22 @@ namespace DRATAVIO
                     {
                         while (Dr1.Read())
                         { txtRate.Text = Dr1.GetValue(0).ToString(); }
-
+                        Dr1.Close();
                     }
                     else
                     {
+                        Dr1.Close();
                         string rate2 = "Select PwrRate from mPartyWiseRate where PwrPrdCode='" + EscapeSqlValue(CodePrd) + "' and PwrLdgCode='" + EscapeSqlValue(CodeParty) + "' ";
                         OleDbDataReader Dr2 = new OleDbCommand(rate2, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
                         if (Dr2.HasRows)
                         {
                             while (Dr2.Read())
                             { txtRate.Text = Dr2.GetValue(0).ToString(); }
-
+                            Dr2.Close();
                         }
                         else
                         {
+                            Dr2.Close();
                             // The column name is built from the party's rate number, so RateNo "2"
                             // selects ProdWr2. An empty or unknown number gives a column name the
                             // query cannot resolve, and the outer catch then swallows the error.
@@ -103,9 +107,11 @@ namespace DRATAVIO
                                 {
                                     txtRate.Text = Dr4.GetValue(0).ToString();
                                 }
+                                Dr4.Close();
                             }
                             else
                             {
+                                Dr4.Close();
                                 string rate5 = "Select SaleRate from V_ProMas where PrdCode='" + EscapeSqlValue(CodePrd) + "' ";
                                 OleDbCommand dc = new OleDbCommand(rate5, GeneralClass.con);
                                 dc.CommandType = CommandType.Text;
@@ -117,6 +123,7 @@ namespace DRATAVIO
                                         txtRate.Text = Dr5.GetValue(0).ToString();
                                     }
                                 }
+                                Dr5.Close();
                             }
                         }
                     }
@@ -506,8 +513,8 @@ namespace DRATAVIO
             int BoxValue = Convert.ToInt32(BoxVal);
             dgv1.Rows[rno].Cells[23].Value = BoxValue.ToString();
             string QtyC = "1";
-            // QtyC stays "1", so the case count in cell 24 equals the total units.
-            GeneralClass.FindCode("Select QtyCase from V_ProMas where PrdCode = '" + EscapeSqlValue(CodePrd) + "'", "V_ProMas");
+            // The case count in cell 24 is the total units divided by QtyCase.
+            QtyC = GeneralClass.FindCode("Select QtyCase from V_ProMas where PrdCode = '" + EscapeSqlValue(CodePrd) + "'", "V_ProMas");
             decimal CaseVal = (Convert.ToDecimal(dgv1.Rows[rno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rno].Cells[8].Value)) / Convert.ToDecimal(QtyC);
             int CaseValue = Convert.ToInt32(CaseVal);
             dgv1.Rows[rno].Cells[24].Value = CaseValue.ToString();

@@ -551,8 +551,8 @@ namespace DRATAVIO
              int Box = Convert.ToInt32(cofBox);
              dgv1.Rows[rno].Cells[23].Value = Box.ToString();
              string cofCase = "1";
-             string Case = GeneralClass.FindCode("Select QtyCase from V_ProMas where PrdCode = '" + QuoteSqlText(CodePrd) + "'", "V_ProMas");
-             // The divisor is 1, so cell 24 receives total quantity rounded to a whole number.
+             cofCase = GeneralClass.FindCode("Select QtyCase from V_ProMas where PrdCode = '" + QuoteSqlText(CodePrd) + "'", "V_ProMas");
+             // The divisor is QtyCase, so cell 24 receives the case count rounded to a whole number.
              decimal cofLoose = (Convert.ToDecimal(dgv1.Rows[rno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rno].Cells[8].Value)) / Convert.ToDecimal(cofCase);
 
              int Loose = Convert.ToInt32(cofLoose);
