@@ -530,25 +530,31 @@ namespace DRATAVIO
                 dtNames.Rows.InsertAt(nwrow, dtNames.Rows.Count);
 
             }
-            // The catch stops filling at the first row whose date cannot be converted. Rows
-            // already added stay in the grid.
+            // Null dates are left blank. The catch stops filling at the first row whose date
+            // cannot be converted. Rows already added stay in the grid.
             try
             {
                 for (int i = 0; i < dtNames.Rows.Count; i++)
                 {
                     dgvBatchDetails.Rows.Add();
                     dgvBatchDetails.Rows[i].Cells[0].Value = dtNames.Rows[i][0];
-                    DateTime dtExp = Convert.ToDateTime(dtNames.Rows[i][1]);
-                    // Shown as month/year with no leading zero: a March expiry appears as 3/
-                    // followed by the year.
-                    string month_Name = dtExp.Month + "/" + dtExp.Year;
-                    dgvBatchDetails.Rows[i].Cells[1].Value = month_Name;
+                    if (!(dtNames.Rows[i][1] is DBNull))
+                    {
+                        DateTime dtExp = Convert.ToDateTime(dtNames.Rows[i][1]);
+                        // Shown as month/year with no leading zero: a March expiry appears as 3/
+                        // followed by the year.
+                        string month_Name = dtExp.Month + "/" + dtExp.Year;
+                        dgvBatchDetails.Rows[i].Cells[1].Value = month_Name;
+                    }
                     dgvBatchDetails.Rows[i].Cells[2].Value = dtNames.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dtNames.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dtNames.Rows[i][4];
-                    DateTime dtManf = Convert.ToDateTime(dtNames.Rows[i][5]);
-                    string mfg_Name = dtManf.Month + "/" + dtManf.Year;
-                    dgvBatchDetails.Rows[i].Cells[5].Value = mfg_Name;
+                    if (!(dtNames.Rows[i][5] is DBNull))
+                    {
+                        DateTime dtManf = Convert.ToDateTime(dtNames.Rows[i][5]);
+                        string mfg_Name = dtManf.Month + "/" + dtManf.Year;
+                        dgvBatchDetails.Rows[i].Cells[5].Value = mfg_Name;
+                    }
                 }
             }
             catch (Exception) { }

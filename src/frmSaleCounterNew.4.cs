@@ -619,8 +619,8 @@ namespace DRATAVIO
                 dgvBatchDetails.Columns[5].Visible = false;
             }
             dgvBatchDetails.Columns[0].HeaderText = GeneralClass.BatchHeading;
-            // An empty row is added after real results. Its null dates make Convert.ToDateTime
-            // throw, and the empty catch then ends the loop, so the blank row is never shown.
+            // An empty row is added after real results. Null dates are left blank, so it shows
+            // as a blank row.
             if (dt.Rows.Count > 0)
             {
                 DataRow dr = dt.NewRow();
@@ -634,15 +634,21 @@ namespace DRATAVIO
                     dgvBatchDetails.Rows[i].Cells[0].Value = dt.Rows[i][0];
                     // Expiry and manufacturing dates show as month/year without zero padding. For
                     // example, 2024-03-15 shows as "3/2024".
-                    DateTime dtx = Convert.ToDateTime(dt.Rows[i][1]);
-                    string strx = dtx.Month + "/" + dtx.Year;
-                    dgvBatchDetails.Rows[i].Cells[1].Value = strx;
+                    if (!(dt.Rows[i][1] is DBNull))
+                    {
+                        DateTime dtx = Convert.ToDateTime(dt.Rows[i][1]);
+                        string strx = dtx.Month + "/" + dtx.Year;
+                        dgvBatchDetails.Rows[i].Cells[1].Value = strx;
+                    }
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
-                    DateTime dty = Convert.ToDateTime(dt.Rows[i][5]);
-                    string sty = dty.Month + "/" + dty.Year;
-                    dgvBatchDetails.Rows[i].Cells[5].Value = sty ;
+                    if (!(dt.Rows[i][5] is DBNull))
+                    {
+                        DateTime dty = Convert.ToDateTime(dt.Rows[i][5]);
+                        string sty = dty.Month + "/" + dty.Year;
+                        dgvBatchDetails.Rows[i].Cells[5].Value = sty ;
+                    }
                 }
             }
             catch (Exception)
@@ -650,9 +656,9 @@ namespace DRATAVIO
             }
             // When negative stock is not allowed, the first batch's balance becomes the available
             // quantity. Batches are ordered by expiry, so this is the earliest-expiring batch.
-            // With no batches at all, there is no row 0 to read.
+            // With no batches at all, it is 0.
             if (GeneralClass.NegativeStockReqrd == "False")
-                txtAvlQty.Text = dt.Rows[0][4].ToString();
+                txtAvlQty.Text = dt.Rows.Count > 0 ? dt.Rows[0][4].ToString() : "0";
         }
 
         
