@@ -283,7 +283,7 @@ namespace DRATAVIO
                     txtGrand.Text = "0.00";
                     // Grand = total − bill discount + freight + round-off + tax + excise. For
                     // example, 1000 − 50 + 20 + 0.40 + 171 + 0 = 1141.40. Each text box must parse
-                    // as decimal, or the catch below leaves the grid changed but the totals stale.
+                    // as decimal, or the catch below shows it and leaves the totals stale.
                     txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                     float exct = Convert.ToSingle(txtExcise.Text);
                     // Rounding to 2 places is applied only after the grand total is built, so it
@@ -327,6 +327,7 @@ namespace DRATAVIO
             }
             catch (Exception Ex)
             {
+                MessageBox.Show("Totals could not be recalculated: " + Ex.Message, "Delete Product", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         private void fillGrandTotal()

@@ -449,8 +449,8 @@ namespace DRATAVIO
                     txtOtherDiscAmt.Text = Math.Round(totODisc, 2).ToString();
                     txtGrand.Text = "0.00";
                     // Grand total = amount - bill discount + freight + round-off + tax + excise +
-                    // cess. A blank or non-numeric field throws, and the empty catch then drops
-                    // the rest of the recalculation.
+                    // cess. A blank or non-numeric field throws, and the catch then shows it and
+                    // drops the rest of the recalculation.
                     txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) +
                         Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) +
                         Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtCess.Text)).ToString();
@@ -518,9 +518,9 @@ namespace DRATAVIO
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Totals could not be recalculated: " + ex.Message, "Delete Product", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         #endregion
