@@ -378,6 +378,62 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "Are you sure to SAVE SALE ? ", "No Items Entered" }, Dialogs.Shown);
         }
 
+        /// <summary>Two excise heads for the bill-wise counters, with the ledgers they post to.</summary>
+        static void ExciseHeads()
+        {
+            if (One("Select count(*) from mExcise Where ExcCode='EXCC10'") != "0") return;
+            Sql("Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer, ExciseAmount, CessAmount, HECessAmount) values ('COID1001', 'EXCC10', 'EXCISE 10%', 10, 10, 'L010', 'L011', 'L012'), ('COID1001', 'EXCC12', 'EXCISE 12%', 12, 12, 'L010', 'L011', 'L012')");
+        }
+
+        [Fact]
+        public void CounterSale_ExciseChangedAfterBillDiscount_IsChargedAndPostedOnTheDiscountedAmount()
+        {
+            var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; ExciseHeads(); });
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            string no = C(f, "txtInvoice").Text;
+            Item(f, "PRC1", "Tea Cup", "2", "10");
+            Item(f, "PRC2", "Coffee Mug", "1", "25");
+            C(f, "txtDiscountPer").Text = "10";
+            Call(f, "DiscCalc");   // 4.50 off the 45.00
+            ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 10%";
+            ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 12%";   // the rate changed: 12% of 40.50
+            Assert.Equal(4.86m, Convert.ToDecimal(C(f, "txtExcise").Text));
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            Assert.Equal("4.86", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='L010'"));
+        }
+
+        [Fact]
+        public void CounterSaleNew_ExciseChangedAfterBillDiscount_IsChargedOnTheDiscountedAmount()
+        {
+            var f = Open<frmSaleCounterNew>(() => { Login(); GeneralClass.CompTaxType = "BILL"; ExciseHeads(); });
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            C(f, "txtDiscountPer").Text = "10";
+            Call(f, "DiscCalc");   // 4.50 off the 45.00
+            ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 10%";
+            ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 12%";   // the rate changed: 12% of 40.50
+            Assert.Equal(4.86m, Convert.ToDecimal(C(f, "txtExcise").Text));
+        }
+
+        [Fact]
+        public void CounterSaleNew_DateWiseRateOverTheBillDate_IsTheItemsRate()
+        {
+            var f = Open<frmSaleCounterNew>(() =>
+            {
+                Login();
+                if (One("Select count(*) from mProduct Where PrdCode='PRC6'") != "0") return;
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC6', 'Sugar Bowl', '1 PC', 'UNTC1', 1, 1, 'N', 40, 40, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+                Sql("Insert into mDateWiseRate (CompId, DwrCode, DwrSerial, DwrPrdCode, DwrFromDate, DwrToDate, DwrRate) values ('COID1001', 'DWRC1', 1, 'PRC6', '" + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + "', '" + DateTime.Today.AddDays(10).ToString("yyyy-MM-dd") + "', 36)");   // an offer over the bill's date
+            });
+            SetField(f, "CodePrd", "PRC6");
+            Call(f, "fillProductDetails", "PRC6");
+            Call(f, "fillSaleRate");
+            Assert.Equal(36m, Convert.ToDecimal(C(f, "txtRate").Text));
+        }
+
         [Fact]
         public void CounterSale_EmptyItemOrZeroQuantity_GivesTheScreensMessage()
         {
