@@ -29,19 +29,19 @@ namespace DRATAVIO
                 for (int i = 0; i < dgvList.Rows.Count; i++)
                 {
                     // A cash or card sale booked to the generic cash or card ledger shows the
-                    // customer name from SalCashPName (column 8 of dt) instead of the ledger name.
+                    // customer name from SalCashPName (column 6 of dt) instead of the ledger name.
                     // Rows with a blank name keep the ledger name.
                     if (dgvList.Rows[i].Cells[4].Value.ToString().Trim().CompareTo(CashLedgerName) == 0 && dgvList.Rows[i].Cells[3].Value.ToString().Trim().CompareTo("Cash") == 0)
                     {
-                        // This index is column 8 of dt, which is Prints in the select list, not
-                        // SalCashPName. The grid cell index 4 refers to Party.
-                        if (dt.Rows[i][8].ToString().Trim() != "")
-                            dgvList.Rows[i].Cells[4].Value = dt.Rows[i][8].ToString();
+                        // Column 6 of dt is SalCashPName in the select list. The grid cell index
+                        // 4 refers to Party.
+                        if (dt.Rows[i][6].ToString().Trim() != "")
+                            dgvList.Rows[i].Cells[4].Value = dt.Rows[i][6].ToString();
                     }
                     else if (dgvList.Rows[i].Cells[4].Value.ToString().Trim().CompareTo(CardLedgerName) == 0 && dgvList.Rows[i].Cells[3].Value.ToString().Trim().CompareTo("Card") == 0)
                     {
-                        if (dt.Rows[i][8].ToString().Trim() != "")
-                            dgvList.Rows[i].Cells[4].Value = dt.Rows[i][8].ToString();
+                        if (dt.Rows[i][6].ToString().Trim() != "")
+                            dgvList.Rows[i].Cells[4].Value = dt.Rows[i][6].ToString();
                     }
 
                     // A modify or print count of 0 is shown as "X". Those columns are varchar in
@@ -590,9 +590,8 @@ namespace DRATAVIO
 
             if (dt.Rows.Count > 0)
             {
-                // Appends one blank row after the batches. Its null dates make Convert.ToDateTime
-                // throw on that row, and the empty catch swallows it, so the grid keeps the rows
-                // added before the failure.
+                // Appends one blank row after the batches. Null dates, its own or a batch's, are
+                // left blank in the grid.
                 DataRow newrow = dt.NewRow();
                 dt.Rows.InsertAt(newrow, dt.Rows.Count);
             }
@@ -603,22 +602,30 @@ namespace DRATAVIO
                 {
                     dgvBatchDetails.Rows.Add();
                     dgvBatchDetails.Rows[i].Cells[0].Value = dt.Rows[i][0];
-                    DateTime dtt = Convert.ToDateTime(dt.Rows[i][1]);
-                    // Dates are shown as month/year without padding. For example, 5 March 2024
-                    // shows as "3/2024".
-                    String dd = dtt.Month + "/" + dtt.Year;
+                    String dd = "";
+                    if (dt.Rows[i][1] != DBNull.Value)
+                    {
+                        DateTime dtt = Convert.ToDateTime(dt.Rows[i][1]);
+                        // Dates are shown as month/year without padding. For example, 5 March 2024
+                        // shows as "3/2024".
+                        dd = dtt.Month + "/" + dtt.Year;
+                    }
                     dgvBatchDetails.Rows[i].Cells[1].Value = dd;
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
-                    DateTime dttmfg = Convert.ToDateTime(dt.Rows[i][5]);
-                    String ddmfg = dttmfg.Month + "/" + dttmfg.Year;
+                    String ddmfg = "";
+                    if (dt.Rows[i][5] != DBNull.Value)
+                    {
+                        DateTime dttmfg = Convert.ToDateTime(dt.Rows[i][5]);
+                        ddmfg = dttmfg.Month + "/" + dttmfg.Year;
+                    }
                     dgvBatchDetails.Rows[i].Cells[5].Value = ddmfg;
                 }
             }
             catch (Exception)
             { }
-            if (GeneralClass.NegativeStockReqrd == "False")
+            if (GeneralClass.NegativeStockReqrd == "False" && dt.Rows.Count > 0)
                 txtAvlQty.Text = dt.Rows[0][4].ToString();
         }
 
