@@ -54,6 +54,7 @@ namespace DRATAVIO
                                 txtRate.Text = rdr.GetValue(0).ToString();
                             }
                         }
+                        rdr.Close();
                     }
                     else
                     {
@@ -71,10 +72,11 @@ namespace DRATAVIO
                                 txtRate.Text = rdr1.GetValue(0).ToString();
                             }
                         }
+                        rdr1.Close();
 
                         // The date-wise rate has the highest priority. The party-wise table is
                         // read only when this query returns no rows.
-                        string SQL = "Select DwrRate from mDateWiseRate where DwrPrdCode='" + SqlText(CodePrd) + "' and DwrFromDate >='" + DwrDate + "'  and DwrToDate <='" + DwrDate + "' ";
+                        string SQL = "Select DwrRate from mDateWiseRate where DwrPrdCode='" + SqlText(CodePrd) + "' and DwrFromDate <='" + DwrDate + "'  and DwrToDate >='" + DwrDate + "' ";
                         OleDbCommand cmd = new OleDbCommand(SQL, GeneralClass.con);
                         cmd.CommandType = CommandType.Text;
                         OleDbDataReader rdr = cmd.ExecuteReader();
@@ -84,9 +86,11 @@ namespace DRATAVIO
                             {
                                 txtRate.Text = rdr.GetValue(0).ToString();
                             }
+                            rdr.Close();
                         }
                         else
                         {
+                            rdr.Close();
                             string SQL2 = "Select PwrRate from mPartyWiseRate where PwrPrdCode='" + SqlText(CodePrd) + "' and PwrLdgCode='" + SqlText(CodeParty) + "' ";
                             OleDbCommand cmd2 = new OleDbCommand(SQL2, GeneralClass.con);
                             cmd2.CommandType = CommandType.Text;
@@ -97,9 +101,11 @@ namespace DRATAVIO
                                 {
                                     txtRate.Text = rdr2.GetValue(0).ToString();
                                 }
+                                rdr2.Close();
                             }
                             else
                             {
+                                rdr2.Close();
                                 // Builds a column name from LedRate, so "Rate1" selects
                                 // ProdWrRate1. The value goes into the SQL unescaped, so it must
                                 // be a real column name in mProductWiseRate.
@@ -114,9 +120,11 @@ namespace DRATAVIO
                                     {
                                         { txtRate.Text = rdr3.GetValue(0).ToString(); }
                                     }
+                                    rdr3.Close();
                                 }
                                 else
                                 {
+                                    rdr3.Close();
                                     string SQL4 = "Select SaleRate from V_ProMas where PrdCode='" + SqlText(CodePrd) + "' ";
                                     OleDbCommand cmd4 = new OleDbCommand(SQL4, GeneralClass.con);
                                     cmd4.CommandType = CommandType.Text;
@@ -128,6 +136,7 @@ namespace DRATAVIO
                                             txtRate.Text = rdr4.GetValue(0).ToString();
                                         }
                                     }
+                                    rdr4.Close();
                                 }
 
                             }
