@@ -317,10 +317,9 @@ namespace DRATAVIO
             dgv1.Rows[rowno].Cells[23].Value = QtyInBx.ToString();
 
             decimal RateInCase = 1;
-            // QtyCase from the product master; a zero value makes the division throw
-            // DivideByZeroException.
+            // QtyCase from the product master; a zero value gives a case quantity of 0.
             RateInCase = Convert.ToDecimal(dt.Rows[0][5]);
-            decimal QtyInCase = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(RateInCase);
+            decimal QtyInCase = RateInCase == 0 ? 0 : (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(RateInCase);
             int QtyInCs = Convert.ToInt32(QtyInCase);
             dgv1.Rows[rowno].Cells[24].Value = QtyInCs;
 
@@ -431,14 +430,15 @@ namespace DRATAVIO
                     decimal amt = 0, tx = 0, exc = 0, cess = 0;
                     decimal cDisc = 0, cOtherDisc = 0;
 
-                    // The line amount total includes all rows regardless of transaction type,
-                    // unlike the per-line fill.
+                    // The line amount total includes all rows regardless of transaction type;
+                    // tax, excise, discounts and cess leave out Replacement rows, as the
+                    // per-line fill does.
                     for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     {
                         amt += Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value);
                         dgv1.Rows[i].Cells[0].Value = (i + 1).ToString();
 
-                        if (GeneralClass.CompTaxType == "PROD")
+                        if (GeneralClass.CompTaxType == "PROD" && dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Replacement") != 0)
                         {
                             tx += Convert.ToDecimal(dgv1.Rows[i].Cells[14].Value);
                             exc += Convert.ToDecimal(dgv1.Rows[i].Cells[16].Value);
