@@ -58,7 +58,7 @@ namespace DRATAVIO
 
                             if (txtChallanNo.Text.Contains(","))
                             {
-                                SQL = " Select SchChallanNo from tSaleChallan Where  SchInvoiceNo='" + invoiceNo + "' ";
+                                SQL = " Select SchChallanNo from tSaleChallan Where  SchInvoiceNo='" + invoiceNo + "' and CompId='" + GeneralClass.CompID + "' ";
                                 DataTable dt = SelectionQuery(SQL);
 
                                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -80,7 +80,7 @@ namespace DRATAVIO
                                         if (val != "")
                                             Cost = Convert.ToDecimal(val);
                                         else
-                                            Cost = Convert.ToDecimal(dgv1.Rows[i].Cells[11].Value.ToString().Trim());
+                                            Cost = Convert.ToDecimal(dt1.Rows[count][5]);
 
                                         string tag = "Sale Challan";
 
