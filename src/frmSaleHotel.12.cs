@@ -436,6 +436,7 @@ namespace DRATAVIO
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")//added for mrp
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
+                    total = total - (total * (System.Convert.ToSingle(txtDisc.Text) / 100));
                     TaxTo = total;
                     TaxT = TaxTo * (System.Convert.ToSingle(txtProductTax.Text) / 100);
                 }
