@@ -313,6 +313,49 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_List_OpensTheRowsBillFromAnyColumn()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            string no = C(f, "txtInvoice").Text;
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            C(f, "txtProduct").Text = "Tea Cup";
+            SetField(f, "CodePrd", "PRC1");
+            C(f, "txtBatchNo").Text = "B1";
+            C(f, "txtMfg").Text = "04/2026";
+            C(f, "txtExp").Text = "03/2028";
+            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtQty").Text = "1";
+            C(f, "txtRate").Text = "10";
+            Call(f, "ProductRowAddModify");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            var row = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no);
+            list.CurrentCell = row.Cells[4];   // double-clicked on the party
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(4, row.Index));
+            Assert.Equal(no, C(f, "txtInvoice").Text);
+        }
+
+        [Fact]
+        public void HotelSale_BatchWithoutDates_IsListedWithTheOthers()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompSubType = "Hotel"; });   // the company's own product-wise tax
+            Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC3', 'Plate Set', '1 PC', 'UNTC1', 1, 1, 'N', 30, 30, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
+                "('COID1001', 'PRC3', 'OPH3', '2026-04-01', 'N1', NULL, NULL, 30, 5, 0, 5, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC3', 'OPH3', '2026-04-01', 'N2', '2026-04-01', '2028-03-01', 30, 4, 0, 4, 'Opening', 'STOR1001', 'FNY10001')");   // a batch taken in with no dates, listed first
+            var list = (DataGridView)C(f, "dgvProductDetails");
+            var batches = (DataGridView)C(f, "dgvBatchDetails");
+            C(f, "txtProduct").Text = "Plate";
+            Assert.Equal("Plate Set", list.Rows[0].Cells[1].Value);
+            list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+            Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+            Assert.Equal("N1|,N2|3/2028", string.Join(",", batches.Rows.Cast<DataGridViewRow>().Take(2).Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value)));
+        }
+
+        [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
             var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
@@ -432,6 +475,70 @@ namespace DRATAVIO.Tests
             Call(f, "fillProductDetails", "PRC6");
             Call(f, "fillSaleRate");
             Assert.Equal(36m, Convert.ToDecimal(C(f, "txtRate").Text));
+        }
+
+        [Fact]
+        public void RestaurantBilling_BillDiscount_PostsTheExciseOnTheDiscountedTotal()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant"; GeneralClass.CompTaxType = "BILL";
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer, ExciseAmount, CessAmount, HECessAmount) values ('COID1001', 'EXC10002', 'CENVAT 10%', 10, 10, 'L004', 'L005', 'L006')");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K3', 'T3')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K3', 'COID1001', 'PRC1', 2, 10), ('K3', 'COID1001', 'PRC2', 1, 25)");
+            });
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "CENVAT 10%";
+            C(f, "txtDiscountPer").Text = "10";   // 10% off the bill of 45
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.SetItemChecked(tables.Items.IndexOf("T3"), true);
+            Call(f, "ProcessForFillProductsOfKot");
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("4.50", One("Select SalDiscAmt from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("40.50|4.05", One("Select Concat(a.PLCredit, '|', e.PLCredit) from tPartyLedger a, tPartyLedger e Where a.PLTranNo='" + no + "' and a.PLTranType='Sale Amount' and e.PLTranNo='" + no + "' and e.PLTranType='Sale Excise'"));   // 10% excise on 45 - 4.50
+        }
+
+        [Fact]
+        public void RestaurantBilling_DateWiseRateOverTheBillDate_IsTaken()
+        {
+            var f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });
+            Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC4', 'Soup Bowl', '1 PC', 'UNTC1', 1, 1, 'N', 20, 20, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+            Sql("Insert into mDateWiseRate (CompId, DwrCode, DwrSerial, DwrPrdCode, DwrFromDate, DwrToDate, DwrRate) values ('COID1001', 'DWR01', 1, 'PRC4', '2026-04-01', '2027-03-31', 22)");   // the whole year's rate
+            ((DateTimePicker)C(f, "dtpInvoiceDate")).Value = new DateTime(2026, 12, 16);
+            SetField(f, "CodePrd", "PRC4");
+            Call(f, "fillSaleRate");
+            Assert.Equal(22m, Convert.ToDecimal(C(f, "txtRate").Text));
+        }
+
+        [Fact]
+        public void RestaurantBilling_List_ShowsTheCashCustomerAndOpensTheRowsBillFromAnyColumn()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant"; GeneralClass.CompTaxType = "BILL";
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K4', 'T4')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K4', 'COID1001', 'PRC1', 1, 10)");
+            });
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.SetItemChecked(tables.Items.IndexOf("T4"), true);
+            Call(f, "ProcessForFillProductsOfKot");
+            C(f, "cbCashParty").Text = "Ravi Kumar";   // the cash customer's name
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            var row = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no);
+            Assert.Equal("Ravi Kumar", row.Cells[4].Value);   // in place of the cash ledger's name
+            list.CurrentCell = row.Cells[4];   // double-clicked on the party
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(4, row.Index));
+            Assert.Equal(no, C(f, "txtInvoice").Text);
         }
 
         [Fact]
