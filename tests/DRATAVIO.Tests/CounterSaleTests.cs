@@ -356,6 +356,45 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void HotelSale_LineAddedOnReopen_ModifyPostsItsExcise()
+        {
+            var f = Open<frmSaleHotel>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Hotel";   // the company's own product-wise tax
+                Sql("Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer, ExciseAmount, CessAmount, HECessAmount) values ('COID1001', 'EXC10003', 'BED 10%', 10, 10, 'L004', 'L005', 'L006')");
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC5', 'Lamp Shade', '1 PC', 'UNTC1', 1, 1, 'N', 30, 30, 'TAXC1', 'Trade', 'Exclusive', 'EXC10003', 'Trade', 'Exclusive')");
+                Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
+                    "('COID1001', 'PRC5', 'OPH5', '2026-04-01', 'L1', '2026-04-01', '2028-03-01', 30, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC5', 'OPH5', '2026-04-01', 'L2', '2026-04-01', '2028-03-01', 30, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001')");
+            });
+            string no = C(f, "txtInvoice").Text;
+            Action<int, string> line = (batch, qty) =>   // Lamp Shade picked from the lists, with its batch and quantity
+            {
+                var list = (DataGridView)C(f, "dgvProductDetails");
+                var batches = (DataGridView)C(f, "dgvBatchDetails");
+                C(f, "txtProduct").Text = "Lamp";
+                list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+                Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+                batches.CurrentCell = batches.Rows[batch + 1].Cells[0];
+                Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
+                C(f, "txtQty").Text = qty;
+                Call(f, "ProductRowAddModify");
+            };
+            line(0, "2");
+            C(f, "txtParty").Text = "Cash Sale";
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            string excise = "Select group_concat(PLCredit) from tPartyLedger Where PLTranNo='" + no + "' and PLTranType='Sale Excise BED 10%'";
+            Assert.Equal("6.00", One(excise));   // 10% of 2 x 30
+
+            f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompSubType = "Hotel"; });   // reopened in a fresh screen
+            Call(f, "BillOpen", no);
+            line(1, "1");
+            Call(f, "MODIFY");
+            Assert.Contains("Updated", Dialogs.Shown);
+            Assert.Equal("9.00", One(excise));   // 10% of 3 x 30, still one row
+        }
+
+        [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
             var f = Open<frmSaleCounter>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
