@@ -528,16 +528,17 @@ namespace DRATAVIO.Tests
                 Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K3', 'COID1001', 'PRC1', 2, 10), ('K3', 'COID1001', 'PRC2', 1, 25)");
             });
             ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "CENVAT 10%";
-            C(f, "txtDiscountPer").Text = "10";   // 10% off the bill of 45
             var tables = (CheckedListBox)C(f, "chlTable");
             tables.SetItemChecked(tables.Items.IndexOf("T3"), true);
             Call(f, "ProcessForFillProductsOfKot");
+            C(f, "txtDiscountPer").Text = "10";   // 10% off the bill of 45
+            Call(f, "txtDiscountPer_KeyDown", null, new KeyEventArgs(Keys.Return));
+            ((ComboBox)C(f, "cbExcise")).Text = "CENVAT 10%";   // the bill's excise, figured on 45 - 4.50
             string no = C(f, "txtInvoice").Text;
             Call(f, "SAVE");
             Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
-            Assert.Equal("4.50", One("Select SalDiscAmt from tSale Where SalInvoiceNo='" + no + "'"));
-            Assert.Equal("40.50|4.05", One("Select Concat(a.PLCredit, '|', e.PLCredit) from tPartyLedger a, tPartyLedger e Where a.PLTranNo='" + no + "' and a.PLTranType='Sale Amount' and e.PLTranNo='" + no + "' and e.PLTranType='Sale Excise'"));   // 10% excise on 45 - 4.50
+            Assert.Equal("4.50|4.05", One("Select Concat(SalDiscAmt, '|', SalExcise) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("40.50|4.05", One("Select Concat(a.PLCredit, '|', e.PLCredit) from tPartyLedger a, tPartyLedger e Where a.PLTranNo='" + no + "' and a.PLTranType='Sale Amount' and e.PLTranNo='" + no + "' and e.PLTranType='Sale Excise'"));   // the excise posted as the bill charges it
         }
 
         [Fact]
