@@ -382,10 +382,16 @@ namespace DRATAVIO
                                 System.Net.Mail.Attachment attachment;
                                 attachment = new System.Net.Mail.Attachment(System.Windows.Forms.Application.StartupPath + "/PI.pdf");
                                 msg.Attachments.Add(attachment);
-                                smtp.Send(msg);
-                                MessageBox.Show("Performa Invoice has been sent to " + Toid, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                msg.Dispose();
-                                smtp.Dispose();
+                                try
+                                {
+                                    smtp.Send(msg);
+                                    MessageBox.Show("Performa Invoice has been sent to " + Toid, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                }
+                                finally
+                                {
+                                    msg.Dispose();
+                                    smtp.Dispose();
+                                }
                             }
                             else MessageBox.Show("Please Check Email ID of Ledger", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -447,12 +453,14 @@ namespace DRATAVIO
             if (e.KeyChar == 13)
             {
                 cbOther.Focus();
-                // A zero amount leaves the existing percent and totals untouched.
-                if (Convert.ToDecimal(txtDiscountBill.Text) != 0)
+                // A zero or blank amount, or a zero total, leaves the existing percent and totals
+                // untouched.
+                decimal billDisc, totalAmt;
+                if (decimal.TryParse(txtDiscountBill.Text, out billDisc) && billDisc != 0 && decimal.TryParse(txtTotalAmount.Text, out totalAmt) && totalAmt != 0)
                 {
                     // The bill discount amount is turned into a percent of the total, for example
                     // 50 on 1000 gives 5.00, rounded to two places, before DiscCalc spreads it.
-                    txtDiscountPer.Text = (Convert.ToDecimal(txtDiscountBill.Text) * 100 / Convert.ToDecimal(txtTotalAmount.Text)).ToString();
+                    txtDiscountPer.Text = (billDisc * 100 / totalAmt).ToString();
                     txtDiscountPer.Text = Math.Round(Convert.ToDecimal(txtDiscountPer.Text), 2).ToString();
                     DiscCalc();
                 }
