@@ -192,6 +192,33 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SaleOrderInclusiveLinesKeepTheirTaxAndTakeTheBillDiscount()
+        {
+            var f = Open<frmSaleOrder>();
+            Set(f, "txtParty", "RAM TRADERS");
+            foreach (var p in new[] { "PRD90001", "PRD90002" })
+            {
+                Call(f, "fillProductDetails", p);
+                Set(f, "cbProductTax", "GST 12%");
+                Call(f, "cbProductTax_Leave", null, EventArgs.Empty);
+                Set(f, "cbTaxMrpType", "Inclusive");   // the rates already hold the tax
+                Set(f, "txtQty", "2");
+                Call(f, "ProdRowAddModify");
+            }
+            Assert.Equal("120", C(f, "txtGrand").Text);   // 20 + 100, tax inside
+
+            // 10 off the bill, and the pen's line raised to 4
+            Set(f, "txtDiscountBill", "10");
+            var g = (DataGridView)C(f, "dgv1");
+            g.CurrentCell = g.Rows[0].Cells[2];
+            Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
+            Set(f, "txtQty", "4");
+            Call(f, "ProdRowAddModify");
+            Assert.True("130" == C(f, "txtGrand").Text, C(f, "txtGrand").Text + "|" + string.Join("|", Dialogs.Shown));
+            f.Close();
+        }
+
+        [Fact]
         public void QuotationWithoutPartyGivesTheCodesMessage()
         {
             var f = Open<frmQuoteSale>();
@@ -237,6 +264,44 @@ namespace DRATAVIO.Tests
                 Assert.Equal("0", One("Select count(*) from tSalePerf Where SalpInvoiceNo='" + no + "'"));
             }
             finally { GeneralClass.RoundOffLedgerCode = roff; GeneralClass.DiscountLedgerCode = disc; f.Close(); }
+        }
+
+        [Fact]
+        public void ProformaRoundOffMakesUpTheGrandAndAFailedModifyKeepsTheForm()
+        {
+            var f = Open<frmSalePerforma>();
+            string roff = GeneralClass.RoundOffLedgerCode, disc = GeneralClass.DiscountLedgerCode, round = GeneralClass.SaleBillAutoRound;
+            GeneralClass.RoundOffLedgerCode = "LDG90001"; GeneralClass.DiscountLedgerCode = "LDG90001"; GeneralClass.SaleBillAutoRound = "True";
+            string no = C(f, "txtInvoice").Text;
+            try
+            {
+                Set(f, "txtParty", "RAM TRADERS");
+                Lines((DataGridView)C(f, "dgv1"),
+                    new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "GST 12%", 2.4, "NIL", 0, "PRD90001", "", "", "", 20, 20, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" });
+                Lines((DataGridView)C(f, "dgvTaxDetails"), new object[] { "GST 12%", 20, 2.4 });
+                Lines((DataGridView)C(f, "dgvExciseDetails"), new object[] { "NIL", 20, 0 });
+                Set(f, "txtTotalAmount", "20"); Set(f, "txtTax", "2.4");
+                GeneralClass.AskPrintDetailReqrd = "False";
+                Call(f, "SAVE");
+                // 22.40 rounded down to 22
+                Assert.True("-0.40|22.00" == One("Select concat(SalpRoundOff, '|', SalpGrandTotal) from tSalePerf Where SalpInvoiceNo='" + no + "'"), string.Join("|", Dialogs.Shown));
+
+                // a modify that fails (the due days box left blank) says so and keeps what was typed
+                Call(f, "BillOpen", no);
+                Set(f, "txtRemarks", "REVISED");
+                Set(f, "txtDueDays", "");
+                Call(f, "MODIFY");
+                Assert.DoesNotContain(Dialogs.Shown, m => m.EndsWith(" Updated"));
+                Assert.Equal("REVISED", C(f, "txtRemarks").Text);
+                Assert.Equal("", One("Select SalpRemarks from tSalePerf Where SalpInvoiceNo='" + no + "'"));
+            }
+            finally
+            {
+                GeneralClass.RoundOffLedgerCode = roff; GeneralClass.DiscountLedgerCode = disc; GeneralClass.SaleBillAutoRound = round;
+                foreach (var t in new[] { "tSalePerf Where SalpInvoiceNo", "tSalePerfDetail Where SalpInvoiceNo", "tTaxSalePerf Where SalpTaxInvoiceNo", "tExcSalePerf Where SalpExcInvoiceNo" })
+                    GeneralClass.SelectionQuery("Delete from " + t + "='" + no + "'");
+                f.Close();
+            }
         }
 
         [Fact]
