@@ -305,6 +305,27 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaRetailLinePickedFromTheListIsPricedPerUnit()
+        {
+            var f = Open<frmSalePerforma>();
+            ((ComboBox)C(f, "cbInvoiceType")).SelectedIndex = 0;
+            var pd = (DataGridView)C(f, "dgvProductDetails");
+            try
+            {
+                // 2 pens a box at M.R.P. 12, then a pen with no box quantity
+                foreach (var box in new[] { "2|6", "0|12" })
+                {
+                    GeneralClass.SelectionQuery("Update mProduct set QtyBox=" + box.Split('|')[0] + " Where PrdCode='PRD90001'");
+                    Set(f, "txtProduct", "PEN");
+                    pd.CurrentCell = pd.Rows[1].Cells[1];
+                    Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                    Assert.Equal(box.Split('|')[1], C(f, "txtRate").Text);
+                }
+            }
+            finally { GeneralClass.SelectionQuery("Update mProduct set QtyBox=1 Where PrdCode='PRD90001'"); f.Close(); }
+        }
+
+        [Fact]
         public void ProformaLineTakesTheBatchPickedFromTheList()
         {
             var f = Open<frmSalePerforma>();
