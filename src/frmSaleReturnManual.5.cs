@@ -196,10 +196,10 @@ namespace DRATAVIO
                         }
                   }
 
-                        // The store code in cell 21 must exist in dtStores, or First() throws and
-                        // the save fails.
+                        // The store is resolved by the name in the row's Stor cell, which must
+                        // exist in dtStores, or First() throws and the save fails.
                         string Stores = (from d in dtStores.AsEnumerable()
-                                  where d["StorCode"].ToString() == dgv1.Rows[i].Cells[21].Value.ToString().Trim()
+                                  where d["Store"].ToString() == dgv1.Rows[i].Cells["Stor"].Value.ToString().Trim()
                                   select d["StorCode"].ToString()).First();
                         // Values are positional against the table's column order. The literal
                         // zeros fill fixed columns and must stay in place.
