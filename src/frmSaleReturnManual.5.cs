@@ -139,17 +139,16 @@ namespace DRATAVIO
                   {
                         if (GeneralClass.TaxPattern != "GST")
                         {
-                               // The code in cell 16 carries the tax code in characters 0-2 and
-                               // the excise code in characters 3-5. For example, "ABCDEF" gives
-                               // tax "ABC" and excise "DEF". First() throws if no master row
-                               // matches, which aborts the whole save. Under GST, CodeExcise is
-                               // not reset and keeps whatever value it already held.
+                               // The excise and tax codes are looked up by the line's excise
+                               // name (cell 12) and tax name (cell 14). First() throws if no
+                               // master row matches, which aborts the whole save. Under GST,
+                               // CodeExcise is not reset and keeps whatever value it already held.
                                CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                                             where d["ExcCode"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString().Trim().Substring(3, 3)
+                                             where d["ExciseName"].ToString() == dgv1.Rows[i].Cells[12].Value.ToString().Trim()
                                              select d["ExcCode"].ToString()).First();
                         }
                         CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                                   where d["TaxCode"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString().Trim().Substring(0, 3)
+                                   where d["TaxName"].ToString() == dgv1.Rows[i].Cells[14].Value.ToString().Trim()
                                    select d["TaxCode"].ToString()).First();
 
                   }
