@@ -533,6 +533,31 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ManualSaleReturnIsModifiedAndSavedAgain()
+        {
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9010");
+            ManualLines(f, "PEN|B1|1", "INK|B2|1");
+            Call(f, "SAVE");
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            list.CurrentCell = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == no).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.CurrentCell.RowIndex));
+            var g = (DataGridView)C(f, "dgv1");
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Call(f, "DelRow");   // Ctrl+R takes the pen line out, and it is typed again for 3
+            ManualLines(f, "PEN|B1|3");
+            Call(f, "MODIFY");   // 80 + 9.6, 90 rounded off
+            Assert.True(Dialogs.Shown.Contains("Updated"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("PRD90001|3.00|STOR1001;PRD90002|1.00|STOR1001", string.Join(";", GeneralClass.SelectionQuery("Select Concat(SrtPrdCode, '|', SrtReturnQty, '|', SrtStoreCode) from tSaleReturnDetail Where SrtSaleRetNo='" + no + "' Order by SrtPrdCode").Rows.Cast<DataRow>().Select(r => r[0].ToString())));
+            Assert.Equal("2|4.000", One("Select Concat(count(*), '|', Sum(PrdlPurQty)) from tProductLedger Where prdlTranNo='" + no + "'"));
+            Assert.Equal("1|Adj Ref|90.00", One("Select Concat(count(*), '|', Max(PlaRefType), '|', Sum(PlaCredit)) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+            Assert.Equal("90.00", One("Select PLpTotal from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='LDG90001' and PLTranType='Sale Return'"));
+            f.Close();
+        }
+
+        [Fact]
         public void ManualCashSaleReturnReopensAsCash()
         {
             var f = Open<frmSaleReturnManual>();
