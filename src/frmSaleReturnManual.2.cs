@@ -326,7 +326,10 @@ namespace DRATAVIO
                         "  PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty + "' and PlaTranNo!='"+txtSaleRetNo.Text.Replace("'", "''")+"' "+
                         "and CompId='"+GeneralClass.CompID+"'  Group By PlaInvoiceNo, PlaLdgCode Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0  Order By SalInvoiceDate, PlaInvoiceNo ";
             dtduelst = SelectionQuery(SQL);
-            dtSalDueDates = GeneralClass.SelectionQuery(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0 and PlaLdgCode='" + CodeParty + "' and CompId='" + GeneralClass.CompID + "' Order By PlaLdgCode ");
+            OleDbCommand cmdDue = new OleDbCommand(" Select PlaLdgCode,PlaInvoiceNo,PlaDueDate from tParLedgBillAdjust Where PlaDebit > 0 and PlaLdgCode=? and CompId=? Order By PlaLdgCode ", GeneralClass.con);
+            SetCommandParameters(cmdDue, CodeParty, GeneralClass.CompID);
+            dtSalDueDates = new DataTable();
+            new OleDbDataAdapter(cmdDue).Fill(dtSalDueDates);
             dtduelst.Columns.Add("DueDate", typeof(DateTime));
             foreach (DataRow row in dtduelst.Rows)
                 row["DueDate"] = dtSalDueDates.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString() == row[0].ToString()).Select(d =>Convert.ToDateTime(d["PlaDueDate"])).First();
