@@ -491,10 +491,13 @@ namespace DRATAVIO
                 Com.CommandText = SQL;
                 Com.ExecuteNonQuery();
 
-                SQL = " Delete from tSaleBundleDetail where SalInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID
-                 + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                SQL = " Delete from tSaleBundleDetail where SalInvoiceNo=? and CompId=? and FnYrCode=? ";
                 Com.CommandText = SQL;
+                Com.Parameters.AddWithValue("@InvoiceNo", txtInvoice.Text);
+                Com.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
+                Com.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
                 Com.ExecuteNonQuery();
+                Com.Parameters.Clear();
 
                 SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID
                  + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
