@@ -225,11 +225,11 @@ namespace DRATAVIO
            
             for (int I = 0; I < dgvDetail.Rows.Count; I++)
             {
-                // Debit and credit are inserted unquoted, so they must be plain numbers. A null
-                // cell would throw at ToString.
+                // Debit and credit are inserted unquoted as numbers; an empty cell goes in as 0 and
+                // an empty text cell as ''.
                 SQL = " Insert Into rSaleReg Values ('PURCHASE REGISTER', '" + SqlText(GeneralClass.CompID) + "', '" + SqlText(GeneralClass.FnYrCode) + "', " + (I + 1) + 
-                   ",  '" + SqlText(dgvDetail.Rows[I].Cells[0].Value.ToString()) + "', " + dgvDetail.Rows[I].Cells[1].Value + "," + dgvDetail.Rows[I].Cells[2].Value 
-                   +  ",  '" + SqlText(dgvDetail.Rows[I].Cells[3].Value.ToString()) +"', '" + SqlText(dgvDetail.Rows[I].Cells[4].Value.ToString()) + "' )";
+                   ",  '" + SqlText(dgvDetail.Rows[I].Cells[0].Value) + "', " + Convert.ToDecimal(dgvDetail.Rows[I].Cells[1].Value) + "," + Convert.ToDecimal(dgvDetail.Rows[I].Cells[2].Value) 
+                   +  ",  '" + SqlText(dgvDetail.Rows[I].Cells[3].Value) +"', '" + SqlText(dgvDetail.Rows[I].Cells[4].Value) + "' )";
                 
                 GeneralClass.InsUpDeleCall(SQL);
             }

@@ -153,8 +153,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// dtAcGroup must be loaded before SHOW, because fillTaxLedger uses its row count as the
-        /// number of code slots it reads.
+        /// dtAcGroup is loaded here with every group before SHOW runs.
         /// </summary>
         public void RefreshForm()
         {
@@ -228,7 +227,7 @@ namespace DRATAVIO
             {
                 // The serial number is i + 1, so it follows grid order. Cells 1 and 2 go in
                 // unquoted as numbers; the other text cells go in quoted.
-                SQL = " Insert Into rSaleReg Values ('SALES REGISTER', '" + SqlText(GeneralClass.CompID) + "', '" + SqlText(GeneralClass.FnYrCode) + "', " + (i + 1) + ",  '" + SqlText(dgvDetail.Rows[i].Cells[0].Value.ToString()) + "', " + dgvDetail.Rows[i].Cells[1].Value + "," + dgvDetail.Rows[i].Cells[2].Value + ",  '" + SqlText(dgvDetail.Rows[i].Cells[3].Value.ToString()) + "', '" + SqlText(dgvDetail.Rows[i].Cells[4].Value.ToString()) + "' )";
+                SQL = " Insert Into rSaleReg Values ('SALES REGISTER', '" + SqlText(GeneralClass.CompID) + "', '" + SqlText(GeneralClass.FnYrCode) + "', " + (i + 1) + ",  '" + SqlText(dgvDetail.Rows[i].Cells[0].Value) + "', " + Convert.ToDecimal(dgvDetail.Rows[i].Cells[1].Value) + "," + Convert.ToDecimal(dgvDetail.Rows[i].Cells[2].Value) + ",  '" + SqlText(dgvDetail.Rows[i].Cells[3].Value) + "', '" + SqlText(dgvDetail.Rows[i].Cells[4].Value) + "' )";
                 GeneralClass.InsUpDeleCall(SQL);
             }
 
@@ -375,7 +374,7 @@ namespace DRATAVIO
 
                 Decimal dr = 0, cr = 0;
                 // Null slots in arr are skipped, so only the codes actually filled are summed.
-                for (int j = 0; j < dtAcGroup.Rows.Count; j++)
+                for (int j = 0; j < k; j++)
                 {
                     if (arr[j] != null)
                     {
@@ -582,8 +581,8 @@ namespace DRATAVIO
             String[] code = new string[grpcnt];
 
             SQL = " Select AcgCode, GroupName from mAcGroup where UnderGroup = ? ";
-            // Replaces dtAcGroup with only the children of s1. fillTaxLedger later uses this
-            // table's row count as its slot bound.
+            // Replaces dtAcGroup with only the children of s1. The party rows below use this
+            // table's row count as their offset.
             dtAcGroup = SelectionQuery(SQL, s1);
             for (int i = 0; i < dtAcGroup.Rows.Count; i++)
             {
