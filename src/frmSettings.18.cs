@@ -36,6 +36,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            dr.Close();
             string OpCode;
             OpCode = "OPL" + OpCtr.ToString();
             string vdt = "2019-04-01";
@@ -90,7 +91,8 @@ namespace DRATAVIO
             {
                 MessageBox.Show(ex.Message, "Error in Opening Saving 2 ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // Rolling back also removes the mOpLedger row if the party ledger insert failed.
-                OlTrSave.Rollback();
+                if (OlTrSave != null)
+                    OlTrSave.Rollback();
             }
         }
         //******************************************
@@ -117,6 +119,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            dr.Close();
             string OpCode;
             OpCode = "OPL" + OpCtr.ToString();
             string vdt = "2020-04-01";
@@ -163,7 +166,8 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error in Opening Saving 2 ", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                OlTrSave.Rollback();
+                if (OlTrSave != null)
+                    OlTrSave.Rollback();
             }
         }
     }
