@@ -70,10 +70,10 @@ namespace DRATAVIO
             // #tmpDrCr row, or with OpBalance 0, ends at 0 rather than keeping a stale value. Rows
             // with FnYrCode '0' are covered alongside the current year.
             SQL += " UPDATE mPartyLastRate SET LdgOpBal = 0 WHERE FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And CompID='" + GeneralClass.CompID + "'"
-            + " UPDATE mPartyLastRate SET LdgOpBal = A.OpBalance FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.OpBalance <> 0 And A.CompID='" + GeneralClass.CompID + "'"
-            + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =0 WHERE FnYrCode in ('0','" + GeneralClass.FnYrCode + "')"
-             + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =1 FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.DrCr='Dr'"
-              + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =-1 FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.DrCr='Cr' ";
+            + " UPDATE mPartyLastRate SET LdgOpBal = A.OpBalance FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode And B.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And B.CompID=A.CompID  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.OpBalance <> 0 And A.CompID='" + GeneralClass.CompID + "'"
+            + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =0 WHERE FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And CompID='" + GeneralClass.CompID + "'"
+             + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =1 FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode And B.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And B.CompID=A.CompID  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.DrCr='Dr'"
+              + " UPDATE mPartyLastRate SET LdgBalPOS_Neg =-1 FROM #tmpDrCr A INNER JOIN mPartyLastRate B ON A.LdgCode=B.LdgCode And B.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And B.CompID=A.CompID  WHERE A.FnYrCode in ('0','" + GeneralClass.FnYrCode + "') And A.DrCr='Cr' ";
 
             this.Cursor = Cursors.Default;
         }
@@ -120,15 +120,15 @@ namespace DRATAVIO
             try
             {
                 // Only products whose SalesTax is not "GST" get an opening stock row. Single
-                // throws if PrdCode repeats in dtProMas. CopyToDataTable throws when the product
-                // has no stock rows. Either exception reaches the outer catch and ends the whole
-                // loop, not just that product.
+                // throws if PrdCode repeats in dtProMas. That exception reaches the outer catch
+                // and ends the whole loop, not just that product. A product with no stock rows
+                // gets no row.
                 foreach (string PrdCd in dtProMas.AsEnumerable().Where(r => r["SalesTax"].ToString().Trim()!= "GST" ).Select(r => r["PrdCode"].ToString()).ToList())
                 {
                     DataRow drPrd = dtProMas.AsEnumerable().Where(r => r["PrdCode"].ToString() == PrdCd).Single();
                     decimal srate = Convert.ToDecimal(drPrd["SaleRate"]);
                     decimal MRP = Convert.ToDecimal(drPrd["MRP"]);
-                    DataTable dtPrdStc = dtStock.AsEnumerable().Where(r => r["PrdCode"].ToString().Trim() == PrdCd.Trim()).CopyToDataTable();
+                    DataTable dtPrdStc = dtStock.AsEnumerable().Where(r => r["PrdCode"].ToString().Trim() == PrdCd.Trim()).Any() ? dtStock.AsEnumerable().Where(r => r["PrdCode"].ToString().Trim() == PrdCd.Trim()).CopyToDataTable() : dtStock.Clone();
                     for (int i = 0; i < dtPrdStc.Rows.Count; i++)
                     {
                         decimal stock = Convert.ToDecimal(dtPrdStc.Rows[i]["Stock"]);
@@ -184,6 +184,7 @@ namespace DRATAVIO
 
                             }
                         }
+                        dr.Close();
                         string OpsCode = "OPS" + id.ToString();
 
                         // Each stock row gets its own transaction. A failure shows a message and
@@ -275,7 +276,8 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error on Product Opening Updation",MessageBoxButtons.OK,MessageBoxIcon.Error);
-                OlTrSave.Rollback();
+                if (OlTrSave != null && OlTrSave.Connection != null)
+                    OlTrSave.Rollback();
             }
         }
         void BtnPartyOpening_Click(System.Data.DataTable dtLedg, System.Data.DataTable dtLedgBal, System.Data.DataTable dtBillByBill, System.Data.DataTable dtBillByBillCarryF)
@@ -317,6 +319,7 @@ namespace DRATAVIO
 
                         }
                     }
+                    dr.Close();
 
                     string OplCode = "OPL" + id.ToString();
                     string Date = "2019-04-01";
@@ -457,7 +460,8 @@ namespace DRATAVIO
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error on Party Opening Updation",MessageBoxButtons.OK,MessageBoxIcon.Error);
-                OlTrSave.Rollback();
+                if (OlTrSave != null && OlTrSave.Connection != null)
+                    OlTrSave.Rollback();
             }
 
         }
@@ -497,6 +501,7 @@ namespace DRATAVIO
 
                         }
                     }
+                    dr.Close();
 
                     string OplCode = "OPL" + id.ToString();
                     string Date = "2019-04-01";
@@ -654,6 +659,7 @@ namespace DRATAVIO
                         }
                     }
 
+                    dr.Close();
                     string OplCode = "OPL" + id.ToString();
                     string Date = "2020-04-01";
 
@@ -803,13 +809,13 @@ namespace DRATAVIO
                 lstInvoices.ForEach(inv =>
                 {
                     // This reads the this.dtPartyVatOpening field and takes the first row with
-                    // that invoice number, whatever its ledger. First throws if the invoice is
+                    // that invoice number for this ledger. First throws if the invoice is
                     // missing.
-                    DataRow drVat = (from DataRow d in this.dtPartyVatOpening.AsEnumerable() where d["PlaInvoiceNo"].ToString() == inv select d).First();
+                    DataRow drVat = (from DataRow d in this.dtPartyVatOpening.AsEnumerable() where d["PlaInvoiceNo"].ToString() == inv && d["LedgerCode"].ToString().Trim() == r.Trim() select d).First();
 
-                    // Adjustments are summed across every dtDebAdj row with that invoice number,
-                    // regardless of ledger.
-                    List<Double> lstValindb = dtDebAdj.AsEnumerable().Where(n => n["PlaInvoiceNo"].ToString().Trim() == inv.Trim()).Select(n => Convert.ToDouble(n["PlaAmount"])).ToList();
+                    // Adjustments are summed across every dtDebAdj row with that invoice number
+                    // for this ledger.
+                    List<Double> lstValindb = dtDebAdj.AsEnumerable().Where(n => n["PlaInvoiceNo"].ToString().Trim() == inv.Trim() && n["LedgerCode"].ToString().Trim() == r.Trim()).Select(n => Convert.ToDouble(n["PlaAmount"])).ToList();
 
                     double valindb = 0;
                     foreach (var item in lstValindb)
@@ -826,9 +832,9 @@ namespace DRATAVIO
 
                     string SqlText = " UPDATE tPartyBalance  SET PlaOpBalance = ?, PlaVatOpening = ?, PlaBalance = ? Where LedgerCode = ? And PlaInvoiceNo = ?";
 
-                    // Convert.ToUInt32 requires PlaOpBalance text to be a non-negative whole
-                    // number. A value such as "-10" or "10.50" throws here before the UPDATE runs.
-                    CumulatTot = CumulatTot + Convert.ToUInt32(drVat["PlaOpBalance"].ToString());
+                    // PlaOpBalance text is read as a decimal, so a value such as "-10" or "10.50"
+                    // is accepted here before the UPDATE runs.
+                    CumulatTot = CumulatTot + Convert.ToDecimal(drVat["PlaOpBalance"].ToString());
 
                     // This command has no transaction, so each invoice update stands alone and
                     // earlier ones stay if a later one throws.
