@@ -107,18 +107,18 @@ namespace DRATAVIO
             txtBatchNoHeading.Text = dt.Rows[0][2].ToString();
 
             // First() throws InvalidOperationException when the saved code matches no row in the
-            // list, and unlike the later lookups this one is not wrapped, so a missing or
-            // mismatched cash ledger code aborts the rest of this method.
-            cbCashSaleLedger.Text = dtCashLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][3].ToString()) == 0).
-                                               Select(d => d["Party"].ToString()).First();
+            // list, so this lookup is wrapped and a missing or mismatched cash ledger code leaves
+            // the picker's text as it was.
+            try { cbCashSaleLedger.Text = dtCashLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][3].ToString()) == 0).
+                                               Select(d => d["Party"].ToString()).First(); } catch (Exception excs) { }
 
             // Round off and discount both look up the expense and income list, so their saved
             // codes must belong to one of the four groups queried above.
-            cbRoundOffLedger.Text = dtExpLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][4].ToString()) == 0).
-                                               Select(d => d["Party"].ToString()).First();
+            try { cbRoundOffLedger.Text = dtExpLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][4].ToString()) == 0).
+                                               Select(d => d["Party"].ToString()).First(); } catch (Exception exro) { }
 
-            cbDiscountLedger.Text = dtExpLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][5].ToString()) == 0).
-                                               Select(d => d["Party"].ToString()).First();
+            try { cbDiscountLedger.Text = dtExpLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString().CompareTo(dt.Rows[0][5].ToString()) == 0).
+                                               Select(d => d["Party"].ToString()).First(); } catch (Exception exdi) { }
 
             // Each lookup from here on is wrapped so that a saved code absent from its list leaves
             // that picker's text as it was instead of stopping the refresh; the remaining pickers
