@@ -236,6 +236,7 @@ namespace DRATAVIO
                          }
                      }
                  }
+                 dr.Close();
                  RefInvNo = "OPL" + TransNo.ToString();
 
                  strCal = dt.AsEnumerable().Where(r => r["PlaLdgCode"].ToString() == Ldg).Select(d => Convert.ToDecimal(d["Balance"])).Sum();
@@ -257,9 +258,9 @@ namespace DRATAVIO
                  List<string> LstInvNos = dt.AsEnumerable().Where(r => r["PlaLdgCode"].ToString() == Ldg).Select(d => d["PlaInvoiceNo"].ToString()).ToList();
                  for (int j = 0; j < LstInvNos.Count; j++)
                  {
-                     // Single() throws if a ledger has the same invoice number on two rows, and
-                     // the ledgers not yet reached get no rows.
-                     DataRow dr1 = dt.AsEnumerable().Where(r => r["PlaLdgCode"].ToString() == Ldg && r["PlaInvoiceNo"].ToString() == LstInvNos[j].ToString()).Single();
+                     // The j-th bill row of this ledger, so an invoice number on two rows gives
+                     // one entry for each row.
+                     DataRow dr1 = dt.AsEnumerable().Where(r => r["PlaLdgCode"].ToString() == Ldg).ElementAt(j);
                      decimal CurAmount = Convert.ToDecimal(dr1["Balance"]);
                      string InvDate = Convert.ToDateTime(dr1["SalInvoiceDate"]).ToString("yyyy-MM-dd");
                      // The two literals fill fixed columns, so thirteen values fill fifteen
