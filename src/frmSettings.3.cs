@@ -25,10 +25,10 @@ namespace DRATAVIO
             SQL = " Select SalInvoiceNo from tSale Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
             DataTable dtSaleCount = new DataTable();
             dtSaleCount = GeneralClass.SelectionQuery(SQL);
-            // The tax controls are disabled only when the query returns more than one invoice row.
-            // With zero or one row they keep their current Enabled state, so this method never
+            // The tax controls are disabled only when the query returns at least one invoice row.
+            // With zero rows they keep their current Enabled state, so this method never
             // re-enables them.
-            if (dtSaleCount.Rows.Count > 1)
+            if (dtSaleCount.Rows.Count > 0)
             {
                 // This runs before cbTaxSystem and cbTaxPattern get their text below. Setting Text
                 // on a disabled combo box still works, so the saved values are still shown while
@@ -456,7 +456,7 @@ namespace DRATAVIO
                 // as strings.
                 if (dtOther2.Rows[0]["DefaultStoreCodeForReplacement"] != DBNull.Value)
                    cbDefaultStoreForReplacement.Text = dtStoresForReplDef.AsEnumerable().Where(d => d["StoreId"].ToString().CompareTo(dtOther2.Rows[0]["DefaultStoreCodeForReplacement"].ToString()) ==0)
-                       .Select(d => d["Store"].ToString()).First();
+                       .Select(d => d["Store"].ToString()).FirstOrDefault();
                 
 
                 if (Convert.ToBoolean(dtOther2.Rows[0]["SezSupply"]))
