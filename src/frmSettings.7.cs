@@ -9,9 +9,9 @@ namespace DRATAVIO
     {
         private void btnAccSAVE_Click(object sender, EventArgs e)
         {
-            CashLedgerCode = (from r in dtCashLedgers.AsEnumerable() where r["Party"].ToString() == cbCashSaleLedger.Text select r["LdgCode"].ToString()).First();
-            RoundOffCode = (from r in dtExpLedgers.AsEnumerable() where r["Party"].ToString() == cbRoundOffLedger.Text select r["LdgCode"].ToString()).First();
-            DiscountCode = (from r in dtExpLedgers.AsEnumerable() where r["Party"].ToString() == cbDiscountLedger.Text select r["LdgCode"].ToString()).First();
+            CashLedgerCode = (from r in dtCashLedgers.AsEnumerable() where r["Party"].ToString() == cbCashSaleLedger.Text select r["LdgCode"].ToString()).FirstOrDefault();
+            RoundOffCode = (from r in dtExpLedgers.AsEnumerable() where r["Party"].ToString() == cbRoundOffLedger.Text select r["LdgCode"].ToString()).FirstOrDefault();
+            DiscountCode = (from r in dtExpLedgers.AsEnumerable() where r["Party"].ToString() == cbDiscountLedger.Text select r["LdgCode"].ToString()).FirstOrDefault();
             try
             {
                 AdhibharWrbLedgerCode = (from r in dtExpLedgers.AsEnumerable() where r["Party"].ToString() == cbAdhibharWrb.Text select r["LdgCode"].ToString()).First();
