@@ -33,7 +33,7 @@ namespace DRATAVIO
 
                         //Product Ledger
                         SQL = " Update tProductLedger Set PrdlMfg='" + strx + "', PrdlExp='" + stry + "'" +
-                              " Where PrdlPrdCode='" + CodePrd + "' and PrdlBatchNo='" + cbBatch.Text.Replace("'", "''") + "' ";
+                              " Where PrdlPrdCode='" + CodePrd + "' and PrdlBatchNo='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Sales Transaction Detail
@@ -94,7 +94,7 @@ namespace DRATAVIO
                         //Product Ledger
                         SQL = " Update tProductLedger Set PrdlBatchNo='" + cbBatch.Text.Replace("'", "''") + "'" +
 
-                              " Where PrdlPrdCode='" + CodePrd + "' and PrdlBatchNo='" + cbBatchMerge.Text.Replace("'", "''") + "' ";
+                              " Where PrdlPrdCode='" + CodePrd + "' and PrdlBatchNo='" + cbBatchMerge.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         cmdTrans.CommandText = SQL;
                         cmdTrans.ExecuteNonQuery();
 
