@@ -49,6 +49,12 @@ namespace DRATAVIO
 
                     DataTable dtCtrlTrans2 = GeneralClass.SelectionQuery(SQL);
 
+                    EscapeQuotes(dtMCTRL);
+                    EscapeQuotes(dtMCtrlTrans);
+                    EscapeQuotes(dtOther);
+                    EscapeQuotes(dtOther2);
+                    EscapeQuotes(dtCtrlTrans2);
+
 
 
                     SQL = " Select FinYearName from mFinYear Where FinYearName='" + txtFinYearName.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -61,7 +67,8 @@ namespace DRATAVIO
 
                         SQL = " Select right(max(FinCode),5) from mFinYear ";
 
-                        OleDbDataReader reader = new OleDbCommand(SQL, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                        OleDbCommand cmdFinCode = new OleDbCommand(SQL, GeneralClass.con) { CommandType = CommandType.Text };
+                        OleDbDataReader reader = cmdFinCode.ExecuteReader();
 
                         if (reader.HasRows == true)
                         {
@@ -79,6 +86,9 @@ namespace DRATAVIO
                             }
 
                         }
+
+                        reader.Close();
+                        cmdFinCode.Dispose();
 
                         FinYrCode = "FNY" + FnYrNo.ToString();
 
@@ -248,7 +258,8 @@ namespace DRATAVIO
                         {
 
                             MessageBox.Show(exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            OlTrSave.Rollback();
+                            if (OlTrSave != null)
+                                OlTrSave.Rollback();
 
                         }
 
@@ -262,6 +273,14 @@ namespace DRATAVIO
                 else
                     MessageBox.Show("Password Not Mathed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+        }
+
+        private static void EscapeQuotes(DataTable dt)
+        {
+            foreach (DataRow row in dt.Rows)
+                foreach (DataColumn col in dt.Columns)
+                    if (col.DataType == typeof(string) && !row.IsNull(col))
+                        row[col] = row[col].ToString().Replace("'", "''");
         }
         #endregion
 
