@@ -202,13 +202,18 @@ namespace DRATAVIO
        private void cbConsumerNo_Leave(object sender, EventArgs e)
         {
             // Index 0 of cbType is "POD": the combo then holds G.R. numbers from dtGrNos, so the
-            // typed text is mapped to its DocBookingNo. First() throws if the text matches no
-            // loaded G.R. No., including when the box is empty.
+            // typed text is mapped to its DocBookingNo. A text that matches no loaded G.R. No.,
+            // including an empty box, is refused with a warning.
             if (cbType.SelectedIndex == 0)
             {
                 string rowGrNo = (from r in dtGrNos.AsEnumerable()
                                   where r["GRNo"].ToString() == cbVehicleNo.Text
-                                  select r["DocBookingNo"].ToString()).First();
+                                  select r["DocBookingNo"].ToString()).FirstOrDefault();
+                if (rowGrNo == null)
+                {
+                    MessageBox.Show("Invalid G.R. No.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 SQL = "Select VehdDocName, VehdDocPath from mVehicleDetail Where LdgCode=? and CompID=? and FnYrCode=? ";
                 // Parameters are positional "?" markers under OleDb, so the order booking number,
@@ -228,10 +233,15 @@ namespace DRATAVIO
             else
             {
                 // Index 1 is "Vehicle": the combo text is a Party name from dtVehicle, and its
-                // LdgCode keys the document lookup. First() throws if no Party matches the text.
+                // LdgCode keys the document lookup. A text that matches no Party is refused with a warning.
                 ConCode = (from p in dtVehicle.AsEnumerable()
                            where p["Party"].ToString() == cbVehicleNo.Text
-                           select p["LdgCode"]).First().ToString();
+                           select p["LdgCode"].ToString()).FirstOrDefault();
+                if (ConCode == null)
+                {
+                    MessageBox.Show("Invalid Vehicle No.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 // Vehicle documents are filtered by LdgCode alone, with no company or financial
                 // year, and are listed in VehdSrNo order.
                 SQL = " Select VehdDocName, VehdDocPath from mVehicleDetail Where LdgCode=? Order by VehdSrNo ";
@@ -258,11 +268,15 @@ namespace DRATAVIO
             {
                 pcbImage.Image = null;
                 // Looks up the stored path for the chosen document name. dtAvlImgs must already be
-                // filled by the Leave handler of cbVehicleNo, and First() throws when the name has
-                // no row.
+                // filled by the Leave handler of cbVehicleNo; nothing is loaded when it is not, or
+                // when the name has no row.
+                if (dtAvlImgs == null)
+                    return;
                 fpath = (from p in dtAvlImgs.AsEnumerable()
                          where p["VehdDocName"].ToString() == cbDocuments.Text
-                         select p["VehdDocPath"]).First().ToString();
+                         select p["VehdDocPath"].ToString()).FirstOrDefault();
+                if (fpath == null)
+                    return;
                 // The file is read from an Images folder under the startup directory, with ".Jpg"
                 // added to the stored path. For example, a stored path "ABC" opens
                 // StartupPath\Images\ABC.Jpg.
