@@ -338,12 +338,11 @@ namespace DRATAVIO
                             command = new OleDbCommand();
                             command.Connection = GeneralClass.con;
                             command.Transaction = this.OlTrSave;
-                            // Party ledger rows are matched only on the voucher number, company
-                            // and year, so any transaction type with the same PlTranNo is removed
-                            // too. MODIFY, by contrast, also filters on PlTranType.
-                            this.SQL = " Delete from tPartyLedger Where PLTranNo=? and CompId=? and  FnYrCode=? ";
+                            // Party ledger rows are matched on the voucher number, transaction
+                            // type, company and year, as in MODIFY.
+                            this.SQL = " Delete from tPartyLedger Where PLTranNo=? and PlTranType=? and CompId=? and  FnYrCode=? ";
                             command.CommandText = this.SQL;
-                            this.SetCommandParameters(command, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                            this.SetCommandParameters(command, this.txtStIssueNo.Text, "Stock Issue", GeneralClass.CompID, GeneralClass.FnYrCode);
                             command.ExecuteNonQuery();
                             // The header is deleted before the stock is restored. The grid values
                             // are still available, and the transaction keeps these steps together.
