@@ -114,12 +114,10 @@ namespace DRATAVIO
                 {
                     cbProductTax.SelectedIndex = 0;
                     cbProductExcise.SelectedIndex = 0;
-                    // A percentage already in the box is kept. Only an empty box is set to zero.
-                    if (txtProductTax.Text.Trim() == "")
-                        txtProductTax.Text = "0";
+                    // Both percentages are set to zero.
+                    txtProductTax.Text = "0";
 
-                    if (txtProductExcise.Text.Trim() == "")
-                        txtProductExcise.Text = "0";
+                    txtProductExcise.Text = "0";
                 }
             }
             cbExciseOn.Text = dt.Rows[0][7].ToString();
@@ -171,10 +169,12 @@ namespace DRATAVIO
                     {
                         txtRate.Text = dr.GetValue(0).ToString();
                     }
+                    dr.Close();
                 }
                 // For If Not Found in above conditiom go  . . . Party Wise Rate
                 else
                 {
+                    dr.Close();
                     //-------------------------- For Party Wise rate fixing from Pary Master-------------
                     SQL = " Select PwrRate from mPartyWiseRate where PwrPrdCode=? and PwrLdgCode=? ";
                     OleDbCommand cmd1 = new OleDbCommand(SQL, GeneralClass.con) { CommandType = CommandType.Text };
@@ -187,10 +187,12 @@ namespace DRATAVIO
                         {
                             txtRate.Text = dr1.GetValue(0).ToString();
                         }
+                        dr1.Close();
                     }
                     //If Not Found in above conditiom go  . . . Product Wise Rate
                     else
                     {
+                        dr1.Close();
                         //For Sale Rate value get Selection In StckIssue Rate Column Name Dyanamically
                         string colStsIssRate = "ProdWr" + val + " ";
 
@@ -204,10 +206,12 @@ namespace DRATAVIO
                             {
                                 txtRate.Text = dr2.GetValue(0).ToString();
                             }
+                            dr2.Close();
                         }
                         //If Not Found in above conditiom go  . . .Get value from Master
                         else
                         {
+                            dr2.Close();
                             // Last fallback: the sale rate from the product master.
                             SQL = " Select SaleRate from V_ProMas where PrdCode=? ";
                             OleDbCommand cmd3 = new OleDbCommand(SQL, GeneralClass.con) { CommandType = CommandType.Text };
@@ -220,6 +224,7 @@ namespace DRATAVIO
                                     txtRate.Text = dr3.GetValue(0).ToString();
                                 }
                             }
+                            dr3.Close();
                         }
                     }
                 }
@@ -418,9 +423,9 @@ namespace DRATAVIO
         /// </summary>
         private void dgvBatchDetails_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            txtBatchNo.Text = dgvBatchDetails.CurrentRow.Cells[0].Value.ToString();
-            txtExp.Text = dgvBatchDetails.CurrentRow.Cells[1].Value.ToString();
-            txtAvlQty.Text = dgvBatchDetails.CurrentRow.Cells[4].Value.ToString();
+            txtBatchNo.Text = Convert.ToString(dgvBatchDetails.CurrentRow.Cells[0].Value);
+            txtExp.Text = Convert.ToString(dgvBatchDetails.CurrentRow.Cells[1].Value);
+            txtAvlQty.Text = Convert.ToString(dgvBatchDetails.CurrentRow.Cells[4].Value);
             dgvBatchDetails.Visible = false;
             txtQty.Focus();
         }
