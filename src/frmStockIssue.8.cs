@@ -136,7 +136,7 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 // This recomputes the grand total with the new tax and replaces the value set a
                 // few lines above.
-                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) +  Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float Sk = Convert.ToSingle(txtTax.Text);
                 Sk = (float)Math.Round(Sk, 2);
                 txtTax.Text = Sk.ToString();
