@@ -120,8 +120,8 @@ namespace DRATAVIO
                 float ex = Convert.ToSingle(txtExcise.Text);
                 ex = (float)Math.Round(ex, 2);
 
-                float gt = Convert.ToSingle(txtGrand.Text);
-                gt = (float)Math.Round(gt, 2);
+                double gt = Convert.ToDouble(txtGrand.Text);
+                gt = Math.Round(gt, 2);
 
                 txtExcise.Text = ex.ToString();
                 txtGrand.Text = gt.ToString();

@@ -42,12 +42,12 @@ namespace DRATAVIO
                 // Example: 1000 − 50 + 20 + 0 + 0 + 0.40 + 95 + 0 = 1065.40. An empty or
                 // non-numeric box throws, so each Leave handler puts "0" into its own box first.
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                // Excise, grand and tax are rounded to 2 places through float and written back for
-                // display only.
-                float x = Convert.ToSingle(txtExcise.Text);
-                x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                // Excise and grand are rounded to 2 places through double, tax through float, and
+                // written back for display only.
+                double x = Convert.ToDouble(txtExcise.Text);
+                x = Math.Round(x, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtExcise.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
                 float z = Convert.ToSingle(txtTax.Text);
@@ -70,8 +70,8 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float x = Convert.ToSingle(txtExcise.Text);
                 x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtExcise.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
                 float z = Convert.ToSingle(txtTax.Text);
@@ -95,8 +95,8 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float x = Convert.ToSingle(txtExcise.Text);
                 x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtExcise.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
                 float z = Convert.ToSingle(txtTax.Text);
@@ -164,8 +164,8 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float x = Convert.ToSingle(txtExcise.Text);
                 x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtExcise.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
                 float z = Convert.ToSingle(txtTax.Text);
@@ -210,8 +210,8 @@ namespace DRATAVIO
                     dgv1.Rows[k].Cells[12].Value = a.ToString();
                     tot = tot + a;
                     // Only in PROD mode are tax and excise summed from the per-line cells 14 and
-                    // 16. In any other mode b and c stay 0, so the tax and excise boxes are reset
-                    // to 0 here.
+                    // 16. In BILL mode the boxes are recomputed below from the bill percents; in any
+                    // other mode b and c stay 0, so the tax and excise boxes are reset to 0 here.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         b = b + Convert.ToSingle(dgv1.Rows[k].Cells[14].Value);
@@ -219,14 +219,23 @@ namespace DRATAVIO
                     }
                 }
                 txtTotalAmount.Text = tot.ToString();
+                if (txtDiscountPer.Text.Trim() != "" && Convert.ToSingle(txtDiscountPer.Text) != 0)
+                    txtDiscountBill.Text = ((tot * Convert.ToSingle(txtDiscountPer.Text)) / 100).ToString();
                 txtTax.Text = b.ToString();
                 txtExcise.Text = c.ToString();
+                if (GeneralClass.CompTaxType == "BILL")
+                {
+                    if (txtExcisePer.Text.Trim() != "")
+                        txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text))) / 100).ToString();
+                    if (txtTaxPer.Text.Trim() != "")
+                        txtTax.Text = ((Convert.ToDecimal(txtTaxPer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text))) / 100).ToString();
+                }
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float mds = Convert.ToSingle(txtExcise.Text);
                 mds = (float)Math.Round(mds, 2);
-                float grnt = Convert.ToSingle(txtGrand.Text);
-                grnt = (float)Math.Round(grnt, 2);
+                double grnt = Convert.ToDouble(txtGrand.Text);
+                grnt = Math.Round(grnt, 2);
                 txtExcise.Text = mds.ToString();
                 txtGrand.Text = grnt.ToString();
                 float f = Convert.ToSingle(txtTax.Text);
@@ -357,8 +366,8 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float x = Convert.ToSingle(txtTax.Text);
                 x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtTax.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
             }
@@ -375,8 +384,8 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 float x = Convert.ToSingle(txtExcise.Text);
                 x = (float)Math.Round(x, 2);
-                float y1 = Convert.ToSingle(txtGrand.Text);
-                y1 = (float)Math.Round(y1, 2);
+                double y1 = Convert.ToDouble(txtGrand.Text);
+                y1 = Math.Round(y1, 2);
                 txtExcise.Text = x.ToString();
                 txtGrand.Text = y1.ToString();
             }
