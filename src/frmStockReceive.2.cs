@@ -408,7 +408,7 @@ namespace DRATAVIO
 						DateLR = dtpLRDate.Value.Year + "-" + dtpLRDate.Value.Month + "-" + dtpLRDate.Value.Day;
 						// Ledger codes are cleared before they are looked up, so a charge ledger
 						// left blank now does not keep a code from an earlier save.
-						TaxCode = ""; ExciseCode = ""; FreightCode = ""; OtherCode = ""; MiscCode = "";
+						TaxCode = ""; ExciseCode = ""; FreightCode = ""; OtherCode = ""; MiscCode = ""; CodeTpt = "";
 						// First() throws when the typed text matches no row, and that exception
 						// reaches the outer catch before any transaction is opened.
 						if (this.cbTransporter.Text.Trim() != "") CodeTpt = this.dtTransporter.AsEnumerable().Where(r => r["Transporter"].ToString() == cbTransporter.Text).Select(d => d["TptCode"]).First().ToString();

@@ -74,13 +74,13 @@ namespace DRATAVIO
                         DateChallan = dtpChallanDate.Value.Year + "-" + dtpChallanDate.Value.Month + "-" + dtpChallanDate.Value.Day;
                         DateLR = dtpLRDate.Value.Year + "-" + dtpLRDate.Value.Month + "-" + dtpLRDate.Value.Day;
                         // The codes are cleared first so that a combo left empty saves an empty
-                        // code and not the value from an earlier record. CodeTpt is not cleared,
-                        // so an empty transporter keeps whatever it held before.
+                        // code and not the value from an earlier record.
                         TaxCode = "";
                         ExciseCode = "";
                         FreightCode = "";
                         OtherCode = "";
                         MiscCode = "";
+                        CodeTpt = "";
 
                         if (cbTransporter.Text.Trim() != "")
                         {
