@@ -23,7 +23,7 @@ namespace DRATAVIO
                 // are skipped.
                 if (dgv1.Rows[i].Cells["DcSr"].Value != null && (dgv1.Rows[i].Cells["DcSr"].Value.ToString() != "") && dgv1.Rows[i].Cells["DcPrdCode"].Value.ToString() != "")
                 {
-                    CodeExcise = ""; CodeTax = ""; MfgDate = ""; ExpDate = "";
+                    CodeExcise = ""; CodeTax = ""; MfgDate = ""; ExpDate = ""; MfgByCode = "";
 
                     // In PROD mode, the tax code is the master row named in the line's tax cell.
                     // First() throws if no such row exists, which aborts the save inside the
@@ -250,7 +250,7 @@ namespace DRATAVIO
                               select d["ExcCode"].ToString()).First();
                 SQL = " Insert into tExcStRec values (?, ?, ?, ?, ?, ?, ?)";
                 SetParameters(cmd, GeneralClass.CompID, txtStRecNo.Text.Trim(), i,
-                                     CodeExcise, txtTotalAmount.Text, txtTax.Text, GeneralClass.FnYrCode);
+                                     CodeExcise, txtTotalAmount.Text, txtExcise.Text, GeneralClass.FnYrCode);
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
             }
