@@ -153,7 +153,8 @@ namespace DRATAVIO
             {
                 if (txtProduct.Text != "")
                 {
-                    if (Convert.ToSingle(txtQty.Text) > 0 && txtBatchNo.Text != "") AddProduct();
+                    float qty;
+                    if (float.TryParse(txtQty.Text, out qty) && qty > 0 && txtBatchNo.Text != "") AddProduct();
                     else MessageBox.Show("Check Quantity/Batch", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
