@@ -134,7 +134,8 @@ namespace DRATAVIO
             if (e.KeyData == Keys.Down)
             {
                 dgvProductDetails.Focus();
-                dgvProductDetails.CurrentRow.Cells[1].Selected = true;
+                if (dgvProductDetails.CurrentRow != null)
+                    dgvProductDetails.CurrentRow.Cells[1].Selected = true;
             }
             else if (e.KeyData == Keys.F2)
             {
@@ -164,6 +165,7 @@ namespace DRATAVIO
                     else
                     {
                         MessageBox.Show("Please Select Properly", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Information); txtProduct.Focus();
+                        return;
 
 
                     }
@@ -183,7 +185,7 @@ namespace DRATAVIO
                     String MaxQty = GeneralClass.FindCode("Select MaxQty from mProduct Where PrdCode='" + CodePrd.Replace("'", "''") + "'", "mProduct");
                     if (Convert.ToSingle(MaxQty) != 0)
                     {
-                        if (!(dgvProductDetails.CurrentRow.Cells[3].Value is DBNull))
+                        if (!ProdCodeWiseSearch && dgvProductDetails.CurrentRow != null && !(dgvProductDetails.CurrentRow.Cells[3].Value is DBNull))
                         {
                             if (Convert.ToSingle(dgvProductDetails.CurrentRow.Cells[3].Value) > Convert.ToSingle(MaxQty))
                                 MessageBox.Show("Product Crossed Max. Level = " + MaxQty);
@@ -198,7 +200,7 @@ namespace DRATAVIO
         {
             dgvLastTranDetails.Rows.Clear(); dgvLastTranDetails.Columns.Clear();
             dgvLastTranDetails.Visible = true;
-            SQL = " Select Top 10 Party,StrInvoiceNo,StrInvoiceDate,StrBatch,StrMRP,StrRate,StrFree from tStockReceiveDetail join V_ProMas on  tStockReceiveDetail.StrPrdCode=V_ProMas.PrdCode join tStockReceive on tStockReceiveDetail.StrStRecNo=tStockReceive.StrStRecNo join V_ParMas on  tStockReceive.StrLdgCode=V_ParMas.LdgCode where PrdCode='" + CodePrd.Replace("'", "''") + "' and tStockReceiveDetail.CompID='" + GeneralClass.CompID + "'  ";
+            SQL = " Select Top 10 Party,StrInvoiceNo,StrInvoiceDate,StrBatch,StrMRP,StrRate,StrFree from tStockReceiveDetail join V_ProMas on  tStockReceiveDetail.StrPrdCode=V_ProMas.PrdCode join tStockReceive on tStockReceiveDetail.StrStRecNo=tStockReceive.StrStRecNo join V_ParMas on  tStockReceive.StrLdgCode=V_ParMas.LdgCode where PrdCode='" + CodePrd.Replace("'", "''") + "' and tStockReceiveDetail.CompID='" + GeneralClass.CompID + "' Order By StrInvoiceDate Desc ";
             DataTable dt = SelectionQuery(SQL);
             dgvLastTranDetails.Columns.Add("Party", "Party");
             dgvLastTranDetails.Columns.Add("Invoice", "Invoice No");
