@@ -229,7 +229,8 @@ namespace DRATAVIO
                     string ManufactCode = "";
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == "IS002").Select(d => d["TaxCode"]).First().ToString();
+                        CodeTax = dtProduct.AsEnumerable().Where(d => d["BarCode"].ToString().Trim() == dtSaleCh.Rows[i]["Barcode"].ToString())
+                                    .Select(d => d["TaxCode"].ToString()).First();
                     }
 
                     BatchMfgDate = "1900/01/01";
