@@ -306,9 +306,9 @@ namespace DRATAVIO
         private void timer1_Tick(object sender, EventArgs e)
         {
             // RunWorkerAsync throws InvalidOperationException if the previous run is still busy; a
-            // tick arriving within the twenty-second sleep plus upload time of the last run hits
-            // this case.
-            backgroundWorker1.RunWorkerAsync(2000);
+            // tick arriving within the twenty-second sleep plus upload time of the last run is
+            // skipped.
+            if (!backgroundWorker1.IsBusy) backgroundWorker1.RunWorkerAsync(2000);
         }
 
         private void dtpBillsFrom_KeyDown(object sender, KeyEventArgs e)
