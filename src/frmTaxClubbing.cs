@@ -155,7 +155,7 @@ namespace DRATAVIO
                 // the tax columns.
                 String Amt = GeneralClass.FindCode("Select Amount from mTax Where Tax='" + dataGridView1.Rows[Sr].Cells[1].Value.ToString() + "' ", "mTax");
 
-                float TaxCredit = 0, TaxDebit = 0;
+                double TaxCredit = 0, TaxDebit = 0;
                 // Unlike the two grouping queries, this sum does not exclude 'Journal (Tax
                 // Adjustment)' postings.
                 SQL = " Select SUM(PlCredit), SUM(PlDebit) from tPartyLedger Where PLLdgCode='" + Amt + "' and PlTranDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" +
@@ -166,8 +166,8 @@ namespace DRATAVIO
                 // show 0 for both amount columns.
                 if (!(DT1.Rows[0][0] is DBNull) && DT1.Rows.Count > 0)
                 {
-                    TaxCredit = Convert.ToSingle(DT1.Rows[0][0]);
-                    TaxDebit = Convert.ToSingle(DT1.Rows[0][1]);
+                    TaxCredit = Convert.ToDouble(DT1.Rows[0][0]);
+                    TaxDebit = Convert.ToDouble(DT1.Rows[0][1]);
                 }
                 dataGridView1.Rows[Sr].Cells[3].Value = TaxCredit.ToString();
                 dataGridView1.Rows[Sr].Cells[4].Value = TaxDebit.ToString();
@@ -175,14 +175,14 @@ namespace DRATAVIO
                 Sr++;
             }
 
-            float SrTaxCr, TaxCr;
-            float SrTaxDr, TaxDr;
+            double SrTaxCr, TaxCr;
+            double SrTaxDr, TaxDr;
             // These sums run before the totals row is added, so they cover only the ledger rows.
-            // Cells hold strings and Convert.ToSingle parses them with the current culture.
-            SrTaxCr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-            SrTaxDr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-            TaxCr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
-            TaxDr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[6].Value)));
+            // Cells hold strings and Convert.ToDouble parses them with the current culture.
+            SrTaxCr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value)));
+            SrTaxDr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
+            TaxCr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
+            TaxDr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[6].Value)));
 
             // The extra row at index Sr is the totals row. It has no serial number or ledger name
             // and is drawn white on blue.
@@ -223,9 +223,10 @@ namespace DRATAVIO
             DataTable DT = GeneralClass.SelectionQuery(SQL);
 
             // Only tax masters whose TaxName contains "GST" are kept, and the match is
-            // case-sensitive. CopyToDataTable throws InvalidOperationException when no row
-            // matches.
-            DataTable DTTaxCurr = DT.AsEnumerable().Where(r => r["TaxName"].ToString().Contains("GST")).CopyToDataTable();
+            // case-sensitive. When no row matches, an empty table with the same columns is
+            // used.
+            var GstRows = DT.AsEnumerable().Where(r => r["TaxName"].ToString().Contains("GST"));
+            DataTable DTTaxCurr = GstRows.Any() ? GstRows.CopyToDataTable() : DT.Clone();
             int Sr = 0;
             foreach (DataRow DRow in DTTaxCurr.AsEnumerable())
             {
@@ -317,12 +318,12 @@ namespace DRATAVIO
 
                 Sr++;
             }
-            float SrTaxCr, TaxCr;
-            float SrTaxDr, TaxDr;
-            SrTaxCr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-            SrTaxDr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
-            TaxCr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
-            TaxDr = Convert.ToSingle(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[6].Value)));
+            double SrTaxCr, TaxCr;
+            double SrTaxDr, TaxDr;
+            SrTaxCr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value)));
+            SrTaxDr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
+            TaxCr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
+            TaxDr = Convert.ToDouble(dataGridView1.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[6].Value)));
 
             dataGridView1.Rows.Add();
             dataGridView1.Rows[Sr].Cells[3].Value = Math.Round(SrTaxCr, 2).ToString();
