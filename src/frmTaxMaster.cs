@@ -1063,6 +1063,7 @@ namespace DRATAVIO
         /// </summary>
         private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             cbAmount.SelectedIndex = -1; cbTax.SelectedIndex = -1;
             cbCgstAmount.SelectedIndex = -1; cbCgstTax.SelectedIndex = -1; cbIgstAmount.SelectedIndex = -1; cbIgstTax.SelectedIndex = -1;
             // Tax type stays locked while editing because MODIFY never writes TaxType.
@@ -1129,16 +1130,14 @@ namespace DRATAVIO
                     i = i + 1;
                 }
             }
-            // The loop bound comes from the ledger code range, not from the number of groups
-            // collected: the highest ledger suffix minus 10000. Example: a highest ledger code
-            // ending in 10250 gives 250 slots of arr to scan. Slots beyond k are null and skipped;
-            // groups stored past that bound are never read.
+            // The loop bound is the number of groups collected, k, so every group code stored
+            // in arr is read.
             String y = GeneralClass.FindCode("Select right(max(LdgCode),5) from mLedger", "mLedger");
             // If mLedger is empty or its codes do not end in digits, this conversion throws;
             // callers swallow the exception and the combo box is left with whatever was added
             // before the failure, which here is nothing.
             int cnt = Convert.ToInt32(y) - 10000;
-            for (int j = 0; j < cnt; j++)
+            for (int j = 0; j < k; j++)
             {
                 if (arr[j] != null )
                 {
