@@ -226,16 +226,15 @@ namespace DRATAVIO
                 // comparison is case-sensitive. A bill with any other pay-type text appears in no
                 // column, not even TOTAL.
                 nocash = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => d["SalInvoiceNo"].ToString()).Count();
-                // Convert.ToDecimal throws on a DBNull value. That stops this block: values
-                // already assigned stay on screen, and nothing from this pay type reaches the
-                // running totals.
-                totcash = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalTotalAmount"])).Sum();
-                totcashtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalTax"])).Sum();
-                totcashfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalFreight"])).Sum();
-                totcashmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalMisc"])).Sum();
-                totcashdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalDiscAmt"])).Sum();
-                totcashround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalRoundOff"])).Sum();
-                totcashgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => Convert.ToDecimal(d["SalGrandTotal"])).Sum();
+                // A DBNull value counts as 0, the same way SQL SUM ignores it, so every bill of
+                // this pay type reaches the running totals.
+                totcash = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalTotalAmount"])).Sum();
+                totcashtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalTax"])).Sum();
+                totcashfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalFreight"])).Sum();
+                totcashmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalMisc"])).Sum();
+                totcashdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalDiscAmt"])).Sum();
+                totcashround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalRoundOff"])).Sum();
+                totcashgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Cash").Select(d => ToDecimalOrZero(d["SalGrandTotal"])).Sum();
                 // "Other" is freight + misc + round-off. For example, 20 + 5 + (-0.40) = 24.60.
                 // The discount is kept apart and shown on its own row.
                 totcashamt = totcashfrt + totcashmisc + totcashround;
@@ -266,13 +265,13 @@ namespace DRATAVIO
             try
             {
                 nocredit = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => d["SalInvoiceNo"].ToString()).Count();
-                totcredit = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalTotalAmount"])).Sum();
-                totcredittax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalTax"])).Sum();
-                totcreditfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalFreight"])).Sum();
-                totcreditmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalMisc"])).Sum();
-                totcreditdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalDiscAmt"])).Sum();
-                totcreditround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalRoundOff"])).Sum();
-                totcreditgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => Convert.ToDecimal(d["SalGrandTotal"])).Sum();
+                totcredit = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalTotalAmount"])).Sum();
+                totcredittax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalTax"])).Sum();
+                totcreditfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalFreight"])).Sum();
+                totcreditmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalMisc"])).Sum();
+                totcreditdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalDiscAmt"])).Sum();
+                totcreditround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalRoundOff"])).Sum();
+                totcreditgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Credit").Select(d => ToDecimalOrZero(d["SalGrandTotal"])).Sum();
                 totcreditamt = totcreditfrt + totcreditmisc + totcreditround;
                 noothertotal = noothertotal + nocredit;
                 grandtottotal = grandtottotal + totcredit;
@@ -296,13 +295,13 @@ namespace DRATAVIO
             try
             {
                 nocard = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => d["SalInvoiceNo"].ToString()).Count();
-                totcard = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalTotalAmount"])).Sum();
-                totcardtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalTax"])).Sum();
-                totcardfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalFreight"])).Sum();
-                totcardmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalMisc"])).Sum();
-                totcarddisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalDiscAmt"])).Sum();
-                totcardround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalRoundOff"])).Sum();
-                totcardgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => Convert.ToDecimal(d["SalGrandTotal"])).Sum();
+                totcard = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalTotalAmount"])).Sum();
+                totcardtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalTax"])).Sum();
+                totcardfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalFreight"])).Sum();
+                totcardmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalMisc"])).Sum();
+                totcarddisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalDiscAmt"])).Sum();
+                totcardround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalRoundOff"])).Sum();
+                totcardgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Card").Select(d => ToDecimalOrZero(d["SalGrandTotal"])).Sum();
                 totcardamt = totcardfrt + totcardmisc + totcardround;
                 noothertotal = noothertotal + nocard;
                 grandtottotal = grandtottotal + totcard;
@@ -326,13 +325,13 @@ namespace DRATAVIO
             try
             {
                 nopaytm = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => d["SalInvoiceNo"].ToString()).Count();
-                totpaytm = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalTotalAmount"])).Sum();
-                totpaytmtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalTax"])).Sum();
-                totpaytmfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalFreight"])).Sum();
-                totpaytmmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalMisc"])).Sum();
-                totpaytmdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalDiscAmt"])).Sum();
-                totpaytmround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalRoundOff"])).Sum();
-                totpaytmgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => Convert.ToDecimal(d["SalGrandTotal"])).Sum();
+                totpaytm = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalTotalAmount"])).Sum();
+                totpaytmtax = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalTax"])).Sum();
+                totpaytmfrt = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalFreight"])).Sum();
+                totpaytmmisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalMisc"])).Sum();
+                totpaytmdisc = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalDiscAmt"])).Sum();
+                totpaytmround = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalRoundOff"])).Sum();
+                totpaytmgrand = dt.AsEnumerable().Where(r => r["SalPayType"].ToString().Trim() == "Paytm").Select(d => ToDecimalOrZero(d["SalGrandTotal"])).Sum();
                 totpaytmamt = totpaytmfrt + totpaytmmisc + totpaytmround;
                 noothertotal = noothertotal + nopaytm;
                 grandtottotal = grandtottotal + totpaytm;
@@ -368,6 +367,11 @@ namespace DRATAVIO
             // The last cell adds the four per-type row-15 figures. The openings are already inside
             // them, so this equals the total opening plus the TOTAL grand total.
             dgvList.Rows[15].Cells[5].Value = Math.Round(grandtotcash + grandtotcredit + grandtotcard + grandtotpaytm, 2);
+        }
+
+        private static decimal ToDecimalOrZero(object value)
+        {
+            return value == DBNull.Value ? 0 : Convert.ToDecimal(value);
         }
 
         private void dtpBillsFrom_KeyDown(object sender, KeyEventArgs e)
