@@ -777,9 +777,10 @@ namespace DRATAVIO
             if (GeneralClass.CompSubType != "Logistics")
             {
                 if (txtGRNo.Text.Trim() != "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where LRNo='" + SqlText(txtGRNo.Text) + "' ";
-                else if (cbParty.Text.Trim() != "" && cbVehicle.Text.Trim() == "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Party='" + SqlText(cbParty.Text) + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
-                else if (cbVehicle.Text.Trim() != "" && cbParty.Text.Trim() == "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Vehicle='" + SqlText(cbVehicle.Text) + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
-                else if (cbParty.Text.Trim() != "" && cbVehicle.Text.Trim() != "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Party='" + SqlText(cbParty.Text) + "' and Vehicle='" + SqlText(cbVehicle.Text) + "'  Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                else if (cbParty.Text.Trim() != "" && cbVehicle.Text.Trim() == "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Party='" + SqlText(cbParty.Text) + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                else if (cbVehicle.Text.Trim() != "" && cbParty.Text.Trim() == "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Vehicle='" + SqlText(cbVehicle.Text) + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                else if (cbParty.Text.Trim() != "" && cbVehicle.Text.Trim() != "") SQL = "Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where Party='" + SqlText(cbParty.Text) + "' and Vehicle='" + SqlText(cbVehicle.Text) + "' and CompId='" + GeneralClass.CompID + "'  Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                else return;
                 fillGrid(SQL);
             }
             else
@@ -1029,7 +1030,7 @@ namespace DRATAVIO
                 // Here the vehicle filter compares against the ledger code of the chosen vehicle,
                 // not its name.
                 VehCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + SqlText(cbVehicle.Text.Trim()) + "' ", "mLedger");
-                SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking Where ReceivingDate = '1900-01-01' and BookingDate between  '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "'  and Vehicle='" + SqlText(VehCode) + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking Where ReceivingDate = '1900-01-01' and BookingDate between  '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "'  and Vehicle='" + SqlText(VehCode) + "'" + (cbParty.Text.Trim() != "" ? " and Party='" + SqlText(cbParty.Text.Trim()) + "'" : "") + " and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
             }
             fillGrid(SQL);
             // Save Peding Deleveries Data in rTptPending At As above Displayed Grid.
@@ -1074,7 +1075,7 @@ namespace DRATAVIO
                 chbPendingDelivery.Checked = false;
                 dgvList.DataSource = null;
                 string VehCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + SqlText(cbVehicle.Text) + "' ", "mLedger");
-                SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking Where ReceivingDate='" + dtpRecvDate.Value.ToString("yyyy-MM-dd") + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking Where ReceivingDate='" + dtpRecvDate.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
                 fillGrid(SQL);
             }
         }
@@ -1132,7 +1133,7 @@ namespace DRATAVIO
                 if (GeneralClass.CompSubType != "Logistics")
                 {
                     chbPendingDelivery.Checked = false;
-                    SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where ToStn='" + SqlText(cbToStations.Text) + "' and BookingDate  between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
+                    SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where ToStn='" + SqlText(cbToStations.Text) + "' and BookingDate  between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
                     fillGrid(SQL);
                 }
                 else
@@ -1301,7 +1302,7 @@ namespace DRATAVIO
                         // The schedule time is sent as the current local time.
                         url = url + "&priority=1&schtm=" + String.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
                         // One HTTP GET is made per ticked row. The response stream is not read.
-                        request.OpenRead(url);
+                        using (request) request.OpenRead(url).Close();
                     }
                 }
             }
