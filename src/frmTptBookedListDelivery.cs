@@ -16,7 +16,8 @@ namespace DRATAVIO
     {
         /// <summary>
         /// Handler signature for the event raised when a grid row is opened as a booking. The
-        /// string is the value of the row's first cell.
+        /// string is the value of the row's booking number cell, or its first cell when the grid
+        /// has no booking number column.
         /// </summary>
         public delegate void DoubleClickBtn(string Bno);
 
@@ -316,7 +317,7 @@ namespace DRATAVIO
 
                 // Rows whose delivery date is 1900-01-01 are coloured orange as pending, and every
                 // other row yellow-green. This matches the pending query's filter.
-                if (Convert.ToDateTime(dgvList.Rows[i].Cells["DcDeleveryDate"].Value).ToString("dd/MM/yyyy").Equals("01/01/1900"))
+                if (Convert.ToDateTime(dt.Rows[i][23]).Date == new DateTime(1900, 1, 1))
                 {
                     dgvList.Rows[i].DefaultCellStyle.BackColor = Color.Orange;
                     dgvList.Rows[i].DefaultCellStyle.ForeColor = Color.White;
@@ -445,6 +446,8 @@ namespace DRATAVIO
                     // DataSource is set to null before rebinding so the column set is rebuilt from
                     // the new table.
                     dgvList.DataSource = null;
+                    dgvList.Rows.Clear();
+                    dgvList.Columns.Clear();
                     DataTable dt = GeneralClass.SelectionQuery(SQL);
                     dgvList.DataSource = dt;
                 }
@@ -597,18 +600,19 @@ namespace DRATAVIO
                 // Handled stops the grid from moving to the next row before the current row is
                 // read.
                 e.Handled = true;
+                int BnoCol = dgvList.Columns.Contains("DcBookingNo") ? dgvList.Columns["DcBookingNo"].Index : 0;
                 if (GeneralClass.CompSubType != "Logistics")
                 {
                     frmTptBooking frm = new frmTptBooking(); frm.MdiParent = this.MdiParent; frm.Show();
                     // The event is raised after the booking form is created and shown, so a
                     // listener on that form can load the number it receives.
-                    S_ClickFired(dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString());
+                    S_ClickFired(dgvList.Rows[dgvList.CurrentRow.Index].Cells[BnoCol].Value.ToString());
                 }
                 else
                 {
                     // The docket form reads the number from GeneralClass instead of taking an
                     // event. The value must be stored before Show.
-                    frmTptBookingDocket frm = new frmTptBookingDocket(); GeneralClass.BillChhNoForOpen = dgvList.Rows[dgvList.CurrentRow.Index].Cells[0].Value.ToString();
+                    frmTptBookingDocket frm = new frmTptBookingDocket(); GeneralClass.BillChhNoForOpen = dgvList.Rows[dgvList.CurrentRow.Index].Cells[BnoCol].Value.ToString();
                     // isfromDoubleclick is true only while Show runs, so code that runs during
                     // opening sees it set, and later openings do not.
                     GeneralClass.isfromDoubleclick = true; frm.MdiParent = this.MdiParent; frm.Show(); GeneralClass.isfromDoubleclick = false;
@@ -763,9 +767,9 @@ namespace DRATAVIO
                 {
                     for (int j = 0; j < dgvList.Columns.Count; j++)
                     {
-                        // Every column except index 1 is written as text. A null cell in those
-                        // columns throws on ToString.
-                        if (j != 1)
+                        // Every column except index 1 of the date-wise GST layout is written as
+                        // text. A null cell in those columns throws on ToString.
+                        if (j != 1 || dgvList.Columns.Contains("DcBookingNo"))
                             worksheet[0].Cells[i + 2, j + 1] = dgvList.Rows[i].Cells[j].Value.ToString();
                         else
                         {
