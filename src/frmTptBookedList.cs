@@ -1369,23 +1369,28 @@ namespace DRATAVIO
 
                 string fileName = "";
                 fileName = Application.StartupPath + "BookingRegister.xls";
-                wb.SaveAs(fileName,
-                       Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
-                       Missing, Missing, Missing, Missing,
-                       Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
-                       Missing, Missing, Missing, Missing, Missing);
-
-                // The workbook is already saved, so closing with true does not prompt. The COM
-                // objects are then released so the Excel process can exit.
-                wb.Close(true, Missing, Missing);
-                excel.Quit();
-                // Only ws[0] was ever assigned, so only it is released.
-                for (int i = 0; i < 1; i++)
+                try
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ws[i]);
+                    wb.SaveAs(fileName,
+                           Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal,
+                           Missing, Missing, Missing, Missing,
+                           Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive,
+                           Missing, Missing, Missing, Missing, Missing);
                 }
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                finally
+                {
+                    // The workbook is closed without saving again, and the COM objects are then
+                    // released so the Excel process can exit, whether or not the save worked.
+                    wb.Close(false, Missing, Missing);
+                    excel.Quit();
+                    // Only ws[0] was ever assigned, so only it is released.
+                    for (int i = 0; i < 1; i++)
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(ws[i]);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(wb);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                }
 
                 MessageBox.Show(System.Windows.Forms.Application.StartupPath + "BookingRegister.xls" + " Created", "Dratavio-Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

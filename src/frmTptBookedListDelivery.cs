@@ -786,23 +786,28 @@ namespace DRATAVIO
                 }
 
                 //save the excel file at desired path  
-                workbook.SaveAs(save.FileName, GeneralClass.ExcelFormat(save.FileName), Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
-
-                // exit from excel program    
-                workbook.Close(true, Missing, Missing);
-                // Excel is quit before the COM objects are released, so the process can exit once
-                // the last reference is dropped.
-                app.Quit();
-
-                // Only worksheet[0] is ever assigned, so only index 0 is released. The other array
-                // slots stay null.
-                for (int i = 0; i < 1; i++)
+                try
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet[i]);
+                    workbook.SaveAs(save.FileName, GeneralClass.ExcelFormat(save.FileName), Missing, Missing, Missing, Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, Missing, Missing, Missing, Missing, Missing);
                 }
+                finally
+                {
+                    // exit from excel program    
+                    workbook.Close(false, Missing, Missing);
+                    // Excel is quit before the COM objects are released, so the process can exit once
+                    // the last reference is dropped.
+                    app.Quit();
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    // Only worksheet[0] is ever assigned, so only index 0 is released. The other array
+                    // slots stay null.
+                    for (int i = 0; i < 1; i++)
+                    {
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet[i]);
+                    }
+
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                }
 
 
                 MessageBox.Show("Excel file created", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

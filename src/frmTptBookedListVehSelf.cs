@@ -284,6 +284,8 @@ namespace DRATAVIO
 
         private void dgvList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (this.dgvList.CurrentRow == null || this.dgvList.CurrentRow.Cells[0].Value == null)
+                return;
             DRATAVIO.frmTptVehBooking ObjFrm = new DRATAVIO.frmTptVehBooking();
             // The opened form is shown before the flag is cleared, so it must read
             // BillChhNoForOpen and isfromDoubleclick during construction or Show; the flag is
@@ -367,20 +369,26 @@ namespace DRATAVIO
                 // The file always goes to the program's start-up folder under one fixed name, so
                 // each export replaces the previous one. xlWorkbookNormal gives the older .xls
                 // format to match the extension.
-                xcelBook.SaveAs(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "VehSelfBookingRegister.xls"), XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
-                xcelBook.Close(true, misValue, misValue);
-                xcelApp.Quit();
-                // Only the first slot of the six-sheet array is filled, so only that one is
-                // released.
-                for (int cnt = 0; cnt < 1; cnt++)
+                try
                 {
-                    Marshal.ReleaseComObject(xcelSheets[cnt]);
-
+                    xcelBook.SaveAs(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "VehSelfBookingRegister.xls"), XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
                 }
-                // The COM objects are released after Quit so the Excel process can end; the
-                // ActiveCell range taken earlier is not released here.
-                Marshal.ReleaseComObject(xcelBook);
-                Marshal.ReleaseComObject(xcelApp);
+                finally
+                {
+                    xcelBook.Close(false, misValue, misValue);
+                    xcelApp.Quit();
+                    // Only the first slot of the six-sheet array is filled, so only that one is
+                    // released.
+                    for (int cnt = 0; cnt < 1; cnt++)
+                    {
+                        Marshal.ReleaseComObject(xcelSheets[cnt]);
+
+                    }
+                    // The COM objects are released after Quit so the Excel process can end; the
+                    // ActiveCell range taken earlier is not released here.
+                    Marshal.ReleaseComObject(xcelBook);
+                    Marshal.ReleaseComObject(xcelApp);
+                }
 
                 MessageBox.Show("Excel file created");
             }
