@@ -84,11 +84,11 @@ namespace DRATAVIO
                             if (Convert.ToBoolean(dRow["OpModify"]) == false)
                                 throw new Exception("You Are Not Authorised To Use This Option");
                             // For example, a booking dated 01/03/2024 with ModifyUptoDays = 7
-                            // gives 08/03/2024. Any booking date in the picker on or after that
-                            // day is refused. The limit is taken from the first row only.
+                            // gives 08/03/2024. From that day on, modification is refused.
+                            // The limit is taken from the first row only.
                             Int32 days = ((from d in GeneralClass.dtUsrAuthAssigned2.AsEnumerable() select Convert.ToInt32(d["ModifyUptoDays"])).First());
                             DateTime dtTemp = Convert.ToDateTime(GeneralClass.FindCode("Select BookingDate from tptBookingRegister Where BookingNo='" + SqlText(cbBookingNo.Text) + "' ", "tptBookingRegister"));
-                            if (dtTemp.AddDays(days) <= dtpBookingDate.Value)
+                            if (dtTemp.AddDays(days) <= DateTime.Now)
                                 throw new Exception("Modification Was Allowed Upto " + dtTemp.AddDays(days).ToString("dd/MM/yyyy"));
                         }
                         PartyCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + SqlText(txtTransporter.Text) + "' ", "mLedger");
@@ -225,7 +225,7 @@ namespace DRATAVIO
                             throw new Exception("You Are Not Authorised To Use This Option");
                         Int32 days = ((from d in GeneralClass.dtUsrAuthAssigned2.AsEnumerable() select Convert.ToInt32(d["DeleteUptoDays"])).First());
                         DateTime dtTemp = Convert.ToDateTime(GeneralClass.FindCode("Select BookingDate from tptBookingRegister Where BookingNo='" + SqlText(cbBookingNo.Text) + "' ", "tptBookingRegister"));
-                        // Unlike MODIFY, this limit is measured against today's date. For example,
+                        // Like MODIFY, this limit is measured against today's date. For example,
                         // a booking on 01/03 with DeleteUptoDays = 10 can be deleted up to 10/03
                         // only.
                         if (dtTemp.AddDays(days) <= DateTime.Now)
