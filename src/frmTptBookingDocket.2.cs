@@ -40,7 +40,10 @@ namespace DRATAVIO
             // schedule time go into the URL unescaped.
             string baseurl = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + " &dest=" + Uri.EscapeDataString(MobileNoForSMS ?? string.Empty) + "&msg=" + Uri.EscapeDataString(str) + "&priority=1&schtm=" + String.Format("{0:yyyy-M-dd HH:mm:ss}", System.DateTime.Now);
 
-            client.OpenRead(baseurl);
+            using (client)
+            using (System.IO.Stream response = client.OpenRead(baseurl))
+            {
+            }
         }
     }
 }
