@@ -117,6 +117,7 @@ namespace DRATAVIO
                             // The field is cleared first so a transaction left from an earlier
                             // save is never reused. Every command below is enlisted in this
                             // transaction.
+                            bool committed = false;
                             OlTrSave = null;
                             OlTrSave = GeneralClass.con.BeginTransaction();
                             try
@@ -139,7 +140,7 @@ namespace DRATAVIO
                                       " '" + UnitCode + "'," + n(txtRate.Text) + "," + n(txtFreight.Text) + "," + n(txtHamali.Text) + "," +
                                       "  " + n(txtLocal.Text) + "," + n(txtLrCharges.Text) + "," + n(txtDoorDelivery.Text) + "," +
                                       " " + n(txtPackAndForwrd.Text) + "," + n(txtCod.Text) + ",  " + n(txtTotal.Text) + ",'" + TaxCode + "'," +
-                                      " " + n(txtTax.Text) + "," + gt + "," + 0 + "," + 0 + "," + 0 + ",  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + "," +
+                                      " " + n(txtTax.Text) + "," + gt.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 0 + "," + 0 + "," + 0 + ",  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + "," +
                                       " '" + dtpDelevery.Value.ToString("yyyy-MM-dd") + "',' ','" + q(txtPartyRefNo.Text) + "',  " + n(txtPartyBillValue.Text) + "," +
                                       " '" + q(txtChallanNo.Text) + "','" + q(cbType.Text) + "','1900-01-01','1900-01-01',' ', '" + q(cbServiceTaxPaidBy.Text) + "'," +
                                       " '" + q(txtRemark1.Text) + "','" + q(txtRemark2.Text) + "'," + pgf + ",'" + PHDCode + "'," + 0 + ",   " + 0 + ", '' ," + n(txtVehicleRate.Text) + ", " + n(txtAdvancePartyToBeDebit.Text) + ",'SELF','" + ToStnCode2 + "',  '" + q(cbTypeImpExpReg.Text) + "'," +
@@ -283,10 +284,12 @@ namespace DRATAVIO
                                       if (GeneralClass.VehLedgerEffectAfterPODReqrd == "False") SaveVehLedgers();
                                    }
                                   OlTrSave.Commit();
+                                  committed = true;
                                 }
                                 else
                                 {
                                    OlTrSave.Commit();
+                                   committed = true;
                                 }
                                 
                                 // This point is reached only after a commit on both branches, so
@@ -311,8 +314,16 @@ namespace DRATAVIO
                             }
                             catch(Exception ex)
                             {
-                                MessageBox.Show("ERROR in SAVE \n\n"+ex.Message,"ERROR",MessageBoxButtons.OK,MessageBoxIcon.Error);
-                                OlTrSave.Rollback();
+                                if (committed)
+                                {
+                                    MessageBox.Show("Docket Booking Saved, but a later step failed \n\n"+ex.Message,"Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                                    RefreshForm();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("ERROR in SAVE \n\n"+ex.Message,"ERROR",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                                    OlTrSave.Rollback();
+                                }
                             }
                         }
                     }

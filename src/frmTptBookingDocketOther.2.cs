@@ -88,6 +88,7 @@ namespace DRATAVIO
 
                         // A new transaction is taken for every save; SaveVehLedgers relies on this
                         // field to enlist its own command.
+                        bool committed = false;
                         OlTrSave = null;
                         OlTrSave = GeneralClass.con.BeginTransaction();
 
@@ -174,12 +175,14 @@ namespace DRATAVIO
                                 // challan rows.
                                 SaveVehLedgers();
                                 OlTrSave.Commit();
+                                committed = true;
                             }
                             else
                             {
                                 // Bookings of other types write no challan and post no ledgers;
                                 // only the docket and lorry receipt are committed.
                                 OlTrSave.Commit();
+                                committed = true;
                             }
                             MessageBox.Show("Docket Booking Saved Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -187,10 +190,18 @@ namespace DRATAVIO
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show("ERROR in SAVE \n\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            // Rollback runs after the message box is dismissed. Until then the
-                            // transaction stays open on the shared connection.
-                            OlTrSave.Rollback();
+                            if (committed)
+                            {
+                                MessageBox.Show("Docket Booking Saved, but a later step failed \n\n" + ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                RefreshForm();
+                            }
+                            else
+                            {
+                                MessageBox.Show("ERROR in SAVE \n\n" + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                // Rollback runs after the message box is dismissed. Until then the
+                                // transaction stays open on the shared connection.
+                                OlTrSave.Rollback();
+                            }
                         }
                     }
                 }
