@@ -43,6 +43,15 @@ namespace DRATAVIO
 			string dtImage=dt.Year+"-"+dt.Month+"-"+dt.Day;
 			decimal DrTotal;
 			
+			AcTranType = "Freight Charges (Booking)";
+			SQL = " Delete from tPartyLedger Where PlTranNo=? and PlTranType=? and  CompId=? and FnYrCode=? ";
+			ExecuteSaveCommand(OlCmdSave, txtGRNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
+			SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and  CompId=? and FnYrCode=? ";
+			ExecuteSaveCommand(OlCmdSave, txtGRNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
+			AcTranType = "Freight/Other Charge";
+			SQL = " Delete from tPartyLedger Where PlTranNo=? and PlTranType=? and  CompId=? and FnYrCode=? ";
+			ExecuteSaveCommand(OlCmdSave, txtGRNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
+			
 			// Freight is posted here only when no separate bill will be raised for this pay mode;
 			// otherwise the billing step posts it. Pay modes other than "Paid" or "To Pay" post no
 			// freight.
