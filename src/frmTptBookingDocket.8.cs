@@ -160,8 +160,7 @@ namespace DRATAVIO
                         {
                             // A row with both range bounds non-zero is a slab, used only when the
                             // quantity falls inside it (inclusive). A row with either bound zero
-                            // is a flat rate. It always takes the first returned row, whatever row
-                            // is being looked at.
+                            // is a flat rate. It takes the rate of the row being looked at.
                             if (Convert.ToDecimal(dtFillRates.Rows[i]["TpwrFromRange"]) != 0 && Convert.ToDecimal(dtFillRates.Rows[i]["TpwrToRange"]) != 0)
                             {
                                 if (cbBillingOn.Text.Trim().Equals(dtFillRates.Rows[i]["TpwrRateOn"].ToString().Trim()))
@@ -194,8 +193,8 @@ namespace DRATAVIO
                             }
                             else
                             {
-                                txtRate.Text = dtFillRates.Rows[0][0].ToString();
-                                dtpDelevery.Value = System.DateTime.Now.AddDays(Convert.ToInt32(dtFillRates.Rows[0][1]));
+                                txtRate.Text = dtFillRates.Rows[i][0].ToString();
+                                dtpDelevery.Value = System.DateTime.Now.AddDays(Convert.ToInt32(dtFillRates.Rows[i][1]));
 
                                 if (cbBillingOn.SelectedIndex == 0)
                                     txtFreight.Text = Math.Round((Convert.ToDecimal(txtChargedWeight.Text) * Convert.ToDecimal(txtRate.Text)), 2).ToString();
