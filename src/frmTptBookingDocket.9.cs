@@ -115,6 +115,8 @@ namespace DRATAVIO
                             cmd.CommandType = CommandType.Text;
                             dr = cmd.ExecuteReader();
 
+                            using (cmd)
+                            using (dr)
                             if (dr.HasRows)
                             {
                                 while (dr.Read())
@@ -136,13 +138,14 @@ namespace DRATAVIO
                             }
 
                             // CatCode is set only when the read succeeds. After an exception the
-                            // insert below uses whatever CatCode already holds.
+                            // insert below is skipped.
                             CatCode = "CAT" + TaxID.ToString(); 
 
                         }
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message);
+                            return;
                         }
 
                         // The column order here must match mCategory's definition: company, code,
