@@ -597,23 +597,29 @@ namespace DRATAVIO
             cmd.CommandType = CommandType.Text;
             OleDbDataReader dr;
             dr = cmd.ExecuteReader();
-
-            if (dr.HasRows)
+            try
             {
-                while (dr.Read())
+                if (dr.HasRows)
                 {
-                    if (dr.IsDBNull(0))
+                    while (dr.Read())
                     {
-                        n = 100001;
-                    }
-                    else
-                    {
-                        // A float holds integers exactly only up to about seven digits. Six-digit
-                        // suffixes stay exact.
-                        n = Convert.ToSingle(dr.GetValue(0).ToString());
-                        n = n + 1;
+                        if (dr.IsDBNull(0))
+                        {
+                            n = 100001;
+                        }
+                        else
+                        {
+                            // A float holds integers exactly only up to about seven digits. Six-digit
+                            // suffixes stay exact.
+                            n = Convert.ToSingle(dr.GetValue(0).ToString());
+                            n = n + 1;
+                        }
                     }
                 }
+            }
+            finally
+            {
+                dr.Close();
             }
 
             cbBookingNo.Text = "BK" + n.ToString();
