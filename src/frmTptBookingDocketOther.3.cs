@@ -455,6 +455,8 @@ namespace DRATAVIO
                         // One copy, collated, with page 0 to 0 meaning all pages, goes to the
                         // printer picked in the dialog.
                         cryRpt.PrintToPrinter(1, true, 0, 0);
+                        cryRpt.Close();
+                        cryRpt.Dispose();
                     }
                 }
             }
