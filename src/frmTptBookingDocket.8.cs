@@ -281,6 +281,8 @@ namespace DRATAVIO
 
         private void cbTax_Leave(object sender, EventArgs e)
         {
+            try
+            {
             DataRow foundRow = dtTax.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Single();
             decimal dTaxPer = Convert.ToDecimal(foundRow["TaxPer"]);
             TaxCode = foundRow["TaxCode"].ToString();
@@ -289,6 +291,9 @@ namespace DRATAVIO
             // when the selected index did not change.
             txtTax.Text = Math.Round(((dTaxPer / 100) * Convert.ToDecimal(txtTotal.Text)), 2).ToString();
             MakeTotalAndGrandTotal();
+            }
+            catch (Exception)
+            { }
         }
 
         private void cbBookingNo_Leave(object sender, EventArgs e)
@@ -541,6 +546,7 @@ namespace DRATAVIO
                     // the current row.
                     int rowindex = dgvVehicle.CurrentRow.Index - 1;
                     Vname = dgvVehicle.Rows[rowindex].Cells[0].Value.ToString();
+                    Vcode = dgvVehicle.Rows[rowindex].Cells[4].Value.ToString();
                     txtVehicleNo.Text = Vname;
                     pnlVehicle.Visible = false;
                     lblChallanDate.Focus();

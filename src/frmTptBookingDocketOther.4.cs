@@ -456,12 +456,17 @@ namespace DRATAVIO
         }
         private void cbTax_Leave(object sender, EventArgs e)
         {
+            try
+            {
             DataRow dr = dtTax.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Single();
             Decimal per = Convert.ToDecimal(dr["TaxPer"]);
             TaxCode = dr["TaxCode"].ToString();
 
             txtTax.Text = (Math.Round((per / 100) * Convert.ToDecimal(txtTotal.Text), 2)).ToString();
             MakeTotalAndGrandTotal();
+            }
+            catch (Exception)
+            { }
         }
         /// <summary>
         /// Leaving the box with a booking number reopens that booking. StatusCheck then keeps the
@@ -660,6 +665,7 @@ namespace DRATAVIO
                     // vehicle that was chosen.
                     int i = dgvVehicle.CurrentRow.Index - 1;
                     Vname = dgvVehicle.Rows[i].Cells[0].Value.ToString();
+                    Vcode = dgvVehicle.Rows[i].Cells[4].Value.ToString();
                     txtVehicleNo.Text = Vname;
                     pnlVehicle.Visible = false;
                     lblChallanDate.Focus();
@@ -792,6 +798,8 @@ namespace DRATAVIO
                             }
                         }
                     }
+                    dr.Close();
+                    cmd.Dispose();
                 }
             }
         }
