@@ -105,11 +105,11 @@ namespace DRATAVIO
             //  Setup Bill As Pur Booking So as to  Adjust hence Adjust record Inserted
             AcTranType = "Purchase (Booking)";
             // FREIGHT LESS DEDUCTION - TDS
-            float BookingAdjAmt;
+            decimal BookingAdjAmt;
             // This is the amount left to adjust against the booking bill. For example, freight
-            // 10000 less deduction 200 less TDS 100 gives 9700. It is a float, and it is computed
+            // 10000 less deduction 200 less TDS 100 gives 9700. It is a decimal, and it is computed
             // even outside Logistics, where no deduction or TDS rows are posted.
-            BookingAdjAmt = Convert.ToSingle(txtFreightVeh.Text) - Convert.ToSingle(txtDeduction.Text) - Convert.ToSingle(txtTDS.Text);
+            BookingAdjAmt = Convert.ToDecimal(txtFreightVeh.Text) - Convert.ToDecimal(txtDeduction.Text) - Convert.ToDecimal(txtTDS.Text);
             SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + VLDGCODE + "',?, '" + 0 + "',?,'" + dtpChallanDate.Value.ToString("yyyy/MM/dd") + "'," + BookingAdjAmt + "," + 0 + ", ?,' ', '" + dtpChallanDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "'," + Convert.ToDecimal(txtFreightVeh.Text) + ",'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "') ";
             Oc.CommandText = SQL;
             // The third marker is the bill reference text. Day and month are not zero-padded, so 5
