@@ -215,6 +215,7 @@ namespace DRATAVIO
         {
             try
             {
+                OlTrSave = null;
                 // In DELETE the rights check comes before the confirmation, the reverse of MODIFY.
                 if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
                 {
@@ -241,6 +242,7 @@ namespace DRATAVIO
                         DeleteChallan();
 
                         OlTrSave.Commit();
+                        OlTrSave = null;
                         MessageBox.Show("Challan Deleted Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         RefreshForm();
                     }
