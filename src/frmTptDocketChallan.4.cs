@@ -245,13 +245,16 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This runs on any key, not only Enter. Index minus one assumes the current row has
-            // already moved down past the chosen row.
-            int index = this.dgvPartyDetails.CurrentRow.Index - 1;
-            this.Pname = this.dgvPartyDetails.Rows[index].Cells[0].Value.ToString();
-            this.txtParty.Text = this.Pname;
-            this.pnlLedger.Visible = false;
-            this.dtpChallanDate.Focus();
+            if (e.KeyChar == '\r')
+            {
+                // This runs only on Enter. Index minus one assumes the current row has
+                // already moved down past the chosen row.
+                int index = this.dgvPartyDetails.CurrentRow.Index - 1;
+                this.Pname = this.dgvPartyDetails.Rows[index].Cells[0].Value.ToString();
+                this.txtParty.Text = this.Pname;
+                this.pnlLedger.Visible = false;
+                this.dtpChallanDate.Focus();
+            }
         }
 
         private void dtpChallanDate_KeyPress(object sender, KeyPressEventArgs e)
