@@ -31,8 +31,8 @@ namespace DRATAVIO
                         Pcode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='" + txtParty.Text.Replace("'", "''") + "' ", "mLedger");
 
                         // First throws when the cash/bank text matches no entry, which stops the
-                        // modify before anything is written. The broker and station lookups below
-                        // may fail quietly and leave their codes unchanged.
+                        // modify before anything is written. A failed broker or station lookup below
+                        // clears its code, so ValidCheck then rejects it as empty.
                         CashBankCode = dtCashBank.AsEnumerable().Where(r => r["Party"].ToString() == cbCashBank.Text).Select(d => d["LdgCode"].ToString()).First();
 
                         try
@@ -40,21 +40,21 @@ namespace DRATAVIO
                             BrokCode = dtBrokers.AsEnumerable().Where(r => r["Party"].ToString() == cbBroker.Text).Select(d => d["LdgCode"].ToString()).First();
                         }
                         catch(Exception ex)
-                        {}
+                        { BrokCode = ""; }
 
                         try
                         {
                             FromStnChCode = dtStationsChallan.AsEnumerable().Where(r => r["District"].ToString() == cbFromStnChallan.Text).Select(d => d["DstCode"].ToString()).First();
                         }
                         catch (Exception ex)
-                        { }
+                        { FromStnChCode = ""; }
 
                         try
                         {
                             ToStnChCode = dtStationsChallan.AsEnumerable().Where(r => r["District"].ToString() == cbToStnChallan.Text).Select(d => d["DstCode"].ToString()).First();
                         }
                         catch (Exception ex)
-                        { }
+                        { ToStnChCode = ""; }
 
                         FuelPurFromLdgCode = GeneralClass.TptFeulLedgerCodeForChallan;
 

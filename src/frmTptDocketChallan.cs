@@ -259,21 +259,21 @@ namespace DRATAVIO
                         CashBankCode = dtCashBank.AsEnumerable().Where(r => r["Party"].ToString() == cbCashBank.Text).Select(d => d["LdgCode"].ToString()).First();
                         try
                         {
-                            // A failed lookup is swallowed, and the code keeps whatever value it
-                            // held before. ValidCheck then rejects it only when the code is empty.
+                            // A failed lookup clears the code, so ValidCheck then rejects it as
+                            // empty.
                             BrokCode = dtBrokers.AsEnumerable().Where(r => r["Party"].ToString() == cbBroker.Text).Select(d => d["LdgCode"].ToString()).First();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { BrokCode = ""; }
                         try
                         {
                             FromStnChCode = dtStationsChallan.AsEnumerable().Where(r => r["District"].ToString() == cbFromStnChallan.Text).Select(d => d["DstCode"].ToString()).First();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { FromStnChCode = ""; }
                         try
                         {
                             ToStnChCode = dtStationsChallan.AsEnumerable().Where(r => r["District"].ToString() == cbToStnChallan.Text).Select(d => d["DstCode"].ToString()).First();
                         }
-                        catch (Exception) { }
+                        catch (Exception) { ToStnChCode = ""; }
                                                 
                         FromPurc = 0;
                         if (chbFromPurcchaseNotEffectInLedger.Checked)
