@@ -104,7 +104,7 @@ namespace DRATAVIO
                         // 1. The fixed zeros, the 1900-01-01 date and the blank strings fill
                         // columns this form does not capture. The parameter order must follow the
                         // table's column order because no column list is given.
-                        SQL = " Insert Into tptDocChallanReceiveDetails Values (?, ?, ?, " + (i + 1) + ", ?, ?, ?, ?, ?, ?,  ?, ?, ?, ?,  ?, ?, ?, ?, ?," + 0 + ", ?,  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + ",'1900-01-01',' ', ?, ?,  " + 0 + "," + 0 + ",'','', ?, ?, ?, ?, ?, ?  )";
+                        SQL = " Insert Into tptDocChRecIssToThrDetails Values (?, ?, ?, " + (i + 1) + ", ?, ?, ?, ?, ?, ?,  ?, ?, ?, ?,  ?, ?, ?, ?, ?," + 0 + ", ?,  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + ",'1900-01-01',' ', ?, ?,  " + 0 + "," + 0 + ",'','', ?, ?, ?, ?, ?, ?  )";
                         cmd.CommandText = SQL;
                         AddParameters(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtReceiveNo.Text, dgv1.Rows[i].Cells[1].Value.ToString(), Convert.ToDateTime(dgv1.Rows[i].Cells[2].Value).ToString("yyyy-MM-dd"), dgv1.Rows[i].Cells[16].Value.ToString(), dgv1.Rows[i].Cells[17].Value.ToString(), dgv1.Rows[i].Cells[18].Value.ToString(), dgv1.Rows[i].Cells[19].Value.ToString(), dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[14].Value, dgv1.Rows[i].Cells[9].Value, dgv1.Rows[i].Cells[20].Value.ToString(), dgv1.Rows[i].Cells[12].Value.ToString(), dgv1.Rows[i].Cells[6].Value.ToString(), dgv1.Rows[i].Cells[7].Value.ToString(), dgv1.Rows[i].Cells[11].Value.ToString(), dgv1.Rows[i].Cells[15].Value.ToString(), dgv1.Rows[i].Cells[22].Value.ToString(), bkgNo, dgv1.Rows[i].Cells[23].Value.ToString(), dgv1.Rows[i].Cells[25].Value.ToString(), dgv1.Rows[i].Cells[26].Value.ToString(), dgv1.Rows[i].Cells[27].Value.ToString(), dgv1.Rows[i].Cells[28].Value, dgv1.Rows[i].Cells[29].Value, LRNoTo);
                         cmd.ExecuteNonQuery();
@@ -161,6 +161,7 @@ namespace DRATAVIO
                 // The ADMIN user skips the rights check. For any other user there must be exactly
                 // one rights row for this form; Single throws if there is none or more than one,
                 // and the catch shows that message.
+                OlTrSave = null;
                 if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
                 {
                     DataRow dr = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
@@ -434,7 +435,11 @@ namespace DRATAVIO
             // Pressing Enter in the grid moves the current row down before KeyPress fires, so the
             // row picked is the one above the current row. This also explains the blank row
             // appended to the party list: it lets Enter be pressed on the last real party.
+            if (e.KeyChar != 13)
+                return;
             int i = dgvPartyDetails.CurrentRow.Index - 1;
+            if (i < 0)
+                return;
             Pname = dgvPartyDetails.Rows[i].Cells[0].Value.ToString();
             txtParty.Text = Pname;
             pnlLedger.Visible = false;
