@@ -119,13 +119,18 @@ namespace DRATAVIO
         }
         private void dgvVehicle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Subtracts one because Enter in a DataGridView advances the current row before
-            // KeyPress fires, so the row above is the one the user picked.
-            int i = dgvVehicle.CurrentRow.Index - 1;
-            Vname = dgvVehicle.Rows[i].Cells[0].Value.ToString();
-            txtVehicleNo.Text = Vname;
-            pnlVehicle.Visible = false;
-            cbStaffVeh.Focus();
+            if (e.KeyChar == (char)13)
+            {
+                // Subtracts one because Enter in a DataGridView advances the current row before
+                // KeyPress fires, so the row above is the one the user picked.
+                int i = dgvVehicle.CurrentRow.Index - 1;
+                if (i < 0)
+                    i = 0;
+                Vname = dgvVehicle.Rows[i].Cells[0].Value.ToString();
+                txtVehicleNo.Text = Vname;
+                pnlVehicle.Visible = false;
+                cbStaffVeh.Focus();
+            }
         }
         private void dgvVehicle_RowEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
