@@ -89,11 +89,11 @@ namespace DRATAVIO
                     else
                     {
 
-                        // First() throws if no row in dtToStation has a Station equal to the combo
-                        // text, for example when the user has typed a name that is not in the
-                        // list.
+                        // FirstOrDefault() gives null if no row in dtToStation has a Station equal
+                        // to the combo text, for example when the user has typed a name that is not
+                        // in the list; the query then returns no rows.
                         var dstCode = dtToStation.AsEnumerable().Where(r => r["Station"].ToString() == cbToSation.Text)
-                                  .Select(d => d["DstCode"].ToString()).First();
+                                  .Select(d => d["DstCode"].ToString()).FirstOrDefault();
                         SQL = " Select DorLrNo, DorLrDate, mCategory.Category, Consignee.Party as ConsigneeParty, ToSt.District as ToStn, DorDeleveryMode," +
                         " DorPayMode, DorNoOfCase, DorChargedWeight, Unit, DorFreight, DorBillingOn, ConName as Consignor, DorActualWeight, DorRemarks," +
                         " ToSt.DstCode as DestCode, Consignee.LdgCode as ConsigneeCode, ConCode as ConsignorCode, CatCode, UntCode, FrmSt.District as FromStn," +
@@ -130,14 +130,15 @@ namespace DRATAVIO
                 {
                     // Rows the user has not ticked are dropped so only selected consignments
                     // survive a reload; ticked rows whose cell 5 (destination station) matches the
-                    // chosen station are dropped as well, because the query below brings them back
-                    // and they would otherwise appear twice.
+                    // chosen station, or every ticked row when all destinations are chosen, are
+                    // dropped as well, because the query below brings them back and they would
+                    // otherwise appear twice.
                     if (!Convert.ToBoolean(dgv2.Rows[i].Cells["DcSelect"].Value))
                     {
                         dgv2.Rows.RemoveAt(i);
                         i--;
                     }
-                    else if (dgv2.Rows[i].Cells[5].Value.ToString().Trim().Equals(cbToSation.Text.Trim()))
+                    else if (cbToSation.SelectedIndex == 0 || dgv2.Rows[i].Cells[5].Value.ToString().Trim().Equals(cbToSation.Text.Trim()))
                     {
                         dgv2.Rows.RemoveAt(i);
                         i--;
@@ -248,6 +249,7 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            reader.Close();
                             // If the lookup throws, the message is shown and CodeConsignor keeps
                             // its earlier value, which is then passed to spConsignee below.
                             CodeConsignor = "CON" + MaxCode.ToString();
@@ -358,6 +360,7 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            reader.Close();
                             CodeConsignee = "LDG" + MaxCode.ToString();
                         }
                         catch (Exception Ex)
@@ -458,6 +461,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            reader.Close();
             // Same numbering as the party codes: OPL followed by the highest five-digit suffix
             // plus one, or OPL10001 when the table is empty.
             string ov = "OPL" + s.ToString();
@@ -558,11 +562,15 @@ namespace DRATAVIO
                 switch (cbBillingOn.SelectedIndex)
                 {
                     case 0:
-                        // Convert.ToDecimal throws on an empty or non-numeric weight or case
-                        // count; only the rate gets a default of 0.
+                        // An empty weight or case count gets a default of 0, as the rate does;
+                        // Convert.ToDecimal still throws on non-numeric text.
+                        if (txtChargedWeight.Text.Trim() == "")
+                            txtChargedWeight.Text = "0";
                         txtFreight.Text = Math.Round(Convert.ToDecimal(txtChargedWeight.Text) * Convert.ToDecimal(txtRate.Text),2).ToString();
                         break;
                     case 1:
+                        if (txtNoOfCase.Text.Trim() == "")
+                            txtNoOfCase.Text = "0";
                         txtFreight.Text = Math.Round(Convert.ToDecimal(txtNoOfCase.Text) * Convert.ToDecimal(txtRate.Text),2).ToString();
                         break;
                     case 2:
@@ -580,7 +588,10 @@ namespace DRATAVIO
                 txtChargedWeight.Focus();
                 // When Enter is pressed and the charged weight is still 0, it is copied from the
                 // actual weight so the usual case needs no retyping.
-                if(Convert.ToDecimal(txtChargedWeight.Text) == 0 && Convert.ToDecimal(txtActualWeight.Text) > 0)
+                decimal chargedWt, actualWt;
+                decimal.TryParse(txtChargedWeight.Text, out chargedWt);
+                decimal.TryParse(txtActualWeight.Text, out actualWt);
+                if(chargedWt == 0 && actualWt > 0)
                 txtChargedWeight.Text = txtActualWeight.Text;
             }
 
