@@ -95,15 +95,15 @@ namespace DRATAVIO
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // J is the target row in dgv1. It only advances for ticked rows, so the copied rows
-            // are numbered 1, 2, 3… with no gaps.
+            // J is the target row in dgv1, taken from the row just added for each ticked row, so
+            // the copied rows follow any rows already in dgv1 and are numbered by position.
             int J = 0;
             for (int I = 0; I < dgv2.Rows.Count - 1; I++)
             {
                 if (Convert.ToBoolean(dgv2.Rows[I].Cells[0].Value) == true)
                 {
 
-                    dgv1.Rows.Add();
+                    J = dgv1.Rows.Add();
                     dgv1.Rows[J].Cells[0].Value = (J + 1).ToString();
                     dgv1.Rows[J].Cells[1].Value = dgv2.Rows[I].Cells[1].Value.ToString();
                     // The date is stored as dd/MM/yyyy text. Any later code that reads this cell
