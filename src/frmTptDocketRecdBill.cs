@@ -666,6 +666,11 @@ namespace DRATAVIO
 				this.txtRemarksBill.Text = dataTable.Rows[0][4].ToString();
 				this.txtParty.Text = dataTable.Rows[0][5].ToString();
 				this.CodeParty = dataTable.Rows[0][6].ToString();
+				// Bill To is the consignee when the bill's notes carry its number as billed to the
+				// consignee, otherwise the party.
+				OleDbCommand billToCommand = new OleDbCommand(" Select DorLrNo from tptSaleDocketRecdDetails Join tptDocChallanReceiveDetails on  tptSaleDocketRecdDetails.tSchrRecvNo=tptDocChallanReceiveDetails.tSchrRecvNo and  tptSaleDocketRecdDetails.SdrGrNo=tptDocChallanReceiveDetails.DorLrNo Where DorBilledConsignee=1 and DorBilledConsigneeInvNo=? and tptSaleDocketRecdDetails.SdrInvoiceNo=? and tptSaleDocketRecdDetails.CompId=? and tptDocChallanReceiveDetails.CompId=? and tptSaleDocketRecdDetails.FnYrCode=? ", GeneralClass.con);
+				SetParameters(billToCommand, BlNo, BlNo, GeneralClass.CompID, GeneralClass.CompID, GeneralClass.FnYrCode);
+				this.cbBillTo.SelectedIndex = billToCommand.ExecuteScalar() != null ? 1 : 0;
 				this.txtSubTotal.Text = dataTable.Rows[0]["SdrSubTotal"].ToString();
 				this.txtLabourTot.Text = dataTable.Rows[0]["SdrLabourTotal"].ToString();
 				this.txtDeliveryTot.Text = dataTable.Rows[0]["SdrDeliveryTotal"].ToString();
@@ -1033,7 +1038,7 @@ namespace DRATAVIO
 			{
 				for (int i = 0; i < this.dgv1.Rows.Count - 1; i++)
 				{
-					if (this.txtProduct.Text.Trim().CompareTo(this.dgv1.Rows[i].Cells[1].Value.ToString().Trim()) == 0)
+					if (this.txtProduct.Text.Trim().CompareTo(this.dgv1.Rows[i].Cells[2].Value.ToString().Trim()) == 0)
 					{
 						result = false;
 						break;
@@ -1127,7 +1132,7 @@ namespace DRATAVIO
 		{
 			// Do nothing when only the placeholder row exists. The row index is kept in rowno for
 			// LrRowModify.
-			if (this.dgv1.Rows.Count > 1)
+			if (this.dgv1.Rows.Count > 1 && !this.dgv1.CurrentRow.IsNewRow)
 			{
 				this.flag = true;
 				this.RowIndexNo = this.dgv1.CurrentRow.Index;
@@ -1222,6 +1227,11 @@ namespace DRATAVIO
 			}
 		}
 
+		private void btnClosePnlPrint_Click(object sender, EventArgs e)
+		{
+			this.panelPrint.Visible = false;
+		}
+
 		/// <summary>
 		/// Handles the chosen print format when Enter is pressed. Report tables are logged on with
 		/// the configured database credentials before use.
@@ -1281,9 +1291,10 @@ namespace DRATAVIO
 								reportDocument.Refresh();
 								reportDocument.RecordSelectionFormula = "{V_TptSaleDocketRecd.SdrInvoiceNo}='" + GeneralClass.repvar + "'";
 								reportDocument.ExportToDisk(ExportFormatType.PortableDocFormat, Application.StartupPath + "/InvoiceSubTpt.pdf");
+								MailMessage mailMessage = null;
 								try
 								{
-									MailMessage mailMessage = new MailMessage();
+									mailMessage = new MailMessage();
 									mailMessage.From = new MailAddress(GeneralClass.EmailIdSender);
 									string text = GeneralClass.FindCode("Select Email from mLedger Where Party='" + SqlText(this.txtParty.Text) + "' ", "mLedger");
 									// The party's ledger email must be non-blank and contain "@",
@@ -1312,6 +1323,10 @@ namespace DRATAVIO
 								catch (Exception ex)
 								{
 									this.EnterKeyPressedForPrint = false;
+									if (mailMessage != null)
+									{
+										mailMessage.Dispose();
+									}
 									MessageBox.Show(ex.Message);
 									return;
 								}
@@ -2153,6 +2168,7 @@ namespace DRATAVIO
 			this.btnClosePnlPrint.TabIndex = 327;
 			this.btnClosePnlPrint.Text = "X";
 			this.btnClosePnlPrint.UseVisualStyleBackColor = false;
+			this.btnClosePnlPrint.Click += new EventHandler(this.btnClosePnlPrint_Click);
 			this.label13.AutoSize = true;
 			this.label13.BackColor = Color.FromArgb(128, 128, 255);
 			this.label13.Font = new Font("Verdana", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
