@@ -111,6 +111,7 @@ namespace DRATAVIO
             if (dlgRes == DialogResult.Yes)
             {
                 SaveData();
+                if (txtProduct.Text.Trim() == "" || txtStatus.Text.Trim() == "") return;
                 MessageBox.Show("Saved Successfuly", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 RefreshForm();
             }
@@ -121,6 +122,7 @@ namespace DRATAVIO
             if (dlgRes == DialogResult.Yes)
             {
                 SaveData();
+                if (txtProduct.Text.Trim() == "" || txtStatus.Text.Trim() == "") return;
                 MessageBox.Show("Saved Successfuly", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 RefreshForm();
             }
@@ -210,12 +212,13 @@ namespace DRATAVIO
                     dtProducts.Rows.InsertAt(row, dtProducts.Rows.Count);
                     dgvProductDetails.Visible = true;
                     dgvProductDetails.DataSource = (dtProducts);
-                    // The bound Count - 1 skips the blank row. Column 0 is rewritten as dd/MM/yyyy
-                    // text so the time part is not shown.
+                    // The bound Count - 1 skips the blank row. Column 0 keeps its date value with
+                    // the time part dropped, and is shown as dd/MM/yyyy.
                     for (int i = 0; i < dtProducts.Rows.Count - 1; i++)
                     {
-                        dgvProductDetails.Rows[i].Cells[0].Value = Convert.ToDateTime(dtProducts.Rows[i][0]).ToString("dd/MM/yyyy");
+                        dgvProductDetails.Rows[i].Cells[0].Value = Convert.ToDateTime(dtProducts.Rows[i][0]).Date;
                     }
+                    dgvProductDetails.Columns[0].DefaultCellStyle.Format = "dd/MM/yyyy";
                 }
                 else
                     dgvProductDetails.Visible = false;
@@ -295,10 +298,12 @@ namespace DRATAVIO
                 txtFromStation.Text = dr["FromStn"].ToString();
                 dtpBooking.Value = Convert.ToDateTime(dr["DocLrDate"]);
                 dtpDelevery.Value = Convert.ToDateTime(dr["DeliveryDate"]);
+                txtStatus.Text = "";
+                dtpStatusDate.Value = System.DateTime.Now;
                 try
                 {
                     // When no status is stored yet, Rows[0] throws. The catch then leaves the
-                    // status text and date as they were.
+                    // status text empty and the date at the current time.
                     SQL = " Select CurrentStatus, StatusDate from tptGrTrackStatus Where GRNo='" + SqlText(txtProduct.Text) + "' and " +
                         " CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                     DataTable dtUpdate = GeneralClass.SelectionQuery(SQL);
@@ -308,7 +313,7 @@ namespace DRATAVIO
                 catch (Exception) { }
                 // A stored unloading date of 1900-01-01 means the goods are not yet unloaded. Any
                 // other date shows the DELIVERED marker.
-                if (Convert.ToDateTime(dr["UnloadingDate"]) != Convert.ToDateTime("1900-01-01"))
+                if (dr.Table.Columns.Contains("UnloadingDate") && Convert.ToDateTime(dr["UnloadingDate"]) != Convert.ToDateTime("1900-01-01"))
                 {
                     // The blink counter starts at 100 and gains 100 each tick until it passes
                     // 10000. That is 100 ticks at 500 ms, about 50 seconds before the label hides.
@@ -387,6 +392,8 @@ namespace DRATAVIO
                 // Rows are read through GeneralClass.con, while the truncate and inserts run on
                 // con1. The reader stays open on one connection while the other writes.
                 GeneralClass.con1.Open();
+                try
+                {
                 OleDbCommand selectCom7 = new OleDbCommand(sql7, GeneralClass.con);
                 selectCom7.CommandType = CommandType.Text;
                 OleDbDataReader reader7;
@@ -428,7 +435,11 @@ namespace DRATAVIO
                     // source still leaves TrackStatus truncated.
                     MessageBox.Show("Uploaded Successfully", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                GeneralClass.con1.Close();
+                }
+                finally
+                {
+                    GeneralClass.con1.Close();
+                }
             }
         }
 
