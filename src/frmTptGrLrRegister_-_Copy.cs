@@ -329,7 +329,7 @@ namespace DRATAVIO
                 dgvList.Rows[RwNo].Cells[1].Value = GR;
                 // The match is on trimmed text, the same way the set was built, so every GR in the
                 // list finds at least one booking row.
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells[3].Value = dr["DocGrandTotal"];
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dr["Party"].ToString();
@@ -444,7 +444,7 @@ namespace DRATAVIO
                 dgvList.Rows.Add();
                 dgvList.Rows[RwNo].Cells[0].Value = RwNo + 1;
                 dgvList.Rows[RwNo].Cells[1].Value = GR;
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells[3].Value = dr["DocGrandTotal"];
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dr["Party"].ToString();
@@ -565,7 +565,7 @@ namespace DRATAVIO
                 dgvList.Rows.Add();
                 dgvList.Rows[RwNo].Cells[0].Value = RwNo + 1;
                 dgvList.Rows[RwNo].Cells[1].Value = GR;
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells[3].Value = dr["DocGrandTotal"];
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dr["Party"].ToString();
@@ -697,7 +697,7 @@ namespace DRATAVIO
                 dgvList.Rows.Add();
                 dgvList.Rows[RwNo].Cells[0].Value = RwNo + 1;
                 dgvList.Rows[RwNo].Cells[1].Value = GR;
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells[3].Value = dr["DocGrandTotal"];
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dr["Party"].ToString();
@@ -789,9 +789,9 @@ namespace DRATAVIO
                 dgvList.Rows[RwNo].Cells[3].Value = dtVehicle.Rows[RwNo][2].ToString();
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dtVehicle.Rows[RwNo][3].ToString();
             }
-            // The sum goes through Convert.ToSingle and then decimal, so it follows float
-            // precision. A total row value that is not a number throws here.
-            decimal Total = Convert.ToDecimal(dgvList.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
+            // The sum goes through Convert.ToDecimal, so it keeps decimal precision. A total row
+            // value that is not a number throws here.
+            decimal Total = Convert.ToDecimal(dgvList.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[3].Value)));
             dgvList.Rows.Add();
             dgvList.Rows[RwNo].Cells[1].Value = " T O T A L ";
             dgvList.Rows[RwNo].Cells[3].Value = Math.Round(Total, 2).ToString();
@@ -879,7 +879,7 @@ namespace DRATAVIO
             if (cbParty.SelectedIndex == 0)
             {
                 // The vehicle ledger comes through left joins on the challan, so one booking row
-                // appears per challan line. Single below throws if a GR is on more than one line.
+                // appears per challan line. The first of them is used below.
                 SQL = " Select VehGrNo as GRNo, VehBookingDdate as GRDate, VehFreight+VehDetention+VehLabour as GrandTotal, mLedger.Party As Party, "+
 
 					" VehLedgMas.Party as VehicleNo, VehLedgMas.Phone as Vehicle_PhoneNo, District as Destination, " +
@@ -953,7 +953,7 @@ namespace DRATAVIO
                 dgvList.Rows.Add();
                 dgvList.Rows[RwNo].Cells[0].Value = RwNo + 1;
                 dgvList.Rows[RwNo].Cells[1].Value = GR;
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells[2].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells[3].Value = dr["GrandTotal"];
                 dgvList.Rows[RwNo].Cells[4].Value = "  " + dr["Party"].ToString();
@@ -1173,7 +1173,7 @@ namespace DRATAVIO
                 // Cells are set by column name here because the GR columns are not at the usual
                 // indexes in this layout.
                 dgvList.Rows[RwNo].Cells["DcGRNo"].Value = GR;
-                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).Single();
+                DataRow dr = dtBooking.AsEnumerable().Where(r => r["GRNo"].ToString().Trim() == GR.Trim()).First();
                 dgvList.Rows[RwNo].Cells["DcGRDate"].Value = Convert.ToDateTime(dr["GRDate"]).ToString("dd/MM/yyyy");
                 dgvList.Rows[RwNo].Cells["DcUrNo"].Value = dr["URNo"].ToString();
                 dgvList.Rows[RwNo].Cells["DcUrDate"].Value = Convert.ToDateTime(dr["URDate"]).ToString("dd/MM/yyyy");
