@@ -80,7 +80,11 @@ namespace DRATAVIO
         {        
             // Subtracts one because the grid has already moved to the next row when the key
             // arrives. Selecting the appended blank row therefore picks the last real party.
+            if (e.KeyChar != 13)
+                return;
             var RowIndex = dgvPartyDetails.CurrentRow.Index - 1;
+            if (RowIndex < 0)
+                return;
             Pname = dgvPartyDetails.Rows[RowIndex].Cells[0].Value.ToString();
             txtParty.Text = Pname;
             pnlLedger.Visible = false;
@@ -518,7 +522,8 @@ namespace DRATAVIO
                             }
                         }
                     }
-                    cbTax.SelectedIndex = 0;
+                    if (cbTax.Items.Count > 0)
+                        cbTax.SelectedIndex = 0;
                 }
                 else
                     MessageBox.Show("Tax Masters Not Created", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
