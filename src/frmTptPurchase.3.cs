@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 namespace DRATAVIO
 {
     public partial class frmTptPurchase : Form, ICommon
@@ -233,16 +234,18 @@ namespace DRATAVIO
         /// <summary>
         /// Copies the chosen grid row back into the entry fields and sets flag. The next ProductAdd
         /// then overwrites this row instead of appending one. Double-clicking the empty placeholder
-        /// row throws, because its cells hold null.
+        /// row does nothing, because its cells hold null.
         /// </summary>
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgv1.CurrentRow.IsNewRow)
+                return;
             flag = true;
             RowNo = dgv1.CurrentRow.Index;
             txtGRNo.Text = dgv1.Rows[RowNo].Cells["DcGrNo"].Value.ToString();
-            // The date cell holds a "dd/MM/yyyy" string. Convert.ToDateTime reads it with the
-            // current culture, so the day and month order must match that culture.
-            dtpGRDate.Value = Convert.ToDateTime(dgv1.Rows[RowNo].Cells["DcGrDate"].Value);
+            // The date cell holds a "dd/MM/yyyy" string. It is read back with that same exact
+            // format, so the day and month order does not depend on the culture.
+            dtpGRDate.Value = DateTime.ParseExact(dgv1.Rows[RowNo].Cells["DcGrDate"].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
             cbCategory.Text = dgv1.Rows[RowNo].Cells["DcParticulars"].Value.ToString();
             cbConsignee.Text = dgv1.Rows[RowNo].Cells["DcConsingee"].Value.ToString();
             cbConsignor.Text = dgv1.Rows[RowNo].Cells["DcConsignor"].Value.ToString();
@@ -462,8 +465,8 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Rows are written by loop index i starting at 0. The grid must be empty beforehand, or
-        /// existing rows are overwritten and new ones are added after them. Every join is an inner
+        /// Rows are written by loop index i starting at 0. The grid is cleared beforehand, so
+        /// no rows of an earlier bill or entry remain. Every join is an inner
         /// join, so a line whose party, vehicle, unit, category, consignor, consignee or any of the
         /// three stations has no master row does not appear at all.
         /// </summary>
@@ -483,6 +486,7 @@ namespace DRATAVIO
                   " Join mDistrict as ToDstMas on tptPurchaseDetail.ThrToStn=ToDstMas.DstCode Join mDistrict as ToDstMas2 on tptPurchaseDetail.ThrToStn2=ToDstMas2.DstCode " +
                   " Where tptPurchaseDetail.ThrPurRecvNo='" + BlNo.Replace("'", "''") + "' and tptPurchaseDetail.CompId='" + GeneralClass.CompID + "' and tptPurchaseDetail.FnYrCode='" + GeneralClass.FnYrCode + "' ";
             DataTable DT3 = GeneralClass.SelectionQuery(SQL);
+            dgv1.Rows.Clear();
             for (int i = 0; i < DT3.Rows.Count; i++)
             {
                 dgv1.Rows.Add();

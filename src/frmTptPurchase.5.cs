@@ -119,7 +119,7 @@ namespace DRATAVIO
                             DataGridViewCellCollection c = dgv1.Rows[i].Cells;
                             cmd.CommandText = " Insert Into tptPurchaseDetail Values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,' ',?,?,?,?,?,?,'1900-01-01','1900-01-01','1900-01-01',?) ";
                             AddParams(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtReceiveNo.Text, i + 1, c["DcGrNo"].Value.ToString(),
-                                Convert.ToDateTime(c["DcGrDate"].Value), c["DcPartyCode"].Value.ToString(), c["DcVehCode"].Value.ToString(),
+                                DateTime.ParseExact(c["DcGrDate"].Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture), c["DcPartyCode"].Value.ToString(), c["DcVehCode"].Value.ToString(),
                                 c["DcConsignorCode"].Value.ToString(), c["DcConsigneeCode"].Value.ToString(), c["DcFronStnCode"].Value.ToString(),
                                 c["DcToStnCode"].Value.ToString(), c["DcToStnCode2"].Value.ToString(), c["DcCategoryCode"].Value.ToString(),
                                 Convert.ToDecimal(c["DcRate"].Value), Convert.ToDecimal(c["DcAmount"].Value), Convert.ToDecimal(c["DcAdvance"].Value),

@@ -131,7 +131,7 @@ namespace DRATAVIO
 
                                     SQL = " Update tptPurchaseDetail Set ThrSerial=" + (i + 1) +
                                         ", ThrGrNo='" + dgv1.Rows[i].Cells["DcGrNo"].Value.ToString() + "', " +
-                                        "ThrGrDate='" + Convert.ToDateTime(dgv1.Rows[i].Cells["DcGrDate"].Value).ToString("yyyy-MM-dd") + "', " +
+                                        "ThrGrDate='" + DateTime.ParseExact(dgv1.Rows[i].Cells["DcGrDate"].Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString("yyyy-MM-dd") + "', " +
                                         "ThrParty='" + dgv1.Rows[i].Cells["DcPartyCode"].Value.ToString() + "', " +
                                         "ThrVehicle='" + dgv1.Rows[i].Cells["DcVehCode"].Value.ToString() + "', " +
                                         "ThrConsignor='" + dgv1.Rows[i].Cells["DcConsignorCode"].Value.ToString() + "', " +
@@ -162,7 +162,7 @@ namespace DRATAVIO
                                 {
                                     SQL = " Insert Into tptPurchaseDetail Values ('" + GeneralClass.CompID + "', '" + GeneralClass.FnYrCode + "','" + txtReceiveNo.Text +
                                         "', " + (i + 1) + ", '" + dgv1.Rows[i].Cells["DcGrNo"].Value.ToString() + "','" +
-                                        Convert.ToDateTime(dgv1.Rows[i].Cells["DcGrDate"].Value).ToString("yyyy-MM-dd") + "', '" + dgv1.Rows[i].Cells["DcPartyCode"].Value.ToString() +
+                                        DateTime.ParseExact(dgv1.Rows[i].Cells["DcGrDate"].Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString("yyyy-MM-dd") + "', '" + dgv1.Rows[i].Cells["DcPartyCode"].Value.ToString() +
                                         "','" + dgv1.Rows[i].Cells["DcVehCode"].Value.ToString()
                                         + "', '" + dgv1.Rows[i].Cells["DcConsignorCode"].Value.ToString() + "','" +
                                         dgv1.Rows[i].Cells["DcConsigneeCode"].Value.ToString()
