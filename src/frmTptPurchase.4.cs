@@ -46,6 +46,7 @@ namespace DRATAVIO
                                 }
                             }
 
+                            DR.Close();
                             CodeConsignor = "CON" + lastNo.ToString();
                             #endregion
                         }
@@ -151,6 +152,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            dr.Close();
             LdgCode1 = "LDG" + LdgCode.ToString();
             #endregion
 
@@ -243,6 +245,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            DR.Close();
             string UpdOpBalCode = "OPL" + LdgCode.ToString();
 
             SQL = " Insert into mOpLedger values ('"
@@ -362,9 +365,13 @@ namespace DRATAVIO
                 switch (cbBillingOn.SelectedIndex)
                 {
                     case 0:
+                        if (txtChargedWeight.Text.Trim() == "")
+                            txtChargedWeight.Text = "0";
                         txtFreight.Text = Math.Round((Convert.ToDecimal(txtChargedWeight.Text) * Convert.ToDecimal(txtRate.Text)), 2).ToString();
                         break;
                     case 1:
+                        if (txtNoOfCase.Text.Trim() == "")
+                            txtNoOfCase.Text = "0";
                         txtFreight.Text = Math.Round((Convert.ToDecimal(txtNoOfCase.Text) * Convert.ToDecimal(txtRate.Text)), 2).ToString();
                         break;
                     case 2:
@@ -641,8 +648,8 @@ namespace DRATAVIO
                 txtGrandTotal.Text = "0.00";
                 string Total = (Convert.ToDecimal(txtTotalFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text)).ToString();
                 txtGrandTotal.Text = Total;
-                float val = Convert.ToSingle(txtGrandTotal.Text);
-                val = (float)Math.Round(val, 2);
+                double val = Convert.ToDouble(txtGrandTotal.Text);
+                val = Math.Round(val, 2);
                 txtGrandTotal.Text = val.ToString(); 
             }
             catch (Exception)
