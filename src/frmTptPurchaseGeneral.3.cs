@@ -121,13 +121,17 @@ namespace DRATAVIO
         }
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             RowInModifyMode = true;
             // RwNoForAddEdit holds the grid row being edited, so ProductAddModify writes the
             // fields back over that row instead of adding a new one.
             RwNoForAddEdit = dgv1.CurrentRow.Index;
-            // Quantity and the computed amount and tax columns are not copied back into the
-            // fields; only the fields the user enters are reloaded.
+            // The computed tax columns are not copied back into the fields; quantity, amount and
+            // the fields the user enters are reloaded.
             cbProduct.Text = dgv1.Rows[e.RowIndex].Cells["DcProduct"].Value.ToString();
+            txtQuantity.Text = dgv1.Rows[e.RowIndex].Cells["DcQty"].Value.ToString();
+            txtAmount.Text = dgv1.Rows[e.RowIndex].Cells["DcAmount"].Value.ToString();
             txtSerialNo.Text = dgv1.Rows[e.RowIndex].Cells["DcSerialNo"].Value.ToString();
             txtMeter.Text = dgv1.Rows[e.RowIndex].Cells["DcMeter"].Value.ToString();
             txtRate.Text = dgv1.Rows[e.RowIndex].Cells["DcRate"].Value.ToString();
@@ -468,8 +472,8 @@ namespace DRATAVIO
                     SQL = " Select CrDays, BalanceType, SttNo, Party from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where LdgCode='" + (CodeParty ?? "").Replace("'", "''") + "' ";
                     DataTable DT1 = GeneralClass.SelectionQuery(SQL);
                     int stNo = 0;
-                    // A ledger with no state gets a warning only, and entry continues, while
-                    // picking the same ledger from the grid throws instead.
+                    // A ledger with no state gets a warning only, and entry continues, as when
+                    // picking the same ledger from the grid.
                     if (!(DT1.Rows[0]["SttNo"] is System.DBNull))
                         stNo = Convert.ToInt32(DT1.Rows[0]["SttNo"]);
                     else
@@ -535,7 +539,7 @@ namespace DRATAVIO
                 if (!(DT.Rows[0]["SttNo"] is System.DBNull))
                     stNo = Convert.ToInt32(DT.Rows[0]["SttNo"]);
                 else
-                    throw new Exception("Please Select State In Ledger of " + DT.Rows[0]["Party"].ToString());
+                    MessageBox.Show("Please Select State In Ledger of \n\n \t " + DT.Rows[0]["Party"].ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 pnlLedger.Visible = false;
                 dtpInwardDate.Focus();
             }
