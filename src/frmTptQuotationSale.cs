@@ -1277,6 +1277,7 @@ namespace DRATAVIO
                                     }
                                 }
                             }
+                            dr.Close();
                             VehTypeCode = "VTYP" + i.ToString();
                         }
                         catch (Exception ex) { MessageBox.Show(ex.Message); }
@@ -1444,6 +1445,7 @@ namespace DRATAVIO
                     case "Create Pdf":
                         SaveFileDialog dlg = new SaveFileDialog();
                         dlg.Filter = "PDF Files (*.pdf), | *.pdf";
+                        dlg.RestoreDirectory = true;
                         DialogResult result1 = dlg.ShowDialog();
                         if (result1 == DialogResult.OK)
                         {
