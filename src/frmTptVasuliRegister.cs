@@ -332,8 +332,8 @@ namespace DRATAVIO
                 
                 // The Party column shows the party of the challan's first GR only, looked up in
                 // the booking dockets for the same date range.
-                GR = dtDoc.AsEnumerable().Where(r => r["ChallanNo"].ToString() == dtTptChal.Rows[i][0].ToString()).Select(r => r["GrNo"].ToString()).First();
-                dgvDetail.Rows[i].Cells[5].Value = dt.AsEnumerable().Where(d => d["DocLrNo"].ToString() == GR).Select(d => d["Party"].ToString()).First(); 
+                GR = dtDoc.AsEnumerable().Where(r => r["ChallanNo"].ToString() == dtTptChal.Rows[i][0].ToString()).Select(r => r["GrNo"].ToString()).FirstOrDefault();
+                dgvDetail.Rows[i].Cells[5].Value = dt.AsEnumerable().Where(d => d["DocLrNo"].ToString() == GR).Select(d => d["Party"].ToString()).FirstOrDefault(); 
                 dgvDetail.Rows[i].Cells[6].Value = dtTptChal.Rows[i][3].ToString();
                 dgvDetail.Rows[i].Cells[7].Value = dtTptChal.Rows[i][4].ToString();
                 dgvDetail.Rows[i].Cells[8].Value = dtTptChal.Rows[i][5].ToString();
@@ -341,8 +341,8 @@ namespace DRATAVIO
             }
             // Both sums are taken before the totals row is added, so they cover only challan rows.
             // For freights of 1200.5 and 800, the totals row shows 2000.5.
-            float Sum = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[8].Value)));
-            float Vasuli = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[9].Value)));
+            double Sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
+            double Vasuli = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[9].Value));
 
             dgvDetail.Rows.Add();
             // The totals row index equals the number of data rows, because data rows were added
@@ -384,8 +384,8 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[7].Value = dt.Rows[i][6].ToString();
                 dgvDetail.Rows[i].Cells[8].Value = dt.Rows[i][7].ToString();
             }
-            float Sum = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-            float Vasuli = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[8].Value)));
+            double Sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[7].Value));
+            double Vasuli = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
 
             dgvDetail.Rows.Add();
             // After the loop, i equals dt.Rows.Count, which is the index of the totals row added
