@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 
 namespace DRATAVIO
 {
@@ -88,11 +89,17 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    SQL = " Update tptLrDetailVehBookSelf Set Party=?, LRNo=?  Where VehBookingNo=? and CompId=? and FnYrCode=?  ";
+                    SQL = " Update tptLrDetailVehBookSelf Set Party=?, LRNo=?, Available=Case When InvoiceNo='' Then 1 Else Available End  Where VehBookingNo=? and CompId=? and FnYrCode=?  ";
                     SetParameters(cmd, CodeParty, txtGRNo.Text, cbBookingNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 }
                 cmd.CommandText = SQL;
-                cmd.ExecuteNonQuery();
+                if (cmd.ExecuteNonQuery() == 0)
+                {
+                    SQL = " Insert Into tptLrDetailVehBookSelf Values (?, ?, ?,  ?, ?, '','1') ";
+                    SetParameters(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, CodeParty, cbBookingNo.Text, txtGRNo.Text);
+                    cmd.CommandText = SQL;
+                    cmd.ExecuteNonQuery();
+                }
             }
             else
             {
@@ -115,9 +122,9 @@ namespace DRATAVIO
                 // Convert.ToDecimal throw, and the transaction is left to the caller. Example:
                 // freight 5000 + detention 300 + labour 200 gives an amount of 5500.
                 Amount = Convert.ToDecimal(txtFreightVeh.Text) + Convert.ToDecimal(txtDetention.Text) + Convert.ToDecimal(txtLabour.Text);
-                // Amount is written into the SQL text rather than bound, so its string form
-                // depends on the current culture's decimal separator.
-                SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?," + 0 + "," + Amount +
+                // Amount is written into the SQL text rather than bound, so it is formatted with
+                // the invariant culture's decimal separator.
+                SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?," + 0 + "," + Amount.ToString(CultureInfo.InvariantCulture) +
                     ", ?,' ', ?, ?, ?, ?) ";
                 SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, cbBookingNo.Text.Trim(), cbBookingNo.Text.Trim(),
                     dtpBookingDate.Value.ToString("yyyy/MM/dd"),
@@ -130,7 +137,7 @@ namespace DRATAVIO
                 // The same amount is charged to the party in the ledger under the consignment-note
                 // number.
                 SQL = " Insert into tPartyLedger values (?, ?, ?, ?, ''," +
-                    " ?, ?," + 0 + "," + 0 + ", " + 0 + "," + Amount + ", ?) ";
+                    " ?, ?," + 0 + "," + 0 + ", " + 0 + "," + Amount.ToString(CultureInfo.InvariantCulture) + ", ?) ";
                 SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, txtGRNo.Text, cbBookingNo.Text.Trim(),
                     dtpBookingDate.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode);
                 cmd.CommandText = SQL;
@@ -145,7 +152,7 @@ namespace DRATAVIO
                 {
                     AcTranType = "Sale Booking (Veh)";
                     Amount = Convert.ToDecimal(txtAdvance.Text)+Convert.ToDecimal(txtAdvInCashOnly.Text);
-                    SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?," + 0 + "," + Amount +
+                    SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?," + 0 + "," + Amount.ToString(CultureInfo.InvariantCulture) +
                         ", ?,' ', ?, ?, ?, ?) ";
                     SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, cbBookingNo.Text.Trim(), cbBookingNo.Text.Trim(),
                         dtpBookingDate.Value.ToString("yyyy/MM/dd"),
@@ -156,7 +163,7 @@ namespace DRATAVIO
                     cmd.ExecuteNonQuery();
                     AcTranType = "Freight/Other Charges";
                     SQL = " Insert into tPartyLedger values (?, ?, ?, ?, ''," +
-                        " ?, ?," + 0 + "," + 0 + ", " + 0 + "," + Amount + ", ?) ";
+                        " ?, ?," + 0 + "," + 0 + ", " + 0 + "," + Amount.ToString(CultureInfo.InvariantCulture) + ", ?) ";
                     SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, txtGRNo.Text, cbBookingNo.Text.Trim(),
                         dtpBookingDate.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode);
                     cmd.CommandText = SQL;
@@ -194,7 +201,7 @@ namespace DRATAVIO
                     cmd.ExecuteNonQuery();
                     AcTranType = "Receipt Ag. Booking(Veh)";
                     Amount = Convert.ToDecimal(txtAdvance.Text);
-                    SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?,  " + Amount + "," + 0 +
+                    SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?,  " + Amount.ToString(CultureInfo.InvariantCulture) + "," + 0 +
                         ",' ','Adj Ref', ?, ?,  ?, ?) ";
                     // A trailing space is added to the party code for the adjustment row, which
                     // makes it differ from the plain CodeParty used in the ledger rows.
@@ -232,7 +239,7 @@ namespace DRATAVIO
 
                 AcTranType = "Cash Receipt Ag. Booking(Veh)";
                 Amount = Convert.ToDecimal(txtAdvInCashOnly.Text);
-                SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?,  " + Amount + "," + 0 +
+                SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '" + 0 + "', ?, ?,  " + Amount.ToString(CultureInfo.InvariantCulture) + "," + 0 +
                     ",' ','Adj Ref', ?, ?,  ?, ?) ";
                 SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty + " ", cbBookingNo.Text, cbBookingNo.Text,
                     dtpBookingDate.Value.ToString("yyyy-MM-dd"), dtpBookingDate.Value.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtFreightVeh.Text,
