@@ -28,11 +28,11 @@ namespace DRATAVIO
             {
                     AcTranType = "Freight/Other Charge";
                     // By default the freight entry carries only the advance.
-                    float BookingLedgerAmt = Convert.ToSingle(txtAdvance.Text);
+                    double BookingLedgerAmt = Convert.ToDouble(txtAdvance.Text);
                     // In "Booking" mode the entry carries the full charge instead. For example,
                     // freight 1000 + detention 200 + labour 50 = 1250, and the advance is ignored.
                     if (cbVehicleEntryOn.Text == "Booking")
-                        BookingLedgerAmt =Convert.ToSingle(txtFreightVeh.Text) + Convert.ToSingle(txtDetention.Text) + Convert.ToSingle(txtLabour.Text);
+                        BookingLedgerAmt =Convert.ToDouble(txtFreightVeh.Text) + Convert.ToDouble(txtDetention.Text) + Convert.ToDouble(txtLabour.Text);
                     // OLE DB binds "?" placeholders by position, not by name, so the AddWithValue
                     // order (GRNo, BookingNo, Amount) must match the "?" order. Here the amount
                     // "?" sits before the last literal 0, which puts it in the debit column
@@ -202,7 +202,7 @@ namespace DRATAVIO
                 txtLabourExp.Text = dt.Rows[0][25].ToString();
                 txtGuide.Text = dt.Rows[0][26].ToString();
                 cbCashBank.Text = (from DataRow d in dtCashBank.AsEnumerable()
-                                   where d["Party"].ToString() == cbCashBank.Text
+                                   where d["LdgCode"].ToString() == dt.Rows[0][27].ToString()
                                    select d["Party"].ToString()).First();
                 txtChequeNo.Text = dt.Rows[0][28].ToString();
                 dtpCheque.Value = Convert.ToDateTime(dt.Rows[0][29]);
