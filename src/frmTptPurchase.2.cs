@@ -86,6 +86,9 @@ namespace DRATAVIO
             if (RowIndex < 0)
                 return;
             Pname = dgvPartyDetails.Rows[RowIndex].Cells[0].Value.ToString();
+            Pcode = dgvPartyDetails.Rows[RowIndex].Cells[4].Value.ToString();
+            lblLedgAddress.Text = dgvPartyDetails.Rows[RowIndex].Cells[5].Value.ToString();
+            lblLedgMobile.Text = dgvPartyDetails.Rows[RowIndex].Cells[6].Value.ToString();
             txtParty.Text = Pname;
             pnlLedger.Visible = false;
             dtpReceive.Focus();

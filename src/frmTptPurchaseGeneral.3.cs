@@ -109,9 +109,9 @@ namespace DRATAVIO
             TextBox txtbox = sender as TextBox;
             txtbox.Name = (sender as TextBox).Name;
             txtbox.Text = (sender as TextBox).Text;
-            // A field that is emptied is set back to "0", so later Convert.ToDecimal calls on it
-            // never see an empty string.
-            if (txtbox.Text.Trim() == "")
+            // A field that is emptied or left with a lone point is set back to "0", so later
+            // Convert.ToDecimal calls on it never see an empty string.
+            if (txtbox.Text.Trim() == "" || txtbox.Text.Trim() == ".")
                 txtbox.Text = "0";
         } 
         #endregion

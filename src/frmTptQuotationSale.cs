@@ -721,9 +721,8 @@ namespace DRATAVIO
                 // down before this runs; see the blank row added in txtParty_TextChanged.
                 int i = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[i].Cells[0].Value.ToString();
+                Pplace = dgvPartyDetails.Rows[i].Cells[1].Value.ToString();
                 txtParty.Text = Pname; pnlLedger.Visible = false;
-                // Pplace is still the place of the row highlighted last, which after Enter is the
-                // row below the chosen party.
                 txtPlace.Text = Pplace;
                 CodeParty = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + txtParty.Text.Replace("'", "''") + "'", "mLedger");
                 dtpQuote.Focus();

@@ -382,10 +382,13 @@ namespace DRATAVIO
                 if (e.KeyChar == 13)
                 {
                     // Enter has already advanced CurrentRow, so the row above is the one chosen.
-                    // Only the name is read here; Vcode is set only by RowEnter.
+                    // The name, code, address and mobile are all read from that row.
                     int SelectedRow = dgvVehicle.CurrentRow.Index - 1;
 
                     Vname = dgvVehicle.Rows[SelectedRow].Cells[0].Value.ToString();
+                    Vcode = dgvVehicle.Rows[SelectedRow].Cells[4].Value.ToString();
+                    lblAddressVeh.Text = dgvVehicle.Rows[SelectedRow].Cells[5].Value.ToString();
+                    lblMobileVeh.Text = dgvVehicle.Rows[SelectedRow].Cells[6].Value.ToString();
 
                     txtVehicleNo.Text = Vname;
                     pnlVehicle.Visible = false;
@@ -588,9 +591,9 @@ namespace DRATAVIO
             txtBox.Name = (sender as TextBox).Name;
             txtBox.Text = (sender as TextBox).Text;
 
-            // An empty box becomes "0" so that Convert.ToDecimal in MakeBalance can parse it. Any
-            // other unparsable text makes MakeBalance throw.
-            if (txtBox.Text.Trim() == "") txtBox.Text = "0";
+            // An empty box or a lone point becomes "0" so that Convert.ToDecimal in MakeBalance
+            // can parse it. Any other unparsable text makes MakeBalance throw.
+            if (txtBox.Text.Trim() == "" || txtBox.Text.Trim() == ".") txtBox.Text = "0";
 
             MakeBalance();
 
