@@ -444,14 +444,14 @@ namespace DRATAVIO
                 rowIndex++;
             }
             // The sums run before the totals row is added, so that row is never counted;
-            // Convert.ToSingle treats a null cell as 0.
-            float amountTotal = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value));
-            float taxTotal = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value));
+            // Convert.ToDouble treats a null cell as 0.
+            double amountTotal = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
+            double taxTotal = this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
             this.dgvDetail.Rows.Add();
             // Rows.Add left rowIndex pointing at the new row, because data rows fill indexes 0 to
             // rowIndex-1. For example, with 3 data rows the totals go in row 3.
-            this.dgvDetail.Rows[rowIndex].Cells[3].Value = Math.Round((double) amountTotal, 2).ToString();
-            this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round((double) taxTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[3].Value = Math.Round(amountTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round(taxTotal, 2).ToString();
             this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
             this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             this.InsData();

@@ -307,24 +307,24 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
               dgvDetail.Rows[i].Cells[10].Value = " H.L. Medicine";
               dgvDetail.Rows[i].Cells[11].Value = " ReSale";
               // The amount excluding tax is total + PurOther - discount (columns 11, 15 and 10).
-              // For example, 1000 + 20 - 50 gives 970. If any of these is DBNull, Convert.ToSingle
+              // For example, 1000 + 20 - 50 gives 970. If any of these is DBNull, Convert.ToDouble
               // throws and SHOW reports the message.
-              dgvDetail.Rows[i].Cells[12].Value = (Convert.ToSingle(dr[11]) + (Convert.ToSingle(dr[15]) - Convert.ToSingle(dr[10]))).ToString();
+              dgvDetail.Rows[i].Cells[12].Value = (Convert.ToDouble(dr[11]) + (Convert.ToDouble(dr[15]) - Convert.ToDouble(dr[10]))).ToString();
               dgvDetail.Rows[i].Cells[13].Value = dr[12].ToString();
               // Other charges are excise + freight + misc + round-off (columns 13, 14, 16 and 17).
               // PurOther is already counted in the amount column, so it is left out here.
-              dgvDetail.Rows[i].Cells[14].Value = (Convert.ToSingle(dr[13]) + Convert.ToSingle(dr[14]) + Convert.ToSingle(dr[16]) + Convert.ToSingle(dr[17])).ToString();
+              dgvDetail.Rows[i].Cells[14].Value = (Convert.ToDouble(dr[13]) + Convert.ToDouble(dr[14]) + Convert.ToDouble(dr[16]) + Convert.ToDouble(dr[17])).ToString();
               dgvDetail.Rows[i].Cells[15].Value = dr[18].ToString();
               dgvDetail.Rows[i].Cells[16].Value = dr[19].ToString();
               i++;
           }
           // Totals are summed from the grid cells rather than from the query rows. They run before
           // the totals row is added, so that row is never counted in its own sum. Each row value
-          // comes back as a float, and only the totals are rounded to 2 places.
-          float jA = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[12].Value)));
-          float jB = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[13].Value)));
-          float jc = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[14].Value)));
-          float jd = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[15].Value)));
+          // comes back as a double, and only the totals are rounded to 2 places.
+          double jA = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[12].Value)));
+          double jB = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[13].Value)));
+          double jc = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[14].Value)));
+          double jd = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[15].Value)));
 
           dgvDetail.Rows.Add();
           dgvDetail.Rows[i].Cells[12].Value =Math.Round (jA,2).ToString();

@@ -185,10 +185,10 @@ namespace DRATAVIO
             }
             {
                 // Both totals are taken before the totals row is added, so they cover the data
-                // rows only. A null cell converts to 0. Values are summed as float and rounded to
-                // 2 places for display.
-                var sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value));
-                var sum1 = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value));
+                // rows only. A null cell converts to 0. Values are summed as double and rounded
+                // to 2 places for display.
+                var sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
+                var sum1 = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
 
                 // The totals row fills only the Amount and Tax cells. The blue row marks it
                 // visually.

@@ -259,13 +259,12 @@ namespace DRATAVIO
             }
 
             // Summing reads the grid cells, not the DataTable, so a blank cell from a null amount
-            // converts to zero. Single precision can drift on large sums, which is why the result
-            // is rounded to two places below.
-            float iRcvAmt = Convert.ToSingle((from DataGridViewRow row in dgvDetail.Rows
-                                              select Convert.ToSingle(row.Cells[6].Value)).Sum());
+            // converts to zero. The result is rounded to two places below.
+            double iRcvAmt = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
+                                              select Convert.ToDouble(row.Cells[6].Value)).Sum());
 
-            float iRcvCess = Convert.ToSingle((from DataGridViewRow row in dgvDetail.Rows
-                                               select Convert.ToSingle(row.Cells[8].Value)).Sum());
+            double iRcvCess = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
+                                               select Convert.ToDouble(row.Cells[8].Value)).Sum());
 
             // The totals row is added after both sums are taken, so it is not counted in itself;
             // its index equals i, the number of data rows.
