@@ -298,8 +298,7 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
 
               dgvDetail.Rows[i].Cells[5].Value = dr[5].ToString();
               // Dates are turned into dd/MM/yyyy text for display. InsData converts them back with
-              // Convert.ToDateTime, so that round trip depends on the current culture reading this
-              // format.
+              // the same format.
               dgvDetail.Rows[i].Cells[6].Value = Convert.ToDateTime(dr[6]).ToString("dd/MM/yyyy");
               dgvDetail.Rows[i].Cells[7].Value = dr[7].ToString();
               dgvDetail.Rows[i].Cells[8].Value = Convert.ToDateTime(dr[8]).ToString("dd/MM/yyyy");
@@ -353,8 +352,8 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
                   + " ? ,? ,? , ?,?) ";
               InsUpDeleCall(SQL,
                   GeneralClass.CompID, dgvDetail.Rows[i].Cells[16].Value.ToString(), dgvDetail.Rows[i].Cells[5].Value.ToString(),
-                  Convert.ToDateTime (dgvDetail.Rows[i].Cells[6].Value).ToString ("yyyy-MM-dd"), Convert.ToString(dgvDetail.Rows[i].Cells[7].Value),
-                  Convert.ToDateTime(dgvDetail.Rows[i].Cells[8].Value).ToString("yyyy-MM-dd"), Convert.ToDateTime(dgvDetail.Rows[i].Cells[9].Value).ToString("yyyy-MM-dd"),
+                  DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[6].Value), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString ("yyyy-MM-dd"), Convert.ToString(dgvDetail.Rows[i].Cells[7].Value),
+                  DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[8].Value), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[9].Value), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"),
                   dgvDetail.Rows[i].Cells[10].Value.ToString(), dgvDetail.Rows[i].Cells[11].Value.ToString(), dgvDetail.Rows[i].Cells[12].Value,
                   dgvDetail.Rows[i].Cells[13].Value, dgvDetail.Rows[i].Cells[14].Value, dgvDetail.Rows[i].Cells[15].Value, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd")); 
               }
