@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
+using System.Globalization;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace DRATAVIO
@@ -215,7 +216,7 @@ namespace DRATAVIO
                 SQL = "  Insert into rUkAnn2 Values(?, ?, ?, ?, ?, ?, ?, ?, ?)";
                 // The placeholders are positional. The value order here must match the column
                 // order of rUkAnn2 exactly.
-                InsUpDeleCall(SQL, GeneralClass.CompID, dgvDetail.Rows[i].Cells[2].Value.ToString(), Convert.ToDateTime(dgvDetail.Rows[i].Cells[0].Value).ToString("yyyy-MM-dd"),
+                InsUpDeleCall(SQL, GeneralClass.CompID, dgvDetail.Rows[i].Cells[2].Value.ToString(), DateTime.ParseExact(dgvDetail.Rows[i].Cells[0].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"),
                     dgvDetail.Rows[i].Cells[3].Value, dgvDetail.Rows[i].Cells[4].Value, dgvDetail.Rows[i].Cells[5].Value, dgvDetail.Rows[i].Cells[1].Value.ToString(), dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
             }
         }
