@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using System.Data.OleDb;
+using System.Globalization;
 using System.IO;
 
 
@@ -359,7 +360,7 @@ namespace DRATAVIO
             {
                 SQL = " Insert into rUkAnn3 Values(?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
                 InsUpDeleCall(SQL, GeneralClass.CompID, dgvDetail.Rows[i].Cells[4].Value.ToString(),
-                    Convert.ToDateTime(dgvDetail.Rows[i].Cells[5].Value).ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[6].Value,
+                    DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[6].Value,
                     dgvDetail.Rows[i].Cells[7].Value, dgvDetail.Rows[i].Cells[8].Value, dgvDetail.Rows[i].Cells[3].Value.ToString(),
                     dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[9].Value.ToString());
             }
