@@ -201,17 +201,17 @@ namespace DRATAVIO
                 i = i + 1;
             }
 
-            Func<DataGridViewRow, float> fkm, fkn, fko;
-            fkm = r => Convert.ToSingle(r.Cells[5].Value);
-            fkn = r => Convert.ToSingle(r.Cells[6].Value);
-            fko = r => Convert.ToSingle(r.Cells[7].Value);
-            float v1, v2, v3;
+            Func<DataGridViewRow, double> fkm, fkn, fko;
+            fkm = r => Convert.ToDouble(r.Cells[5].Value);
+            fkn = r => Convert.ToDouble(r.Cells[6].Value);
+            fko = r => Convert.ToDouble(r.Cells[7].Value);
+            double v1, v2, v3;
             // The sums run before the total row is added, so the totals never include themselves.
             // Each cell is parsed from its string; a non-numeric value throws, and SHOW reports it
             // in a message box.
-            v1 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkm));
-            v2 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkn));
-            v3 = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fko));
+            v1 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkm));
+            v2 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkn));
+            v3 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fko));
 
             // i now equals the number of data rows, so this appended row is the totals row. With
             // no invoices it sits at index 0 and shows 0 in each sum.
