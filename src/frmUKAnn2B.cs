@@ -357,14 +357,15 @@ namespace DRATAVIO
             {
                 DataGridViewRow row = this.dgvDetail.Rows[i];
                 // The blank literal fills the seventh column. The values are company, invoice,
-                // today's date, amount, tax %, tax, then the range dates as yyyy-MM-dd.
+                // today's date, amount, tax %, tax, then the range dates as yyyy-MM-dd. A sale with
+                // no tax line has an empty tax %, stored as NULL.
                 this.SQL = " Insert into rUkAnn2 Values(?, ?, ?, ?, ?, ?, ' ', ?, ?)";
                 this.InsUpDeleCall(this.SQL,
                     GeneralClass.CompID,
                     row.Cells[2].Value.ToString(),
                     DateTime.Now.ToString("yyyy-MM-dd"),
                     row.Cells[3].Value,
-                    row.Cells[4].Value,
+                    Convert.ToString(row.Cells[4].Value) == string.Empty ? (object)DBNull.Value : row.Cells[4].Value,
                     row.Cells[5].Value,
                     this.dtpBillsFrom.Value.ToString("yyyy-MM-dd"),
                     this.dtpBillsTo.Value.ToString("yyyy-MM-dd"));

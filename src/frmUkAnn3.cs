@@ -262,10 +262,10 @@ namespace DRATAVIO
             // Summing reads the grid cells, not the DataTable, so a blank cell from a null amount
             // converts to zero. The result is rounded to two places below.
             double iRcvAmt = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
-                                              select Convert.ToDouble(row.Cells[6].Value)).Sum());
+                                              select String.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)) ? 0 : Convert.ToDouble(row.Cells[6].Value)).Sum());
 
             double iRcvCess = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
-                                               select Convert.ToDouble(row.Cells[8].Value)).Sum());
+                                               select String.IsNullOrEmpty(Convert.ToString(row.Cells[8].Value)) ? 0 : Convert.ToDouble(row.Cells[8].Value)).Sum());
 
             // The totals row is added after both sums are taken, so it is not counted in itself;
             // its index equals i, the number of data rows.
@@ -347,6 +347,13 @@ namespace DRATAVIO
             dgvDetail.Columns[9].Visible = false;
         }
 
+        // A sale with no tax line leaves its amount, rate and tax cells empty; they are stored as
+        // NULL, since an empty text is not a number.
+        private static object NullIfEmpty(object value)
+        {
+            return Convert.ToString(value) == "" ? null : value;
+        }
+
         private void InsData()
         {
             // The report table is emptied for every user and company before refilling, so only the
@@ -360,8 +367,8 @@ namespace DRATAVIO
             {
                 SQL = " Insert into rUkAnn3 Values(?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
                 InsUpDeleCall(SQL, GeneralClass.CompID, dgvDetail.Rows[i].Cells[4].Value.ToString(),
-                    DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[6].Value,
-                    dgvDetail.Rows[i].Cells[7].Value, dgvDetail.Rows[i].Cells[8].Value, dgvDetail.Rows[i].Cells[3].Value.ToString(),
+                    DateTime.ParseExact(Convert.ToString(dgvDetail.Rows[i].Cells[5].Value), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), NullIfEmpty(dgvDetail.Rows[i].Cells[6].Value),
+                    NullIfEmpty(dgvDetail.Rows[i].Cells[7].Value), NullIfEmpty(dgvDetail.Rows[i].Cells[8].Value), dgvDetail.Rows[i].Cells[3].Value.ToString(),
                     dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[9].Value.ToString());
             }
         }

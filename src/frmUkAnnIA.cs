@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Globalization;
 namespace DRATAVIO
 {
     public partial class frmUkAnnIA : Form, ICommon
@@ -170,8 +171,8 @@ namespace DRATAVIO
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[k].Cells[0].Value = dr[0].ToString();
                 dgvDetail.Rows[k].Cells[1].Value = dr[1].ToString();
-                // Stored as dd/MM/yyyy text; InsData parses this back with Convert.ToDateTime,
-                // which depends on the current culture reading that format.
+                // Stored as dd/MM/yyyy text; InsData parses this back with the same exact format
+                // and culture.
                 dgvDetail.Rows[k].Cells[2].Value = Convert.ToDateTime(dr[2]).ToString("dd/MM/yyyy");
                 dgvDetail.Rows[k].Cells[3].Value = dr[3].ToString();
                 dgvDetail.Rows[k].Cells[4].Value = dr[4].ToString();
@@ -179,10 +180,9 @@ namespace DRATAVIO
                 k++;
             }
             // Sums the text cells of data rows only, since the totals row is not yet added. Empty
-            // cells convert to 0. Float totals can lose precision on large amounts before rounding
-            // to 2 places.
-            float AmtTot = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-            float TaxTot = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[5].Value)));
+            // cells convert to 0. The totals are rounded to 2 places.
+            double AmtTot = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[3].Value)) ? 0 : Convert.ToDouble(r.Cells[3].Value)));
+            double TaxTot = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[5].Value)) ? 0 : Convert.ToDouble(r.Cells[5].Value)));
             // The totals row is always last, even with no data rows; InsData and the export rely
             // on that position.
             dgvDetail.Rows.Add();
@@ -191,6 +191,12 @@ namespace DRATAVIO
             dgvDetail.Rows[k].DefaultCellStyle.BackColor = Color.Blue;
             dgvDetail.Rows[k].DefaultCellStyle.ForeColor = Color.White;
             InsData();
+        }
+        // A purchase with no tax line leaves its amount, rate and tax cells empty; they are stored
+        // as NULL, since an empty text is not a number.
+        private static object NullIfEmpty(object value)
+        {
+            return Convert.ToString(value) == "" ? null : value;
         }
         private void InsData()
         {
@@ -207,8 +213,8 @@ namespace DRATAVIO
                 // Column order here follows the table's column order, not the grid's: company,
                 // invoice, date, amount, rate, tax, Tin, from, to.
                 InsUpDeleCall(SQL, GeneralClass.CompID, dgvDetail.Rows[i].Cells[1].Value.ToString(),
-                    Convert.ToDateTime(dgvDetail.Rows[i].Cells[2].Value).ToString("yyyy-MM-dd"), dgvDetail.Rows[i].Cells[3].Value,
-                    dgvDetail.Rows[i].Cells[4].Value, dgvDetail.Rows[i].Cells[5].Value, dgvDetail.Rows[i].Cells[0].Value.ToString(),
+                    DateTime.ParseExact(dgvDetail.Rows[i].Cells[2].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("yyyy-MM-dd"), NullIfEmpty(dgvDetail.Rows[i].Cells[3].Value),
+                    NullIfEmpty(dgvDetail.Rows[i].Cells[4].Value), NullIfEmpty(dgvDetail.Rows[i].Cells[5].Value), dgvDetail.Rows[i].Cells[0].Value.ToString(),
                     dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
             }
         }
