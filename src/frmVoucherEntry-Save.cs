@@ -24,6 +24,27 @@ namespace DRATAVIO
                 cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
         }
 
+        /// <summary>
+        /// Updates the voucher's reconciliation row of one bank ledger, keeping its clear date. A
+        /// ledger that has no row of the voucher takes over the row of a ledger no longer on it.
+        /// </summary>
+        private void UpdateBankReconciliation(OleDbCommand cmd, string tranType, string ldgCode, object amount)
+        {
+            object[] values = { ldgCode, dtpVoucherDate.Value.ToString("yyyy-MM-dd"), amount, txtChNo.Text,
+                txtVoucherNo.Text, tranType, GeneralClass.CompID, GeneralClass.FnYrCode };
+            SQL = " Update tBankReconciliation Set BrLdgCode=?, BrTranDate=?,  BrTranAmount=?, BrChequeNo=?" +
+                "  Where BrTranNo=?  and BrTranType=? and CompId=? and FnYrCode=? ";
+            SetSaveParameters(cmd, values.Concat(new object[] { ldgCode }).ToArray());
+            cmd.CommandText = SQL + " and BrLdgCode=? ";
+            if (cmd.ExecuteNonQuery() > 0)
+                return;
+
+            object[] voucherLedgers = dgv1.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (object)Convert.ToString(r.Cells[6].Value)).ToArray();
+            SetSaveParameters(cmd, values.Concat(voucherLedgers).ToArray());
+            cmd.CommandText = SQL + " and BrLdgCode not in (" + string.Join(",", voucherLedgers.Select(l => "?")) + ") ";
+            cmd.ExecuteNonQuery();
+        }
+
         #region SaveReceipt
         /// <summary>
         /// Every statement runs on OlTrSave, so committing or rolling back the whole receipt is
@@ -137,15 +158,7 @@ namespace DRATAVIO
                         cmd.CommandText = SQL; cmd.ExecuteNonQuery();
                     }
                     else
-                    {
-                        // The match uses the voucher number, type, company and year, not the
-                        // ledger code, so every reconciliation row of this voucher is overwritten.
-                        SQL = " Update tBankReconciliation Set BrLdgCode=?, BrTranDate=?,  BrTranAmount=?, BrChequeNo=?" +
-                            "  Where BrTranNo=?  and BrTranType=? and CompId=? and FnYrCode=? ";
-                        SetSaveParameters(cmd, LedgCode, dtpVoucherDate.Value.ToString("yyyy-MM-dd"), BkRecAmt, txtChNo.Text,
-                            txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
-                        cmd.CommandText = SQL; cmd.ExecuteNonQuery();
-                    }
+                        UpdateBankReconciliation(cmd, AcTranType, LedgCode, BkRecAmt);
                 }
             }
 
