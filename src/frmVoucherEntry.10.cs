@@ -408,7 +408,7 @@ namespace DRATAVIO
                 Pname = dgvPartyDetails.Rows[i].Cells[0].Value.ToString();
                 Pbalance = dgvPartyDetails.Rows[i].Cells[8].Value.ToString();
                 // Column 3 is the numeric balance, and column 8 only holds its display text.
-                LedgBalForChangeTemp = Convert.ToDecimal(dgvPartyDetails.Rows[i].Cells[3].Value);
+                LedgBalForChangeTemp = dgvPartyDetails.Rows[i].Cells[3].Value is DBNull ? 0 : Convert.ToDecimal(dgvPartyDetails.Rows[i].Cells[3].Value);
 
                 txtParty.Text = Pname;
                 txtBalance.Text = Pbalance;
