@@ -244,7 +244,7 @@ namespace DRATAVIO
 
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv1.Rows.Count > 1)
+            if (dgv1.Rows.Count > 1 && e.RowIndex >= 0 && !dgv1.Rows[e.RowIndex].IsNewRow)
             {
                 cbTypeDrCr.Text = dgv1.Rows[e.RowIndex].Cells[1].Value.ToString();
                 txtParty.Text = dgv1.Rows[e.RowIndex].Cells[2].Value.ToString();
@@ -456,7 +456,7 @@ namespace DRATAVIO
             {
                 DialogResult Res;
                 Res = MessageBox.Show("Are you sure to Remove ? ", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (Res == DialogResult.Yes)
+                if (Res == DialogResult.Yes && !dgv1.CurrentRow.IsNewRow)
                 {
                     // The total is adjusted only on the side named in column 1. The textbox is
                     // updated with float arithmetic, while DrTotal and CrTotal use decimal, so the
