@@ -70,6 +70,9 @@ namespace DRATAVIO
                                 case "Credit Note":
                                     entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select CnDate from vCreditNote Where CnNo='" + voucherNo + "' ", "vCreditNote"));
                                     break;
+                                case "Receipt (Other)":
+                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecOtDate from vReceiptOther Where RecOtNo='" + voucherNo + "' ", "vReceiptOther"));
+                                    break;
                                 default:
                                     MessageBox.Show("Please Select Correct Option", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                     break;

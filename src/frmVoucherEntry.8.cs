@@ -356,9 +356,8 @@ namespace DRATAVIO
                             if (Convert.ToBoolean(dr["OpDelete"]) == false)
                                 throw new System.Exception("You Are Not Authorised To Use This Option");
 
-                            // VoucherDate starts as the current time, so a type not listed below,
-                            // such as Receipt (Other), gives a difference of 0 days and always
-                            // passes the day limit.
+                            // VoucherDate starts as the current time, so a type not listed below
+                            // gives a difference of 0 days and always passes the day limit.
                             DateTime VoucherDate= System.DateTime.Now;
                             int DaysLmt = Convert.ToInt32(dr["OpModifyDays"]);
                             // The voucher number is placed straight into the SQL text below, so
@@ -391,6 +390,9 @@ namespace DRATAVIO
                                     break;
                                 case "Credit Note":
                                     VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select CnDate from vCreditNote Where CnNo='" + VoucherNo + "' ", "vCreditNote"));
+                                    break;
+                                case "Receipt (Other)":
+                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecOtDate from vReceiptOther Where RecOtNo='" + VoucherNo + "' ", "vReceiptOther"));
                                     break;
                                 default:
                                     MessageBox.Show("Please Select Correct Option", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
