@@ -142,10 +142,10 @@ namespace DRATAVIO
                 // table.
                 if (LedgCode != "") 
                 {
-                    Single BkRecAmt = 0.0f;
+                    decimal BkRecAmt = 0;
                     if (dgv1.Rows[i].Cells[1].Value.ToString().CompareTo("Dr") == 0)
-                        BkRecAmt = Convert.ToSingle(dgv1.Rows[i].Cells[4].Value);
-                    else BkRecAmt = Convert.ToSingle(dgv1.Rows[i].Cells[5].Value);
+                        BkRecAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
+                    else BkRecAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[5].Value);
 
                     // A new reconciliation row is inserted unless both BankRecUpdateOnly and
                     // StatusCheck are set. In that case the existing row is updated instead.

@@ -20,8 +20,13 @@ namespace DRATAVIO
             String PayTranType = "Payment";
 
             
-            SQL = " Insert into vPayment values ('" + GeneralClass.CompID + "'," + txtSno.Text + ", '" + txtVoucherNo.Text + "','" + DateVoucher + "', '" + dgv1.Rows[0].Cells[1].Value.ToString() + "','" + dgv1.Rows[0].Cells[6].Value + "'," + dgv1.Rows[0].Cells[4].Value + ",?, ?, '" + DateCheque + "',? ,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "') ";
+            SQL = " Insert into vPayment values ('" + GeneralClass.CompID + "',?, ?,'" + DateVoucher + "', ?,?,?,?, ?, '" + DateCheque + "',? ,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "') ";
             OlCmd.CommandText = SQL;
+            OlCmd.Parameters.AddWithValue("@Sno", txtSno.Text);
+            OlCmd.Parameters.AddWithValue("@VouNo", txtVoucherNo.Text);
+            OlCmd.Parameters.AddWithValue("@DrCr", dgv1.Rows[0].Cells[1].Value.ToString());
+            OlCmd.Parameters.AddWithValue("@LdgCode", dgv1.Rows[0].Cells[6].Value);
+            OlCmd.Parameters.AddWithValue("@Amount", dgv1.Rows[0].Cells[4].Value);
             OlCmd.Parameters.AddWithValue("@Narration", txtNarration.Text);
             OlCmd.Parameters.AddWithValue("@ChNo", txtChNo.Text);
             OlCmd.Parameters.AddWithValue("@VouNoManual", txtVouNoManual.Text);
@@ -87,11 +92,11 @@ namespace DRATAVIO
                 }
                 if (RowLdgCode != "")
                 {
-                    float LineAmt = 0;
+                    decimal LineAmt = 0;
                     if (dgv1.Rows[i].Cells[1].Value.ToString().CompareTo("Dr") == 0)
-                        LineAmt = Convert.ToSingle(dgv1.Rows[i].Cells[4].Value);
+                        LineAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
                     else
-                        LineAmt = Convert.ToSingle(dgv1.Rows[i].Cells[5].Value);
+                        LineAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[5].Value);
 
                     if (BankRecUpdateOnly == false || StatusCheck == false)
                     {
@@ -103,10 +108,7 @@ namespace DRATAVIO
                     }
                     else if (BankRecUpdateOnly && StatusCheck)
                     {
-                        SQL = " Update tBankReconciliation Set BrLdgCode='" + RowLdgCode + "', BrTranDate='" + dtpVoucherDate.Value.ToString("yyyy-MM-dd") + "',  BrTranAmount=" + LineAmt + ", BrChequeNo=?  Where BrTranNo='" + txtVoucherNo.Text + "'  and BrTranType='" + PayTranType + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        OlCmd.CommandText = SQL;
-                        OlCmd.Parameters.AddWithValue("@ChNo", txtChNo.Text);
-                        OlCmd.ExecuteNonQuery();
+                        UpdateBankReconciliation(OlCmd, PayTranType, RowLdgCode, LineAmt);
                         OlCmd.Parameters.Clear();
                     }
                 }
@@ -134,8 +136,13 @@ namespace DRATAVIO
             AcTranType = "Contra";
 
             
-            SQL = " Insert into vContra values ('" + GeneralClass.CompID + "'," + txtSno.Text + ", '" + txtVoucherNo.Text + "','" + DateVoucher + "', '" + dgv1.Rows[0].Cells[1].Value.ToString() + "','" + dgv1.Rows[0].Cells[6].Value + "'," + dgv1.Rows[0].Cells[5].Value + ",?, ?, '" + DateCheque + "',?,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "') ";
+            SQL = " Insert into vContra values ('" + GeneralClass.CompID + "',?, ?,'" + DateVoucher + "', ?,?,?,?, ?, '" + DateCheque + "',?,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "') ";
             OlCmd.CommandText = SQL;
+            OlCmd.Parameters.AddWithValue("@Sno", txtSno.Text);
+            OlCmd.Parameters.AddWithValue("@VouNo", txtVoucherNo.Text);
+            OlCmd.Parameters.AddWithValue("@DrCr", dgv1.Rows[0].Cells[1].Value.ToString());
+            OlCmd.Parameters.AddWithValue("@LdgCode", dgv1.Rows[0].Cells[6].Value);
+            OlCmd.Parameters.AddWithValue("@Amount", dgv1.Rows[0].Cells[5].Value);
             OlCmd.Parameters.AddWithValue("@Narration", txtNarration.Text);
             OlCmd.Parameters.AddWithValue("@ChNo", txtChNo.Text);
             OlCmd.Parameters.AddWithValue("@VouNoManual", txtVouNoManual.Text);
@@ -184,11 +191,11 @@ namespace DRATAVIO
                 }
                 if (RowLdgCode != "")
                 {
-                    float LineAmt = 0;
+                    decimal LineAmt = 0;
                     if (dgv1.Rows[i].Cells[1].Value.ToString().CompareTo("Dr") == 0)
-                        LineAmt = Convert.ToSingle(dgv1.Rows[i].Cells[4].Value);
+                        LineAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[4].Value);
                     else
-                        LineAmt = Convert.ToSingle(dgv1.Rows[i].Cells[5].Value);
+                        LineAmt = Convert.ToDecimal(dgv1.Rows[i].Cells[5].Value);
 
                     if (BankRecUpdateOnly == false || StatusCheck == false)
                     {
@@ -200,10 +207,7 @@ namespace DRATAVIO
                     }
                     else if (BankRecUpdateOnly && StatusCheck)
                     {
-                        SQL = " Update tBankReconciliation Set BrLdgCode='" + RowLdgCode + "', BrTranDate='" + dtpVoucherDate.Value.ToString("yyyy-MM-dd") + "',  BrTranAmount=" + LineAmt + ", BrChequeNo=?  Where BrTranNo='" + txtVoucherNo.Text + "'  and BrTranType='" + AcTranType.ToString() + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        OlCmd.CommandText = SQL;
-                        OlCmd.Parameters.AddWithValue("@ChNo", txtChNo.Text);
-                        OlCmd.ExecuteNonQuery();
+                        UpdateBankReconciliation(OlCmd, AcTranType, RowLdgCode, LineAmt);
                         OlCmd.Parameters.Clear();
                     }
                 }
@@ -228,10 +232,16 @@ namespace DRATAVIO
 
             AcTranType = cbVoucherType.Text;
 
-            SQL = " Insert into vJournal values ('" + GeneralClass.CompID + "'," + txtSno.Text + ", '" + txtVoucherNo.Text + "','" + DateVoucher + "', '" + dgv1.Rows[0].Cells[1].Value.ToString() + "','" + dgv1.Rows[0].Cells[6].Value + "'," + dgv1.Rows[0].Cells[5].Value + ", ?,?,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "','" + cbVoucherType.Text + "')";
+            SQL = " Insert into vJournal values ('" + GeneralClass.CompID + "',?, ?,'" + DateVoucher + "', ?,?,?, ?,?,'" + GeneralClass.FnYrCode + "'," + 0 + ", '" + VouEntTypeCode + "',?)";
             OlCmd.CommandText = SQL;
+            OlCmd.Parameters.AddWithValue("@Sno", txtSno.Text);
+            OlCmd.Parameters.AddWithValue("@VouNo", txtVoucherNo.Text);
+            OlCmd.Parameters.AddWithValue("@DrCr", dgv1.Rows[0].Cells[1].Value.ToString());
+            OlCmd.Parameters.AddWithValue("@LdgCode", dgv1.Rows[0].Cells[6].Value);
+            OlCmd.Parameters.AddWithValue("@Amount", dgv1.Rows[0].Cells[5].Value);
             OlCmd.Parameters.AddWithValue("@Narration", txtNarration.Text);
             OlCmd.Parameters.AddWithValue("@VouNoManual", txtVouNoManual.Text);
+            OlCmd.Parameters.AddWithValue("@VouType", cbVoucherType.Text);
             OlCmd.ExecuteNonQuery();
             OlCmd.Parameters.Clear();
 
