@@ -402,6 +402,7 @@ namespace DRATAVIO
 
                         //Insert Data into Database
                         OlTrSave = GeneralClass.con.BeginTransaction();
+                        bool Committed = false;
                         // Every insert for the voucher runs inside OlTrSave, so a failure in any
                         // Save method is rolled back as a whole.
                         try
@@ -423,6 +424,7 @@ namespace DRATAVIO
                             // SMS and printing come only after the commit, so neither runs when
                             // the database writes fail.
                             OlTrSave.Commit();
+                            Committed = true;
                             
                             //SMS
                             switch (cbVoucherType.Text)
@@ -472,8 +474,11 @@ namespace DRATAVIO
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            OlTrSave.Rollback();
+                            MessageBox.Show(Committed ? cbVoucherType.Text + " Saved\n\n" + ex.Message : ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            if (Committed)
+                                RefreshForm();
+                            else
+                                OlTrSave.Rollback();
                         }
                     }
                 }
