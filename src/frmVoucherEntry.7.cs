@@ -27,19 +27,23 @@ namespace DRATAVIO
                 getPost = GeneralClass.SmsMessageStart  + " A/c No. " + LdgShortName + " has been debited with Rs. " + AmtForSMS + " Avl. Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
                 // The schedule time uses the format "yyyy-M-dd HH:mm:ss", where the month has no
                 // leading zero but the day does. For example, month 3, day 5 gives "-3-05".
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest="  + MobileNoForSMS +  "&msg=" + getPost + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest="  + MobileNoForSMS +  "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
-                WebClient client = new WebClient();
-                // Opening the URL is what sends the request. The returned stream is not read.
-                client.OpenRead(SQL);
+                using (WebClient client = new WebClient())
+                {
+                    // Opening the URL is what sends the request. The returned stream is not read.
+                    using (client.OpenRead(SQL)) { }
+                }
             }
             else
             {
                 getPost = GeneralClass.SmsMessageStart + " , We Have Received Amount = " + AmtForSMS + " " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + getPost + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
-                WebClient client = new WebClient();
-                client.OpenRead(SQL);
+                using (WebClient client = new WebClient())
+                {
+                    using (client.OpenRead(SQL)) { }
+                }
             }
         }
 
@@ -56,21 +60,25 @@ namespace DRATAVIO
             if (GeneralClass.CWS == "DRATAVIO5")
             {
                 getPost = GeneralClass.SmsMessageStart + " A/c No. " + LdgShortName + " has been Credited with Rs. " + AmtForSMS + " Avl.Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + getPost + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
-                WebClient client = new WebClient();
-                // The request goes out when the URL is opened. Any network error propagates to the
-                // caller.
-                client.OpenRead(SQL);
+                using (WebClient client = new WebClient())
+                {
+                    // The request goes out when the URL is opened. Any network error propagates to the
+                    // caller.
+                    using (client.OpenRead(SQL)) { }
+                }
             }
             else
             {
                 getPost = GeneralClass.SmsMessageStart + " , We Have Paid Rs.= " + AmtForSMS + " to you. " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + getPost + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
 
-                WebClient client = new WebClient();
-                client.OpenRead(SQL);
+                using (WebClient client = new WebClient())
+                {
+                    using (client.OpenRead(SQL)) { }
+                }
             }
         }
         #endregion
