@@ -134,6 +134,108 @@ namespace DRATAVIO.Tests
         [Fact] public void UkAnn17CListsFormCPurchases() => Annexure<frmUkAnn17C>(Day1, Day2, 12, 500m, "Ann17C.xls", "V_UK_Ann17C");
         [Fact] public void UkAnnExportListsExportSales() => Annexure<frmUkAnnExport>(ExportDay, ExportDay, 5, 100m, "AnnExport.xls", null);
 
+        /// <summary>
+        /// Under a regional setting that reads dates month first, SHOW stores each bill under its
+        /// own date (10/05 is the 10th of May, not the 5th of October).
+        /// </summary>
+        static void AnnexureStoresDate<T>(string table, string column, DateTime day) where T : Form, new()
+        {
+            var f = Open<T>();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Range(f, Day1, Day2);
+            Call(f, "SHOW");
+            Assert.Equal(day, Convert.ToDateTime(GeneralClass.SelectionQuery("Select " + column + " from " + table).Rows[0][0]));
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact] public void UkAnnIAStoresInvoiceDateUnderMonthFirstSetting() => AnnexureStoresDate<frmUkAnnIA>("rUkAnn2", "InvoiceDate", Day1.AddDays(1));
+        [Fact] public void UkAnn2StoresInvoiceDateUnderMonthFirstSetting() => AnnexureStoresDate<frmUkAnn2>("rUkAnn2", "InvoiceDate", Day1);
+        [Fact] public void UkAnn3StoresInvoiceDateUnderMonthFirstSetting() => AnnexureStoresDate<frmUkAnn3>("rUkAnn3", "InvoiceDate", Day2);
+        [Fact] public void UkAnn17CStoresInwardDateUnderMonthFirstSetting() => AnnexureStoresDate<frmUkAnn17C>("rUkAnn17C", "RecDate", Day1.AddDays(1));
+
+        static readonly DateTime BigDay = new DateTime(2026, 7, 1);
+
+        /// <summary>Runs a with a sale of 1234567.89 on BigDay, an export to an unregistered local party.</summary>
+        static void WithBigSale(Action a)
+        {
+            Row("tSale", "CompId", "COID1001", "SalSno", 9, "SalSaleType", "Invoice", "SalPayType", "Credit", "SalInvoiceNo", "S9", "SalInvoiceDate", BigDay, "SalLdgCode", "LDG40003",
+                "SalTotalAmount", 1234567.89m, "SalGrandTotal", 1234567.89m, "SalTaxType", "Local", "SalTaxCode", "TAX10003", "SalSeries", "Sale", "SalTotalQty", 1);
+            Row("tTaxSale", "CompId", "COID1001", "SalTaxInvoiceNo", "S9", "SalTaxSerial", 0, "SalTaxCode", "TAX10003", "SalTaxAmount", 1234567.89m, "SalTaxTax", 0);
+            try { a(); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where SalInvoiceNo='S9'"); GeneralClass.InsUpDeleCall("Delete from tTaxSale Where SalTaxInvoiceNo='S9'"); }
+        }
+
+        [Fact]
+        public void UkAnn2BTotalsLargeAmountsToThePaisa() => WithBigSale(() =>
+        {
+            var f = Open<frmUKAnn2B>();
+            Range(f, BigDay, BigDay);
+            Call(f, "SHOW");
+            Assert.Equal(1234567.89m, Dec(Cell(Grid(f, "dgvDetail"), 1, 3)));
+            f.Close();
+        });
+
+        [Fact]
+        public void UkAnnExportTotalsLargeAmountsToThePaisa() => WithBigSale(() =>
+        {
+            var f = Open<frmUkAnnExport>();
+            Range(f, BigDay, BigDay);
+            Call(f, "SHOW");
+            Assert.Equal(1234567.89m, Dec(Cell(Grid(f, "dgvDetail"), 1, 5)));
+            f.Close();
+        });
+
+        [Fact]
+        public void UkAnnIAListsAPurchaseWithNoTaxLine()
+        {
+            var f = Open<frmUkAnnIA>();
+            Range(f, BigDay, BigDay);
+            Row("tPurchase", "CompId", "COID1001", "PurSno", 9, "PurInwardNo", "P9", "PurInwardDate", BigDay, "PurInvoiceNo", "B99", "PurInvoiceDate", BigDay,
+                "PurLdgCode", "LDG40001", "PurTotalAmount", 300, "PurGrandTotal", 300, "PurTaxType", "Local", "PurSeries", "Purchase", "PurTotalQty", 3);
+            try { Call(f, "SHOW"); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tPurchase Where PurInwardNo='P9'"); }
+            var g = Grid(f, "dgvDetail");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal("B99", Cell(g, 0, 1));
+            Assert.Equal(0m, Dec(Cell(g, 1, 3)));
+            Assert.Equal("B99", GeneralClass.SelectionQuery("Select InvoiceNo from rUkAnn2").Rows[0][0]);
+            f.Close();
+        }
+
+        /// <summary>Runs SHOW of f on BigDay with a sale S8 there that has no tax line.</summary>
+        static void ShowWithUntaxedSale(Form f, string taxType, string party)
+        {
+            Range(f, BigDay, BigDay);
+            Row("tSale", "CompId", "COID1001", "FnYrCode", "FNY10001", "SalSno", 8, "SalSaleType", "Invoice", "SalPayType", "Credit", "SalInvoiceNo", "S8", "SalInvoiceDate", BigDay,
+                "SalLdgCode", party, "SalTotalAmount", 100, "SalGrandTotal", 100, "SalTaxType", taxType, "SalSeries", "Sale", "SalTotalQty", 1);
+            try { Call(f, "SHOW"); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where SalInvoiceNo='S8'"); }
+        }
+
+        [Fact]
+        public void UkAnn3ListsASaleWithNoTaxLine()
+        {
+            var f = Open<frmUkAnn3>();
+            ShowWithUntaxedSale(f, "Central", "LDG40002");
+            Assert.Equal(2, Grid(f, "dgvDetail").Rows.Count);
+            Assert.Equal("S8", GeneralClass.SelectionQuery("Select InvoiceNo from rUkAnn3").Rows[0][0]);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void UkAnn2BListsABillWiseTaxSaleWithNoTaxLine()
+        {
+            var f = Open<frmUKAnn2B>();
+            GeneralClass.CompTaxType = "BILL";
+            ShowWithUntaxedSale(f, "Local", "LDG40003");
+            Assert.Equal(100m, Dec(Cell(Grid(f, "dgvDetail"), 1, 3)));
+            Assert.Equal("S8", GeneralClass.SelectionQuery("Select InvoiceNo from rUkAnn2").Rows[0][0]);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
         [Fact]
         public void DateWiseSaleExciseMfgSplitsCartonAndLabelExcise()
         {
