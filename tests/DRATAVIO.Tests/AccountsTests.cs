@@ -117,6 +117,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void DoubleClickingTheTaxListsHeaderLeavesTheEntryAsItWas()
+        {
+            Data();
+            var f = Open<frmTaxMaster>();
+            string code = C(f, "txtCode").Text;
+            Call(f, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(1, -1));
+            Assert.Equal(code, C(f, "txtCode").Text);
+            Assert.True(C(f, "cbTaxType").Enabled);
+            f.Close();
+        }
+
+        [Fact]
         public void OpeningBalanceIsEntered()
         {
             Data();

@@ -51,6 +51,49 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             f.Close();
         }
+
+        [Fact]
+        public void TaxClubbingKeepsThePaiseOfATotalInMillions()
+        {
+            var f = Open<frmTaxClubbing>();
+            string joint = GeneralClass.JointMastersReqrd;
+            Row("mTax", "CompId", "COID9101", "TaxCode", "TAX19101", "TaxType", "GST", "TaxName", "GST 28%", "TaxPer", 28, "Tax", "LDG19101");
+            Row("tPartyLedger", "CompId", "COID9101", "PLTranType", "Sale", "PLLdgCode", "LDG19101", "PLTranNo", "S9101", "PLTranDate", Day1, "PLCredit", 12345678.91m);
+            try
+            {
+                GeneralClass.JointMastersReqrd = "True"; GeneralClass.CompID = "COID9101";
+                Range(f, Day1, Day2);
+                Call(f, "SHOW");
+                Assert.Equal("12345678.91 Cr", C(f, "txtBalance").Text);
+            }
+            finally
+            {
+                GeneralClass.JointMastersReqrd = joint; GeneralClass.CompID = "COID1001";
+                GeneralClass.InsUpDeleCall("Delete from mTax Where CompId='COID9101'");
+                GeneralClass.InsUpDeleCall("Delete from tPartyLedger Where CompId='COID9101'");
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void TaxClubbingShowsACompanyWithNoGstTax()
+        {
+            var f = Open<frmTaxClubbing>();
+            string joint = GeneralClass.JointMastersReqrd;
+            try
+            {
+                GeneralClass.JointMastersReqrd = "True"; GeneralClass.CompID = "COID9102";
+                Range(f, Day1, Day2);
+                Call(f, "SHOW");
+                Assert.Equal("0 Dr", C(f, "txtBalance").Text);
+                Assert.Empty(Dialogs.Shown);
+            }
+            finally
+            {
+                GeneralClass.JointMastersReqrd = joint; GeneralClass.CompID = "COID1001";
+                f.Close();
+            }
+        }
         [Fact]
         public void TaxClubbingLocCenExportsGstr3bFromItsTemplate()
         {

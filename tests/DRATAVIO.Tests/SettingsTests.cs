@@ -268,6 +268,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void OneSaleOfTheYearLocksTheTaxSystemAndPattern()
+        {
+            Database.Ready();
+            SaleBill("TL001", DateTime.Now.ToString("yyyy-MM-dd"));
+            var f = Open<frmSettings>();
+            Assert.False(C(f, "cbTaxSystem").Enabled);
+            Assert.False(C(f, "cbTaxPattern").Enabled);
+            f.Close();
+        }
+
+        [Fact]
+        public void SettingsOpenWhenTheDefaultReplacementStoreIsGone()
+        {
+            Database.Ready();
+            string was = One("Select Concat(IfNull(DefaultStoreCodeForReplacement, ''), '|', IfNull(SaleReportFileNameChallan, '')) from mCtrlOther2 Where CompId='COID1001' and FnYrCode='FNY10001'");
+            Sql("Update mCtrlOther2 Set DefaultStoreCodeForReplacement='STOR9999', SaleReportFileNameChallan='CHALLAN9.rpt' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            try
+            {
+                var f = Open<frmSettings>();
+                Assert.Equal("", C(f, "cbDefaultStoreForReplacement").Text);
+                Assert.Equal("CHALLAN9.rpt", C(f, "txtSaleReportFileNameChallan").Text);
+                f.Close();
+            }
+            finally
+            {
+                var old = was.Split('|');
+                Sql("Update mCtrlOther2 Set DefaultStoreCodeForReplacement=" + (old[0] == "" ? "NULL" : "'" + old[0] + "'") + ", SaleReportFileNameChallan='" + old[1] + "' Where CompId='COID1001' and FnYrCode='FNY10001'");
+            }
+        }
+
+        [Fact]
         public void SmsTabSavesWhatItShowsAgain()
         {
             var f = Open<frmSettings>();
@@ -310,6 +341,22 @@ namespace DRATAVIO.Tests
             var again = Open<frmSettings>();
             Assert.Equal(new[] { "Cash", "ROUND OFF A/C", "DISCOUNT A/C" }, boxes.Select(n => C(again, n).Text));
             again.Close();
+        }
+
+        [Fact]
+        public void AccountsTabWithNoCashLedgerSetShowsTheOtherLedgers()
+        {
+            Database.Ready();
+            string was = One("Select CashSaleLedgerCode from mCtrl Where CompID='COID1001' and FnYrCode='FNY10001'");
+            Sql("Update mCtrl Set CashSaleLedgerCode='' Where CompID='COID1001' and FnYrCode='FNY10001'");
+            try
+            {
+                var f = Open<frmSettings>();
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal("|ROUND OFF A/C|DISCOUNT A/C", C(f, "cbCashSaleLedger").Text + "|" + C(f, "cbRoundOffLedger").Text + "|" + C(f, "cbDiscountLedger").Text);
+                f.Close();
+            }
+            finally { Sql("Update mCtrl Set CashSaleLedgerCode='" + was + "' Where CompID='COID1001' and FnYrCode='FNY10001'"); }
         }
 
         /// <summary>A company added by Admin › Main Company (masters joint, as its settings start) shows the ledgers there are and saves its own settings alone.</summary>
@@ -466,6 +513,30 @@ namespace DRATAVIO.Tests
             Assert.Equal("True", One("Select MultiSeriesInPurOrder from mCtrlOther2 Where FnYrCode='FNY10002'"));
             foreach (string t in new[] { "mCtrlTrans", "mCtrlOther", "mCtrlTrans2" })
                 Assert.Equal("1", One("Select count(*) from " + t + " Where CompId='COID1001' and FnYrCode='FNY10002'"));
+        }
+
+        [Fact]
+        public void NewFinancialYearTakesASettingWithAnApostrophe()
+        {
+            Database.Ready();
+            // the copy takes the settings of the company's latest year
+            var was = GeneralClass.SelectionQuery("Select FnYrCode, TinHeading from mCtrl Where CompId='COID1001'").Rows.Cast<DataRow>().ToList();
+            Sql("Update mCtrl Set TinHeading='Buyer''s TIN' Where CompId='COID1001'");
+            try
+            {
+                NewFinYear("2029-30", 2029, "DratavioFin2020");
+                Assert.Contains("Financial Year Created Successfully, Please Close & Re-Open Software", Dialogs.Shown);
+                Assert.Equal("Buyer's TIN", One("Select TinHeading from mCtrl Where CompId='COID1001' and FnYrCode=(Select FinCode from mFinYear Where FinYearName='2029-30')"));
+            }
+            finally
+            {
+                string code = One("Select FinCode from mFinYear Where FinYearName='2029-30'");
+                if (code != null)
+                    foreach (string t in new[] { "mFinYear", "mCtrl", "mCtrlTrans", "mCtrlOther", "mCtrlOther2", "mCtrlTrans2" })
+                        Sql("Delete from " + t + " Where " + (t == "mFinYear" ? "FinCode" : "FnYrCode") + "='" + code + "'");
+                foreach (DataRow r in was)
+                    Sql("Update mCtrl Set TinHeading='" + r[1].ToString().Replace("'", "''") + "' Where CompId='COID1001' and FnYrCode='" + r[0] + "'");
+            }
         }
 
         [Fact]
