@@ -62,8 +62,8 @@ namespace DRATAVIO
              " having (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) > 0 Order by PrdlPrdCode, PrdlBatchNo ";
             DataTable dt =  GeneralClass.SelectionQuery(SQL);
             // Compares each row with the next one. When both have the same product code, the next
-            // row is removed and the index moves one extra step, so the row that slid into its
-            // place is not compared with row i.
+            // row is removed and the index stays on row i, so the row that slid into its place is
+            // also compared with row i.
             for(int i=0; i < dt.Rows.Count; i++)
             {
                 if (i < (dt.Rows.Count - 1))
@@ -73,7 +73,7 @@ namespace DRATAVIO
                     if (k.Equals(l))
                     {
                         dt.Rows.RemoveAt(i+1);
-                        i = i + 1;
+                        i = i - 1;
                     }
                 }
                 else
@@ -269,7 +269,7 @@ namespace DRATAVIO
             // con1 is opened only when it is closed, and this method leaves it open afterwards.
             if (GeneralClass.con1.State == ConnectionState.Closed) GeneralClass.con1.Open();
 
-            for (int i = 0; i < 1; i++)
+            for (int i = 0; i < dd.Rows.Count; i++)
             {
                 // OLE DB binds "?" markers by position, not by name. The AddWithValue calls must
                 // stay in the same order as the markers in this statement.
