@@ -84,6 +84,26 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TodaySaleCountsABillWithAnEmptyChargeInItsPayTypesTotals()
+        {
+            var f = Open<frmTodaySale>();
+            var day = new DateTime(2026, 7, 2);
+            Row("tSale", "CompId", "COID1001", "SalSno", 8, "SalSaleType", "Invoice", "SalPayType", "Credit", "SalInvoiceNo", "S8", "SalInvoiceDate", day, "SalLdgCode", "LDG40001",
+                "SalTotalAmount", 100, "SalTax", 18, "SalGrandTotal", 118, "SalSeries", "Sale");
+            GeneralClass.InsUpDeleCall("Update tSale set SalFreight=NULL where SalInvoiceNo='S8'");
+            try
+            {
+                Range(f, day, day);
+                Call(f, "dtpBillsTo_KeyDown", null, new KeyEventArgs(Keys.Return));
+                var g = Grid(f, "dgvList");
+                Assert.Equal(118m, Dec(Cell(g, 13, 2)));     // credit grand total
+                Assert.Equal(118m, Dec(Cell(g, 13, 5)));     // TOTAL
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where SalInvoiceNo='S8'"); }
+            f.Close();
+        }
+
+        [Fact]
         public void SaleReportListsBillsWithTotals()
         {
             var f = Open<frmSaleReport>();
@@ -253,6 +273,70 @@ namespace DRATAVIO.Tests
             Assert.Equal(12, rows.Length);
             Assert.Equal(1000m, Dec(rows.Single(r => r["Particulars"].ToString() == "May, 2026")["Credit"]));
             f.Close();
+        }
+
+        /// <summary>
+        /// Runs a with the sales ledger and S1's sale amount of the test above posted; rows it posts
+        /// itself are taken back afterwards.
+        /// </summary>
+        static void WithSalesPosted(Action a)
+        {
+            ReportData.Ready();
+            bool posted = GeneralClass.SelectionQuery("Select LdgCode from mLedger where LdgCode='LDG40009'").Rows.Count == 0;
+            if (posted)
+            {
+                Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40009", "Party", "SALES GST 18%", "AcgCode", "ACG10019");
+                Row("tPartyLedger", "CompId", "COID1001", "PLTranType", "Sale Amount", "PLLdgCode", "LDG40009", "PLInvoiceNo", "S1", "PLTranNo", "S1", "PLTranDate", Day1, "PLCredit", 1000, "FnYrCode", "FNY10001");
+            }
+            try { a(); }
+            finally
+            {
+                if (posted)
+                {
+                    GeneralClass.InsUpDeleCall("Delete from tPartyLedger where PLLdgCode='LDG40009'");
+                    GeneralClass.InsUpDeleCall("Delete from mLedger where LdgCode='LDG40009'");
+                }
+            }
+        }
+
+        [Fact]
+        public void SalesRegisterPrintsAMonthsGroupView()
+        {
+            WithSalesPosted(() =>
+            {
+                // a second sales ledger with nothing posted in May
+                Row("mLedger", "CompID", "COID1001", "LdgCode", "LDG40010", "Party", "SALES GST 5%", "AcgCode", "ACG10019");
+                try
+                {
+                    var f = Open<frmSalesRegister>();
+                    var g = Grid(f, "dgvDetail");
+                    g.CurrentCell = g.Rows[1].Cells[0];
+                    Call(f, "dgvDetail_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1));
+                    Assert.Equal(2, g.Rows.Count);
+                    Call(f, "PRINT");
+                    var rows = ViewerRows();
+                    Assert.Equal(1000m, Dec(rows.Single(r => r["Particulars"].ToString() == "SALES GST 18%")["Credit"]));
+                    Assert.Equal(0m, Dec(rows.Single(r => r["Particulars"].ToString() == "SALES GST 5%")["Credit"]));
+                    f.Close();
+                }
+                finally { GeneralClass.InsUpDeleCall("Delete from mLedger where LdgCode='LDG40010'"); }
+            });
+        }
+
+        [Fact]
+        public void SalesRegisterShowsTheMonthsSalesAgainOnReturnFromAMonth()
+        {
+            WithSalesPosted(() =>
+            {
+                var f = Open<frmSalesRegister>();
+                var g = Grid(f, "dgvDetail");
+                g.CurrentCell = g.Rows[1].Cells[0];
+                Call(f, "dgvDetail_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1));
+                Call(f, "linkLblSales_LinkClicked", null, null);
+                Assert.Equal(1000m, Dec(Cell(g, 1, 2)));
+                Assert.Equal(1000m, Dec(C(f, "txtTotalCr").Text));
+                f.Close();
+            });
         }
 
         [Fact]

@@ -96,6 +96,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void StockViewShowsAProductWithThreeBatchesOnce()
+        {
+            var f = Open();
+            foreach (string b in new[] { "B5", "B6" })
+                GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, StoreCode, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlTranType, PrdlBatchNo, PrdlPurQty, PrdlSaleQty, PrdlPurRate, PrdlSaleRate, PrdlMRP, PrdlExp, FnYrCode) " +
+                    "values ('COID1001', 'STOR1001', 'PRS001', 'P" + b + "', '2026-04-11', 'Purchase', '" + b + "', 5, 0, 80, 118, 120, '2027-06-06', 'FNY10001')");
+            Dialogs.Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Current Stocks for Upload");
+            var grid = C<DataGridView>(f, "dgv1");
+            Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["DcBarcode"].Value) == "BC001");
+            f.Close();
+        }
+
+        [Fact]
+        public void TimedStockUploadSendsEveryProductsBalance()
+        {
+            var f = Open();
+            Online("Update ProductDetail set ProQtyMax=0 where PMID='PM2'");
+            f.GetType().GetMethod("ShowDataForUploadAndUploadAlso", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            Assert.Equal("10", OnlineOne("Select ProQtyMax from ProductDetail where PMID='PM2'"));
+            f.Close();
+        }
+
+        [Fact]
         public void TaxUpdateSetsTheOnlineProductsTax()
         {
             var f = Open();
@@ -118,6 +141,24 @@ namespace DRATAVIO.Tests
             Assert.Contains("Bills Saved !!", Dialogs.Shown);
             Assert.Equal("236.00", One("Select SalGrandTotal from tSale where SalInvoiceNo='501' and CompId='COID1001'"));
             Assert.Equal("2.000", One("Select SalQty from tSaleDetail where SalInvoiceNo='501' and SalPrdCode='PRS001'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void OnlineBillsBookEachLineUnderItsProductsTax()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax, CgstAmtCode, CgstTaxCode, IgstAmtCode, IgstTaxCode, TaxPerCess, CessTaxCode) values ('COID1001', 'IS005', 'Sales', 'GST 5%', 5, 'SAL05', 'SGS05', 'CAM05', 'CGS05', 'IAM05', 'IGS05', 0, 'CES05')");
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, ProdUsrCode, Product, PackSize, PtyCode, TaxCodeS, MinQty, MaxQty, PurcRate, SaleRate, MRP, QtyBox, Tarrif) values ('COID1001', 'PRS005', 'BC005', 'SYNC TEA', '250G', 'PTY901', 'IS005', 2, 50, 80, 105, 110, 1, 'PM5')");
+            // 2 of the 5% product at 105, 210 in all
+            Online("Insert into DB_RalleVex.V_BillDetails (MerchantID, BillNo, BillDate, OrderID, OrderDate, OrderStatus, NetAmount, PaymentType, OrderQty, OrderRate, OrderAmount, " +
+                   "UserFirstName, UserLastName, UserMobile, PMID, ProMetaTag, ProBatchNo, ProCp, ProSp, ProMRP, TaxRate, ProExpiry) values ('COID1001', 502, CURDATE(), 'ORD502', " +
+                   "CURDATE(), 'Delivered', 210, 'Cash', 2, 105, 210, 'RAVI', 'K', '9800000000', 'PM5', 'BC005', 'B5', 80, 100, 110, 5, '2027-06-06')");
+            var f = Open();
+            Dialogs.Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Show Bills To Save");
+            Click(f, "btnSaveBillsFromOnline_Click");
+            Assert.Equal("IS005", One("Select SalTaxCode from tSaleDetail where SalInvoiceNo='502' and SalPrdCode='PRS005'"));
+            Assert.Equal("IS005", One("Select SalTaxCode from tTaxSale where SalTaxInvoiceNo='502'"));
             f.Close();
         }
 
