@@ -534,9 +534,10 @@ namespace DRATAVIO
                                       "'  and PayCancel=0 and PayChNo='"
                                       + txtChNo.Text.Replace("'", "''") + "' and PayNo != '" + txtVoucherNo.Text.Replace("'", "''") + "' ";
 
-                            // For voucher types other than Receipt and Payment, SQL keeps whatever
-                            // query text it held before.
-                            CHK = GeneralClass.DataCheck(SQL);
+                            // Voucher types other than Receipt and Payment have no duplicate
+                            // query, so they are not checked.
+                            CHK = (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Payment") &&
+                                  GeneralClass.DataCheck(SQL);
                             // When a duplicate is found, focus stays on the cheque number so it
                             // can be corrected.
                             if (CHK)
