@@ -143,6 +143,42 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A double-click on the grid's blank last row takes no line up for editing.</summary>
+        [Fact]
+        public void Receipt_DoubleClickOnTheBlankRow_TakesNoLine()
+        {
+            var f = Open("Receipt");
+            Line(f, "Cr", "Vparty", 500);
+            var dgv1 = Grid(f, "dgv1");
+            Call(f, "dgv1_CellDoubleClick", dgv1, new DataGridViewCellEventArgs(2, dgv1.Rows.Count - 1));
+            Assert.Equal("", C(f, "txtParty").Text);
+            f.Close();
+        }
+
+        /// <summary>
+        /// A receipt into two banks, modified, keeps each bank's reconciliation row with its own
+        /// amount (the rows are updated in place once a voucher has them).
+        /// </summary>
+        [Fact]
+        public void Receipt_IntoTwoBanks_ModifiedKeepsEachBanksReconciliation()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, SttCode) values ('COID1001', 'LDG30007', 'Ybank Savings', 'AG BANK ACCOUNTS', 'Balance Only', 'STV27')");
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', 'Opening', 'LDG30007', 'OP', '2026-04-01', 0, 0, 0, 1000, 'FNY10001')");
+            var f = Open("Receipt");
+            string no = C(f, "txtVoucherNo").Text;
+            Line(f, "Cr", "Vparty", 500);
+            Line(f, "Dr", "Vbank", 300);
+            Line(f, "Dr", "Ybank", 200);
+            Call(f, "SAVE");
+            ListAndOpen(f, no);
+            Set(f, "txtNarration", "changed");
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Dialogs.Shown);
+            Assert.Equal("LDG30002 300.00 LDG30007 200.00", One("Select group_concat(BrLdgCode, ' ', BrTranAmount order by BrLdgCode separator ' ') from tBankReconciliation Where BrTranNo='" + no + "'"));
+            f.Close();
+        }
+
         /// <summary>
         /// The other types save, modify and delete through their own code and tables; the party
         /// line comes first (the head takes its amount), the second ledger balances it.
@@ -183,6 +219,53 @@ namespace DRATAVIO.Tests
             Assert.Equal("0", One("Select count(*) from " + table + " Where " + pre + "No='" + no + "'"));
             Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
             f.Close();
+        }
+
+        /// <summary>A payment out of the bank reaches its reconciliation with the whole amount, paise included.</summary>
+        [Fact]
+        public void Payment_FromTheBank_ReconcilesTheWholeAmount()
+        {
+            var f = Open("Payment");
+            string no = C(f, "txtVoucherNo").Text;
+            Line(f, "Dr", "Vparty", 12345678.91m);
+            Line(f, "Cr", "Vbank", 12345678.91m);
+            Call(f, "SAVE");
+            Assert.Equal(new[] { "Are you sure to SAVE  PAYMENT ?", "Payment Saved" }, Dialogs.Shown);
+            Assert.Equal("12345678.91", One("Select BrTranAmount from tBankReconciliation Where BrTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>A user may modify a Receipt (Other) only within the days his rights give, as the other types.</summary>
+        [Fact]
+        public void ReceiptOther_ModifiedPastTheUsersDays_IsRefused()
+        {
+            Data();
+            string other = GeneralClass.ReceiptOtherReqrd;
+            GeneralClass.ReceiptOtherReqrd = "True";
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'RO', 'Receipt (Other)', 'RO-', '', 4, 1, 'RO-0001', 'FNY10001')");
+            var rights = new DataTable();
+            foreach (string c in new[] { "FormName", "OpModify", "OpModifyDays" }) rights.Columns.Add(c);
+            rights.Rows.Add("Receipt (Other)", true, 0);
+            try
+            {
+                var f = Open("Receipt (Other)");
+                string no = C(f, "txtVoucherNo").Text;
+                Line(f, "Cr", "Vparty", 100);
+                Line(f, "Dr", "Vcash", 100);
+                Call(f, "SAVE");
+                ListAndOpen(f, no);
+                Set(f, "txtNarration", "changed");
+                GeneralClass.CurrUser = "CLERK"; GeneralClass.dtUsrAuthAssigned = rights;
+                Call(f, "MODIFY");
+                Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT (OTHER) ? ", " Modification not allowed after 0 Day(s) From Entry Date " }, Dialogs.Shown);
+                Assert.Equal("", One("Select RecOtNarration from vReceiptOther Where RecOtNo='" + no + "'"));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.CurrUser = "ADMIN"; GeneralClass.ReceiptOtherReqrd = other;
+                Sql("Delete from mSeries Where SerCode='RO'");
+            }
         }
 
         /// <summary>The next manual number of a debit note follows the highest saved one as a number (10 after 9).</summary>
