@@ -309,6 +309,37 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A transport company that posts its ledger on lorry memos: a receipt reopened for
+        /// modifying lists the party's pending bills for Adj Ref, as a new receipt does.
+        /// </summary>
+        [Fact]
+        public void Receipt_OfALorryMemoTransport_ModifiedListsThePendingBills()
+        {
+            BillByBillDebtor("LDG30009", "Lbill", "OB9", "LM-0001");
+            string type = GeneralClass.CompType, sub = GeneralClass.CompSubType, ledgerOn = GeneralClass.TptLedgerEntryOn;
+            GeneralClass.CompType = "TPT"; GeneralClass.CompSubType = ""; GeneralClass.TptLedgerEntryOn = "LorryMemo";
+            try
+            {
+                var f = Open("Receipt");
+                string no = C(f, "txtVoucherNo").Text;
+                Line(f, "Cr", "Lbill", 300);
+                Call(f, "dgvDueSelected_PreviewKeyDown", Grid(f, "dgvDueSelected"), new PreviewKeyDownEventArgs(Keys.Return));
+                Call(f, "dgvDuePending_KeyPress", Grid(f, "dgvDuePending"), Enter);
+                Line(f, "Dr", "Vcash", 300);
+                Call(f, "SAVE");
+                Assert.Equal(new[] { "Are you sure to SAVE  RECEIPT ?", "Receipt Saved" }, Dialogs.Shown);
+
+                ListAndOpen(f, no);
+                Call(f, "dgv1_CellDoubleClick", Grid(f, "dgv1"), new DataGridViewCellEventArgs(2, 0));
+                Set(f, "txtCredit", 300); Call(f, "txtCredit_KeyPress", C(f, "txtCredit"), Enter);
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal(new[] { "OB9", "LM-0001" }, Grid(f, "dgvDuePending").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()));
+                f.Close();
+            }
+            finally { GeneralClass.CompType = type; GeneralClass.CompSubType = sub; GeneralClass.TptLedgerEntryOn = ledgerOn; }
+        }
+
         /// <summary>A bill-by-bill debtor with an opening bill ob of 300 and a sale inv of 600 due 20-05-2026.</summary>
         static void BillByBillDebtor(string ldg, string name, string ob, string inv)
         {
