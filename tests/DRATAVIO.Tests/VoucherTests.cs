@@ -221,6 +221,21 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Enter on a contra's cheque number moves on to the cheque date: only receipts and payments look for a repeated cheque.</summary>
+        [Fact]
+        public void Contra_EnterOnTheChequeNo_MovesToTheChequeDate()
+        {
+            var f = Open("Contra");
+            Line(f, "Cr", "Vcash", 100);
+            Line(f, "Dr", "Vbank", 100);
+            Set(f, "txtChNo", "123456");
+            C(f, "txtChNo").Focus();
+            Call(f, "txtChNo_KeyDown", C(f, "txtChNo"), new KeyEventArgs(Keys.Return));
+            Assert.Empty(Dialogs.Shown);
+            Assert.Same(C(f, "dtpChDate"), f.ActiveControl);
+            f.Close();
+        }
+
         /// <summary>A payment out of the bank reaches its reconciliation with the whole amount, paise included.</summary>
         [Fact]
         public void Payment_FromTheBank_ReconcilesTheWholeAmount()
