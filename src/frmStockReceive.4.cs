@@ -50,9 +50,11 @@ namespace DRATAVIO
                                 // picker cannot lift the limit.
                                 int MDays = Convert.ToInt32(dr["OpModifyDays"]);
                                 DateTime DT;
-                                using (OleDbCommand DtCmd = new OleDbCommand("Select StrStRecDate from tStockReceive Where StrStRecNo=? ", GeneralClass.con))
+                                using (OleDbCommand DtCmd = new OleDbCommand("Select StrStRecDate from tStockReceive Where StrStRecNo=? and CompId=? and FnYrCode=? ", GeneralClass.con))
                                 {
                                     DtCmd.Parameters.AddWithValue("@StRecNo", txtStRecNo.Text);
+                                    DtCmd.Parameters.AddWithValue("@CompId", GeneralClass.CompID ?? "");
+                                    DtCmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode ?? "");
                                     DT = Convert.ToDateTime(Convert.ToString(DtCmd.ExecuteScalar()));
                                 }
                                 // Whole days elapsed are compared with the limit. With a limit of
