@@ -303,15 +303,17 @@ namespace DRATAVIO
                     }
                     else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
                     {
-                        // In edit mode the M.R.P. base is quantity times MRP without applying the
-                        // line discount, unlike the add path.
+                        // As in the add path, the M.R.P. base is quantity times MRP less the line
+                        // discount.
                         mrpAmt = Convert.ToSingle(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells["DcMrp"].Value);
+                        mrpAmt = mrpAmt - (mrpAmt * (Convert.ToSingle(txtDisc.Text) / 100));
                         taxOnAmt = mrpAmt * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
                         taxAmt = taxOnAmt * Convert.ToSingle(txtProductTax.Text) / 100;
                     }
                     else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
                     {
                         mrpAmt = Convert.ToSingle(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells["DcMrp"].Value);
+                        mrpAmt = mrpAmt - (mrpAmt * (Convert.ToSingle(txtDisc.Text) / 100));
                         taxOnAmt = mrpAmt;
                         taxAmt = taxOnAmt * (Convert.ToSingle(txtProductTax.Text) / 100);
                     }
@@ -488,9 +490,7 @@ namespace DRATAVIO
                 {
                     txtTax.Text = (Convert.ToDecimal(txtTaxPer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)+Convert.ToDecimal(txtExcise.Text)) / 100).ToString();
                     txtGrand.Text = "0.00";
-                    // This grand total omits the bill discount, while the formula used on the
-                    // other paths subtracts it.
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                }
             }
             // Tax and grand total are rounded to 2 decimals through float for display only. Later
