@@ -239,6 +239,16 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Enter in the documents box before any vehicle's documents were loaded shows no picture.</summary>
+        [Fact]
+        public void DocumentsBoxWithNothingLoadedShowsNoPicture()
+        {
+            var f = Open<frmShowDocuments>();
+            Call(f, "cbDocuments_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.Null(((PictureBox)C(f, "pcbImage")).Image);
+            f.Close();
+        }
+
         [Fact]
         public void SettingsSaveAChangeThatSettingClassReadsBack()
         {

@@ -199,6 +199,21 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A line deleted from an issue taxed bill-wise: the bill's tax is worked out again on the lines left.</summary>
+        [Fact]
+        public void StockIssueLineDeletedLeavesTheBillsTaxOnTheRest()
+        {
+            var f = Open<frmStockIssue>();
+            Dialogs.Answer(() => ((ComboBox)C(f, "cbTax")).SelectedItem = "GST 12% S");
+            var g = Grid(f);
+            g.Rows.Add("1", "ACME", "PEN - 1", "PCS", "B1", "1/2026", "1/2028", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD70001", "", "", 0, 0, "MAIN", "MAIN", 8, 8, "");
+            g.Rows.Add("2", "ACME", "INK - 1", "PCS", "B2", "1/2026", "1/2028", 1, 0, 0, 60, 50, 50, "", 0, "", 0, "PRD70002", "", "", 0, 0, "MAIN", "MAIN", 40, 40, "");
+            g.CurrentCell = g.Rows[1].Cells[1];
+            Call(f, "DelRow");
+            Assert.Equal(new[] { "20", "2.4", "22.4" }, new[] { "txtTotalAmount", "txtTax", "txtGrand" }.Select(n => C(f, n).Text));
+            f.Close();
+        }
+
         [Fact]
         public void PurchaseReturnAgainstPurchaseLowersStockAndIsListedOpenedModifiedPrintedDeleted()
         {
@@ -587,6 +602,22 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A stock issue line added once the bill discount is in: the grand total takes the discount off.</summary>
+        [Fact]
+        public void StockIssueLineAddedAfterABillDiscountTakesItOffTheGrandTotal()
+        {
+            var f = Open<frmStockIssue>("PROD");
+            // stock of its own, whatever the screens before it took
+            GeneralClass.SelectionQuery("Insert into tProductLedger (CompId, PrdlPrdCode, PrdlBatchNo, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, PrdlPurRate, PrdlCost, PrdlMRP, PrdlMfg, PrdlExp, StoreCode, FnYrCode) values ('COID1001','PRD70002','B2','IN7012','2026-05-02',5,0,5,'Purchase',40,40,60,'2026-01-01','2028-01-28','STR70001','FNY10001')");
+            Set(f, "txtParty", "RAM TRADERS");
+            ((ComboBox)C(f, "cbStoreSelection")).SelectedItem = "MAIN";
+            Set(f, "txtDiscountBill", "4");
+            Dialogs.Answer(() => { Pick(f, "INK", true); Set(f, "txtQty", "1"); Enters(f, "txtQty"); });
+            // 50 less the discount of 4, with its tax of 6
+            Assert.True("52.00" == C(f, "txtGrand").Text, C(f, "txtGrand").Text + " " + Says());
+            f.Close();
+        }
+
         [Fact]
         public void StockReceiveSavesEachLinesTax()
         {
@@ -607,6 +638,63 @@ namespace DRATAVIO.Tests
             Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
             Assert.Equal("2", One("Select count(*) from tStockReceiveDetail Where StrStRecNo='" + no + "' and StrTaxCode='TAX70001'"));
             Assert.Equal("TAX70001", One("Select StrTaxCode from tTaxStRec Where StrTaxStRecNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>A receipt taxed bill-wise saves its excise row with the excise amount, not the tax.</summary>
+        [Fact]
+        public void StockReceiveTaxedBillWiseSavesTheExciseInItsExciseRow()
+        {
+            var f = Open<frmStockReceive>("BILL");
+            string no = C(f, "txtStRecNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-25");
+            ((ComboBox)C(f, "cbTax")).SelectedItem = "GST 12%";
+            ((ComboBox)C(f, "cbExcise")).SelectedItem = "NIL";
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "PEN", false);
+                Set(f, "txtBatchNo", "R7"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
+                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+            });
+            Assert.Equal(new[] { "9.6", "0" }, new[] { "txtTax", "txtExcise" }.Select(n => C(f, n).Text));
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
+            Assert.Equal("0.00", One("Select StrExcExcise from tExcStRec Where StrExcStRecNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>A receipt taxed bill-wise with a bill discount: the grand total takes the discount off.</summary>
+        [Fact]
+        public void StockReceiveTaxedBillWiseTakesTheBillDiscountOffTheGrandTotal()
+        {
+            var f = Open<frmStockReceive>("BILL");
+            Set(f, "txtParty", "RAM TRADERS");
+            ((ComboBox)C(f, "cbTax")).SelectedItem = "GST 12%";
+            Set(f, "txtDiscountBill", "4");
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "PEN", false);
+                Set(f, "txtBatchNo", "R8"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
+                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+            });
+            // 80 less the discount of 4, with 12% tax on the 76 left
+            Assert.True("85.12" == C(f, "txtGrand").Text, C(f, "txtGrand").Text + " " + Says());
+            f.Close();
+        }
+
+        /// <summary>Enter at the end of a receipt line whose quantity is left empty gives the code's warning.</summary>
+        [Fact]
+        public void StockReceiveLineWithoutQuantityGivesTheCodesWarning()
+        {
+            var f = Open<frmStockReceive>("PROD");
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "PEN", false);
+                Set(f, "txtBatchNo", "R9"); Set(f, "txtQty", "");
+                Enters(f, "txtProdRemark2");
+            });
+            Assert.True(Dialogs.Shown.Contains("Check Quantity/Batch"), Says());
+            Assert.Equal(1, Grid(f).Rows.Count);
             f.Close();
         }
 
