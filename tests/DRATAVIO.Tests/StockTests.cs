@@ -214,6 +214,18 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A freight that takes the bill past ten million: the grand total keeps its paise and stays a plain number.</summary>
+        [Fact]
+        public void StockIssueLargeFreightKeepsTheGrandTotalsPaise()
+        {
+            var f = Open<frmStockIssue>();
+            Set(f, "txtTotalAmount", "20");
+            Set(f, "txtFreight", "12345678.9");
+            Call(f, "txtFreight_Leave", null, EventArgs.Empty);
+            Assert.True("12345698.9" == C(f, "txtGrand").Text, C(f, "txtGrand").Text + " " + Says());
+            f.Close();
+        }
+
         [Fact]
         public void PurchaseReturnAgainstPurchaseLowersStockAndIsListedOpenedModifiedPrintedDeleted()
         {
