@@ -119,7 +119,7 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>Adds one G.R. line (freight 1000, advance 200) to the transport purchase and saves it.</summary>
-        static frmTptPurchase SaveTptPurchase(string grNo)
+        static frmTptPurchase SaveTptPurchase(string grNo, string chargedWeight = "500", bool save = true)
         {
             var f = Open<frmTptPurchase>();
             C<TextBox>(f, "txtParty").Text = "TPT BROKER";
@@ -141,12 +141,12 @@ namespace DRATAVIO.Tests
             C<TextBox>(f, "txtToStation").Text = "NAGPUR"; Set(f, "ToStnCode", "DST952");
             C<TextBox>(f, "txtToStation2").Text = "NAGPUR"; Set(f, "ToStnCode2", "DST952");
             C<TextBox>(f, "txtNoOfCase").Text = "10";
-            C<TextBox>(f, "txtChargedWeight").Text = "500";
+            C<TextBox>(f, "txtChargedWeight").Text = chargedWeight;
             C<TextBox>(f, "txtRate").Text = "2";
             Call(f, "txtRate_KeyDown", f, new KeyEventArgs(Keys.Return));
             C<TextBox>(f, "txtAdvance").Text = "200";
             Call(f, "txtAdvance_KeyPress", f, new KeyPressEventArgs('\r'));
-            Answer(() => ((ICommon)f).SAVE());
+            if (save) Answer(() => ((ICommon)f).SAVE());
             return f;
         }
 
@@ -198,6 +198,43 @@ namespace DRATAVIO.Tests
             Assert.Equal("2026-06-09|1000.00", One("Select Concat(Date(ThrGrDate),'|',ThrFreight) from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
             Call(f, "BillOpen", no);
             Answer(() => ((ICommon)f).DELETE());   // the numbering starts again for the other tests
+            f.Close();
+        }
+
+        [Fact]
+        public void TransportPurchase_UnderMonthFirstDates_KeepsTheGrDate_SavedAndOpenedForEditing()
+        {
+            // a machine whose dates read month first (06/09/2026 for 9 June)
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            frmTptPurchase f = null;
+            string no = null;
+            try
+            {
+                f = SaveTptPurchase("GR953");
+                no = One("Select ThrPurRecvNo from tptPurchase Where ThrPurInvoiceNo='BRK-GR953'");
+                Assert.Equal("2026-06-09", One("Select Concat(Date(ThrGrDate),'') from tptPurchaseDetail Where ThrPurRecvNo='" + no + "'"));
+                Call(f, "BillOpen", no);
+                var g = C<DataGridView>(f, "dgv1");
+                g.CurrentCell = g.Rows[0].Cells["DcGrNo"];
+                Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new DateTime(2026, 6, 9), C<DateTimePicker>(f, "dtpGRDate").Value.Date);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                if (no != null) { Call(f, "BillOpen", no); Answer(() => ((ICommon)f).DELETE()); }
+                f?.Close();
+            }
+        }
+
+        [Fact]
+        public void TransportPurchase_GrandTotalAboveALakh_KeepsItsPaise()
+        {
+            // 61728.39 kg at 2 gives a freight of 123456.78, and 5% GST 6172.84
+            var f = SaveTptPurchase("GR954", "61728.39", false);
+            Assert.Equal("123456.78", C<TextBox>(f, "txtTotalFreight").Text);
+            Assert.Equal("129629.62", C<TextBox>(f, "txtGrandTotal").Text);
             f.Close();
         }
 
@@ -273,6 +310,58 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        [Fact]
+        public void GeneralTransportPurchase_LineEditedAfterAnother_KeepsItsQuantity()
+        {
+            GeneralClass.CompTaxType = "PROD";
+            var f = Open<frmTptPurchaseGeneral>();
+            var product = C<ComboBox>(f, "cbProduct");
+            foreach (string qty in new[] { "2", "5" })
+            {
+                product.SelectedIndex = product.Items.IndexOf("TYRE - 10x20");
+                C<TextBox>(f, "txtSerialNo").Text = "SN-" + qty;
+                C<TextBox>(f, "txtQuantity").Text = qty;
+                C<ComboBox>(f, "cbStore").Text = "MAIN";
+                Call(f, "txtProdRemark2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            }
+            // the first line opened again and given a new rate
+            var g = C<DataGridView>(f, "dgv1");
+            g.CurrentCell = g.Rows[0].Cells["DcProduct"];
+            Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(1, 0));
+            C<TextBox>(f, "txtRate").Text = "900";
+            Call(f, "txtProdRemark2_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Assert.Equal("2|1800", Convert.ToString(g.Rows[0].Cells["DcQty"].Value) + "|" + Convert.ToDecimal(g.Rows[0].Cells["DcAmount"].Value).ToString("0.##"));
+            Assert.Equal("5|5000", Convert.ToString(g.Rows[1].Cells["DcQty"].Value) + "|" + Convert.ToDecimal(g.Rows[1].Cells["DcAmount"].Value).ToString("0.##"));
+            f.Close();
+        }
+
+        [Fact]
+        public void GeneralTransportPurchase_PartyWithNoStatePickedFromTheList_IsWarnedOf()
+        {
+            var f = Open<frmTptPurchaseGeneral>();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, TptType, BalanceType) values ('COID1001', 'LDG95009', 'STATELESS SUPPLIER', '', 'Bill By Bill')");
+            try
+            {
+                // the party list as the party box fills it: the match, then the blank row
+                var t = new DataTable();
+                for (int i = 0; i < 10; i++) t.Columns.Add("C" + i);
+                t.Rows.Add("STATELESS SUPPLIER", "", "", "0", "LDG95009", "", "", "", "0 Cr", "");
+                t.Rows.Add(t.NewRow());
+                C<Panel>(f, "pnlLedger").Visible = true;
+                var g = C<DataGridView>(f, "dgvPartyDetails");
+                g.DataSource = t;
+                g.CurrentCell = g.Rows[1].Cells[0];   // Enter has moved the list down from the party picked
+                Call(f, "dgvPartyDetails_KeyPress", g, new KeyPressEventArgs('\r'));
+                Assert.Contains(Shown, m => m.Contains("Please Select State In Ledger of") && m.Contains("STATELESS SUPPLIER"));
+                Assert.Equal("STATELESS SUPPLIER", C<TextBox>(f, "txtParty").Text);
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from mLedger Where LdgCode='LDG95009'");
+                f.Close();
+            }
+        }
+
         static void June(Form f)
         {
             C<DateTimePicker>(f, "dtpBillsFrom").Value = new DateTime(2026, 6, 1);
@@ -344,6 +433,30 @@ namespace DRATAVIO.Tests
             Assert.Equal("1800", g.Rows[1].Cells[8].Value);
             Assert.Equal("300", g.Rows[1].Cells[9].Value);
             f.Close();
+        }
+
+        [Fact]
+        public void VasuliRegister_ChallanWithNoGrs_IsListedWithTheTotals()
+        {
+            var f = Open<frmTptVasuliRegister>();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh, tSchVasuli) values ('COID1001', 'FNY10001', 'CH705', '2026-07-03', 'LDG95002', 900, 'LDG95001', 'LDG95003', 'DST952', 900, 150)");
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                C<DateTimePicker>(f, "dtpBillsFrom").Value = new DateTime(2026, 7, 1);
+                C<DateTimePicker>(f, "dtpBillsTo").Value = new DateTime(2026, 7, 31);
+                Answer(() => ((ICommon)f).SHOW());
+                var g = C<DataGridView>(f, "dgvDetail");
+                Assert.Empty(Shown);
+                Assert.Equal(new[] { "1", "CH705", "03/07/2026", "", "TPT BROKER", "", "MH12 AB 1234", "NAGPUR", "900.00", "150.00" }, Row(g, 0));
+                Assert.Equal("900|150", g.Rows[1].Cells[8].Value + "|" + g.Rows[1].Cells[9].Value);
+            }
+            finally
+            {
+                GeneralClass.CompSubType = "";
+                GeneralClass.InsUpDeleCall("Delete from tptDocChallan Where tSchChallanNo='CH705'");
+                f.Close();
+            }
         }
 
         [Fact]

@@ -347,6 +347,35 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void VehicleBooking_SavedOnBookingAndModifiedToBilling_IsLeftForBilling()
+        {
+            var f = FillVehicleBooking(true);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<TextBox>(f, "txtGRNo").Text = "V-302";
+            C<ComboBox>(f, "cbVehicleEntryOn").Text = "Booking";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Call(f, "fillBookedEntry", no);
+            C<ComboBox>(f, "cbVehicleEntryOn").Text = "Billing";
+            Call(f, "MODIFY");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TPP01|V-302|1", One("Select Concat(Party,'|',LRNo,'|',Available) from tptLrDetailVehBookSelf Where VehBookingNo='" + no + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleBooking_AmountLeftAsALonePoint_CountsAsNought()
+        {
+            var f = FillVehicleBooking(true);
+            var advance = C<TextBox>(f, "txtAdvance");
+            advance.Text = ".";
+            Call(f, "txt_Leave", advance, EventArgs.Empty);
+            Assert.Equal("0", advance.Text);
+            Assert.Equal(C<TextBox>(f, "txtTotalIncome").Text, C<TextBox>(f, "txtBalance").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void VehicleBooking_WithoutStation_GivesTheCodesMessage()
         {
             var f = FillVehicleBooking(false);
