@@ -155,13 +155,14 @@ namespace DRATAVIO
         {
             int i = 0;
 
-            // Copies every ticked pending note into the challan grid, numbering rows from 1.
+            // Copies every ticked pending note into the challan grid after the rows it already
+            // holds, numbering each row by its position.
             // Columns 1 to 16 are copied one to one, and the date is reformatted as dd/MM/yyyy.
             for (int k = 0; k < (dgv2.Rows.Count - 1); k++)
             {
                 if (Convert.ToBoolean(dgv2.Rows[k].Cells[0].Value) == true)
                 {
-                    dgv1.Rows.Add();
+                    i = dgv1.Rows.Add();
                     dgv1.Rows[i].Cells[0].Value = (i + 1).ToString();
                     dgv1.Rows[i].Cells[1].Value = Convert.ToDateTime(dgv2.Rows[k].Cells[1].Value).ToString("dd/MM/yyyy");
                     dgv1.Rows[i].Cells[2].Value = dgv2.Rows[k].Cells[2].Value.ToString();
@@ -405,9 +406,10 @@ namespace DRATAVIO
                             CrpRepDoc1.RecordSelectionFormula = "{V_TptDocChallanRepVeh.tSchChallanNo}='" + GeneralClass.repvar + "' ";
                         CrpRepDoc1.ExportToDisk(ExportFormatType.PortableDocFormat, Application.StartupPath + "/TransportChallan.pdf");
 
+                        MailMessage ms = null;
                         try
                         {
-                            MailMessage ms = new MailMessage();
+                            ms = new MailMessage();
                             ms.From = new MailAddress(GeneralClass.EmailIdSender);
                             string pmail = GeneralClass.FindCode("Select Email from mLedger Where Party='" + txtParty.Text.Replace("'", "''") + "' ", "mLedger");
                             // The mail is sent only when the party's ledger e-mail is non-blank
@@ -436,6 +438,8 @@ namespace DRATAVIO
                         {
                             // A send failure clears the print flag so the user can retry with
                             // Enter.
+                            if (ms != null)
+                                ms.Dispose();
                             EnterKeyPressedForPrint = false;
                             MessageBox.Show(ex.Message);
                         }
@@ -470,7 +474,9 @@ namespace DRATAVIO
         /// </summary>
         private void cbTDS_Leave(object sender, EventArgs e)
         {
-            DataRow row = dtTdsTax.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTDS.Text).Single();
+            DataRow row = dtTdsTax.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTDS.Text).SingleOrDefault();
+            if (row == null)
+                return;
             decimal TdsPer = Convert.ToDecimal(row["TaxPer"]);
             TdsTaxCode = row["TaxCode"].ToString();
             txtTDS.Text = Math.Round(TdsPer / 100 * Convert.ToDecimal(txtFreightVeh.Text), 2).ToString();
