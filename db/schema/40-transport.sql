@@ -624,7 +624,7 @@ CREATE TABLE `tptSaleDocketRecdDetails` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` VARCHAR(100) NULL,
   `SdrInvoiceNo` VARCHAR(100) NULL,
-  `SdrSerial` INT NULL,
+  `SdrSno` INT NULL,
   `tSchrRecvNo` VARCHAR(100) NULL,
   `SdrGrNo` VARCHAR(100) NULL,
   `SdrGrAmount` DECIMAL(18,2) NULL,
