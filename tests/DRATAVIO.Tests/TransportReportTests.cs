@@ -418,6 +418,32 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GrLrRegister_ShowsAGrOnTwoChallansOnce_WithChallan()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchBrokCode, tSchVehCode, tSchToStn) values ('COID1001', 'FNY10001', 'CH705', '2026-06-08', 'LDG95002', 'LDG95001', 'LDG95003', 'DST952')");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo) values ('COID1001', 'FNY10001', 'CH705', 'GR702')");
+            var f = Open<frmTptGrLrRegister>();
+            try
+            {
+                June(f);
+                Call(f, "cbType_Leave", f, EventArgs.Empty);
+                C<ComboBox>(f, "cbType").SelectedIndex = 2;   // GR With Challan
+                C<ComboBox>(f, "cbParty").SelectedIndex = 0;
+                Answer(() => ((ICommon)f).SHOW());
+                var g = C<DataGridView>(f, "dgvList");
+                Assert.Equal(new[] { "GR702", " T O T A L " }, g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray());
+                Assert.Equal("2500.00", g.Rows[1].Cells[3].Value);
+            }
+            finally
+            {
+                f.Close();
+                GeneralClass.InsUpDeleCall("Delete from tptDocChallanDetails Where tSchChallanNo='CH705'");
+                GeneralClass.InsUpDeleCall("Delete from tptDocChallan Where tSchChallanNo='CH705'");
+            }
+        }
+
+        [Fact]
         public void VasuliRegister_ShowsJuneChallansWithVasuliAndTotals()
         {
             var f = Open<frmTptVasuliRegister>();
@@ -479,6 +505,25 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void GrTrackStatus_PicksABookingRegisterGr_OnACompanyOtherThanLogistics()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptBookingRegister (CompId, FnYrCode, BookingNo, BookingDate, LrNo, LrDate, Party, FromStation, ToStation, Consignee, Consignor, UntCode, GrossAmount, DeliveryDate) values ('COID1001', 'FNY10001', 'BR705', '2026-06-20', 'LR705', '2026-06-20', 'LDG95002', 'DST951', 'DST952', 'LDG95004', 'CON951', 'UNT951', 1200, '2026-06-24')");
+            var f = Open<frmTptGrErack_cs>();
+            try
+            {
+                C<TextBox>(f, "txtProduct").Text = "LR705";
+                Call(f, "txtProduct_KeyDown", f, new KeyEventArgs(Keys.Return));
+                Assert.Equal("NAGPUR|BR705", C<TextBox>(f, "txtToStation").Text + "|" + C<TextBox>(f, "txtBookingNo").Text);
+            }
+            finally
+            {
+                f.Close();
+                GeneralClass.InsUpDeleCall("Delete from tptBookingRegister Where BookingNo='BR705'");
+            }
+        }
+
+        [Fact]
         public void OwnVehicleBookedList_ShowsJuneBookingsFromAStation()
         {
             var f = Open<frmTptBookedListVehSelf>();
@@ -523,6 +568,37 @@ namespace DRATAVIO.Tests
             Answer(() => ((ICommon)f).PRINT());
             Assert.Equal("TpSaleDocketRecd", GeneralClass.RepVoucName);
             Assert.Equal("700.00", Assert.Single(ViewerRows(Application.OpenForms.OfType<RptTransport>().Last()))["SdrGrAmount"].ToString());
+            f.Close();
+        }
+
+        [Fact]
+        public void ReceivedDocketBill_ToTheConsignee_OpenedAndDeleted_LeavesItsGrToBeBilledAgain()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFreight, DorConsignee, DorBookingNo) values ('COID1001', 'FNY10001', 'RC701', 'GR713', '2026-06-11', 400, 'LDG95004', '')");
+            var f = Open<frmTptDocketRecdBill>();
+            string bill = C<TextBox>(f, "txtSuppleInvNo").Text;
+            C<ComboBox>(f, "cbBillTo").SelectedIndex = 1;   // Consignee
+            C<TextBox>(f, "txtParty").Text = "RECEIVER CO";
+            C<DateTimePicker>(f, "dtpSupple").Value = new DateTime(2026, 6, 16);
+            C<TextBox>(f, "txtChallanNo").Text = "RC701";
+            C<TextBox>(f, "txtProduct").Text = "GR713";
+            C<DateTimePicker>(f, "dtpGRDate").Value = new DateTime(2026, 6, 11);
+            C<TextBox>(f, "txtGRAmount").Text = "400";
+            C<TextBox>(f, "txtLabour").Text = "0";
+            C<TextBox>(f, "txtDelivery").Text = "0";
+            Call(f, "txtRemarkSelect_KeyDown", f, new KeyEventArgs(Keys.Return));
+            Answer(() => ((ICommon)f).SAVE());
+            Assert.Equal("1|" + bill, One("Select Concat(DorBilledConsignee,'|',DorBilledConsigneeInvNo) from tptDocChallanReceiveDetails Where DorLrNo='GR713'"));
+            f.Close();
+
+            f = Open<frmTptDocketRecdBill>();
+            string subType = GeneralClass.CompSubType;
+            GeneralClass.CompSubType = "Logistics";
+            try { Call(f, "BillOpen", bill); }
+            finally { GeneralClass.CompSubType = subType; }
+            Answer(() => ((ICommon)f).DELETE());
+            Assert.Equal("0|", One("Select Concat(DorBilledConsignee,'|',DorBilledConsigneeInvNo) from tptDocChallanReceiveDetails Where DorLrNo='GR713'"));
             f.Close();
         }
 

@@ -418,6 +418,44 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void IssueToThirdParty_Reopened_TakesAnotherReceivedGR_WhichModifySavesBesideTheFirst()
+        {
+            Receive("TP-911", "TP-912");
+            frmTptDocketChallanReceive f = null;
+            Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Issue To Third Party (Received Docket)"; f.Show(); Application.DoEvents(); });
+            string issue = C<TextBox>(f, "txtReceiveNo").Text;
+            var station = C<ComboBox>(f, "cbToSation");
+            station.SelectedIndex = station.Items.IndexOf("NAGPUR");
+            Call(f, "cbToSation_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            GridRow(C<DataGridView>(f, "dgv2"), "Column1", "TP-911").Cells["DcSelect"].Value = true;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+            C<TextBox>(f, "txtChallanNo").Text = "TPC-2";
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            Call(f, "dgvPartyDetails_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            Do(f, c => c.SAVE());
+            Assert.True(Dialogs.Shown.Contains("Successfully Saved"), string.Join("|", Dialogs.Shown));
+            f.Close();
+
+            Dialogs.Answer(() => { f = new frmTptDocketChallanReceive(); f.Text = "Issue To Third Party (Received Docket)"; f.Show(); Application.DoEvents(); });
+            Do(f, c => c.LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = GridRow(list, list.Columns[0].Name, issue).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.CurrentCell.RowIndex));
+            station = C<ComboBox>(f, "cbToSation");
+            station.SelectedIndex = station.Items.IndexOf("NAGPUR");
+            Call(f, "cbToSation_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            GridRow(C<DataGridView>(f, "dgv2"), "Column1", "TP-912").Cells["DcSelect"].Value = true;
+            Call(f, "btnOk_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "TP-911", "TP-912" }, C<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value.ToString()).ToArray());
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Successfully Updated", Dialogs.Shown);
+            Assert.Equal("TP-911,TP-912", One("Select Group_Concat(DotLrNo Order By DotSerial) from tptDocChRecIssToThrDetails Where tIthrRecvNo='" + issue + "'"));
+            f.Close();
+        }
+
+        [Fact]
         public void ChallanReceive_PostsItsFreightAndOtherAmountsBetweenTheIssuingTransportAndTheTransferAccount_OnceOnModify()
         {
             string was = GeneralClass.TptTrasferAcForChallanIssueToNextTransport;
@@ -664,6 +702,66 @@ namespace DRATAVIO.Tests
             Do(f, c => c.MODIFY());
             Assert.Contains("Challan Updated Successfully", Dialogs.Shown);
             Assert.Equal("TDS01|TDS02", One("Select Concat(tSchFromStn,'|',tSchToStn) from tptDocChallan Where tSchChallanNo='" + challan + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Challan_VehicleFreightOfLakhsWithPaise_IsLeftToAdjustToThePaisa()
+        {
+            Seed();
+            string setting = GeneralClass.VehLedgerEffectAfterPODReqrd;
+            GeneralClass.VehLedgerEffectAfterPODReqrd = "False";   // the vehicle's ledgers are posted with the challan
+            try
+            {
+                string challan = Challan(c => C<TextBox>(c, "txtFreightVeh").Text = "123456.78", "RS-950");
+                Assert.Equal("123456.78", One("Select PlaCredit from tParLedgBillAdjust Where PlaTranNo='" + challan + "' and PlaTranType='Purchase (Booking)'"));
+            }
+            finally { GeneralClass.VehLedgerEffectAfterPODReqrd = setting; }
+        }
+
+        [Fact]
+        public void Challan_WithAPaymentAgainstIt_IsKeptOnDelete_AfterAModifyInTheSameWindow()
+        {
+            string challan = Challan("RS-960");
+            var f = Reopen(challan);
+            Do(f, c => c.MODIFY());
+            Assert.Contains("Challan Updated Successfully", Dialogs.Shown);
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, FnYrCode) values ('COID1001', 'Payment', 'TPB01', '" + challan + "', 'PY-960', '2026-06-20', 0, 1500, 'FNY10001')");
+            Do(f, c => c.LIST());
+            var list = C<DataGridView>(f, "dgvList");
+            list.CurrentCell = GridRow(list, "tSchChallanNo", challan).Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, list.CurrentCell.RowIndex));
+            Do(f, c => c.DELETE());
+            Assert.Contains(Dialogs.Shown, m => m.Contains("Payment available against this Challan"));
+            Assert.Equal(challan, One("Select tSchChallanNo from tptDocChallan Where tSchChallanNo='" + challan + "'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Challan_BrokerRetypedAsANameNotListed_IsRefused_AfterAnEarlierTry()
+        {
+            Seed();
+            GeneralClass.CompSubType = "Logistics";
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";
+            SaveDocket("RS-970", "1000");
+            var f = Open<frmTptDocketChallan>();
+            string challan = C<TextBox>(f, "txtChallanNo").Text;
+            C<TextBox>(f, "txtParty").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            Call(f, "dgvVehicle_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+            C<ComboBox>(f, "cbBroker").Text = "TPT BROKER";
+            C<ComboBox>(f, "cbCashBank").Text = "TPT CASH";
+            C<ComboBox>(f, "cbFromStnChallan").Text = "PUNE";
+            C<ComboBox>(f, "cbToStnChallan").Text = "NAGPUR";
+            C<TextBox>(f, "txtFreightVeh").Text = "1500";
+            Call(f, "SAVE");
+            Assert.Contains("No GR/LR Selected", Dialogs.Shown);
+            C<ComboBox>(f, "cbBroker").Text = "TPT BROKERS";
+            C<TextBox>(f, "txtProduct").Text = "RS-970";
+            Call(f, "txtProdRemarks_KeyPress", null, new KeyPressEventArgs('\r'));
+            Call(f, "SAVE");
+            Assert.Contains("Broker Not Selected", Dialogs.Shown);
+            Assert.Null(One("Select tSchChallanNo from tptDocChallan Where tSchChallanNo='" + challan + "'"));
             f.Close();
         }
 

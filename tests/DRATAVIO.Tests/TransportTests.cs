@@ -275,6 +275,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ChallanReceive_RateEnteredWithTheWeightLeftBlank_GivesNoFreight()
+        {
+            var r = Open<frmTptDocketChallanReceive>();
+            C<ComboBox>(r, "cbBillingOn").SelectedIndex = 0;   // by charged weight
+            C<TextBox>(r, "txtChargedWeight").Text = "";
+            C<TextBox>(r, "txtRate").Text = "8";
+            Call(r, "txtRate_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal("0", C<TextBox>(r, "txtFreight").Text);
+            r.Close();
+        }
+
+        [Fact]
         public void ChallanReceive_AfterALedgerIsSaved_RefillsItsConsigneeListOnce()
         {
             Seed();
