@@ -181,6 +181,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void StationWiseRates_ASlabThenAFlatRate_GiveTheDocketTheFlatRateOutsideTheSlab()
+        {
+            var d = Open<frmTptBookingDocket>();
+            GeneralClass.InsUpDeleCall("Insert into mDistrict (DstCode, SttCode, District) values ('DST70002', 'STT10001', 'SATARA')");
+            const string rate = "Insert into tptPartyWiseRate (TpwrRateOn, TpwrRate, TransitDay, LdgCode, DstCode, CompId, TpwrFromRange, TpwrToRange) values ";
+            GeneralClass.InsUpDeleCall(rate + "('Weight', 12, '2', 'LDG70001', 'DST70002', '" + GeneralClass.CompID + "', 500, 1000)");
+            GeneralClass.InsUpDeleCall(rate + "('Weight', 9.5, '4', 'LDG70001', 'DST70002', '" + GeneralClass.CompID + "', 0, 0)");
+            d.GetType().GetField("CodeParty", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, "LDG70001");
+            d.GetType().GetField("ToStnCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(d, "DST70002");
+            Set(d, "txtChargedWeight", "100");
+            Set(d, "cbBillingOn", 0);
+            Call(d, "cbUnit_Leave", null, EventArgs.Empty);
+            Assert.Equal(new[] { 9.5m, 950m }, new[] { Dec(C(d, "txtRate").Text), Dec(C(d, "txtFreight").Text) });
+            Assert.Equal(DateTime.Now.Date.AddDays(4), ((DateTimePicker)C(d, "dtpDelevery")).Value.Date);
+            d.Close();
+        }
+
+        [Fact]
         public void BundleOfProducts_IsSavedListedOpenedModifiedAndDeleted_AndOfferedByTheSale()
         {
             var f = Open<frmBudleOfProducts>();

@@ -696,6 +696,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void BookedList_ShownForAParty_ListsThisCompanysBookingsOnly()
+        {
+            Seed();
+            const string cols = "Insert into tptBookingRegister (BookingNo, BookingDate, LrNo, LrDate, Party, FromStation, ToStation, Freight, VehCode, ReceivingDate, CompId, FnYrCode) values ";
+            GeneralClass.InsUpDeleCall(cols + "('B951', '2026-11-02', 'L951', '2026-11-02', 'LDG95002', 'DST951', 'DST952', 1000, 'LDG95003', '1900-01-01', 'COID1001', 'FNY10001')");
+            GeneralClass.InsUpDeleCall(cols + "('B952', '2026-11-03', 'L952', '2026-11-03', 'LDG95002', 'DST951', 'DST952', 1200, 'LDG95003', '1900-01-01', 'COID1002', 'FNY10001')");
+            SaveBookingReportSetting("BookingNo", "BookingNo", "LrNo", "Party");
+            var f = Open<frmTptBookedList>();
+            C<ComboBox>(f, "cbParty").Text = "TPT PARTY";
+            Answer(() => ((ICommon)f).SHOW());
+            var g = C<DataGridView>(f, "dgvList");
+            var shown = g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["BookingNo"].Value.ToString()).ToList();
+            Assert.Contains("B951", shown);
+            Assert.DoesNotContain("B952", shown);
+            f.Close();
+        }
+
+        [Fact]
         public void LogisticsBookedList_ShowsJuneDocketsWithTheirChallanAndTotals()
         {
             GeneralClass.CompSubType = "Logistics";
@@ -735,6 +753,54 @@ namespace DRATAVIO.Tests
                 g.FindForm().Close();
             }
             finally { GeneralClass.CompSubType = ""; GeneralClass.TptPurchaseBillsFromBrokersReqrd = brokers; }
+        }
+
+        [Fact]
+        public void BookedListDelivery_WithMonthFirstDates_ShowsAGrDeliveredAfterThe12th()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFromStn, DorToStation, DorConsignor, DorConsignee, DorUntCode, DorPayMode, DorFreight, DorTotalAmount, DorGrandTotal, DorBookingNo, DorDeleveryDoneBy, DorDeleveryDate) values " +
+                "('COID1001', 'FNY10001', 'RC903', 'GR903', '2026-10-05', 'DST951', 'DST952', 'CON951', 'LDG95004', 'UNT951', 'Paid', 500, 500, 500, 'BK903', 'SHYAM', '2026-10-20')");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC903', '2026-10-06', 'LDG95002')");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var f = Open<frmTptBookedListDelivery>();
+                C<DateTimePicker>(f, "dtpBookingFrom").Value = new DateTime(2026, 10, 1);
+                C<DateTimePicker>(f, "dtpBookingTo").Value = new DateTime(2026, 10, 31);
+                Call(f, "dtpBookingTo_KeyPress", f, new KeyPressEventArgs('\r'));
+                var g = C<DataGridView>(f, "dgvList");
+                Assert.Equal(new[] { "SHYAM", "20/10/2026" }, Row(g, 0).Skip(23).ToArray());
+                Assert.Equal(System.Drawing.Color.YellowGreen, g.Rows[0].DefaultCellStyle.BackColor);
+                f.Close();
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void BookedListDelivery_EnterOnARow_OpensItsBooking()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceiveDetails (CompId, FnYrCode, tSchrRecvNo, DorLrNo, DorLrDate, DorFromStn, DorToStation, DorConsignor, DorConsignee, DorUntCode, DorPayMode, DorFreight, DorTotalAmount, DorGrandTotal, DorBookingNo, DorDeleveryDoneBy, DorDeleveryDate) values " +
+                "('COID1001', 'FNY10001', 'RC904', 'GR904', '2026-11-05', 'DST951', 'DST952', 'CON951', 'LDG95004', 'UNT951', 'Paid', 1500, 1500, 1500, 'BK904', ' ', '1900-01-01')");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanReceive (CompId, FnYrCode, tSchrRecvNo, tSchrRecvDate, tSchrLdgCode) values ('COID1001', 'FNY10001', 'RC904', '2026-11-06', 'LDG95002')");
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                var f = Open<frmTptBookedListDelivery>();
+                C<DateTimePicker>(f, "dtpBookingFrom").Value = new DateTime(2026, 11, 1);
+                C<DateTimePicker>(f, "dtpBookingTo").Value = new DateTime(2026, 11, 30);
+                Call(f, "dtpBookingTo_KeyPress", f, new KeyPressEventArgs('\r'));
+                var g = C<DataGridView>(f, "dgvList");
+                g.CurrentCell = g.Rows[0].Cells[2];
+                Call(f, "dgvList_KeyDown", g, new KeyEventArgs(Keys.Enter));
+                // the docket screen loads the booking number the list hands it
+                Assert.Equal("BK904", GeneralClass.BillChhNoForOpen);
+                foreach (var docket in Application.OpenForms.OfType<frmTptBookingDocket>().ToList()) docket.Close();
+                f.Close();
+            }
+            finally { GeneralClass.CompSubType = ""; }
         }
 
         [Fact]

@@ -117,6 +117,49 @@ namespace DRATAVIO.Tests
             Assert.Null(One("Select BookingNo from tptBookingRegister Where BookingNo='" + no + "'"));
             f.Close();
         }
+
+        /// <summary>A user may modify a booking for the days the rights give, counted from its booking date to today.</summary>
+        [Fact]
+        public void Booking_PastTheUsersModifyDays_IsNotModified()
+        {
+            var f = Open<frmTptBooking>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<DateTimePicker>(f, "dtpBookingDate").Value = new DateTime(2026, 4, 10);
+            C<TextBox>(f, "txtGRNo").Text = "GR-502";
+            C<TextBox>(f, "txtTransporter").Text = "TPT SHIPPER";
+            C<TextBox>(f, "txtVehicleNo").Text = "MH12AB1234";
+            C<TextBox>(f, "txtFromStation").Text = "PUNE";
+            C<TextBox>(f, "txtToStation").Text = "NAGPUR";
+            C<TextBox>(f, "txtNoOfCase").Text = "1";
+            C<TextBox>(f, "txtGrossAmount").Text = "3000";
+            C<TextBox>(f, "txtFreight").Text = "2500";
+            Call(f, "SAVE");
+            Assert.Contains("Booking Saved", Dialogs.Shown);
+            Call(f, "LIST");
+            Call(f, "fillBookedEntry", no);
+
+            DataTable rights = GeneralClass.dtUsrAuthAssigned, days = GeneralClass.dtUsrAuthAssigned2;
+            GeneralClass.dtUsrAuthAssigned = new DataTable();
+            GeneralClass.dtUsrAuthAssigned.Columns.Add("FormName");
+            GeneralClass.dtUsrAuthAssigned.Columns.Add("OpModify", typeof(bool));
+            GeneralClass.dtUsrAuthAssigned.Rows.Add(f.Name, true);
+            GeneralClass.dtUsrAuthAssigned2 = new DataTable();
+            GeneralClass.dtUsrAuthAssigned2.Columns.Add("ModifyUptoDays", typeof(int));
+            GeneralClass.dtUsrAuthAssigned2.Rows.Add(7);
+            GeneralClass.CurrUser = "CLERK";
+            try
+            {
+                C<TextBox>(f, "txtGrossAmount").Text = "3300";
+                Call(f, "MODIFY");
+                Assert.Contains("Modification Was Allowed Upto 17/04/2026", Dialogs.Shown);
+                Assert.Equal("3000.00", One("Select GrossAmount from tptBookingRegister Where BookingNo='" + no + "'"));
+            }
+            finally
+            {
+                GeneralClass.CurrUser = "ADMIN"; GeneralClass.dtUsrAuthAssigned = rights; GeneralClass.dtUsrAuthAssigned2 = days;
+            }
+            f.Close();
+        }
     
         /// <summary>Fills a GR on a docket screen: stations picked from their lists, consignor, consignee, two articles.</summary>
         static void FillDocket(Form f, string grNo, string freight)
@@ -170,6 +213,59 @@ namespace DRATAVIO.Tests
 
         [Fact]
         public void DocketBooking_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocket>("D-701");
+
+        /// <summary>On a machine whose decimal separator is a comma, a docket with paise in its grand total is saved.</summary>
+        [Fact]
+        public void DocketBooking_WithACommaDecimalSeparator_IsSavedWithItsGrandTotal()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var f = Open<frmTptBookingDocket>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            FillDocket(f, "D-712", "1500,50");
+            Call(f, "SAVE");
+            Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+            Assert.Equal(1500.50m, Convert.ToDecimal(One("Select DocGrandTotal from tptBookingDocket Where DocBookingNo='" + no + "'")));
+            f.Close();
+        }
+
+        /// <summary>A docket whose freight was posted at booking, then changed to a pay mode billed separately, keeps no freight posting.</summary>
+        [Fact]
+        public void DocketBooking_ChangedToAPayModeBilledSeparately_KeepsNoFreightPosting()
+        {
+            bool paidBill = GeneralClass.TptBillReqrdInCasePaidGR, toPayBill = GeneralClass.TptBillReqrdInCaseToPayGR;
+            string sales = GeneralClass.TptBookingFreightSalesLdgCodeForBillNotReqrd;
+            GeneralClass.TptBillReqrdInCasePaidGR = false; GeneralClass.TptBillReqrdInCaseToPayGR = true;
+            GeneralClass.TptBookingFreightSalesLdgCodeForBillNotReqrd = "TPF01";
+            try
+            {
+                var f = Open<frmTptBookingDocket>();
+                string no = C<ComboBox>(f, "cbBookingNo").Text;
+                FillDocket(f, "D-711", "1500");
+                Call(f, "SAVE");
+                Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+                const string posted = "Select count(*) from tPartyLedger Where PlTranNo='D-711' and PlTranType in ('Freight Charges (Booking)', 'Freight/Other Charge')";
+
+                Call(f, "LIST");
+                Call(f, "fillBookedEntry", no);
+                C<ComboBox>(f, "cbPayMode").Text = "Paid";
+                Call(f, "MODIFY");
+                Assert.Equal("2", One(posted));
+
+                Call(f, "LIST");
+                Call(f, "fillBookedEntry", no);
+                C<ComboBox>(f, "cbPayMode").Text = "To Pay";
+                Call(f, "MODIFY");
+                Assert.Contains("Docket Booking Updated Successfully", Dialogs.Shown);
+                Assert.Equal("0", One(posted));
+                Assert.Equal("0", One("Select count(*) from tParLedgBillAdjust Where PlaTranNo='D-711' and PlaTranType='Freight Charges (Booking)'"));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.TptBillReqrdInCasePaidGR = paidBill; GeneralClass.TptBillReqrdInCaseToPayGR = toPayBill;
+                GeneralClass.TptBookingFreightSalesLdgCodeForBillNotReqrd = sales;
+            }
+        }
 
         [Fact]
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
