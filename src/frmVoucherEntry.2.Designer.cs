@@ -49,29 +49,29 @@ namespace DRATAVIO
                             switch (cbVoucherType.Text)
                             {
                                 case "Receipt":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecDate from vReceipt Where RecNo='" + voucherNo + "' ", "vReceipt"));
+                                    entryDate = FindVoucherDate("Select RecDate from vReceipt Where RecNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Payment":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select PayDate from vPayment Where PayNo='" + voucherNo + "' ", "vPayment"));
+                                    entryDate = FindVoucherDate("Select PayDate from vPayment Where PayNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Contra":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select ConDate from vContra Where ConNo='" + voucherNo + "' ", "vContra"));
+                                    entryDate = FindVoucherDate("Select ConDate from vContra Where ConNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Journal":
                                 case "Journal (Tax Adjustment)":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select JorDate from vJournal Where JorNo='" + voucherNo + "' ", "vJournal"));
+                                    entryDate = FindVoucherDate("Select JorDate from vJournal Where JorNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Journal (GST Inward)":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select JvInwDate from vJournalGstInw Where JvInwNo='" + voucherNo + "' ", "vJournalGstInw"));
+                                    entryDate = FindVoucherDate("Select JvInwDate from vJournalGstInw Where JvInwNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Debit Note":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select DnDate from vDebitNote Where DnNo='" + voucherNo + "' ", "vDebitNote"));
+                                    entryDate = FindVoucherDate("Select DnDate from vDebitNote Where DnNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Credit Note":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select CnDate from vCreditNote Where CnNo='" + voucherNo + "' ", "vCreditNote"));
+                                    entryDate = FindVoucherDate("Select CnDate from vCreditNote Where CnNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Receipt (Other)":
-                                    entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecOtDate from vReceiptOther Where RecOtNo='" + voucherNo + "' ", "vReceiptOther"));
+                                    entryDate = FindVoucherDate("Select RecOtDate from vReceiptOther Where RecOtNo='" + voucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 default:
                                     MessageBox.Show("Please Select Correct Option", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -188,7 +188,7 @@ namespace DRATAVIO
                     RunTranCommand(cmd, " Delete from vReceipt where RecNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, " Delete from vRecDetail where RecNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, " Delete from tPartyLedger where PLTranNo=? and PLTranType=? and CompId=?  and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
-                RunTranCommand(cmd, " Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                RunTranCommand(cmd, " Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, " Delete from tBankReconciliation Where BrTranNo=? and BrTranType=? and  CompID=? and FnYrCode=? ", txtVoucherNo.Text.Trim(), AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 InsertDeleteLog(cmd);
                 OlTrSave.Commit();
@@ -210,7 +210,7 @@ namespace DRATAVIO
                     RunTranCommand(cmd, "Delete from dbo.vReceiptOther where RecOtNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from dbo.vRecOtherDetail where RecOtNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from tPartyLedger where PLTranNo=? and PLTranType=? and CompId=?  and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
-                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 InsertDeleteLog(cmd);
                 OlTrSave.Commit();
                 TransactionSuccess = true;
@@ -231,7 +231,7 @@ namespace DRATAVIO
                     RunTranCommand(cmd, "Delete from vPayment where PayNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from vPayDetail where PayNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from tPartyLedger where PLTranNo=? and PLTranType=? and CompId=?  and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
-                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, " Delete from tBankReconciliation Where BrTranNo=? and BrTranType=? and  CompID=? and FnYrCode=? ", txtVoucherNo.Text.Trim(), AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 InsertDeleteLog(cmd);
                 OlTrSave.Commit();
@@ -274,7 +274,7 @@ namespace DRATAVIO
                     RunTranCommand(cmd, "Delete from vJournal where JorNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from vJorDetail where JorNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 RunTranCommand(cmd, "Delete from tPartyLedger where PLTranNo=? and PLTranType=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
-                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                RunTranCommand(cmd, "Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ", txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 InsertDeleteLog(cmd);
                 OlTrSave.Commit();
                 TransactionSuccess = true;

@@ -119,10 +119,10 @@ namespace DRATAVIO
                 // This is both the bank-reconciliation transaction type used below and a form
                 // field that stays set after this method returns.
                 AcTranType = "Receipt";
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vReceipt Where RecNo=? and CompID=?  and FnYrCode=? ";
@@ -191,10 +191,10 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
             try
             {
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, "Receipt (Other)", GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from dbo.vReceiptOther Where RecOtNo=? and CompID=?  and FnYrCode=? ";
@@ -254,11 +254,11 @@ namespace DRATAVIO
                 // so the form field is not changed by a payment update.
                 string AcType = "Payment";
 
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, AcType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vPayment Where PayNo=? and CompID=?  and FnYrCode=? ";
@@ -320,10 +320,10 @@ namespace DRATAVIO
             try
             {
                 AcTranType = "Contra";
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vContra Where ConNo=? and CompID=?  and FnYrCode=? ";
@@ -379,10 +379,10 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
             try
             {
-                SQL = " Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, cbVoucherType.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vJournal Where JorNo=? and CompID=?  and FnYrCode=? ";
@@ -431,10 +431,10 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
             try
             {
-                SQL = " Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, cbVoucherType.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vJournalGstInw Where JvInwNo=? and CompID=?  and FnYrCode=? ";
@@ -489,10 +489,10 @@ namespace DRATAVIO
 
             try
             {
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, "Debit Note", GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vDebitNote Where DnNo=? and CompID=?  and FnYrCode=? ";
@@ -547,10 +547,10 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
             try
             {
-                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=?   and FnYrCode=? ";
+                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=?   and FnYrCode=? ";
 
                 cmd.CommandText = SQL;
-                SetDeleteParams(cmd, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                SetDeleteParams(cmd, txtVoucherNo.Text, "Credit Note", GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 SQL = " Delete from vCreditNote Where CnNo=? and CompID=?  and FnYrCode=? ";

@@ -65,13 +65,13 @@ namespace DRATAVIO
                 cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
-                // Unlike the debit and credit note paths, this delete does not filter on
-                // PLaTranType, so it removes bill adjustment rows for this number whatever their
-                // transaction type.
-                SQL = "Delete from tParLedgBillAdjust where PlaTranNo=? and CompId=? and FnYrCode=? ";
+                // Like the debit and credit note paths, this delete filters on PLaTranType, so it
+                // removes only bill adjustment rows of this transaction type.
+                SQL = "Delete from tParLedgBillAdjust where PlaTranNo=? and PLaTranType=? and CompId=? and FnYrCode=? ";
                 cmd.CommandText = SQL;
                 cmd.Parameters.Clear();
                 cmd.Parameters.AddWithValue("@PlaTranNo", txtVoucherNo.Text);
+                cmd.Parameters.AddWithValue("@PLaTranType", AcTranType);
                 cmd.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
                 cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
@@ -237,12 +237,11 @@ namespace DRATAVIO
                 cmd.Transaction = OlTrSave;
                 #endregion
 
+                // AcTranType is assigned before the cancel check, so the ledger, bill adjustment
+                // and audit statements below use it in both modes.
+                AcTranType = "Credit Note";
                 if (CancelMode == false)
                 {
-                    // AcTranType is assigned only inside the non-cancel branch. In cancel mode the
-                    // ledger, bill adjustment and audit statements below use whatever value
-                    // AcTranType already held.
-                    AcTranType = "Credit Note";
                     SQL = " Delete from vCreditNote Where CnNo=? and CompId=? and FnYrCode=? ";
                     cmd.CommandText = SQL;
                     cmd.Parameters.Clear();
@@ -367,32 +366,31 @@ namespace DRATAVIO
                             switch (cbVoucherType.Text)
                             {
                                 case "Receipt":
-                                    // These date lookups filter on the voucher number only, not on
-                                    // company or financial year, while the deletes filter on all
-                                    // three.
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecDate from vReceipt Where RecNo='" + VoucherNo + "' ", "vReceipt"));
+                                    // These date lookups filter on the voucher number, company and
+                                    // financial year, as the deletes do.
+                                    VoucherDate = FindVoucherDate("Select RecDate from vReceipt Where RecNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Payment":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select PayDate from vPayment Where PayNo='" + VoucherNo + "' ", "vPayment"));
+                                    VoucherDate = FindVoucherDate("Select PayDate from vPayment Where PayNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Contra":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select ConDate from vContra Where ConNo='" + VoucherNo + "' ", "vContra"));
+                                    VoucherDate = FindVoucherDate("Select ConDate from vContra Where ConNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Journal":
                                 case "Journal (Tax Adjustment)":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select JorDate from vJournal Where JorNo='" + VoucherNo + "' ", "vJournal"));
+                                    VoucherDate = FindVoucherDate("Select JorDate from vJournal Where JorNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Journal (GST Inward)":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select JvInwDate from vJournalGstInw Where JvInwNo='" + VoucherNo + "' ", "vJournalGstInw"));
+                                    VoucherDate = FindVoucherDate("Select JvInwDate from vJournalGstInw Where JvInwNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Debit Note":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select DnDate from vDebitNote Where DnNo='" + VoucherNo + "' ", "vDebitNote"));
+                                    VoucherDate = FindVoucherDate("Select DnDate from vDebitNote Where DnNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Credit Note":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select CnDate from vCreditNote Where CnNo='" + VoucherNo + "' ", "vCreditNote"));
+                                    VoucherDate = FindVoucherDate("Select CnDate from vCreditNote Where CnNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 case "Receipt (Other)":
-                                    VoucherDate = Convert.ToDateTime(GeneralClass.FindCode("Select RecOtDate from vReceiptOther Where RecOtNo='" + VoucherNo + "' ", "vReceiptOther"));
+                                    VoucherDate = FindVoucherDate("Select RecOtDate from vReceiptOther Where RecOtNo='" + VoucherNo + "' and CompId=? and FnYrCode=? ");
                                     break;
                                 default:
                                     MessageBox.Show("Please Select Correct Option", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -470,6 +468,14 @@ namespace DRATAVIO
             {
                 MessageBox.Show(vEr.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
+        }
+
+        private DateTime FindVoucherDate(string sql)
+        {
+            OleDbCommand cmd = new OleDbCommand(sql, GeneralClass.con);
+            cmd.Parameters.AddWithValue("@CompId", GeneralClass.CompID);
+            cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);
+            return Convert.ToDateTime(cmd.ExecuteScalar());
         }
 
         public void CLOSE()
