@@ -151,8 +151,9 @@ namespace DRATAVIO
                 txtTotalCr.Text = CrTotal.ToString();
                 txtTotalDr.Text = DrTotal.ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
