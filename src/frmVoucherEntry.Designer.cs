@@ -177,6 +177,14 @@ namespace DRATAVIO
                         RefreshForm();
                         break;
 
+                    case "Journal (GST Inward)":
+                        DeleJournalGstInward();
+                        SQL = " Update vJournalGstInw Set JvInwCancel=1 Where JvInwNo=? and CompId=? and FnYrCode=? ";
+                        RunTranCommand(new System.Data.OleDb.OleDbCommand { Connection = GeneralClass.con }, SQL, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                        System.Windows.Forms.MessageBox.Show(cbVoucherType.Text + " Voucher Cancelled Successfully", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        RefreshForm();
+                        break;
+
                     case "Debit Note":
                         DeleDebitNote();
                         SQL = " Update vDebitNote Set DnCancel=1 Where DnNo='" + txtVoucherNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
@@ -189,6 +197,14 @@ namespace DRATAVIO
                         DeleCreditNote();
                         SQL = " Update vCreditNote Set CnCancel=1 Where CnNo='" + txtVoucherNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
+                        System.Windows.Forms.MessageBox.Show(cbVoucherType.Text + " Voucher Cancelled Successfully", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                        RefreshForm();
+                        break;
+
+                    case "Receipt (Other)":
+                        DeleReceiptOther();
+                        SQL = " Update vReceiptOther Set RecOtCancel=1 Where RecOtNo=? and CompId=? and FnYrCode=? ";
+                        RunTranCommand(new System.Data.OleDb.OleDbCommand { Connection = GeneralClass.con }, SQL, txtVoucherNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                         System.Windows.Forms.MessageBox.Show(cbVoucherType.Text + " Voucher Cancelled Successfully", "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                         RefreshForm();
                         break;
@@ -507,6 +523,8 @@ namespace DRATAVIO
 
                         i++;
                     }
+
+                    break;
                 }
             }
         }
