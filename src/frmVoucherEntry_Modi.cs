@@ -163,25 +163,25 @@ namespace DRATAVIO
                 SQL = " Select RecSno, RecNo, RecDate, RecAmount, RecChno, RecChDate, RecNarration, VouManNo, VoucherEntryType from vReceipt " +
                                " Left Join mVoucherEntryTypes on vReceipt.RecVouEntType=mVoucherEntryTypes.VouEntTypCode " +
                                " Where RecNo='" + EscapeSql(VoucNo) + "' and vReceipt.CompId='" + GeneralClass.CompID + "' and vReceipt.FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                // If no row matches, Rows[0] throws and the empty catch hides it. Fields assigned
+                // If no row matches, Rows[0] throws and the catch reports it. Fields assigned
                 // before the failure keep their new values and the rest keep the old ones.
                 DataTable dt = SelectionQuery(SQL);
                 txtSno.Text = dt.Rows[0][0].ToString();
                 txtVoucherNo.Text = dt.Rows[0][1].ToString();
                 dtpVoucherDate.Value = System.Convert.ToDateTime(dt.Rows[0][2]);
                 txtChNo.Text = dt.Rows[0][4].ToString();
-                // Convert.ToDateTime throws on a DBNull cheque date. This also lands in the empty
-                // catch, so narration, manual number and entry type are then left as they were.
-                dtpChDate.Value = System.Convert.ToDateTime(dt.Rows[0][5]);
+                // A DBNull cheque date falls back to the voucher date, so narration, manual number
+                // and entry type still load.
+                dtpChDate.Value = dt.Rows[0][5] == DBNull.Value ? dtpVoucherDate.Value : System.Convert.ToDateTime(dt.Rows[0][5]);
                 txtNarration.Text = dt.Rows[0][6].ToString();
                 txtVouNoManual.Text = dt.Rows[0][7].ToString();
                 // The left join leaves VoucherEntryType null when no entry type matches. ToString
                 // then gives an empty combo text.
                 cbVoucherEntryType.Text = dt.Rows[0][8].ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error In Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -200,14 +200,14 @@ namespace DRATAVIO
                 txtVoucherNo.Text = dt.Rows[0][1].ToString();
                 dtpVoucherDate.Value = System.Convert.ToDateTime(dt.Rows[0][2]);
                 txtChNo.Text = dt.Rows[0][4].ToString();
-                dtpChDate.Value = System.Convert.ToDateTime(dt.Rows[0][5]);
+                dtpChDate.Value = dt.Rows[0][5] == DBNull.Value ? dtpVoucherDate.Value : System.Convert.ToDateTime(dt.Rows[0][5]);
                 txtNarration.Text = dt.Rows[0][6].ToString();
                 txtVouNoManual.Text = dt.Rows[0][7].ToString();
                 cbVoucherEntryType.Text = dt.Rows[0][8].ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error In Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -227,14 +227,14 @@ namespace DRATAVIO
                 txtVoucherNo.Text = dt.Rows[0][1].ToString();
                 dtpVoucherDate.Value = System.Convert.ToDateTime(dt.Rows[0][2]);
                 txtChNo.Text = dt.Rows[0][4].ToString();
-                dtpChDate.Value = System.Convert.ToDateTime(dt.Rows[0][5]);
+                dtpChDate.Value = dt.Rows[0][5] == DBNull.Value ? dtpVoucherDate.Value : System.Convert.ToDateTime(dt.Rows[0][5]);
                 txtNarration.Text = dt.Rows[0][6].ToString();
                 txtVouNoManual.Text = dt.Rows[0][7].ToString();
                 cbVoucherEntryType.Text = dt.Rows[0][8].ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error In Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -254,14 +254,14 @@ namespace DRATAVIO
                 txtVoucherNo.Text = dt.Rows[0][1].ToString();
                 dtpVoucherDate.Value = System.Convert.ToDateTime(dt.Rows[0][2]);
                 txtChNo.Text = dt.Rows[0][4].ToString();
-                dtpChDate.Value = System.Convert.ToDateTime(dt.Rows[0][5]);
+                dtpChDate.Value = dt.Rows[0][5] == DBNull.Value ? dtpVoucherDate.Value : System.Convert.ToDateTime(dt.Rows[0][5]);
                 txtNarration.Text = dt.Rows[0][6].ToString();
                 txtVouNoManual.Text = dt.Rows[0][7].ToString();
                 cbVoucherEntryType.Text = dt.Rows[0][8].ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error In Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -381,8 +381,8 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
-                // Unlike the other loaders, a failure here is reported to the user instead of
-                // being ignored.
+                // Like the receipt, payment and contra loaders, a failure here is reported to the
+                // user instead of being ignored.
                 MessageBox.Show(ex.Message, "Error In Open", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
