@@ -35,13 +35,13 @@ namespace DRATAVIO
                 SQL = " Select KotPrdCode as SoPrdCode, CompanyMkt, Product, Unit, PackSize, KotPQty, KotRate, KotRemark1, KotRemark2, SerialNo  from tKotDetails Join V_ProMas on tKotDetails.KotPrdCode=V_ProMas.PrdCode Where KotNo ='" + row.Replace("'", "''") + "' and  KotPQty > 0 and tKotDetails.CompID='" + GeneralClass.CompID + "'  ";
                 DataTable dt = new DataTable();
                 dt = GeneralClass.SelectionQuery(SQL);
-                // Rows are grouped by product code. Where a KOT holds the same product twice, only
-                // the first row's quantity, rate and other columns are used below.
+                // Rows are grouped by product code. Where a KOT holds the same product twice, the
+                // quantities are summed and the first row's rate and other columns are used below.
                 List<string> uniquePrdCodes = dt.AsEnumerable().Select(r => r["SoPrdCode"].ToString()).Distinct().ToList();
                 foreach (string Prd in uniquePrdCodes)
                 {
-                    float Qty = (from p in dt.AsEnumerable() where p["SoPrdCode"].ToString() == Prd select Convert.ToSingle(p["KotPQty"])).FirstOrDefault();
-                    // The whole first-row quantity goes into the bill, so Qty always ends at zero.
+                    float Qty = (from p in dt.AsEnumerable() where p["SoPrdCode"].ToString() == Prd select Convert.ToSingle(p["KotPQty"])).Sum();
+                    // The whole summed quantity goes into the bill, so Qty always ends at zero.
                     // AllowQty keeps a running sum of the quantities added.
                     float HQty = Qty;
                     Qty = Qty - HQty;
@@ -161,24 +161,26 @@ namespace DRATAVIO
 
                             float total2 = 0.0f;
                             float total3 = 0.0f;
-                            // This loop always breaks after the first pass, so only excise entry 0
-                            // is considered.
+                            // This loop stops at the first excise entry whose name matches the
+                            // row's excise, and resets that entry to a full recount.
                             for (j = 0; j < NoOfExcise; j++)
                             {
                                 if (Excises[j, 0].Equals(dgv1.Rows[i].Cells["DcExcise"].Value.ToString().Trim()))
                                 {
                                     Excises[j, 1] = Convert.ToString(Convert.ToSingle(Excises[j, 1]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcTaxAmtt"].Value));
                                     Excises[j, 2] = Convert.ToString(Convert.ToSingle(Excises[j, 2]) + Convert.ToSingle(dgv1.Rows[i].Cells["DcExciseAmt"].Value));
-                                }
-                                for (k = 0; k < dgv1.Rows.Count - 1; k++)
-                                {
-                                    if (Excises[j, 0].Contains(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
+                                    for (k = 0; k < dgv1.Rows.Count - 1; k++)
                                     {
-                                        total2 = total2 + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
-                                        total3 = total3 + Convert.ToSingle(dgv1.Rows[k].Cells["DcExciseAmt"].Value);
+                                        if (Excises[j, 0].Equals(dgv1.Rows[k].Cells["DcExcise"].Value.ToString().Trim()))
+                                        {
+                                            total2 = total2 + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
+                                            total3 = total3 + Convert.ToSingle(dgv1.Rows[k].Cells["DcExciseAmt"].Value);
+                                        }
                                     }
+                                    Excises[j, 1] = total2.ToString();
+                                    Excises[j, 2] = total3.ToString();
+                                    break;
                                 }
-                                break;
                             }
                             
                             // Every summary row except the trailing new-entry row is removed.
