@@ -326,9 +326,11 @@ namespace DRATAVIO
         /// </summary>
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgv1.Rows[e.RowIndex].IsNewRow)
+                return;
             flag = true;
             // This uses CurrentRow, not e.RowIndex. A header double-click or the empty new-row
-            // leaves null cells, and ToString then throws.
+            // is ignored above, since its cells are null.
             RowNo = dgv1.CurrentRow.Index;
             txtGRNo.Text = dgv1.Rows[RowNo].Cells[1].Value.ToString();
             // Column 2 holds text written as dd/MM/yyyy, so Convert.ToDateTime reads it in the
