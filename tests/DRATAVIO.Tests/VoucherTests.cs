@@ -156,6 +156,89 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// A GST inward journal, modified and deleted, leaves the bill adjustment of another type's
+        /// voucher with the same number in place.
+        /// </summary>
+        [Fact]
+        public void JournalGstInward_ModifiedAndDeleted_KeepsAnotherTypesBillsOfItsNumber()
+        {
+            Data();
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'GI', 'Journal (GST Inward)', 'GI-', '', 4, 1, 'GI-0001', 'FNY10001')");
+            try
+            {
+                var f = Open("Journal (GST Inward)");
+                string no = C(f, "txtVoucherNo").Text;
+                Line(f, "Cr", "Vparty", 300);
+                Line(f, "Dr", "Vexpense", 300);
+                Call(f, "SAVE");
+                Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, FnYrCode) values ('COID1001', 'Receipt', 'LDG30003', 'INV-9', '" + no + "', '2026-05-10', 100, 0, 'FNY10001')");
+                ListAndOpen(f, no);
+                Set(f, "txtNarration", "changed");
+                Call(f, "MODIFY");
+                Assert.Equal("1", One("Select count(*) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+                ListAndOpen(f, no);
+                Call(f, "DELETE");
+                Assert.Equal(new[] { "Are you sure to Delete JOURNAL (GST INWARD) ?", "Journal Voucher Deleted" }, Dialogs.Shown);
+                Assert.Equal("1", One("Select count(*) from tParLedgBillAdjust Where PlaTranNo='" + no + "'"));
+                f.Close();
+            }
+            finally { Sql("Delete from mSeries Where SerCode='GI'"); }
+        }
+
+        /// <summary>A credit note cancelled on a freshly opened screen takes its ledger rows with it.</summary>
+        [Fact]
+        public void CreditNote_CancelledOnAFreshScreen_RemovesItsLedgerRows()
+        {
+            var f = Open("Credit Note");
+            string no = C(f, "txtVoucherNo").Text;
+            Line(f, "Cr", "Vparty", 200);
+            Line(f, "Dr", "Vexpense", 200);
+            Call(f, "SAVE");
+            f.Close();
+            f = Open("Credit Note");
+            ListAndOpen(f, no);
+            Call(f, "ProcessCmdKey", new Message(), Keys.Alt | Keys.X);
+            Assert.Equal("Credit Note Voucher Cancelled Successfully", Dialogs.Shown.Last());
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "'"));
+            f.Close();
+        }
+
+        /// <summary>
+        /// A user's day limit is counted from this company's and year's voucher, not from an older
+        /// one of the same number in another company.
+        /// </summary>
+        [Fact]
+        public void Receipt_ModifiedAndDeletedByAUser_CountsDaysFromThisCompanysVoucher()
+        {
+            var f = Open("Receipt");
+            string no = C(f, "txtVoucherNo").Text;
+            Sql("Insert into vReceipt (CompId, RecSno, RecNo, RecDate, FnYrCode) values ('COID9999', 1, '" + no + "', '2001-04-10', 'FNY10001')");
+            var rights = new DataTable();
+            foreach (string c in new[] { "FormName", "OpSave", "OpModify", "OpDelete", "OpModifyDays" }) rights.Columns.Add(c);
+            rights.Rows.Add("Receipt", true, true, true, 3650);
+            try
+            {
+                Line(f, "Cr", "Vparty", 100);
+                Line(f, "Dr", "Vcash", 100);
+                Call(f, "SAVE");
+                ListAndOpen(f, no);
+                Set(f, "txtNarration", "changed");
+                GeneralClass.CurrUser = "CLERK"; GeneralClass.dtUsrAuthAssigned = rights;
+                Call(f, "MODIFY");
+                Assert.Equal(new[] { "Are you sure to MODIFY RECEIPT ? ", "Receipt Voucher Updated" }, Dialogs.Shown);
+                ListAndOpen(f, no);
+                Call(f, "DELETE");
+                Assert.Equal(new[] { "Are you sure to Delete RECEIPT ?", "Receipt Voucher Deleted" }, Dialogs.Shown);
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.CurrUser = "ADMIN";
+                Sql("Delete from vReceipt Where CompId='COID9999'");
+            }
+        }
+
+        /// <summary>
         /// A receipt into two banks, modified, keeps each bank's reconciliation row with its own
         /// amount (the rows are updated in place once a voucher has them).
         /// </summary>
