@@ -319,6 +319,53 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Alt+X on a Receipt (Other) or a GST inward journal cancels it in its own tables (the head
+        /// marked, its lines and ledger rows gone) and leaves a receipt or journal of the same number alone.
+        /// </summary>
+        [Theory]
+        [InlineData("Receipt (Other)", "vReceiptOther|RecOt|vRecOtherDetail", "Receipt", "vReceipt|Rec|vRecDetail")]
+        [InlineData("Journal (GST Inward)", "vJournalGstInw|JvInw|vJorGstInwDetail", "Journal", "vJournal|Jor|vJorDetail")]
+        public void ReceiptOtherOrGstInwardJournal_Cancelled_IsMarkedInItsOwnTables(string type, string tables, string twinType, string twinTables)
+        {
+            Data();
+            string other = GeneralClass.ReceiptOtherReqrd, no = "XC-0001";
+            GeneralClass.ReceiptOtherReqrd = "True";
+            Func<string, string, string> state = (ty, tb) =>
+            {
+                var t = tb.Split('|');
+                return One("Select concat((Select " + t[1] + "Cancel from " + t[0] + " Where " + t[1] + "No='" + no + "'), ' ', (Select count(*) from " + t[2] + " Where " + t[1] + "No='" + no + "'), ' ', (Select count(*) from tPartyLedger Where PLTranNo='" + no + "' and PLTranType='" + ty + "'))");
+            };
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'XS', '" + type + "', 'XS-', '', 4, 1, 'XS-0001', 'FNY10001')");
+            try
+            {
+                foreach (var v in new[] { type + "|" + tables, twinType + "|" + twinTables }.Select(x => x.Split('|')))
+                {
+                    Sql("Insert into " + v[1] + " (CompId, " + v[2] + "Sno, " + v[2] + "No, " + v[2] + "Date, " + v[2] + "Type, " + v[2] + "LdgCode, " + v[2] + "Amount, FnYrCode) values ('COID1001', 1, '" + no + "', '2026-05-10', 'Cr', 'LDG30003', 100, 'FNY10001')");
+                    Sql("Insert into " + v[3] + " (CompId, " + v[2] + "No, " + v[2] + "Sr, " + v[2] + "Type, " + v[2] + "LdgCode, " + v[2] + "Amount, FnYrCode) values ('COID1001', '" + no + "', 0, 'Cr', 'LDG30003', 100, 'FNY10001'), ('COID1001', '" + no + "', 1, 'Dr', 'LDG30001', 100, 'FNY10001')");
+                    Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001', '" + v[0] + "', 'LDG30003', '" + no + "', '2026-05-10', 0, 0, 100, 0, 'FNY10001')");
+                }
+                var f = Open(type);
+                ListAndOpen(f, no);
+                Call(f, "ProcessCmdKey", new Message(), Keys.Alt | Keys.X);
+                Assert.Equal(new[] { "Are you sure to CANCEL This Voucher (" + type + " ) ? ", type + " Voucher Cancelled Successfully" }, Dialogs.Shown);
+                Assert.Equal("1 0 0", state(type, tables));
+                Assert.Equal("0 2 1", state(twinType, twinTables));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.ReceiptOtherReqrd = other;
+                foreach (var t in new[] { tables, twinTables }.Select(x => x.Split('|')))
+                {
+                    Sql("Delete from " + t[0] + " Where " + t[1] + "No='" + no + "'");
+                    Sql("Delete from " + t[2] + " Where " + t[1] + "No='" + no + "'");
+                }
+                Sql("Delete from tPartyLedger Where PLTranNo='" + no + "'");
+                Sql("Delete from mSeries Where SerCode='XS'");
+            }
+        }
+
         /// <summary>A payment out of the bank reaches its reconciliation with the whole amount, paise included.</summary>
         [Fact]
         public void Payment_FromTheBank_ReconcilesTheWholeAmount()
