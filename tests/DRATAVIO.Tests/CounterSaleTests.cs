@@ -453,6 +453,41 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void RestaurantBilling_KotWithAProductOnTwoLines_BillsBothQuantities()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant"; GeneralClass.CompTaxType = "BILL";
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K5', 'T5')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K5', 'COID1001', 'PRC1', 2, 10), ('K5', 'COID1001', 'PRC1', 3, 10)");   // the tea ordered twice
+            });
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.SetItemChecked(tables.Items.IndexOf("T5"), true);
+            Call(f, "ProcessForFillProductsOfKot");
+            var row = ((DataGridView)C(f, "dgv1")).Rows[0];
+            Assert.Equal("5|50", row.Cells["DcQuantity"].Value + "|" + row.Cells["DcAmt"].Value);
+        }
+
+        [Fact]
+        public void RestaurantBilling_ProductWiseKot_SavesTheExciseOnceOnTheItemsTotal()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K6', 'T6')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K6', 'COID1001', 'PRC1', 2, 10), ('K6', 'COID1001', 'PRC2', 1, 25)");
+            });
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.SetItemChecked(tables.Items.IndexOf("T6"), true);
+            Call(f, "ProcessForFillProductsOfKot");
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            Assert.Equal("EXC10001|45.00", One("Select group_concat(Concat(SalExcCode, '|', SalExcAmount)) from tExcSale Where SalExcInvoiceNo='" + no + "'"));   // both items' 20 + 25, once
+        }
+
+        [Fact]
         public void RestaurantBilling_NoTableTicked_GivesTheScreensMessage()
         {
             var f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });   // the company's own product-wise tax

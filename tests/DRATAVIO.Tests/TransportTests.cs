@@ -383,6 +383,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ChallanReceive_DoubleClickOnTheBlankRowOrAHeader_LeavesTheEntryAsItWas()
+        {
+            var r = Open<frmTptDocketChallanReceive>();
+            var grid = C<DataGridView>(r, "dgv1");
+            C<TextBox>(r, "txtGRNo").Text = "D-801";
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+            Call(r, "dgv1_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, grid.NewRowIndex));
+            Call(r, "dgv1_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, -1));   // the column header
+            Assert.Equal("D-801", C<TextBox>(r, "txtGRNo").Text);
+            r.Close();
+        }
+
+        [Fact]
         public void ChallanReceive_AfterALedgerIsSaved_RefillsItsConsigneeListOnce()
         {
             Seed();
