@@ -428,6 +428,42 @@ namespace DRATAVIO.Tests
             finally { Sql("Delete from vDebitNote Where DnNo in ('DNM-9', 'DNM-10')"); }
         }
 
+        /// <summary>A cash voucher stored with no cheque date opens with its own narration and manual number.</summary>
+        [Theory]
+        [InlineData("Receipt", "vReceipt", "Rec", "Cr|Vparty", "Dr|Vcash")]
+        [InlineData("Receipt (Other)", "vReceiptOther", "RecOt", "Cr|Vparty", "Dr|Vcash")]
+        [InlineData("Payment", "vPayment", "Pay", "Dr|Vparty", "Cr|Vcash")]
+        [InlineData("Contra", "vContra", "Con", "Cr|Vcash", "Dr|Vbank")]
+        public void CashVoucher_WithNoChequeDate_OpensWithItsOwnNarration(string type, string table, string pre, string first, string second)
+        {
+            Data();
+            string other = GeneralClass.ReceiptOtherReqrd;
+            GeneralClass.ReceiptOtherReqrd = "True";
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'RO', 'Receipt (Other)', 'RO-', '', 4, 1, 'RO-0001', 'FNY10001')");
+            try
+            {
+                var f = Open(type);
+                string no = C(f, "txtVoucherNo").Text;
+                Line(f, first.Split('|')[0], first.Split('|')[1], 200);
+                Line(f, second.Split('|')[0], second.Split('|')[1], 200);
+                Set(f, "txtNarration", "by hand");
+                Call(f, "SAVE");
+                Sql("Update " + table + " set " + pre + "ChDate=null, VouManNo='M7' Where " + pre + "No='" + no + "'");
+                f.Close();
+                f = Open(type);
+                ListAndOpen(f, no);
+                Assert.Empty(Dialogs.Shown);
+                Assert.Equal("by hand", C(f, "txtNarration").Text);
+                Assert.Equal("M7", C(f, "txtVouNoManual").Text);
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.ReceiptOtherReqrd = other;
+                Sql("Delete from mSeries Where SerCode='RO'");
+            }
+        }
+
         /// <summary>
         /// A bill-by-bill debtor owes an opening bill (300) and a sale of the program's own series
         /// (600): Adj Ref lists both with their due dates, Enter on each takes them in turn (the
