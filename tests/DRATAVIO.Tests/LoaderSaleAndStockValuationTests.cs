@@ -12,7 +12,7 @@ namespace DRATAVIO.Tests
     /// The loader machine bill (frmLoaderSale) and the stock valuation (frmStockValuation), each
     /// driven through its own code under Xvfb against the scratch database.
     /// </summary>
-    public class MissingFormsTests
+    public class LoaderSaleAndStockValuationTests
     {
         static bool seeded;
 
