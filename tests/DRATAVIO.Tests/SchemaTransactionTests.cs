@@ -26,13 +26,13 @@ namespace DRATAVIO.Tests
             RunSettingsAlters("tSale");
             RunSettingsAlters("tPurchase");
 
-            // As frmSale.7.cs builds it (81 values).
+            // As frmSale.BillOrChallanSave.cs builds it (81 values).
             string SQL = " Insert into tSale values ( 'COID1001',1,'WholeSale', 'Credit', 'T/1','2024-04-01','L1','','1900-01-01' ,'', '1900-01-01','','','','','','1900-01-01', '', ";
             SQL = SQL + "0,0,100,0,  18,0,0, 0,0,118, ";
             SQL = SQL + " '','TX1','','','','', '','Retail','Local','','2024-04-01','', '',0, 0,0 ,'FNY10001','', '',0 ,1,0,'', '','0', 0, 0, 0,   '2024-04-01', 0, 0, 0,    0,0,0,'REGISTERED',0, '','2024-04-01','' ,  '10:00:00', '2024-04-01 10:00:00',  '2024-04-01 10:00:00', '', '',  '','', '', '', '', 0, '', 0 ) ";
             GeneralClass.InsUpDeleCall(SQL);
 
-            // As frmSale.9.cs builds it (46 values).
+            // As frmSale.BranchPurchaseSave.cs builds it (46 values).
             SQL = " Insert into tPurchase values ('COID1001',1,'P/1','2024-04-01','B/7','2024-04-01','L2','','1900-01-01','','1900-01-01','','','','','','1900-01-01','',0,0,100,0,18,0,0,0,0,118,'','TX1','','','','Local','2024-04-01',0,1,'FNY10001','Purchase',0,0,0,0,0,'',0)";
             GeneralClass.InsUpDeleCall(SQL);
 

@@ -81,7 +81,7 @@ namespace DRATAVIO
         }
             /// <summary>
         /// Purchase detail, ledger and serial rows of one product for SavePurchaseInAnotherBranch
-        /// (GetProductData in frmSale.39.cs). Written here: what the caller sets (cmd, frmObj,
+        /// (GetProductData in frmSale.BranchPurchaseProductData.cs). Written here: what the caller sets (cmd, frmObj,
         /// RwNo, SrNoSerEnt), the scopes GetProductData reads them through (mij, mik) and the scope
         /// classes of its filters (wc, wd, we, wf), whose lookups are the ones
         /// SavePurchaseInAnotherBranch makes for a line.
