@@ -96,7 +96,7 @@ namespace DRATAVIO
                 #region 1. Inserting in tSale, tSaleDetail, tPartyLedger, tTaxSale, tExcSale
                 try
                 {
-                    frmSale.vo OCI = new vo();
+                    frmSale.ChallanTotals OCI = new ChallanTotals();
                     OlTrSave = null;
                     OlTrSave = GeneralClass.con.BeginTransaction();
                     OleDbCommand Cmd = new OleDbCommand();
@@ -268,7 +268,7 @@ namespace DRATAVIO
                     decimal DiscPer = 0, InvAmount1 = 0, Out = 0;
                     OCI.BoxT = 0;
                     OCI.Extra = 0;
-                    Array.ForEach(dtChallanMain2.Rows.Cast<DataRow>().ToArray(), OCI.hsad);
+                    Array.ForEach(dtChallanMain2.Rows.Cast<DataRow>().ToArray(), OCI.AddChallanRow);
                     if (OCI.Amtt != 0)
                         DiscPer = (OCI.Disc) * 100 / OCI.Amtt;
                     else

@@ -11,7 +11,7 @@ namespace DRATAVIO
     /// Members of frmSale that its pieces use and that stand nowhere, written from their callers:
     /// the purchase number and command of SavePurchaseInAnotherBranch and SaleBillChhSave, the
     /// grid column positions of the bundle and dues grids, the sale's table of parties, and the
-    /// small helper classes the pieces create (vo, PlaDictionaryClass, clsBundleSerial).
+    /// small helper classes the pieces create (ChallanTotals, PlaDictionaryClass, clsBundleSerial).
     /// </summary>
     public partial class frmSale
     {
@@ -30,16 +30,16 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Totals of the challans a bill is made from (SAVE from challans): hsad adds one challan
+        /// Totals of the challans a bill is made from (SAVE from challans): AddChallanRow adds one challan
         /// row of tSaleChallan to them.
         /// </summary>
-        internal class vo
+        internal class ChallanTotals
         {
             public string Chno;
             public DataTable dtTaxDett, dtExcDett;
             public decimal Disc, Exc, Tax, Frg, Oth, Mis, Amtt, BoxT, Extra;
 
-            public void hsad(DataRow r)
+            public void AddChallanRow(DataRow r)
             {
                 Disc += Convert.ToDecimal(r["SchDiscAmt"]);
                 Exc += Convert.ToDecimal(r["SchExcise"]);
@@ -82,8 +82,8 @@ namespace DRATAVIO
             /// <summary>
         /// Purchase detail, ledger and serial rows of one product for SavePurchaseInAnotherBranch
         /// (GetProductData in frmSale.BranchPurchaseProductData.cs). Written here: what the caller sets (cmd, frmObj,
-        /// RwNo, SrNoSerEnt), the scopes GetProductData reads them through (mij, mik) and the scope
-        /// classes of its filters (wc, wd, we, wf), whose lookups are the ones
+        /// RwNo, SrNoSerEnt), the scopes GetProductData reads them through (CurrentCommand, CurrentSale) and the scope
+        /// classes of its filters (ProductScope, SerialScope, LineScope, LineTaxScope), whose lookups are the ones
         /// SavePurchaseInAnotherBranch makes for a line.
         /// </summary>
         private sealed partial class SerialNosInsert
@@ -93,69 +93,69 @@ namespace DRATAVIO
             public int RwNo, SrNoSerEnt;
 
             internal class CommandScope { public OleDbCommand command; }
-            internal class SaleScope { public frmSale mii; public string PurInwrdNo; }
+            internal class SaleScope { public frmSale SaleForm; public string PurInwrdNo; }
 
-            CommandScope mij { get { return new CommandScope { command = cmd }; } }
-            SaleScope mik { get { return new SaleScope { mii = frmObj, PurInwrdNo = frmObj.PurInwrdNo }; } }
+            CommandScope CurrentCommand { get { return new CommandScope { command = cmd }; } }
+            SaleScope CurrentSale { get { return new SaleScope { SaleForm = frmObj, PurInwrdNo = frmObj.PurInwrdNo }; } }
 
             static string Cell(DataGridViewRow r, string col) { return Convert.ToString(r.Cells[col].Value); }
 
             /// <summary>One product: row i of the sale grid is its first line.</summary>
-            internal class wc
+            internal class ProductScope
             {
-                public SerialNosInsert mko; public CommandScope mkp; public SaleScope mkq;
+                public SerialNosInsert Owner; public CommandScope Cmd; public SaleScope Sale;
                 public string rwPrdCd; public int i;
-                DataGridViewRow Row { get { return mkq.mii.dgv1.Rows[i]; } }
+                DataGridViewRow Row { get { return Sale.SaleForm.dgv1.Rows[i]; } }
                 bool Same(DataGridViewRow r) { return Cell(r, "DcPrdCode").Trim() == rwPrdCd; }
-                public bool mkr(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
-                public bool mks(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
-                public bool mkt(DataGridViewRow r) { return Same(r); }
-                public bool mku(DataGridViewRow r) { return Same(r); }
-                public bool mkv(DataGridViewRow r) { return Same(r); }
-                public bool mkw(DataGridViewRow r) { return Same(r); }
-                public bool mkx(DataGridViewRow r) { return Same(r); }
-                public bool mky(DataGridViewRow r) { return Same(r); }
-                public bool mkz(DataGridViewRow r) { return Same(r); }
-                public bool mla(DataGridViewRow r) { return Same(r); }
-                public bool mlb(DataGridViewRow r) { return Same(r); }
-                public bool mlc(DataGridViewRow r) { return Same(r); }
-                public bool mld(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
-                public bool mle(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
-                public bool mlf(DataGridViewRow r) { return Same(r); }
-                public bool mlg(DataGridViewRow r) { return Same(r); }
-                public bool mlh(DataGridViewRow r) { return Same(r); }
-                public bool mli(DataGridViewRow r) { return Same(r); }
-                public bool mlj(DataGridViewRow r) { return Same(r); }
-                public bool mlk(DataRow r) { return r["ProdCode"].ToString().Trim() == rwPrdCd; }
+                public bool MatchesMfg(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
+                public bool MatchesStore(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
+                public bool SameProductForDisc(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForDisc2(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForDisc3(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForDiscRs(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForCashDisc(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForOtherDisc(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForTaxAmtt(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForExcAmtt(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForTaxAmt(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForExciseAmt(DataGridViewRow r) { return Same(r); }
+                public bool MatchesTax(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
+                public bool MatchesExcise(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
+                public bool SameProductForBatch(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForQty(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForQty2(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForFree(DataGridViewRow r) { return Same(r); }
+                public bool SameProductForAmt(DataGridViewRow r) { return Same(r); }
+                public bool MatchesProdCode(DataRow r) { return r["ProdCode"].ToString().Trim() == rwPrdCd; }
             }
 
             /// <summary>The serial path: the purchase tax code of the product's tax percent.</summary>
-            internal class wd
+            internal class SerialScope
             {
-                public wc mll; public SerialNosInsert mlm; public CommandScope mln; public SaleScope mlo;
+                public ProductScope Product; public SerialNosInsert Owner; public CommandScope Cmd; public SaleScope Sale;
                 public string TxPr;
-                public bool mlp(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
+                public bool MatchesTaxPer(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
             }
 
             /// <summary>The line path: row j of the sale grid.</summary>
-            internal class we
+            internal class LineScope
             {
-                public wc mlq; public SerialNosInsert mlr; public CommandScope mls; public SaleScope mlt;
+                public ProductScope Product; public SerialNosInsert Owner; public CommandScope Cmd; public SaleScope Sale;
                 public int j;
-                DataGridViewRow Row { get { return mlt.mii.dgv1.Rows[j]; } }
-                public bool mlu(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
-                public bool mlv(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
-                public bool mlw(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
-                public bool mlx(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
-                public bool mly(DataRow r) { return r["ProdCode"].ToString().Trim() == Cell(Row, "DcPrdCode").Trim(); }
+                DataGridViewRow Row { get { return Sale.SaleForm.dgv1.Rows[j]; } }
+                public bool MatchesTax(DataRow r) { return r["TaxName"].ToString() == Cell(Row, "DcTax"); }
+                public bool MatchesExcise(DataRow r) { return r["ExciseName"].ToString() == Cell(Row, "DcExcCat"); }
+                public bool MatchesMfg(DataRow r) { return r["ComMfgName"].ToString() == Cell(Row, "DcPurMfgBy"); }
+                public bool MatchesStore(DataRow r) { return r["Store"].ToString() == Cell(Row, "DcStore"); }
+                public bool MatchesProdCode(DataRow r) { return r["ProdCode"].ToString().Trim() == Cell(Row, "DcPrdCode").Trim(); }
             }
 
             /// <summary>One line of the line path: the purchase tax code of its tax percent.</summary>
-            internal class wf
+            internal class LineTaxScope
             {
-                public we mlz; public wc mma; public SerialNosInsert mmb; public CommandScope mmc; public SaleScope mmd;
+                public LineScope Line; public ProductScope Product; public SerialNosInsert Owner; public CommandScope Cmd; public SaleScope Sale;
                 public string TxPr;
-                public bool mme(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
+                public bool MatchesTaxPer(DataRow r) { return r["TaxPer"].ToString() == TxPr; }
             }
         }
     }
