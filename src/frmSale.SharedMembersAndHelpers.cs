@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of frmSale that its pieces use and that stand nowhere, written from their callers:
+    /// Members of frmSale shared by its pieces:
     /// the purchase number and command of SavePurchaseInAnotherBranch and SaleBillChhSave, the
     /// grid column positions of the bundle and dues grids, the sale's table of parties, and the
     /// small helper classes the pieces create (ChallanTotals, PlaDictionaryClass, clsBundleSerial).
@@ -81,7 +81,7 @@ namespace DRATAVIO
         }
             /// <summary>
         /// Purchase detail, ledger and serial rows of one product for SavePurchaseInAnotherBranch
-        /// (GetProductData in frmSale.BranchPurchaseProductData.cs). Written here: what the caller sets (cmd, frmObj,
+        /// (GetProductData in frmSale.BranchPurchaseProductData.cs). This part holds what the caller sets (cmd, frmObj,
         /// RwNo, SrNoSerEnt), the scopes GetProductData reads them through (CurrentCommand, CurrentSale) and the scope
         /// classes of its filters (ProductScope, SerialScope, LineScope, LineTaxScope), whose lookups are the ones
         /// SavePurchaseInAnotherBranch makes for a line.
