@@ -266,9 +266,9 @@ namespace DRATAVIO
                         else
                             SQL = " Select PlaInvoiceNo, Min(PlaTranDate) as PurInwardDate, MAX(PlaBillAmt) as BillAmount , SUM(PlaCredit)-SUM(PlaDebit) as Balance,  Max(PlaInwardNo) as PurInwardNo, PlaLdgCode from tParLedgBillAdjust Where PlaLdgCode='" + CodeParty + "' and PlaTranNo!='" + txtInvoice.Text + "'  Group By PlaInvoiceNo, PlaLdgCode Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 Order By PlaInvoiceNo ";
 
-                        DataTable dtbbb = new DataTable();
-                        dtbbb = GeneralClass.SelectionQuery(SQL);
-                        if (dtbbb.Rows.Count > 0)
+                        DataTable dtDueBills = new DataTable();
+                        dtDueBills = GeneralClass.SelectionQuery(SQL);
+                        if (dtDueBills.Rows.Count > 0)
                         {
                             pnlDuesAdjustment.Visible = true;
                             dgvDueAdjustList.Rows.Add();
@@ -284,13 +284,13 @@ namespace DRATAVIO
                                 try
                                 {
                                     SQL = "  Select CompID, cName from Company Where CompId != '" + GeneralClass.CompID + "' ";
-                                    DataTable dtpppp = GeneralClass.SelectionQuery(SQL);
-                                    if (dtpppp.Rows.Count >= 2) // Because Two Branch are Min
+                                    DataTable dtOtherBranches = GeneralClass.SelectionQuery(SQL);
+                                    if (dtOtherBranches.Rows.Count >= 2) // Because Two Branch are Min
                                     {
                                         string ToBranchForPur = "";
                                         try
                                         {
-                                            ToBranchForPur = dtpppp.AsEnumerable().Where(r => r["cName"].ToString().Trim().ToUpper() == txtParty.Text.Trim().ToUpper()).Select(d => d["CompId"].ToString()).First();
+                                            ToBranchForPur = dtOtherBranches.AsEnumerable().Where(r => r["cName"].ToString().Trim().ToUpper() == txtParty.Text.Trim().ToUpper()).Select(d => d["CompId"].ToString()).First();
                                         }
                                         catch (Exception) { };
 
@@ -351,13 +351,13 @@ namespace DRATAVIO
                             try
                             {
                                 SQL = "  Select CompID, cName from Company Where CompID != '" + GeneralClass.CompID + "' ";
-                                DataTable dtpppp = GeneralClass.SelectionQuery(SQL);
-                                if (dtpppp.Rows.Count >= 2) // Because Two Branch are Min
+                                DataTable dtOtherBranches = GeneralClass.SelectionQuery(SQL);
+                                if (dtOtherBranches.Rows.Count >= 2) // Because Two Branch are Min
                                 {
                                     string ToBranchForPur = "";
                                     try
                                     {
-                                        ToBranchForPur = dtpppp.AsEnumerable().Where(r => r["cName"].ToString().Trim().ToUpper() == txtParty.Text.Trim().ToUpper()).Select(d => d["CompId"].ToString()).First();
+                                        ToBranchForPur = dtOtherBranches.AsEnumerable().Where(r => r["cName"].ToString().Trim().ToUpper() == txtParty.Text.Trim().ToUpper()).Select(d => d["CompId"].ToString()).First();
                                     }
                                     catch (Exception) { };
 

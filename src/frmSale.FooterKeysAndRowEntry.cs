@@ -600,13 +600,13 @@ namespace DRATAVIO
                                  Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) +
                                  Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtCess.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
 
-                decimal int1 = Convert.ToDecimal(txtTax.Text);
-                int1 = Math.Round(int1, 2);
-                txtTax.Text = int1.ToString();
+                decimal roundedTax = Convert.ToDecimal(txtTax.Text);
+                roundedTax = Math.Round(roundedTax, 2);
+                txtTax.Text = roundedTax.ToString();
 
-                decimal Int2 = Convert.ToDecimal(txtGrand.Text);
-                Int2 = Math.Round(Int2, 2);
-                txtGrand.Text = Int2.ToString();
+                decimal roundedGrand = Convert.ToDecimal(txtGrand.Text);
+                roundedGrand = Math.Round(roundedGrand, 2);
+                txtGrand.Text = roundedGrand.ToString();
             }
 
             GrandTotalCalc();

@@ -368,29 +368,29 @@ namespace DRATAVIO
                 catch (Exception) { }
                 // Cess is taken on the line amount after tax extraction, rounded to 2 places.
                 dgv1.Rows[rowno].Cells["DcCessAmt"].Value = Math.Round((Convert.ToDouble(dgv1.Rows[rowno].Cells["DcAmt"].Value) * cess / 100), 2);
-                decimal ttttt = 0, ttttt2 = 0, ttotdisc = 0,
-                    ttotcashdisc = 0, ttotdisc2 = 0, ttotdiscmrp = 0;
+                decimal totTax = 0, totExcise = 0, totIncentive = 0,
+                    totCashDisc = 0, totCess = 0, totOtherDisc = 0;
                 // Replacement rows carry no tax, excise, discount, cess or incentive into the bill
                 // totals.
                 for (i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
                     if (dgv1.Rows[i].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Replacement") != 0)
                     {
-                        ttttt = ttttt + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value);
-                        ttttt2 = ttttt2 + Convert.ToDecimal(dgv1.Rows[i].Cells["DcExciseAmt"].Value);
-                        ttotcashdisc = ttotcashdisc + Convert.ToDecimal(dgv1.Rows[i].Cells["DcCashDiscAmt"].Value);
-                        ttotdiscmrp = ttotdiscmrp + Convert.ToDecimal(dgv1.Rows[i].Cells["DcOtherDiscAmt"].Value);
-                        ttotdisc2 = ttotdisc2 + Convert.ToDecimal(dgv1.Rows[i].Cells["DcCessAmt"].Value);
-                        ttotdisc = ttotdisc + Convert.ToDecimal(dgv1.Rows[i].Cells["DcIncentive"].Value);
+                        totTax = totTax + Convert.ToDecimal(dgv1.Rows[i].Cells["DcTaxAmt"].Value);
+                        totExcise = totExcise + Convert.ToDecimal(dgv1.Rows[i].Cells["DcExciseAmt"].Value);
+                        totCashDisc = totCashDisc + Convert.ToDecimal(dgv1.Rows[i].Cells["DcCashDiscAmt"].Value);
+                        totOtherDisc = totOtherDisc + Convert.ToDecimal(dgv1.Rows[i].Cells["DcOtherDiscAmt"].Value);
+                        totCess = totCess + Convert.ToDecimal(dgv1.Rows[i].Cells["DcCessAmt"].Value);
+                        totIncentive = totIncentive + Convert.ToDecimal(dgv1.Rows[i].Cells["DcIncentive"].Value);
                     }
                 }
-                txtTax.Text = ttttt.ToString();
-                txtExcise.Text = ttttt2.ToString();
-                txtCashDiscAmt.Text = System.Math.Round(ttotcashdisc, 2).ToString();
-                txtOtherDiscAmt.Text = System.Math.Round(ttotdiscmrp, 2).ToString();
-                txtCess.Text = System.Math.Round(ttotdisc2, 2).ToString();
+                txtTax.Text = totTax.ToString();
+                txtExcise.Text = totExcise.ToString();
+                txtCashDiscAmt.Text = System.Math.Round(totCashDisc, 2).ToString();
+                txtOtherDiscAmt.Text = System.Math.Round(totOtherDisc, 2).ToString();
+                txtCess.Text = System.Math.Round(totCess, 2).ToString();
                 if (GeneralClass.IncentiveOnSaleProductWiseReqrd == "True")
-                    txtIncentiveOfMR.Text = Math.Round(ttotdisc, 2).ToString();
+                    txtIncentiveOfMR.Text = Math.Round(totIncentive, 2).ToString();
                 // TaxDetails reads rownotax and rownoexc, so both must be set before the call.
                 rownotax = rowno;
                 rownoexc = rowno;
