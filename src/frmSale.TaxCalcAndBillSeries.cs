@@ -158,17 +158,17 @@ namespace DRATAVIO
 
         private void DiscCalc()
         {
-            decimal n1;
-            decimal n2;
-            decimal n3;
+            decimal totalAmt;
+            decimal percent;
+            decimal discAmt;
             try
             {
-                n1 = Convert.ToDecimal(txtTotalAmount.Text);
-                n2 = Convert.ToDecimal(txtDiscountPer.Text);
+                totalAmt = Convert.ToDecimal(txtTotalAmount.Text);
+                percent = Convert.ToDecimal(txtDiscountPer.Text);
                 // Discount is a percentage of the bill total: 2000 at 5% gives 100.
-                n3 = (n1 * n2) / 100;
+                discAmt = (totalAmt * percent) / 100;
 
-                txtDiscountBill.Text = n3.ToString();
+                txtDiscountBill.Text = discAmt.ToString();
                 GrandTotalCalc();
             }
             catch (Exception) { }
@@ -236,9 +236,9 @@ namespace DRATAVIO
             }
             else
             {
-                decimal n1;
-                decimal n2;
-                decimal n3;
+                decimal taxBase;
+                decimal chargeAmt;
+                decimal percent;
                 TotalAmount = 0;
                 ReturnAmt = 0;
                 for (int k = 0; k < dgv1.Rows.Count - 1; k++)
@@ -257,59 +257,59 @@ namespace DRATAVIO
 
                 txtExcisePer.Text = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text)
                              .Select(d => d["TaxPer"].ToString()).First();
-                n1 = 0;
+                taxBase = 0;
                 // With OtherAfterTaxCalc "0", the excise base also includes returns and other
                 // charges. Total 1000, discount 50, return 0, other 20 at 10% gives an excise base
                 // of 970 and excise of 97.
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtOther.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtOther.Text));
                 else
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text));
 
-                n3 = Convert.ToDecimal(txtExcisePer.Text);
-                n2 = ((n1 * n3) / 100);
+                percent = Convert.ToDecimal(txtExcisePer.Text);
+                chargeAmt = ((taxBase * percent) / 100);
 
-                txtExcise.Text = n2.ToString();
+                txtExcise.Text = chargeAmt.ToString();
 
                 txtTaxPer.Text = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text)
                               .Select(d => d["TaxPer"].ToString()).First();
-                n1 = 0;
+                taxBase = 0;
                 // The tax base adds the excise just calculated, so excise must be worked out
                 // first. Continuing the example, 1000-50+97+20 = 1067 at 5% gives 53.35 tax.
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtOther.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtOther.Text));
                 else
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text));
 
-                n3 = Convert.ToDecimal(txtTaxPer.Text);
-                n2 = (n1 * n3) / 100;
+                percent = Convert.ToDecimal(txtTaxPer.Text);
+                chargeAmt = (taxBase * percent) / 100;
 
-                txtTax.Text = n2.ToString();
+                txtTax.Text = chargeAmt.ToString();
             }
             GrandTotalCalc();
         }
 
         private void cbExcise_SelectedIndexChanged(object sender, EventArgs e)
         {
-            decimal n1;
-            decimal n2;
-            decimal n3;
+            decimal taxBase;
+            decimal chargeAmt;
+            decimal percent;
             if (GeneralClass.CompTaxType == "BILL")
             {
                 // Only excise is recalculated on this path; txtTax keeps its earlier value until
                 // TaxCalcBillWise runs again.
                 txtExcisePer.Text = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text)
                               .Select(d => d["TaxPer"].ToString()).First();
-                n1 = 0;
+                taxBase = 0;
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtOther.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text) + Convert.ToDecimal(txtOther.Text));
                 else
-                    n1 = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text));
+                    taxBase = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text));
 
-                n3 = Convert.ToDecimal(txtExcisePer.Text);
-                n2 = ((n1 * n3) / 100);
+                percent = Convert.ToDecimal(txtExcisePer.Text);
+                chargeAmt = ((taxBase * percent) / 100);
 
-                txtExcise.Text = n2.ToString();
+                txtExcise.Text = chargeAmt.ToString();
                 GrandTotalCalc();
             }
         }
