@@ -17,7 +17,7 @@ namespace DRATAVIO
     {
         private void cbDoctor_Leave(object sender, EventArgs e)
         {
-            string DoctCode11 = "";
+            string newDoctCode = "";
             // A blank doctor name is neither checked nor added.
             if (cbDoctor.Text.Trim() != "")
             {
@@ -62,7 +62,7 @@ namespace DRATAVIO
                                 }
                             }
 
-                            DoctCode11 = "DOCT" + Num.ToString();
+                            newDoctCode = "DOCT" + Num.ToString();
                         }
                         catch (Exception ex)
                         {
@@ -70,7 +70,7 @@ namespace DRATAVIO
                             return;
                         }
 
-                        SQL = "Insert into mDoctors values ( '" + GeneralClass.CompID + "','" + DoctCode11 + "',  '" + cbDoctor.Text.Trim().Replace("'", "''") + "','',0,'' )";
+                        SQL = "Insert into mDoctors values ( '" + GeneralClass.CompID + "','" + newDoctCode + "',  '" + cbDoctor.Text.Trim().Replace("'", "''") + "','',0,'' )";
                         InsUpDeleCall(SQL);
                         MessageBox.Show(lblDoctor.Text + " Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // The doctor list is reloaded after the insert so the new doctor can be

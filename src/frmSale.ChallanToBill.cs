@@ -364,8 +364,8 @@ namespace DRATAVIO
                                 if (Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                                 {
                                     DataRow frmt = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString()).Single();
-                                    string Amount11 = frmt["Amount"].ToString();
-                                    string Tax11 = frmt["Tax"].ToString();
+                                    string AmountLdgCode = frmt["Amount"].ToString();
+                                    string TaxLdgCode = frmt["Tax"].ToString();
                                     string CgstAmtCode = frmt["CgstAmtCode"].ToString();
                                     string CgstTaxCode = frmt["CgstTaxCode"].ToString();
                                     string IgstAmtCode = frmt["IgstAmtCode"].ToString();
@@ -378,12 +378,12 @@ namespace DRATAVIO
                                         PerAcTax = Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[2].Value) / 2;
                                         CgstTax = Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[2].Value) / 2;
                                         AcTranType = "Sale Amount";
-                                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Amount11 + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
+                                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + AmountLdgCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                                         + 0 + "," + 0 + "," + PerAcAmt + ","
                                         + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                                         ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                                         AcTranType = "Sale Tax";
-                                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Tax11 + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', "
+                                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxLdgCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', "
                                         + 0 + "," + 0 + "," + PerAcTax + ","
                                         + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                                         ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);

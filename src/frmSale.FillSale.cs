@@ -216,17 +216,17 @@ namespace DRATAVIO
                 " Join mLedger on tSaleOtherCharges.SalOthLdgCode=mLedger.LdgCode Join mTax on tSaleOtherCharges.SalOthTaxCode=mTax.TaxCode " +
                 " Where SalInvoiceNo='" + SqlLiteral(BlNo) + "' and tSaleOtherCharges.CompID='" + GeneralClass.CompID + "' and " +
                 " tSaleOtherCharges.FnYrCode='" + GeneralClass.FnYrCode + "' Order By SalOthSerial  ";
-            var tbo = GeneralClass.SelectionQuery(SQL);
+            var dtOtherCharges = GeneralClass.SelectionQuery(SQL);
 
-            for (var i = 0; i <= tbo.Rows.Count - 1; i++)
+            for (var i = 0; i <= dtOtherCharges.Rows.Count - 1; i++)
             {
                 dgvOtherCharges.Rows.Add();
-                dgvOtherCharges.Rows[i].Cells[0].Value = tbo.Rows[i][0].ToString();
-                dgvOtherCharges.Rows[i].Cells[1].Value = tbo.Rows[i][1].ToString();
-                dgvOtherCharges.Rows[i].Cells[2].Value = tbo.Rows[i][2].ToString();
-                dgvOtherCharges.Rows[i].Cells[3].Value = tbo.Rows[i][3].ToString();
-                dgvOtherCharges.Rows[i].Cells[4].Value = tbo.Rows[i][4].ToString();
-                dgvOtherCharges.Rows[i].Cells[5].Value = tbo.Rows[i][5].ToString();
+                dgvOtherCharges.Rows[i].Cells[0].Value = dtOtherCharges.Rows[i][0].ToString();
+                dgvOtherCharges.Rows[i].Cells[1].Value = dtOtherCharges.Rows[i][1].ToString();
+                dgvOtherCharges.Rows[i].Cells[2].Value = dtOtherCharges.Rows[i][2].ToString();
+                dgvOtherCharges.Rows[i].Cells[3].Value = dtOtherCharges.Rows[i][3].ToString();
+                dgvOtherCharges.Rows[i].Cells[4].Value = dtOtherCharges.Rows[i][4].ToString();
+                dgvOtherCharges.Rows[i].Cells[5].Value = dtOtherCharges.Rows[i][5].ToString();
             }
 
             dgvDueAdjustList.Rows.Clear();

@@ -52,9 +52,9 @@ namespace DRATAVIO
                     decimal TVAmt = 0;
                     decimal CESSAmt = 0;
                     int i = 0;
-                    decimal T1 = 0;
-                    decimal X1 = 0;
-                    decimal Y = 0;
+                    decimal totCess = 0;
+                    decimal totTaxable = 0;
+                    decimal totTax = 0;
 
 
                     List<string> ListTaxx = new List<string>();
@@ -123,9 +123,9 @@ namespace DRATAVIO
                                 Taxes[i, 1] = TAmt.ToString();
                                 Taxes[i, 2] = TVAmt.ToString();
                                 Taxes[i, 3] = CESSAmt.ToString();
-                                X1 = X1 + Convert.ToDecimal(TAmt);
-                                Y = Y + Convert.ToDecimal(TVAmt);
-                                T1 = T1 + Convert.ToDecimal(CESSAmt);
+                                totTaxable = totTaxable + Convert.ToDecimal(TAmt);
+                                totTax = totTax + Convert.ToDecimal(TVAmt);
+                                totCess = totCess + Convert.ToDecimal(CESSAmt);
                             }
 
                         }
@@ -133,8 +133,8 @@ namespace DRATAVIO
 
                     // txtTax holds all tax and txtTotalAmount the taxable amount over items and
                     // other charges, and cess goes into neither.
-                    txtTax.Text = Y.ToString();
-                    txtTotalAmount.Text = X1.ToString();
+                    txtTax.Text = totTax.ToString();
+                    txtTotalAmount.Text = totTaxable.ToString();
 
                     if (dgvTaxDetails.Rows.Count > 1)
                     {

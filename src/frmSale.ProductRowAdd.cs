@@ -669,13 +669,13 @@ namespace DRATAVIO
                 // Only the cost is looked up again here. PurRate5 and MfdBy5 keep what the first
                 // query returned.
                 SQL = " Select Max(PrdlPurRate), Max(PrdlCost), Max(PrdlMfgBy) from tProductLedger Where PrdlPrdCode='" + SafePrd + "' and PrdlBatchNo='" + SafeBatch + "'  and CompId='" + SafeComp + "' and PrdlTranType IN ('Stock Receive') ";
-                DataTable dtgsr = GeneralClass.SelectionQuery(SQL);
+                DataTable dtStockReceive = GeneralClass.SelectionQuery(SQL);
                 Cost5 = 0;
-                if (dtgsr.Rows.Count > 0)
+                if (dtStockReceive.Rows.Count > 0)
                 {
-                    if (!(dtgsr.Rows[0][1] is System.DBNull))
+                    if (!(dtStockReceive.Rows[0][1] is System.DBNull))
                     {
-                        Cost5 = Convert.ToDecimal(dtgsr.Rows[0][1]);
+                        Cost5 = Convert.ToDecimal(dtStockReceive.Rows[0][1]);
                         Reset = true;
                     }
                     else
