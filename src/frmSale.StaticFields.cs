@@ -3,11 +3,8 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-// #imports-auto
-// #imports-end
 
 namespace DRATAVIO {
-    // #code-auto:file
     public partial class frmSale : Form, ICommon {
         /// <summary>
         /// These fields are static, so every open frmSale shares them, and they keep their values
@@ -32,5 +29,4 @@ namespace DRATAVIO {
         private static int RwIndxForForBatchSearchText = 0;
         private static decimal AmtForAdjst = 0;
     }
-    // #code-end
 }
