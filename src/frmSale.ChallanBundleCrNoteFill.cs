@@ -91,7 +91,7 @@ namespace DRATAVIO
                                                             .Select(d => d["ExciseName"].ToString()).First();
                         // IndexOf returns -1 when the name is not in the list, which clears the
                         // selection.
-                        cbExcise.SelectedIndex = cbExcise.Items.IndexOf((object)expName);
+                        cbExcise.SelectedIndex = cbExcise.Items.IndexOf(expName);
                     }
                     catch (Exception ex) { ex.ToString(); }
                     try
@@ -99,7 +99,7 @@ namespace DRATAVIO
                         string taxName = dtTaxMasters.AsEnumerable()
                                                         .Where(x => x["TaxCode"].ToString() == dt.Rows[0][29].ToString())
                                                         .Select(d => d["TaxName"].ToString()).First();
-                        cbTax.SelectedIndex = cbTax.Items.IndexOf((object)taxName);
+                        cbTax.SelectedIndex = cbTax.Items.IndexOf(taxName);
                     }
                     catch (Exception ex) { ex.ToString(); }
                 }
@@ -135,7 +135,7 @@ namespace DRATAVIO
                 }
                 catch (Exception ex) { ex.ToString(); }
                 // A bill series missing from the list clears the selection instead of failing.
-                cbBillSeries.SelectedIndex=cbBillSeries.Items.IndexOf((object)dt.Rows[0][35].ToString());
+                cbBillSeries.SelectedIndex=cbBillSeries.Items.IndexOf(dt.Rows[0][35].ToString());
                 txtReturnAmt.Text = dt.Rows[0][38].ToString();
                 // Convert.ToDecimal throws on a null amount, which jumps to the outer handler and
                 // skips every field below. The return controls are only ever made visible here,
@@ -232,7 +232,7 @@ namespace DRATAVIO
                         CodeTax = "";
                     }
 
-                    dgv1.Rows[dgv1.RowCount - 2].Cells["DcTax"].Value = (object)CodeTax;
+                    dgv1.Rows[dgv1.RowCount - 2].Cells["DcTax"].Value = CodeTax;
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcTaxAmt"].Value = dt.Rows[i][18];
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcExcise"].Value = CodeExcise;
                     dgv1.Rows[dgv1.RowCount - 2].Cells["DcExciseAmt"].Value = dt.Rows[i][20];

@@ -223,7 +223,7 @@ namespace DRATAVIO
                 if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                 {
                     decimal CAmt = 0, TAmt = 0, TX = 0;
-                    CAmt = Convert.ToDecimal(Amt);
+                    CAmt = Amt;
                     // As in product mode, the tax is halved; for example, txtTax 185.40 gives
                     // 92.70 to each ledger.
                     TAmt = Convert.ToDecimal(txtTax.Text) / 2;

@@ -464,8 +464,8 @@ namespace DRATAVIO
                             if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                             {
                                 decimal PerAcAmt = 0, PerAcTax = 0, CgstAmt = 0, CgstTax = 0;
-                                PerAcAmt = Convert.ToDecimal(TAm) / 2;
-                                CgstAmt = Convert.ToDecimal(TAm) / 2;
+                                PerAcAmt = TAm / 2;
+                                CgstAmt = TAm / 2;
                                 PerAcTax = OCI.Tax / 2;
                                 CgstTax = OCI.Tax / 2;
                                 AcTranType = "Sale Amount";

@@ -692,11 +692,11 @@ namespace DRATAVIO
                     // counted in cases.
                     if (txtFree.Text.Trim().Contains("+"))
                     {
-                        TotalCase = Convert.ToDecimal(txtQty.Text) / Convert.ToDecimal(QtyPkt);
+                        TotalCase = Convert.ToDecimal(txtQty.Text) / QtyPkt;
                     }
                     else
                     {
-                        TotalCase = (Convert.ToDecimal(txtQty.Text) + Convert.ToDecimal(txtFree.Text)) / Convert.ToDecimal(QtyPkt);
+                        TotalCase = (Convert.ToDecimal(txtQty.Text) + Convert.ToDecimal(txtFree.Text)) / QtyPkt;
                     }
 
                     // Convert.ToInt64 rounds half to even. Example: 2.5 cases gives 2, and 3.5

@@ -185,7 +185,7 @@ namespace DRATAVIO
                         decimal vSGST = 0.0m;
                         decimal vTaxP = 0.0m;
                         //Sale Amount (CGST)
-                        vCGST = Convert.ToDecimal(calValue);
+                        vCGST = calValue;
                         // Example: a tax of 180 gives 90 to the Tax ledger and 90 to the CGST
                         // ledger. The sale amount goes in full to the Amount ledger.
                         vTaxP = Convert.ToDecimal(txtTax.Text) / 2;

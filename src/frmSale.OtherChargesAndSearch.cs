@@ -123,9 +123,9 @@ namespace DRATAVIO
                                 Taxes[i, 1] = TAmt.ToString();
                                 Taxes[i, 2] = TVAmt.ToString();
                                 Taxes[i, 3] = CESSAmt.ToString();
-                                totTaxable = totTaxable + Convert.ToDecimal(TAmt);
-                                totTax = totTax + Convert.ToDecimal(TVAmt);
-                                totCess = totCess + Convert.ToDecimal(CESSAmt);
+                                totTaxable = totTaxable + TAmt;
+                                totTax = totTax + TVAmt;
+                                totCess = totCess + CESSAmt;
                             }
 
                         }

@@ -492,8 +492,8 @@ namespace DRATAVIO
             // the case count divide by zero.
             if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0) uomqty = Convert.ToDecimal(dt.Rows[0][4]);
             decimal noofcs;
-            if (txtFree.Text.Trim().Contains("+")) noofcs = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) / Convert.ToDecimal(uomqty);
-            else noofcs = (Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFreeQty"].Value)) / Convert.ToDecimal(uomqty);
+            if (txtFree.Text.Trim().Contains("+")) noofcs = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) / uomqty;
+            else noofcs = (Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFreeQty"].Value)) / uomqty;
             // Convert.ToInt32 rounds half to even, so 2.5 cases becomes 2 and 3.5 becomes 4.
             NoofCases = Convert.ToInt32(noofcs);
             dgv1.Rows[rowno].Cells[23].Value = NoofCases.ToString(); //30

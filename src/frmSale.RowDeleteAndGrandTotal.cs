@@ -468,9 +468,9 @@ public partial class frmSale : Form, ICommon
                             Taxes[i, 1] = tamtt.ToString();
                             Taxes[i, 2] = ttaxx.ToString();
                             Taxes[i, 3] = tccess.ToString();
-                            tamt += Convert.ToDecimal(tamtt);
-                            ttax += Convert.ToDecimal(ttaxx);
-                            tcess += Convert.ToDecimal(tccess);
+                            tamt += tamtt;
+                            ttax += ttaxx;
+                            tcess += tccess;
                         }
                     }
                 }

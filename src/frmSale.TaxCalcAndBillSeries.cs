@@ -503,7 +503,7 @@ namespace DRATAVIO
                         // catch swallows it and leaves the label showing its previous text.
                         decimal MarginPer = (differ * 100) / Cost;
 
-                        lblCostWithMarginPer.Text = " COST : " + Math.Round(Convert.ToDecimal(Cost), 2) + "  MARGIN : " + Math.Round(MarginPer, 2).ToString() + " % ";
+                        lblCostWithMarginPer.Text = " COST : " + Math.Round(Cost, 2) + "  MARGIN : " + Math.Round(MarginPer, 2).ToString() + " % ";
                         lblCostWithMarginPer.Visible = true;
                     }
                     //---------------------------------------------------------End Cost with margin field--------------------------------------------
