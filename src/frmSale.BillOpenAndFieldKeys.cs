@@ -40,8 +40,7 @@ namespace DRATAVIO
                             // and adds one. For example, a highest code of DOCT1007 gives 1007, so
                             // the new code is DOCT1008. If the table has no codes, MAX returns
                             // NULL and numbering starts at DOCT1001.
-                            string sql35 = "Select right(max(DoctCode),4) from mDoctors";
-                            var cmd = new OleDbCommand(sql35, GeneralClass.con);
+                            var cmd = new OleDbCommand("Select right(max(DoctCode),4) from mDoctors", GeneralClass.con);
                             cmd.CommandType = CommandType.Text;
                             using (OleDbDataReader rd = cmd.ExecuteReader())
                             if (rd.HasRows)

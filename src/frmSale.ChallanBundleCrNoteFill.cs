@@ -45,8 +45,7 @@ namespace DRATAVIO
                 else
                     cbInvoiceType.SelectedIndex = 1;
 
-                string PayType = dt.Rows[0][3].ToString().Trim();
-                 cbPayType.Text = PayType;
+                 cbPayType.Text = dt.Rows[0][3].ToString().Trim();
 
                 txtInvoice.Text = dt.Rows[0][4].ToString();
                 dtpInvoiceDate.Value = Convert.ToDateTime(dt.Rows[0][5]);

@@ -352,8 +352,7 @@ namespace DRATAVIO
             else
             {
                 SQL = " Select SchInvoiceNo from tSaleChallan Where SchChallanNo='" + InvoiceNo + "' and SchInvoiceNo !='' and  CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                bool Result = GeneralClass.DataCheck(SQL);
-                if (Result) throw new Exception("Invoice Generated Against This Challan Can't Delete ");
+                if (GeneralClass.DataCheck(SQL)) throw new Exception("Invoice Generated Against This Challan Can't Delete ");
 
                 try
                 {

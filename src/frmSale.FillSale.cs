@@ -40,8 +40,7 @@ namespace DRATAVIO
                 txtProduct.Enabled = false;
             }
 
-            var PayType = dt.Rows[0]["SalPayType"].ToString().Trim();
-            cbPayType.Text = PayType;
+            cbPayType.Text = dt.Rows[0]["SalPayType"].ToString().Trim();
 
             txtInvoice.Text = dt.Rows[0]["SalInvoiceNo"].ToString();
             dtpInvoiceDate.Value = Convert.ToDateTime(dt.Rows[0]["SalInvoiceDate"]);

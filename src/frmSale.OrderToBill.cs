@@ -35,8 +35,7 @@ namespace DRATAVIO
                         if (GeneralClass.CompTaxType == "BILL")
                         {
                             string Query = " Select SoOrderNo, SoPrdCode, SoPQty from tSaleOrderDetail Where SoPQty > 0 and CompId='" + EscapeSqlValue(GeneralClass.CompID) + "'  and SoOrderNo='" + EscapeSqlValue(row.Cells[1].Value) + "' ";
-                            DataTable NewDt = GeneralClass.SelectionQuery(Query);
-                            dt.Merge(NewDt);
+                            dt.Merge(GeneralClass.SelectionQuery(Query));
                         }
                     }
                 }
@@ -355,8 +354,7 @@ namespace DRATAVIO
                 }
             }
             // Shows the linked references as one comma-separated string.
-            string obj = string.Join(",", TempChallan2);
-            txtOrderNo.Text = obj;
+            txtOrderNo.Text = string.Join(",", TempChallan2);
             // Grand total is recalculated after the lines and tax totals are in place, and then
             // the selection panel is hidden.
             GrandTotalCalc();

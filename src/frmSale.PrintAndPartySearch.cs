@@ -298,16 +298,14 @@ namespace DRATAVIO
                     try
                     {
                         SQL = " Select TaxName from tSale Join mTax on tSale.SalTaxCode=mTax.TaxCode Where SalLdgCode='" + CodeParty + "' Order By SalInvoiceDate Desc ";
-                        DataTable dtTax = GeneralClass.SelectionQuery(SQL);
-                        cbTax.Text = dtTax.Rows[0][0].ToString();
+                        cbTax.Text = GeneralClass.SelectionQuery(SQL).Rows[0][0].ToString();
                     }
                     catch (Exception) { }
 
                     try
                     {
                         SQL = " Select ExciseName from tSale Join mExcise  on tSale.SalExcCode=mExcise.ExcCode Where SalLdgCode='" + CodeParty + "' Order By SalInvoiceDate Desc ";
-                        DataTable dtExcise = GeneralClass.SelectionQuery(SQL);
-                        cbExcise.Text = dtExcise.Rows[0][0].ToString();
+                        cbExcise.Text = GeneralClass.SelectionQuery(SQL).Rows[0][0].ToString();
                     }
                     catch (Exception) { }
 
