@@ -273,8 +273,8 @@ namespace DRATAVIO
                             pnlDuesAdjustment.Visible = true;
                             dgvDueAdjustList.Rows.Add();
                             dgvDueAdjustList.Focus();
-                            DataGridViewComboBoxCell ttt = (DataGridViewComboBoxCell)dgvDueAdjustList.CurrentRow.Cells[0];
-                            ttt.Value = ttt.Items[0].ToString();
+                            DataGridViewComboBoxCell adjustTypeCell = (DataGridViewComboBoxCell)dgvDueAdjustList.CurrentRow.Cells[0];
+                            adjustTypeCell.Value = adjustTypeCell.Items[0].ToString();
                             AmtForAdjst = Convert.ToDecimal(txtGrand.Text);
                         }
                         else

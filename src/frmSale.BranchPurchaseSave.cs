@@ -102,20 +102,20 @@ namespace DRATAVIO
 
                     #region Serial No
                     command.Parameters.Clear();
-                    SerialNosInsert SNOFOR = new SerialNosInsert();
-                    SNOFOR.cmd = command;
-                    SNOFOR.frmObj = this;
-                    List<string> tesr = new List<string>();
+                    SerialNosInsert productWriter = new SerialNosInsert();
+                    productWriter.cmd = command;
+                    productWriter.frmObj = this;
+                    List<string> prdCodes = new List<string>();
 
-                    for (int testInt = 0; testInt < dgv1.RowCount - 1; testInt++)
+                    for (int rowIdx = 0; rowIdx < dgv1.RowCount - 1; rowIdx++)
                     {
-                        tesr.Add(dgv1.Rows[testInt].Cells["DcPrdCode"].Value.ToString());
+                        prdCodes.Add(dgv1.Rows[rowIdx].Cells["DcPrdCode"].Value.ToString());
                     }
 
-                    tesr = tesr.Distinct().ToList();
-                    SNOFOR.RwNo = 0;
-                    SNOFOR.SrNoSerEnt = 0;
-                    tesr.ForEach(SNOFOR.GetProductData);
+                    prdCodes = prdCodes.Distinct().ToList();
+                    productWriter.RwNo = 0;
+                    productWriter.SrNoSerEnt = 0;
+                    prdCodes.ForEach(productWriter.GetProductData);
                     #endregion
 
                 }

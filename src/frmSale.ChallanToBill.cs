@@ -96,21 +96,21 @@ namespace DRATAVIO
                 #region 1. Inserting in tSale, tSaleDetail, tPartyLedger, tTaxSale, tExcSale
                 try
                 {
-                    frmSale.ChallanTotals OCI = new ChallanTotals();
+                    frmSale.ChallanTotals challanTotals = new ChallanTotals();
                     OlTrSave = null;
                     OlTrSave = GeneralClass.con.BeginTransaction();
                     OleDbCommand Cmd = new OleDbCommand();
                     Cmd.Connection = GeneralClass.con;
                     Cmd.Transaction = OlTrSave;
-                    OCI.Chno = string.Empty;
-                    OCI.dtTaxDett = new System.Data.DataTable();
-                    OCI.dtTaxDett.Columns.Add("TaxCode", typeof(string));
-                    OCI.dtTaxDett.Columns.Add("TaxAmt", typeof(decimal));
-                    OCI.dtTaxDett.Columns.Add("TaxValue", typeof(decimal));
-                    OCI.dtExcDett = new System.Data.DataTable();
-                    OCI.dtExcDett.Columns.Add("ExcCode", typeof(string));
-                    OCI.dtExcDett.Columns.Add("ExcAmt", typeof(decimal));
-                    OCI.dtExcDett.Columns.Add("ExcValue", typeof(decimal));
+                    challanTotals.Chno = string.Empty;
+                    challanTotals.dtTaxDett = new System.Data.DataTable();
+                    challanTotals.dtTaxDett.Columns.Add("TaxCode", typeof(string));
+                    challanTotals.dtTaxDett.Columns.Add("TaxAmt", typeof(decimal));
+                    challanTotals.dtTaxDett.Columns.Add("TaxValue", typeof(decimal));
+                    challanTotals.dtExcDett = new System.Data.DataTable();
+                    challanTotals.dtExcDett.Columns.Add("ExcCode", typeof(string));
+                    challanTotals.dtExcDett.Columns.Add("ExcAmt", typeof(decimal));
+                    challanTotals.dtExcDett.Columns.Add("ExcValue", typeof(decimal));
                     int Sr = 1;
                     int RowCount = 0;
                     for (int x = 0; x < dgvChallanListForBill.RowCount - 1; x++)
@@ -143,9 +143,9 @@ namespace DRATAVIO
                             DataTable ChallanDetail = new DataTable();
                             ChallanDetail = dtChallanDetail.AsEnumerable().Where(p => p["SchChallanNo"].ToString() == dgvChallanListForBill.Rows[x].Cells[1].Value.ToString()).CopyToDataTable();
                             RowCount = RowCount + ChallanDetail.Rows.Count;
-                            if (OCI.Chno.Trim() != "")
-                                OCI.Chno = OCI.Chno + ",";
-                            OCI.Chno = OCI.Chno + dgvChallanListForBill.Rows[x].Cells[1].Value.ToString();
+                            if (challanTotals.Chno.Trim() != "")
+                                challanTotals.Chno = challanTotals.Chno + ",";
+                            challanTotals.Chno = challanTotals.Chno + dgvChallanListForBill.Rows[x].Cells[1].Value.ToString();
                             for (int y = 0; y < ChallanDetail.Rows.Count; y++)
                             {
                                 SQL = " Insert into tSaleDetail values ('" + GeneralClass.CompID + "',"
@@ -196,29 +196,29 @@ namespace DRATAVIO
                                     string UNQTaxCode = "";
                                     try
                                     {
-                                        UNQTaxCode = (from d in OCI.dtTaxDett.AsEnumerable() where d["TaxCode"].ToString() == rw["SchTaxCode"].ToString() select d["TaxCode"].ToString()).First();
+                                        UNQTaxCode = (from d in challanTotals.dtTaxDett.AsEnumerable() where d["TaxCode"].ToString() == rw["SchTaxCode"].ToString() select d["TaxCode"].ToString()).First();
                                     }
                                     catch (Exception) { }
                                     if (UNQTaxCode == "")
                                     {
-                                        DataRow NDR = OCI.dtTaxDett.NewRow();
+                                        DataRow NDR = challanTotals.dtTaxDett.NewRow();
                                         NDR[0] = rw["SchTaxCode"].ToString();
                                         NDR[1] = rw["SchTaxAmount"].ToString();
                                         NDR[2] = rw["SchTaxTax"].ToString();
-                                        OCI.dtTaxDett.Rows.Add(NDR);
+                                        challanTotals.dtTaxDett.Rows.Add(NDR);
                                     }
                                     else
                                     {
                                         int k = 0;
-                                        for (k = 0; k < OCI.dtTaxDett.Rows.Count; k++)
+                                        for (k = 0; k < challanTotals.dtTaxDett.Rows.Count; k++)
                                         {
-                                            if (OCI.dtTaxDett.Rows[k][0].ToString().CompareTo(UNQTaxCode) == 0)
+                                            if (challanTotals.dtTaxDett.Rows[k][0].ToString().CompareTo(UNQTaxCode) == 0)
                                             {
                                                 break;
                                             }
                                         }
-                                        OCI.dtTaxDett.Rows[k][1] = Convert.ToDecimal(OCI.dtTaxDett.Rows[k][1]) + Convert.ToDecimal(rw["SchTaxAmount"]);
-                                        OCI.dtTaxDett.Rows[k][2] = Convert.ToDecimal(OCI.dtTaxDett.Rows[k][2]) + Convert.ToDecimal(rw["SchTaxTax"]);
+                                        challanTotals.dtTaxDett.Rows[k][1] = Convert.ToDecimal(challanTotals.dtTaxDett.Rows[k][1]) + Convert.ToDecimal(rw["SchTaxAmount"]);
+                                        challanTotals.dtTaxDett.Rows[k][2] = Convert.ToDecimal(challanTotals.dtTaxDett.Rows[k][2]) + Convert.ToDecimal(rw["SchTaxTax"]);
                                     }
                                 }
                                 if (GeneralClass.TaxPattern != "GST")
@@ -229,51 +229,51 @@ namespace DRATAVIO
                                         string UNQTaxCode = "";
                                         try
                                         {
-                                            UNQTaxCode = (from d in OCI.dtExcDett.AsEnumerable() where d["ExcCode"].ToString() == rw["SchExcCode"].ToString() select d["ExcCode"].ToString()).First();
+                                            UNQTaxCode = (from d in challanTotals.dtExcDett.AsEnumerable() where d["ExcCode"].ToString() == rw["SchExcCode"].ToString() select d["ExcCode"].ToString()).First();
                                         }
                                         catch (Exception) { }
                                         if (UNQTaxCode == "")
                                         {
-                                            DataRow NDR = OCI.dtExcDett.NewRow();
+                                            DataRow NDR = challanTotals.dtExcDett.NewRow();
                                             NDR[0] = rw["SchExcCode"].ToString();
                                             NDR[1] = rw["SchExcAmount"].ToString();
                                             NDR[2] = rw["SchExcTax"].ToString();
-                                            OCI.dtExcDett.Rows.Add(NDR);
+                                            challanTotals.dtExcDett.Rows.Add(NDR);
                                         }
                                         else
                                         {
                                             int k = 0;
-                                            for (k = 0; k < OCI.dtExcDett.Rows.Count; k++)
+                                            for (k = 0; k < challanTotals.dtExcDett.Rows.Count; k++)
                                             {
-                                                if (OCI.dtExcDett.Rows[k][0].ToString().CompareTo(UNQTaxCode) == 0)
+                                                if (challanTotals.dtExcDett.Rows[k][0].ToString().CompareTo(UNQTaxCode) == 0)
                                                 {
                                                     break;
                                                 }
                                             }
-                                            OCI.dtExcDett.Rows[k][1] = Convert.ToDecimal(OCI.dtExcDett.Rows[k][1]) + Convert.ToDecimal(rw["SchExcAmount"]);
-                                            OCI.dtExcDett.Rows[k][2] = Convert.ToDecimal(OCI.dtExcDett.Rows[k][2]) + Convert.ToDecimal(rw["SchExcTax"]);
+                                            challanTotals.dtExcDett.Rows[k][1] = Convert.ToDecimal(challanTotals.dtExcDett.Rows[k][1]) + Convert.ToDecimal(rw["SchExcAmount"]);
+                                            challanTotals.dtExcDett.Rows[k][2] = Convert.ToDecimal(challanTotals.dtExcDett.Rows[k][2]) + Convert.ToDecimal(rw["SchExcTax"]);
                                         }
                                     }
                                 }
                             }
                         }
                     }
-                    OCI.Disc = 0;
-                    OCI.Exc = 0;
-                    OCI.Tax = 0;
-                    OCI.Frg = 0;
-                    OCI.Oth = 0;
-                    OCI.Mis = 0;
-                    OCI.Amtt = 0;
+                    challanTotals.Disc = 0;
+                    challanTotals.Exc = 0;
+                    challanTotals.Tax = 0;
+                    challanTotals.Frg = 0;
+                    challanTotals.Oth = 0;
+                    challanTotals.Mis = 0;
+                    challanTotals.Amtt = 0;
                     decimal DiscPer = 0, InvAmount1 = 0, Out = 0;
-                    OCI.BoxT = 0;
-                    OCI.Extra = 0;
-                    Array.ForEach(dtChallanMain2.Rows.Cast<DataRow>().ToArray(), OCI.AddChallanRow);
-                    if (OCI.Amtt != 0)
-                        DiscPer = (OCI.Disc) * 100 / OCI.Amtt;
+                    challanTotals.BoxT = 0;
+                    challanTotals.Extra = 0;
+                    Array.ForEach(dtChallanMain2.Rows.Cast<DataRow>().ToArray(), challanTotals.AddChallanRow);
+                    if (challanTotals.Amtt != 0)
+                        DiscPer = (challanTotals.Disc) * 100 / challanTotals.Amtt;
                     else
                         DiscPer = 0;
-                    InvAmount1 = Math.Round((OCI.Amtt) + OCI.Tax + OCI.Exc + OCI.Frg + OCI.Oth + OCI.Mis - OCI.Disc, 2);
+                    InvAmount1 = Math.Round((challanTotals.Amtt) + challanTotals.Tax + challanTotals.Exc + challanTotals.Frg + challanTotals.Oth + challanTotals.Mis - challanTotals.Disc, 2);
                     Out = InvAmount1 - Math.Round(InvAmount1);
                     if (Out >= Convert.ToDecimal(.50))
                     {
@@ -285,21 +285,21 @@ namespace DRATAVIO
                     string UNQTaxCode1 = string.Empty;
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        for (int i = 0; i < OCI.dtTaxDett.Rows.Count; i++)
+                        for (int i = 0; i < challanTotals.dtTaxDett.Rows.Count; i++)
                         {
                             dgvTaxDetails.Rows.Add();
-                            dgvTaxDetails.Rows[i].Cells[0].Value = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString() select d["TaxName"].ToString()).First();
-                            dgvTaxDetails.Rows[i].Cells[1].Value = OCI.dtTaxDett.Rows[i][1];
-                            dgvTaxDetails.Rows[i].Cells[2].Value = OCI.dtTaxDett.Rows[i][2];
+                            dgvTaxDetails.Rows[i].Cells[0].Value = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == challanTotals.dtTaxDett.Rows[i][0].ToString() select d["TaxName"].ToString()).First();
+                            dgvTaxDetails.Rows[i].Cells[1].Value = challanTotals.dtTaxDett.Rows[i][1];
+                            dgvTaxDetails.Rows[i].Cells[2].Value = challanTotals.dtTaxDett.Rows[i][2];
                         }
                         if (GeneralClass.TaxPattern == "VAT")
                         {
-                            for (int i = 0; i < OCI.dtExcDett.Rows.Count; i++)
+                            for (int i = 0; i < challanTotals.dtExcDett.Rows.Count; i++)
                             {
                                 dgvExciseDetails.Rows.Add();
-                                dgvExciseDetails.Rows[i].Cells[0].Value = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select d["ExciseName"].ToString()).First();
-                                dgvExciseDetails.Rows[i].Cells[1].Value = OCI.dtExcDett.Rows[i][1];
-                                dgvExciseDetails.Rows[i].Cells[2].Value = OCI.dtExcDett.Rows[i][2];
+                                dgvExciseDetails.Rows[i].Cells[0].Value = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select d["ExciseName"].ToString()).First();
+                                dgvExciseDetails.Rows[i].Cells[1].Value = challanTotals.dtExcDett.Rows[i][1];
+                                dgvExciseDetails.Rows[i].Cells[2].Value = challanTotals.dtExcDett.Rows[i][2];
                             }
                         }
                         #region tPartyLedger with Tax
@@ -310,14 +310,14 @@ namespace DRATAVIO
                             {
                                 if (Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                                 {
-                                    UNQTaxCode1 = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString() select d["Amount"].ToString()).First();
+                                    UNQTaxCode1 = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == challanTotals.dtTaxDett.Rows[i][0].ToString() select d["Amount"].ToString()).First();
                                     AcTranType = "Sale Amount";
                                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','"
                                     + UNQTaxCode1 + "',?, '" + 0 + "', ?,'" +dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                                     + 0 + "," + 0 + "," + dgvTaxDetails.Rows[i].Cells[1].Value + ",  "
                                     + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                                     ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
-                                    UNQTaxCode1 = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString() select d["Tax"].ToString()).First();
+                                    UNQTaxCode1 = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == challanTotals.dtTaxDett.Rows[i][0].ToString() select d["Tax"].ToString()).First();
                                     AcTranType = "Sale Tax";
                                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','"
                                     + UNQTaxCode1 + "',?, '" + 0 + "',?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', "
@@ -331,10 +331,10 @@ namespace DRATAVIO
                                 {
                                     if (Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                                     {
-                                        string ExciseName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select d["ExciseAmount"].ToString()).First().ToString();
-                                        string CessName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select d["CessAmount"].ToString()).First().ToString();
-                                        string HECessName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select d["HECessAmount"].ToString()).First().ToString();
-                                        string ExciseCodePer = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select d["ExcisePer"].ToString()).First().ToString();
+                                        string ExciseName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select d["ExciseAmount"].ToString()).First().ToString();
+                                        string CessName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select d["CessAmount"].ToString()).First().ToString();
+                                        string HECessName = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select d["HECessAmount"].ToString()).First().ToString();
+                                        string ExciseCodePer = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select d["ExcisePer"].ToString()).First().ToString();
                                         decimal SchExcPer = Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(ExciseCodePer) / 100;
                                         decimal SchExcCessPer = SchExcPer * 2 / 100;
                                         decimal SchExcHECessPer = SchExcPer * 1 / 100;
@@ -363,13 +363,13 @@ namespace DRATAVIO
                             {
                                 if (Convert.ToDecimal(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                                 {
-                                    DataRow frmt = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString()).Single();
-                                    string AmountLdgCode = frmt["Amount"].ToString();
-                                    string TaxLdgCode = frmt["Tax"].ToString();
-                                    string CgstAmtCode = frmt["CgstAmtCode"].ToString();
-                                    string CgstTaxCode = frmt["CgstTaxCode"].ToString();
-                                    string IgstAmtCode = frmt["IgstAmtCode"].ToString();
-                                    string IgstTaxCode = frmt["IgstTaxCode"].ToString();
+                                    DataRow taxRow = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == challanTotals.dtTaxDett.Rows[i][0].ToString()).Single();
+                                    string AmountLdgCode = taxRow["Amount"].ToString();
+                                    string TaxLdgCode = taxRow["Tax"].ToString();
+                                    string CgstAmtCode = taxRow["CgstAmtCode"].ToString();
+                                    string CgstTaxCode = taxRow["CgstTaxCode"].ToString();
+                                    string IgstAmtCode = taxRow["IgstAmtCode"].ToString();
+                                    string IgstTaxCode = taxRow["IgstTaxCode"].ToString();
                                     if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                                     {
                                         decimal PerAcAmt = 0, PerAcTax = 0, CgstAmt = 0, CgstTax = 0;
@@ -417,7 +417,7 @@ namespace DRATAVIO
 
                         for (int i = 0; i < dgvTaxDetails.RowCount-1; i++)
                         {
-                            CodeTax = (from p in dtTaxMasters.AsEnumerable() where p["TaxCode"].ToString() == OCI.dtTaxDett.Rows[i][0].ToString() select p["TaxCode"]).First().ToString();
+                            CodeTax = (from p in dtTaxMasters.AsEnumerable() where p["TaxCode"].ToString() == challanTotals.dtTaxDett.Rows[i][0].ToString() select p["TaxCode"]).First().ToString();
                             SQL = " Insert into tTaxSale values ('" + GeneralClass.CompID + "',?," + i + ",'" + CodeTax + "', " + dgvTaxDetails.Rows[i].Cells[1].Value + ", " + dgvTaxDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "'," + 0 + ")";
                             ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text.Trim());
                         }
@@ -425,7 +425,7 @@ namespace DRATAVIO
                         {
                             for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
                             {
-                                CodeExcise = (from p in dtExcMasters.AsEnumerable() where p["ExcCode"].ToString() == OCI.dtExcDett.Rows[i][0].ToString() select p["ExcCode"]).First().ToString();
+                                CodeExcise = (from p in dtExcMasters.AsEnumerable() where p["ExcCode"].ToString() == challanTotals.dtExcDett.Rows[i][0].ToString() select p["ExcCode"]).First().ToString();
                                 SQL = " Insert into tExcSale values ('" + GeneralClass.CompID + "',?," + i + ",'" + CodeExcise + "', " + dgvExciseDetails.Rows[i].Cells[1].Value + ", " + dgvExciseDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "' )";
                                 ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text.Trim());
                             }
@@ -439,7 +439,7 @@ namespace DRATAVIO
                         {
                             UNQTaxCode1 = (from r in dtTaxMasters.AsEnumerable() where r["TaxCode"].ToString() == TaxCode select r["Amount"]).First().ToString();
                             string UNQTax1 = (from r in dtTaxMasters.AsEnumerable() where r["TaxCode"].ToString() == TaxCode select r["Tax"]).First().ToString();
-                            decimal TAm = OCI.Amtt;
+                            decimal TAm = challanTotals.Amtt;
                             AcTranType = "Sale Amount";
                             SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + UNQTaxCode1 + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                             + 0 + "," + 0 + "," + TAm + ",  "
@@ -447,7 +447,7 @@ namespace DRATAVIO
                             ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                             AcTranType = "Sale Tax";
                             SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + UNQTax1 + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', "
-                            + 0 + "," + 0 + "," + OCI.Tax + ",  "
+                            + 0 + "," + 0 + "," + challanTotals.Tax + ",  "
                             + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                             ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                         }
@@ -460,14 +460,14 @@ namespace DRATAVIO
                             string CgstTaxCode = frm["CgstTaxCode"].ToString();
                             string IgstAmtCode = frm["IgstAmtCode"].ToString();
                             string IgstTaxCode = frm["IgstTaxCode"].ToString();
-                            decimal TAm = OCI.Amtt;
+                            decimal TAm = challanTotals.Amtt;
                             if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                             {
                                 decimal PerAcAmt = 0, PerAcTax = 0, CgstAmt = 0, CgstTax = 0;
                                 PerAcAmt = TAm / 2;
                                 CgstAmt = TAm / 2;
-                                PerAcTax = OCI.Tax / 2;
-                                CgstTax = OCI.Tax / 2;
+                                PerAcTax = challanTotals.Tax / 2;
+                                CgstTax = challanTotals.Tax / 2;
                                 AcTranType = "Sale Amount";
                                 SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + Amount1 + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                                 + 0 + "," + 0 + "," + PerAcAmt + ","
@@ -498,7 +498,7 @@ namespace DRATAVIO
                                 ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                                 AcTranType = "Sale Tax";
                                 SQL = " Insert into tPartyLedger Values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + IgstTaxCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', "
-                                + 0 + "," + 0 + "," + OCI.Tax + ",  "
+                                + 0 + "," + 0 + "," + challanTotals.Tax + ",  "
                                 + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                                 ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                             }
@@ -507,7 +507,7 @@ namespace DRATAVIO
                         string UNQTaxCode3 = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == ExciseCode select d["CessAmount"].ToString()).First();
                         string UNQTaxCode4 = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == ExciseCode select d["HECessAmount"].ToString()).First();
                         string UNQTaxCode2 = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == ExciseCode select d["ExcisePer"].ToString()).First();
-                        decimal SchExcPer = OCI.Amtt * Convert.ToDecimal(UNQTaxCode2) / 100;
+                        decimal SchExcPer = challanTotals.Amtt * Convert.ToDecimal(UNQTaxCode2) / 100;
                         decimal SchExcCessPer = SchExcPer * 2 / 100;
                         decimal SchExcHECessPer = SchExcPer * 1 / 100;
                         if (GeneralClass.TaxPattern.Equals("GST"))
@@ -531,17 +531,17 @@ namespace DRATAVIO
                         + 0 + "," + 0 + "," + SchExcHECessPer +  ","
                         + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
-                        SQL = " Insert into tTaxSale values ('" + GeneralClass.CompID + "',?," + 0 + ",'" + TaxCode + "'," + OCI.Amtt + ", " + OCI.Tax + ",'" + GeneralClass.FnYrCode + "'," + 0 + ")";
+                        SQL = " Insert into tTaxSale values ('" + GeneralClass.CompID + "',?," + 0 + ",'" + TaxCode + "'," + challanTotals.Amtt + ", " + challanTotals.Tax + ",'" + GeneralClass.FnYrCode + "'," + 0 + ")";
                         ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text.Trim());
-                        SQL = " Insert into tExcSale values ('" + GeneralClass.CompID + "',?," + 0 + ",'" + ExciseCode + "'," + OCI.Amtt + ", " + OCI.Exc + ",'" + GeneralClass.FnYrCode + "' )";
+                        SQL = " Insert into tExcSale values ('" + GeneralClass.CompID + "',?," + 0 + ",'" + ExciseCode + "'," + challanTotals.Amtt + ", " + challanTotals.Exc + ",'" + GeneralClass.FnYrCode + "' )";
                         ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text.Trim());
                         #endregion
                     }
                     DataTable DtChalInv = new DataTable();
-                    if (OCI.Chno.Contains(','))
-                        DtChalInv = dtChallanMain.AsEnumerable().Where(x => OCI.Chno.Split(',').Contains(x.Field<String>("SchChallanNo"))).CopyToDataTable();
+                    if (challanTotals.Chno.Contains(','))
+                        DtChalInv = dtChallanMain.AsEnumerable().Where(x => challanTotals.Chno.Split(',').Contains(x.Field<String>("SchChallanNo"))).CopyToDataTable();
                     else
-                        DtChalInv = dtChallanMain.AsEnumerable().Where(x => OCI.Chno == x.Field<String>("SchChallanNo")).CopyToDataTable();
+                        DtChalInv = dtChallanMain.AsEnumerable().Where(x => challanTotals.Chno == x.Field<String>("SchChallanNo")).CopyToDataTable();
                     dtpOrderDate.Value = Convert.ToDateTime(DtChalInv.Rows[0]["SchOrderDate"]);
                     dtpChallanDate.Value = Convert.ToDateTime(DtChalInv.Rows[0]["SchChallanDate"]);
                     dtpLRDate.Value = Convert.ToDateTime(DtChalInv.Rows[0]["SchLRDate"]);
@@ -551,17 +551,17 @@ namespace DRATAVIO
                     int SezApplied = 0; if (SezAppliedOnSelectedLedger == true) SezApplied = 1;
                     SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "',"
                             + "?,?,  ?, ?" 
-                            + ",'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', ?,'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,?,'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + DtChalInv.Rows[0]["SchTptCode"] + "',?,'" + OCI.BoxT + "','" + DtChalInv.Rows[0]["SchWeight"] + "',?, '" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "',?, "
-                            + DiscPer + "," + OCI.Disc + "," + OCI.Amtt + ","
-                            + OCI.Exc + ",  " + OCI.Tax + "," + OCI.Frg + "," + OCI.Oth + ", "
-                            + OCI.Mis + "," + Out + "," + InvAmount1 + ",'" + ExciseCode + "'"
+                            + ",'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', ?,'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,?,'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + DtChalInv.Rows[0]["SchTptCode"] + "',?,'" + challanTotals.BoxT + "','" + DtChalInv.Rows[0]["SchWeight"] + "',?, '" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "',?, "
+                            + DiscPer + "," + challanTotals.Disc + "," + challanTotals.Amtt + ","
+                            + challanTotals.Exc + ",  " + challanTotals.Tax + "," + challanTotals.Frg + "," + challanTotals.Oth + ", "
+                            + challanTotals.Mis + "," + Out + "," + InvAmount1 + ",'" + ExciseCode + "'"
                             + ",'" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', '" + MiscCode + "'"
                             + ",?,?,?,'" + DtChalInv.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'"
                             + ",'" + MRCode + "',?,?,  " + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "',?"
-                            + ",'" + ExtraCode + "'," + OCI.Extra + ",?,  " + 0 + ",'','" + dtpInvoiceDate.Value.ToString("dd/MM/yyyy hh:mm") + "','" + PrevBalance + "', " + 0 + ", " + 0 + ", " + 0 + ",  '1900-01-01'," + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + ",'REGISTERED'," + 0 + ",'','1900-01-01','" + CodeParty + "'"
+                            + ",'" + ExtraCode + "'," + challanTotals.Extra + ",?,  " + 0 + ",'','" + dtpInvoiceDate.Value.ToString("dd/MM/yyyy hh:mm") + "','" + PrevBalance + "', " + 0 + ", " + 0 + ", " + 0 + ",  '1900-01-01'," + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + ",'REGISTERED'," + 0 + ",'','1900-01-01','" + CodeParty + "'"
                             + ", '" + dtpInvoiceDate.Value.ToString("HH:mm:ss") + "', '1900-01-01','1900-01-01','','','','','','','', " + SezApplied + ", '', " + 0 + ") ";
                     ExecuteWithTextParameters(Cmd, SQL, txtSno.Text.Trim(), cbInvoiceType.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text,
-                        DtChalInv.Rows[0]["SchOrderNo"].ToString(), OCI.Chno, DtChalInv.Rows[0]["SchWayBill"].ToString(), DtChalInv.Rows[0]["SchLRNo"].ToString(), DtChalInv.Rows[0]["SchRemarks"].ToString(),
+                        DtChalInv.Rows[0]["SchOrderNo"].ToString(), challanTotals.Chno, DtChalInv.Rows[0]["SchWayBill"].ToString(), DtChalInv.Rows[0]["SchLRNo"].ToString(), DtChalInv.Rows[0]["SchRemarks"].ToString(),
                         cbCashParty.Text, txtCashAddress.Text, cbBillSeries.Text, cbMobileCashParty.Text, txtReturnAmt.Text, DtChalInv.Rows[0]["SchFreightDetail"].ToString(), txtTotalQty.Text);
                     #endregion tSale
                     #region AcTran DiscAmt,AmountWoTax,Tax,AmountWoExcise,Exci,Freight,Other,Misca,InvAmount1
@@ -573,7 +573,7 @@ namespace DRATAVIO
                     AcTranType = "Disc on Sale";
                     string DiscledgerCode = GeneralClass.DiscountLedgerCode;
                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + DiscledgerCode + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + 0 + "," + 0 + "," + OCI.Disc + ","
+                    + 0 + "," + 0 + "," + challanTotals.Disc + ","
                     + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim());
                     AcTranType = "Round Off";
@@ -592,17 +592,17 @@ namespace DRATAVIO
                     }
                     AcTranType = "Freight (Sale)";
                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + FreightCode + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + 0 + "," + 0 + "," + OCI.Frg + ","
+                    + 0 + "," + 0 + "," + challanTotals.Frg + ","
                     + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                     AcTranType = "Other (Sale)";
                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + OtherCode + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + 0 + "," + 0 + "," + OCI.Oth + ","
+                    + 0 + "," + 0 + "," + challanTotals.Oth + ","
                     + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                     AcTranType = "Misc (Sale)";
                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + MiscCode + "',?,'" + 0 + "', ?,'" + DateInvoice + "',"
-                    + 0 + "," + 0 + "," + OCI.Mis + ","
+                    + 0 + "," + 0 + "," + challanTotals.Mis + ","
                     + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     ExecuteWithTextParameters(Cmd, SQL, txtInvoice.Text, txtInvoice.Text);
                     #endregion
