@@ -341,9 +341,9 @@ namespace DRATAVIO
                 }
                 cbExciseOn.Text = dt.Rows[0][7].ToString();
                 cbExciseMRPType.Text = dt.Rows[0][8].ToString();
-                // When flag is set the MRP and rate already typed are kept rather than replaced by
+                // When editingGridRow is set the MRP and rate already typed are kept rather than replaced by
                 // the master values.
-                if (!flag)
+                if (!editingGridRow)
                 {
                     txtMRP.Text = dt.Rows[0][9].ToString();
                     txtRate.Text = dt.Rows[0][10].ToString();

@@ -136,7 +136,7 @@ namespace DRATAVIO
         {
             StatusCheck = false;
             flagModify = false;
-            flag = false;
+            editingGridRow = false;
             dgv1.Rows.Clear(); dgvTaxDetails.Rows.Clear(); dgvExciseDetails.Rows.Clear(); dgvOtherCharges.Rows.Clear(); dgvSerialNoS.Rows.Clear();
             dgvList.Visible = false; pnlLedger.Visible = false; pnlOrder.Visible = false;
             foreach (TextBox t in new[] { txtParty, txtInvoiceNo, txtChallanNo, txtOrderNo, txtLRNo, txtWayBill, txtRemarks, txtWeight, txtProduct, txtQty, txtMfg, txtExp, txtPlace })

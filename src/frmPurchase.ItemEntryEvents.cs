@@ -642,7 +642,7 @@ namespace DRATAVIO
             PrdTxtChngCheck = false;
             // When serial numbers are required, a product may appear only once; otherwise the same
             // product and batch pair may appear only once.
-            if (!flag && !dgvProductDetails.Visible)
+            if (!editingGridRow && !dgvProductDetails.Visible)
             {
                 // The grid's last row is the blank new-row placeholder and is skipped.
                 for (int j = 0; j < dgv1.RowCount - 1; j++)
@@ -676,7 +676,7 @@ namespace DRATAVIO
                 }
             }
 
-            if (!flag)
+            if (!editingGridRow)
             {
                 try
                 {
@@ -705,7 +705,7 @@ namespace DRATAVIO
                     {
                         txtExp.Text = dtExp.Month + "/" + dtExp.Year + "";
                     }
-                    if (!flag)
+                    if (!editingGridRow)
                     {
                         txtMRP.Text = selectedrow["PurMRP"].ToString();
                         txtRate.Text = selectedrow["PurRate"].ToString();
@@ -730,7 +730,7 @@ namespace DRATAVIO
 
             MrpByePass = false;
             dgvProductDetails.Visible = false;
-            if (!flag) fillBatchDetails();
+            if (!editingGridRow) fillBatchDetails();
             else
                 cbBatch.Items.Clear();
         }

@@ -376,7 +376,7 @@ namespace DRATAVIO
                         txtProdRemark2.Text = dgv1.Rows[e.RowIndex].Cells["DcRemarks2"].Value.ToString();
                     txtProdOrderNo.Text = dgv1.Rows[e.RowIndex].Cells["DcOrderNo"].Value.ToString();
                     txtTradeRate.Text = dgv1.Rows[e.RowIndex].Cells[28].Value.ToString();
-                    flag = true;
+                    editingGridRow = true;
                     rowno = dgv1.CurrentRow.Index;
                     if (DRATAVIO.GeneralClass.CompTaxType == "PROD")
                     {

@@ -18,10 +18,10 @@ namespace DRATAVIO
             try
             {
                 ValidaInProdAdd();
-                // When flag is true, the fields are editing an existing row rather than adding a
+                // When editingGridRow is true, the fields are editing an existing row rather than adding a
                 // new one. It is reset after the change so the next entry is treated as an
                 // addition.
-                if (flag == false)
+                if (editingGridRow == false)
                 {
                     ProdRowAdd();
                 }
@@ -31,8 +31,8 @@ namespace DRATAVIO
                 }
                 decimal OtherDiscountPer = 0;
                 int rowid = rno - 1;
-                if (flag) rowid = rowno;
-                flag = false;
+                if (editingGridRow) rowid = rowno;
+                editingGridRow = false;
                 // The rate lookup is only for the other-discount percent; if the product has no
                 // rate row, the batch is stored with a discount of zero.
                 SQL = " Select ProdWrRate1, ProdWrDisc from mProductWiseRate Where ProdWrPrdCode='" + QuoteText(dgv1.Rows[rowid].Cells["DcPrdCode"].Value.ToString().Trim()) + "'  and CompId='" + GeneralClass.CompID + "' ";

@@ -531,7 +531,7 @@ namespace DRATAVIO
                 });
 
 
-                if (!flag)
+                if (!editingGridRow)
                 {
                     for (int i = 0; i < dgvSerialNoS.Rows.Count; i++)
                     {

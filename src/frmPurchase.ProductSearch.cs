@@ -54,7 +54,7 @@ namespace DRATAVIO
                     if (dgv1.Rows[RwNo].Cells["DcRemarks2"].Value != null) txtProdRemark2.Text = dgv1.Rows[RwNo].Cells["DcRemarks2"].Value.ToString();
                     txtProdOrderNo.Text = dgv1.Rows[RwNo].Cells["DcOrderNo"].Value.ToString();
                     txtTradeRate.Text = dgv1.Rows[RwNo].Cells["DcTradeRate"].Value.ToString();
-                    flag = true;
+                    editingGridRow = true;
                     rowno = dgv1.CurrentRow.Index - 1;
                     //Re-fill the Product wise Tax and Excise Details
 
@@ -510,7 +510,7 @@ namespace DRATAVIO
             else if (e.KeyData == Keys.Escape)
             {
                 dgvProductDetails.Visible = false;
-                flag = false;
+                editingGridRow = false;
             }
             #endregion
         }

@@ -14,7 +14,7 @@ namespace DRATAVIO
         string Pname = "";
         string Pplace = "";
         string PrdName = "";
-        bool flag = false;
+        bool editingGridRow = false;
         bool flagModify = false;
         string CodeParty = "";
         string CodeTpt = "";
