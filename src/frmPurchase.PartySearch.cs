@@ -261,12 +261,12 @@ namespace DRATAVIO
                         txtDueDays.Text = SelectionForGrid.Rows[0][0].ToString();
                         BalType = SelectionForGrid.Rows[0][1].ToString();
                         CalcuType = SelectionForGrid.Rows[0]["CalcType"].ToString();
-                        int num2 = 0;
+                        int partyStateNo = 0;
                         if (!(SelectionForGrid.Rows[0]["SttNo"] is DBNull))
-                            num2 = Convert.ToInt32(SelectionForGrid.Rows[0]["SttNo"]);
+                            partyStateNo = Convert.ToInt32(SelectionForGrid.Rows[0]["SttNo"]);
                         else
                             MessageBox.Show("Please Select State In Ledger of \n\n \t " + SelectionForGrid.Rows[0]["Party"].ToString(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        if (DRATAVIO.GeneralClass.MainCompanyStateNo.Equals(num2))
+                        if (DRATAVIO.GeneralClass.MainCompanyStateNo.Equals(partyStateNo))
                             cbTaxType.Text = "Local";
                         else
                             cbTaxType.Text = "Central";
