@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of frmLedger that its other pieces call or wire but that stand nowhere else.
+    /// The ledger's load settings, checks, ICommon actions and field key handlers.
     /// </summary>
     public partial class frmLedger
     {

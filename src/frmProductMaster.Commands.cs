@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DRATAVIO
 {
-    // Members the form's code calls but that stand in none of its pieces: the constructor, the
+    // The constructor, the
     // lists' fills, the two query helpers and the ICommon actions.
     public partial class frmProductMaster : Form, ICommon
     {

@@ -2,7 +2,7 @@ namespace DRATAVIO
 {
     partial class frmPurchase
     {
-        // Controls that InitializeComponent creates; no piece declared them.
+        // Controls that InitializeComponent creates.
         private System.Windows.Forms.TextBox txtAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn TaxPer;
         private System.Windows.Forms.DataGridViewTextBoxColumn ExcAmt;

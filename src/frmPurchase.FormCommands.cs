@@ -6,9 +6,9 @@ using System.Windows.Forms;
 
 namespace DRATAVIO
 {
-    // Members the form's pieces call but that stand in none of them: working fields, the query
-    // helpers, the lists' fills, the reset, the checks before a save, the deletes of a challan and
-    // of a replacement receipt, and the ICommon members no piece holds.
+    // Working fields, the query helpers, the lists' fills, the reset, the checks before a save,
+    // the deletes of a challan and of a replacement receipt, and the ICommon list, show, print
+    // and close actions.
     public partial class frmPurchase : Form, ICommon
     {
         private System.ComponentModel.IContainer components = null;

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 
 namespace DRATAVIO
 {
-    // Handlers the form's designer pieces wire but that no piece holds, written from their names
-    // and the sibling entry screens (frmPurReturn, frmPurOrder, frmStockReceive, frmSale): Enter
+    // Header and item box handlers: Enter
     // moves to the next box in tab order, number boxes take digits and one point, the list opens
     // the chosen bill, and the pending order panel fills and hands its lines to the bill.
     public partial class frmPurchase : Form, ICommon
