@@ -71,7 +71,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// The next inward number from the series (as the sibling screens number theirs): the
+        /// The next inward number from the series: the
         /// highest serial of the bills (or challans) of this company and year plus one, or the
         /// series' starting number when none is saved yet. A replacement numbers from its own
         /// series, named as its stock ledger rows (RepCust(Receive), Replacement (Issue)), and
@@ -198,7 +198,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// The bills (or challans) of this company and year in the list grid, laid over the entry
-        /// area, as the sibling screens list theirs; Enter or a double click opens one.
+        /// area; Enter or a double click opens one.
         /// </summary>
         public void LIST()
         {
