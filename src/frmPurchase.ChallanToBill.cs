@@ -15,7 +15,7 @@ namespace DRATAVIO
             DataTable dt;
             List<string> li;
             string qry;
-            System.Data.DataTable challgentab;
+            System.Data.DataTable challanTotals;
             List<string> Codetx;
             int n, bat;
             int idx;
@@ -33,17 +33,17 @@ namespace DRATAVIO
                         if (GeneralClass.CompTaxType == "BILL")
                         {
                             qry = "Select PchExcise,PchTax,PchFreight,PchOther,PchMisc,PchDiscAmt,PchExcCode,PchTaxCode,PchFreightCode,PchOtherCode,PchMiscCode,PchTotalAmount,PchBox from tPurChallan Where PchInwardNo='" + row.Cells[1].Value + "' ";
-                            challgentab = SelectionQuery(qry);
-                            li.AddRange(challgentab.AsEnumerable().Select(r => r["PchTaxCode"].ToString()).Distinct().ToList());
+                            challanTotals = SelectionQuery(qry);
+                            li.AddRange(challanTotals.AsEnumerable().Select(r => r["PchTaxCode"].ToString()).Distinct().ToList());
                             Codetx = li.Select(r => r).Distinct().ToList();
-                            ExciseCode = challgentab.AsEnumerable().Where(rp => rp["PchExcCode"].ToString() != null).Select(r => r["PchExcCode"].ToString()).Distinct().First();
-                            TaxCode = challgentab.AsEnumerable().Where(rp => rp["PchTaxCode"].ToString() != null).Select(r => r["PchTaxCode"].ToString()).Distinct().First();
-                            FreightCode = challgentab.AsEnumerable().Where(rp => rp["PchFreightCode"].ToString() != null).Select(r => r["PchFreightCode"].ToString()).Distinct().First();
-                            OtherCode = challgentab.AsEnumerable().Where(rp => rp["PchOtherCode"].ToString() != null).Select(r => r["PchOtherCode"].ToString()).Distinct().First();
-                            MiscCode = challgentab.AsEnumerable().Where(rp => rp["PchMiscCode"].ToString() != null).Select(r => r["PchMiscCode"].ToString()).Distinct().First();
+                            ExciseCode = challanTotals.AsEnumerable().Where(rp => rp["PchExcCode"].ToString() != null).Select(r => r["PchExcCode"].ToString()).Distinct().First();
+                            TaxCode = challanTotals.AsEnumerable().Where(rp => rp["PchTaxCode"].ToString() != null).Select(r => r["PchTaxCode"].ToString()).Distinct().First();
+                            FreightCode = challanTotals.AsEnumerable().Where(rp => rp["PchFreightCode"].ToString() != null).Select(r => r["PchFreightCode"].ToString()).Distinct().First();
+                            OtherCode = challanTotals.AsEnumerable().Where(rp => rp["PchOtherCode"].ToString() != null).Select(r => r["PchOtherCode"].ToString()).Distinct().First();
+                            MiscCode = challanTotals.AsEnumerable().Where(rp => rp["PchMiscCode"].ToString() != null).Select(r => r["PchMiscCode"].ToString()).Distinct().First();
                             if (Codetx.Count == 1)
 
-                                dt.Merge(challgentab);
+                                dt.Merge(challanTotals);
                             else
                                 throw new Exception("More Than 1 Tax are selected in Challan's, Can't Save");
 
@@ -51,11 +51,11 @@ namespace DRATAVIO
                         else
                         {
                             SQL = "Select PchExcise,PchTax,PchFreight,PchOther,PchMisc,PchDiscAmt,PchExcCode,PchTaxCode,PchFreightCode,PchOtherCode,PchMiscCode, PchTotalAmount,PchBox from tPurChallan Where PchInwardNo='" + row.Cells[1].Value + "' ";
-                            challgentab = SelectionQuery(SQL);
-                            FreightCode = challgentab.AsEnumerable().Where(rp => rp["PchFreightCode"].ToString() != null).Select(r => r["PchFreightCode"].ToString()).Distinct().First();
-                            OtherCode = challgentab.AsEnumerable().Where(rp => rp["PchOtherCode"].ToString() != null).Select(r => r["PchOtherCode"].ToString()).Distinct().First();
-                            MiscCode = challgentab.AsEnumerable().Where(rp => rp["PchMiscCode"].ToString() != null).Select(r => r["PchMiscCode"].ToString()).Distinct().First();
-                            dt.Merge(challgentab);
+                            challanTotals = SelectionQuery(SQL);
+                            FreightCode = challanTotals.AsEnumerable().Where(rp => rp["PchFreightCode"].ToString() != null).Select(r => r["PchFreightCode"].ToString()).Distinct().First();
+                            OtherCode = challanTotals.AsEnumerable().Where(rp => rp["PchOtherCode"].ToString() != null).Select(r => r["PchOtherCode"].ToString()).Distinct().First();
+                            MiscCode = challanTotals.AsEnumerable().Where(rp => rp["PchMiscCode"].ToString() != null).Select(r => r["PchMiscCode"].ToString()).Distinct().First();
+                            dt.Merge(challanTotals);
                         }
                     }
                 }
@@ -186,7 +186,7 @@ namespace DRATAVIO
                 Amtt = 0;
                 decimal disper = 0;
                 decimal grossamt = 0;
-                decimal nva = 0;
+                decimal roundOff = 0;
                 BoxT = 0;
                 Array.ForEach(dt.Rows.Cast<DataRow>().ToArray(), r =>
                     {
@@ -204,9 +204,9 @@ namespace DRATAVIO
                     disper = 0;
                 grossamt = Math.Round(Amtt + Tax + Exc + Frg + Oth + Mis - Disc, 2);
 
-                nva = grossamt - Math.Round(grossamt);
+                roundOff = grossamt - Math.Round(grossamt);
 
-                if (nva >= Convert.ToDecimal(0.5))
+                if (roundOff >= Convert.ToDecimal(0.5))
                     grossamt = Math.Round(grossamt) + 1;
                 else
                     grossamt = Math.Round(grossamt);
@@ -352,7 +352,7 @@ namespace DRATAVIO
                     flg = cbSeries.Text;
                 }
 
-                SQL = " Insert into tPurchase values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + txtInwardNo.Text + "', '" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "', '" + txtInvoiceNo.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', '" + CodeParty + "','" + datatable.Rows[0]["PchOrderNo"] + "','" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + Inwno + "', '" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchTptCode"] + "','" + datatable.Rows[0]["PchWayBill"] + "','" + BoxT + "', '" + datatable.Rows[0]["PchWeight"] + "','" + datatable.Rows[0]["PchLRNo"] + "','" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchRemarks"] + "',  " + disper + "," + Disc + "," + Amtt + "," + Exc + ", " + Tax + "," + Frg + "," + Oth + ", " + Mis + "," + nva + "," + grossamt + ",'" + ExciseCode + "', '" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','Local','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', " + 0 + "," + txtTotalQty.Text + ",'" + GeneralClass.FnYrCode + "','" + flg + "', " + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + " )";
+                SQL = " Insert into tPurchase values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + txtInwardNo.Text + "', '" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "', '" + txtInvoiceNo.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', '" + CodeParty + "','" + datatable.Rows[0]["PchOrderNo"] + "','" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + Inwno + "', '" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchTptCode"] + "','" + datatable.Rows[0]["PchWayBill"] + "','" + BoxT + "', '" + datatable.Rows[0]["PchWeight"] + "','" + datatable.Rows[0]["PchLRNo"] + "','" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchRemarks"] + "',  " + disper + "," + Disc + "," + Amtt + "," + Exc + ", " + Tax + "," + Frg + "," + Oth + ", " + Mis + "," + roundOff + "," + grossamt + ",'" + ExciseCode + "', '" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','Local','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', " + 0 + "," + txtTotalQty.Text + ",'" + GeneralClass.FnYrCode + "','" + flg + "', " + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + " )";
                 InsUpDeleCall(SQL);
 
                 #region Party Ledger Purchase
@@ -380,7 +380,7 @@ namespace DRATAVIO
                 AcTranType = "Round Off";
                 string ro;
                 ro = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + ro + "','" + txtInvoiceNo.Text.Trim() + "', '" + txtInwardNo.Text.Trim() + "','" + txtInwardNo.Text.Trim() + "','" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "'," + 0.0000 + "," + 0.0000 + ", " + 0.0000 + "," + nva + ",'" + GeneralClass.FnYrCode + "') ";
+                SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + ro + "','" + txtInvoiceNo.Text.Trim() + "', '" + txtInwardNo.Text.Trim() + "','" + txtInwardNo.Text.Trim() + "','" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "'," + 0.0000 + "," + 0.0000 + ", " + 0.0000 + "," + roundOff + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
                 #endregion
                 #region Freight Other Misc Entry
