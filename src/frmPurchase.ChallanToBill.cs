@@ -346,13 +346,13 @@ namespace DRATAVIO
                 dtpChallanDate.Value = Convert.ToDateTime(datatable.Rows[0]["PchChallanDate"]);
                 dtpLRDate.Value = Convert.ToDateTime(datatable.Rows[0]["PchLRDate"]);
 
-                string flg = "Purchase";
+                string billSeries = "Purchase";
                 if (GeneralClass.MultiSeriesPurchase == "True")
                 {
-                    flg = cbSeries.Text;
+                    billSeries = cbSeries.Text;
                 }
 
-                SQL = " Insert into tPurchase values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + txtInwardNo.Text + "', '" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "', '" + txtInvoiceNo.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', '" + CodeParty + "','" + datatable.Rows[0]["PchOrderNo"] + "','" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + Inwno + "', '" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchTptCode"] + "','" + datatable.Rows[0]["PchWayBill"] + "','" + BoxT + "', '" + datatable.Rows[0]["PchWeight"] + "','" + datatable.Rows[0]["PchLRNo"] + "','" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchRemarks"] + "',  " + disper + "," + Disc + "," + Amtt + "," + Exc + ", " + Tax + "," + Frg + "," + Oth + ", " + Mis + "," + roundOff + "," + grossamt + ",'" + ExciseCode + "', '" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','Local','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', " + 0 + "," + txtTotalQty.Text + ",'" + GeneralClass.FnYrCode + "','" + flg + "', " + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + " )";
+                SQL = " Insert into tPurchase values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + txtInwardNo.Text + "', '" + dtpInwardDate.Value.ToString("yyyy-MM-dd") + "', '" + txtInvoiceNo.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', '" + CodeParty + "','" + datatable.Rows[0]["PchOrderNo"] + "','" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + Inwno + "', '" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchTptCode"] + "','" + datatable.Rows[0]["PchWayBill"] + "','" + BoxT + "', '" + datatable.Rows[0]["PchWeight"] + "','" + datatable.Rows[0]["PchLRNo"] + "','" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + datatable.Rows[0]["PchRemarks"] + "',  " + disper + "," + Disc + "," + Amtt + "," + Exc + ", " + Tax + "," + Frg + "," + Oth + ", " + Mis + "," + roundOff + "," + grossamt + ",'" + ExciseCode + "', '" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','Local','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "', " + 0 + "," + txtTotalQty.Text + ",'" + GeneralClass.FnYrCode + "','" + billSeries + "', " + 0 + "," + 0 + "," + 0 + "," + 0 + "," + 0 + " )";
                 InsUpDeleCall(SQL);
 
                 #region Party Ledger Purchase
