@@ -338,7 +338,7 @@ namespace DRATAVIO
 
         private void btnOkSerialNoS_Click(object sender, EventArgs e)
         {
-            bool FLAG2 = false;
+            bool serialMissing = false;
 
             // The grid's last row is the blank new-row placeholder and is skipped.
             for (int i = 0; i < dgvSerialNoS.Rows.Count - 1; i++)
@@ -348,7 +348,7 @@ namespace DRATAVIO
                 {
                     if (dgvSerialNoS.Rows[i].Cells[2].Value.ToString().Trim().CompareTo("") == 0)
                     {
-                        FLAG2 = true;
+                        serialMissing = true;
                         break;
 
                     }
@@ -358,7 +358,7 @@ namespace DRATAVIO
 
             }
 
-            if (FLAG2)
+            if (serialMissing)
             {
                 MessageBox.Show("Blank Serial No(s) Not Allowed", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 dgvSerialNoS.Focus();
