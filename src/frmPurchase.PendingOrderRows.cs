@@ -22,7 +22,7 @@ namespace DRATAVIO
             int jj = 0,ii=0;
 
             int i, tt;
-            string mfgler, unitler;
+            string companyName, unitName;
             float tax_total = 0, amt1 = 0;
             for (ii = 0; ii < dgvOrderDetails.RowCount; ii++)
             {
@@ -33,24 +33,24 @@ namespace DRATAVIO
                     dgv1.Rows.Add();
 
                     dgv1.Rows[jj].Cells["DcSr"].Value = (jj + 1).ToString();
-                    mfgler = "";
-                    unitler = "";
+                    companyName = "";
+                    unitName = "";
 
                     // The product code is used in the SQL text, so single quotes are doubled to
                     // keep a code containing an apostrophe from ending the string literal.
                     string sel_mfg = "select CompanyMkt from V_ProMas where PrdCode='" +
                         Convert.ToString(dgvOrderDetails.Rows[ii].Cells[22].Value).Replace("'", "''") + "'";
-                    mfgler = GeneralClass.FindCode(sel_mfg, "V_ProMas");
+                    companyName = GeneralClass.FindCode(sel_mfg, "V_ProMas");
 
-                    string sel_paki = "select Unit from V_ProMas where PrdCode='" +
+                    string sel_unit = "select Unit from V_ProMas where PrdCode='" +
                         Convert.ToString(dgvOrderDetails.Rows[ii].Cells[22].Value).Replace("'", "''") + "'";
-                    unitler = GeneralClass.FindCode(sel_paki, "V_ProMas");
+                    unitName = GeneralClass.FindCode(sel_unit, "V_ProMas");
 
-                    dgv1.Rows[jj].Cells["DcCompany"].Value = mfgler;
+                    dgv1.Rows[jj].Cells["DcCompany"].Value = companyName;
 
                     dgv1.Rows[jj].Cells["DcProduct"].Value = dgvOrderDetails.Rows[ii].Cells[2].Value;
 
-                    dgv1.Rows[jj].Cells["DcUnit"].Value = unitler.Trim();
+                    dgv1.Rows[jj].Cells["DcUnit"].Value = unitName.Trim();
 
                     dgv1.Rows[jj].Cells["DcBatch"].Value = dgvOrderDetails.Rows[ii].Cells[6].Value;
 
@@ -131,7 +131,7 @@ namespace DRATAVIO
 
                         decimal tax = 0;
                         decimal tots = 0;
-                        decimal tt1 = 0;
+                        decimal mrpValue = 0;
                         TaxTot = 0;
                         ExcTot = 0;
 
@@ -169,10 +169,10 @@ namespace DRATAVIO
                             // Same as the trade-inclusive branch but based on the MRP. The
                             // quantity times MRP is divided by (100 + tax%) / 100 to take the tax
                             // out.
-                            tt1 = Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[9].Value) *
+                            mrpValue = Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[9].Value) *
                                     Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[12].Value);
 
-                            tots = (tt1 * 100) / (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[15].Value) + 100);
+                            tots = (mrpValue * 100) / (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[15].Value) + 100);
                             tots = tots - (tots * (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[11].Value) / 100));
                             tax = (tots * Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[15].Value)) / 100;
 
@@ -221,10 +221,10 @@ namespace DRATAVIO
                         }
                         else if (dgvOrderDetails.Rows[ii].Cells[20].Value.ToString().CompareTo(lbltaxmrptype.ToString()) == 0 && dgvOrderDetails.Rows[ii].Cells[21].Value.ToString().CompareTo(lbltaxincexc.ToString()) == 0)
                         {
-                            tt1 = Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[9].Value) *
+                            mrpValue = Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[9].Value) *
                                     Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[12].Value);
 
-                            excs = (tt1 * 100) / (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[19].Value) + 100);
+                            excs = (mrpValue * 100) / (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[19].Value) + 100);
                             excs = excs - (excs * (Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[11].Value) / 100));
                             excise = (excs * Convert.ToDecimal(dgvOrderDetails.Rows[ii].Cells[19].Value)) / 100;
                             ExcTot = excs;
