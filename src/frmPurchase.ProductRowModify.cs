@@ -292,25 +292,25 @@ namespace DRATAVIO
                     }
                     else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                     {
-                        decimal txttemp = 0;
+                        decimal mrpValue = 0;
                         if (GeneralClass.SecondUnitReqrd == "False")
-                            txttemp = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                            mrpValue = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
                         else
-                            txttemp = (TotalQty / QtyBox) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
-                        excTo = (txttemp * 100) / (Convert.ToDecimal(this.txtProductExcise.Text) + 100);
+                            mrpValue = (TotalQty / QtyBox) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                        excTo = (mrpValue * 100) / (Convert.ToDecimal(this.txtProductExcise.Text) + 100);
                         excT = excTo * (Convert.ToDecimal(this.txtProductExcise.Text) / 100);
                         ExcTot = excTo;
                     }
                     else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                     {
-                        decimal txttemp = 0;
+                        decimal mrpValue = 0;
                         if (GeneralClass.SecondUnitReqrd == "False")
-                            txttemp = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                            mrpValue = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
                         else
-                            txttemp = (TotalQty / QtyBox) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
-                        excT = txttemp * (Convert.ToDecimal(this.txtProductExcise.Text) / 100);
-                        ExcTot = txttemp;
-                        excTo = txttemp;
+                            mrpValue = (TotalQty / QtyBox) * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                        excT = mrpValue * (Convert.ToDecimal(this.txtProductExcise.Text) / 100);
+                        ExcTot = mrpValue;
+                        excTo = mrpValue;
                     }
                 }
 
@@ -332,26 +332,26 @@ namespace DRATAVIO
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
                 {
-                    decimal txttemp1 = 0, txttemp = 0;
+                    decimal mrpValue = 0, qtyWithFree = 0;
                     if (GeneralClass.SecondUnitReqrd == "False")
-                        txttemp = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
+                        qtyWithFree = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
                     else
-                        txttemp = (TotalQty / QtyBox) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
-                    txttemp1 = txttemp * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                        qtyWithFree = (TotalQty / QtyBox) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
+                    mrpValue = qtyWithFree * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
                     // Inclusive MRP tax backs the base out of the MRP total. Example: MRP total
                     // 590 at 18% gives 500 and tax of 90.
-                    taxamt = (txttemp1 * 100) / (Convert.ToDecimal(this.txtProductTax.Text) + 100);
+                    taxamt = (mrpValue * 100) / (Convert.ToDecimal(this.txtProductTax.Text) + 100);
                     TaxdAmt = taxamt * Convert.ToDecimal(this.txtProductTax.Text) / 100;
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
                 {
-                    decimal txttemp1 = 0, txttemp = 0;
+                    decimal mrpValue = 0, qtyWithFree = 0;
                     if (GeneralClass.SecondUnitReqrd == "False")
-                        txttemp = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
+                        qtyWithFree = Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcQuantity"].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
                     else
-                        txttemp = (TotalQty / QtyBox) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
-                    txttemp1 = txttemp * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
-                    taxamt = txttemp1;
+                        qtyWithFree = (TotalQty / QtyBox) + Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcFree"].Value);
+                    mrpValue = qtyWithFree * Convert.ToDecimal(dgv1.Rows[rowno].Cells["DcMRP"].Value);
+                    taxamt = mrpValue;
                     TaxdAmt = taxamt * (Convert.ToDecimal(this.txtProductTax.Text) / 100);
                 }
                 //CESS AMT
