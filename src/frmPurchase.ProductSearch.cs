@@ -368,12 +368,12 @@ namespace DRATAVIO
                         {
                             using (OleDbDataAdapter dAdapter = new OleDbDataAdapter(cmd))
                             {
-                                using (DataSet dserr = new DataSet())
+                                using (DataSet dsKeyWords = new DataSet())
                                 {
-                                    dAdapter.Fill(dserr);
+                                    dAdapter.Fill(dsKeyWords);
                                     // The adapter names its first table "table". DataSet table
                                     // lookup ignores case here, so this finds it.
-                                    dtKeyWords = dserr.Tables["table"];
+                                    dtKeyWords = dsKeyWords.Tables["table"];
                                 }
                             }
                         }
