@@ -14,7 +14,7 @@ namespace DRATAVIO
     public partial class frmPurchaseRegister : Form, ICommon
     {
         private string[] groupname = new string[500];
-        private int k = 0;
+        private int groupCount = 0;
         // Store Sql command ..........
         private string SQL = string.Empty;
 
@@ -146,7 +146,7 @@ namespace DRATAVIO
             // SQL Query to fetch data ....
             dtVParLed3 = GeneralClass.SelectionQuery(SQL);
         }
-        private string[] arr;
+        private string[] groupCodes;
         public void SAVE()
         {
             MessageBox.Show("You are viewing report !", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -310,14 +310,14 @@ namespace DRATAVIO
                     dgvDetail.Rows[i].Cells[0].Value = GeneralClass.FinYrSt.AddMonths(i).ToString("MMM") + ", " + (GeneralClass.FinYrSt.Year + 1);
             }
 
-            // k and arr are reset here, so each call rebuilds the code list from scratch.
+            // groupCount and groupCodes are reset here, so each call rebuilds the code list from scratch.
             decimal gTotal = 0;    
-            k = 0;
-            arr = new System.String[500];
+            groupCount = 0;
+            groupCodes = new System.String[500];
 
             // For main account
-            arr[k] = GeneralClass.FindCode("Select AcgCode from mAcGroup where GroupName='" + SqlText(s1) + "'", "mAcGroup");
-            k++;
+            groupCodes[groupCount] = GeneralClass.FindCode("Select AcgCode from mAcGroup where GroupName='" + SqlText(s1) + "'", "mAcGroup");
+            groupCount++;
 
             // Fill Arr[] array of respective account. First fill Sub Group A/Cs & then using recursive function fill Sub account of all Sub A/Cs
             SQL = " Select AcgCode, GroupName from mAcGroup where UnderGroup = '" + SqlText(s1) + "' ";
@@ -328,10 +328,10 @@ namespace DRATAVIO
             {
                 while (index < dt1.Rows.Count)
                 {
-                    arr[k] = dt1.Rows[index][0].ToString();
-                    groupname[k] = dt1.Rows[index][1].ToString();
-                    k++;
-                    add_extra(dt1.Rows[index][1].ToString());
+                    groupCodes[groupCount] = dt1.Rows[index][0].ToString();
+                    groupname[groupCount] = dt1.Rows[index][1].ToString();
+                    groupCount++;
+                    AddChildGroups(dt1.Rows[index][1].ToString());
                     index++;
                 }
             }
@@ -367,19 +367,19 @@ namespace DRATAVIO
                 }                
 
                 // Debit and credit totals restart for each month. The inner loop then accumulates
-                // every group code in arr.
+                // every group code in groupCodes.
                 debitTotal = 0;
                 creditTotal = 0;
 
-                // The loop is bounded by the number of account groups, not by k. Unused slots in
-                // arr are null and are skipped.
+                // The loop is bounded by the number of account groups, not by groupCount. Unused slots in
+                // groupCodes are null and are skipped.
                 for (int j = 0; j < dtAcGroups.Rows.Count; j++)
                 {
-                    if (arr[j] != null)
+                    if (groupCodes[j] != null)
                     {
                         SQL = " Select Distinct Sum(PlsTotal) as Debit,sum(PlpTotal) as Credit from V_ParLed3 "
                         + " join V_ParMas on V_ParLed3.PLLdgCode=V_ParMas.LdgCode " +
-                            @" join mAcGroup on mAcGroup.GroupName=V_ParMas.GroupName where AcgCode = '" + SqlText(arr[j]) + "' and PLTranDate between '" + StDate + "'  and '" + EndDate + "' and V_ParLed3.CompId='" + SqlText(GeneralClass.CompID) + "' ";
+                            @" join mAcGroup on mAcGroup.GroupName=V_ParMas.GroupName where AcgCode = '" + SqlText(groupCodes[j]) + "' and PLTranDate between '" + StDate + "'  and '" + EndDate + "' and V_ParLed3.CompId='" + SqlText(GeneralClass.CompID) + "' ";
                         
                         DataTable DataTableObj = SelectionQuery(SQL);
 
@@ -432,11 +432,11 @@ namespace DRATAVIO
         }
         
         /// <summary>
-        /// Depth-first recursion that appends each child group's code to arr at the shared index k.
-        /// More than 500 codes in total would overflow arr. A cycle in UnderGroup would recurse
+        /// Depth-first recursion that appends each child group's code to groupCodes at the shared index groupCount.
+        /// More than 500 codes in total would overflow groupCodes. A cycle in UnderGroup would recurse
         /// without end.
         /// </summary>
-        private void add_extra(string j)
+        private void AddChildGroups(string j)
         {
             SQL = " Select AcgCode, GroupName from mAcGroup where UnderGroup = '" + SqlText(j) + "' ";
             DataTable dt1 = SelectionQuery(SQL);
@@ -446,10 +446,10 @@ namespace DRATAVIO
             {
                 while (index < dt1.Rows.Count)
                 {
-                    arr[k] = dt1.Rows[index][0].ToString();
-                    groupname[k] = dt1.Rows[index][1].ToString();
-                    k++;
-                    add_extra(dt1.Rows[index][1].ToString());
+                    groupCodes[groupCount] = dt1.Rows[index][0].ToString();
+                    groupname[groupCount] = dt1.Rows[index][1].ToString();
+                    groupCount++;
+                    AddChildGroups(dt1.Rows[index][1].ToString());
                     index++;
                 }
             }                        
