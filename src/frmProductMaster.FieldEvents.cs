@@ -21,7 +21,7 @@ namespace DRATAVIO
         {
             // Enter moves on to the rack field but still falls through the checks below, which
             // leave control characters unblocked.
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRack.Focus();
             }
@@ -70,7 +70,7 @@ namespace DRATAVIO
 
         private void chkSerialReqrd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter moves to the first visible of schedule, narcotic choice and tax; when none
                 // is shown it saves a new record, or modifies the loaded one when StatusCheck is
@@ -122,7 +122,7 @@ namespace DRATAVIO
 
         private void cbMkt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbDivision.Visible)
                     cbDivision.Focus();
@@ -160,7 +160,7 @@ namespace DRATAVIO
 
         private void txtTarrif_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtShelfLife.Focus();
             }
@@ -436,7 +436,7 @@ namespace DRATAVIO
 
         private void rbtNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTax.Focus();
         }
 
@@ -603,7 +603,7 @@ namespace DRATAVIO
 
         private void txtDiscPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)(int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtQtyInCase.Focus();
             }
