@@ -615,7 +615,7 @@ namespace DRATAVIO
                         // scaling each column to the printable width. For example, a 125-wide
                         // column out of a total of 802 (the month view's widths), with a 650
                         // margin, gives floor(101.3) = 101.
-                        iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width / (double)iTotalWidth * iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth))));
+                        iTmpWidth = (int)(Math.Floor((double)GridCol.Width / (double)iTotalWidth * iTotalWidth * ((double)e.MarginBounds.Width / (double)iTotalWidth)));
 
                         iHeaderHeight = (int)(e.Graphics.MeasureString(GridCol.HeaderText,
                                 GridCol.InheritedStyle.Font, iTmpWidth).Height) + 11;
