@@ -286,7 +286,7 @@ CREATE TABLE mLedger2 (
 );
 
 -- Insert into mOpStock values (CompId, OpsCode, PrdCode, batch, mfg, exp, stock, MRP, rate,
--- srate, 0, 0, Date, FnYrCode, + OpCost added by the program) (frmSettings.19, frmOpeningStock)
+-- srate, 0, 0, Date, FnYrCode, + OpCost added by the program) (frmSettings.BalanceUpdates, frmOpeningStock)
 CREATE TABLE mOpStock (
     CompId varchar(8) NOT NULL,
     OpsCode varchar(10) NULL,

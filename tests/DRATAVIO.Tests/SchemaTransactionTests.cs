@@ -13,7 +13,7 @@ namespace DRATAVIO.Tests
         // The IF COL_LENGTH ... alter statements frmSettings runs for one table, in its order.
         private static void RunSettingsAlters(string table)
         {
-            string src = File.ReadAllText(Path.Combine(Database.Root, "src", "frmSettings.6.cs"));
+            string src = File.ReadAllText(Path.Combine(Database.Root, "src", "frmSettings.DatabaseAlter.cs"));
             src = Regex.Replace(src, "\"\\s*\\+\\s*\"", "");
             foreach (Match m in Regex.Matches(src, "\"(\\s*IF COL_LENGTH\\('" + table + "',[^\"]*)\""))
                 GeneralClass.InsUpDeleCall(m.Groups[1].Value);
