@@ -8,9 +8,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSettings uses that stand nowhere in its pieces: the ledger and product lists its
-    /// tabs fill, the handlers its designer wires, and the savers its year-transfer code calls,
-    /// written from their callers and the sibling handlers.
+    /// The ledger and product lists frmSettings's tabs fill, the handlers its designer wires, and
+    /// the savers its year-transfer code calls.
     /// </summary>
     public partial class frmSettings : Form, ICommon
     {
@@ -240,7 +239,7 @@ namespace DRATAVIO
         /// <summary>
         /// Saves the Other and SMS tabs (both SAVE buttons come here): each setting RefreshOther and
         /// RefreshSMS read back is written from its control, for this company and year, the SMS and
-        /// e-mail texts encrypted as they are read (written from both: the handler stood nowhere).
+        /// e-mail texts encrypted as they are read.
         /// </summary>
         private void btnSaveOther_Click(object sender, EventArgs e)
         {
@@ -323,7 +322,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Saves the Other-2 tab: each setting RefreshOther2 reads back is written from its control, for this
-        /// company and year (written from RefreshOther2: the handler stood nowhere).
+        /// company and year.
         /// </summary>
         private void btnSaveOther2_Click(object sender, EventArgs e)
         {
@@ -397,7 +396,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Saves the Transport-2 tab: each setting RefreshTrans2 reads back is written from its control, for this
-        /// company and year (written from RefreshTrans2: the handler stood nowhere).
+        /// company and year.
         /// </summary>
         private void btnSaveTransport2_Click(object sender, EventArgs e)
         {
@@ -505,7 +504,7 @@ namespace DRATAVIO
 namespace DRATAVIO
 {
     /// <summary>
-    /// Date literal for the SQL text the year-transfer code builds (written from its callers).
+    /// Date literal for the SQL text the year-transfer code builds.
     /// </summary>
     static class GeneralFunctions
     {

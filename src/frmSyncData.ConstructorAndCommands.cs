@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSyncData calls that stand nowhere in its pieces, written from their callers:
-    /// the constructor, the tables its other pieces fill and read, GridSetting, and the ICommon
-    /// methods.
+    /// The constructor of frmSyncData, the tables its other pieces fill and read, GridSetting,
+    /// and the ICommon methods.
     /// </summary>
     public partial class frmSyncData : Form, ICommon
     {
