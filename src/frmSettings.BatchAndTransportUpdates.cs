@@ -22,49 +22,49 @@ namespace DRATAVIO
                 {
                     if (cbCompany.Text.Trim() != "" && cbProduct.Text.Trim() != "" && cbBatch.Text.Trim() != "" && txtExp.Text.Trim() != "")
                     {
-                        string strx = "", stry = "";
-                        if (txtMfg.Text.CompareTo(strx) == 0) strx = "1900/01/01";
-                        else strx = txtMfg.Text.Substring(3, 4) + "/" + txtMfg.Text.Substring(0, 2) + "/01";
-                        if (txtExp.Text.CompareTo(stry) == 0) stry = "1900/01/28";
-                        else stry = txtExp.Text.Substring(3, 4) + "/" + txtExp.Text.ToString().Substring(0, 2) + "/28";
-                        strx = strx.Replace("'", "''");
-                        stry = stry.Replace("'", "''");
+                        string mfgDate = "", expDate = "";
+                        if (txtMfg.Text.CompareTo(mfgDate) == 0) mfgDate = "1900/01/01";
+                        else mfgDate = txtMfg.Text.Substring(3, 4) + "/" + txtMfg.Text.Substring(0, 2) + "/01";
+                        if (txtExp.Text.CompareTo(expDate) == 0) expDate = "1900/01/28";
+                        else expDate = txtExp.Text.Substring(3, 4) + "/" + txtExp.Text.ToString().Substring(0, 2) + "/28";
+                        mfgDate = mfgDate.Replace("'", "''");
+                        expDate = expDate.Replace("'", "''");
 
 
                         //Product Ledger
-                        SQL = " Update tProductLedger Set PrdlMfg='" + strx + "', PrdlExp='" + stry + "'" +
+                        SQL = " Update tProductLedger Set PrdlMfg='" + mfgDate + "', PrdlExp='" + expDate + "'" +
                               " Where PrdlPrdCode='" + CodePrd + "' and PrdlBatchNo='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Sales Transaction Detail
-                        SQL = " Update tSaleDetail Set SalMfg='" + strx + "', SalExp='" + stry + "'" +
+                        SQL = " Update tSaleDetail Set SalMfg='" + mfgDate + "', SalExp='" + expDate + "'" +
                               " Where SalPrdCode='" + CodePrd + "' and  SalBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Purchase Transaction Detail
-                        SQL = " Update tPurchaseDetail Set PurMfg='" + strx + "', PurExp='" + stry + "'" +
+                        SQL = " Update tPurchaseDetail Set PurMfg='" + mfgDate + "', PurExp='" + expDate + "'" +
 
                               " Where PurPrdCode='" + CodePrd + "' and  PurBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Purchase Return Transaction Detail
-                        SQL = " Update tPurReturnDetail Set PrtMfg='" + strx + "', PrtExp='" + stry + "'" +
+                        SQL = " Update tPurReturnDetail Set PrtMfg='" + mfgDate + "', PrtExp='" + expDate + "'" +
 
                               " Where PrtPrdCode='" + CodePrd + "' and  PrtBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Sales Return Transaction Detail
-                        SQL = " Update tSaleReturnDetail Set SrtMfg='" + strx + "', SrtExp='" + stry + "'" +
+                        SQL = " Update tSaleReturnDetail Set SrtMfg='" + mfgDate + "', SrtExp='" + expDate + "'" +
                                 " Where SrtPrdCode='" + CodePrd + "' and  SrtBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Stock Transaction Detail
-                        SQL = " Update tStockIssueDetail Set StiMfg='" + strx + "', StiExp='" + stry + "'" +
+                        SQL = " Update tStockIssueDetail Set StiMfg='" + mfgDate + "', StiExp='" + expDate + "'" +
                               " Where StiPrdCode='" + CodePrd + "' and  StiBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 
                         //Stock Transaction Detail
-                        SQL = " Update tStockReceiveDetail Set StrMfg='" + strx + "', StrExp='" + stry + "'" +
+                        SQL = " Update tStockReceiveDetail Set StrMfg='" + mfgDate + "', StrExp='" + expDate + "'" +
                               " Where StrPrdCode='" + CodePrd + "' and  StrBatch='" + cbBatch.Text.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
                         GeneralClass.InsUpDeleCall(SQL);
 

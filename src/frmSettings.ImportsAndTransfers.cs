@@ -76,10 +76,10 @@ namespace DRATAVIO
                 // A head whose name the company lists already (every company's under joint masters) is not taken twice, as the
                 // bill screens find a head by its name. The others take the next free code, as the Tax master numbers a new one,
                 // since the views join mTax by its code alone.
-                OleDbCommand had = new OleDbCommand(" Select TaxName from mTax Where TaxName=? " + (GeneralClass.JointMastersReqrd == "False" ? "" : " and CompId=? "), GeneralClass.con);
-                had.Parameters.AddWithValue("?", r["TaxName"]);
-                if (GeneralClass.JointMastersReqrd != "False") had.Parameters.AddWithValue("?", GeneralClass.CompID);
-                if (had.ExecuteScalar() != null) continue;
+                OleDbCommand cmdNameTaken = new OleDbCommand(" Select TaxName from mTax Where TaxName=? " + (GeneralClass.JointMastersReqrd == "False" ? "" : " and CompId=? "), GeneralClass.con);
+                cmdNameTaken.Parameters.AddWithValue("?", r["TaxName"]);
+                if (GeneralClass.JointMastersReqrd != "False") cmdNameTaken.Parameters.AddWithValue("?", GeneralClass.CompID);
+                if (cmdNameTaken.ExecuteScalar() != null) continue;
                 string max = GeneralClass.FindCode(" Select right(max(TaxCode),5) from mTax ", "mTax");
                 r["TaxCode"] = "TAX" + (max == "" ? 10001 : Convert.ToInt32(max) + 1);
                 OleDbCommand cmd = new OleDbCommand(" Insert into mTax (" + string.Join(", ", cols) + ") values (" + string.Join(", ", cols.Select(c => "?")) + ") ", GeneralClass.con);

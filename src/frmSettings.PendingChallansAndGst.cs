@@ -53,15 +53,15 @@ namespace DRATAVIO
             // Only ledgers with a positive balance get a pass. Distinct keeps one pass per LdgCode
             // even when a ledger appears under several Party/Place groups.
             Values = dt.AsEnumerable().Where(t => Convert.ToSingle(t["Balance"]) > 0).Select(p => Convert.ToString(p["LdgCode"])).Distinct().ToList();
-            DataTable dtple = new DataTable();
-            dtple.Columns.Add("Sr", typeof(string));
-            dtple.Columns.Add("InvoiceNo", typeof(string));
-            dtple.Columns.Add("Date", typeof(DateTime));
-            dtple.Columns.Add("Balance", typeof(decimal));
-            dtple.Columns.Add("CummTot", typeof(decimal));
-            dtple.Columns.Add("DueDate", typeof(DateTime));
-            dtple.Columns.Add("OverDue", typeof(int));
-            dtple.Columns.Add("LdgCode", typeof(string));
+            DataTable dtSupplierBills = new DataTable();
+            dtSupplierBills.Columns.Add("Sr", typeof(string));
+            dtSupplierBills.Columns.Add("InvoiceNo", typeof(string));
+            dtSupplierBills.Columns.Add("Date", typeof(DateTime));
+            dtSupplierBills.Columns.Add("Balance", typeof(decimal));
+            dtSupplierBills.Columns.Add("CummTot", typeof(decimal));
+            dtSupplierBills.Columns.Add("DueDate", typeof(DateTime));
+            dtSupplierBills.Columns.Add("OverDue", typeof(int));
+            dtSupplierBills.Columns.Add("LdgCode", typeof(string));
             Values.ForEach(delegate(string LdgCode)
             {
                 SQL = " Select PlaTranDate, PlaInvoiceDate as BillDate, ISNULL(PlaDebitNoteWoDate,'-') as DebitNote, PlaDebit-PlaCredit as Balance,  " +
@@ -188,7 +188,7 @@ namespace DRATAVIO
 
                 for (int i = 0; i < dtSelect.Rows.Count; i++)
                 {
-                    DataRow dr1 = dtple.NewRow();
+                    DataRow dr1 = dtSupplierBills.NewRow();
                     // PartyCount is shared across all ledgers, so Sr numbers run on through the
                     // whole list instead of restarting per ledger.
                     dr1["Sr"] = (++PartyCount).ToString();
@@ -198,12 +198,12 @@ namespace DRATAVIO
                     dr1["DueDate"] = dtSelect.Rows[i]["DueDateSel"];
                     dr1["OverDue"] = dtSelect.Rows[i]["OverDueSel"];
                     dr1["LdgCode"] = dtSelect.Rows[i]["LdgCodeSel"].ToString();
-                    dtple.Rows.Add(dr1);
+                    dtSupplierBills.Rows.Add(dr1);
                 }
 
             });
             // Merge appends these rows to whatever dtBillByBill already holds.
-            dtBillByBill.Merge(dtple);
+            dtBillByBill.Merge(dtSupplierBills);
         }
         private void btnTransferPendingChallan_Click(object sender, EventArgs e)
         {

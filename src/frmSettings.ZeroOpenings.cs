@@ -10,7 +10,7 @@ namespace DRATAVIO
     public partial class frmSettings : Form, ICommon
     {
         //***************************************
-        void cnj(string LdgCd)
+        void SaveZeroOpening2019(string LdgCd)
         {
             float OpCtr = 1;
             // The code is rebuilt from the last five characters of the highest OplCode, so the
@@ -96,9 +96,9 @@ namespace DRATAVIO
             }
         }
         //******************************************
-        void cnn(string LdgCd)
+        void SaveZeroOpening2020(string LdgCd)
         {
-            // This does the same as cnj, but dates the opening entry to the following year.
+            // This does the same as SaveZeroOpening2019, but dates the opening entry to the following year.
             float OpCtr = 1;
             string strOpLed = "Select right(max(OplCode),5) from mOpLedger";
             OleDbDataReader dr = new OleDbCommand(strOpLed, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
