@@ -120,12 +120,12 @@ using System.Data;
                     T2 = T2 + CessPer;
                     T3 = T3 + CessAmt;
 
-                    string svv = "";
+                    string foundTaxCode = "";
                     try
                     {
                         // First throws when no row has this tax code yet; the catch then leaves
-                        // svv empty, which sends the line down the new-row branch.
-                        svv = dtTaxDet.AsEnumerable().Where(d => d["TaxCode"].ToString() == CodeTax).Select(d => d["TaxCode"].ToString()).First();
+                        // foundTaxCode empty, which sends the line down the new-row branch.
+                        foundTaxCode = dtTaxDet.AsEnumerable().Where(d => d["TaxCode"].ToString() == CodeTax).Select(d => d["TaxCode"].ToString()).First();
 
 
                     }
@@ -133,7 +133,7 @@ using System.Data;
                     {
                     }
 
-                    if (svv == "")
+                    if (foundTaxCode == "")
                     {
                         DataRow NewRow = dtTaxDet.NewRow();
                         // SrNo is set to the row count before the add, so it equals the row's

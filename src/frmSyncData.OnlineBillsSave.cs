@@ -404,7 +404,7 @@ namespace DRATAVIO
                 int PosLorry = 0;
                 string lName = "";
 
-                string CCode = ""; string UId = ""; string transportercode = ""; string ms = "";
+                string CCode = ""; string UId = ""; string transportercode = ""; string SupplyType = "";
                 string BilltoCity = "";
 
 
@@ -414,9 +414,9 @@ namespace DRATAVIO
 
                 
                 if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
-                    ms = "Local";
+                    SupplyType = "Local";
                 else
-                    ms = "Central";
+                    SupplyType = "Central";
 
                 string BillToCode = dtSaleCh.Rows[0]["BillToPartyName"].ToString().Trim(); ;
                 string BillToAdd = dtSaleCh.Rows[0]["BillToAddress1"].ToString().Trim() + ' ' + dtSaleCh.Rows[0]["BillToAddress2"].ToString().Trim() + ' ' + dtSaleCh.Rows[0]["BillToAddress3"].ToString().Trim();
@@ -427,7 +427,7 @@ namespace DRATAVIO
 
                 SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "'," + SrNANo + ",'Retail', ?, '" + SaleInvoiceNo + "','" + dtDate + "','" + PBillNo + "'," +
                       "?,  '" + Convert.ToDateTime(dtSaleCh.Rows[0]["OrderDate"]).ToString("yyyy-MM-dd") + "' ,'', '" + dtDate + "','" + lName + "','','" + 0 + "','" + 0 + "','','" +
-                      dtDate + "', '', " + 0 + "," + BillDisAmt + "," + TotTaxableAmt + "," + 0 + ",  " + TotTaxAmt + ", ?," + 0 + ", " + 0 + "," + NetDAmt + "," + TotNetAmt + ", '','" + CCode + "','','','', ?, ?,'" + SaleType + "','" + ms + "','" + 
+                      dtDate + "', '', " + 0 + "," + BillDisAmt + "," + TotTaxableAmt + "," + 0 + ",  " + TotTaxAmt + ", ?," + 0 + ", " + 0 + "," + NetDAmt + "," + TotNetAmt + ", '','" + CCode + "','','','', ?, ?,'" + SaleType + "','" + SupplyType + "','" + 
                       UId + "','" + dtDate + "','', ?," + PFormRec + ", " + 0 + "," + 0 + " ,'" + GeneralClass.FnYrCode + "','" + transportercode + "', ''," + 0 + " ," + TotQty + "," + PFormSend + ",'" + Remark + "', '" + dtDate + "','" + BillDates + "', " + 0 + ", " +
                       CBalAmt + ", " + RemAmt + ",   '" + dtDate + "', " + 0 + ", " + 0 + ", " + 0 + ",    " + 0 + "," + 0 + "," + 0 + ",'" + billto + "'," + TotExcAmt + ", '','" + dtDate + "','" + BilltoCity + "' ,  '" + dtDate + "', '" + dtDate + "',  '" + dtDate + "', '', '',  '','', '', '', '', " + PosLorry + ", '', " + 0 + " ) ";
 

@@ -28,30 +28,30 @@ namespace DRATAVIO
 
                 //Select stock balance per batch and merge products with no balance
 
-                string sqlsum10 = " Select PrdlPrdCode, PrdlBatchNo, (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) as Bal,  MAX(PrdlPurRate) AS PurRate, MAX(PrdlSaleRate) as SaleRate, MAX(PrdlMRP) as MRP, PrdlExp from tProductLedger " +
+                string sqlBatchBalances = " Select PrdlPrdCode, PrdlBatchNo, (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) as Bal,  MAX(PrdlPurRate) AS PurRate, MAX(PrdlSaleRate) as SaleRate, MAX(PrdlMRP) as MRP, PrdlExp from tProductLedger " +
                                  " Where CompId='" + GeneralClass.CompID + "' " +
                                  " Group By PrdlPrdCode, PrdlBatchNo, PrdlExp Having (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) > 0 " +
                                  " Order by PrdlPrdCode, PrdlBatchNo ";
-                DataTable dt = GeneralClass.SelectionQuery(sqlsum10);
+                DataTable dt = GeneralClass.SelectionQuery(sqlBatchBalances);
 
-                string sqlsum11 = " Select PrdlPrdCode, MAX(PrdlBatchNo) as PrdlBatchNo, (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) as Bal,  MAX(PrdlPurRate) AS PurRate, " +
+                string sqlNilBalances = " Select PrdlPrdCode, MAX(PrdlBatchNo) as PrdlBatchNo, (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) as Bal,  MAX(PrdlPurRate) AS PurRate, " +
                                     " MAX(PrdlSaleRate) as SaleRate, MAX(PrdlMRP) as MRP, MAX(PrdlExp) as PrdlExp from tProductLedger " +
                                     " Where CompId='" + GeneralClass.CompID + "' " +
                                     " Group By PrdlPrdCode " +
                                     " Having (SUM(PrdlPurQty) - SUM(PrdlSaleQty)) = 0 " +
                                     " Order by PrdlPrdCode ";
-                DataTable dtpc = GeneralClass.SelectionQuery(sqlsum11);
+                DataTable dtNilBalances = GeneralClass.SelectionQuery(sqlNilBalances);
                 // Products whose balance nets to zero come in as a single row per product, so that
                 // item is still uploaded, with MaxQty set to 0.
-                dt.Merge(dtpc);
+                dt.Merge(dtNilBalances);
 
                 //last row dublicate so need to check and remove
                 if (dt.Rows.Count > 2)
                 {
-                    string prc1 = dt.Rows[dt.Rows.Count - 2]["PrdlPrdCode"].ToString();
-                    string prc2 = dt.Rows[dt.Rows.Count - 1]["PrdlPrdCode"].ToString();
+                    string prdCodeBeforeLast = dt.Rows[dt.Rows.Count - 2]["PrdlPrdCode"].ToString();
+                    string lastPrdCode = dt.Rows[dt.Rows.Count - 1]["PrdlPrdCode"].ToString();
 
-                    if (prc1.Equals(prc2))
+                    if (prdCodeBeforeLast.Equals(lastPrdCode))
                     {
                         dt.Rows.RemoveAt(dt.Rows.Count - 1);
                     }
@@ -64,19 +64,19 @@ namespace DRATAVIO
                              " Product+'-'+PackSize as Product, TaxPer, Tarrif, ProductType from mProduct " +
                              " Join mTax on mProduct.TaxCodeS=mTax.TaxCode " +
                              " Join mProductType on mProduct.PtyCode=mProductType.PtyCode ";
-                DataTable dts = GeneralClass.SelectionQuery(str);
+                DataTable dtProductMasters = GeneralClass.SelectionQuery(str);
 
                 string str2 = " Select BatchCode, PrdCode, BatchNo, MRP, Cost, PurRate, SaleRate, SaleDiscPer" +
                              " from tBatchRegister " +
                              "  Where CompId='" + GeneralClass.CompID + "' ";
-                DataTable dtsb = GeneralClass.SelectionQuery(str2);
+                DataTable dtBatches = GeneralClass.SelectionQuery(str2);
 
 
 
                 string str3 = " Select ProdWrPrdCode as PrdCode, ProdWrRate1, ProdWrRate2, ProdWrDisc " +
                                                " from mProductWiseRate " +
                                                "  Where CompId='" + GeneralClass.CompID + "' ";
-                DataTable dtwr = GeneralClass.SelectionQuery(str3);
+                DataTable dtProductWiseRates = GeneralClass.SelectionQuery(str3);
 
 
 
@@ -112,7 +112,7 @@ namespace DRATAVIO
                         // Single() throws when a ledger code has no mProduct row or has more than
                         // one, and the empty catch leaves rw null, so that stock row is skipped
                         // rather than uploaded.
-                        rw = dts.AsEnumerable().Where(r => r["PrdCode"].ToString() == dt.Rows[i]["PrdlPrdCode"].ToString()).Single();
+                        rw = dtProductMasters.AsEnumerable().Where(r => r["PrdCode"].ToString() == dt.Rows[i]["PrdlPrdCode"].ToString()).Single();
 
 
                     }
@@ -135,21 +135,21 @@ namespace DRATAVIO
                         // first, then the product-wise Rate1, then the ledger's MAX sale rate. A
                         // missing or duplicate match at either lookup throws, and the next source
                         // is tried.
-                        decimal PriswWise = 0, prDisc = 0;
+                        decimal RateFound = 0, prDisc = 0;
                         try
                         {
-                            var rowprw = dtsb.AsEnumerable().Where(r => r["PrdCode"].ToString() == rw["PrdCode"].ToString() && r["BatchNo"].ToString() == dt.Rows[i]["PrdlBatchNo"].ToString()).Single();
-                            PriswWise = Convert.ToDecimal(rowprw["SaleRate"]);
-                            prDisc = Convert.ToDecimal(rowprw["SaleDiscPer"]);
+                            var rowRate = dtBatches.AsEnumerable().Where(r => r["PrdCode"].ToString() == rw["PrdCode"].ToString() && r["BatchNo"].ToString() == dt.Rows[i]["PrdlBatchNo"].ToString()).Single();
+                            RateFound = Convert.ToDecimal(rowRate["SaleRate"]);
+                            prDisc = Convert.ToDecimal(rowRate["SaleDiscPer"]);
                         }
                         catch (Exception ae)
                         {
                             try
                             {
 
-                                var rowprw = dtwr.AsEnumerable().Where(r => r["PrdCode"].ToString() == rw["PrdCode"].ToString()).Single();
-                                PriswWise = Convert.ToDecimal(rowprw["ProdWrRate1"]);
-                                prDisc = Convert.ToDecimal(rowprw["ProdWrDisc"]);
+                                var rowRate = dtProductWiseRates.AsEnumerable().Where(r => r["PrdCode"].ToString() == rw["PrdCode"].ToString()).Single();
+                                RateFound = Convert.ToDecimal(rowRate["ProdWrRate1"]);
+                                prDisc = Convert.ToDecimal(rowRate["ProdWrDisc"]);
 
 
                             }
@@ -162,17 +162,17 @@ namespace DRATAVIO
                         // The discount applies only when a positive override rate was found. The
                         // ledger sale rate fallback is used as is, e.g. 200 with 10% gives 180,
                         // but a ledger rate of 200 stays 200.
-                        if (PriswWise > 0)
+                        if (RateFound > 0)
                         {
                             if (prDisc > 0)
-                                PriswWise = PriswWise - (PriswWise * prDisc / 100);
+                                RateFound = RateFound - (RateFound * prDisc / 100);
                         }
                         else
-                            PriswWise = Convert.ToDecimal(dt.Rows[i]["SaleRate"]);
+                            RateFound = Convert.ToDecimal(dt.Rows[i]["SaleRate"]);
 
                         // DcSaleRate and the later DcSaleRateWoTax both come from the unrounded
-                        // PriswWise, so each is rounded separately to 2 places.
-                        row["DcSaleRate"] = Math.Round(PriswWise, 2).ToString();
+                        // RateFound, so each is rounded separately to 2 places.
+                        row["DcSaleRate"] = Math.Round(RateFound, 2).ToString();
                         row["DcMrp"] = dt.Rows[i]["MRP"].ToString();
                         row["DcMaxQty"] = Convert.ToInt64(dt.Rows[i]["Bal"]);
                         row["DcBatchNo"] = dt.Rows[i]["PrdlBatchNo"].ToString();
@@ -180,7 +180,7 @@ namespace DRATAVIO
                         row["DcTaxPer"] = Math.Round(Convert.ToDecimal(rw["TaxPer"]), 2);
                         // This backs tax out of a tax-inclusive rate, e.g. 118 at 18% gives
                         // 118*100/118 = 100.00.
-                        row["DcSaleRateWoTax"] = Math.Round((PriswWise * 100) / (Convert.ToDecimal(rw["TaxPer"]) + 100), 2);
+                        row["DcSaleRateWoTax"] = Math.Round((RateFound * 100) / (Convert.ToDecimal(rw["TaxPer"]) + 100), 2);
                         row["DcTariff"] = rw["Tarrif"].ToString();
                         row["DcProductID"] = rw["ProductType"].ToString();
 
