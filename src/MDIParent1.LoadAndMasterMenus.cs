@@ -8,7 +8,7 @@ namespace DRATAVIO
     public partial class MDIParent1 : Form
     {
         #region Variables
-        bool flg = false;
+        bool labelMovingLeft = false;
         bool flgForBackGrWrk = false;
         DateTime DtTimeBackWork = DateTime.Now;
         private int childFormNumber = 0;

@@ -432,9 +432,7 @@ namespace DRATAVIO
         private void MDIParent1_SizeChanged(object sender, EventArgs e)
         {
             Size sz = this.Size;
-            int ht = sz.Height;
-            Point pt = new Point(3, ht - 60);
-            lblVeldenixDetail.Location = pt;
+            lblVeldenixDetail.Location = new Point(3, sz.Height - 60);
             pnlShortCutMenu.Location = new Point(sz.Width - 142, 29);
         }
 
@@ -444,20 +442,20 @@ namespace DRATAVIO
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // The label moves right in steps of 10 px until its Left passes 550, then flg flips
+            // The label moves right in steps of 10 px until its Left passes 550, then labelMovingLeft flips
             // and it moves left until Left reaches 20. For example, Left 550 becomes 560, the
-            // first branch then sets flg, and the second branch brings it back to 550 on the same
+            // first branch then sets labelMovingLeft, and the second branch brings it back to 550 on the same
             // tick.
-            if (lblVeldenixDetail.Left <= 550 && flg == false)
+            if (lblVeldenixDetail.Left <= 550 && labelMovingLeft == false)
                 lblVeldenixDetail.Left = lblVeldenixDetail.Left + 10;
             else
-                flg = true;
-            // This check runs after the first one on the same tick. At the right edge flg has just
+                labelMovingLeft = true;
+            // This check runs after the first one on the same tick. At the right edge labelMovingLeft has just
             // become true, so the label turns around without a pause.
-            if (lblVeldenixDetail.Left > 20 && flg == true)
+            if (lblVeldenixDetail.Left > 20 && labelMovingLeft == true)
                 lblVeldenixDetail.Left = lblVeldenixDetail.Left - 10;
             else
-                flg = false;
+                labelMovingLeft = false;
 
             // The upload runs only when sync is switched on, no earlier upload is still running,
             // and the company ID matches one of the two listed here. Any other CompID never syncs
