@@ -260,25 +260,25 @@ namespace DRATAVIO {
                 }
                 // The parameters bind by position to the two ? markers: company first, then party.
                 DataTable table = this.SelectionQuery(this.SQL, GeneralClass.CompID, this.cbParty.Text);
-                int num2 = 0;
+                int rowIndex = 0;
                 foreach (DataRow row in table.AsEnumerable()) {
                    this.dgvDetail.Rows.Add();
-                    this.dgvDetail.Rows[num2].Cells[0].Value =row[0].ToString();
-                    this.dgvDetail.Rows[num2].Cells[1].Value = row[1].ToString();
-                    this.dgvDetail.Rows[num2].Cells[2].Value = Convert.ToDateTime(row[2]).ToString("dd/MM/yyyy");
-                    this.dgvDetail.Rows[num2].Cells[3].Value = row[3].ToString();
-                    this.dgvDetail.Rows[num2].Cells[4].Value = row[4].ToString();
-                    num2++;
+                    this.dgvDetail.Rows[rowIndex].Cells[0].Value =row[0].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[1].Value = row[1].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[2].Value = Convert.ToDateTime(row[2]).ToString("dd/MM/yyyy");
+                    this.dgvDetail.Rows[rowIndex].Cells[3].Value = row[3].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[4].Value = row[4].ToString();
+                    rowIndex++;
                 }
                 // This runs before the totals row is added, so the sum covers only the data rows.
                 // Decimal sums keep the exact paise; the total is then rounded to 2 places.
-                decimal num3 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[3].Value)));
+                decimal totalAmount = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[3].Value)));
                 this.dgvDetail.Rows.Add();
-                this.dgvDetail.Rows[num2].Cells[3].Value = Math.Round(num3, 2).ToString();
-                this.dgvDetail.Rows[num2].DefaultCellStyle.BackColor = Color.Blue;
-                this.dgvDetail.Rows[num2].DefaultCellStyle.ForeColor = Color.White;
+                this.dgvDetail.Rows[rowIndex].Cells[3].Value = Math.Round(totalAmount, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
                 // txtTotal shows the same rounded amount as the totals row.
-                this.txtTotal.Text = Math.Round(num3, 2).ToString();
+                this.txtTotal.Text = Math.Round(totalAmount, 2).ToString();
             } else {
                 if (this.cbType.SelectedIndex == 0) {
                     // Sorting by invoice and then by product keeps each bill's lines together in
@@ -300,32 +300,32 @@ namespace DRATAVIO {
                                " Order By SchChallanNo, Product ";
                 }
                 DataTable table = this.SelectionQuery(this.SQL, GeneralClass.CompID, this.cbParty.Text);
-                int num2 = 0;
+                int rowIndex = 0;
                 foreach (DataRow row in table.AsEnumerable()) {
                     this.dgvDetail.Rows.Add();
-                    this.dgvDetail.Rows[num2].Cells[0].Value = row[0].ToString();
-                    this.dgvDetail.Rows[num2].Cells[1].Value =Convert.ToDateTime(row[1]).ToString("dd/MM/yyyy");
-                    this.dgvDetail.Rows[num2].Cells[2].Value = row[2].ToString();
-                    this.dgvDetail.Rows[num2].Cells[3].Value = row[3].ToString();
-                    this.dgvDetail.Rows[num2].Cells[4].Value = row[4].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[0].Value = row[0].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[1].Value =Convert.ToDateTime(row[1]).ToString("dd/MM/yyyy");
+                    this.dgvDetail.Rows[rowIndex].Cells[2].Value = row[2].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[3].Value = row[3].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[4].Value = row[4].ToString();
                     // Quantity is rounded to 3 decimals; rate and amount are rounded to 2.
-                    this.dgvDetail.Rows[num2].Cells[5].Value = Math.Round(Convert.ToDecimal(row[5]), 3).ToString();
-                    this.dgvDetail.Rows[num2].Cells[6].Value = Math.Round(Convert.ToDecimal(row[6]), 2).ToString();
-                    this.dgvDetail.Rows[num2].Cells[7].Value = Math.Round(Convert.ToDecimal(row[7]), 2).ToString();
-                    this.dgvDetail.Rows[num2].Cells[8].Value =row[8].ToString();
-                    this.dgvDetail.Rows[num2].Cells[9].Value = row[9].ToString();
-                    num2++;
+                    this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round(Convert.ToDecimal(row[5]), 3).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[6].Value = Math.Round(Convert.ToDecimal(row[6]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round(Convert.ToDecimal(row[7]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[8].Value =row[8].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[9].Value = row[9].ToString();
+                    rowIndex++;
                 }
                 // Quantity and amount are summed over the data rows only. The totals row fills
                 // only columns 5 and 7.
-                decimal num4 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[5].Value)));
-                decimal num3 = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[7].Value)));
+                decimal totalQty = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[5].Value)));
+                decimal totalAmount = Convert.ToDecimal(this.dgvDetail.Rows.Cast<DataGridViewRow>().Sum<DataGridViewRow>(r => Convert.ToDecimal(r.Cells[7].Value)));
                 this.dgvDetail.Rows.Add();
-                this.dgvDetail.Rows[num2].Cells[5].Value = Math.Round(num4, 3).ToString();
-                this.dgvDetail.Rows[num2].Cells[7].Value = Math.Round(num3, 2).ToString();
-                this.dgvDetail.Rows[num2].DefaultCellStyle.BackColor = Color.Blue;
-                this.dgvDetail.Rows[num2].DefaultCellStyle.ForeColor = Color.White;
-                this.txtTotal.Text =Math.Round(num3, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round(totalQty, 3).ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round(totalAmount, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
+                this.txtTotal.Text =Math.Round(totalAmount, 2).ToString();
             }
         }
 
