@@ -6,9 +6,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the quotation screen that its pieces use but that stood in none of them, written
-    /// from their callers on the pattern of the purchase order screen: the working values, the
-    /// series number, the ledger, company, product and last-transaction fills.
+    /// The quotation screen's working values, constructor, series number, and the ledger,
+    /// company, product and last-transaction fills.
     /// </summary>
     public partial class frmQuoteSale : Form, ICommon
     {

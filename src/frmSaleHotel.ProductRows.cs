@@ -412,7 +412,7 @@ namespace DRATAVIO
                     TaxTo = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
                     TaxT = TaxTo * (System.Convert.ToSingle(txtProductTax.Text) / 100);
                 }
-                else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")//added for mrp
+                else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")//tax on M.R.P.
                 {
                     if (GeneralClass.CompType == "RTL")
                     {
@@ -433,7 +433,7 @@ namespace DRATAVIO
                     }
 
                 }
-                else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")//added for mrp
+                else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")//tax on M.R.P.
                 {
                     total = System.Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * System.Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);
                     total = total - (total * (System.Convert.ToSingle(txtDisc.Text) / 100));

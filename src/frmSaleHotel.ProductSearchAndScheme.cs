@@ -6,10 +6,9 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleHotel calls that stand in none of its pieces, written from their callers
-    /// and the sibling sale screens: the product box lists the products and Enter in the list
-    /// picks one, as frmSale's do; the batch pick fills the rate, leaving the quantity applies
-    /// the product's date-wise scheme.
+    /// The product search and rates: the product box lists the products and Enter in the list
+    /// picks one; the batch pick fills the rate, leaving the quantity applies the product's
+    /// date-wise scheme.
     /// </summary>
     public partial class frmSaleHotel
     {

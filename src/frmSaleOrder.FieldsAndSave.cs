@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The sale order's members that its other pieces use and that exist nowhere else: fields,
-    /// constructor, master fills, RefreshForm, SAVE and MODIFY, in the shape of its purchase-side
-    /// sibling frmPurOrder (tPurOrder ↔ tSaleOrder).
+    /// The sale order's fields, constructor, master fills, RefreshForm, SAVE and MODIFY
+    /// (tSaleOrder and its detail rows).
     /// </summary>
     public partial class frmSaleOrder : Form, ICommon
     {
