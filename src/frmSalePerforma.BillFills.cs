@@ -82,15 +82,15 @@ namespace DRATAVIO
                     // bill.
                     string BillSQL = " Select PlaInvoiceNo,sum(PlaDebit)-sum(PlaCredit) from tParLedgBillAdjust where PlaLdgCode='" + SqlText(CodeParty) + "' group by PlaInvoiceNo ";
                     BillSQL += " having (SUM(PlaDebit)-SUM(PlaCredit)) >0 ";
-                    DataTable t1 = new DataTable();
-                    t1 = SelectionQuery(BillSQL);
+                    DataTable dtOpenBills = new DataTable();
+                    dtOpenBills = SelectionQuery(BillSQL);
                     NoOfBillsAllowd = Convert.ToInt32(GeneralClass.FindCode("Select CreditBills from mLedger Where LdgCode='" + SqlText(CodeParty) + "' ", "mLedger"));
 
                     string CreditFollowUpMgsType;
                     // The check is ">=", so the warning already shows when the open count reaches
                     // the limit. With a limit of 3 and 3 open bills it fires. A limit of 0 means
                     // no limit.
-                    if (t1.Rows.Count >= NoOfBillsAllowd)
+                    if (dtOpenBills.Rows.Count >= NoOfBillsAllowd)
                     {
                         if (NoOfBillsAllowd != 0)
                         {
@@ -152,9 +152,9 @@ namespace DRATAVIO
             dgv1.Rows.Clear();
             SQL = " Select SalpInvoiceNo,SalpInvoiceDate,SalpSaleType,SalpPayType,Party,Place,District,SalpGrandTotal,SalpCashPName,Convert(varchar(3),SalpModifyNo) as Modified, Convert(varchar(3),SalpPrintNo) as Prints from tSalePerf join V_ParMas on tSalePerf.SalpLdgCode=V_ParMas.LdgCode Where tSalePerf.CompId='" + GeneralClass.CompID + "'  and tSalePerf.FnYrCode='" + GeneralClass.FnYrCode + "' Order by SalpInvoiceNo desc ";
 
-            DataTable t6 = SelectionQuery(SQL);
-            dgvList.DataSource = t6;
-            if (t6.Rows.Count > 0)
+            DataTable dtBills = SelectionQuery(SQL);
+            dgvList.DataSource = dtBills;
+            if (dtBills.Rows.Count > 0)
             {
                 for (int j = 0; j < dgvList.Rows.Count; j++)
                 {
@@ -162,7 +162,7 @@ namespace DRATAVIO
                     // these lines. For cash sales with the CASH party, the cash customer name from
                     // hidden column 8 replaces the party name.
                     if (dgvList.Rows[j].Cells[4].Value.ToString().Trim().CompareTo("CASH") == 0 && dgvList.Rows[j].Cells[3].Value.ToString().Trim().CompareTo("Cash") == 0)
-                        dgvList.Rows[j].Cells[4].Value = t6.Rows[j][8].ToString();
+                        dgvList.Rows[j].Cells[4].Value = dtBills.Rows[j][8].ToString();
                     // A modify or print count of 0 is shown as "X". Later rows also use the typed
                     // value from these columns.
                     if (Convert.ToInt32(dgvList.Rows[j].Cells[9].Value) == 0) dgvList.Rows[j].Cells[9].Value = "X";
@@ -394,75 +394,75 @@ namespace DRATAVIO
         void fillModifiedGridBundle(string Blno)
         {
             SQL = " Select * from tSalePerfBundleDetail Where SalpInvoiceNo='" + SqlText(Blno) + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-            DataTable t5 = SelectionQuery(SQL);
+            DataTable dtBundleRows = SelectionQuery(SQL);
 
-            for (int i = 0; i < t5.Rows.Count; i++)
+            for (int i = 0; i < dtBundleRows.Rows.Count; i++)
             {
                 dgv1.Rows.Add();
-                dgv1.Rows[i].Cells[0].Value = t5.Rows[i][4];
-                dgv1.Rows[i].Cells[1].Value = t5.Rows[i][5];
-                dgv1.Rows[i].Cells[2].Value = t5.Rows[i][6];
-                dgv1.Rows[i].Cells[3].Value = t5.Rows[i][7];
-                dgv1.Rows[i].Cells[4].Value = t5.Rows[i][8];
+                dgv1.Rows[i].Cells[0].Value = dtBundleRows.Rows[i][4];
+                dgv1.Rows[i].Cells[1].Value = dtBundleRows.Rows[i][5];
+                dgv1.Rows[i].Cells[2].Value = dtBundleRows.Rows[i][6];
+                dgv1.Rows[i].Cells[3].Value = dtBundleRows.Rows[i][7];
+                dgv1.Rows[i].Cells[4].Value = dtBundleRows.Rows[i][8];
                 DateTime DT;
-                DT = Convert.ToDateTime(t5.Rows[i][9]);
+                DT = Convert.ToDateTime(dtBundleRows.Rows[i][9]);
                 // Batch dates are shown as month/year without padding, so March 2024 appears as
                 // 3/2024.
                 dgv1.Rows[i].Cells[5].Value = DT.Month + "/" + DT.Year;
-                DateTime DT1 = Convert.ToDateTime(t5.Rows[i][10]);
+                DateTime DT1 = Convert.ToDateTime(dtBundleRows.Rows[i][10]);
                 dgv1.Rows[i].Cells[6].Value = DT1.Month + "/" + DT1.Year;
-                dgv1.Rows[i].Cells[7].Value = t5.Rows[i][11];
-                dgv1.Rows[i].Cells[8].Value = t5.Rows[i][12];
-                dgv1.Rows[i].Cells[9].Value = t5.Rows[i][13];
-                dgv1.Rows[i].Cells[10].Value = t5.Rows[i][14];
-                dgv1.Rows[i].Cells[11].Value = t5.Rows[i][15];
-                dgv1.Rows[i].Cells[12].Value = t5.Rows[i][16];
-                dgv1.Rows[i].Cells[13].Value = t5.Rows[i][17];
-                dgv1.Rows[i].Cells[14].Value = t5.Rows[i][18];
-                dgv1.Rows[i].Cells[15].Value = t5.Rows[i][19];
-                dgv1.Rows[i].Cells[16].Value = t5.Rows[i][20];
-                dgv1.Rows[i].Cells[17].Value = t5.Rows[i][21];
-                dgv1.Rows[i].Cells[18].Value = t5.Rows[i][22];
-                dgv1.Rows[i].Cells[19].Value = t5.Rows[i][23];
-                dgv1.Rows[i].Cells[20].Value = t5.Rows[i][24];
+                dgv1.Rows[i].Cells[7].Value = dtBundleRows.Rows[i][11];
+                dgv1.Rows[i].Cells[8].Value = dtBundleRows.Rows[i][12];
+                dgv1.Rows[i].Cells[9].Value = dtBundleRows.Rows[i][13];
+                dgv1.Rows[i].Cells[10].Value = dtBundleRows.Rows[i][14];
+                dgv1.Rows[i].Cells[11].Value = dtBundleRows.Rows[i][15];
+                dgv1.Rows[i].Cells[12].Value = dtBundleRows.Rows[i][16];
+                dgv1.Rows[i].Cells[13].Value = dtBundleRows.Rows[i][17];
+                dgv1.Rows[i].Cells[14].Value = dtBundleRows.Rows[i][18];
+                dgv1.Rows[i].Cells[15].Value = dtBundleRows.Rows[i][19];
+                dgv1.Rows[i].Cells[16].Value = dtBundleRows.Rows[i][20];
+                dgv1.Rows[i].Cells[17].Value = dtBundleRows.Rows[i][21];
+                dgv1.Rows[i].Cells[18].Value = dtBundleRows.Rows[i][22];
+                dgv1.Rows[i].Cells[19].Value = dtBundleRows.Rows[i][23];
+                dgv1.Rows[i].Cells[20].Value = dtBundleRows.Rows[i][24];
                 // Cells 20 and 21 both come from source column 24. Source column 25 is not used.
-                dgv1.Rows[i].Cells[21].Value = t5.Rows[i][24];
+                dgv1.Rows[i].Cells[21].Value = dtBundleRows.Rows[i][24];
 
-                dgv1.Rows[i].Cells[22].Value = t5.Rows[i][26];
-                dgv1.Rows[i].Cells[23].Value = t5.Rows[i][27];
-                dgv1.Rows[i].Cells[24].Value = t5.Rows[i][28];
-                dgv1.Rows[i].Cells[25].Value = t5.Rows[i][29];
-                dgv1.Rows[i].Cells[26].Value = t5.Rows[i][30];
-                dgv1.Rows[i].Cells[27].Value = t5.Rows[i][31];
-                dgv1.Rows[i].Cells[28].Value = t5.Rows[i][32];
-                dgv1.Rows[i].Cells[29].Value = t5.Rows[i][33];
+                dgv1.Rows[i].Cells[22].Value = dtBundleRows.Rows[i][26];
+                dgv1.Rows[i].Cells[23].Value = dtBundleRows.Rows[i][27];
+                dgv1.Rows[i].Cells[24].Value = dtBundleRows.Rows[i][28];
+                dgv1.Rows[i].Cells[25].Value = dtBundleRows.Rows[i][29];
+                dgv1.Rows[i].Cells[26].Value = dtBundleRows.Rows[i][30];
+                dgv1.Rows[i].Cells[27].Value = dtBundleRows.Rows[i][31];
+                dgv1.Rows[i].Cells[28].Value = dtBundleRows.Rows[i][32];
+                dgv1.Rows[i].Cells[29].Value = dtBundleRows.Rows[i][33];
 
             }
 
             // The bundle items come from product ledger lines whose other-transaction type matches
             // a bundle code. Sale quantity is selected twice so that it fills two grid columns.
             SQL = " Select BundleProduct,Product,PackSize,PrdlSaleQty,PrdlSaleQty,PrdlBatchNo,PrdlMfg,PrdlExp,PrdlMRP,Store,PrdCode,BprdCode from tProductLedger  join mBundleProduct on tProductLedger.PrdlOthTranType=mBundleProduct.BprdCode join mProduct on tProductLedger.PrdlPrdCode=mProduct.PrdCode  join mStore on tProductLedger.StoreCode=mStore.StorCode Where PrdlTranNo='" + SqlText(Blno) + "' and PrdlTranType='Sale' and  tProductLedger.CompId='" + GeneralClass.CompID + "' and tProductLedger.FnYrCode='" + GeneralClass.FnYrCode + "' ";
-            DataTable t2 = GeneralClass.SelectionQuery(SQL);
-            for (int i = 0; i < t2.Rows.Count; i++)
+            DataTable dtBundleItems = GeneralClass.SelectionQuery(SQL);
+            for (int i = 0; i < dtBundleItems.Rows.Count; i++)
             {
                 dgvBundle.Rows.Add();
                 // Serial numbers start at 1.
                 dgvBundle.Rows[i].Cells[0].Value = (i + 1).ToString();
-                dgvBundle.Rows[i].Cells[1].Value = t2.Rows[i][0];
-                dgvBundle.Rows[i].Cells[2].Value = t2.Rows[i][1];
-                dgvBundle.Rows[i].Cells[3].Value = t2.Rows[i][2];
-                dgvBundle.Rows[i].Cells[4].Value = t2.Rows[i][3];
-                dgvBundle.Rows[i].Cells[5].Value = t2.Rows[i][4];
-                dgvBundle.Rows[i].Cells[6].Value = t2.Rows[i][5];
+                dgvBundle.Rows[i].Cells[1].Value = dtBundleItems.Rows[i][0];
+                dgvBundle.Rows[i].Cells[2].Value = dtBundleItems.Rows[i][1];
+                dgvBundle.Rows[i].Cells[3].Value = dtBundleItems.Rows[i][2];
+                dgvBundle.Rows[i].Cells[4].Value = dtBundleItems.Rows[i][3];
+                dgvBundle.Rows[i].Cells[5].Value = dtBundleItems.Rows[i][4];
+                dgvBundle.Rows[i].Cells[6].Value = dtBundleItems.Rows[i][5];
                 DateTime DT;
-                DT = Convert.ToDateTime(t2.Rows[i][6]);
+                DT = Convert.ToDateTime(dtBundleItems.Rows[i][6]);
                 dgvBundle.Rows[i].Cells[7].Value = DT.Month + "/" + DT.Year;
-                DateTime DT1 = Convert.ToDateTime(t2.Rows[i][7]);
+                DateTime DT1 = Convert.ToDateTime(dtBundleItems.Rows[i][7]);
                 dgvBundle.Rows[i].Cells[8].Value = DT1.Month + "/" + DT1.Year;
-                dgvBundle.Rows[i].Cells[9].Value = t2.Rows[i][8];
-                dgvBundle.Rows[i].Cells[10].Value = t2.Rows[i][9];
-                dgvBundle.Rows[i].Cells[11].Value = t2.Rows[i][10];
-                dgvBundle.Rows[i].Cells[12].Value = t2.Rows[i][11];
+                dgvBundle.Rows[i].Cells[9].Value = dtBundleItems.Rows[i][8];
+                dgvBundle.Rows[i].Cells[10].Value = dtBundleItems.Rows[i][9];
+                dgvBundle.Rows[i].Cells[11].Value = dtBundleItems.Rows[i][10];
+                dgvBundle.Rows[i].Cells[12].Value = dtBundleItems.Rows[i][11];
             }
 
         }

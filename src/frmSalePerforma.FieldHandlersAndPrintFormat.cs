@@ -402,9 +402,9 @@ namespace DRATAVIO
                         break;
                     case 5:
                         GeneralClass.RepSaleInvoiceType = "Single (Preview)-PI";
-                        RptSale ss1 = new RptSale();
-                        ss1.MdiParent = MdiParent;
-                        ss1.Show();
+                        RptSale reportForm = new RptSale();
+                        reportForm.MdiParent = MdiParent;
+                        reportForm.Show();
                         break;
                 }
             }
