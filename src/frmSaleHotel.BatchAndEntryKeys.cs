@@ -26,7 +26,7 @@ namespace DRATAVIO
             string compIdSql = Convert.ToString(GeneralClass.CompID).Replace("'", "''");
             string storeCodeSql = Convert.ToString(StorCodeForSelect).Replace("'", "''");
 
-            string ddlmn;
+            string batchSql;
             // When StatusCheck is false only batches with a positive balance are listed. When it
             // is true, batches with zero or negative balance are listed too, so a saved row's
             // batch can still be picked during modification.
@@ -36,40 +36,40 @@ namespace DRATAVIO
                 // parentheses.
                 if (GeneralClass.SecondUnitReqrd == "True")
                 {
-                    ddlmn = "Select PrdlBatchNo, PrdlExp , PrdlMRP ,SaleRate , (SUM((PrdlPurQty))-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
-                    ddlmn = ddlmn + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
-                    ddlmn = ddlmn + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
-                    ddlmn += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId having (SUM((PrdlPurQty))-SUM(PrdlSaleQty))>0  order by PrdlExp,PrdlBatchNo ";
+                    batchSql = "Select PrdlBatchNo, PrdlExp , PrdlMRP ,SaleRate , (SUM((PrdlPurQty))-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
+                    batchSql = batchSql + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
+                    batchSql = batchSql + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
+                    batchSql += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId having (SUM((PrdlPurQty))-SUM(PrdlSaleQty))>0  order by PrdlExp,PrdlBatchNo ";
                 }
                 else
                 {
-                    ddlmn = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
-                    ddlmn = ddlmn + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
-                    ddlmn = ddlmn + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
-                    ddlmn += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId having (SUM(PrdlPurQty)-SUM(PrdlSaleQty))>0  order by PrdlExp,PrdlBatchNo ";
+                    batchSql = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
+                    batchSql = batchSql + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
+                    batchSql = batchSql + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
+                    batchSql += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId having (SUM(PrdlPurQty)-SUM(PrdlSaleQty))>0  order by PrdlExp,PrdlBatchNo ";
                 }
             }
             else
             {
                 if (GeneralClass.SecondUnitReqrd == "True")
                 {
-                    ddlmn = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM((PrdlPurQty))-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
-                    ddlmn = ddlmn + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
-                    ddlmn = ddlmn + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
-                    ddlmn += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId order by PrdlExp,PrdlBatchNo ";
+                    batchSql = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM((PrdlPurQty))-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
+                    batchSql = batchSql + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
+                    batchSql = batchSql + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
+                    batchSql += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId order by PrdlExp,PrdlBatchNo ";
                 }
                 else
                 {
-                    ddlmn = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
-                    ddlmn = ddlmn + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
-                    ddlmn = ddlmn + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
-                    ddlmn += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId order by PrdlExp,PrdlBatchNo ";
+                    batchSql = "Select PrdlBatchNo, PrdlExp ,PrdlMRP ,SaleRate , (SUM(PrdlPurQty)-SUM(PrdlSaleQty)) as balance,PrdlMfg,QtyBox from tProductLedger ";
+                    batchSql = batchSql + " join V_ProMas on V_ProMas.PrdCode=tProductLedger.PrdlPrdCode where PrdCode= '" + prdCodeSql + "' and tProductLedger.CompId='" + compIdSql + "' ";
+                    batchSql = batchSql + " and tProductLedger.StoreCode='" + storeCodeSql + "' group by PrdlBatchNo,tProductLedger.StoreCode, ";
+                    batchSql += " PrdlMfg,PrdlExp,PrdlMRP,SaleRate,QtyBox,tProductLedger.CompId order by PrdlExp,PrdlBatchNo ";
                 }
             }
 
             DataTable dt;
             dt = new DataTable();
-            dt = SelectionQuery(ddlmn);
+            dt = SelectionQuery(batchSql);
             dgvBatchDetails.Columns.Add("Batch", "Batch No.");
             dgvBatchDetails.Columns.Add("Exp", "Exp.Date");
             dgvBatchDetails.Columns.Add("MRP", "M.R.P.");
@@ -133,26 +133,26 @@ namespace DRATAVIO
 
                     // Dates are shown as month/year with no leading zero, e.g. March 2025 becomes
                     // "3/2025".
-                    string dx = "";
+                    string expText = "";
                     if (dt.Rows[i][1] != DBNull.Value)
                     {
-                        DateTime ss = Convert.ToDateTime(dt.Rows[i][1]);
-                        dx = ss.Month + "/" + ss.Year;
+                        DateTime expDate = Convert.ToDateTime(dt.Rows[i][1]);
+                        expText = expDate.Month + "/" + expDate.Year;
                     }
 
-                    dgvBatchDetails.Rows[i].Cells[1].Value = dx;
+                    dgvBatchDetails.Rows[i].Cells[1].Value = expText;
                    
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
-                    string dx2 = "";
+                    string mfgText = "";
                     if (dt.Rows[i][5] != DBNull.Value)
                     {
-                        DateTime ss2 = Convert.ToDateTime(dt.Rows[i][5]);
-                        dx2 = ss2.Month + "/" + ss2.Year;
+                        DateTime mfgDate = Convert.ToDateTime(dt.Rows[i][5]);
+                        mfgText = mfgDate.Month + "/" + mfgDate.Year;
                     }
                    
-                    dgvBatchDetails.Rows[i].Cells[5].Value = dx2;
+                    dgvBatchDetails.Rows[i].Cells[5].Value = mfgText;
                 }
             }
             catch (Exception)

@@ -57,20 +57,20 @@ namespace DRATAVIO
         {
             #region Sale Bill
             string taxt = "VAT";
-            string ss = "";
+            string taxRegion = "";
             if (GeneralClass.CompTaxType == "PROD")
             {
                 if (dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo(taxt) == 0)
-                    ss = "Local";
+                    taxRegion = "Local";
                 else
-                    ss = "Central";
+                    taxRegion = "Central";
             }
             else
             {
                 if (cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo(taxt) == 0)
-                    ss = "Local";
+                    taxRegion = "Local";
                 else
-                    ss = "Central";
+                    taxRegion = "Central";
             }
             string part, desc, TransType;
             if (cbSaTypeBCH.SelectedIndex == 0)
@@ -93,10 +93,10 @@ namespace DRATAVIO
                         InsUpDeleCall(SQL);
                     }
                 }
-                DateTime ss1 = dtpInvoiceDate.Value.AddDays(dday);
-                string dueDate = ss1.Year + "-" + ss1.Month + "-" + ss1.Day;
+                DateTime dueOn = dtpInvoiceDate.Value.AddDays(dday);
+                string dueDate = dueOn.Year + "-" + dueOn.Month + "-" + dueOn.Day;
 
-                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + SqlNum(txtSno.Text.Trim()) + ",'" + SqlEsc(cbInvoiceType.Text.Trim()) + "', '" + SqlEsc(cbPayType.Text.Trim()) + "', '" + SqlEsc(txtInvoice.Text) + "','" + DateInvoice + "','" + CodeParty + "','" + SqlEsc(txtOrderNo.Text) + "','" + DateOrder + "' ,'" + SqlEsc(txtChallanNo.Text) + "', '" + DateChallan + "','" + CodeTpt + "','" + SqlEsc(txtWayBill.Text) + "','" + SqlEsc(txtCase.Text) + "','" + SqlEsc(txtWeight.Text) + "','" + SqlEsc(txtLRNo.Text) + "','" + DateLR + "', '" + SqlEsc(txtRemarks.Text) + "', " + SqlNum(txtDiscountPer.Text) + "," + SqlNum(txtDiscountBill.Text) + "," + SqlNum(txtTotalAmount.Text) + "," + SqlNum(txtExcise.Text) + ", " + SqlNum(txtTax.Text) + "," + SqlNum(txtFreight.Text) + "," + SqlNum(txtOther.Text) + ", " + SqlNum(txtMisc.Text) + "," + SqlNum(txtRound.Text) + "," + SqlNum(txtGrand.Text) + ", '" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','" + SqlEsc(txtCashParty.Text) + "', '" + SqlEsc(txtCashAddress.Text) + "','" + SqlEsc(cbBillSeries.Text) + "','" + ss + "','" + DoctCode + "','" + dueDate + "','" + MRCode + "', '" + SqlEsc(txtMobile.Text) + "'," + SqlNum(txtReturnAmt.Text) + " ,'" + GeneralClass.FnYrCode + "')";
+                SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + SqlNum(txtSno.Text.Trim()) + ",'" + SqlEsc(cbInvoiceType.Text.Trim()) + "', '" + SqlEsc(cbPayType.Text.Trim()) + "', '" + SqlEsc(txtInvoice.Text) + "','" + DateInvoice + "','" + CodeParty + "','" + SqlEsc(txtOrderNo.Text) + "','" + DateOrder + "' ,'" + SqlEsc(txtChallanNo.Text) + "', '" + DateChallan + "','" + CodeTpt + "','" + SqlEsc(txtWayBill.Text) + "','" + SqlEsc(txtCase.Text) + "','" + SqlEsc(txtWeight.Text) + "','" + SqlEsc(txtLRNo.Text) + "','" + DateLR + "', '" + SqlEsc(txtRemarks.Text) + "', " + SqlNum(txtDiscountPer.Text) + "," + SqlNum(txtDiscountBill.Text) + "," + SqlNum(txtTotalAmount.Text) + "," + SqlNum(txtExcise.Text) + ", " + SqlNum(txtTax.Text) + "," + SqlNum(txtFreight.Text) + "," + SqlNum(txtOther.Text) + ", " + SqlNum(txtMisc.Text) + "," + SqlNum(txtRound.Text) + "," + SqlNum(txtGrand.Text) + ", '" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','" + SqlEsc(txtCashParty.Text) + "', '" + SqlEsc(txtCashAddress.Text) + "','" + SqlEsc(cbBillSeries.Text) + "','" + taxRegion + "','" + DoctCode + "','" + dueDate + "','" + MRCode + "', '" + SqlEsc(txtMobile.Text) + "'," + SqlNum(txtReturnAmt.Text) + " ,'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
 
                 SaleDetailSAVE();
@@ -107,7 +107,7 @@ namespace DRATAVIO
             #region Challan
             else
             {
-                SQL = " Insert into tSaleChallan (CompId, SchSno, SchSaleType, SchPayType, SchChallanNo, SchChallanDate, SchLdgCode, SchOrderNo, SchOrderDate, SchChNo, SchChDate, SchTptCode, SchWayBill, SchBox, SchWeight, SchLRNo, SchLRDate, SchRemarks, SchDiscPer, SchDiscAmt, SchTotalAmount, SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchRoundOff, SchGrandTotal, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode, SchMiscCode, SchCashPName, SchCashAddress, SchSeries, SchTaxType, SchInvoiceNo, SchRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + SqlNum(txtSno.Text.Trim()) + ",'" + SqlEsc(cbInvoiceType.Text.Trim()) + "',  '" + SqlEsc(cbPayType.Text.Trim()) + "', '" + SqlEsc(txtInvoice.Text) + "','" + DateInvoice + "','" + CodeParty + "','" + SqlEsc(txtOrderNo.Text) + "','" + DateOrder + "', '" + SqlEsc(txtChallanNo.Text) + "','" + DateChallan + "','" + CodeTpt + "','" + SqlEsc(txtWayBill.Text) + "','" + SqlEsc(txtCase.Text) + "','" + SqlEsc(txtWeight.Text) + "', '" + SqlEsc(txtLRNo.Text) + "','" + DateLR + "','" + SqlEsc(txtRemarks.Text) + "','" + SqlEsc(txtDiscountPer.Text) + "'," + SqlNum(txtDiscountBill.Text) + "," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + "," + SqlNum(txtTax.Text) + "," + SqlNum(txtFreight.Text) + "," + SqlNum(txtOther.Text) + ", " + SqlNum(txtMisc.Text) + "," + SqlNum(txtRound.Text) + "," + SqlNum(txtGrand.Text) + ", '" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','" + SqlEsc(txtCashParty.Text) + "', '" + SqlEsc(txtCashAddress.Text) + "','" + SqlEsc(cbBillSeries.Text) + "','" + ss + "',' '," + SqlNum(txtReturnAmt.Text) + ",'" + GeneralClass.FnYrCode + "') ";
+                SQL = " Insert into tSaleChallan (CompId, SchSno, SchSaleType, SchPayType, SchChallanNo, SchChallanDate, SchLdgCode, SchOrderNo, SchOrderDate, SchChNo, SchChDate, SchTptCode, SchWayBill, SchBox, SchWeight, SchLRNo, SchLRDate, SchRemarks, SchDiscPer, SchDiscAmt, SchTotalAmount, SchExcise, SchTax, SchFreight, SchOther, SchMisc, SchRoundOff, SchGrandTotal, SchExcCode, SchTaxCode, SchFreightCode, SchOtherCode, SchMiscCode, SchCashPName, SchCashAddress, SchSeries, SchTaxType, SchInvoiceNo, SchRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + SqlNum(txtSno.Text.Trim()) + ",'" + SqlEsc(cbInvoiceType.Text.Trim()) + "',  '" + SqlEsc(cbPayType.Text.Trim()) + "', '" + SqlEsc(txtInvoice.Text) + "','" + DateInvoice + "','" + CodeParty + "','" + SqlEsc(txtOrderNo.Text) + "','" + DateOrder + "', '" + SqlEsc(txtChallanNo.Text) + "','" + DateChallan + "','" + CodeTpt + "','" + SqlEsc(txtWayBill.Text) + "','" + SqlEsc(txtCase.Text) + "','" + SqlEsc(txtWeight.Text) + "', '" + SqlEsc(txtLRNo.Text) + "','" + DateLR + "','" + SqlEsc(txtRemarks.Text) + "','" + SqlEsc(txtDiscountPer.Text) + "'," + SqlNum(txtDiscountBill.Text) + "," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + "," + SqlNum(txtTax.Text) + "," + SqlNum(txtFreight.Text) + "," + SqlNum(txtOther.Text) + ", " + SqlNum(txtMisc.Text) + "," + SqlNum(txtRound.Text) + "," + SqlNum(txtGrand.Text) + ", '" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "','" + SqlEsc(txtCashParty.Text) + "', '" + SqlEsc(txtCashAddress.Text) + "','" + SqlEsc(cbBillSeries.Text) + "','" + taxRegion + "',' '," + SqlNum(txtReturnAmt.Text) + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 SaleChallanDetailSAVE();

@@ -659,9 +659,9 @@ namespace DRATAVIO
             }
             else if (e.KeyData == Keys.F2)
             {
-                frmLedger f2 = new frmLedger();
-                f2.MdiParent = MdiParent;
-                f2.Show();
+                frmLedger ledgerForm = new frmLedger();
+                ledgerForm.MdiParent = MdiParent;
+                ledgerForm.Show();
             }
             else if (e.KeyData == Keys.F4)
             {
@@ -813,9 +813,9 @@ namespace DRATAVIO
                 dgvPartyDetails.Focus();
             else if (e.KeyData == Keys.F2)
             {
-                frmLedger f2 = new frmLedger();
-                f2.MdiParent = MdiParent;
-                f2.Show();
+                frmLedger ledgerForm = new frmLedger();
+                ledgerForm.MdiParent = MdiParent;
+                ledgerForm.Show();
             }
             else if (e.KeyData == Keys.F7)
                 AllLedgerSelect = true;
@@ -829,9 +829,9 @@ namespace DRATAVIO
             }
             else if (e.KeyData == Keys.F2)
             {
-                frmProductMaster f2 = new frmProductMaster();
-                f2.MdiParent = MdiParent;
-                f2.Show();
+                frmProductMaster productForm = new frmProductMaster();
+                productForm.MdiParent = MdiParent;
+                productForm.Show();
             }
         }
 
@@ -844,9 +844,9 @@ namespace DRATAVIO
             }
             if (e.KeyData == Keys.F2)
             {
-                frmProductMaster f2 = new frmProductMaster();
-                f2.MdiParent = MdiParent;
-                f2.Show();
+                frmProductMaster productForm = new frmProductMaster();
+                productForm.MdiParent = MdiParent;
+                productForm.Show();
             }
         }
 
