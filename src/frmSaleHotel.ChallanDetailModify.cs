@@ -29,9 +29,9 @@ namespace DRATAVIO
             DataTable dt = new DataTable();
             IEnumerable<string> list1;
             int j;
-            string D13;
+            string query;
             float Qty, tQty;
-            string WS;
+            string madeBy;
             decimal Cst;
             decimal iQty, iPurQty;
 
@@ -58,10 +58,10 @@ namespace DRATAVIO
             // ledger row for that product on this challan, not only one serial.
             foreach (string element in list1)
             {
-                D13 = "Delete from tSaleChallanDetail where SchPrdCode='" + SqlText(element) + "' and SchChallanNo='" + SqlText(txtInvoice.Text) + "'";
-                InsUpDeleCall(D13);
-                D13 = "Delete from tProductLedger where PrdlPrdCode='" + SqlText(element) + "' and PrdlTranNo='" + SqlText(txtInvoice.Text) + "'";
-                InsUpDeleCall(D13);
+                query = "Delete from tSaleChallanDetail where SchPrdCode='" + SqlText(element) + "' and SchChallanNo='" + SqlText(txtInvoice.Text) + "'";
+                InsUpDeleCall(query);
+                query = "Delete from tProductLedger where PrdlPrdCode='" + SqlText(element) + "' and PrdlTranNo='" + SqlText(txtInvoice.Text) + "'";
+                InsUpDeleCall(query);
             }
             for (int gRow = 0; gRow < dgv1.Rows.Count; gRow++)
             {
@@ -144,18 +144,18 @@ namespace DRATAVIO
 
                         // Cost is taken from any ledger row for the same product and batch in this
                         // company. When none exists, the grid rate in column 11 is used.
-                        D13 = "Select PrdlCost from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
+                        query = "Select PrdlCost from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
                             + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                        string tCst = GeneralClass.FindCode(D13, "tProductLedger");
+                        string tCst = GeneralClass.FindCode(query, "tProductLedger");
                         Cst = 0;
                         if (tCst != "")
                             Cst = Convert.ToDecimal(tCst);
                         else
                             Cst = Convert.ToDecimal(dgv1[11, gRow].Value.ToString().Trim());
 
-                        D13 = "Select PrdlMfgBy from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
+                        query = "Select PrdlMfgBy from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
                             + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                        WS = GeneralClass.FindCode(D13, "tProductLedger");
+                        madeBy = GeneralClass.FindCode(query, "tProductLedger");
 
                         // Column 28 decides the direction of stock. "Sale" writes the quantity as
                         // sold, and anything else is booked as a replacement with the quantity as
@@ -168,7 +168,7 @@ namespace DRATAVIO
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
                                 + " PrdlCost=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
-                                + "PrdlMfgBy='" + SqlText(WS) + "'"
+                                + "PrdlMfgBy='" + SqlText(madeBy) + "'"
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
 
@@ -185,7 +185,7 @@ namespace DRATAVIO
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
                                 + " PrdlCost=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
-                                + "PrdlMfgBy='" + SqlText(WS) + "' "
+                                + "PrdlMfgBy='" + SqlText(madeBy) + "' "
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
                         }
@@ -251,18 +251,18 @@ namespace DRATAVIO
                     iQty = Convert.ToDecimal(dgv1[7, gRow].Value) + Convert.ToDecimal(dgv1[8, gRow].Value);
                     iPurQty = -iQty;
 
-                    D13 = "Select PrdlCost from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
+                    query = "Select PrdlCost from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
                         + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                    string tCst = GeneralClass.FindCode(D13, "tProductLedger");
+                    string tCst = GeneralClass.FindCode(query, "tProductLedger");
                     Cst = 0;
                     if (tCst != "")
                         Cst = Convert.ToDecimal(tCst);
                     else
                         Cst = Convert.ToDecimal(dgv1[11, gRow].Value);
 
-                    D13 = "Select PrdlMfgBy from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
+                    query = "Select PrdlMfgBy from tProductLedger where PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and PrdlBatchNo='"
                          + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                    WS = GeneralClass.FindCode(D13, "tProductLedger");
+                    madeBy = GeneralClass.FindCode(query, "tProductLedger");
 
                     if (dgv1[28, gRow].Value.ToString().Trim().CompareTo("Sale") == 0)
                     {
@@ -271,7 +271,7 @@ namespace DRATAVIO
                         // are 0, iQty and -iQty, e.g. 12 units give 0, 12, -12.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
                             + "','" + DateInvoice + "'," + 0 + "," + iQty + " ," + iPurQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "','" + GeneralClass.FnYrCode + "')";
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
 
                         SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1[11, gRow].Value) + "  where PrdCode='"
@@ -285,7 +285,7 @@ namespace DRATAVIO
                         // 12 units give 12, 0, 12 and are counted as stock coming in.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
                             + "','" + DateInvoice + "'," + iQty + "," + 0 + " ," + iQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(WS) + "','" + GeneralClass.FnYrCode + "')";
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
                 }

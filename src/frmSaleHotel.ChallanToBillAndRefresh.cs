@@ -37,14 +37,14 @@ namespace DRATAVIO
                             SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo='" + row.Cells[1].Value + "' ";
                             DataTable dt1 = SelectionQuery(SQL);
                             listtax.AddRange((List<string>)dt1.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
-                            var ggg = listtax.Select(r => r).Distinct().ToList();
+                            var distinctTaxes = listtax.Select(r => r).Distinct().ToList();
                             ExciseCode = dt1.AsEnumerable().Where(r => r["SchExcCode"].ToString() != null).Select(r => r["SchExcCode"].ToString()).Distinct().First();
                             TaxCode = dt1.AsEnumerable().Where(r => r["SchTaxCode"].ToString() != null).Select(r => r["SchTaxCode"].ToString()).Distinct().First();
                             FreightCode = dt1.AsEnumerable().Where(r => r["SchFreightCode"].ToString() != null).Select(r => r["SchFreightCode"].ToString()).Distinct().First();
                             MiscCode = dt1.AsEnumerable().Where(r => r["SchMiscCode"].ToString() != null).Select(r => r["SchMiscCode"].ToString()).Distinct().First();
                             OtherCode = dt1.AsEnumerable().Where(r => r["SchOtherCode"].ToString() != null).Select(r => r["SchOtherCode"].ToString()).Distinct().First();
 
-                            if (ggg.Count() == 1)
+                            if (distinctTaxes.Count() == 1)
                                 dt.Merge(dt1);
                             else
                                 throw new Exception("More Than 1 Tax are selected in Challan's");
@@ -135,17 +135,17 @@ namespace DRATAVIO
 
                 // Select Challan Details
                 SQL = " Select * from tSaleChallan Where SchChallanNo ='" + challanNo.Substring(0, challanNo.IndexOf(',')) + "'";
-                DataTable dts = SelectionQuery(SQL);
-                dtpOrderDate.Value = Convert.ToDateTime(dts.Rows[0]["SchOrderDate"]);
-                dtpChallanDate.Value = Convert.ToDateTime(dts.Rows[0]["SchChallanDate"]);
-                dtpLRDate.Value = Convert.ToDateTime(dts.Rows[0]["SchLRDate"]);
+                DataTable dtChallan = SelectionQuery(SQL);
+                dtpOrderDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchOrderDate"]);
+                dtpChallanDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchChallanDate"]);
+                dtpLRDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchLRDate"]);
                 SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + cbInvoiceType.Text.Trim() + "',  '" + cbPayType.Text.Trim() + "', "
-              + "'" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', '" + dts.Rows[0]["SchOrderNo"] + "',"
-              + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + challanNo + "','" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dts.Rows[0]["SchTptCode"] + "',"
-              + "'" + dts.Rows[0]["SchWayBill"] + "','" + totBox + "','" + dts.Rows[0]["SchWeight"] + "','" + dts.Rows[0]["SchLRNo"] + "', "
-              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + dts.Rows[0]["SchRemarks"] + "', " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
+              + "'" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', '" + dtChallan.Rows[0]["SchOrderNo"] + "',"
+              + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + challanNo + "','" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dtChallan.Rows[0]["SchTptCode"] + "',"
+              + "'" + dtChallan.Rows[0]["SchWayBill"] + "','" + totBox + "','" + dtChallan.Rows[0]["SchWeight"] + "','" + dtChallan.Rows[0]["SchLRNo"] + "', "
+              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + dtChallan.Rows[0]["SchRemarks"] + "', " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
               + "" + ExciseAmt + ", " + TaxAmt + "," + FrgAmt + "," + OthAmt + ", " + MisAmt + "," + Round + "," + TotalAmtt + ",'" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', "
-              + "'" + MiscCode + "','" + txtCashParty.Text + "','" + txtCashAddress.Text + "','" + cbBillSeries.Text + "','" + dts.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "','" + txtMobile.Text + "'," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
+              + "'" + MiscCode + "','" + txtCashParty.Text + "','" + txtCashAddress.Text + "','" + cbBillSeries.Text + "','" + dtChallan.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "','" + txtMobile.Text + "'," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
                 AcTranType = "Sale";
                 BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");

@@ -137,11 +137,11 @@ namespace DRATAVIO
                         " where SalInvoiceNo='" + SqlText(txtInvoice.Text) + "' and  SalPrdCode='" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "' and SalSerial=" + SqlNumber(dgv1.Rows[x].Cells[0].Value) + " and  CompId='" + GeneralClass.CompID + "' ";
 
                         InsUpDeleCall(SQL);
-                        float sval;
-                        float dif;
+                        float soldQty;
+                        float qtyChange;
                         // Stock movement counts free goods too: qty 10 plus free 2 gives 12.
-                        sval = Convert.ToSingle(dgv1.Rows[x].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[x].Cells[8].Value);
-                        dif = sval - Convert.ToSingle(dtbl.Rows[y][3]);
+                        soldQty = Convert.ToSingle(dgv1.Rows[x].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[x].Cells[8].Value);
+                        qtyChange = soldQty - Convert.ToSingle(dtbl.Rows[y][3]);
 
                         // Cost is taken from a non-sale ledger row for this product and batch,
                         // such as its purchase. When none exists, the sale rate (cell 11) stands
@@ -162,7 +162,7 @@ namespace DRATAVIO
                         if (dgv1.Rows[x].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
                         {
                             Trtype = "Sale";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + SqlNumber(sval) +
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + SqlNumber(soldQty) +
                                   ", PrdlPurQty=" + 0 + " ,  PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) +
                                   "', PrdlMfg='" + SqlText(DateMfg) + "', PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1.Rows[x].Cells[11].Value) +
                                   ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + SqlNumber(Cost) +
@@ -179,7 +179,7 @@ namespace DRATAVIO
                         else
                         {
                             Trtype = "Replacement";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + SqlNumber(sval) +
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + SqlNumber(soldQty) +
                                   ", PrdlSaleQty=" + 0 + " , PrdlBatchNo='" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) +
                                   "', PrdlMfg='" + SqlText(DateMfg) + "', PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1.Rows[x].Cells[11].Value) +
                                   ", PrdlMRP=" + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",PrdlLdgCode='" + CodeParty + "',  PrdlCost=" + SqlNumber(Cost) +
@@ -233,12 +233,12 @@ namespace DRATAVIO
                                ", '" + StrCode + "'," + SqlNumber(dgv1.Rows[x].Cells[26].Value) + "," + SqlNumber(dgv1.Rows[x].Cells[27].Value) + ",'" + SqlText(dgv1.Rows[x].Cells[28].Value.ToString()) + "' ,'" + GeneralClass.FnYrCode + "') "; 
                     InsUpDeleCall(SQL);
 
-                    decimal sfval;
-                    decimal ndif;
-                    // Quantity plus free, e.g. 10 + 2 = 12; ndif is its negative, used as the
+                    decimal qtyWithFree;
+                    decimal stockEffect;
+                    // Quantity plus free, e.g. 10 + 2 = 12; stockEffect is its negative, used as the
                     // stock balance effect of a sale.
-                    sfval = Convert.ToDecimal(dgv1.Rows[x].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[x].Cells[8].Value);
-                    ndif = -sfval;
+                    qtyWithFree = Convert.ToDecimal(dgv1.Rows[x].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[x].Cells[8].Value);
+                    stockEffect = -qtyWithFree;
 
                     // Unlike the update path, this lookup does not exclude sale rows, so any
                     // existing ledger row for the batch can supply the cost. The sale rate stands
@@ -255,11 +255,11 @@ namespace DRATAVIO
                     if (dgv1.Rows[x].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0)
                     {
                         Trtype = "Sale";
-                        // Sale row values, in order: purchase 0, sale sfval, balance -sfval. With
+                        // Sale row values, in order: purchase 0, sale qtyWithFree, balance -qtyWithFree. With
                         // 12 units that gives 0, 12, -12. The value order must match the
                         // tProductLedger columns.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
-                        "','" + DateInvoice + "'," + 0 + "," + SqlNumber(sfval) + " ," + SqlNumber(ndif) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
+                        "','" + DateInvoice + "'," + 0 + "," + SqlNumber(qtyWithFree) + " ," + SqlNumber(stockEffect) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
                         SqlNumber(dgv1.Rows[x].Cells[11].Value)  + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(Cost) + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
                         StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);
@@ -271,10 +271,10 @@ namespace DRATAVIO
                     else
                     {
                         Trtype = "Replacement";
-                        // Replacement row values, in order: purchase sfval, sale 0, balance
-                        // +sfval, so 12 units add 12 to stock.
+                        // Replacement row values, in order: purchase qtyWithFree, sale 0, balance
+                        // +qtyWithFree, so 12 units add 12 to stock.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1.Rows[x].Cells[17].Value.ToString().Trim()) + "', '" + SqlText(txtInvoice.Text.Trim()) +
-                       "','" + DateInvoice + "'," + SqlNumber(sfval) + "," + 0 + " ," + SqlNumber(sfval) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
+                       "','" + DateInvoice + "'," + SqlNumber(qtyWithFree) + "," + 0 + " ," + SqlNumber(qtyWithFree) + ",'" + SqlText(dgv1.Rows[x].Cells[4].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "'," +
                        SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(dgv1.Rows[x].Cells[11].Value) + ", " + SqlNumber(Cost) + ",  " + SqlNumber(dgv1.Rows[x].Cells[10].Value) + ",'" + CodeParty + "','" + Trtype + "','" + Trtype + "','" +
                        StrCode + "','" + SqlText(Mfgby) + "','" + GeneralClass.FnYrCode + "')"; 
                         InsUpDeleCall(SQL);

@@ -11,15 +11,15 @@ namespace DRATAVIO
         {
             //======  Party Ledger Start   === 
             AcTranType = "Sale";
-            bool flge = true;
+            bool rowExists = true;
             string cmdtxtpl, Cptycode, Cmisccode;
 
             string BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");
             if (BalType.CompareTo("Bill By Bill") == 0)
             {
                 cmdtxtpl = "Select PLaTranType from tParLedgBillAdjust where PLaTranType='" + AcTranType + "' and PLaTranNo='" + txtInvoice.Text.Trim() + "' and CompId='" + GeneralClass.CompID + "' ";
-                flge = GeneralClass.DataCheck(cmdtxtpl);
-                if (flge == false)
+                rowExists = GeneralClass.DataCheck(cmdtxtpl);
+                if (rowExists == false)
                 {
                     SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + CodeParty + "','" + txtInvoice.Text.Trim() + "', '" + 0 + "','" + txtInvoice.Text.Trim() + "','" + 
@@ -39,10 +39,10 @@ namespace DRATAVIO
             //======= Disc on sale ========
             AcTranType = "Disc on Sale";
 
-            flge = true;
+            rowExists = true;
             cmdtxtpl = "Select PLTranType from tPartyLedger where PLTranType='" + AcTranType + "' and PLTranNo='" + txtInvoice.Text.Trim() + "' and CompId='" + GeneralClass.CompID + "' ";
-            flge = GeneralClass.DataCheck(cmdtxtpl);
-            if (flge == false)
+            rowExists = GeneralClass.DataCheck(cmdtxtpl);
+            if (rowExists == false)
             {
                 Cptycode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
@@ -65,10 +65,10 @@ namespace DRATAVIO
             //=========  ROundOff ============
             AcTranType = "Round Off";
 
-            flge = true;
+            rowExists = true;
             cmdtxtpl = "Select PLTranType from tPartyLedger where PLTranType='" + AcTranType + "' and PLTranNo='" + txtInvoice.Text.Trim() + "' and CompId='" + GeneralClass.CompID + "' ";
-            flge = GeneralClass.DataCheck(cmdtxtpl);
-            if (flge == false)
+            rowExists = GeneralClass.DataCheck(cmdtxtpl);
+            if (rowExists == false)
             {
                 Cmisccode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
@@ -97,8 +97,8 @@ namespace DRATAVIO
             if (cbFreight.Text != "" && Convert.ToDecimal(txtFreight.Text) > 0)
             {
                 cmdtxtpl = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInvoice.Text + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                flge = GeneralClass.DataCheck(cmdtxtpl);
-                if (flge == false)
+                rowExists = GeneralClass.DataCheck(cmdtxtpl);
+                if (rowExists == false)
                 {
                     AcTranType = "Freight (Sale)";
                     SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
@@ -126,8 +126,8 @@ namespace DRATAVIO
             if (cbOther.Text != "" && Convert.ToDecimal(txtOther.Text) > 0)
             {
                 cmdtxtpl = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInvoice.Text + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                flge = GeneralClass.DataCheck(cmdtxtpl);
-                if (flge == false)
+                rowExists = GeneralClass.DataCheck(cmdtxtpl);
+                if (rowExists == false)
                 {
                     SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + OtherCode + "','" + txtInvoice.Text + "',  '" + 0 + 
@@ -154,8 +154,8 @@ namespace DRATAVIO
             if (cbMisc.Text != "" && Convert.ToDecimal(txtMisc.Text) > 0)
             {
                 cmdtxtpl = "Select PLTranType from tPartyLedger where PLTranNo='" + txtInvoice.Text + "' and  PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                flge = GeneralClass.DataCheck(cmdtxtpl);
-                if (flge == false)
+                rowExists = GeneralClass.DataCheck(cmdtxtpl);
+                if (rowExists == false)
                 {
                     SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + 
                         AcTranType + "','" + MiscCode + "','" + txtInvoice.Text + "', '" + 0 + 
