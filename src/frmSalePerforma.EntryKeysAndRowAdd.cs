@@ -16,16 +16,16 @@ namespace DRATAVIO
                 {
                     PrdTxtChngCheck = false;
                     dgvProductDetails.Visible = false;
-                    int K = 0;
+                    int batchRow = 0;
                     // Enter in a DataGridView moves the current row down before KeyPress fires, so
                     // the row the user actually picked is the one above. On the first row there is
                     // nothing above it, so row 0 is used.
                     if (dgvBatchDetails.CurrentRow.Index > 0)
-                        K = dgvBatchDetails.CurrentRow.Index - 1;
-                    txtBatchNo.Text = dgvBatchDetails.Rows[K].Cells[0].Value.ToString();
-                    txtExp.Text = dgvBatchDetails.Rows[K].Cells[1].Value.ToString();
-                    txtMRP.Text = dgvBatchDetails.Rows[K].Cells[2].Value.ToString();
-                    string str1 = dgvBatchDetails.Rows[K].Cells[0].Value.ToString().Trim();
+                        batchRow = dgvBatchDetails.CurrentRow.Index - 1;
+                    txtBatchNo.Text = dgvBatchDetails.Rows[batchRow].Cells[0].Value.ToString();
+                    txtExp.Text = dgvBatchDetails.Rows[batchRow].Cells[1].Value.ToString();
+                    txtMRP.Text = dgvBatchDetails.Rows[batchRow].Cells[2].Value.ToString();
+                    string str1 = dgvBatchDetails.Rows[batchRow].Cells[0].Value.ToString().Trim();
                     string str2 = "";
                     if (flag)
                         str2 = dgv1.Rows[rowno].Cells[4].Value.ToString().Trim();
@@ -33,10 +33,10 @@ namespace DRATAVIO
                     // row's quantity and free goods are added back to the stock. This keeps the
                     // row's own units from counting against the available quantity.
                     if (StatusCheck == true && flag == true && str1.CompareTo(str2) == 0)
-                        txtAvlQty.Text = (Convert.ToSingle(dgvBatchDetails.Rows[K].Cells[4].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)).ToString();
+                        txtAvlQty.Text = (Convert.ToSingle(dgvBatchDetails.Rows[batchRow].Cells[4].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)).ToString();
                     else
-                        txtAvlQty.Text = dgvBatchDetails.Rows[K].Cells[4].Value.ToString();
-                    txtMfg.Text = dgvBatchDetails.Rows[K].Cells[5].Value.ToString();
+                        txtAvlQty.Text = dgvBatchDetails.Rows[batchRow].Cells[4].Value.ToString();
+                    txtMfg.Text = dgvBatchDetails.Rows[batchRow].Cells[5].Value.ToString();
                     // Bundle products have no batch sale rate, so their rate is read from the
                     // bundle master instead of being filled by fillSaleRate.
                     if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0)

@@ -367,13 +367,13 @@ namespace DRATAVIO
                             msg.From = new MailAddress(GeneralClass.EmailIdSender);
                             // The recipient is looked up through the invoice's ledger code,
                             // limited to the current company.
-                            string Toid = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' ", "mLedger");
+                            string toAddress = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' ", "mLedger");
                             // Mail is sent only if the ledger e-mail is non-blank and contains
                             // '@'. Otherwise the user is told to check the ledger and nothing is
                             // sent.
-                            if (Toid.Trim() != "" && Toid.Contains("@"))
+                            if (toAddress.Trim() != "" && toAddress.Contains("@"))
                             {
-                                msg.To.Add(Toid);
+                                msg.To.Add(toAddress);
                                 msg.Subject = "Performa Invoice No. :" + GeneralClass.repvar;
                                 msg.Body = "Dear Sir/Madam, \n\n Please find the attached Performa Invoice \n\n " + GeneralClass.CompNameMain;
                                 SmtpClient smtp = new SmtpClient(GeneralClass.EmailSmtpHost, Convert.ToInt32(GeneralClass.EmailSmtpPortNo));
@@ -385,7 +385,7 @@ namespace DRATAVIO
                                 try
                                 {
                                     smtp.Send(msg);
-                                    MessageBox.Show("Performa Invoice has been sent to " + Toid, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    MessageBox.Show("Performa Invoice has been sent to " + toAddress, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
                                 finally
                                 {

@@ -176,28 +176,28 @@ namespace DRATAVIO
                 {
                     #region  ------------  Sales  ----------
 
-                    string slct11 = "Select max(SalpSno)+1 as maxid from tSalePerf Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                    DataTable dt11 = new DataTable();
-                    dt11 = SelectionQuery(slct11);
-                    if (dt11.Rows[0][0] is System.DBNull)
+                    string maxSnoSql = "Select max(SalpSno)+1 as maxid from tSalePerf Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                    DataTable dtMaxSno = new DataTable();
+                    dtMaxSno = SelectionQuery(maxSnoSql);
+                    if (dtMaxSno.Rows[0][0] is System.DBNull)
                     {
-                        string slct12 = "Select starting from mSeries where Type='Performa Invoice' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        string start = GeneralClass.FindCode(slct12, "mSeries");
-                        dt11.Rows[0][0] = Convert.ToInt32(start);
+                        string seriesStartSql = "Select starting from mSeries where Type='Performa Invoice' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        string start = GeneralClass.FindCode(seriesStartSql, "mSeries");
+                        dtMaxSno.Rows[0][0] = Convert.ToInt32(start);
                     }
-                    if (dt11.Rows[0][0] is System.DBNull)
+                    if (dtMaxSno.Rows[0][0] is System.DBNull)
                     {
-                        if (dt11.Rows.Count > 0)
+                        if (dtMaxSno.Rows.Count > 0)
                         {
-                            txtInvoice.Text = dt11.Rows[0][4].ToString();
-                            txtSno.Text = dt11.Rows[0][0].ToString();
+                            txtInvoice.Text = dtMaxSno.Rows[0][4].ToString();
+                            txtSno.Text = dtMaxSno.Rows[0][0].ToString();
                         }
                     }
                     else
                     {
                         txtInvoice.Text = GeneralClass.makeSeries(dtseries.Rows[0][0].ToString(),
-                            dtseries.Rows[0][1].ToString(), dtseries.Rows[0][2].ToString(), Convert.ToInt32(dt11.Rows[0][0]));
-                        txtSno.Text = dt11.Rows[0][0].ToString();
+                            dtseries.Rows[0][1].ToString(), dtseries.Rows[0][2].ToString(), Convert.ToInt32(dtMaxSno.Rows[0][0]));
+                        txtSno.Text = dtMaxSno.Rows[0][0].ToString();
                     }
 
                     #endregion

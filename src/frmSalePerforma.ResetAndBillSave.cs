@@ -580,7 +580,7 @@ namespace DRATAVIO
         {
             bool CheckVal;
             string Chk;
-            bool Blnk;
+            bool rowExists;
             
             List<string> Taxes = new List<string>();
             
@@ -608,8 +608,8 @@ namespace DRATAVIO
             if (StatusCheck != true)
             {
                 Chk = " Select SalpInvoiceNo from tSalePerf Where SalpInvoiceNo='" + txtInvoice.Text.Trim().Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "'  ";
-                Blnk = GeneralClass.DataCheck(Chk);
-                if (Blnk==true)
+                rowExists = GeneralClass.DataCheck(Chk);
+                if (rowExists==true)
                     throw new Exception("This Bill No. is Already Entered");
             }            
 

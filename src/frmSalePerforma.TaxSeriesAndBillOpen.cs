@@ -312,28 +312,28 @@ namespace DRATAVIO
 
                 
                 SQL = " Select max(SalpSno)+1 as maxid from tSalePerf where SalpSeries=? and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable tdSr = SeriesQuery(SQL, cbBillSeries.Text);
+                DataTable dtSeriesNo = SeriesQuery(SQL, cbBillSeries.Text);
                 
 
-                if (tdSr.Rows[0][0] is DBNull)
+                if (dtSeriesNo.Rows[0][0] is DBNull)
                 {
                     string b;
                     b = ds.Rows.Count > 0 ? ds.Rows[0][3].ToString() : "";
-                    tdSr.Rows[0][0] = Convert.ToInt32(b);
+                    dtSeriesNo.Rows[0][0] = Convert.ToInt32(b);
                 }
-                if (tdSr.Rows[0][0] is DBNull)
+                if (dtSeriesNo.Rows[0][0] is DBNull)
                 {
-                    if (tdSr.Rows.Count > 0)
+                    if (dtSeriesNo.Rows.Count > 0)
                     {
-                        txtInvoice.Text = tdSr.Rows[0][4].ToString();
-                        txtSno.Text = tdSr.Rows[0][0].ToString();
+                        txtInvoice.Text = dtSeriesNo.Rows[0][4].ToString();
+                        txtSno.Text = dtSeriesNo.Rows[0][0].ToString();
 
                     }
                 }
                 else
                 {
-                    txtInvoice.Text = GeneralClass.makeSeries(ds.Rows[0][0].ToString().Trim(), ds.Rows[0][1].ToString().Trim(), ds.Rows[0][2].ToString().Trim(), Convert.ToInt32(tdSr.Rows[0][0]));
-                    txtSno.Text = tdSr.Rows[0][0].ToString();
+                    txtInvoice.Text = GeneralClass.makeSeries(ds.Rows[0][0].ToString().Trim(), ds.Rows[0][1].ToString().Trim(), ds.Rows[0][2].ToString().Trim(), Convert.ToInt32(dtSeriesNo.Rows[0][0]));
+                    txtSno.Text = dtSeriesNo.Rows[0][0].ToString();
                 }
             }
             catch (Exception)
