@@ -286,22 +286,22 @@ namespace DRATAVIO
                 }
                 this.txtTotalAmount.Text = totAmt.ToString();
                 this.txtExcisePer.Text = dtExcMasters.AsEnumerable().Where(r => r["ExciseName"].ToString() == cbExcise.Text).Select(d => d["TaxPer"].ToString()).First();
-                decimal AW = 0;
+                decimal baseAmount = 0;
                 // A setting of "0" puts other charges into the base for excise and tax; any other
                 // value leaves them out.
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    AW = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtOther.Text);
-                else AW = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
-                this.txtExcise.Text = (Convert.ToDecimal(txtExcisePer.Text) * AW / 100).ToString();
+                    baseAmount = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtOther.Text);
+                else baseAmount = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
+                this.txtExcise.Text = (Convert.ToDecimal(txtExcisePer.Text) * baseAmount / 100).ToString();
 
                 this.txtTaxPer.Text = dtTaxMasters.AsEnumerable().Where(r => r["TaxName"].ToString() == cbTax.Text).Select(d => d["TaxPer"].ToString()).First();
-                AW = 0;
+                baseAmount = 0;
                 // Tax is charged on the amount plus excise, so excise must be set before this
                 // line.
                 if (GeneralClass.OtherAfterTaxCalc == "0")
-                    AW = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text)+ Convert.ToDecimal(txtOther.Text);
-                else AW = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
-                this.txtTax.Text = (Convert.ToDecimal(txtTaxPer.Text) * AW / 100).ToString();
+                    baseAmount = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text)+ Convert.ToDecimal(txtOther.Text);
+                else baseAmount = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text);
+                this.txtTax.Text = (Convert.ToDecimal(txtTaxPer.Text) * baseAmount / 100).ToString();
 
 
 

@@ -196,13 +196,13 @@ namespace DRATAVIO
                         SQL = " Select Party,Place,District,((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,PlLdgCode, Address,Mobile,Tin,CASE  WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode where V_ParMas.CompId='" + GeneralClass.CompID + "' and  Party like '" + str + "' and LdgStatus='Active' Group by Party, Place, District, PLLdgCode, Address, Mobile, Tin Order by Party ";
                     }
                 }
-                DataTable dtble = GeneralClass.SelectionQuery(SQL);
-                if (dtble.Rows.Count > 0)
+                DataTable dtParties = GeneralClass.SelectionQuery(SQL);
+                if (dtParties.Rows.Count > 0)
                 {
-                    DataRow newrw=dtble.NewRow();
-                    dtble.Rows.InsertAt(newrw, dtble.Rows.Count);
+                    DataRow newrw=dtParties.NewRow();
+                    dtParties.Rows.InsertAt(newrw, dtParties.Rows.Count);
                     pnlLedger.Visible = true;                    
-                    dgvPartyDetails.DataSource = dtble;
+                    dgvPartyDetails.DataSource = dtParties;
                 }
                 else
                 {
