@@ -46,15 +46,15 @@ namespace DRATAVIO
                         RefDate = dtpRef.Value.Year + "-" + dtpRef.Value.Month + "-" + dtpRef.Value.Day;
 
                         SQL = " Select LdgCode, CrDays, BalanceType, SttNo, LdgGstType, Mobile from mLedger Left Join mState on mLedger.SttCode=mState.SttCode Where Party='" + txtParty.Text.Replace("'", "''") + "' ";
-                        DataTable dtb = GeneralClass.SelectionQuery(SQL);
+                        DataTable dtParty = GeneralClass.SelectionQuery(SQL);
                         // The party must exist and have a non-empty code, and its ledger must have
                         // a state. The state number is what decides whether the tax type is Local
                         // or Central.
-                        if (dtb.Rows.Count > 0 && dtb.Rows[0][0].ToString() != "")
+                        if (dtParty.Rows.Count > 0 && dtParty.Rows[0][0].ToString() != "")
                         {
-                            CodeParty = dtb.Rows[0][0].ToString();
-                            if(!(dtb.Rows[0]["SttNo"] is DBNull))
-                                StateNo = Convert.ToInt32(dtb.Rows[0]["SttNo"]);
+                            CodeParty = dtParty.Rows[0][0].ToString();
+                            if(!(dtParty.Rows[0]["SttNo"] is DBNull))
+                                StateNo = Convert.ToInt32(dtParty.Rows[0]["SttNo"]);
                             else    
                                 throw new Exception("Please Select State In Ledger of "+txtParty.Text);
                         }
