@@ -34,7 +34,7 @@ namespace DRATAVIO
             string ExcAcCode, CessAcCode, HECessAcCode, ExcPer;
             DataTable dt1;
             decimal ExcSur, ExcCess, ExcHECess;
-            int I1;
+            int lineNo;
             string Code, Code1;
 
             if (GeneralClass.CompTaxType == "PROD")
@@ -116,21 +116,21 @@ namespace DRATAVIO
 
                 // The bound stops one short of RowCount, so the grid's last row is not written to
                 // tTaxSale; the ledger loop above goes through every row.
-                for (I1 = 0; I1 < dgvTaxDetails.RowCount - 1; I1++)
+                for (lineNo = 0; lineNo < dgvTaxDetails.RowCount - 1; lineNo++)
                 {
-                    Code = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgvTaxDetails.Rows[I1].Cells[0].Value.ToString().Trim()) + "' ", "mTax");
-                    // I1 is stored as the line's sequence number, so rows of one invoice are
+                    Code = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgvTaxDetails.Rows[lineNo].Cells[0].Value.ToString().Trim()) + "' ", "mTax");
+                    // lineNo is stored as the line's sequence number, so rows of one invoice are
                     // numbered from 0 in grid order.
-                    SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "', " + SqlNum(dgvTaxDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvTaxDetails.Rows[I1].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
+                    SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + lineNo + ",'" + Code + "', " + SqlNum(dgvTaxDetails.Rows[lineNo].Cells[1].Value) + ", " + SqlNum(dgvTaxDetails.Rows[lineNo].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
                     InsUpDeleCall(SQL);
                 }
 
                 // Same one-short bound as the tax loop, so the last excise grid row is not written
                 // to tExcSale.
-                for (I1 = 0; I1 < dgvExciseDetails.RowCount - 1; I1++)
+                for (lineNo = 0; lineNo < dgvExciseDetails.RowCount - 1; lineNo++)
                 {
-                     Code1 = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlText(dgvExciseDetails.Rows[I1].Cells[0].Value.ToString().Trim()) + "' ", "mExcise");
-                     SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "', " + SqlNum(dgvExciseDetails.Rows[I1].Cells[1].Value) + ", " + SqlNum(dgvExciseDetails.Rows[I1].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
+                     Code1 = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlText(dgvExciseDetails.Rows[lineNo].Cells[0].Value.ToString().Trim()) + "' ", "mExcise");
+                     SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + lineNo + ",'" + Code1 + "', " + SqlNum(dgvExciseDetails.Rows[lineNo].Cells[1].Value) + ", " + SqlNum(dgvExciseDetails.Rows[lineNo].Cells[2].Value) + ",'" + GeneralClass.FnYrCode + "')";
                      InsUpDeleCall(SQL);
                 }
             }
@@ -190,13 +190,13 @@ namespace DRATAVIO
             
                 // In bill mode there is a single tax line and a single excise line, so each is
                 // stored with sequence 0.
-                I1 = 0;
+                lineNo = 0;
                 Code = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(cbTax.Text.Trim()) + "' ", "mTax");
-                SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtTax.Text) + ",'" + GeneralClass.FnYrCode + "')";
+                SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + lineNo + ",'" + Code + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtTax.Text) + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
 
                 Code1 = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + SqlText(cbExcise.Text.Trim()) + "' ", "mExcise");
-                SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + I1 + ",'" + Code1 + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + ",'" + GeneralClass.FnYrCode + "')";
+                SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(txtInvoice.Text.Trim()) + "'," + lineNo + ",'" + Code1 + "'," + SqlNum(txtTotalAmount.Text) + ", " + SqlNum(txtExcise.Text) + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL);
             }
         }

@@ -498,8 +498,8 @@ namespace DRATAVIO
                     DateTime s = Convert.ToDateTime(dt.Rows[i][2]);
                     // The date is shown as day/month/year with no zero padding, so 5 April 2014
                     // appears as 5/4/2014.
-                    string trd = s.Day + "/" + s.Month + "/" + s.Year;
-                    dgvLastTranDetails.Rows[i].Cells[2].Value = trd;
+                    string tranDate = s.Day + "/" + s.Month + "/" + s.Year;
+                    dgvLastTranDetails.Rows[i].Cells[2].Value = tranDate;
                     dgvLastTranDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvLastTranDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
                     dgvLastTranDetails.Rows[i].Cells[5].Value = dt.Rows[i][5];
@@ -542,18 +542,18 @@ namespace DRATAVIO
                 // yet, the query returns DBNull, and sStarting from the series master is used
                 // instead.
                 SQL = "Select max(SalSno)+1 as maxid from tSale where SalSeries='" + series + "' ";
-                DataTable dtt = SelectionQuery(SQL);
-                if (dtt.Rows[0][0] is DBNull)
+                DataTable dtSeriesNo = SelectionQuery(SQL);
+                if (dtSeriesNo.Rows[0][0] is DBNull)
                 {
                     string maxt = GeneralClass.FindCode("Select sStarting from mSeriesSub where sName='" + series + "' ", "mSeries");
-                    dtt.Rows[0][0] = Convert.ToInt32(maxt);
+                    dtSeriesNo.Rows[0][0] = Convert.ToInt32(maxt);
                 }
-                if (dtt.Rows[0][0] is DBNull)
+                if (dtSeriesNo.Rows[0][0] is DBNull)
                 {
-                    if (dtt.Rows.Count > 0)
+                    if (dtSeriesNo.Rows.Count > 0)
                     {
-                        txtInvoice.Text = dtt.Rows[0][4].ToString();
-                        txtSno.Text = dtt.Rows[0][0].ToString();
+                        txtInvoice.Text = dtSeriesNo.Rows[0][4].ToString();
+                        txtSno.Text = dtSeriesNo.Rows[0][0].ToString();
                     }
                 }
                 else
@@ -561,8 +561,8 @@ namespace DRATAVIO
                     // makeSeries builds the visible bill number from prefix, suffix, digit count
                     // and serial. txtSno keeps the bare serial.
                     txtInvoice.Text = GeneralClass.makeSeries(dt.Rows[0][0].ToString().Trim(), dt.Rows[0][1].ToString().Trim(),
-                        dt.Rows[0][2].ToString().Trim(), Convert.ToInt32(dtt.Rows[0][0]));
-                    txtSno.Text = dtt.Rows[0][0].ToString();
+                        dt.Rows[0][2].ToString().Trim(), Convert.ToInt32(dtSeriesNo.Rows[0][0]));
+                    txtSno.Text = dtSeriesNo.Rows[0][0].ToString();
                 }
             }
             catch (Exception der)
@@ -854,12 +854,12 @@ namespace DRATAVIO
         {
             if (e.KeyChar == '\r')
             {
-                int tempr = 0;
+                int billRow = 0;
                 // The selected row index is reduced by one before use. When the list has only one
                 // row, row 0 is opened.
                 if (dgvList.Rows.Count > 1)
-                    tempr = (dgvList.CurrentRow.Index) - 1;
-                BillNoForOpen = dgvList.Rows[tempr].Cells[0].Value.ToString();
+                    billRow = (dgvList.CurrentRow.Index) - 1;
+                BillNoForOpen = dgvList.Rows[billRow].Cells[0].Value.ToString();
                 BillOpen(BillNoForOpen);
                 cbSaTypeBCH.Enabled = false;
                 cbBillSeries.Enabled = false;
