@@ -200,7 +200,7 @@ namespace DRATAVIO
 
         public delegate void DoubleClickBtn(String Bno);
         public static event DoubleClickBtn ClickFired;
-        public void fillGridPartyDetail(String s1, DateTime d1, DateTime d2)
+        public void fillGridPartyDetail(String party, DateTime fromDate, DateTime toDate)
         {
             try
             {
@@ -227,13 +227,13 @@ namespace DRATAVIO
                 }
 
                 // The arguments are written back into the controls, because the queries below read
-                // the dates from dtpBillsFrom and dtpBillsTo rather than from d1 and d2.
-                txtParty.Text = s1;
-                dtpBillsFrom.Value = d1;
-                dtpBillsTo.Value = d2;
+                // the dates from dtpBillsFrom and dtpBillsTo rather than from fromDate and toDate.
+                txtParty.Text = party;
+                dtpBillsFrom.Value = fromDate;
+                dtpBillsTo.Value = toDate;
 
                 SQL = "Select GroupName,LdgCode from V_ParMas where Party=? ";
-                DataTable dtGrp = SelectionQuery(SQL, s1);
+                DataTable dtGrp = SelectionQuery(SQL, party);
                 // The party name has to exist in V_ParMas. With no match, Rows[0] throws, and the
                 // catch block shows the error instead of a ledger.
                 AcGroup = dtGrp.Rows[0][0].ToString().Trim();
