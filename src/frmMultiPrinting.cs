@@ -337,13 +337,13 @@ namespace DRATAVIO
             crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
             crConnectionInfo.UserID = GeneralClass.DataBaseUser;
             crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            // PT holds Crystal formula text, so each choice carries its own quotes. The blank
+            // printType holds Crystal formula text, so each choice carries its own quotes. The blank
             // choice gives an empty string literal, and so does no radio button being checked.
-            string PT = "''";
-            if (rbtnOriginal.Checked) PT = "'ORIGINAL'";
-            else if (rbtnDuplicate.Checked) PT = "'DUPLICATE'";
-            else if (rbtnTriplicate.Checked) PT = "'TRIPLICATE'";
-            else if (rbtnBlank.Checked) PT = "''";
+            string printType = "''";
+            if (rbtnOriginal.Checked) printType = "'ORIGINAL'";
+            else if (rbtnDuplicate.Checked) printType = "'DUPLICATE'";
+            else if (rbtnTriplicate.Checked) printType = "'TRIPLICATE'";
+            else if (rbtnBlank.Checked) printType = "''";
             // Doubling each single quote lets the number sit inside the quoted literal of the
             // selection formula below; for example, AB'12 becomes AB''12.
             invno = invno.Replace("'", "''");
@@ -366,7 +366,7 @@ namespace DRATAVIO
 
             // The report must define a formula field named PrintType. Its text is replaced for
             // every document printed.
-            crDocs.DataDefinition.FormulaFields["PrintType"].Text = PT;
+            crDocs.DataDefinition.FormulaFields["PrintType"].Text = printType;
             crDB = crDocs.Database;
             crTables = crDB.Tables;
             // Each table in the report gets the same server, database and login. This has to
@@ -401,11 +401,11 @@ namespace DRATAVIO
             crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
             crConnectionInfo.UserID = GeneralClass.DataBaseUser;
             crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            string PT = "''";
-            if (rbtnOriginal.Checked) PT = "'ORIGINAL'";
-            else if (rbtnDuplicate.Checked) PT = "'DUPLICATE'";
-            else if (rbtnTriplicate.Checked) PT = "'TRIPLICATE'";
-            else if (rbtnBlank.Checked) PT = "''";
+            string printType = "''";
+            if (rbtnOriginal.Checked) printType = "'ORIGINAL'";
+            else if (rbtnDuplicate.Checked) printType = "'DUPLICATE'";
+            else if (rbtnTriplicate.Checked) printType = "'TRIPLICATE'";
+            else if (rbtnBlank.Checked) printType = "''";
             invno = invno.Replace("'", "''");
             String prinname = printDocument1.PrinterSettings.PrinterName;
             CrystalDecisions.CrystalReports.Engine.ReportDocument crDocs = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
@@ -415,7 +415,7 @@ namespace DRATAVIO
             {
                 case "Invoice":
                     crDocs.Load(GeneralClass.SaleReportFileNameWHS);
-                    crDocs.DataDefinition.FormulaFields["PrintType"].Text = PT;
+                    crDocs.DataDefinition.FormulaFields["PrintType"].Text = printType;
                     crDB = crDocs.Database;
                     crTables = crDB.Tables;
                     foreach (CrystalDecisions.CrystalReports.Engine.Table crTable in crTables)
@@ -446,7 +446,7 @@ namespace DRATAVIO
                     else GeneralClass.RepVoucName = "TptChallanVeh";
                     if (GeneralClass.RepVoucName == "TptChallan") crDocs.Load("ChallanTpt.rpt");
                     else crDocs.Load("ChallanTptVeh.rpt");
-                    crDocs.DataDefinition.FormulaFields["PrintType"].Text = PT;
+                    crDocs.DataDefinition.FormulaFields["PrintType"].Text = printType;
                     crDB = crDocs.Database;
                     crTables = crDB.Tables;
                     foreach (CrystalDecisions.CrystalReports.Engine.Table crTable in crTables)
