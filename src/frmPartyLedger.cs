@@ -599,17 +599,17 @@ namespace DRATAVIO
                             // The vehicle is the ledger of the matching 'Freight Paid' entry with
                             // the same transaction number. The station comes from the booking's
                             // ToStation district.
-                            string St1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
-                            string St2 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(St1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(St2) + "' ", "mDistrict");
+                            string ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
+                            string stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
                             dgvDetail.Rows[a].Cells[9].Value = " ";
                             break;
                         case "Labour Charges":
                             // Labour charges resolve the vehicle from the matching 'Labour Paid'
                             // entry in the same way.
-                            St1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
-                            St2 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(St1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(St2) + "' ", "mDistrict");
+                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
+                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
                             dgvDetail.Rows[a].Cells[9].Value = " ";
                             break;
                         case "Freight Paid":
@@ -629,9 +629,9 @@ namespace DRATAVIO
                             }
                             else
                             {
-                            St1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                            St2 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(St1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(St2) + "' ", "mDistrict");
+                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
                             }
                             break;
                         case "Vasuli":
@@ -650,9 +650,9 @@ namespace DRATAVIO
                         case "Labour Paid":
                             // Labour Paid takes its counter-party from the 'Freight Charges' entry
                             // with the same number.
-                            St1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                            St2 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(St1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(St2) + "' ", "mDistrict");
+                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
                             break;
                         case "Paid Advance":
                             if (GeneralClass.CompSubType == "Logistics")
