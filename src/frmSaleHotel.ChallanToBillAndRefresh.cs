@@ -36,7 +36,7 @@ namespace DRATAVIO
                         {
                             SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo='" + row.Cells[1].Value + "' ";
                             DataTable dt1 = SelectionQuery(SQL);
-                            listtax.AddRange((List<string>)dt1.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
+                            listtax.AddRange(dt1.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
                             var distinctTaxes = listtax.Select(r => r).Distinct().ToList();
                             ExciseCode = dt1.AsEnumerable().Where(r => r["SchExcCode"].ToString() != null).Select(r => r["SchExcCode"].ToString()).Distinct().First();
                             TaxCode = dt1.AsEnumerable().Where(r => r["SchTaxCode"].ToString() != null).Select(r => r["SchTaxCode"].ToString()).Distinct().First();
