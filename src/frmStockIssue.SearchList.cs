@@ -4,7 +4,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// Members the stock issue screen's code uses that stand in none of its pieces: the list its
-    /// party and product searches fill and bind (FrmStockIssue.5.cs).
+    /// party and product searches fill and bind (frmStockIssue.CommandsAndLists.cs).
     /// </summary>
     public partial class frmStockIssue
     {
