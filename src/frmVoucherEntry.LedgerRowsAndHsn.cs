@@ -330,18 +330,18 @@ namespace DRATAVIO
             try
             {
                 ValidaInAjstProcesComp();
-                decimal Tmp = 0;
+                decimal adjustedTotal = 0;
 
                 for (int i = 0; i < dgvDueSelected.Rows.Count; i++)
                 {
-                    Tmp += Convert.ToDecimal(dgvDueSelected.Rows[i].Cells[3].Value);
+                    adjustedTotal += Convert.ToDecimal(dgvDueSelected.Rows[i].Cells[3].Value);
 
                 }
                 // The sum of the adjusted amounts must exactly equal the party row's amount on the
                 // side it was entered. Otherwise the panel stays open.
                 if (dgv1.Rows[0].Cells[1].Value.ToString().Trim().CompareTo("Cr") == 0)
                 {
-                    if (Tmp == Convert.ToDecimal(dgv1.Rows[0].Cells[5].Value))
+                    if (adjustedTotal == Convert.ToDecimal(dgv1.Rows[0].Cells[5].Value))
                     {
                         pnlDuesAdjustment.Visible = false;
                         cbTypeDrCr.Focus();
@@ -351,7 +351,7 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    if (Tmp == Convert.ToDecimal(dgv1.Rows[0].Cells[4].Value))
+                    if (adjustedTotal == Convert.ToDecimal(dgv1.Rows[0].Cells[4].Value))
                     {
                         pnlDuesAdjustment.Visible = false;
                         cbTypeDrCr.Focus();

@@ -239,17 +239,17 @@ namespace DRATAVIO
                 dgvHsnAdded.Rows[dgvHsnAdded.RowCount - 1].Cells["DcHsn"].Value = cbHsn.Text;
                 dgvHsnAdded.Rows[dgvHsnAdded.RowCount - 1].Cells["DcHsnCode"].Value = HsnCd;
 
-                decimal TAx = 0;
+                decimal hsnSplitTotal = 0;
                 // Totals every split added so far, including the one just added.
                 for (int i = 0; i < dgvHsnAdded.RowCount; i++)
                 {
-                    TAx = TAx + Convert.ToDecimal(dgvHsnAdded.Rows[i].Cells["DcLedgAmount"].Value);
+                    hsnSplitTotal = hsnSplitTotal + Convert.ToDecimal(dgvHsnAdded.Rows[i].Cells["DcLedgAmount"].Value);
                 }
                 // While the splits fall short of the credit total, the remainder is offered as the
                 // next amount. Example: credit 1000 with 600 split leaves 400 suggested.
-                if (TAx < Convert.ToDecimal(txtTotalCr.Text))
+                if (hsnSplitTotal < Convert.ToDecimal(txtTotalCr.Text))
                 {
-                    txtHsnAmt.Text = (Convert.ToDecimal(txtTotalCr.Text) - TAx).ToString();
+                    txtHsnAmt.Text = (Convert.ToDecimal(txtTotalCr.Text) - hsnSplitTotal).ToString();
                     txtHsnAmt.Focus();
                 }
                 else
@@ -518,7 +518,7 @@ namespace DRATAVIO
                     {
                         if (!GeneralClass.DuplicateChequeNosInVouchers)
                         {
-                            bool CHK;
+                            bool duplicateFound;
                             // Receipts are checked within the same party and company, payments
                             // within the company and financial year. Cancelled vouchers and the
                             // voucher being edited are left out.
@@ -536,11 +536,11 @@ namespace DRATAVIO
 
                             // Voucher types other than Receipt and Payment have no duplicate
                             // query, so they are not checked.
-                            CHK = (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Payment") &&
+                            duplicateFound = (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Payment") &&
                                   GeneralClass.DataCheck(SQL);
                             // When a duplicate is found, focus stays on the cheque number so it
                             // can be corrected.
-                            if (CHK)
+                            if (duplicateFound)
                             {
                                 if (cbVoucherType.Text == "Receipt")
                                     MessageBox.Show("This Cheque No. is Already Entered In Selected Party ", "Warning",

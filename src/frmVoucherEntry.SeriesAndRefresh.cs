@@ -52,12 +52,12 @@ namespace DRATAVIO
                             // current text.
                             try
                             {
-                                string aaaa = @" Select VouManNo from vReceipt Where CompId='" + GeneralClass.CompID + @"' 
+                                string manualNoSql = @" Select VouManNo from vReceipt Where CompId='" + GeneralClass.CompID + @"' 
                                                 and FnYrCode='" + GeneralClass.FnYrCode + @"' Order By RecDate desc ";
-                                DataTable bbbb = GeneralClass.SelectionQuery(aaaa);
+                                DataTable dtManualNo = GeneralClass.SelectionQuery(manualNoSql);
                                 // Rows[0] is the most recent voucher by date, not the highest
                                 // manual number.
-                                txtVouNoManual.Text = (Convert.ToInt64(bbbb.Rows[0][0]) + 1).ToString();
+                                txtVouNoManual.Text = (Convert.ToInt64(dtManualNo.Rows[0][0]) + 1).ToString();
                             }
                             catch (Exception exx) { }
                         }
@@ -80,10 +80,10 @@ namespace DRATAVIO
                         {
                             try
                             {
-                                string aaaa = @" Select VouManNo from vReceiptOther Where CompId='" + GeneralClass.CompID + @"' 
+                                string manualNoSql = @" Select VouManNo from vReceiptOther Where CompId='" + GeneralClass.CompID + @"' 
                                                  and FnYrCode='" + GeneralClass.FnYrCode + @"' Order By RecOtDate desc ";
-                                DataTable bbbb = GeneralClass.SelectionQuery(aaaa);
-                                txtVouNoManual.Text = (Convert.ToInt64(bbbb.Rows[0][0]) + 1).ToString();
+                                DataTable dtManualNo = GeneralClass.SelectionQuery(manualNoSql);
+                                txtVouNoManual.Text = (Convert.ToInt64(dtManualNo.Rows[0][0]) + 1).ToString();
                             }
                             catch (Exception exx) { }
                         }
@@ -108,10 +108,10 @@ namespace DRATAVIO
                         {
                             try
                             {
-                                string aaaa = @" Select VouManNo from vPayment Where CompId='" + GeneralClass.CompID + @"' 
+                                string manualNoSql = @" Select VouManNo from vPayment Where CompId='" + GeneralClass.CompID + @"' 
                                                 and FnYrCode='" + GeneralClass.FnYrCode + @"' Order By PayDate desc ";
-                                DataTable bbbb = GeneralClass.SelectionQuery(aaaa);
-                                txtVouNoManual.Text = (Convert.ToInt64(bbbb.Rows[0][0]) + 1).ToString();
+                                DataTable dtManualNo = GeneralClass.SelectionQuery(manualNoSql);
+                                txtVouNoManual.Text = (Convert.ToInt64(dtManualNo.Rows[0][0]) + 1).ToString();
                             }
                             catch (Exception exx) { }
                         }
@@ -133,10 +133,10 @@ namespace DRATAVIO
                         {
                             try
                             {
-                                string aaaa = @" Select VouManNo from vContra Where CompId='" + GeneralClass.CompID + @"' 
+                                string manualNoSql = @" Select VouManNo from vContra Where CompId='" + GeneralClass.CompID + @"' 
                                                 and FnYrCode='" + GeneralClass.FnYrCode + @"' Order By ConDate desc ";
-                                DataTable bbbb = GeneralClass.SelectionQuery(aaaa);
-                                txtVouNoManual.Text = (Convert.ToInt64(bbbb.Rows[0][0]) + 1).ToString();
+                                DataTable dtManualNo = GeneralClass.SelectionQuery(manualNoSql);
+                                txtVouNoManual.Text = (Convert.ToInt64(dtManualNo.Rows[0][0]) + 1).ToString();
                             }
                             catch (Exception exx) { }
                         }

@@ -18,16 +18,16 @@ namespace DRATAVIO
         /// </summary>
         private void SendSMSReceipt()
         {
-            string getPost;
+            string smsText;
             string SQL;
            // Under CWS "DRATAVIO5", the message names the account and its balance. Otherwise it only
            // states the amount received.
            if (GeneralClass.CWS == "DRATAVIO5")
             {
-                getPost = GeneralClass.SmsMessageStart  + " A/c No. " + LdgShortName + " has been debited with Rs. " + AmtForSMS + " Avl. Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
+                smsText = GeneralClass.SmsMessageStart  + " A/c No. " + LdgShortName + " has been debited with Rs. " + AmtForSMS + " Avl. Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
                 // The schedule time uses the format "yyyy-M-dd HH:mm:ss", where the month has no
                 // leading zero but the day does. For example, month 3, day 5 gives "-3-05".
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest="  + MobileNoForSMS +  "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest="  + MobileNoForSMS +  "&msg=" + Uri.EscapeDataString(smsText) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
                 using (WebClient client = new WebClient())
                 {
@@ -37,8 +37,8 @@ namespace DRATAVIO
             }
             else
             {
-                getPost = GeneralClass.SmsMessageStart + " , We Have Received Amount = " + AmtForSMS + " " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                smsText = GeneralClass.SmsMessageStart + " , We Have Received Amount = " + AmtForSMS + " " + GeneralClass.SmsMessageEnd;
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(smsText) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
                 using (WebClient client = new WebClient())
                 {
@@ -53,14 +53,14 @@ namespace DRATAVIO
         /// </summary>
         private void SendSMSPayment()
         {
-            string getPost;
+            string smsText;
             string SQL;
             // Under CWS "DRATAVIO5", the wording says the account was credited and includes the
             // balance. Otherwise it only states the amount paid.
             if (GeneralClass.CWS == "DRATAVIO5")
             {
-                getPost = GeneralClass.SmsMessageStart + " A/c No. " + LdgShortName + " has been Credited with Rs. " + AmtForSMS + " Avl.Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                smsText = GeneralClass.SmsMessageStart + " A/c No. " + LdgShortName + " has been Credited with Rs. " + AmtForSMS + " Avl.Bal. " + LdgBalForSMS + "  " + GeneralClass.SmsMessageEnd;
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(smsText) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
                 using (WebClient client = new WebClient())
                 {
@@ -71,8 +71,8 @@ namespace DRATAVIO
             }
             else
             {
-                getPost = GeneralClass.SmsMessageStart + " , We Have Paid Rs.= " + AmtForSMS + " to you. " + GeneralClass.SmsMessageEnd;
-                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(getPost) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
+                smsText = GeneralClass.SmsMessageStart + " , We Have Paid Rs.= " + AmtForSMS + " to you. " + GeneralClass.SmsMessageEnd;
+                SQL = GeneralClass.SmsWebsite + "uname=" + GeneralClass.SmsUsrID + "&pass=" + GeneralClass.SmsUsrPwd + "&send=" + GeneralClass.SmsSenderId + "&dest=" + MobileNoForSMS + "&msg=" + Uri.EscapeDataString(smsText) + "&priority=1&schtm=" + string.Format("{0:yyyy-M-dd HH:mm:ss}", DateTime.Now);
 
 
                 using (WebClient client = new WebClient())
