@@ -67,15 +67,15 @@ namespace DRATAVIO
                                 break;
                             }
 
-                            // The booking form gets its number through jif rather than
+                            // The booking form gets its number through BookingClickFired rather than
                             // BillChhNoForOpen.
                             frmTptBooking frm1 = new frmTptBooking();
 
                             frm1.MdiParent = this.MdiParent;
                             frm1.Show();
-                            // jif is called only after Show, so the form has been shown before it
+                            // BookingClickFired is called only after Show, so the form has been shown before it
                             // receives the number.
-                            jif.Invoke(dgvDetail.CurrentRow.Cells[1].Value.ToString());
+                            BookingClickFired.Invoke(dgvDetail.CurrentRow.Cells[1].Value.ToString());
                             break;
                         }
 
@@ -109,7 +109,7 @@ namespace DRATAVIO
 
                             frm.MdiParent = this.MdiParent;
                             frm.Show();
-                            jif.Invoke(dgvDetail.CurrentRow.Cells[1].Value.ToString());
+                            BookingClickFired.Invoke(dgvDetail.CurrentRow.Cells[1].Value.ToString());
                             break;
                         }
 
@@ -679,7 +679,7 @@ namespace DRATAVIO
 
                                 frm1.MdiParent = this.MdiParent;
                                 frm1.Show();
-                                jif.Invoke(dgvDetail.Rows[RowIndex].Cells[1].Value.ToString());
+                                BookingClickFired.Invoke(dgvDetail.Rows[RowIndex].Cells[1].Value.ToString());
                             }
 
                             break;

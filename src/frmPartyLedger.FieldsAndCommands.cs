@@ -32,7 +32,7 @@ namespace DRATAVIO
         /// <summary>
         /// Hands a booking number to the booking form opened from the ledger.
         /// </summary>
-        public static event DoubleClickBtn jif;
+        public static event DoubleClickBtn BookingClickFired;
         /// <summary>
         /// Hands a bill number to a screen that reopens it (frmPurchase listens).
         /// </summary>

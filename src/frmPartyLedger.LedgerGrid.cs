@@ -28,7 +28,6 @@ namespace DRATAVIO
         /// </summary>
         public void fillGridPartyDetail(String s1, DateTime d1, DateTime d2)
         {
-            string tn;
             DataTable dt, dtBal, dtBalDate;
             DataRow dr;
 
@@ -310,10 +309,10 @@ namespace DRATAVIO
                 // keeps the empty text.
                 try
                 {
-                    int indx = dtBal.Rows[i][2].ToString().IndexOf("/");
-                    int strl = dtBal.Rows[i][2].ToString().Length;
-                    if ((indx + 1) == strl)
-                        dgvDetail.Rows[cnt].Cells[2].Value = dtBal.Rows[i][2].ToString().Substring(0, indx);
+                    int slashIndex = dtBal.Rows[i][2].ToString().IndexOf("/");
+                    int textLength = dtBal.Rows[i][2].ToString().Length;
+                    if ((slashIndex + 1) == textLength)
+                        dgvDetail.Rows[cnt].Cells[2].Value = dtBal.Rows[i][2].ToString().Substring(0, slashIndex);
                 }
                 catch (Exception ex)
                 {
@@ -656,14 +655,14 @@ namespace DRATAVIO
             // These sums are taken before the totals row is added, so they cover the opening row
             // and every entry but not the totals row itself. Convert.ToDouble parses the string
             // cells, so every cell in columns 4 and 5 must hold numeric text.
-            double xxDr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value)));
-            double xxCr = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value)));
+            double gridDrTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value));
+            double gridCrTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
 
             dgvDetail.Rows.Add();
 
             // Rounding to 2 places hides the double's binary fractions in the displayed totals.
-            dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(xxDr, 2).ToString();
-            dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[5].Value = Math.Round(xxCr, 2).ToString();
+            dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(gridDrTotal, 2).ToString();
+            dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[5].Value = Math.Round(gridCrTotal, 2).ToString();
             // The totals row repeats the closing balance of the row just above it, which is the
             // last entry or the opening row.
             dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[7].Value = dgvDetail.Rows[dgvDetail.Rows.Count - 2].Cells[7].Value;

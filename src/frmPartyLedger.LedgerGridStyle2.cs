@@ -443,16 +443,16 @@ public partial class frmPartyLedger : Form, ICommon
                         // The vehicle ledger is looked up through the matching Freight Paid entry
                         // that has the same transaction number. The station is looked up through
                         // the booking's ToStation.
-                        string PCode1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
-                        string ToSt1 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                        dgvDetail.Rows[i].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(PCode1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(ToSt1) + "' ", "mDistrict");
+                        string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
+                        string toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                        dgvDetail.Rows[i].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(toStation) + "' ", "mDistrict");
                         dgvDetail.Rows[i].Cells[9].Value = " ";
                         break;
 
                     case "Labour Charges":
-                        PCode1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
-                        ToSt1 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                        dgvDetail.Rows[i].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(PCode1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(ToSt1) + "' ", "mDistrict");
+                        entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
+                        toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                        dgvDetail.Rows[i].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(toStation) + "' ", "mDistrict");
                          dgvDetail.Rows[i].Cells[9].Value = " ";
                         break;
 
@@ -461,9 +461,9 @@ public partial class frmPartyLedger : Form, ICommon
                          // challan tables instead of the booking register.
                          if (GeneralClass.CompSubType != "Logistics")
                     {
-                        PCode1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                        ToSt1 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                        dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(PCode1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(ToSt1) + "' ", "mDistrict");
+                        entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                        toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                        dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(toStation) + "' ", "mDistrict");
                         
                     }
                     else
@@ -497,9 +497,9 @@ public partial class frmPartyLedger : Form, ICommon
                         break;
 
                     case "Labour Paid":
-                          PCode1 = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                         ToSt1 = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                         dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(PCode1) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(ToSt1) + "' ", "mDistrict");
+                          entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                         toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                         dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(toStation) + "' ", "mDistrict");
                         break;
 
                     case "Paid Advance":

@@ -287,12 +287,12 @@ namespace DRATAVIO
                                     // Paid Advance, and Mamul Paid against Mamul Received. Each
                                     // case finds the ledger code of the opposite type to name the
                                     // counterpart, here the vehicle.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
                                     // The destination station comes from the booking register
                                     // through its district code, using the same number as the
                                     // booking number.
-                                    string Sqld = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(Sqld) + "' ", "mDistrict");
+                                    string toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(toStation) + "' ", "mDistrict");
                                     // The charge-side types show RemarksTpt. The paid-side types
                                     // further down show RemarksVeh.
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksTpt from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
@@ -302,9 +302,9 @@ namespace DRATAVIO
                                 {
                                     // This follows the same paired lookup as Freight Charges,
                                     // using the Labour Paid entry.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
-                                    string Sqld = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(Sqld) + "' ", "mDistrict");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
+                                    string toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(toStation) + "' ", "mDistrict");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksTpt from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -312,9 +312,9 @@ namespace DRATAVIO
                                 {
 
                                     // The paired lookup here uses the Paid Advance entry.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Paid Advance' ", "tPartyLedger");
-                                    string Sqld = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(Sqld) + "' ", "mDistrict");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Paid Advance' ", "tPartyLedger");
+                                    string toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                                    lblRecvNo.Text = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlSafe(toStation) + "' ", "mDistrict");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksTpt from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -323,8 +323,8 @@ namespace DRATAVIO
 
                                     // Mamul has no station lookup; only the counterpart name and
                                     // the remarks are shown.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Mamul Received' ", "tPartyLedger");
-                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Mamul Received' ", "tPartyLedger");
+                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksTpt from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -333,8 +333,8 @@ namespace DRATAVIO
 
                                     // The Freight Charges entry of the same number gives the
                                     // counterpart ledger.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksVeh from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -343,8 +343,8 @@ namespace DRATAVIO
 
                                     // The Labour Charges entry of the same number gives the
                                     // counterpart ledger.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Labour Charges' ", "tPartyLedger");
-                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Labour Charges' ", "tPartyLedger");
+                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksVeh from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -353,8 +353,8 @@ namespace DRATAVIO
 
                                     // The Received Advance entry of the same number gives the
                                     // counterpart ledger.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Received Advance' ", "tPartyLedger");
-                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Received Advance' ", "tPartyLedger");
+                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksVeh from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }
@@ -363,8 +363,8 @@ namespace DRATAVIO
 
                                     // The Mamul Paid entry of the same number gives the
                                     // counterpart ledger.
-                                    string Sqlv = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Mamul Paid' ", "tPartyLedger");
-                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(Sqlv) + "' ", "mLedger");
+                                    string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' and PLTranType='Mamul Paid' ", "tPartyLedger");
+                                    lblRecvNo.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlSafe(entryLedgerCode) + "' ", "mLedger");
                                     lblNarration.Text = "Remarks : " + GeneralClass.FindCode("Select RemarksVeh from V_TptBooking Where BookingNo='" + SqlSafe(dgvDetail.CurrentRow.Cells[1].Value.ToString()) + "' ", "V_TptBooking");
                                     break;
                                 }

@@ -48,10 +48,10 @@ namespace DRATAVIO
             return dt.Rows.Count == 0 || dt.Rows[0][0] is DBNull ? "" : dt.Rows[0][0].ToString();
         }
 
-        /// <summary>The ledger screen hands a booking number to this form through its jif event.</summary>
+        /// <summary>The ledger screen hands a booking number to this form through its BookingClickFired event.</summary>
         void starteventclickbutton()
         {
-            frmPartyLedger.jif += new frmPartyLedger.DoubleClickBtn(fillBookedEntry);
+            frmPartyLedger.BookingClickFired += new frmPartyLedger.DoubleClickBtn(fillBookedEntry);
         }
 
         private void fillBookingNos()
