@@ -2,7 +2,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// Column positions of frmStockIssue's item grid (dgv1), in the order its columns stand.
-    /// Written from its callers in frmStockIssue.ProductRows.cs.
+    /// Used in frmStockIssue.ProductRows.cs.
     /// </summary>
     enum StockIssueEn
     {

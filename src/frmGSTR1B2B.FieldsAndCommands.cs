@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The part of frmGSTR1B2B that no piece holds (written from what the other pieces and
-    /// MDIParent1 call): its fields, constructor and ICommon members. SHOW fills the section
+    /// The fields, constructor and ICommon members of frmGSTR1B2B. SHOW fills the section
     /// tables; PRINT lays them out with a first row of column names and exports them.
     /// </summary>
     public partial class frmGSTR1B2B : Form, ICommon

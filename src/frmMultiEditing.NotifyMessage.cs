@@ -5,8 +5,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmMultiEditing calls that stand nowhere in its pieces, written after the blinking
-    /// notice its sibling screens use.
+    /// The blinking notice frmMultiEditing shows in lblNotifyMessage.
     /// </summary>
     public partial class frmMultiEditing : Form, ICommon
     {

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of frmPartyLedger that its other pieces use but that stand nowhere else, in the
-    /// shape of its sibling frmPartyLedgerIntrest.
+    /// The fields, events, constructor and ICommon members of frmPartyLedger.
     /// </summary>
     public partial class frmPartyLedger
     {

@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The replacement issue's members that its other pieces use and that exist nowhere else:
-    /// fields, constructor, RefreshForm, SAVE, ValidationCheck, SaveReplacement, SaveDetail and the
+    /// The replacement issue's fields, constructor, RefreshForm, SAVE, ValidationCheck,
+    /// SaveReplacement, SaveDetail and the
     /// batch list of the product picker.
     /// </summary>
     public partial class frmReplacementIssue : System.Windows.Forms.Form, ICommon

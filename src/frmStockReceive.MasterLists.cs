@@ -6,9 +6,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The list fills RefreshForm calls that stand in none of the screen's pieces, written from
-    /// their callers after the stock issue screen's own fills: each loads its table and the combo
-    /// box the screen picks from, with the column names the screen reads.
+    /// The list fills RefreshForm calls: each loads its table and the combo box the screen picks
+    /// from, with the column names the screen reads.
     /// </summary>
     public partial class frmStockReceive
     {

@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The members of frmTaxClubbingLocCen that no piece holds, written from their callers (SHOW,
-    /// SAVE, the designer's event wiring, For3Bcreation and InsData): the summary's tables, its
-    /// grid rows and the key and button handlers.
+    /// The summary's tables and grid rows of frmTaxClubbingLocCen, and its key and button
+    /// handlers.
     /// </summary>
     public partial class frmTaxClubbingLocCen : Form, ICommon
     {
@@ -45,8 +44,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// The voucher that posts the tax adjustment is held by no piece of the form; nothing is
-        /// posted.
+        /// Posts no tax adjustment voucher; it does nothing.
         /// </summary>
         private void SaveData()
         {
