@@ -14,16 +14,16 @@ namespace DRATAVIO
         {
             DialogResult result;
             DataRow row;
-            int num;
-            DateTime time;
-            int num2;
-            string str;
-            DataTable table;
-            string expression;
-            string str3;
+            int allowedDays;
+            DateTime entryDate;
+            int daysSinceEntry;
+            string cashSaleLedgerCode;
+            DataTable dtParty;
+            string vatPrefix;
+            string taxType;
             OleDbCommand command;
             Exception exception1;
-            int num3;
+            int rowIndex;
             try
             {
                 if (StatusCheck)
@@ -41,18 +41,18 @@ namespace DRATAVIO
                             {
                                 throw new Exception("You Are Not Authorised To Use This Option");
                             }
-                            num = Convert.ToInt32(row["OpModifyDays"]);
+                            allowedDays = Convert.ToInt32(row["OpModifyDays"]);
                             // The age limit is measured from the date stored in the database, not
                             // the date on the form. Editing the date field therefore cannot get
                             // around it.
-                            time = Convert.ToDateTime(GeneralClass.FindCode("Select StiStIssueDate from tStockIssue Where StiStIssueNo='" + this.txtStIssueNo.Text.Replace("'", "''") + "' ", "tStockIssue"));
+                            entryDate = Convert.ToDateTime(GeneralClass.FindCode("Select StiStIssueDate from tStockIssue Where StiStIssueNo='" + this.txtStIssueNo.Text.Replace("'", "''") + "' ", "tStockIssue"));
                             // TimeSpan.Days counts whole days only. For example, with OpModifyDays
-                            // = 3, a voucher entered 3 days and 20 hours ago gives num2 = 3, which
+                            // = 3, a voucher entered 3 days and 20 hours ago gives daysSinceEntry = 3, which
                             // is not greater than 3, so it can still be changed.
-                            num2 = (DateTime.Now - time).Days;
-                            if (num2 > num)
+                            daysSinceEntry = (DateTime.Now - entryDate).Days;
+                            if (daysSinceEntry > allowedDays)
                             {
-                                throw new Exception(" Modification not allowed after " + num + " Day(s) From Entry Date ");
+                                throw new Exception(" Modification not allowed after " + allowedDays + " Day(s) From Entry Date ");
                             }
                         }
                         // Discount and rounding are worked out again before saving, so the totals
@@ -67,20 +67,20 @@ namespace DRATAVIO
                             this.fillAllLedgers();
                         }
                         this.AcTranType = "";
-                        str = GeneralClass.CashSaleLedgerCode;
+                        cashSaleLedgerCode = GeneralClass.CashSaleLedgerCode;
                         // The dates are built as year-month-day strings with no zero padding, for
                         // example 2024-3-7. They are sent as text parameters, not DateTime values.
                         this.DateStIssue = this.dtpStIssueDate.Value.Year + "-" + this.dtpStIssueDate.Value.Month + "-" + this.dtpStIssueDate.Value.Day;
                         this.DateChallan = this.dtpChallanDate.Value.Year + "-" + this.dtpChallanDate.Value.Month + "-" + this.dtpChallanDate.Value.Day;
                         this.DateLR = this.dtpLRDate.Value.Year + "-" + this.dtpLRDate.Value.Month + "-" + this.dtpLRDate.Value.Day;
                         this.SQL = " Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + this.txtParty.Text.Replace("'", "''") + "' ";
-                        table = GeneralClass.SelectionQuery(this.SQL);
+                        dtParty = GeneralClass.SelectionQuery(this.SQL);
                         // The party must exist in mLedger. If it does not, the method stops before
                         // any transaction is opened. When duplicate party names exist, only the
                         // first match's code is used.
-                        if (table.Rows.Count > 0)
+                        if (dtParty.Rows.Count > 0)
                         {
-                            this.CodeParty = table.Rows[0][0].ToString();
+                            this.CodeParty = dtParty.Rows[0][0].ToString();
                         }
                         else
                         {
@@ -126,30 +126,30 @@ namespace DRATAVIO
                             this.TaxCode = "";
                             this.ExciseCode = "";
                         }
-                        expression = "VAT";
-                        str3 = "";
+                        vatPrefix = "VAT";
+                        taxType = "";
                         if (GeneralClass.CompTaxType == "PROD")
                         {
                             // The tax type is "Local" when the tax name starts with "VAT" and
                             // "Central" otherwise. In PROD mode, only the first grid row is
                             // checked. Substring(0, 3) throws if the name is shorter than three
                             // characters.
-                            if (this.dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo(expression) == 0)
+                            if (this.dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo(vatPrefix) == 0)
                             {
-                                str3 = "Local";
+                                taxType = "Local";
                             }
                             else
                             {
-                                str3 = "Central";
+                                taxType = "Central";
                             }
                         }
-                        else if (this.cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo(expression) == 0)
+                        else if (this.cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo(vatPrefix) == 0)
                         {
-                            str3 = "Local";
+                            taxType = "Local";
                         }
                         else
                         {
-                            str3 = "Central";
+                            taxType = "Central";
                         }
                         // Retail, WholeSale and StockIssue vouchers rebuild their detail through
                         // SaveStIssueDetail. Any other type goes through the store-transfer path,
@@ -168,7 +168,7 @@ namespace DRATAVIO
                                 command.Transaction = this.OlTrSave;
                                 this.SQL = " Update tStockIssue set StiStIssueDate=?, StiLdgCode=?, StiTaxType=?,  StiChallanNo=?, StiChallanDate=?, StiTptCode=?,  StiWayBill=?, StiBox=?, StiWeight=?,  StiLRNo=?, StiLRDate=?, StiRemarks=?,  StiDiscPer=?, StiDiscAmt=?, StiTotalAmount=?, StiExcise=?, StiTax=?, StiFreight=?, StiOther=?, StiMisc=?, StiRoundOff=?, StiGrandTotal=?, StiExcCode=?, StiTaxCode=?, StiFreightCode=?,StiOtherCode=?, StiMiscCode=?, StiCashPName=?, StiCashAddress=?  Where StiStIssueNo=? and CompId=? and FnYrCode=? ";
                                 command.CommandText = this.SQL;
-                                this.SetCommandParameters(command, this.DateStIssue, this.CodeParty, str3, this.txtChallanNo.Text, this.DateChallan, this.CodeTpt, this.txtWayBill.Text, this.txtCase.Text, this.txtWeight.Text, this.txtLRNo.Text, this.DateLR, this.txtRemarks.Text, this.txtDiscountPer.Text, this.txtDiscountBill.Text, this.txtTotalAmount.Text, this.txtExcise.Text, this.txtTax.Text, this.txtFreight.Text, this.txtOther.Text, this.txtMisc.Text, this.txtRound.Text, this.txtGrand.Text, this.ExciseCode, this.TaxCode, this.FreightCode, this.OtherCode, this.MiscCode, this.txtCashParty.Text, this.txtCashAddress.Text, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                this.SetCommandParameters(command, this.DateStIssue, this.CodeParty, taxType, this.txtChallanNo.Text, this.DateChallan, this.CodeTpt, this.txtWayBill.Text, this.txtCase.Text, this.txtWeight.Text, this.txtLRNo.Text, this.DateLR, this.txtRemarks.Text, this.txtDiscountPer.Text, this.txtDiscountBill.Text, this.txtTotalAmount.Text, this.txtExcise.Text, this.txtTax.Text, this.txtFreight.Text, this.txtOther.Text, this.txtMisc.Text, this.txtRound.Text, this.txtGrand.Text, this.ExciseCode, this.TaxCode, this.FreightCode, this.OtherCode, this.MiscCode, this.txtCashParty.Text, this.txtCashAddress.Text, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 command.ExecuteNonQuery();
                                 // Detail and stock ledger rows are deleted and then written again
                                 // from the grid, rather than updated row by row. This way, lines
@@ -242,7 +242,7 @@ namespace DRATAVIO
                                 command.Transaction = this.OlTrSave;
                                 this.SQL = " Update tStockIssue set StiStIssueDate=?, StiLdgCode=?,StiTaxType=?, StiChallanNo=?, StiChallanDate=?, StiTptCode=?, StiWayBill=?, StiBox=?,  StiWeight=?, StiLRNo=?, StiLRDate=?, StiRemarks=?,  StiDiscPer=?, StiDiscAmt=?, StiTotalAmount=?, StiExcise=?, StiTax=?, StiFreight=?, StiOther=?, StiMisc=?, StiRoundOff=?, StiGrandTotal=?, StiExcCode=?, StiTaxCode=?, StiFreightCode=?,StiOtherCode=?, StiMiscCode=?, StiCashPName=?,StiCashAddress=? Where StiStIssueNo=? and  CompId=? and FnYrCode=? ";
                                 command.CommandText = this.SQL;
-                                this.SetCommandParameters(command, this.DateStIssue, this.CodeParty, str3, this.txtChallanNo.Text, this.DateChallan, this.CodeTpt, this.txtWayBill.Text, this.txtCase.Text, this.txtWeight.Text, this.txtLRNo.Text, this.DateLR, this.txtRemarks.Text, this.txtDiscountPer.Text, this.txtDiscountBill.Text, this.txtTotalAmount.Text, this.txtExcise.Text, this.txtTax.Text, this.txtFreight.Text, this.txtOther.Text, this.txtMisc.Text, this.txtRound.Text, this.txtGrand.Text, this.ExciseCode, this.TaxCode, this.FreightCode, this.OtherCode, this.MiscCode, this.txtCashParty.Text, this.txtCashAddress.Text, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                this.SetCommandParameters(command, this.DateStIssue, this.CodeParty, taxType, this.txtChallanNo.Text, this.DateChallan, this.CodeTpt, this.txtWayBill.Text, this.txtCase.Text, this.txtWeight.Text, this.txtLRNo.Text, this.DateLR, this.txtRemarks.Text, this.txtDiscountPer.Text, this.txtDiscountBill.Text, this.txtTotalAmount.Text, this.txtExcise.Text, this.txtTax.Text, this.txtFreight.Text, this.txtOther.Text, this.txtMisc.Text, this.txtRound.Text, this.txtGrand.Text, this.ExciseCode, this.TaxCode, this.FreightCode, this.OtherCode, this.MiscCode, this.txtCashParty.Text, this.txtCashAddress.Text, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 command.ExecuteNonQuery();
                                 // The bound is RowCount - 1, so the grid's last row is never read.
                                 // In a grid that allows adding rows, that row is the empty
@@ -251,11 +251,11 @@ namespace DRATAVIO
                                 // run before the detail and ledger rows are deleted, because the
                                 // amounts come from the grid, which still shows the voucher being
                                 // replaced.
-                                for (num3 = 0; num3 < this.dgv1.RowCount - 1; num3++)
+                                for (rowIndex = 0; rowIndex < this.dgv1.RowCount - 1; rowIndex++)
                                 {
                                     this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                     command.CommandText = this.SQL;
-                                    this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[num3].Cells[7].Value), this.dgv1.Rows[num3].Cells[17].Value.ToString().Trim(), this.dgv1.Rows[num3].Cells[4].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                    this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[rowIndex].Cells[7].Value), this.dgv1.Rows[rowIndex].Cells[17].Value.ToString().Trim(), this.dgv1.Rows[rowIndex].Cells[4].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                                     command.ExecuteNonQuery();
                                 }
                                 this.SQL = " Delete from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";
@@ -310,7 +310,7 @@ namespace DRATAVIO
             DialogResult result;
             DataRow row;
             OleDbCommand command;
-            int num;
+            int firstRow;
             Exception exception1;
             try
             {
@@ -350,15 +350,15 @@ namespace DRATAVIO
                             command.CommandText = this.SQL;
                             this.SetCommandParameters(command, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                             command.ExecuteNonQuery();
-                            num = 0;
-                            // num3 = RowCount - 2, and the loop includes it, so it covers the same
+                            firstRow = 0;
+                            // lastRow = RowCount - 2, and the loop includes it, so it covers the same
                             // rows as MODIFY's loop: every row except the last. If the grid holds
-                            // only that last row, num3 is -1 and the loop does not run.
-                            int num3 = this.dgv1.RowCount - 1 - 1;
+                            // only that last row, lastRow is -1 and the loop does not run.
+                            int lastRow = this.dgv1.RowCount - 1 - 1;
                             // Stock is given back for every issued line before its ledger rows are
                             // removed. Because this runs inside the transaction, a failure part
                             // way through rolls back both the restored balances and the deletions.
-                            for (int i = num; i <= num3; i++)
+                            for (int i = firstRow; i <= lastRow; i++)
                             {
                                 this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                 command.CommandText = this.SQL;
