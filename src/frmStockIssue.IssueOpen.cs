@@ -117,14 +117,14 @@ namespace DRATAVIO
 
                 // Excise is rounded to 2 places before the tax step reads it back from txtExcise,
                 // so tax is charged on the rounded excise.
-                float ex = Convert.ToSingle(txtExcise.Text);
-                ex = (float)Math.Round(ex, 2);
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
 
-                double gt = Convert.ToDouble(txtGrand.Text);
-                gt = Math.Round(gt, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
 
-                txtExcise.Text = ex.ToString();
-                txtGrand.Text = gt.ToString();
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
 
                 if (GeneralClass.CompTaxType == "BILL")  
                 {
@@ -137,9 +137,9 @@ namespace DRATAVIO
                 // This recomputes the grand total with the new tax and replaces the value set a
                 // few lines above.
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float Sk = Convert.ToSingle(txtTax.Text);
-                Sk = (float)Math.Round(Sk, 2);
-                txtTax.Text = Sk.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
 
             }
             catch (Exception ex)

@@ -30,16 +30,16 @@ namespace DRATAVIO
                     txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                     // Excise, grand and tax are rounded to two places as floats before being
                     // written back, so very large totals can lose cents to float precision.
-                    float t1 = Convert.ToSingle(txtExcise.Text);
-                    t1 = (float)Math.Round(t1, 2);
-                    float t2 = Convert.ToSingle(txtGrand.Text);
-                    t2 = (float)Math.Round(t2, 2);
-                    txtExcise.Text = t1.ToString();
-                    txtGrand.Text = t2.ToString();
+                    float excise = Convert.ToSingle(txtExcise.Text);
+                    excise = (float)Math.Round(excise, 2);
+                    float grand = Convert.ToSingle(txtGrand.Text);
+                    grand = (float)Math.Round(grand, 2);
+                    txtExcise.Text = excise.ToString();
+                    txtGrand.Text = grand.ToString();
 
-                    float t3 = Convert.ToSingle(txtTax.Text);
-                    t3 = (float)Math.Round(t3, 2);
-                    txtTax.Text = t3.ToString(); 
+                    float tax = Convert.ToSingle(txtTax.Text);
+                    tax = (float)Math.Round(tax, 2);
+                    txtTax.Text = tax.ToString(); 
                    
                 
                 }
@@ -73,53 +73,53 @@ namespace DRATAVIO
             if (GeneralClass.SaleBillAutoRound == "True")
             {
                txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-               float t1 = Convert.ToSingle(txtGrand.Text);
+               float grandTotal = Convert.ToSingle(txtGrand.Text);
 
 
 
-               t1 = (float)Math.Round(t1, 2);
+               grandTotal = (float)Math.Round(grandTotal, 2);
                 // Convert.ToInt32 rounds to the nearest integer with ties to even, so 152.50
-                // becomes 152 but 153.50 becomes 154; the branches below depend on which way t2
+                // becomes 152 but 153.50 becomes 154; the branches below depend on which way roundedGrand
                 // moved.
-                int t2 = Convert.ToInt32(t1);
+                int roundedGrand = Convert.ToInt32(grandTotal);
               
                
-                // After this step t3 is never positive: a grand total above t2 flips it to t2
-                // minus the total, and a total below t2 is made positive only in the first branch.
-                float t3 = Convert.ToSingle(txtGrand.Text) - t2;
-                if (t3 < 0)
-                    t3 = t3 * (-1);
+                // After this step roundOff is never positive: a grand total above roundedGrand flips it to roundedGrand
+                // minus the total, and a total below roundedGrand is made positive only in the first branch.
+                float roundOff = Convert.ToSingle(txtGrand.Text) - roundedGrand;
+                if (roundOff < 0)
+                    roundOff = roundOff * (-1);
                 else
                 {
-                    if (Convert.ToSingle(txtGrand.Text) > t2)
-                        t3 = t2 - Convert.ToSingle(txtGrand.Text);
+                    if (Convert.ToSingle(txtGrand.Text) > roundedGrand)
+                        roundOff = roundedGrand - Convert.ToSingle(txtGrand.Text);
                 }
                
               
                 // Exact float comparison; it matches only when the grand total ends in exactly .50
-                // and Convert.ToInt32 rounded down, and then the grand total is moved up to t2 +
+                // and Convert.ToInt32 rounded down, and then the grand total is moved up to roundedGrand +
                 // 1.
-                if (t3 == -0.50)
+                if (roundOff == -0.50)
                 {
-                    txtRound.Text = (t3 * (-1)).ToString();
-                    txtGrand.Text = (t2 + 1).ToString();
+                    txtRound.Text = (roundOff * (-1)).ToString();
+                    txtGrand.Text = (roundedGrand + 1).ToString();
                    
                 }
               
                 else 
-                    if (t3 < 0.50)
+                    if (roundOff < 0.50)
                 {
-                    t3 =(float) Math.Round(t3, 2);
-                    txtRound.Text = (t3).ToString(); 
-                    txtGrand.Text = (t2).ToString(); 
+                    roundOff =(float) Math.Round(roundOff, 2);
+                    txtRound.Text = (roundOff).ToString(); 
+                    txtGrand.Text = (roundedGrand).ToString(); 
                    
                 }
                 else
                 {
                    
-                    t3 =(float) Math.Round(t3, 2);
-                    txtRound.Text = (t3).ToString(); 
-                    txtGrand.Text = (t2).ToString();
+                    roundOff =(float) Math.Round(roundOff, 2);
+                    txtRound.Text = (roundOff).ToString(); 
+                    txtGrand.Text = (roundedGrand).ToString();
                 }
 
                
@@ -212,26 +212,26 @@ namespace DRATAVIO
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
                 {
 
-                    float t1;
+                    float mrpValue;
 
                     // The M.R.P. branches work from qty × MRP less the discount, not from the
                     // rate, so tax can differ from the trade amount.
-                    t1 = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
-                    t1 = t1 - (t1 * (Convert.ToSingle(txtDisc.Text) / 100));
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
+                    mrpValue = mrpValue - (mrpValue * (Convert.ToSingle(txtDisc.Text) / 100));
 
-                    TaxTo = t1 * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
+                    TaxTo = mrpValue * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
                     TaxT = TaxTo * Convert.ToSingle(txtProductTax.Text) / 100;
                     TaxTot = TaxTo;
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
                 {
 
-                    float t1;
-                    t1 = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
-                    t1 = t1 - (t1 * (Convert.ToSingle(txtDisc.Text) / 100));
-                    TaxT = t1 * (Convert.ToSingle(txtProductTax.Text) / 100);
-                    TaxTot = t1;
-                    TaxTo = t1;
+                    float mrpValue;
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
+                    mrpValue = mrpValue - (mrpValue * (Convert.ToSingle(txtDisc.Text) / 100));
+                    TaxT = mrpValue * (Convert.ToSingle(txtProductTax.Text) / 100);
+                    TaxTot = mrpValue;
+                    TaxTo = mrpValue;
                 }
                 dgv1.Rows[rno].Cells[(int)StockIssueEn.TaxOn].Value = TaxT;
 
@@ -255,22 +255,22 @@ namespace DRATAVIO
                 else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
 
-                    float t1;
+                    float mrpValue;
 
-                    t1 = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
 
-                    excTo = t1 * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
+                    excTo = mrpValue * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
                     excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
                     ExcTot = excTo;
                 }
                 else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
 
-                    float t1;
-                    t1 = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
-                    excT = t1 * (Convert.ToSingle(txtProductExcise.Text) / 100);
-                    ExcTot = t1;
-                    excTo = t1;
+                    float mrpValue;
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.MRP].Value);
+                    excT = mrpValue * (Convert.ToSingle(txtProductExcise.Text) / 100);
+                    ExcTot = mrpValue;
+                    excTo = mrpValue;
                 }
 
                 dgv1.Rows[rno].Cells[(int)StockIssueEn.ExciseOn].Value = excT;
@@ -461,19 +461,19 @@ namespace DRATAVIO
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
                 {
 
-                    float t1;
+                    float mrpValue;
 
-                    t1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
 
-                    TaxTo = t1 * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
+                    TaxTo = mrpValue * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
                     TaxValue = TaxTo * Convert.ToSingle(txtProductTax.Text) / 100;
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
                 {
 
-                    float t1;
-                    t1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
-                    TaxTo = t1;
+                    float mrpValue;
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
+                    TaxTo = mrpValue;
                     TaxValue = TaxTo * (Convert.ToSingle(txtProductTax.Text) / 100);
                 }
 
@@ -495,21 +495,21 @@ namespace DRATAVIO
                 else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Inclusive")
                 {
 
-                    float t1;
-                    t1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
+                    float mrpValue;
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
 
-                    excTo = t1 * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
+                    excTo = mrpValue * 100 / (Convert.ToSingle(txtProductExcise.Text) + 100);
                     excT = excTo * Convert.ToSingle(txtProductExcise.Text) / 100;
                     ExcTot = excTo;
                 }
                 else if (cbExciseOn.Text == "M.R.P." && cbExciseMRPType.Text == "Exclusive")
                 {
 
-                    float t1;
-                    t1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
-                    excT = t1 * (Convert.ToSingle(txtProductExcise.Text) / 100);
-                    ExcTot = t1;
-                    excTo = t1;
+                    float mrpValue;
+                    mrpValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.MRP].Value);
+                    excT = mrpValue * (Convert.ToSingle(txtProductExcise.Text) / 100);
+                    ExcTot = mrpValue;
+                    excTo = mrpValue;
                 }
 
                 dgv1.Rows[rowno].Cells[(int)StockIssueEn.TaxOn].Value = TaxValue;

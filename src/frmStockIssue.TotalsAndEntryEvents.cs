@@ -44,15 +44,15 @@ namespace DRATAVIO
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
                 // Excise and grand are rounded to 2 places through double, tax through float, and
                 // written back for display only.
-                double x = Convert.ToDouble(txtExcise.Text);
-                x = Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtExcise.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
-                float z = Convert.ToSingle(txtTax.Text);
-                z = (float)Math.Round(z, 2);
-                txtTax.Text = z.ToString();
+                double excise = Convert.ToDouble(txtExcise.Text);
+                excise = Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
             }
             catch (Exception excp)
             {
@@ -68,15 +68,15 @@ namespace DRATAVIO
             {
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float x = Convert.ToSingle(txtExcise.Text);
-                x = (float)Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtExcise.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
-                float z = Convert.ToSingle(txtTax.Text);
-                z = (float)Math.Round(z, 2);
-                txtTax.Text = z.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
             }
             catch (Exception excp)
             {
@@ -93,15 +93,15 @@ namespace DRATAVIO
             {
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float x = Convert.ToSingle(txtExcise.Text);
-                x = (float)Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtExcise.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
-                float z = Convert.ToSingle(txtTax.Text);
-                z = (float)Math.Round(z, 2);
-                txtTax.Text = z.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
             }
             catch (Exception excp)
             {
@@ -162,15 +162,15 @@ namespace DRATAVIO
                 txtDiscountBill.Text = ((Convert.ToSingle(txtTotalAmount.Text) * Convert.ToSingle(txtDiscountPer.Text)) / 100).ToString();
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float x = Convert.ToSingle(txtExcise.Text);
-                x = (float)Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtExcise.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
-                float z = Convert.ToSingle(txtTax.Text);
-                z = (float)Math.Round(z, 2);
-                txtTax.Text = z.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
             }
             catch (Exception excp)
             {
@@ -232,15 +232,15 @@ namespace DRATAVIO
                 }
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float mds = Convert.ToSingle(txtExcise.Text);
-                mds = (float)Math.Round(mds, 2);
-                double grnt = Convert.ToDouble(txtGrand.Text);
-                grnt = Math.Round(grnt, 2);
-                txtExcise.Text = mds.ToString();
-                txtGrand.Text = grnt.ToString();
-                float f = Convert.ToSingle(txtTax.Text);
-                f = (float)Math.Round(f, 2);
-                txtTax.Text = f.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
                 int d, e;
 
                 if (GeneralClass.CompTaxType == "PROD")
@@ -364,12 +364,12 @@ namespace DRATAVIO
                 txtTax.Text = ((Convert.ToDecimal(txtTaxPer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtExcise.Text))) / 100).ToString();
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float x = Convert.ToSingle(txtTax.Text);
-                x = (float)Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtTax.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtTax.Text = tax.ToString();
+                txtGrand.Text = grand.ToString();
             }
         }
 
@@ -382,12 +382,12 @@ namespace DRATAVIO
                 txtExcise.Text = ((Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text))) / 100).ToString();
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float x = Convert.ToSingle(txtExcise.Text);
-                x = (float)Math.Round(x, 2);
-                double y1 = Convert.ToDouble(txtGrand.Text);
-                y1 = Math.Round(y1, 2);
-                txtExcise.Text = x.ToString();
-                txtGrand.Text = y1.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                double grand = Convert.ToDouble(txtGrand.Text);
+                grand = Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
             }
         }
         #endregion
