@@ -84,19 +84,19 @@ namespace DRATAVIO
         {
             try
             {
-                string Sear = txtParty.Text.Replace("'", "''") + "%";
-                if (PartySearchingStyle2) Sear = "%" + txtParty.Text.Replace("'", "''") + "%";
+                string partyPattern = txtParty.Text.Replace("'", "''") + "%";
+                if (PartySearchingStyle2) partyPattern = "%" + txtParty.Text.Replace("'", "''") + "%";
                     
                 
                 if (!AllLedgerSelect)
                 {
                     if (GeneralClass.JointMastersReqrd == "False")
                     {
-                        SQL = " Select Party, Place, District, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, PlLdgCode,   Address, Mobile, Tin, CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where Party IN(select Party from V_ParMas  Where GroupName='Sundry Debtors') and Party Like '" + Sear + "' and LdgStatus='Active'  Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
+                        SQL = " Select Party, Place, District, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, PlLdgCode,   Address, Mobile, Tin, CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where Party IN(select Party from V_ParMas  Where GroupName='Sundry Debtors') and Party Like '" + partyPattern + "' and LdgStatus='Active'  Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
                     }
                     else
                     {
-                        SQL = " Select Party, Place, District, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, PlLdgCode,  Address, Mobile, Tin, CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  Party IN (select Party from V_ParMas where GroupName='Sundry Debtors') and Party Like '" + Sear + "' and LdgStatus='Active'  Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
+                        SQL = " Select Party, Place, District, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, PlLdgCode,  Address, Mobile, Tin, CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  Party IN (select Party from V_ParMas where GroupName='Sundry Debtors') and Party Like '" + partyPattern + "' and LdgStatus='Active'  Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
                     }
 
 
@@ -105,11 +105,11 @@ namespace DRATAVIO
                 {
                     if (GeneralClass.JointMastersReqrd == "False")
                     {
-                        SQL = " Select Party,Place,District,((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,PlLdgCode, Address,Mobile,Tin,CASE  WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode  where Party like '" + Sear + "' and LdgStatus='Active' group by Party,Place,District,PLLdgCode,Address,Mobile,Tin Order By Party ";
+                        SQL = " Select Party,Place,District,((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,PlLdgCode, Address,Mobile,Tin,CASE  WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode  where Party like '" + partyPattern + "' and LdgStatus='Active' group by Party,Place,District,PLLdgCode,Address,Mobile,Tin Order By Party ";
                     }
                     else
                     {
-                        SQL = " Select Party,Place,District,((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,PlLdgCode, Address,Mobile,Tin,CASE  WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  Party like '" + Sear + "' and LdgStatus='Active' group by Party,Place,District,PLLdgCode,Address,Mobile,Tin Order by Party ";
+                        SQL = " Select Party,Place,District,((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,PlLdgCode, Address,Mobile,Tin,CASE  WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  Party like '" + partyPattern + "' and LdgStatus='Active' group by Party,Place,District,PLLdgCode,Address,Mobile,Tin Order by Party ";
                     }
 
                 }
@@ -155,28 +155,28 @@ namespace DRATAVIO
         {
             try
             {
-                string fill = "Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Issue' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable Seresult = SelectionQuery(fill);
-                string strNumber = "Select max(StiSno)+1 as maxid from tStockIssue where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable existi = SelectionQuery(strNumber);
+                string seriesSql = "Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Issue' and CompId='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                DataTable dtSeries = SelectionQuery(seriesSql);
+                string nextSnoSql = "Select max(StiSno)+1 as maxid from tStockIssue where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                DataTable dtNextSno = SelectionQuery(nextSnoSql);
                 
-                if (existi.Rows[0][0] is DBNull)
+                if (dtNextSno.Rows[0][0] is DBNull)
                 {
-                    string fill1 = GeneralClass.FindCode("Select starting from mSeries where Type='Stock Issue' and CompId='" + GeneralClass.CompID + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ", "mSeries");
-                    existi.Rows[0][0] = Convert.ToInt32(fill1);
+                    string startingNo = GeneralClass.FindCode("Select starting from mSeries where Type='Stock Issue' and CompId='" + GeneralClass.CompID + "'  and FnYrCode='" + GeneralClass.FnYrCode + "' ", "mSeries");
+                    dtNextSno.Rows[0][0] = Convert.ToInt32(startingNo);
                 }
-                if (existi.Rows[0][0] is DBNull)
+                if (dtNextSno.Rows[0][0] is DBNull)
                 {
-                    if (existi.Rows.Count > 0)
+                    if (dtNextSno.Rows.Count > 0)
                     {
-                        txtStIssueNo.Text = existi.Rows[0][4].ToString();
-                        txtSno.Text = existi.Rows[0][0].ToString();
+                        txtStIssueNo.Text = dtNextSno.Rows[0][4].ToString();
+                        txtSno.Text = dtNextSno.Rows[0][0].ToString();
                     }
                 }
                 else
                 { 
-                    txtStIssueNo.Text =GeneralClass.makeSeries(Seresult.Rows[0][0].ToString(), Seresult.Rows[0][1].ToString(), Seresult.Rows[0][2].ToString(), Convert.ToInt32(existi.Rows[0][0]));
-                    txtSno.Text = existi.Rows[0][0].ToString();
+                    txtStIssueNo.Text =GeneralClass.makeSeries(dtSeries.Rows[0][0].ToString(), dtSeries.Rows[0][1].ToString(), dtSeries.Rows[0][2].ToString(), Convert.ToInt32(dtNextSno.Rows[0][0]));
+                    txtSno.Text = dtNextSno.Rows[0][0].ToString();
                 }
             }
             catch (Exception)

@@ -256,12 +256,12 @@ namespace DRATAVIO
                 {
                 // This runs only in BILL mode. IndexOf returns -1 when the name is not in the
                 // list, which clears the selection.
-                string sE=GeneralClass.FindCode("Select ExciseName from mExcise where ExcCode='" + dt.Rows[0][24].ToString().Replace("'", "''") + "'", "mExcise");
-                cbExcise.SelectedIndex = cbExcise.Items. IndexOf(sE);
+                string exciseName=GeneralClass.FindCode("Select ExciseName from mExcise where ExcCode='" + dt.Rows[0][24].ToString().Replace("'", "''") + "'", "mExcise");
+                cbExcise.SelectedIndex = cbExcise.Items. IndexOf(exciseName);
 
-                string sT;
-                sT=GeneralClass.FindCode("Select TaxName from mTax where TaxCode='" + dt.Rows[0][25].ToString().Replace("'", "''") + "'", "mTax");
-                cbTax.SelectedIndex = cbTax.Items.IndexOf(sT);
+                string taxName;
+                taxName=GeneralClass.FindCode("Select TaxName from mTax where TaxCode='" + dt.Rows[0][25].ToString().Replace("'", "''") + "'", "mTax");
+                cbTax.SelectedIndex = cbTax.Items.IndexOf(taxName);
                 }
                 
                 cbFreight.Text = GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + dt.Rows[0][26].ToString().Replace("'", "''") + "'", "mLedger");

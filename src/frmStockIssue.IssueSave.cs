@@ -301,8 +301,8 @@ namespace DRATAVIO
             cmd.Transaction = OlTrSave;
 
 
-            decimal tstQty;
-            decimal tstNegative;
+            decimal issueQty;
+            decimal negativeQty;
 
             // Save StIssueDetail
 
@@ -390,8 +390,8 @@ namespace DRATAVIO
 
                     // Quantity moved is the sum of cells 7 and 8; the stock ledger row gets it
                     // both as a positive figure and as its negative.
-                    tstQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
-                    tstNegative = -tstQty;
+                    issueQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
+                    negativeQty = -issueQty;
 
                     // StockLedger Entry
                     if (GeneralClass.StockEffectInStockIssueReqrd == "True")
@@ -407,8 +407,8 @@ namespace DRATAVIO
                         AddParameter(cmd, dgv1.Rows[i].Cells[17].Value.ToString().Trim());
                         AddParameter(cmd, txtStIssueNo.Text.Trim());
                         AddParameter(cmd, DateStIssue);
-                        AddParameter(cmd, tstQty);
-                        AddParameter(cmd, tstNegative);
+                        AddParameter(cmd, issueQty);
+                        AddParameter(cmd, negativeQty);
                         AddParameter(cmd, dgv1.Rows[i].Cells[4].Value.ToString().Trim());
                         AddParameter(cmd, DateMfg);
                         AddParameter(cmd, DateExp);

@@ -302,9 +302,9 @@ namespace DRATAVIO
                     // Walks backwards from the row before the last so removal does not shift
                     // indices still to be visited; the last row is the grid's new-row placeholder,
                     // which cannot be removed.
-                    for (int aaa = dgvTaxDetails.Rows.Count - 2; aaa >= 0; aaa--)
+                    for (int taxRow = dgvTaxDetails.Rows.Count - 2; taxRow >= 0; taxRow--)
                     {
-                        dgvTaxDetails.Rows.Remove(dgvTaxDetails.Rows[aaa]);
+                        dgvTaxDetails.Rows.Remove(dgvTaxDetails.Rows[taxRow]);
                     }
                 }
                 TaxNo = 0; ExcNo = 0;
@@ -327,9 +327,9 @@ namespace DRATAVIO
                 if (dgvExciseDetails.Rows.Count > 1)
                 {
 
-                    for (int aaa = dgvExciseDetails.Rows.Count - 2; aaa >= 0; aaa--)
+                    for (int exciseRow = dgvExciseDetails.Rows.Count - 2; exciseRow >= 0; exciseRow--)
                     {
-                        dgvExciseDetails.Rows.Remove(dgvExciseDetails.Rows[aaa]);
+                        dgvExciseDetails.Rows.Remove(dgvExciseDetails.Rows[exciseRow]);
                     }
                 }
 
@@ -362,25 +362,25 @@ namespace DRATAVIO
             // Purchase rate, cost and maker are taken as the highest ledger values for this
             // product and batch in the current company.
             SQL = " Select Max(PrdlPurRate),Max(PrdlCost),Max(PrdlMfgBy) from tProductLedger where PrdlPrdCode='" + QuoteSqlText(CodePrd) + "' and PrdlBatchNo='" + txtBatchNo.Text.Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' ";                        
-            DataTable qpur = GeneralClass.SelectionQuery(SQL);
+            DataTable dtPurchaseCost = GeneralClass.SelectionQuery(SQL);
             float purcost = 0;
             float costprice = 0;
             String manby="";
-            if (qpur.Rows.Count > 0)
+            if (dtPurchaseCost.Rows.Count > 0)
             {
                 // When the ledger has no value the line rate is used instead, except for company
                 // type "WRB", which keeps 0.
-                if (!(qpur.Rows[0][0] is System.DBNull))
-                    purcost = Convert.ToSingle(qpur.Rows[0][0]);
+                if (!(dtPurchaseCost.Rows[0][0] is System.DBNull))
+                    purcost = Convert.ToSingle(dtPurchaseCost.Rows[0][0]);
                 else
                     if(GeneralClass.CompType != "WRB")
                         purcost = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Rate].Value);
-                if (!(qpur.Rows[0][1] is System.DBNull))
-                    costprice = Convert.ToSingle(qpur.Rows[0][1]);
+                if (!(dtPurchaseCost.Rows[0][1] is System.DBNull))
+                    costprice = Convert.ToSingle(dtPurchaseCost.Rows[0][1]);
                 else
                     if( GeneralClass.CompType != "WRB")
                     costprice = Convert.ToSingle(dgv1.Rows[rno].Cells[(int)StockIssueEn.Rate].Value);
-                manby=qpur.Rows[0][2].ToString ();
+                manby=dtPurchaseCost.Rows[0][2].ToString ();
             }
             // Here PurchaseCost gets the ledger cost and PurchaseRate the purchase rate;
             // ProdRowModify writes them the other way round.
@@ -535,9 +535,9 @@ namespace DRATAVIO
                 if (dgvTaxDetails.Rows.Count > 1)
                 {
 
-                    for (int aaa = dgvTaxDetails.Rows.Count - 2; aaa >= 0; aaa--)
+                    for (int taxRow = dgvTaxDetails.Rows.Count - 2; taxRow >= 0; taxRow--)
                     {
-                        dgvTaxDetails.Rows.Remove(dgvTaxDetails.Rows[aaa]);
+                        dgvTaxDetails.Rows.Remove(dgvTaxDetails.Rows[taxRow]);
                     }
                 }
                 TaxNo = 0;
@@ -564,9 +564,9 @@ namespace DRATAVIO
 
                     // Removes the same rows as the add path, from index Count − 2 down to 0,
                     // leaving only the placeholder.
-                    for (int aaa = dgvExciseDetails.Rows.Count - 1; aaa > 0; aaa--)
+                    for (int exciseRow = dgvExciseDetails.Rows.Count - 1; exciseRow > 0; exciseRow--)
                     {
-                        dgvExciseDetails.Rows.Remove(dgvExciseDetails.Rows[aaa - 1]);
+                        dgvExciseDetails.Rows.Remove(dgvExciseDetails.Rows[exciseRow - 1]);
                     }
                 }
 
@@ -603,28 +603,28 @@ namespace DRATAVIO
             // Cost is first looked for in opening stock and purchase entries only, so stock
             // transfers do not feed back into the cost.
             SQL = " Select Max(PrdlPurRate),Max(PrdlCost),Max(PrdlMfgBy) from tProductLedger where PrdlPrdCode='" + QuoteSqlText(CodePrd) + "' and PrdlBatchNo='" + txtBatchNo.Text.Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' and PrdlTranType IN ('Opening Stock', 'Purchase') ";
-            DataTable qpur = GeneralClass.SelectionQuery(SQL);
+            DataTable dtPurchaseCost = GeneralClass.SelectionQuery(SQL);
             float purcost = 0;
             float costprice = 0;
             String manby = "";
             bool costFound = false;
-            if (qpur.Rows.Count > 0)
+            if (dtPurchaseCost.Rows.Count > 0)
             {
-                if (!(qpur.Rows[0][0] is System.DBNull))
-                    purcost = Convert.ToSingle(qpur.Rows[0][0]);
+                if (!(dtPurchaseCost.Rows[0][0] is System.DBNull))
+                    purcost = Convert.ToSingle(dtPurchaseCost.Rows[0][0]);
                 else
                     if (GeneralClass.CompType != "WRB")
                         purcost = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Rate].Value);
-                if (!(qpur.Rows[0][1] is System.DBNull))
+                if (!(dtPurchaseCost.Rows[0][1] is System.DBNull))
                 {
-                    costprice = Convert.ToSingle(qpur.Rows[0][1]);
+                    costprice = Convert.ToSingle(dtPurchaseCost.Rows[0][1]);
                     costFound = true;
                 }
 
                 else
                     if (GeneralClass.CompType != "WRB")
                     costprice = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Rate].Value);
-                manby = qpur.Rows[0][2].ToString();
+                manby = dtPurchaseCost.Rows[0][2].ToString();
             }
 
 
@@ -633,14 +633,14 @@ namespace DRATAVIO
             if (!costFound)
             {
                 SQL = " Select Max(PrdlPurRate), Max(PrdlCost), Max(PrdlMfgBy) from tProductLedger Where PrdlPrdCode='" + QuoteSqlText(CodePrd) + "' and PrdlBatchNo='" + txtBatchNo.Text.Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' and PrdlTranType IN ('Stock Receive') ";
-                qpur = GeneralClass.SelectionQuery(SQL);
+                dtPurchaseCost = GeneralClass.SelectionQuery(SQL);
                 costprice = 0;
 
-                if (qpur.Rows.Count > 0)
+                if (dtPurchaseCost.Rows.Count > 0)
                 {
 
-                    if (!(qpur.Rows[0][1] is System.DBNull))
-                        costprice = Convert.ToSingle(qpur.Rows[0][1]);
+                    if (!(dtPurchaseCost.Rows[0][1] is System.DBNull))
+                        costprice = Convert.ToSingle(dtPurchaseCost.Rows[0][1]);
                     else
                         if (GeneralClass.CompType != "WRB")
                             costprice = Convert.ToSingle(dgv1.Rows[rowno].Cells[(int)StockIssueEn.Rate].Value);

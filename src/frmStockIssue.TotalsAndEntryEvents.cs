@@ -487,8 +487,8 @@ namespace DRATAVIO
                     frmPartyLedger ledger = new frmPartyLedger();
                     ledger.MdiParent = this.MdiParent;
 
-                    DateTime fnst;
-                    fnst = GeneralClass.FinYrSt;
+                    DateTime finYrStart;
+                    finYrStart = GeneralClass.FinYrSt;
 
                     string todt;
                     // Today's date is built as a year-month-day string and parsed back, giving a
@@ -496,7 +496,7 @@ namespace DRATAVIO
                     todt = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
 
                     ledger.Show();
-                    ledger.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), fnst, Convert.ToDateTime(todt));
+                    ledger.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), finYrStart, Convert.ToDateTime(todt));
                 }
             }
             else if (e.KeyData == Keys.F7)

@@ -25,12 +25,12 @@ namespace DRATAVIO
         {
             try
             {
-                DataTable Seresult = SelectWithParameters("Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Receive' and CompId=? and  FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
-                DataTable existi = SelectWithParameters("Select max(StrSno)+1 as maxid from tStockReceive where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
-                if (existi.Rows[0][0] is DBNull)
-                    existi.Rows[0][0] = Convert.ToInt32(Seresult.Rows[0][3]);
-                txtStRecNo.Text = GeneralClass.makeSeries(Seresult.Rows[0][0].ToString(), Seresult.Rows[0][1].ToString(), Seresult.Rows[0][2].ToString(), Convert.ToInt32(existi.Rows[0][0]));
-                txtSno.Text = existi.Rows[0][0].ToString();
+                DataTable dtSeries = SelectWithParameters("Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Stock Receive' and CompId=? and  FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
+                DataTable dtNextSno = SelectWithParameters("Select max(StrSno)+1 as maxid from tStockReceive where CompId=? and FnYrCode=? ", GeneralClass.CompID, GeneralClass.FnYrCode);
+                if (dtNextSno.Rows[0][0] is DBNull)
+                    dtNextSno.Rows[0][0] = Convert.ToInt32(dtSeries.Rows[0][3]);
+                txtStRecNo.Text = GeneralClass.makeSeries(dtSeries.Rows[0][0].ToString(), dtSeries.Rows[0][1].ToString(), dtSeries.Rows[0][2].ToString(), Convert.ToInt32(dtNextSno.Rows[0][0]));
+                txtSno.Text = dtNextSno.Rows[0][0].ToString();
             }
             catch (Exception)
             {
@@ -107,8 +107,8 @@ namespace DRATAVIO
                 SQL = " Select Party, Place, District, " + Bal + " as Balance, PlLdgCode, Address, Mobile, Tin, CASE WHEN " + Bal + " >0 THEN Cast(" + Bal + " as Varchar) + ' Dr' ELSE Cast(-" + Bal + " as Varchar) + ' Cr' END " +
                       " from tPartyLedger Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where " + (GeneralClass.JointMastersReqrd == "False" ? "" : "tPartyLedger.CompId=? and ") + (AllLedgerSelect ? "" : "Party IN (select Party from V_ParMas Where GroupName='Sundry Debtors') and ") +
                       " Party Like ? and LdgStatus='Active' Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
-                string Sear = (PartySearchingStyle2 ? "%" : "") + txtParty.Text + "%";
-                DataTable dt = GeneralClass.JointMastersReqrd == "False" ? SelectWithParameters(SQL, Sear) : SelectWithParameters(SQL, GeneralClass.CompID, Sear);
+                string partyPattern = (PartySearchingStyle2 ? "%" : "") + txtParty.Text + "%";
+                DataTable dt = GeneralClass.JointMastersReqrd == "False" ? SelectWithParameters(SQL, partyPattern) : SelectWithParameters(SQL, GeneralClass.CompID, partyPattern);
                 if (dt.Rows.Count > 0 && txtParty.Text != "")
                 {
                     dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
