@@ -92,15 +92,15 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text)
                    + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float txtValue = Convert.ToSingle(txtExcise.Text);
-                txtValue = (float)Math.Round(txtValue, 2);
-                float grdValue = Convert.ToSingle(txtGrand.Text);
-                grdValue = (float)Math.Round(grdValue, 2);
-                txtExcise.Text = txtValue.ToString();
-                txtGrand.Text = grdValue.ToString();
-                float txtValue2 = Convert.ToSingle(txtTax.Text);
-                txtValue2 = (float)Math.Round(txtValue2, 2);
-                txtTax.Text = txtValue2.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                float grand = Convert.ToSingle(txtGrand.Text);
+                grand = (float)Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                txtTax.Text = tax.ToString();
             }
             catch (Exception ex)
             {
@@ -117,12 +117,12 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text)
                     + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float txtValue = Convert.ToSingle(txtExcise.Text);
-                txtValue = (float)Math.Round(txtValue, 2);
-                float grdValue = Convert.ToSingle(txtGrand.Text);
-                grdValue = (float)Math.Round(grdValue, 2);
-                txtExcise.Text = txtValue.ToString();
-                txtGrand.Text = grdValue.ToString();
+                float excise = Convert.ToSingle(txtExcise.Text);
+                excise = (float)Math.Round(excise, 2);
+                float grand = Convert.ToSingle(txtGrand.Text);
+                grand = (float)Math.Round(grand, 2);
+                txtExcise.Text = excise.ToString();
+                txtGrand.Text = grand.ToString();
             }
         }
 
@@ -135,12 +135,12 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text)
                     + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float txtValue = Convert.ToSingle(txtTax.Text);
-                txtValue = (float)Math.Round(txtValue, 2);
-                float grdValue = Convert.ToSingle(txtGrand.Text);
-                grdValue = (float)Math.Round(grdValue, 2);
-                txtTax.Text = txtValue.ToString();
-                txtGrand.Text = grdValue.ToString();
+                float tax = Convert.ToSingle(txtTax.Text);
+                tax = (float)Math.Round(tax, 2);
+                float grand = Convert.ToSingle(txtGrand.Text);
+                grand = (float)Math.Round(grand, 2);
+                txtTax.Text = tax.ToString();
+                txtGrand.Text = grand.ToString();
             }
         }
 

@@ -239,13 +239,13 @@ namespace DRATAVIO
                 dgv1.Rows[rno].Cells["DcStore"].Value = cbStore.Text;
                 dgv1.Rows[rno].Cells["DcMfgBy"].Value = cbMfgBy.Text;
                 rno++;
-                int tttt;
+                int visibleRows;
                 // This estimates how many rows fit in view from the first row's height. The grid
                 // scrolls down by two rows while more remain below, otherwise it returns to the
                 // top.
-                tttt = dgv1.Height / dgv1.Rows[0].Height;
-                tttt--;
-                if ((dgv1.FirstDisplayedScrollingRowIndex + tttt) < dgv1.Rows.Count)
+                visibleRows = dgv1.Height / dgv1.Rows[0].Height;
+                visibleRows--;
+                if ((dgv1.FirstDisplayedScrollingRowIndex + visibleRows) < dgv1.Rows.Count)
                     dgv1.FirstDisplayedScrollingRowIndex = dgv1.FirstDisplayedScrollingRowIndex + 2;
                 else dgv1.FirstDisplayedScrollingRowIndex = 0;
             }

@@ -74,7 +74,7 @@ namespace DRATAVIO
         private void txtMfg_Leave(object sender, EventArgs e)
         {
             int mon = 0;
-            int ny = 0;
+            int year = 0;
             try
             {
                 // A single-digit month such as "5/13" is padded to "05/13", so the month is always
@@ -86,19 +86,19 @@ namespace DRATAVIO
                 // leaves the year at 0, which fails the range check below.
                 if (txtMfg.Text.Length == 5)
                 {
-                    ny = System.Convert.ToInt32(txtMfg.Text.Substring(3, 2));
-                    ny = 2000 + ny;
+                    year = System.Convert.ToInt32(txtMfg.Text.Substring(3, 2));
+                    year = 2000 + year;
                 }
                 else if (txtMfg.Text.Length == 7)
-                    ny = System.Convert.ToInt32(txtMfg.Text.Substring(3, 4));
+                    year = System.Convert.ToInt32(txtMfg.Text.Substring(3, 4));
                 // A manufacture date is accepted only with a valid month and a year from five
                 // years before the receipt date's year up to that year. Anything else, including a
                 // parse failure in the catch, clears the field.
-                if (txtMfg.Text.Substring(2, 1) == "/" && mon > 0 && mon <= 12 && ny >= dtpStRec.Value.Year - 5 && ny <= dtpStRec.Value.Year)
+                if (txtMfg.Text.Substring(2, 1) == "/" && mon > 0 && mon <= 12 && year >= dtpStRec.Value.Year - 5 && year <= dtpStRec.Value.Year)
                 {
                     // The stored form is always MM/yyyy, with a zero-padded month and a four-digit
                     // year.
-                    if (mon < 10) txtMfg.Text = "0" + mon + "/" + ny; else txtMfg.Text = mon + "/" + ny;
+                    if (mon < 10) txtMfg.Text = "0" + mon + "/" + year; else txtMfg.Text = mon + "/" + year;
                 }
                 else
                     txtMfg.Text = "";
@@ -109,7 +109,7 @@ namespace DRATAVIO
         private void txtExp_Leave(object sender, EventArgs e)
         {
             int mon = 0;
-            int ny = 0;
+            int year = 0;
             try
             {
                 // Same parsing as the manufacture date: pad a single-digit month, then read a
@@ -118,16 +118,16 @@ namespace DRATAVIO
                 mon = System.Convert.ToInt32(txtExp.Text.Substring(0, 2));
                 if (txtExp.Text.Length == 5)
                 {
-                    ny = System.Convert.ToInt32(txtExp.Text.Substring(3, 2));
-                    ny = 2000 + ny;
+                    year = System.Convert.ToInt32(txtExp.Text.Substring(3, 2));
+                    year = 2000 + year;
                 }
                 else if (txtExp.Text.Length == 7)
-                    ny = System.Convert.ToInt32(txtExp.Text.Substring(3, 4));
+                    year = System.Convert.ToInt32(txtExp.Text.Substring(3, 4));
                 // An expiry year must lie between the receipt date's year and six years after it.
                 // Anything else clears the box.
-                if (txtExp.Text.Substring(2, 1) == "/" && mon > 0 && mon <= 12 && ny >= dtpStRec.Value.Year && ny <= dtpStRec.Value.Year + 6)
+                if (txtExp.Text.Substring(2, 1) == "/" && mon > 0 && mon <= 12 && year >= dtpStRec.Value.Year && year <= dtpStRec.Value.Year + 6)
                 {
-                    if (mon < 10) txtExp.Text = "0" + mon + "/" + ny; else txtExp.Text = mon + "/" + ny;
+                    if (mon < 10) txtExp.Text = "0" + mon + "/" + year; else txtExp.Text = mon + "/" + year;
                 }
                 else
                     txtExp.Text = "";
