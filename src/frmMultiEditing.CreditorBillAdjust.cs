@@ -51,8 +51,7 @@ namespace DRATAVIO
                             // against these bills.
                             for (int j = 0; j < LstPurCrNos.Count; j++)
                             {
-                                var UsingIEnumerable = dtTable.AsEnumerable();
-                                DataRow drC = UsingIEnumerable
+                                DataRow drC = dtTable.AsEnumerable()
                                     .Where(d => d["PLTranNo"].ToString() == LstPurCrNos[j].ToString())
                                     .Single();
                                 AdjReftype = "New Ref";
@@ -88,8 +87,7 @@ namespace DRATAVIO
                                     // payment row, because each handled payment is removed from
                                     // dtDebit.
                                     k = 0;
-                                    var UsingIEnumerableX = dtDebit.AsEnumerable();
-                                    DataRow dr = UsingIEnumerableX.Where(d => d["Debit"] != DBNull.Value && Convert.ToDecimal(d["Debit"]) > 0).First();
+                                    DataRow dr = dtDebit.AsEnumerable().Where(d => d["Debit"] != DBNull.Value && Convert.ToDecimal(d["Debit"]) > 0).First();
                                     decimal DebitX = Convert.ToDecimal(dr["Debit"]);
                                     if (DebitX > 0 && dtTableAfterComparision.Rows.Count > 0)
                                     {
