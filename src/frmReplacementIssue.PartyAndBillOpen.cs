@@ -106,7 +106,7 @@ namespace DRATAVIO {
 
 		private void dgv1_CellEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			DataTable dtbls;
+			DataTable dtBatchDates;
 			try {
 				if (dgv1.CurrentCell.ColumnIndex == 9) {
 					CodePrd = dtProducts.AsEnumerable().Where(r => r["Product"].ToString() == dgv1.CurrentRow.Cells["ProductSelect"].Value.ToString()).Select(d => d["PrdCode"].ToString()).First();
@@ -118,10 +118,10 @@ namespace DRATAVIO {
 					}
 				} else if (dgv1.CurrentCell.ColumnIndex == 13) {
 					SQL = " Select PrdlMfg, PrdlExp from tProductLedger Where PrdlBatchNo='" + dgv1.CurrentRow.Cells["BatchSelect"].Value.ToString().Replace("'", "''") + "' and PrdlPrdCode='" + CodePrd.Replace("'", "''") + "' ";
-					dtbls = GeneralClass.SelectionQuery(SQL);
-					if (dtbls.Rows.Count > 0) {
-						dgv1.CurrentRow.Cells["DcMfgSelect"].Value = Convert.ToDateTime(dtbls.Rows[0][0]).ToString("MM/yyyy");
-						dgv1.CurrentRow.Cells["DcExpSelect"].Value = Convert.ToDateTime(dtbls.Rows[0][1]).ToString("MM/yyyy");
+					dtBatchDates = GeneralClass.SelectionQuery(SQL);
+					if (dtBatchDates.Rows.Count > 0) {
+						dgv1.CurrentRow.Cells["DcMfgSelect"].Value = Convert.ToDateTime(dtBatchDates.Rows[0][0]).ToString("MM/yyyy");
+						dgv1.CurrentRow.Cells["DcExpSelect"].Value = Convert.ToDateTime(dtBatchDates.Rows[0][1]).ToString("MM/yyyy");
 						dgv1.CurrentRow.Cells["DcProdCodeSelect"].Value = CodePrd;
 					}
 				}
@@ -227,13 +227,13 @@ namespace DRATAVIO {
 						SQL = " Select CustName, CustAddress, CustMobile, sno from mCustomersRetail " + "Where CustName like '" + partyText + "%' Order by CustName ";
 					}
 
-					DataTable dtab = new DataTable();
-					dtab = GeneralClass.SelectionQuery(SQL);
-					if ((dtab.Rows.Count > 0)) {
-						DataRow dr = dtab.NewRow();
-						dtab.Rows.InsertAt(dr, dtab.Rows.Count);
+					DataTable dtPartyList = new DataTable();
+					dtPartyList = GeneralClass.SelectionQuery(SQL);
+					if ((dtPartyList.Rows.Count > 0)) {
+						DataRow dr = dtPartyList.NewRow();
+						dtPartyList.Rows.InsertAt(dr, dtPartyList.Rows.Count);
 						pnlLedger.Visible = true;
-						dgvPartyDetails.DataSource = dtab;
+						dgvPartyDetails.DataSource = dtPartyList;
 					} else {
 						pnlLedger.Visible = false;
 						rtbPartyDetails.Text = "";

@@ -549,10 +549,10 @@ namespace DRATAVIO
             // to the list. This keeps them selectable even when their stock balance is now zero.
             if (dtModifyGrid != null)
             {
-                var otb = (from r in dtModifyGrid.AsEnumerable()
+                var usedBatchNos = (from r in dtModifyGrid.AsEnumerable()
                            where r["RepIssPrdCode"].ToString() == CodePrd
                            select r).Select(d => d["RepIssBatchNo"].ToString()).Distinct().ToList();
-                BatchNo.AddRange(otb);
+                BatchNo.AddRange(usedBatchNos);
             }
             DataGridViewComboBoxCell cb = (DataGridViewComboBoxCell)dgv1.Rows[RwNo].Cells["BatchSelect"];
            
