@@ -289,10 +289,10 @@ namespace DRATAVIO
             // AllowUserToAddRows is false, so Rows.Count has no blank new-row entry to convert.
             for (int i = 0; i < dgvDetail.Rows.Count; i++)
             {
-                BL = Convert.ToDecimal(BL + Convert.ToDecimal(dgvDetail.Rows[i].Cells[3].Value));
-                LPL = Convert.ToDecimal(LPL + Convert.ToDecimal(dgvDetail.Rows[i].Cells[4].Value));
-                Amount = Convert.ToDecimal(Amount + Convert.ToDecimal(dgvDetail.Rows[i].Cells[5].Value));
-                MomentFee = Convert.ToDecimal(MomentFee + Convert.ToDecimal(dgvDetail.Rows[i].Cells[6].Value));
+                BL = BL + Convert.ToDecimal(dgvDetail.Rows[i].Cells[3].Value);
+                LPL = LPL + Convert.ToDecimal(dgvDetail.Rows[i].Cells[4].Value);
+                Amount = Amount + Convert.ToDecimal(dgvDetail.Rows[i].Cells[5].Value);
+                MomentFee = MomentFee + Convert.ToDecimal(dgvDetail.Rows[i].Cells[6].Value);
             }
 
             txtBL.Text = BL.ToString();
