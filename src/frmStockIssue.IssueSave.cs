@@ -237,7 +237,7 @@ namespace DRATAVIO
             {
                 // Under the other tax types the header tax combo decides; a combo with fewer than
                 // three characters throws here.
-                if (cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo(SerType) == 0)
+                if (cbTax.Text.Trim().Substring(0, 3).CompareTo(SerType) == 0)
                     tstSerType = "Local";
                 else
                     tstSerType = "Central";

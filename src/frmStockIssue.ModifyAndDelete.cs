@@ -143,7 +143,7 @@ namespace DRATAVIO
                                 taxType = "Central";
                             }
                         }
-                        else if (this.cbTax.Text.ToString().Trim().Substring(0, 3).CompareTo(vatPrefix) == 0)
+                        else if (this.cbTax.Text.Trim().Substring(0, 3).CompareTo(vatPrefix) == 0)
                         {
                             taxType = "Local";
                         }

@@ -233,7 +233,7 @@ namespace DRATAVIO
                 // The tax code is matched by the name shown in cbTax, compared after trimming.
                 // First() throws if the name is not in dtTaxMasters.
                 CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                             where d["TaxName"].ToString().Trim() == cbTax.Text.ToString().Trim()
+                             where d["TaxName"].ToString().Trim() == cbTax.Text.Trim()
                              select d["TaxCode"].ToString()).First();
 
                 SQL = " Insert into tTaxStRec values (?, ?, ?, ?, ?, ?, ?)";
@@ -246,7 +246,7 @@ namespace DRATAVIO
                 // The excise code is matched by the cbExcise text in the same way. Unlike PROD
                 // mode, this row is written regardless of the tax pattern.
                 CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                              where d["ExciseName"].ToString().Trim() == cbExcise.Text.ToString().Trim()
+                              where d["ExciseName"].ToString().Trim() == cbExcise.Text.Trim()
                               select d["ExcCode"].ToString()).First();
                 SQL = " Insert into tExcStRec values (?, ?, ?, ?, ?, ?, ?)";
                 SetParameters(cmd, GeneralClass.CompID, txtStRecNo.Text.Trim(), i,
