@@ -371,16 +371,16 @@ namespace DRATAVIO
                          dgv1.Rows.Add();
                          // First() takes the first order row for each order and product, so an
                          // order that lists the same product twice shows that first line's details.
-                         System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
+                         System.Data.DataRow orderRow = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                          // In the single-party view Sr runs continuously from 1 across the whole
                          // grid.
                          dgv1.Rows[RwNo].Cells[0].Value = (RwNo + 1).ToString();
-                         dgv1.Rows[RwNo].Cells[1].Value = Ro["Category"].ToString();
-                         dgv1.Rows[RwNo].Cells[2].Value = Ro["Product"].ToString() + " - " + Ro["PackSize"].ToString();
-                         dgv1.Rows[RwNo].Cells[3].Value = Ord.ToString() + " ( " + Ro["SoPONo"].ToString() + " )";
-                         dgv1.Rows[RwNo].Cells[4].Value = Convert.ToDateTime(Ro["SoOrderDate"]).ToString("dd/MM/yyy");
-                         dgv1.Rows[RwNo].Cells[5].Value = Ro["OrderQty"].ToString();
-                         dgv1.Rows[RwNo].Cells[6].Value = Ro["PendingQty"].ToString();
+                         dgv1.Rows[RwNo].Cells[1].Value = orderRow["Category"].ToString();
+                         dgv1.Rows[RwNo].Cells[2].Value = orderRow["Product"].ToString() + " - " + orderRow["PackSize"].ToString();
+                         dgv1.Rows[RwNo].Cells[3].Value = Ord.ToString() + " ( " + orderRow["SoPONo"].ToString() + " )";
+                         dgv1.Rows[RwNo].Cells[4].Value = Convert.ToDateTime(orderRow["SoOrderDate"]).ToString("dd/MM/yyy");
+                         dgv1.Rows[RwNo].Cells[5].Value = orderRow["OrderQty"].ToString();
+                         dgv1.Rows[RwNo].Cells[6].Value = orderRow["PendingQty"].ToString();
                          dgv1.Rows[RwNo].Cells[7].Value = JcQt;
                          dgv1.Rows[RwNo].Cells[8].Value = FgtQt;
                          dgv1.Rows[RwNo].Cells[9].Value = SaleQt;
@@ -450,15 +450,15 @@ namespace DRATAVIO
 
                                 // Same first-row-per-order-and-product lookup as in the single-party
                                 // branch. Here the lookup runs before Rows.Add.
-                                System.Data.DataRow Ro = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
+                                System.Data.DataRow orderRow = dtOrder.AsEnumerable().Where(r => r["OrderNo"].ToString() == Ord && r["SoPrdCode"].ToString() == Prd).First();
                                 dgv1.Rows.Add();
                                 dgv1.Rows[RwNo].Cells[0].Value = (j + 1).ToString();
-                                dgv1.Rows[RwNo].Cells[1].Value = Ro["Category"].ToString();
-                                dgv1.Rows[RwNo].Cells[2].Value = Ro["Product"].ToString() + " - " + Ro["PackSize"].ToString();
-                                dgv1.Rows[RwNo].Cells[3].Value = Ord.ToString() + " ( " + Ro["SoPONo"].ToString() + " )";
-                                dgv1.Rows[RwNo].Cells[4].Value = Convert.ToDateTime(Ro["SoOrderDate"]).ToString("dd/MM/yyy");
-                                dgv1.Rows[RwNo].Cells[5].Value = Ro["OrderQty"].ToString();
-                                dgv1.Rows[RwNo].Cells[6].Value = Ro["PendingQty"].ToString();
+                                dgv1.Rows[RwNo].Cells[1].Value = orderRow["Category"].ToString();
+                                dgv1.Rows[RwNo].Cells[2].Value = orderRow["Product"].ToString() + " - " + orderRow["PackSize"].ToString();
+                                dgv1.Rows[RwNo].Cells[3].Value = Ord.ToString() + " ( " + orderRow["SoPONo"].ToString() + " )";
+                                dgv1.Rows[RwNo].Cells[4].Value = Convert.ToDateTime(orderRow["SoOrderDate"]).ToString("dd/MM/yyy");
+                                dgv1.Rows[RwNo].Cells[5].Value = orderRow["OrderQty"].ToString();
+                                dgv1.Rows[RwNo].Cells[6].Value = orderRow["PendingQty"].ToString();
                                 dgv1.Rows[RwNo].Cells[7].Value = JcQt;
                                 dgv1.Rows[RwNo].Cells[8].Value = FgtQt;
                                 dgv1.Rows[RwNo].Cells[9].Value = SaleQt;
