@@ -15,7 +15,7 @@ namespace DRATAVIO
     public partial class frmReplacementIssue : System.Windows.Forms.Form, ICommon
     {
         string SQL = "";
-        bool StatusCheck = false, flag = false, AllLedgerSelect = false, RetCustMode = false, PartyTextChangedReq = true;
+        bool StatusCheck = false, RowEditMode = false, AllLedgerSelect = false, RetCustMode = false, PartyTextChangedReq = true;
         string CodeParty = "", CodePrd = "", CodeTpt = "", FreightCode = "", OtherCode = "", MiscCode = "", DiscCode = "", RoffCode = "";
         string Pname = "", Pplace = "", PrdName = "", searchvalue = "", RetCustAdd = "", RetCustMob = "", PrdSerNoReq = "";
         string StorCodeForSelect = "", AcTranType = "";

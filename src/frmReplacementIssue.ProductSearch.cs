@@ -37,7 +37,7 @@ namespace DRATAVIO
                         }
                         else
                         {
-                            if (!flag)
+                            if (!RowEditMode)
                             {
                                 Pr = true;
                                 if (!GeneralClass.ProductSearchingStyle2Reqrd)
@@ -89,7 +89,7 @@ namespace DRATAVIO
                     {
                         if (GeneralClass.SecondUnitReqrd == "True")
                         {
-                            if (!flag)
+                            if (!RowEditMode)
                             {
 
                                 if (!GeneralClass.ProductSearchingStyle2Reqrd)
@@ -147,7 +147,7 @@ namespace DRATAVIO
                         }
                         else
                         {
-                            if (!flag)
+                            if (!RowEditMode)
                             {
                                 Pr = true;
                                 var query = from r in dtCompanyMkt.AsEnumerable()

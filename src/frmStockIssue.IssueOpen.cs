@@ -36,9 +36,9 @@ namespace DRATAVIO
                         if ((Convert.ToSingle(txtQty.Text) + Convert.ToSingle(txtFree.Text)) != 0)
                         {
                             tabProductDetails.Visible = false;
-                            // When flag is false a new line is added; otherwise the line being
+                            // When RowEditMode is false a new line is added; otherwise the line being
                             // edited is modified.
-                            if (flag == false)
+                            if (RowEditMode == false)
                             {
                                 bool rValue;
                                 rValue = true;

@@ -312,11 +312,11 @@ namespace DRATAVIO
                 {
                     Boolean flag1 = true;
                     // The check for a batch already entered runs only when one batch may not be
-                    // sold more than once, StatusCheck and flag are both false, and the
+                    // sold more than once, StatusCheck and RowEditMode are both false, and the
                     // stock-issue setting also forbids it.
                     if (!GeneralClass.MultipleSaleOfSingleBatch)
                     {
-                        if (!(StatusCheck || flag))
+                        if (!(StatusCheck || RowEditMode))
                         {
                             if (GeneralClass.InStockIssueMultipleEntryOfSingleBatchReqrd == "False")
                             {

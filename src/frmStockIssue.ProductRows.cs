@@ -649,8 +649,8 @@ namespace DRATAVIO
             dgv1.Rows[rowno].Cells[(int)StockIssueEn.PurchaseCost].Value = purcost;
             dgv1.Rows[rowno].Cells[(int)StockIssueEn.PurchaseRate].Value = costprice;
             dgv1.Rows[rowno].Cells[(int)StockIssueEn.ManufacturerCode].Value = manby;
-            // Clears flag once the edit is written back to the row.
-            flag = false;
+            // Clears RowEditMode once the edit is written back to the row.
+            RowEditMode = false;
         }
 
         /// <summary>

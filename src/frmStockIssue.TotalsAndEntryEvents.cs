@@ -331,9 +331,9 @@ namespace DRATAVIO
                 txtProdRemark1.Text = dgv1.Rows[e.RowIndex].Cells[18].Value.ToString();
                 txtProdRemark2.Text = dgv1.Rows[e.RowIndex].Cells[19].Value.ToString();
                 OrdNoForModify = dgv1.Rows[e.RowIndex].Cells[20].Value.ToString();
-                // flag and rowno mark that the entry boxes now hold an existing grid row, not a
+                // RowEditMode and rowno mark that the entry boxes now hold an existing grid row, not a
                 // new one.
-                flag = true;
+                RowEditMode = true;
                 rowno = dgv1.CurrentRow.Index;
                 // In PROD mode the tax and excise detail removal runs before the product is
                 // edited.
@@ -527,7 +527,7 @@ namespace DRATAVIO
             else if (e.KeyData == Keys.Escape)
             {
                 dgvProductDetails.Visible = false;
-                flag = false;
+                RowEditMode = false;
             }
             else if (e.KeyData == Keys.F6)
             {

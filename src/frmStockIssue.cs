@@ -21,7 +21,7 @@ namespace DRATAVIO
         
         bool flagModify = false;
         string CodeParty = "";
-        bool flag= false;
+        bool RowEditMode= false;
         string CodeTpt = "";
         int rowno = 0;
 

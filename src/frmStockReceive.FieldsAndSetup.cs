@@ -15,7 +15,7 @@ namespace DRATAVIO
 		string Pname = "";
 		string Pplace = "";
 		string PrdName = "";
-		private bool flag = false;
+		private bool RowEditMode = false;
 		string CodeParty = "";
 		string CodeTpt = "";
 		int rowno = 0;

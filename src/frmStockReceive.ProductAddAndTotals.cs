@@ -8,7 +8,7 @@ namespace DRATAVIO
     public partial class frmStockReceive : Form,ICommon
     {
         /// <summary>
-        /// Adds the entry panel's product as a new grid row, or rewrites row rowno when flag is
+        /// Adds the entry panel's product as a new grid row, or rewrites row rowno when RowEditMode is
         /// set. It then recomputes line amounts, per-line tax and excise, the tax and excise
         /// summary grids and the bill totals. All numeric text boxes must hold parseable numbers,
         /// or Convert throws out of this method uncaught.
@@ -32,7 +32,7 @@ namespace DRATAVIO
             rno = dgv1.Rows.Count - 1;
 
             tabProductDetails.Visible = false;
-            if (!flag)
+            if (!RowEditMode)
             {
                 dgv1.Rows.Add();
                 // Serial numbers are 1-based, so the first row shows "1".
@@ -427,7 +427,7 @@ namespace DRATAVIO
 
                 dgv1.Rows[rowno].Cells["DcStore"].Value = cbStore.Text;
                 dgv1.Rows[rowno].Cells["DcMfgBy"].Value = cbMfgBy.Text;
-                flag = false;
+                RowEditMode = false;
             }
             // The entry panel is reset for the next product. The batch number is pre-filled with
             // the receipt number when auto-batch is enabled.

@@ -145,7 +145,7 @@ namespace DRATAVIO
 
             else if (e.KeyData == Keys.Escape)
             {
-                dgvProductDetails.Visible = false; flag = false;
+                dgvProductDetails.Visible = false; RowEditMode = false;
 
             }
             else if (e.KeyData == Keys.F6)

@@ -13,7 +13,7 @@ namespace DRATAVIO
         {
             try
             {
-                // Both row markers and rowno record the line being reopened. flag is set to true
+                // Both row markers and rowno record the line being reopened. RowEditMode is set to true
                 // once its values are loaded into the entry fields.
                 rownotax = dgv1.CurrentRow.Index;
                 rownoexc = dgv1.CurrentRow.Index;
@@ -33,7 +33,7 @@ namespace DRATAVIO
                 // previous text in the box.
                 if (dgv1.Rows[e.RowIndex].Cells["DcRemark1"].Value != null) txtProdRemark1.Text = dgv1.Rows[e.RowIndex].Cells["DcRemark1"].Value.ToString();
                 if (dgv1.Rows[e.RowIndex].Cells["DcRemark2"].Value != null) txtProdRemark2.Text = dgv1.Rows[e.RowIndex].Cells["DcRemark2"].Value.ToString();
-                flag = true;
+                RowEditMode = true;
                 rowno = dgv1.CurrentRow.Index;
                 // In PROD mode the tax and excise boxes first take the percentages of the
                 // zero-amount tax and excise names; under GST, excise is forced to 0. The

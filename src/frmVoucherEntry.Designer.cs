@@ -305,7 +305,7 @@ namespace DRATAVIO
         private string Pname = "";
         private string Pbalance = "";
         private string searchvalue = "";
-        private bool flag = false;
+        private bool RowEditMode = false;
         private bool LedgReptAvl = false;
         private string DateVoucher = "";
         private string DateCheque = "";

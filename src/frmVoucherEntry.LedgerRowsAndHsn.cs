@@ -235,7 +235,7 @@ namespace DRATAVIO
                     }
                 }
                 // Clears edit mode, which dgv1_CellDoubleClick set.
-                flag = false;
+                RowEditMode = false;
             }
             catch (Exception)
             {
@@ -251,7 +251,7 @@ namespace DRATAVIO
                 txtDebit.Text = dgv1.Rows[e.RowIndex].Cells[4].Value.ToString();
                 txtCredit.Text = dgv1.Rows[e.RowIndex].Cells[5].Value.ToString();
                 CodeParty = dgv1.Rows[e.RowIndex].Cells[6].Value.ToString();
-                flag = true;
+                RowEditMode = true;
                 // Uses CurrentRow rather than e.RowIndex. The two are normally the same after a
                 // double-click.
                 rowno = dgv1.CurrentRow.Index;

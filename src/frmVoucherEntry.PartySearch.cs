@@ -319,13 +319,13 @@ namespace DRATAVIO
 
         /// <summary>
         /// Looks up the ledger code for whatever name is in the box when focus leaves it. Outside
-        /// modify mode (flag false), it also fills in the amount that would balance the voucher so
+        /// modify mode (RowEditMode false), it also fills in the amount that would balance the voucher so
         /// far.
         /// </summary>
         private void txtParty_Leave(object sender, EventArgs e)
         {
             CodeParty = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + EscapeSql(txtParty.Text) + "'", "mLedger");
-            if (flag==false)
+            if (RowEditMode==false)
             {
                 // Index 0 is the debit side. With debits of 1000 and credits of 1500, the debit
                 // box gets 500. If debits are already larger, the value comes out negative.
@@ -519,7 +519,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Adds a new voucher row or, in modify mode (flag true), updates the selected one. It then
+        /// Adds a new voucher row or, in modify mode (RowEditMode true), updates the selected one. It then
         /// clears the entry boxes and moves focus on once the voucher balances.
         /// </summary>
         private void LedgerRowAddModify()
@@ -535,7 +535,7 @@ namespace DRATAVIO
                 // message.
                 if (txtParty.Text != "" && (Convert.ToDecimal(txtDebit.Text) > 0 || Convert.ToDecimal(txtCredit.Text) > 0))
                 {
-                    if (!flag)  LedgerRowAdd();
+                    if (!RowEditMode)  LedgerRowAdd();
                     else LedgerRowModify();
 
                     txtParty.Text = "";
