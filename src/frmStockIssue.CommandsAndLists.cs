@@ -262,8 +262,8 @@ namespace DRATAVIO
             {
                 if (Taxes[i, 0].Equals(cbProductTax.Text.Trim()))
                 {
-                    Taxes[i, 1] = (Convert.ToSingle(Taxes[i, 1]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[21].Value)).ToString();
-                    Taxes[i, 2] = (Convert.ToSingle(Taxes[i, 2]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[14].Value)).ToString();
+                    Taxes[i, 1] = (Convert.ToSingle(Taxes[i, 1]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[(int)StockIssueEn.OriginalExcOn].Value)).ToString();
+                    Taxes[i, 2] = (Convert.ToSingle(Taxes[i, 2]) + Convert.ToSingle(dgv1.Rows[rownotax].Cells[(int)StockIssueEn.TaxOn].Value)).ToString();
                 }
             }
         }
@@ -272,10 +272,10 @@ namespace DRATAVIO
             for (int i = NoOfTaxes; i > 0; i--)
             {
                 rownotax = dgv1.CurrentRow.Index;
-                if (Taxes[i - 1, 0].ToString().CompareTo(dgv1.Rows[rownotax].Cells[13].Value.ToString().Trim()) == 0)
+                if (Taxes[i - 1, 0].ToString().CompareTo(dgv1.Rows[rownotax].Cells[(int)StockIssueEn.TaxApp].Value.ToString().Trim()) == 0)
                 {
-                    Taxes[i - 1, 1] = (Convert.ToSingle(Taxes[i - 1, 1]) - Convert.ToSingle(dgv1.Rows[rownotax].Cells[21].Value)).ToString();
-                    Taxes[i - 1, 2] = (Convert.ToSingle(Taxes[i - 1, 2]) - Convert.ToSingle(dgv1.Rows[rownotax].Cells[14].Value)).ToString();
+                    Taxes[i - 1, 1] = (Convert.ToSingle(Taxes[i - 1, 1]) - Convert.ToSingle(dgv1.Rows[rownotax].Cells[(int)StockIssueEn.OriginalExcOn].Value)).ToString();
+                    Taxes[i - 1, 2] = (Convert.ToSingle(Taxes[i - 1, 2]) - Convert.ToSingle(dgv1.Rows[rownotax].Cells[(int)StockIssueEn.TaxOn].Value)).ToString();
                 }
             }
         }
@@ -314,7 +314,7 @@ namespace DRATAVIO
                 if (Excises[i, 0].Equals(cbProductExcise.Text.Trim()))
                 {
                     Excises[i, 1] = (Convert.ToSingle(Excises[i, 1]) + ExcTot).ToString();
-                    Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();
+                    Excises[i, 2] = (Convert.ToSingle(Excises[i, 2]) + Convert.ToSingle(dgv1.Rows[rownoexc].Cells[(int)StockIssueEn.ExciseOn].Value)).ToString();
                 }
             }
         }
@@ -324,10 +324,10 @@ namespace DRATAVIO
             for (int i = NoOfExcise; i > 0; i--)
             {
                 rownoexc = dgv1.CurrentRow.Index;
-                if (Excises[i - 1, 0].ToString().CompareTo(dgv1.Rows[rownoexc].Cells[15].Value.ToString().Trim()) == 0)
+                if (Excises[i - 1, 0].ToString().CompareTo(dgv1.Rows[rownoexc].Cells[(int)StockIssueEn.ExciseApp].Value.ToString().Trim()) == 0)
                 {
-                    Excises[i - 1, 1] = (Convert.ToSingle(Excises[i - 1, 1]) - Convert.ToSingle(dgv1.Rows[rownoexc].Cells[21].Value)).ToString();
-                    Excises[i - 1, 2] = (Convert.ToSingle(Excises[i - 1, 2]) - Convert.ToSingle(dgv1.Rows[rownoexc].Cells[16].Value)).ToString();
+                    Excises[i - 1, 1] = (Convert.ToSingle(Excises[i - 1, 1]) - Convert.ToSingle(dgv1.Rows[rownoexc].Cells[(int)StockIssueEn.OriginalExcOn].Value)).ToString();
+                    Excises[i - 1, 2] = (Convert.ToSingle(Excises[i - 1, 2]) - Convert.ToSingle(dgv1.Rows[rownoexc].Cells[(int)StockIssueEn.ExciseOn].Value)).ToString();
                 }
             }
         }

@@ -101,7 +101,7 @@ namespace DRATAVIO
                 // line's amount.
                 for (int i = 0; i <= dgv1.Rows.Count - 2; i++)
                 {
-                    amount += Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
+                    amount += Convert.ToSingle(dgv1.Rows[i].Cells[(int)StockIssueEn.Amount].Value);
                 }
                 txtTotalAmount.Text = amount.ToString();
                 txtGrand.Text = amount.ToString();
@@ -303,83 +303,83 @@ namespace DRATAVIO
                     {
                         dgv1.Rows.Add();
 
-                        dgv1.Rows[i].Cells[0].Value = dt.Rows[i][0];
-                        dgv1.Rows[i].Cells[1].Value = dt.Rows[i][1].ToString();
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value = dt.Rows[i][0];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Company].Value = dt.Rows[i][1].ToString();
                         // Shows the product as "name - pack size".
-                        dgv1.Rows[i].Cells[2].Value = dt.Rows[i][2].ToString() + " - " + dt.Rows[i][24].ToString();
-                        dgv1.Rows[i].Cells[3].Value = dt.Rows[i][3];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Product].Value = dt.Rows[i][2].ToString() + " - " + dt.Rows[i][24].ToString();
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Unit].Value = dt.Rows[i][3];
 
-                        dgv1.Rows[i].Cells[4].Value = dt.Rows[i][4];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value = dt.Rows[i][4];
 
                         DateTime Mfg = Convert.ToDateTime(dt.Rows[i][5]);
                         // Shows the date as month/year, with no leading zero on the month.
-                        dgv1.Rows[i].Cells[5].Value = Mfg.Month + "/" + Mfg.Year;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.MfgDate].Value = Mfg.Month + "/" + Mfg.Year;
                         DateTime Exp = Convert.ToDateTime(dt.Rows[i][6]);
-                        dgv1.Rows[i].Cells[6].Value = Exp.Month + "/" + Exp.Year;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExpDate].Value = Exp.Month + "/" + Exp.Year;
 
-                        dgv1.Rows[i].Cells[7].Value = dt.Rows[i][7];
-                        dgv1.Rows[i].Cells[8].Value = dt.Rows[i][8];
-                        dgv1.Rows[i].Cells[9].Value = dt.Rows[i][9];
-                        dgv1.Rows[i].Cells[10].Value = dt.Rows[i][10];
-                        dgv1.Rows[i].Cells[11].Value = dt.Rows[i][11];
-                        dgv1.Rows[i].Cells[12].Value = dt.Rows[i][12];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value = dt.Rows[i][7];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value = dt.Rows[i][8];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.DiscPer].Value = dt.Rows[i][9];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value = dt.Rows[i][10];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value = dt.Rows[i][11];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Amount].Value = dt.Rows[i][12];
                         
                         try
                         {
                             // First throws when no master row matches. The catch then leaves the
                             // cell empty, and the same fallback applies to excise and the stores
                             // below.
-                            dgv1.Rows[i].Cells[13].Value =
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.TaxApp].Value =
                                 dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString().Trim() == dt.Rows[i]["StiTaxCode"].ToString().Trim()).Select(d => d["TaxName"]).First().ToString();
                         }
                         catch (Exception)
                         { 
-                            dgv1.Rows[i].Cells[13].Value ="";
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.TaxApp].Value ="";
                         }
                         try
                         {
-                            dgv1.Rows[i].Cells[15].Value =
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value =
                                 dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString().Trim() == dt.Rows[i]["StiExcCode"].ToString().Trim()).Select(d => d["ExciseName"]).First().ToString();
                         }
                         catch (Exception)
                         { 
-                            dgv1.Rows[i].Cells[15].Value = ""; 
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value = ""; 
                         }
                         // Cell 14 takes the tax amount and cell 16 takes the excise amount, so
                         // they do not follow the query order.
-                        dgv1.Rows[i].Cells[14].Value = dt.Rows[i][16];
-                        dgv1.Rows[i].Cells[16].Value = dt.Rows[i][14];
-                        dgv1.Rows[i].Cells[17].Value = dt.Rows[i][17];
-                        dgv1.Rows[i].Cells[18].Value = dt.Rows[i][18];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.TaxOn].Value = dt.Rows[i][16];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseOn].Value = dt.Rows[i][14];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value = dt.Rows[i][17];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Remark1].Value = dt.Rows[i][18];
 
-                        dgv1.Rows[i].Cells[19].Value = dt.Rows[i][19];
-                        dgv1.Rows[i].Cells[20].Value = dt.Rows[i][20];
-                        dgv1.Rows[i].Cells[21].Value = dt.Rows[i][21];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Remark2].Value = dt.Rows[i][19];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalTaxOn].Value = dt.Rows[i][20];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalExcOn].Value = dt.Rows[i][21];
                         try
                         {
-                            dgv1.Rows[i].Cells[22].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString().Trim() == dt.Rows[i]["StiStoreFrom"].ToString().Trim()).Select(d => d["Store"].ToString()).First();
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.FromStore].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString().Trim() == dt.Rows[i]["StiStoreFrom"].ToString().Trim()).Select(d => d["Store"].ToString()).First();
                         }
                         catch (Exception)
                         {
-                            dgv1.Rows[i].Cells[22].Value = "";
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.FromStore].Value = "";
                         }
                         try
                         {
-                            dgv1.Rows[i].Cells[23].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString().Trim() == dt.Rows[i]["StiStoreTo"].ToString().Trim()).Select(d => d["Store"].ToString()).First();
+                            dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString().Trim() == dt.Rows[i]["StiStoreTo"].ToString().Trim()).Select(d => d["Store"].ToString()).First();
                         }
                         catch (Exception)
-                        { dgv1.Rows[i].Cells[23].Value = ""; }
+                        { dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value = ""; }
 
-                        dgv1.Rows[i].Cells[24].Value = dt.Rows[i][25];
-                        dgv1.Rows[i].Cells[25].Value = dt.Rows[i][26];
-                        dgv1.Rows[i].Cells[26].Value = dt.Rows[i][27];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseRate].Value = dt.Rows[i][25];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseCost].Value = dt.Rows[i][26];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ManufacturerCode].Value = dt.Rows[i][27];
                     }
                     if (cbInvoiceType.Text.Trim().Equals("StoreTrans") || cbInvoiceType.Text.Trim().Equals("StockIssue") || cbInvoiceType.Text.Trim().Equals("FinishTran"))
                     {
                         // The stores come from the first line. With no lines, Rows[0] throws and
                         // the error message is shown.
-                        cbFromStore.Text = dgv1.Rows[0].Cells[22].Value.ToString();
-                        cbToStore.Text = dgv1.Rows[0].Cells[23].Value.ToString();
+                        cbFromStore.Text = dgv1.Rows[0].Cells[(int)StockIssueEn.FromStore].Value.ToString();
+                        cbToStore.Text = dgv1.Rows[0].Cells[(int)StockIssueEn.ToStore].Value.ToString();
                     }
                 }
                 else
@@ -392,42 +392,42 @@ namespace DRATAVIO
                     {
                         dgv1.Rows.Add();
 
-                        dgv1.Rows[i].Cells[0].Value = dt.Rows[i][0];
-                        dgv1.Rows[i].Cells[1].Value = dt.Rows[i][1].ToString();
-                        dgv1.Rows[i].Cells[2].Value = dt.Rows[i][2].ToString() + " - " + dt.Rows[i][24].ToString();
-                        dgv1.Rows[i].Cells[3].Value = dt.Rows[i][3];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value = dt.Rows[i][0];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Company].Value = dt.Rows[i][1].ToString();
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Product].Value = dt.Rows[i][2].ToString() + " - " + dt.Rows[i][24].ToString();
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Unit].Value = dt.Rows[i][3];
 
-                        dgv1.Rows[i].Cells[4].Value = dt.Rows[i][4];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value = dt.Rows[i][4];
 
                         DateTime Mfg = Convert.ToDateTime(dt.Rows[i][5]);
-                        dgv1.Rows[i].Cells[5].Value = Mfg.Month + "/" + Mfg.Year;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.MfgDate].Value = Mfg.Month + "/" + Mfg.Year;
                         DateTime Exp = Convert.ToDateTime(dt.Rows[i][6]);
-                        dgv1.Rows[i].Cells[6].Value = Exp.Month + "/" + Exp.Year;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExpDate].Value = Exp.Month + "/" + Exp.Year;
 
-                        dgv1.Rows[i].Cells[7].Value = dt.Rows[i][7];
-                        dgv1.Rows[i].Cells[8].Value = dt.Rows[i][8];
-                        dgv1.Rows[i].Cells[9].Value = dt.Rows[i][9];
-                        dgv1.Rows[i].Cells[10].Value = dt.Rows[i][10];
-                        dgv1.Rows[i].Cells[11].Value = dt.Rows[i][11];
-                        dgv1.Rows[i].Cells[12].Value = dt.Rows[i][12];
-                        dgv1.Rows[i].Cells[13].Value = GeneralClass.FindCode("Select TaxName from mTax where TaxCode='" + dt.Rows[i][15].ToString().Replace("'", "''") + "'", "mTax");
-                        dgv1.Rows[i].Cells[14].Value = dt.Rows[i][16];
-                        dgv1.Rows[i].Cells[15].Value = GeneralClass.FindCode("Select ExciseName from mExcise Where ExcCode='" + dt.Rows[i][13].ToString().Replace("'", "''") + "'", "mExcise");
-                        dgv1.Rows[i].Cells[16].Value = dt.Rows[i][14];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value = dt.Rows[i][7];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value = dt.Rows[i][8];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.DiscPer].Value = dt.Rows[i][9];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value = dt.Rows[i][10];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value = dt.Rows[i][11];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Amount].Value = dt.Rows[i][12];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.TaxApp].Value = GeneralClass.FindCode("Select TaxName from mTax where TaxCode='" + dt.Rows[i][15].ToString().Replace("'", "''") + "'", "mTax");
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.TaxOn].Value = dt.Rows[i][16];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value = GeneralClass.FindCode("Select ExciseName from mExcise Where ExcCode='" + dt.Rows[i][13].ToString().Replace("'", "''") + "'", "mExcise");
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseOn].Value = dt.Rows[i][14];
 
-                        dgv1.Rows[i].Cells[17].Value = dt.Rows[i][17];
-                        dgv1.Rows[i].Cells[18].Value = dt.Rows[i][18];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value = dt.Rows[i][17];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Remark1].Value = dt.Rows[i][18];
 
-                        dgv1.Rows[i].Cells[19].Value = dt.Rows[i][19];
-                        dgv1.Rows[i].Cells[20].Value = dt.Rows[i][20];
-                        dgv1.Rows[i].Cells[21].Value = dt.Rows[i][21];
-                        dgv1.Rows[i].Cells[22].Value = GeneralClass.FindCode("Select Store from mStore Where StorCode='" + dt.Rows[i][22].ToString().Replace("'", "''") + "' ", "mStore");
-                        dgv1.Rows[i].Cells[23].Value = GeneralClass.FindCode("Select Store from mStore Where StorCode='" + dt.Rows[i][23].ToString().Replace("'", "''") + "' ", "mStore");
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Remark2].Value = dt.Rows[i][19];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalTaxOn].Value = dt.Rows[i][20];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalExcOn].Value = dt.Rows[i][21];
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.FromStore].Value = GeneralClass.FindCode("Select Store from mStore Where StorCode='" + dt.Rows[i][22].ToString().Replace("'", "''") + "' ", "mStore");
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value = GeneralClass.FindCode("Select Store from mStore Where StorCode='" + dt.Rows[i][23].ToString().Replace("'", "''") + "' ", "mStore");
                         // Without the stock-effect join there is no purchase rate, cost or maker,
                         // so zeros and an empty value are used.
-                        dgv1.Rows[i].Cells[24].Value = 0;
-                        dgv1.Rows[i].Cells[25].Value = 0;
-                        dgv1.Rows[i].Cells[26].Value = "";
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseRate].Value = 0;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseCost].Value = 0;
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ManufacturerCode].Value = "";
                     }
                 }
             }

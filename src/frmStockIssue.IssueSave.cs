@@ -228,7 +228,7 @@ namespace DRATAVIO
                 // Service type is Local when the tax name starts with "VAT", otherwise Central.
                 // Under PROD it reads the first grid row's cell 13, so an empty grid or a name
                 // shorter than three characters throws before any insert.
-                if (dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo(SerType) == 0)
+                if (dgv1.Rows[0].Cells[(int)StockIssueEn.TaxApp].Value.ToString().Substring(0, 3).CompareTo(SerType) == 0)
                     tstSerType = "Local";
                 else
                     tstSerType = "Central";
@@ -310,7 +310,7 @@ namespace DRATAVIO
             {
                 // The loop stops before the last grid row, and rows with an empty first cell are
                 // skipped, so neither writes a detail or ledger row.
-                if (dgv1.Rows[i].Cells[0].Value != null)
+                if (dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value != null)
                 {
                     CodeExcise = "";
                     CodeTax = "";
@@ -321,16 +321,16 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         CodeExcise = (from d in dtExcMasters.AsEnumerable()
-                                      where d.Field<String>("ExciseName") == dgv1.Rows[i].Cells[15].Value.ToString()
+                                      where d.Field<String>("ExciseName") == dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value.ToString()
                                       select d["ExcCode"].ToString()).First();
 
                         CodeTax = (from d in dtTaxMasters.AsEnumerable()
-                                   where d.Field<String>("TaxName") == dgv1.Rows[i].Cells[13].Value.ToString()
+                                   where d.Field<String>("TaxName") == dgv1.Rows[i].Cells[(int)StockIssueEn.TaxApp].Value.ToString()
                                    select d["TaxCode"].ToString()).First();
                     }
                     // Modify Date Here
-                    mfg = dgv1.Rows[i].Cells[5].Value.ToString().Trim();
-                    exp = dgv1.Rows[i].Cells[6].Value.ToString().Trim();
+                    mfg = dgv1.Rows[i].Cells[(int)StockIssueEn.MfgDate].Value.ToString().Trim();
+                    exp = dgv1.Rows[i].Cells[(int)StockIssueEn.ExpDate].Value.ToString().Trim();
 
                     // Mfg cell is read as month/year text: a 7-character value like "03/2024"
                     // takes month "03" and year "2024"; any other length assumes a one-digit month
@@ -350,10 +350,10 @@ namespace DRATAVIO
 
                     // Store Transfer
                     StrCode = (from d in dtStores.AsEnumerable()
-                               where d.Field<String>("Store") == dgv1.Rows[i].Cells[22].Value.ToString()
+                               where d.Field<String>("Store") == dgv1.Rows[i].Cells[(int)StockIssueEn.FromStore].Value.ToString()
                                select d["StorCode"].ToString()).First();
                     StrCodeTo = (from d in dtStores.AsEnumerable()
-                                 where d.Field<String>("Store") == dgv1.Rows[i].Cells[23].Value.ToString()
+                                 where d.Field<String>("Store") == dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value.ToString()
                                  select d["StorCode"].ToString()).First();
 
                     // Positional insert; the parameter order below must follow the
@@ -364,25 +364,25 @@ namespace DRATAVIO
                     cmd.Parameters.Clear();
                     AddParameter(cmd, GeneralClass.CompID);
                     AddParameter(cmd, txtStIssueNo.Text.Trim());
-                    AddParameter(cmd, dgv1.Rows[i].Cells[0].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[17].Value.ToString().Trim());
-                    AddParameter(cmd, dgv1.Rows[i].Cells[4].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim());
                     AddParameter(cmd, DateMfg);
                     AddParameter(cmd, DateExp);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[7].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[8].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[9].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[10].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[11].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[12].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.DiscPer].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Amount].Value);
                     AddParameter(cmd, CodeExcise);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[16].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseOn].Value);
                     AddParameter(cmd, CodeTax);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[14].Value);
-                    AddParameter(cmd, dgv1.Rows[i].Cells[18].Value.ToString().Trim());
-                    AddParameter(cmd, dgv1.Rows[i].Cells[19].Value.ToString().Trim());
-                    AddParameter(cmd, dgv1.Rows[i].Cells[20].Value.ToString().Trim());
-                    AddParameter(cmd, dgv1.Rows[i].Cells[21].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.TaxOn].Value);
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Remark1].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Remark2].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalTaxOn].Value.ToString().Trim());
+                    AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalExcOn].Value.ToString().Trim());
                     AddParameter(cmd, StrCode);
                     AddParameter(cmd, StrCodeTo);
                     AddParameter(cmd, GeneralClass.FnYrCode);
@@ -390,7 +390,7 @@ namespace DRATAVIO
 
                     // Quantity moved is the sum of cells 7 and 8; the stock ledger row gets it
                     // both as a positive figure and as its negative.
-                    issueQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
+                    issueQty = Convert.ToDecimal(dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value);
                     negativeQty = -issueQty;
 
                     // StockLedger Entry
@@ -404,23 +404,23 @@ namespace DRATAVIO
                         cmd.CommandText = SQL;
                         cmd.Parameters.Clear();
                         AddParameter(cmd, GeneralClass.CompID);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[17].Value.ToString().Trim());
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim());
                         AddParameter(cmd, txtStIssueNo.Text.Trim());
                         AddParameter(cmd, DateStIssue);
                         AddParameter(cmd, issueQty);
                         AddParameter(cmd, negativeQty);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[4].Value.ToString().Trim());
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim());
                         AddParameter(cmd, DateMfg);
                         AddParameter(cmd, DateExp);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[11].Value);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[11].Value);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[25].Value);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[10].Value);
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value);
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value);
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseCost].Value);
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value);
                         AddParameter(cmd, CodeParty);
                         AddParameter(cmd, AcTranType);
                         AddParameter(cmd, AcTranType);
                         AddParameter(cmd, StrCode);
-                        AddParameter(cmd, dgv1.Rows[i].Cells[26].Value.ToString());
+                        AddParameter(cmd, dgv1.Rows[i].Cells[(int)StockIssueEn.ManufacturerCode].Value.ToString());
                         AddParameter(cmd, GeneralClass.FnYrCode);
                         cmd.ExecuteNonQuery();
                     }

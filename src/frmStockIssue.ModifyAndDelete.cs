@@ -134,7 +134,7 @@ namespace DRATAVIO
                             // "Central" otherwise. In PROD mode, only the first grid row is
                             // checked. Substring(0, 3) throws if the name is shorter than three
                             // characters.
-                            if (this.dgv1.Rows[0].Cells[13].Value.ToString().Substring(0, 3).CompareTo(vatPrefix) == 0)
+                            if (this.dgv1.Rows[0].Cells[(int)StockIssueEn.TaxApp].Value.ToString().Substring(0, 3).CompareTo(vatPrefix) == 0)
                             {
                                 taxType = "Local";
                             }
@@ -255,7 +255,7 @@ namespace DRATAVIO
                                 {
                                     this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                     command.CommandText = this.SQL;
-                                    this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[rowIndex].Cells[7].Value), this.dgv1.Rows[rowIndex].Cells[17].Value.ToString().Trim(), this.dgv1.Rows[rowIndex].Cells[4].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                    this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Qty].Value), this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                                     command.ExecuteNonQuery();
                                 }
                                 this.SQL = " Delete from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";
@@ -362,7 +362,7 @@ namespace DRATAVIO
                             {
                                 this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                 command.CommandText = this.SQL;
-                                this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[i].Cells[7].Value), this.dgv1.Rows[i].Cells[17].Value.ToString().Trim(), this.dgv1.Rows[i].Cells[4].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value), this.dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), this.dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                                 command.ExecuteNonQuery();
                             }
                             this.SQL = " Delete from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";

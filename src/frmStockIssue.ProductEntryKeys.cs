@@ -327,7 +327,7 @@ namespace DRATAVIO
                                     // Column 17 of dgv1 is compared with the product code and
                                     // column 4 with the batch number. When both match, the batch
                                     // is skipped.
-                                    if ((dgv1.Rows[i2].Cells[17].Value.ToString().CompareTo(CodePrd)) == 0 && (dgv1.Rows[i2].Cells[4].Value.ToString().CompareTo(dt.Rows[i1][0].ToString())) == 0)
+                                    if ((dgv1.Rows[i2].Cells[(int)StockIssueEn.Code].Value.ToString().CompareTo(CodePrd)) == 0 && (dgv1.Rows[i2].Cells[(int)StockIssueEn.Batch].Value.ToString().CompareTo(dt.Rows[i1][0].ToString())) == 0)
                                     {
                                         flag1 = false;
                                         break;

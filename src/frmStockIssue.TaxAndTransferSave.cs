@@ -68,7 +68,7 @@ namespace DRATAVIO
             {
                 // Rows with an empty first cell are skipped entirely, so they get no detail line
                 // and no ledger entries.
-                if (dgv1.Rows[i].Cells[0].Value != null)
+                if (dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value != null)
                 {
                     // These are reset for each row so that non-PROD rows save empty codes rather
                     // than the previous row's codes.
@@ -76,12 +76,12 @@ namespace DRATAVIO
 
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["Excise"].ToString() == (dgv1.Rows[i].Cells[23].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["Tax"].ToString() == (dgv1.Rows[i].Cells[15].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
+                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["Excise"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["Tax"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
                     }
 
-                    mfg = dgv1.Rows[i].Cells[5].Value.ToString().Trim();
-                    exp = dgv1.Rows[i].Cells[6].Value.ToString().Trim();
+                    mfg = dgv1.Rows[i].Cells[(int)StockIssueEn.MfgDate].Value.ToString().Trim();
+                    exp = dgv1.Rows[i].Cells[(int)StockIssueEn.ExpDate].Value.ToString().Trim();
 
                     // A 7-character value is read as MM/yyyy, so "03/2024" becomes "2024-03-1".
                     // Any other length is read as M/yyyy, so "3/2024" becomes "2024-3-1".
@@ -96,9 +96,9 @@ namespace DRATAVIO
                     else
                         DateExp = exp.Substring(2, 4) + "-" + exp.Substring(0, 1) + "-" + 28;
 
-                    StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[22].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.FromStore].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
                     
-                    StrCodeTo = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[23].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
+                    StrCodeTo = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value).ToString()).Select(d => d["StorCode"].ToString()).First();
 
                     SQL = " Insert into tStockIssueDetail values (?,?, ?, ?,?,?, ?, "
                         + "?, ?,?,  ?, "
@@ -107,18 +107,18 @@ namespace DRATAVIO
                         + "?,?,   ?"
                         + ",?,?,? )";
                     cmd.CommandText = SQL;
-                    AddParams(cmd, GeneralClass.CompID, txtStIssueNo.Text.Trim(), dgv1.Rows[i].Cells[0].Value,
-                        dgv1.Rows[i].Cells[17].Value.ToString().Trim(), dgv1.Rows[i].Cells[4].Value.ToString().Trim(), DateMfg, DateExp,
-                        dgv1.Rows[i].Cells[7].Value, dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[9].Value, dgv1.Rows[i].Cells[10].Value,
-                        dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[12].Value, CodeExcise,
-                        dgv1.Rows[i].Cells[16].Value, CodeTax, dgv1.Rows[i].Cells[14].Value, dgv1.Rows[i].Cells[18].Value.ToString().Trim(),
-                        dgv1.Rows[i].Cells[19].Value.ToString().Trim(), dgv1.Rows[i].Cells[20].Value.ToString().Trim(), dgv1.Rows[i].Cells[21].Value,
+                    AddParams(cmd, GeneralClass.CompID, txtStIssueNo.Text.Trim(), dgv1.Rows[i].Cells[(int)StockIssueEn.SrNo].Value,
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), DateMfg, DateExp,
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.DiscPer].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value,
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.Amount].Value, CodeExcise,
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseOn].Value, CodeTax, dgv1.Rows[i].Cells[(int)StockIssueEn.TaxOn].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.Remark1].Value.ToString().Trim(),
+                        dgv1.Rows[i].Cells[(int)StockIssueEn.Remark2].Value.ToString().Trim(), dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalTaxOn].Value.ToString().Trim(), dgv1.Rows[i].Cells[(int)StockIssueEn.OriginalExcOn].Value,
                         StrCode, StrCodeTo, GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
 
                     // The issued quantity is the sum of cells 7 and 8. For example, 10 and 2 give
                     // 12, and the negative is -12.
-                    TotQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
+                    TotQty = Convert.ToDecimal(dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[(int)StockIssueEn.Free].Value);
                     TotQtyNeg = -TotQty;
 
                     //--------------------- tProductLedger insert for Stock Issue (From Store) -----------------
@@ -131,8 +131,8 @@ namespace DRATAVIO
                     cmd.CommandText = SQL;
                     // This is the source-store entry: 0 in, TotQty out and a balance change of
                     // -TotQty, posted against StrCode.
-                    AddParams(cmd, GeneralClass.CompID, dgv1.Rows[i].Cells[17].Value.ToString().Trim(), txtStIssueNo.Text.Trim(), DateStIssue, 0, TotQty, TotQtyNeg, dgv1.Rows[i].Cells[4].Value.ToString().Trim(), DateMfg, DateExp, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[25].Value, dgv1.Rows[i].Cells[10].Value,
-                        CodeParty, AcTranType, AcTranType, StrCode, dgv1.Rows[i].Cells[26].Value.ToString(), GeneralClass.FnYrCode);
+                    AddParams(cmd, GeneralClass.CompID, dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), txtStIssueNo.Text.Trim(), DateStIssue, 0, TotQty, TotQtyNeg, dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), DateMfg, DateExp, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseCost].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value,
+                        CodeParty, AcTranType, AcTranType, StrCode, dgv1.Rows[i].Cells[(int)StockIssueEn.ManufacturerCode].Value.ToString(), GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
 
 
@@ -142,8 +142,8 @@ namespace DRATAVIO
                     // This is the target-store entry: TotQty in, 0 out and a balance change of
                     // +TotQty, posted against StrCodeTo. Both entries share the same issue number
                     // and date.
-                    AddParams(cmd, GeneralClass.CompID, dgv1.Rows[i].Cells[17].Value.ToString().Trim(), txtStIssueNo.Text.Trim(), DateStIssue, TotQty, 0, TotQty, dgv1.Rows[i].Cells[4].Value.ToString().Trim(), DateMfg, DateExp, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[25].Value, dgv1.Rows[i].Cells[10].Value,
-                        CodeParty, AcTranType, AcTranType, StrCodeTo, dgv1.Rows[i].Cells[26].Value.ToString(), GeneralClass.FnYrCode);
+                    AddParams(cmd, GeneralClass.CompID, dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), txtStIssueNo.Text.Trim(), DateStIssue, TotQty, 0, TotQty, dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), DateMfg, DateExp, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.Rate].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.PurchaseCost].Value, dgv1.Rows[i].Cells[(int)StockIssueEn.MRP].Value,
+                        CodeParty, AcTranType, AcTranType, StrCodeTo, dgv1.Rows[i].Cells[(int)StockIssueEn.ManufacturerCode].Value.ToString(), GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
                 }
             }

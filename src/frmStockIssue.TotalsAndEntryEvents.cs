@@ -193,7 +193,7 @@ namespace DRATAVIO
                 // Rows.Count, so the last grid row, the empty entry row, is never numbered.
                 for (i = 1; i < dgv1.Rows.Count; i++)
                 {
-                    dgv1.Rows[i - 1].Cells[0].Value = i;
+                    dgv1.Rows[i - 1].Cells[(int)StockIssueEn.SrNo].Value = i;
                 }
                 float tot = 0;
                 float a = 0;
@@ -205,17 +205,17 @@ namespace DRATAVIO
                 {
                     // Line amount = qty (cell 7) × rate (cell 11), less discount % (cell 9).
                     // Example: 10 × 25 = 250, less 4% gives 240.
-                    a = Convert.ToSingle(dgv1.Rows[k].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[k].Cells[11].Value);
-                    a = a - ((a * Convert.ToSingle(dgv1.Rows[k].Cells[9].Value)) / 100);
-                    dgv1.Rows[k].Cells[12].Value = a.ToString();
+                    a = Convert.ToSingle(dgv1.Rows[k].Cells[(int)StockIssueEn.Qty].Value) * Convert.ToSingle(dgv1.Rows[k].Cells[(int)StockIssueEn.Rate].Value);
+                    a = a - ((a * Convert.ToSingle(dgv1.Rows[k].Cells[(int)StockIssueEn.DiscPer].Value)) / 100);
+                    dgv1.Rows[k].Cells[(int)StockIssueEn.Amount].Value = a.ToString();
                     tot = tot + a;
                     // Only in PROD mode are tax and excise summed from the per-line cells 14 and
                     // 16. In BILL mode the boxes are recomputed below from the bill percents; in any
                     // other mode b and c stay 0, so the tax and excise boxes are reset to 0 here.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        b = b + Convert.ToSingle(dgv1.Rows[k].Cells[14].Value);
-                        c = c + Convert.ToSingle(dgv1.Rows[k].Cells[16].Value);
+                        b = b + Convert.ToSingle(dgv1.Rows[k].Cells[(int)StockIssueEn.TaxOn].Value);
+                        c = c + Convert.ToSingle(dgv1.Rows[k].Cells[(int)StockIssueEn.ExciseOn].Value);
                     }
                 }
                 txtTotalAmount.Text = tot.ToString();
@@ -313,24 +313,24 @@ namespace DRATAVIO
                 // The chosen line is copied back into the entry boxes for editing. Tax and excise
                 // percents are looked up again by the names stored in cells 13 and 15.
                 RwNoLit = e.RowIndex;
-                cbCompany.Text = dgv1.Rows[e.RowIndex].Cells[1].Value.ToString();
-                CodePrd = dgv1.Rows[e.RowIndex].Cells[17].Value.ToString();
+                cbCompany.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Company].Value.ToString();
+                CodePrd = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Code].Value.ToString();
                 txtProduct.Text = GeneralClass.FindCode("Select Product from mProduct Where PrdCode='" + SqlText(CodePrd) + "' ", "mProduct");
                 lblPackSize.Text = GeneralClass.FindCode("Select PackSize from mProduct Where PrdCode='" + SqlText(CodePrd) + "' ", "mProduct");
-                txtUnit.Text = dgv1.Rows[e.RowIndex].Cells[3].Value.ToString();
-                txtBatchNo.Text = dgv1.Rows[e.RowIndex].Cells[4].Value.ToString();
-                txtMfg.Text = dgv1.Rows[e.RowIndex].Cells[5].Value.ToString();
-                txtExp.Text = dgv1.Rows[e.RowIndex].Cells[6].Value.ToString();
-                txtQty.Text = dgv1.Rows[e.RowIndex].Cells[7].Value.ToString();
-                txtFree.Text = dgv1.Rows[e.RowIndex].Cells[8].Value.ToString();
-                txtDisc.Text = dgv1.Rows[e.RowIndex].Cells[9].Value.ToString();
-                txtMRP.Text = dgv1.Rows[e.RowIndex].Cells[10].Value.ToString();
-                txtRate.Text = dgv1.Rows[e.RowIndex].Cells[11].Value.ToString();
-                txtProductTax.Text = GeneralClass.FindCode("Select TaxPer from mTax where TaxName='" + SqlText(dgv1.Rows[e.RowIndex].Cells[13].Value) + "'", "mTax");
-                txtProductExcise.Text = GeneralClass.FindCode("Select TaxPer from mExcise where ExciseName='" + SqlText(dgv1.Rows[e.RowIndex].Cells[15].Value) + "'", "mExcise");
-                txtProdRemark1.Text = dgv1.Rows[e.RowIndex].Cells[18].Value.ToString();
-                txtProdRemark2.Text = dgv1.Rows[e.RowIndex].Cells[19].Value.ToString();
-                OrdNoForModify = dgv1.Rows[e.RowIndex].Cells[20].Value.ToString();
+                txtUnit.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Unit].Value.ToString();
+                txtBatchNo.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Batch].Value.ToString();
+                txtMfg.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.MfgDate].Value.ToString();
+                txtExp.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.ExpDate].Value.ToString();
+                txtQty.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Qty].Value.ToString();
+                txtFree.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Free].Value.ToString();
+                txtDisc.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.DiscPer].Value.ToString();
+                txtMRP.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.MRP].Value.ToString();
+                txtRate.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Rate].Value.ToString();
+                txtProductTax.Text = GeneralClass.FindCode("Select TaxPer from mTax where TaxName='" + SqlText(dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.TaxApp].Value) + "'", "mTax");
+                txtProductExcise.Text = GeneralClass.FindCode("Select TaxPer from mExcise where ExciseName='" + SqlText(dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.ExciseApp].Value) + "'", "mExcise");
+                txtProdRemark1.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Remark1].Value.ToString();
+                txtProdRemark2.Text = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.Remark2].Value.ToString();
+                OrdNoForModify = dgv1.Rows[e.RowIndex].Cells[(int)StockIssueEn.OriginalTaxOn].Value.ToString();
                 // RowEditMode and rowno mark that the entry boxes now hold an existing grid row, not a
                 // new one.
                 RowEditMode = true;

@@ -656,7 +656,7 @@ namespace DRATAVIO
             
             if (txtParty.Text.Trim() == "" || CodeParty == "")
                 throw new Exception("Select Party Properly");
-            if (dgv1.Rows[0].Cells[0].Value == null)
+            if (dgv1.Rows[0].Cells[(int)StockIssueEn.SrNo].Value == null)
                 throw new Exception("No Items Added");
         }
 
