@@ -14,12 +14,12 @@ namespace DRATAVIO
                 txtExcise.Text = (Convert.ToDecimal(txtExcisePer.Text) * (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) / 100M).ToString();
                 txtGrand.Text = "0.00";
                 txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
-                double single = Convert.ToDouble(txtExcise.Text);
-                single = Math.Round(single, 2);
-                double single2 = Convert.ToDouble(txtGrand.Text);
-                single2 = Math.Round(single2, 2);
-                txtExcise.Text = single.ToString();
-                txtGrand.Text = single2.ToString();
+                double roundedExcise = Convert.ToDouble(txtExcise.Text);
+                roundedExcise = Math.Round(roundedExcise, 2);
+                double roundedGrand = Convert.ToDouble(txtGrand.Text);
+                roundedGrand = Math.Round(roundedGrand, 2);
+                txtExcise.Text = roundedExcise.ToString();
+                txtGrand.Text = roundedGrand.ToString();
             }
         }
 
@@ -48,31 +48,31 @@ namespace DRATAVIO
                     {
                         dgv1.Rows[k - 1].Cells[0].Value = k;
                     }
-                    float num2 = 0f;
-                    float num3 = 0f;
-                    float num4 = 0f;
-                    float num5 = 0f;
+                    float totalAmount = 0f;
+                    float amountSum = 0f;
+                    float taxTotal = 0f;
+                    float exciseTotal = 0f;
                     for (int i = 0; i < dgv1.Rows.Count; i++)
                     {
-                        num3 += Convert.ToSingle(dgv1.Rows[i].Cells[11].Value);
-                        num2 += Convert.ToSingle(dgv1.Rows[i].Cells[11].Value);
-                        num4 += Convert.ToSingle(dgv1.Rows[i].Cells[15].Value);
-                        num5 += Convert.ToSingle(dgv1.Rows[i].Cells[13].Value);
+                        amountSum += Convert.ToSingle(dgv1.Rows[i].Cells[11].Value);
+                        totalAmount += Convert.ToSingle(dgv1.Rows[i].Cells[11].Value);
+                        taxTotal += Convert.ToSingle(dgv1.Rows[i].Cells[15].Value);
+                        exciseTotal += Convert.ToSingle(dgv1.Rows[i].Cells[13].Value);
                     }
-                    txtTotalAmount.Text = num2.ToString();
-                    txtTax.Text = num4.ToString();
-                    txtExcise.Text = num5.ToString();
+                    txtTotalAmount.Text = totalAmount.ToString();
+                    txtTax.Text = taxTotal.ToString();
+                    txtExcise.Text = exciseTotal.ToString();
                     txtGrand.Text = "0.00";
                     txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
-                    float single = Convert.ToSingle(txtExcise.Text);
-                    single = (float)Math.Round((double)single, 2);
-                    double single2 = Convert.ToDouble(txtGrand.Text);
-                    single2 = Math.Round(single2, 2);
-                    txtExcise.Text = single.ToString();
-                    txtGrand.Text = single2.ToString();
-                    float single3 = Convert.ToSingle(txtTax.Text);
-                    single3 = (float)Math.Round((double)single3, 2);
-                    txtTax.Text = single3.ToString();
+                    float roundedExcise = Convert.ToSingle(txtExcise.Text);
+                    roundedExcise = (float)Math.Round((double)roundedExcise, 2);
+                    double roundedGrand = Convert.ToDouble(txtGrand.Text);
+                    roundedGrand = Math.Round(roundedGrand, 2);
+                    txtExcise.Text = roundedExcise.ToString();
+                    txtGrand.Text = roundedGrand.ToString();
+                    float roundedTax = Convert.ToSingle(txtTax.Text);
+                    roundedTax = (float)Math.Round((double)roundedTax, 2);
+                    txtTax.Text = roundedTax.ToString();
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (dgvTaxDetails.Rows.Count > 1)
@@ -84,18 +84,18 @@ namespace DRATAVIO
                         }
                         this.TaxNo = 0;
                         this.ExcNo = 0;
-                        int num7 = 0;
-                        while (num7 < this.NoOfTaxes)
+                        int taxIndex = 0;
+                        while (taxIndex < this.NoOfTaxes)
                         {
-                            if (Convert.ToSingle(this.Taxes[num7, 1]) > 0f)
+                            if (Convert.ToSingle(this.Taxes[taxIndex, 1]) > 0f)
                             {
                                 dgvTaxDetails.Rows.Add();
-                                dgvTaxDetails.Rows[this.TaxNo].Cells[0].Value = this.Taxes[num7, 0];
-                                dgvTaxDetails.Rows[this.TaxNo].Cells[1].Value = this.Taxes[num7, 1];
-                                dgvTaxDetails.Rows[this.TaxNo].Cells[2].Value = this.Taxes[num7, 2];
+                                dgvTaxDetails.Rows[this.TaxNo].Cells[0].Value = this.Taxes[taxIndex, 0];
+                                dgvTaxDetails.Rows[this.TaxNo].Cells[1].Value = this.Taxes[taxIndex, 1];
+                                dgvTaxDetails.Rows[this.TaxNo].Cells[2].Value = this.Taxes[taxIndex, 2];
                                 this.TaxNo++;
                             }
-                            num7++;
+                            taxIndex++;
                         }
                         if (dgvExciseDetails.Rows.Count > 1)
                         {
@@ -150,15 +150,15 @@ namespace DRATAVIO
                 txtDiscountBill.Text = (Convert.ToSingle(txtTotalAmount.Text) * Convert.ToSingle(txtDiscountPer.Text) / 100f).ToString();
                 txtGrand.Text = "0.00";
                 txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
-                float single = Convert.ToSingle(txtExcise.Text);
-                single = (float)Math.Round((double)single, 2);
-                double single2 = Convert.ToDouble(txtGrand.Text);
-                single2 = Math.Round(single2, 2);
-                txtExcise.Text = single.ToString();
-                txtGrand.Text = single2.ToString();
-                float single3 = Convert.ToSingle(txtTax.Text);
-                single3 = (float)Math.Round((double)single3, 2);
-                txtTax.Text = single3.ToString();
+                float roundedExcise = Convert.ToSingle(txtExcise.Text);
+                roundedExcise = (float)Math.Round((double)roundedExcise, 2);
+                double roundedGrand = Convert.ToDouble(txtGrand.Text);
+                roundedGrand = Math.Round(roundedGrand, 2);
+                txtExcise.Text = roundedExcise.ToString();
+                txtGrand.Text = roundedGrand.ToString();
+                float roundedTax = Convert.ToSingle(txtTax.Text);
+                roundedTax = (float)Math.Round((double)roundedTax, 2);
+                txtTax.Text = roundedTax.ToString();
             }
             catch (Exception exception)
             {
@@ -247,8 +247,8 @@ namespace DRATAVIO
             dgvTaxDetails.Rows.Clear();
             dgvExciseDetails.Rows.Clear();
             SQL = " Select SrtSaleRetNo, SrtSaleRetDate, SrtInvoiceNo, Party, Place, District, SrtGrandTotal,  Convert(varchar(3),SrtModifyNo) as Modified, Convert(varchar(3),SrtPrintNo) as Prints from tSaleReturn Join V_ParMas on  tSaleReturn.SrtLdgCode=V_ParMas.LdgCode Where tSaleReturn.CompId='" + GeneralClass.CompID + "' and  tSaleReturn.FnYrCode='" + GeneralClass.FnYrCode + "' and SrtType='Manual' Order by SrtSaleRetNo desc ";
-            DataTable table = GeneralClass.SelectionQuery(SQL);
-            dgvList.DataSource = table;
+            DataTable dtList = GeneralClass.SelectionQuery(SQL);
+            dgvList.DataSource = dtList;
             dgvList.Columns[0].HeaderText = "S/Ret No.";
             dgvList.Columns[0].Width = 100;
             dgvList.Columns[1].HeaderText = "S/Ret Date";
@@ -273,29 +273,29 @@ namespace DRATAVIO
             try
             {
                 string sQL = "Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Sale Return' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable table = new DataTable();
-                table = SelectionQuery(sQL);
+                DataTable dtSeries = new DataTable();
+                dtSeries = SelectionQuery(sQL);
                 sQL = "Select max(SrtSno)+1 as maxid from tSaleReturn where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                DataTable table2 = new DataTable();
-                table2 = SelectionQuery(sQL);
-                if (table2.Rows[0][0] is DBNull)
+                DataTable dtMaxSno = new DataTable();
+                dtMaxSno = SelectionQuery(sQL);
+                if (dtMaxSno.Rows[0][0] is DBNull)
                 {
                     sQL = "Select starting from mSeries where Type='Sale Return' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                    string str2 = GeneralClass.FindCode(sQL, "mSeries");
-                    table2.Rows[0][0] = Convert.ToInt32(str2);
+                    string startingNo = GeneralClass.FindCode(sQL, "mSeries");
+                    dtMaxSno.Rows[0][0] = Convert.ToInt32(startingNo);
                 }
-                if (table2.Rows[0][0] is DBNull)
+                if (dtMaxSno.Rows[0][0] is DBNull)
                 {
-                    if (table2.Rows.Count > 0)
+                    if (dtMaxSno.Rows.Count > 0)
                     {
-                        txtSaleRetNo.Text = table2.Rows[0][4].ToString();
-                        txtSno.Text = table2.Rows[0][0].ToString();
+                        txtSaleRetNo.Text = dtMaxSno.Rows[0][4].ToString();
+                        txtSno.Text = dtMaxSno.Rows[0][0].ToString();
                     }
                 }
                 else
                 {
-                    txtSaleRetNo.Text = GeneralClass.makeSeries(table.Rows[0][0].ToString(), table.Rows[0][1].ToString(), table.Rows[0][2].ToString(), Convert.ToInt32(table2.Rows[0][0]));
-                    txtSno.Text = table2.Rows[0][0].ToString();
+                    txtSaleRetNo.Text = GeneralClass.makeSeries(dtSeries.Rows[0][0].ToString(), dtSeries.Rows[0][1].ToString(), dtSeries.Rows[0][2].ToString(), Convert.ToInt32(dtMaxSno.Rows[0][0]));
+                    txtSno.Text = dtMaxSno.Rows[0][0].ToString();
                 }
             }
             catch (Exception)
@@ -357,8 +357,8 @@ namespace DRATAVIO
 
         private void TaxDetails()
         {
-            float num = 0f;
-            float num2 = 0f;
+            float taxAmount = 0f;
+            float taxableAmount = 0f;
             int rowIndex = 0;
             while (rowIndex < NoOfTaxes)
             {
@@ -370,16 +370,16 @@ namespace DRATAVIO
                     {
                         if (Taxes[rowIndex, 0].ToString().Trim().Equals(dgv1.Rows[i].Cells[14].Value.ToString().Trim()))
                         {
-                            num += Convert.ToSingle(dgv1.Rows[i].Cells[0x13].Value);
-                            num2 += Convert.ToSingle(dgv1.Rows[i].Cells[15].Value);
+                            taxAmount += Convert.ToSingle(dgv1.Rows[i].Cells[0x13].Value);
+                            taxableAmount += Convert.ToSingle(dgv1.Rows[i].Cells[15].Value);
                         }
                     }
                     break;
                 }
                 rowIndex++;
             }
-            Taxes[rowIndex, 1] = num.ToString();
-            Taxes[rowIndex, 2] = num2.ToString();
+            Taxes[rowIndex, 1] = taxAmount.ToString();
+            Taxes[rowIndex, 2] = taxableAmount.ToString();
         }
 
         private void TaxDetRemove()
@@ -459,13 +459,13 @@ namespace DRATAVIO
                         SQL = " Select Party, Place, District, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance,  PlLdgCode, Address, Mobile, Tin, CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  Party like '" + str + "' and LdgStatus='Active' Group By Party, Place, District, PLLdgCode, Address, Mobile, Tin Order By Party ";
                     }
                 }
-                DataTable table = SelectionQuery(SQL);
-                if (table.Rows.Count > 0)
+                DataTable dtParties = SelectionQuery(SQL);
+                if (dtParties.Rows.Count > 0)
                 {
-                    DataRow row = table.NewRow();
-                    table.Rows.InsertAt(row, table.Rows.Count);
+                    DataRow row = dtParties.NewRow();
+                    dtParties.Rows.InsertAt(row, dtParties.Rows.Count);
                     pnlLedger.Visible = true;
-                    dgvPartyDetails.DataSource = table;
+                    dgvPartyDetails.DataSource = dtParties;
                 }
                 else
                 {
@@ -491,12 +491,12 @@ namespace DRATAVIO
         private void txtParty_Leave(object sender, EventArgs e)
         {
             SQL = " Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + txtParty.Text.Replace("'", "''") + "' ";
-            DataTable table = GeneralClass.SelectionQuery(SQL);
-            if (table.Rows.Count > 0)
+            DataTable dtParty = GeneralClass.SelectionQuery(SQL);
+            if (dtParty.Rows.Count > 0)
             {
-                CodeParty = table.Rows[0][0].ToString();
-                dday = Convert.ToInt32(table.Rows[0][1]);
-                BalType = table.Rows[0][2].ToString();
+                CodeParty = dtParty.Rows[0][0].ToString();
+                dday = Convert.ToInt32(dtParty.Rows[0][1]);
+                BalType = dtParty.Rows[0][2].ToString();
             }
             cbTransporter.Text = GeneralClass.FindCode("Select Transporter from V_ParMas where LdgCode='" + CodeParty + "'", "V_ParMas");
         }
