@@ -38,7 +38,7 @@ namespace DRATAVIO
 		/// True while a grid row opened by double-click is being edited, so the next Enter in the
 		/// remark box overwrites row rowno instead of adding a row.
 		/// </summary>
-		private bool flag = false;
+		private bool modifyMode = false;
 
 		private bool StatusCheck = false;
 
@@ -363,12 +363,12 @@ namespace DRATAVIO
 						// party name now in the box, so a code left over from an earlier selection
 						// is not saved.
 						this.SQL = " Select LdgCode, CrDays, BalanceType from mLedger Where Party='" + SqlText(this.txtParty.Text) + "' ";
-						DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-						if (dataTable.Rows.Count > 0)
+						DataTable dtParty = GeneralClass.SelectionQuery(this.SQL);
+						if (dtParty.Rows.Count > 0)
 						{
-							this.CodeParty = dataTable.Rows[0][0].ToString();
-							this.dday = Convert.ToInt32(dataTable.Rows[0][1]);
-							this.BalType = dataTable.Rows[0][2].ToString();
+							this.CodeParty = dtParty.Rows[0][0].ToString();
+							this.dday = Convert.ToInt32(dtParty.Rows[0][1]);
+							this.BalType = dtParty.Rows[0][2].ToString();
 						}
 						else
 						{
@@ -407,14 +407,14 @@ namespace DRATAVIO
 				oleDbCommand.CommandText = this.SQL;
 				SetParameters(oleDbCommand, GeneralClass.CompID, GeneralClass.FnYrCode, this.txtSno.Text, this.CodeParty, this.txtSuppleInvNo.Text, this.dtpSupple.Value.ToString("yyyy/MM/dd"), this.txtGrandTotal.Text, this.txtRemarksBill.Text, this.txtSubTotal.Text, this.txtLabourTot.Text, this.txtDeliveryTot.Text);
 				oleDbCommand.ExecuteNonQuery();
-				int num = 0;
+				int rowIndex = 0;
 				// The loop stops before the placeholder row. Cells are: 0 Sr, 1 challan, 2 GR no,
 				// 4 amount, 5 labour, 6 delivery, 7 remarks.
-				while (num < this.dgv1.Rows.Count - 1)
+				while (rowIndex < this.dgv1.Rows.Count - 1)
 				{
 					this.SQL = " Insert Into dbo.tptSaleDocketRecdDetails Values(?, ?, ?, ?, ?, ?, ?, ?, ?, ? )";
 					oleDbCommand.CommandText = this.SQL;
-					SetParameters(oleDbCommand, GeneralClass.CompID, GeneralClass.FnYrCode, this.txtSuppleInvNo.Text, this.dgv1.Rows[num].Cells[0].Value, this.dgv1.Rows[num].Cells[1].Value.ToString(), this.dgv1.Rows[num].Cells[2].Value.ToString(), this.dgv1.Rows[num].Cells[4].Value, this.dgv1.Rows[num].Cells[7].Value.ToString(), this.dgv1.Rows[num].Cells[5].Value, this.dgv1.Rows[num].Cells[6].Value);
+					SetParameters(oleDbCommand, GeneralClass.CompID, GeneralClass.FnYrCode, this.txtSuppleInvNo.Text, this.dgv1.Rows[rowIndex].Cells[0].Value, this.dgv1.Rows[rowIndex].Cells[1].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[2].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[4].Value, this.dgv1.Rows[rowIndex].Cells[7].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[5].Value, this.dgv1.Rows[rowIndex].Cells[6].Value);
 					oleDbCommand.ExecuteNonQuery();
 					// The billed flag that is set depends on Bill To: index 0 marks the note
 					// billed to the party, index 1 to the consignee. This keeps the note out of
@@ -423,17 +423,17 @@ namespace DRATAVIO
 					{
 						this.SQL = " Update dbo.tptDocChallanReceiveDetails set DorBilledParty=1, DorBilledPartyInvNo=?  Where DorLrNo=? and tSchrRecvNo=?  and CompId=? ";
 						oleDbCommand.CommandText = this.SQL;
-						SetParameters(oleDbCommand, this.txtSuppleInvNo.Text, this.dgv1.Rows[num].Cells[2].Value.ToString(), this.dgv1.Rows[num].Cells[1].Value.ToString(), GeneralClass.CompID);
+						SetParameters(oleDbCommand, this.txtSuppleInvNo.Text, this.dgv1.Rows[rowIndex].Cells[2].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[1].Value.ToString(), GeneralClass.CompID);
 						oleDbCommand.ExecuteNonQuery();
 					}
 					else if (this.cbBillTo.SelectedIndex == 1)
 					{
 						this.SQL = " Update dbo.tptDocChallanReceiveDetails set DorBilledConsignee=1, DorBilledConsigneeInvNo=?  Where DorLrNo=? and tSchrRecvNo=?  and CompId=? ";
 						oleDbCommand.CommandText = this.SQL;
-						SetParameters(oleDbCommand, this.txtSuppleInvNo.Text, this.dgv1.Rows[num].Cells[2].Value.ToString(), this.dgv1.Rows[num].Cells[1].Value.ToString(), GeneralClass.CompID);
+						SetParameters(oleDbCommand, this.txtSuppleInvNo.Text, this.dgv1.Rows[rowIndex].Cells[2].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[1].Value.ToString(), GeneralClass.CompID);
 						oleDbCommand.ExecuteNonQuery();
 					}
-					num++;
+					rowIndex++;
 				}
 				this.AcTranType = "Invoice Ag.Received Docket";
 				// The invoice number is passed twice, once for each of two positional columns. The
@@ -450,11 +450,11 @@ namespace DRATAVIO
 					DateTime dateTime = this.dtpSupple.Value.AddDays((double)this.dday);
 					// The due date is built as year-month-day without zero padding, for example a
 					// 5th of March gives "Y-3-5".
-					string text = dateTime.Year + "-" + dateTime.Month + "-" + dateTime.Day;
+					string dueDate = dateTime.Year + "-" + dateTime.Month + "-" + dateTime.Day;
 					string narration = this.txtSuppleInvNo.Text + " Dt. " + this.dtpSupple.Value.Day + "-" + this.dtpSupple.Value.Month + "-" + this.dtpSupple.Value.Year;
 					this.SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '0', ?, ?, 0, ?, ?, ' ', ?, ?, ?, ?) ";
 					oleDbCommand.CommandText = this.SQL;
-					SetParameters(oleDbCommand, GeneralClass.CompID, this.AcTranType, this.CodeParty, this.txtSuppleInvNo.Text.Trim(), this.txtSuppleInvNo.Text.Trim(), this.dtpSupple.Value.ToString("yyyy/MM/dd"), this.txtGrandTotal.Text, narration, this.dtpSupple.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode, this.txtGrandTotal.Text, text);
+					SetParameters(oleDbCommand, GeneralClass.CompID, this.AcTranType, this.CodeParty, this.txtSuppleInvNo.Text.Trim(), this.txtSuppleInvNo.Text.Trim(), this.dtpSupple.Value.ToString("yyyy/MM/dd"), this.txtGrandTotal.Text, narration, this.dtpSupple.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode, this.txtGrandTotal.Text, dueDate);
 					oleDbCommand.ExecuteNonQuery();
 				}
 				this.OlTrSave.Commit();
@@ -508,27 +508,27 @@ namespace DRATAVIO
 						oleDbCommand.CommandText = this.SQL;
 						SetParameters(oleDbCommand, this.txtSuppleInvNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 						oleDbCommand.ExecuteNonQuery();
-						int num = 0;
+						int rowIndex = 0;
 						// The billed flags are cleared using the current Bill To choice. That
 						// choice must match the one used when saving, or the other flag is left
 						// set.
-						while (num < this.dgv1.Rows.Count - 1)
+						while (rowIndex < this.dgv1.Rows.Count - 1)
 						{
 							if (this.cbBillTo.SelectedIndex == 0)
 							{
 								this.SQL = " Update dbo.tptDocChallanReceiveDetails set DorBilledParty=0, DorBilledPartyInvNo=''  Where DorLrNo=? and tSchrRecvNo=?  and CompId=? ";
 								oleDbCommand.CommandText = this.SQL;
-								SetParameters(oleDbCommand, this.dgv1.Rows[num].Cells[2].Value.ToString(), this.dgv1.Rows[num].Cells[1].Value.ToString(), GeneralClass.CompID);
+								SetParameters(oleDbCommand, this.dgv1.Rows[rowIndex].Cells[2].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[1].Value.ToString(), GeneralClass.CompID);
 								oleDbCommand.ExecuteNonQuery();
 							}
 							else if (this.cbBillTo.SelectedIndex == 1)
 							{
 								this.SQL = " Update dbo.tptDocChallanReceiveDetails set DorBilledConsignee=0, DorBilledConsigneeInvNo=''  Where DorLrNo=? and tSchrRecvNo=?  and CompId=? ";
 								oleDbCommand.CommandText = this.SQL;
-								SetParameters(oleDbCommand, this.dgv1.Rows[num].Cells[2].Value.ToString(), this.dgv1.Rows[num].Cells[1].Value.ToString(), GeneralClass.CompID);
+								SetParameters(oleDbCommand, this.dgv1.Rows[rowIndex].Cells[2].Value.ToString(), this.dgv1.Rows[rowIndex].Cells[1].Value.ToString(), GeneralClass.CompID);
 								oleDbCommand.ExecuteNonQuery();
 							}
-							num++;
+							rowIndex++;
 						}
 						this.SQL = " Delete from tPartyLedger Where PlTranNo=? and CompId=? and  FnYrCode=? ";
 						oleDbCommand.CommandText = this.SQL;
@@ -573,15 +573,15 @@ namespace DRATAVIO
 		public void LIST()
 		{
 			this.SQL = " Select SdrInvoiceNo, SdrInvoiceDate, Party, SdrGrandTotal from tptSaleDocketRecd Join mLedger on  tptSaleDocketRecd.SdrLdgCode=mLedger.LdgCode Where tptSaleDocketRecd.CompId='" + GeneralClass.CompID + "' and  tptSaleDocketRecd.FnYrCode='" + GeneralClass.FnYrCode + "' Order By SdrInvoiceNo Desc ";
-			DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-			this.dgvList.DataSource = dataTable;
-			int num = 0;
+			DataTable dtList = GeneralClass.SelectionQuery(this.SQL);
+			this.dgvList.DataSource = dtList;
+			int rowIndex = 0;
 			// Dates are reformatted cell by cell. This relies on grid rows matching table rows
 			// one-to-one, which holds because user-added rows are disabled on dgvList.
-			foreach (DataRow dataRow in dataTable.AsEnumerable())
+			foreach (DataRow dataRow in dtList.AsEnumerable())
 			{
-				this.dgvList.Rows[num].Cells[1].Value = Convert.ToDateTime(dataRow[1]).ToString("dd/MM/yyyy");
-				num++;
+				this.dgvList.Rows[rowIndex].Cells[1].Value = Convert.ToDateTime(dataRow[1]).ToString("dd/MM/yyyy");
+				rowIndex++;
 			}
 			this.dgvList.Columns[0].Width = 200;
 			this.dgvList.Columns[1].Width = 100;
@@ -625,22 +625,22 @@ namespace DRATAVIO
 				{
 					this.SQL = " Select tptSaleDocketRecdDetails.tSchrRecvNo,tptSaleDocketRecdDetails.SdrGrNo, DorLrDate, tptSaleDocketRecdDetails.SdrGrAmount,  SdrLabour, SdrDelivery, SdrDetRemarks from tptSaleDocketRecdDetails Join tptDocChallanReceiveDetails on  tptSaleDocketRecdDetails.tSchrRecvNo=tptDocChallanReceiveDetails.tSchrRecvNo and  tptSaleDocketRecdDetails.SdrGrNo=tptDocChallanReceiveDetails.DorLrNo Where tptSaleDocketRecdDetails.SdrInvoiceNo='" + SqlText(BlNo) + "'  and tptSaleDocketRecdDetails.CompId='" + GeneralClass.CompID + "'  and tptSaleDocketRecdDetails.FnYrCode='" + GeneralClass.FnYrCode + "' Order By SdrSno ";
 				}
-				DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-				int num = 0;
-				while (num < dataTable.Rows.Count)
+				DataTable dtDetails = GeneralClass.SelectionQuery(this.SQL);
+				int rowIndex = 0;
+				while (rowIndex < dtDetails.Rows.Count)
 				{
 					this.dgv1.Rows.Add();
 					// Serial numbers are renumbered from 1 in SdrSno order, not read from the
 					// stored values.
-					this.dgv1.Rows[num].Cells[0].Value = (num + 1).ToString();
-					this.dgv1.Rows[num].Cells[1].Value = dataTable.Rows[num][0];
-					this.dgv1.Rows[num].Cells[2].Value = dataTable.Rows[num][1];
-					this.dgv1.Rows[num].Cells[3].Value = Convert.ToDateTime(dataTable.Rows[num][2]).ToString("dd/MM/yyyy");
-					this.dgv1.Rows[num].Cells[4].Value = dataTable.Rows[num][3];
-					this.dgv1.Rows[num].Cells[5].Value = dataTable.Rows[num][4];
-					this.dgv1.Rows[num].Cells[6].Value = dataTable.Rows[num][5];
-					this.dgv1.Rows[num].Cells[7].Value = dataTable.Rows[num][6];
-					num++;
+					this.dgv1.Rows[rowIndex].Cells[0].Value = (rowIndex + 1).ToString();
+					this.dgv1.Rows[rowIndex].Cells[1].Value = dtDetails.Rows[rowIndex][0];
+					this.dgv1.Rows[rowIndex].Cells[2].Value = dtDetails.Rows[rowIndex][1];
+					this.dgv1.Rows[rowIndex].Cells[3].Value = Convert.ToDateTime(dtDetails.Rows[rowIndex][2]).ToString("dd/MM/yyyy");
+					this.dgv1.Rows[rowIndex].Cells[4].Value = dtDetails.Rows[rowIndex][3];
+					this.dgv1.Rows[rowIndex].Cells[5].Value = dtDetails.Rows[rowIndex][4];
+					this.dgv1.Rows[rowIndex].Cells[6].Value = dtDetails.Rows[rowIndex][5];
+					this.dgv1.Rows[rowIndex].Cells[7].Value = dtDetails.Rows[rowIndex][6];
+					rowIndex++;
 				}
 			}
 			catch (Exception ex)
@@ -658,22 +658,22 @@ namespace DRATAVIO
 			try
 			{
 				this.SQL = " Select SdrSno, SdrInvoiceNo, SdrInvoiceDate, SdrGrandTotal, SdrRemarks, Party, SdrLdgCode, SdrSubTotal, SdrLabourTotal, SdrDeliveryTotal from tptSaleDocketRecd  Join mLedger on tptSaleDocketRecd.SdrLdgCode=mLedger.LdgCode Where tptSaleDocketRecd.SdrInvoiceNo='" + SqlText(BlNo) + "' and   tptSaleDocketRecd.CompId='" + GeneralClass.CompID + "' and tptSaleDocketRecd.FnYrCode='" + GeneralClass.FnYrCode + "' ";
-				DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-				this.txtSno.Text = dataTable.Rows[0][0].ToString();
-				this.txtSuppleInvNo.Text = dataTable.Rows[0][1].ToString();
-				this.dtpSupple.Value = Convert.ToDateTime(dataTable.Rows[0][2]);
-				this.txtGrandTotal.Text = dataTable.Rows[0][3].ToString();
-				this.txtRemarksBill.Text = dataTable.Rows[0][4].ToString();
-				this.txtParty.Text = dataTable.Rows[0][5].ToString();
-				this.CodeParty = dataTable.Rows[0][6].ToString();
+				DataTable dtBill = GeneralClass.SelectionQuery(this.SQL);
+				this.txtSno.Text = dtBill.Rows[0][0].ToString();
+				this.txtSuppleInvNo.Text = dtBill.Rows[0][1].ToString();
+				this.dtpSupple.Value = Convert.ToDateTime(dtBill.Rows[0][2]);
+				this.txtGrandTotal.Text = dtBill.Rows[0][3].ToString();
+				this.txtRemarksBill.Text = dtBill.Rows[0][4].ToString();
+				this.txtParty.Text = dtBill.Rows[0][5].ToString();
+				this.CodeParty = dtBill.Rows[0][6].ToString();
 				// Bill To is the consignee when the bill's notes carry its number as billed to the
 				// consignee, otherwise the party.
 				OleDbCommand billToCommand = new OleDbCommand(" Select DorLrNo from tptSaleDocketRecdDetails Join tptDocChallanReceiveDetails on  tptSaleDocketRecdDetails.tSchrRecvNo=tptDocChallanReceiveDetails.tSchrRecvNo and  tptSaleDocketRecdDetails.SdrGrNo=tptDocChallanReceiveDetails.DorLrNo Where DorBilledConsignee=1 and DorBilledConsigneeInvNo=? and tptSaleDocketRecdDetails.SdrInvoiceNo=? and tptSaleDocketRecdDetails.CompId=? and tptDocChallanReceiveDetails.CompId=? and tptSaleDocketRecdDetails.FnYrCode=? ", GeneralClass.con);
 				SetParameters(billToCommand, BlNo, BlNo, GeneralClass.CompID, GeneralClass.CompID, GeneralClass.FnYrCode);
 				this.cbBillTo.SelectedIndex = billToCommand.ExecuteScalar() != null ? 1 : 0;
-				this.txtSubTotal.Text = dataTable.Rows[0]["SdrSubTotal"].ToString();
-				this.txtLabourTot.Text = dataTable.Rows[0]["SdrLabourTotal"].ToString();
-				this.txtDeliveryTot.Text = dataTable.Rows[0]["SdrDeliveryTotal"].ToString();
+				this.txtSubTotal.Text = dtBill.Rows[0]["SdrSubTotal"].ToString();
+				this.txtLabourTot.Text = dtBill.Rows[0]["SdrLabourTotal"].ToString();
+				this.txtDeliveryTot.Text = dtBill.Rows[0]["SdrDeliveryTotal"].ToString();
 				this.dtpSupple.Focus();
 			}
 			catch (Exception ex)
@@ -726,26 +726,26 @@ namespace DRATAVIO
 			try
 			{
 				this.SQL = " Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Tpt Sale (Docket Received)' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-				DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
+				DataTable dtSeries = GeneralClass.SelectionQuery(this.SQL);
 				this.SQL = " Select max(SdrSno)+1 as maxid from tptSaleDocketRecd Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-				DataTable dataTable2 = GeneralClass.SelectionQuery(this.SQL);
-				if (dataTable2.Rows[0][0] is DBNull)
+				DataTable dtMaxSno = GeneralClass.SelectionQuery(this.SQL);
+				if (dtMaxSno.Rows[0][0] is DBNull)
 				{
 					string val = GeneralClass.FindCode("Select starting from mSeries where Type='Tpt Sale (Docket Received)' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "mSeries");
-					dataTable2.Rows[0][0] = Convert.ToInt32(val);
+					dtMaxSno.Rows[0][0] = Convert.ToInt32(val);
 				}
-				if (dataTable2.Rows[0][0] is DBNull)
+				if (dtMaxSno.Rows[0][0] is DBNull)
 				{
-					if (dataTable2.Rows.Count > 0)
+					if (dtMaxSno.Rows.Count > 0)
 					{
-						this.txtSuppleInvNo.Text = dataTable2.Rows[0][4].ToString();
-						this.txtSno.Text = dataTable2.Rows[0][0].ToString();
+						this.txtSuppleInvNo.Text = dtMaxSno.Rows[0][4].ToString();
+						this.txtSno.Text = dtMaxSno.Rows[0][0].ToString();
 					}
 				}
 				else
 				{
-					this.txtSuppleInvNo.Text = GeneralClass.makeSeries(dataTable.Rows[0][0].ToString(), dataTable.Rows[0][1].ToString(), dataTable.Rows[0][2].ToString(), Convert.ToInt32(dataTable2.Rows[0][0]));
-					this.txtSno.Text = dataTable2.Rows[0][0].ToString();
+					this.txtSuppleInvNo.Text = GeneralClass.makeSeries(dtSeries.Rows[0][0].ToString(), dtSeries.Rows[0][1].ToString(), dtSeries.Rows[0][2].ToString(), Convert.ToInt32(dtMaxSno.Rows[0][0]));
+					this.txtSno.Text = dtMaxSno.Rows[0][0].ToString();
 				}
 			}
 			catch (Exception ex)
@@ -812,15 +812,15 @@ namespace DRATAVIO
 				{
 					this.SQL = " Select Party, Place, ConPerson, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, PlLdgCode, Address, Mobile,  CASE WHEN ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) >0 THEN  Cast(((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Dr' ELSE  Cast(-((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Varchar) + ' Cr' END  from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where Party IN(select Party from V_ParMas  Where TptType IN ('Consignee')) and Party Like '" + SqlText(this.txtParty.Text) + "%'  Group By Party, Place, ConPerson, PLLdgCode, Address, Mobile Order By Party";
 				}
-				DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-				if (dataTable.Rows.Count > 0)
+				DataTable dtParties = GeneralClass.SelectionQuery(this.SQL);
+				if (dtParties.Rows.Count > 0)
 				{
 					// An empty row is appended after the last match. Enter on the last real party
 					// then has a row to move down to, and the key handler steps back one row.
-					DataRow dataRow = dataTable.NewRow();
-					dataTable.Rows.InsertAt(dataRow, dataTable.Rows.Count);
+					DataRow dataRow = dtParties.NewRow();
+					dtParties.Rows.InsertAt(dataRow, dtParties.Rows.Count);
 					this.pnlLedger.Visible = true;
-					this.dgvPartyDetails.DataSource = dataTable;
+					this.dgvPartyDetails.DataSource = dtParties;
 				}
 				else
 				{
@@ -934,35 +934,35 @@ namespace DRATAVIO
 				{
 					this.dgvProductDetails.Visible = false;
 				}
-				DataTable dataTable = GeneralClass.SelectionQuery(this.SQL);
-				if (dataTable.Rows.Count > 0)
+				DataTable dtGrNos = GeneralClass.SelectionQuery(this.SQL);
+				if (dtGrNos.Rows.Count > 0)
 				{
-					DataRow dataRow = dataTable.NewRow();
+					DataRow dataRow = dtGrNos.NewRow();
 					// The blank row added here, and the one added to the grid below, serve the
 					// same Enter-moves-down purpose as in the party list.
-					dataTable.Rows.InsertAt(dataRow, dataTable.Rows.Count);
+					dtGrNos.Rows.InsertAt(dataRow, dtGrNos.Rows.Count);
 					this.dgvProductDetails.Visible = true;
 					this.GridSettingProDet();
-					for (int i = 0; i < dataTable.Rows.Count - 1; i++)
+					for (int i = 0; i < dtGrNos.Rows.Count - 1; i++)
 					{
-						bool flag = false;
-						int num = 0;
-						while (num < this.dgv1.RowCount - 1)
+						bool alreadyAdded = false;
+						int gridRow = 0;
+						while (gridRow < this.dgv1.RowCount - 1)
 						{
-							if (dataTable.Rows[i][1].ToString().CompareTo(this.dgv1.Rows[num].Cells[2].Value.ToString()) == 0)
+							if (dtGrNos.Rows[i][1].ToString().CompareTo(this.dgv1.Rows[gridRow].Cells[2].Value.ToString()) == 0)
 							{
-								flag = true;
+								alreadyAdded = true;
 								break;
 							}
-							num++;
+							gridRow++;
 						}
-						if (!flag)
+						if (!alreadyAdded)
 						{
 							this.dgvProductDetails.Rows.Add();
-							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[0].Value = dataTable.Rows[i][0].ToString();
-							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[1].Value = dataTable.Rows[i][1].ToString();
-							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[2].Value = Convert.ToDateTime(dataTable.Rows[i][2]).ToString("dd/MM/yyyy");
-							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[3].Value = dataTable.Rows[i][3].ToString();
+							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[0].Value = dtGrNos.Rows[i][0].ToString();
+							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[1].Value = dtGrNos.Rows[i][1].ToString();
+							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[2].Value = Convert.ToDateTime(dtGrNos.Rows[i][2]).ToString("dd/MM/yyyy");
+							this.dgvProductDetails.Rows[this.dgvProductDetails.RowCount - 1].Cells[3].Value = dtGrNos.Rows[i][3].ToString();
 						}
 					}
 					this.dgvProductDetails.Rows.Add();
@@ -1049,15 +1049,15 @@ namespace DRATAVIO
 		}
 
 		/// <summary>
-		/// The field flag, set by a double-click, chooses modify over add. The local flag holds
+		/// modifyMode, set by a double-click, chooses modify over add. notDuplicate holds
 		/// only the duplicate-check result. Totals are recomputed after either path.
 		/// </summary>
 		private void LrRowAddModify()
 		{
-			bool flag = this.CheckBatchDuplicacy();
-			if (!this.flag)
+			bool notDuplicate = this.CheckBatchDuplicacy();
+			if (!this.modifyMode)
 			{
-				if (flag)
+				if (notDuplicate)
 				{
 					this.rno = this.dgv1.Rows.Count - 1;
 					this.LrRowAdd();
@@ -1104,7 +1104,7 @@ namespace DRATAVIO
 			this.dgv1.Rows[this.rowno].Cells[5].Value = this.txtLabour.Text;
 			this.dgv1.Rows[this.rowno].Cells[6].Value = this.txtDelivery.Text;
 			this.dgv1.Rows[this.rowno].Cells[7].Value = this.txtRemarkSelect.Text;
-			this.flag = false;
+			this.modifyMode = false;
 		}
 
 		/// <summary>
@@ -1113,19 +1113,19 @@ namespace DRATAVIO
 		/// </summary>
 		private void MakeGrandTotal()
 		{
-			decimal num = 0m;
-			decimal d = 0m;
-			decimal num2 = 0m;
+			decimal subTotal = 0m;
+			decimal labourTotal = 0m;
+			decimal deliveryTotal = 0m;
 			for (int i = 0; i < this.dgv1.RowCount - 1; i++)
 			{
-				num += Convert.ToDecimal(this.dgv1.Rows[i].Cells[4].Value);
-				d += Convert.ToDecimal(this.dgv1.Rows[i].Cells[5].Value);
-				num2 += Convert.ToDecimal(this.dgv1.Rows[i].Cells[6].Value);
+				subTotal += Convert.ToDecimal(this.dgv1.Rows[i].Cells[4].Value);
+				labourTotal += Convert.ToDecimal(this.dgv1.Rows[i].Cells[5].Value);
+				deliveryTotal += Convert.ToDecimal(this.dgv1.Rows[i].Cells[6].Value);
 			}
-			this.txtSubTotal.Text = Math.Round(num, 2).ToString();
-			this.txtLabourTot.Text = Math.Round(d, 2).ToString();
-			this.txtDeliveryTot.Text = Math.Round(num2, 2).ToString();
-			this.txtGrandTotal.Text = Math.Round(num + d + num2, 2).ToString();
+			this.txtSubTotal.Text = Math.Round(subTotal, 2).ToString();
+			this.txtLabourTot.Text = Math.Round(labourTotal, 2).ToString();
+			this.txtDeliveryTot.Text = Math.Round(deliveryTotal, 2).ToString();
+			this.txtGrandTotal.Text = Math.Round(subTotal + labourTotal + deliveryTotal, 2).ToString();
 		}
 
 		private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -1134,7 +1134,7 @@ namespace DRATAVIO
 			// LrRowModify.
 			if (this.dgv1.Rows.Count > 1 && !this.dgv1.CurrentRow.IsNewRow)
 			{
-				this.flag = true;
+				this.modifyMode = true;
 				this.RowIndexNo = this.dgv1.CurrentRow.Index;
 				this.rowno = this.RowIndexNo;
 				this.txtChallanNo.Text = this.dgv1.Rows[this.RowIndexNo].Cells[1].Value.ToString();
@@ -1296,12 +1296,12 @@ namespace DRATAVIO
 								{
 									mailMessage = new MailMessage();
 									mailMessage.From = new MailAddress(GeneralClass.EmailIdSender);
-									string text = GeneralClass.FindCode("Select Email from mLedger Where Party='" + SqlText(this.txtParty.Text) + "' ", "mLedger");
+									string partyEmail = GeneralClass.FindCode("Select Email from mLedger Where Party='" + SqlText(this.txtParty.Text) + "' ", "mLedger");
 									// The party's ledger email must be non-blank and contain "@",
 									// otherwise nothing is sent.
-									if (text.Trim() != "" && text.Contains("@"))
+									if (partyEmail.Trim() != "" && partyEmail.Contains("@"))
 									{
-										mailMessage.To.Add(text);
+										mailMessage.To.Add(partyEmail);
 										mailMessage.Subject = "Quotation No. :" + GeneralClass.repvar;
 										mailMessage.Body = "Dear Sir/Madam, \n\n Please find the attached Invoice \n\n " + GeneralClass.CompNameMain;
 										SmtpClient smtpClient = new SmtpClient(GeneralClass.EmailSmtpHost, Convert.ToInt32(GeneralClass.EmailSmtpPortNo));
@@ -1309,7 +1309,7 @@ namespace DRATAVIO
 										smtpClient.EnableSsl = true;
 										mailMessage.Attachments.Add(new Attachment(Application.StartupPath + "/InvoiceSubTpt.pdf"));
 										smtpClient.Send(mailMessage);
-										MessageBox.Show("Invoice has been sent to \n\n \t\t " + text, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+										MessageBox.Show("Invoice has been sent to \n\n \t\t " + partyEmail, "DRATAVIO-Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 										mailMessage.Dispose();
 										smtpClient.Dispose();
 										this.EnterKeyPressedForPrint = false;
