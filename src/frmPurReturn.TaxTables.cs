@@ -1,8 +1,7 @@
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members the return screen's code uses that stand in none of its pieces: the tax and excise
-    /// tables its totals build (name, amount, tax), as its sister screen frmPurReturnManual holds them.
+    /// The tax and excise tables the return's totals build (name, amount, tax).
     /// </summary>
     public partial class frmPurReturn
     {

@@ -32,7 +32,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Enter on the dues adjustment, as the return against a purchase has it: Adj Ref lists the
+        /// Enter on the dues adjustment: Adj Ref lists the
         /// party's open purchase bills (fillDueList) to take one from, New Ref takes this return
         /// for what is left, and once the rows add up to the return the panel's Save is next.
         /// </summary>

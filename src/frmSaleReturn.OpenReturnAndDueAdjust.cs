@@ -59,8 +59,8 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Works the lines out from the return quantity (cell 8) when the grid is left, as the
-        /// purchase return works its own: amount (13) = quantity x rate (12) less the line
+        /// Works the lines out from the return quantity (cell 8) when the grid is left:
+        /// amount (13) = quantity x rate (12) less the line
         /// discount (10). With product-wise tax each line's tax (17) is its tax's rate on that
         /// amount (taken out of quantity x MRP (11) where the tax name says MRP), its excise (15)
         /// its excise's rate on the amount, cells 22 and 21 the amounts they were worked on, and
@@ -121,8 +121,7 @@ namespace DRATAVIO
         }
         /// <summary>
         /// The party's open sale bills (debited more than credited in tParLedgBillAdjust, this
-        /// return's own rows left out), listed for the return to be adjusted against, as the
-        /// manual sale return lists them.
+        /// return's own rows left out), listed for the return to be adjusted against.
         /// </summary>
         private void fillDueList()
         {
@@ -154,7 +153,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Enter on the dues adjustment, as the purchase return's: Adj Ref lists the party's open
+        /// Enter on the dues adjustment: Adj Ref lists the party's open
         /// sale bills to take one from, New Ref takes this return for what is left, and once the
         /// rows add up to the return the panel's Save is next.
         /// </summary>

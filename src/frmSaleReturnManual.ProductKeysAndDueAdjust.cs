@@ -5,11 +5,10 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The line entry of the manual sale return that stands in none of its pieces, written from
-    /// what they call: the product list filled as the name is typed (fillDtProdMast), the
-    /// product taken from it (PrdName, CodePrd, which txtProduct's Enter and Leave read), the
-    /// batch's dates and rates from its purchase (fillBatchDetails), and the line added
-    /// (ProductAdd) with Enter on the rate, as the counter screens add theirs.
+    /// The line entry of the manual sale return: the product list filled as the name is typed
+    /// (fillDtProdMast), the product taken from it (PrdName, CodePrd, which txtProduct's Enter
+    /// and Leave read), the batch's dates and rates from its purchase (fillBatchDetails), and
+    /// the line added (ProductAdd) with Enter on the rate.
     /// </summary>
     public partial class frmSaleReturnManual
     {
@@ -59,7 +58,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Enter on the dues adjustment, as the purchase return's: Adj Ref lists the party's open
+        /// Enter on the dues adjustment: Adj Ref lists the party's open
         /// sale bills (fillDueList) to take one from, New Ref takes this return for what is left,
         /// and once the rows add up to the return the panel's Save is next.
         /// </summary>
