@@ -302,10 +302,10 @@ namespace DRATAVIO
         private void dgv1_Leave(object sender, EventArgs e)
         {
             float amt = 0, inclTax = 0, amtWoTax = 0, inclExcise = 0;
-            string Type1 = "Trade";
-            string Type2 = "M.R.P.";
-            string Type3 = "Inclusive";
-            string Type4 = "Exclusive";
+            string typeTrade = "Trade";
+            string typeMrp = "M.R.P.";
+            string typeInclusive = "Inclusive";
+            string typeExclusive = "Exclusive";
             string tPer = "0";
             string TaxType = "";
             string dMrpType = "";
@@ -345,7 +345,7 @@ namespace DRATAVIO
                         NetAmt1 = NetAmt1 - (NetAmt1 * Convert.ToSingle(dgv1.Rows[i].Cells["DcDisc"].Value) / 100);
                         dgv1.Rows[i].Cells["DcAmount"].Value = NetAmt1;
                         amt = amt + NetAmt1;
-                        if (TaxType.CompareTo(Type1.ToString()) == 0 && dMrpType.CompareTo(Type3.ToString()) == 0)
+                        if (TaxType.CompareTo(typeTrade.ToString()) == 0 && dMrpType.CompareTo(typeInclusive.ToString()) == 0)
                         {
                             // For an inclusive amount, the tax is extracted from the amount rather
                             // than added to it. For example, 112 at 12% gives a base of 100 and a
@@ -355,7 +355,7 @@ namespace DRATAVIO
                             dgv1.Rows[i].Cells["DcTaxAmt"].Value = inclTax;
                             amtWoTax = inc;
                         }
-                        else if (TaxType.CompareTo(Type1.ToString()) == 0 && dMrpType.CompareTo(Type4.ToString()) == 0)
+                        else if (TaxType.CompareTo(typeTrade.ToString()) == 0 && dMrpType.CompareTo(typeExclusive.ToString()) == 0)
                         {
                             // For exclusive trade tax, tax is added on the discounted amount. For
                             // example, 190 at 12% gives a tax of 22.8.
@@ -364,29 +364,29 @@ namespace DRATAVIO
                             inc = Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value);
                             amtWoTax = Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value);
                         }
-                        else if (TaxType.CompareTo(Type2.ToString()) == 0 && dMrpType.CompareTo(Type3.ToString()) == 0)
+                        else if (TaxType.CompareTo(typeMrp.ToString()) == 0 && dMrpType.CompareTo(typeInclusive.ToString()) == 0)
                         {
-                            float mrpppr;
+                            float mrpAmount;
                             // MRP-based tax uses the MRP times the return quantity, less the line
                             // discount. The trade rate is not used here. For example, 2 units at
                             // MRP 56 with 12% tax give 112 inclusive, a base of 100 and a tax of
                             // 12.
-                            mrpppr = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
-                            mrpppr = mrpppr - (mrpppr * (Convert.ToSingle(dgv1.Rows[i].Cells["DcDisc"].Value) / 100));
-                            inc = (mrpppr * 100) / (Convert.ToSingle(tPer) + 100);
+                            mrpAmount = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
+                            mrpAmount = mrpAmount - (mrpAmount * (Convert.ToSingle(dgv1.Rows[i].Cells["DcDisc"].Value) / 100));
+                            inc = (mrpAmount * 100) / (Convert.ToSingle(tPer) + 100);
                             inclTax = inc * Convert.ToSingle(tPer) / 100;
                             dgv1.Rows[i].Cells["DcTaxAmt"].Value = inclTax;
                             amtWoTax = inc;
                         }
-                        else if (TaxType.CompareTo(Type2.ToString()) == 0 && dMrpType.CompareTo(Type4.ToString()) == 0)
+                        else if (TaxType.CompareTo(typeMrp.ToString()) == 0 && dMrpType.CompareTo(typeExclusive.ToString()) == 0)
                         {
-                            float mrpppr1;
-                            mrpppr1 = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
-                            mrpppr1 = mrpppr1 - (mrpppr1 * (Convert.ToSingle(dgv1.Rows[i].Cells["DcDisc"].Value) / 100));
-                            inclTax = mrpppr1 * (Convert.ToSingle(tPer) / 100);
+                            float mrpAmount;
+                            mrpAmount = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
+                            mrpAmount = mrpAmount - (mrpAmount * (Convert.ToSingle(dgv1.Rows[i].Cells["DcDisc"].Value) / 100));
+                            inclTax = mrpAmount * (Convert.ToSingle(tPer) / 100);
                             dgv1.Rows[i].Cells["DcTaxAmt"].Value = inclTax;
-                            amtWoTax = mrpppr1;
-                            inc = mrpppr1;
+                            amtWoTax = mrpAmount;
+                            inc = mrpAmount;
                         }
                         // Excise                    
                         excT = 0; excTo = 0;
@@ -394,25 +394,25 @@ namespace DRATAVIO
                         // the excise cells keep the values they already hold.
                         if (GeneralClass.TaxPattern != "GST")
                         {
-                            if (mType.CompareTo(Type1.ToString()) == 0 && eMrpType.CompareTo(Type3.ToString()) == 0)
+                            if (mType.CompareTo(typeTrade.ToString()) == 0 && eMrpType.CompareTo(typeInclusive.ToString()) == 0)
                             {
                                 excTo = (Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value) * 100) / (Convert.ToSingle(ePer) + 100);
                                 excT = excTo * (Convert.ToSingle(ePer) / 100);
                                 dgv1.Rows[i].Cells["DcExciseAmt"].Value = excT;
                                 inclExcise = excTo;
                             }
-                            else if (mType.CompareTo(Type1.ToString()) == 0 && eMrpType.CompareTo(Type4.ToString()) == 0)
+                            else if (mType.CompareTo(typeTrade.ToString()) == 0 && eMrpType.CompareTo(typeExclusive.ToString()) == 0)
                             {
                                 excT = Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value) * Convert.ToSingle(ePer) / 100;
                                 dgv1.Rows[i].Cells["DcExciseAmt"].Value = excT;
                                 inclExcise = Convert.ToSingle(dgv1.Rows[i].Cells["DcAmount"].Value);
                                 excTo = inclExcise;
                             }
-                            else if (mType.CompareTo(Type2.ToString()) == 0 && eMrpType.CompareTo(Type3.ToString()) == 0)
+                            else if (mType.CompareTo(typeMrp.ToString()) == 0 && eMrpType.CompareTo(typeInclusive.ToString()) == 0)
                             {
-                                float mrpp;
-                                mrpp = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
-                                excTo = (mrpp * 100) / (Convert.ToSingle(ePer) + 100);
+                                float mrpAmount;
+                                mrpAmount = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
+                                excTo = (mrpAmount * 100) / (Convert.ToSingle(ePer) + 100);
                                 // In the MRP inclusive excise case, excise is charged on inc, the
                                 // tax-free base from the tax step above. The tax branches must
                                 // therefore run before this one.
@@ -421,14 +421,14 @@ namespace DRATAVIO
                                 inclExcise = inc;
                                 excTo = inc;
                             }
-                            else if (mType.CompareTo(Type2.ToString()) == 0 && eMrpType.CompareTo(Type4.ToString()) == 0)
+                            else if (mType.CompareTo(typeMrp.ToString()) == 0 && eMrpType.CompareTo(typeExclusive.ToString()) == 0)
                             {
-                                float mrpp1;
-                                mrpp1 = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
-                                excT = mrpp1 * (Convert.ToSingle(ePer) / 100);
+                                float mrpAmount;
+                                mrpAmount = Convert.ToSingle(dgv1.Rows[i].Cells["DcRetQty"].Value) * Convert.ToSingle(dgv1.Rows[i].Cells["DcMrp"].Value);
+                                excT = mrpAmount * (Convert.ToSingle(ePer) / 100);
                                 dgv1.Rows[i].Cells["DcExciseAmt"].Value = excT;
-                                inclExcise = mrpp1;
-                                excTo = mrpp1;
+                                inclExcise = mrpAmount;
+                                excTo = mrpAmount;
                             }
                         }
                         // Cell 22 holds the amount without tax and cell 21 holds the excise base.
@@ -478,11 +478,11 @@ namespace DRATAVIO
             txtTax.Text = amtTax.ToString();
             txtExcise.Text = amtEx.ToString();
 
-            float amo = Convert.ToSingle(txtTotalAmount.Text);
+            float roundedTotal = Convert.ToSingle(txtTotalAmount.Text);
             // The total is rounded to two places before the bill-wise tax and excise below are
             // derived from it.
-            amo = (float)Math.Round(amo, 2);
-            txtTotalAmount.Text = amo.ToString();
+            roundedTotal = (float)Math.Round(roundedTotal, 2);
+            txtTotalAmount.Text = roundedTotal.ToString();
             // Values for Bill Wise Tax and Excise
            
             if (GeneralClass.CompTaxType == "BILL")
@@ -512,17 +512,17 @@ namespace DRATAVIO
                     + Convert.ToDecimal(txtExcise.Text)
                     ).ToString();            
             // To round off the amount for bill-wise or product-wise
-            float amo1 = Convert.ToSingle(txtExcise.Text);
+            float roundedExcise = Convert.ToSingle(txtExcise.Text);
             // Tax and excise are rounded only after the grand total has used their unrounded
             // values. The grand total is then rounded separately.
-            amo1 = (float)Math.Round(amo1, 2);
-            txtExcise.Text = amo1.ToString();
-            float amo2 = Convert.ToSingle(txtTax.Text);
-            amo2 = (float)Math.Round(amo2, 2);
-            txtTax.Text = amo2.ToString();
-            float amo3 = Convert.ToSingle(txtGrand.Text);
-            amo3 = (float)Math.Round(amo3, 2);
-            txtGrand.Text = amo3.ToString();
+            roundedExcise = (float)Math.Round(roundedExcise, 2);
+            txtExcise.Text = roundedExcise.ToString();
+            float roundedTax = Convert.ToSingle(txtTax.Text);
+            roundedTax = (float)Math.Round(roundedTax, 2);
+            txtTax.Text = roundedTax.ToString();
+            float roundedGrand = Convert.ToSingle(txtGrand.Text);
+            roundedGrand = (float)Math.Round(roundedGrand, 2);
+            txtGrand.Text = roundedGrand.ToString();
 
             // Return quantity must not exceed the purchased quantity
             for (int i = 0; i < dgv1.Rows.Count; i++)

@@ -320,9 +320,9 @@ namespace DRATAVIO
                 tGrand = (float)Math.Round(tGrand, 2);
                 txtExcise.Text = tExcise.ToString();
                 txtGrand.Text = tGrand.ToString();
-                float tResult4 = Convert.ToSingle(txtTax.Text);
-                tResult4 = (float)Math.Round(tResult4, 2);
-                txtTax.Text = tResult4.ToString();
+                float tTax = Convert.ToSingle(txtTax.Text);
+                tTax = (float)Math.Round(tTax, 2);
+                txtTax.Text = tTax.ToString();
 
             }
             catch (Exception ex)
@@ -357,11 +357,11 @@ namespace DRATAVIO
 
                 txtGrand.Text = "0.00";
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                float tResult4 = Convert.ToSingle(txtTax.Text);
-                tResult4 = (float)Math.Round(tResult4, 2);
+                float tTax = Convert.ToSingle(txtTax.Text);
+                tTax = (float)Math.Round(tTax, 2);
                 float tGrand = Convert.ToSingle(txtGrand.Text);
                 tGrand = (float)Math.Round(tGrand, 2);
-                txtTax.Text = tResult4.ToString();
+                txtTax.Text = tTax.ToString();
                 txtGrand.Text = tGrand.ToString();
             }
         }
@@ -415,8 +415,8 @@ namespace DRATAVIO
         {
             if (e.KeyChar == 13)
             {                
-                int RwIndex2 = dgvPartyDetails.CurrentRow.Index - 1;
-                Pname = dgvPartyDetails.Rows[RwIndex2].Cells[0].Value.ToString();
+                int chosenRow = dgvPartyDetails.CurrentRow.Index - 1;
+                Pname = dgvPartyDetails.Rows[chosenRow].Cells[0].Value.ToString();
                 txtParty.Text = Pname;
                 pnlLedger.Visible = false;
                 txtPlace.Text = Pplace;
