@@ -484,7 +484,7 @@ namespace DRATAVIO
         /// </summary>
         private void ProductAdd()
         {
-            bool Flag1 = false;
+            bool alreadySelected = false;
             // The duplicate check runs only in add mode, so editing a line does not clash with its
             // own product code.
             if (flag == false)
@@ -496,7 +496,7 @@ namespace DRATAVIO
                     if (dgv1.Rows[i].Cells[14].Value.ToString().Trim().CompareTo(CodePrd) == 0)
                     {
                         MessageBox.Show("This Product already selected on Row No. " + (i + 1), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Flag1 = true;
+                        alreadySelected = true;
                         break;
                     }
                 }
@@ -509,7 +509,7 @@ namespace DRATAVIO
             {
                 // The quantity must parse as a number and must not be negative. A zero quantity is
                 // accepted. A failed parse ends up in the catch below.
-                if (txtProduct.Text != "" && Convert.ToSingle(txtQty.Text) >= 0 && Flag1 == false)
+                if (txtProduct.Text != "" && Convert.ToSingle(txtQty.Text) >= 0 && alreadySelected == false)
                 {
                     
                     if (flag == false) ProdRowAdd();

@@ -603,7 +603,7 @@ namespace DRATAVIO
         //***************Check Batch Duplicacy
         private bool CheckBatchDuplicacy()
         {
-            bool flag1 = true;
+            bool notDuplicate = true;
             if (dgv1.Rows.Count > 1)
             {
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
@@ -612,12 +612,12 @@ namespace DRATAVIO
                             || (txtProduct.Text + " - " + lblPackSize.Text).Trim().CompareTo(dgv1.Rows[i].Cells[2].Value.ToString().Trim()) == 0)
                             && (txtBatchNo.Text.Trim()).CompareTo(dgv1.Rows[i].Cells[4].Value.ToString().Trim()) == 0)
                     {
-                        flag1 = false;
+                        notDuplicate = false;
                         break;
                     }
                 }
             }
-            return flag1;
+            return notDuplicate;
         }
         //*********Product Row Add and Modify***********************************
         private void ProductRowAddModify()
