@@ -281,10 +281,10 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Builds the monthly view for group s1 and everything beneath it. The grid has five
+        /// Builds the monthly view for group groupName and everything beneath it. The grid has five
         /// columns: month, debit, credit, running balance and that month's own net.
         /// </summary>
-        public void fillTaxLedger(String s1)
+        public void fillTaxLedger(String groupName)
         {
             dgvDetail.Rows.Clear(); dgvDetail.Columns.Clear();
             dgvDetail.Columns.Add("Particulars", "Particulars");
@@ -317,15 +317,15 @@ namespace DRATAVIO
             }
 
             Decimal amt = 0;
-            // arr collects group codes. arr[0] is s1's own code and the rest are its descendants,
+            // arr collects group codes. arr[0] is groupName's own code and the rest are its descendants,
             // depth-first; k is the next free slot and is shared with add_extra.
             k = 0; arr = new string[500];
 
-            arr[k] = GeneralClass.FindCode("Select AcgCode from mAcGroup where GroupName='" + SqlText(s1) + "'", "mAcGroup");
+            arr[k] = GeneralClass.FindCode("Select AcgCode from mAcGroup where GroupName='" + SqlText(groupName) + "'", "mAcGroup");
             k = k + 1;
 
             SQL = " Select AcgCode, GroupName from mAcGroup where UnderGroup = ? ";
-            DataTable dtGroup = SelectionQuery(SQL, s1);
+            DataTable dtGroup = SelectionQuery(SQL, groupName);
 
             int q = 0;
             if (dtGroup.Rows.Count > 0)
@@ -499,9 +499,9 @@ namespace DRATAVIO
         /// day of that month as the range. The range is kept in StDate and EndDate for the deeper
         /// levels.
         /// </summary>
-        private string fillFirstGrid(string s2)    //First
+        private string fillFirstGrid(string monthYear)    //First
         {
-            MonYr = s2;
+            MonYr = monthYear;
             DateTime P1 = Convert.ToDateTime(MonYr);
 
             int Mon = P1.Month;
@@ -519,15 +519,15 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// If s1 is not a party name in mLedger, it is treated as a group and the grid is refilled
+        /// If ledgerOrGroup is not a party name in mLedger, it is treated as a group and the grid is refilled
         /// with that group's children. Otherwise the party's ledger opens for the current month
         /// range.
         /// </summary>
-        private string fillLastGrid(string s1)    //Last
+        private string fillLastGrid(string ledgerOrGroup)    //Last
         {
-            GrpLdgName = s1;
+            GrpLdgName = ledgerOrGroup;
 
-            string c = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + SqlText(s1) + "'", "mLedger");
+            string c = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + SqlText(ledgerOrGroup) + "'", "mLedger");
 
             if (c == "")
             {
@@ -551,9 +551,9 @@ namespace DRATAVIO
 
         /// <summary>
         /// Expects an empty grid (see ClearGrid), since it adds columns without clearing first.
-        /// Group rows come first, then the parties directly under s1.
+        /// Group rows come first, then the parties directly under groupName.
         /// </summary>
-        private void fillGroups(String s1)
+        private void fillGroups(String groupName)
         {
             dgvDetail.Columns.Add("Particulars", "Particulars (" + MonYr + ") ");
             dgvDetail.Columns.Add("Debit", "Debit");
@@ -581,17 +581,17 @@ namespace DRATAVIO
             String[] code = new string[grpcnt];
 
             SQL = " Select AcgCode, GroupName from mAcGroup where UnderGroup = ? ";
-            // Replaces dtAcGroup with only the children of s1. The party rows below use this
+            // Replaces dtAcGroup with only the children of groupName. The party rows below use this
             // table's row count as their offset.
-            dtAcGroup = SelectionQuery(SQL, s1);
+            dtAcGroup = SelectionQuery(SQL, groupName);
             for (int i = 0; i < dtAcGroup.Rows.Count; i++)
             {
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[i].Cells[0].Value = dtAcGroup.Rows[i][1].ToString();
 
-                string aa = dgvDetail.Rows[i].Cells[0].Value.ToString().Trim();
+                string subGroupName = dgvDetail.Rows[i].Cells[0].Value.ToString().Trim();
                 // Only the first 50 codes returned are read, and null slots are skipped.
-                grpcode = GeneralClass.AcGroupList(aa);
+                grpcode = GeneralClass.AcGroupList(subGroupName);
 
                 Decimal dr = 0, cr = 0;
                 for (int j = 0; j < 50; j++)
@@ -624,7 +624,7 @@ namespace DRATAVIO
             }
 
             SQL = " Select Party,LdgCode from V_ParMas where GroupName = ? ";
-            DataTable dtParties = SelectionQuery(SQL, s1);
+            DataTable dtParties = SelectionQuery(SQL, groupName);
             for (int i = 0; i < dtParties.Rows.Count; i++)
             {
                 dgvDetail.Rows.Add();

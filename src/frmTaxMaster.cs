@@ -1103,21 +1103,21 @@ namespace DRATAVIO
         {
             
         }
-        private void fillTaxLedger(string s1, ComboBox C1)
+        private void fillTaxLedger(string groupName, ComboBox ledgerCombo)
         {
-            C1.Items.Clear();
-            // arr holds the group code of s1 at index 0 followed by every nested subgroup that
+            ledgerCombo.Items.Clear();
+            // arr holds the group code of groupName at index 0 followed by every nested subgroup that
             // fillTaxLedger and add_extra collect. It is reallocated on each call, so k and arr
             // are shared state valid only during one fill.
             k = 0; arr = new string[1500];
-            arr[k] = GeneralClass.FindCode("Select AcgCode from mAcGroup Where GroupName='" + s1.Replace("'", "''") +"'", "mAcGroup");
+            arr[k] = GeneralClass.FindCode("Select AcgCode from mAcGroup Where GroupName='" + groupName.Replace("'", "''") +"'", "mAcGroup");
             k = k + 1;
             if (GeneralClass.JointMastersReqrd == "False")
                 SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = ? ";
             else SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = ? and CompId=? ";
                 
 
-            DataTable Dt = GeneralClass.JointMastersReqrd == "False" ? SelectionQuery(SQL, s1) : SelectionQuery(SQL, s1, GeneralClass.CompID);
+            DataTable Dt = GeneralClass.JointMastersReqrd == "False" ? SelectionQuery(SQL, groupName) : SelectionQuery(SQL, groupName, GeneralClass.CompID);
             int i = 0;
             if (Dt.Rows.Count > 0)
             {
@@ -1149,7 +1149,7 @@ namespace DRATAVIO
                     int m = 0;
                     while (m < dt1.Rows.Count)
                     {
-                        C1.Items.Add(dt1.Rows[m][0].ToString());
+                        ledgerCombo.Items.Add(dt1.Rows[m][0].ToString());
                         m = m + 1;
                     }
                 }
