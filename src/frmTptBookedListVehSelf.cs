@@ -67,8 +67,8 @@ namespace DRATAVIO
             SQL = " Select VehBookingNo from tptVehBookingSelf Where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' Order by VehBookingNo ";
             BknNo = "VehBookingNo";
 
-            System.Data.DataTable dt4 = GeneralClass.SelectionQuery(SQL);
-            List<string> Bookingnos = dt4.AsEnumerable()
+            System.Data.DataTable dtBookings = GeneralClass.SelectionQuery(SQL);
+            List<string> Bookingnos = dtBookings.AsEnumerable()
                                 .Select(r => r[BknNo].ToString()).ToList();
             cbBookingNo.DataSource = Bookingnos;
             cbBookingNo.Text = null;
