@@ -184,7 +184,7 @@ namespace DRATAVIO
             cmd.Parameters.Clear();
             foreach (object value in values)
             {
-                cmd.Parameters.AddWithValue("?", value ?? (object)DBNull.Value);
+                cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
             }
         }
 

@@ -65,13 +65,13 @@ namespace DRATAVIO
                     txtGrand.Text = "0.00";
                     txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
                     float roundedExcise = Convert.ToSingle(txtExcise.Text);
-                    roundedExcise = (float)Math.Round((double)roundedExcise, 2);
+                    roundedExcise = (float)Math.Round(roundedExcise, 2);
                     double roundedGrand = Convert.ToDouble(txtGrand.Text);
                     roundedGrand = Math.Round(roundedGrand, 2);
                     txtExcise.Text = roundedExcise.ToString();
                     txtGrand.Text = roundedGrand.ToString();
                     float roundedTax = Convert.ToSingle(txtTax.Text);
-                    roundedTax = (float)Math.Round((double)roundedTax, 2);
+                    roundedTax = (float)Math.Round(roundedTax, 2);
                     txtTax.Text = roundedTax.ToString();
                     if (GeneralClass.CompTaxType == "PROD")
                     {
@@ -151,13 +151,13 @@ namespace DRATAVIO
                 txtGrand.Text = "0.00";
                 txtGrand.Text = ((((((((Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text)) + Convert.ToDecimal(txtFreight.Text)) + Convert.ToDecimal(txtOther.Text)) + Convert.ToDecimal(txtMisc.Text)) + Convert.ToDecimal(txtRound.Text)) + Convert.ToDecimal(txtTax.Text)) + Convert.ToDecimal(txtExcise.Text))).ToString();
                 float roundedExcise = Convert.ToSingle(txtExcise.Text);
-                roundedExcise = (float)Math.Round((double)roundedExcise, 2);
+                roundedExcise = (float)Math.Round(roundedExcise, 2);
                 double roundedGrand = Convert.ToDouble(txtGrand.Text);
                 roundedGrand = Math.Round(roundedGrand, 2);
                 txtExcise.Text = roundedExcise.ToString();
                 txtGrand.Text = roundedGrand.ToString();
                 float roundedTax = Convert.ToSingle(txtTax.Text);
-                roundedTax = (float)Math.Round((double)roundedTax, 2);
+                roundedTax = (float)Math.Round(roundedTax, 2);
                 txtTax.Text = roundedTax.ToString();
             }
             catch (Exception exception)

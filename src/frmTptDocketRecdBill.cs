@@ -447,7 +447,7 @@ namespace DRATAVIO
 				// 15 days after the invoice date.
 				if (this.BalType.CompareTo("Bill By Bill") == 0)
 				{
-					DateTime dateTime = this.dtpSupple.Value.AddDays((double)this.dday);
+					DateTime dateTime = this.dtpSupple.Value.AddDays(this.dday);
 					// The due date is built as year-month-day without zero padding, for example a
 					// 5th of March gives "Y-3-5".
 					string dueDate = dateTime.Year + "-" + dateTime.Month + "-" + dateTime.Day;
