@@ -7,9 +7,9 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The members of the transport bill that its other pieces use and that stood nowhere: the
-    /// form's fields, its constructor and Load, the new-bill SAVE (the mirror of UpdateBill), the
-    /// form reset, the tax, TDS and charges lists, the bill number and the rounding of the total.
+    /// The transport bill's fields, its constructor and Load, the new-bill SAVE (the counterpart
+    /// of UpdateBill), the form reset, the tax, TDS and charges lists, the bill number and the
+    /// rounding of the total.
     /// </summary>
     public partial class frmSaleBill : Form, ICommon
     {

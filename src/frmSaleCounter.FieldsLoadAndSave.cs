@@ -7,10 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleCounter uses that stand in none of its pieces, written from their callers
-    /// and from the sibling counter screens (frmSaleCounterNew, frmSaleCounterResta): the fields,
-    /// the constructor and load, SAVE with the bill's header and detail rows, RefreshForm, and the
-    /// small helpers SAVE and MODIFY call.
+    /// The counter sale's fields, the constructor and load, SAVE with the bill's header and detail
+    /// rows, RefreshForm, and the small helpers SAVE and MODIFY call.
     /// </summary>
     public partial class frmSaleCounter
     {

@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleCounterNew uses that stand in none of its pieces, written from their callers:
-    /// the fields, the constructor and load, RefreshForm, SAVE (the codes as its MODIFY sets them;
-    /// its own SaleBillChhSave writes the bill) and the small helpers SAVE and MODIFY call.
+    /// The counter sale's fields, the constructor and load, RefreshForm, SAVE (the codes as MODIFY
+    /// sets them; SaleBillChhSave writes the bill) and the small helpers SAVE and MODIFY call.
     /// </summary>
     public partial class frmSaleCounterNew
     {

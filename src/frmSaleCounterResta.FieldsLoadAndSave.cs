@@ -7,10 +7,9 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members frmSaleCounterResta uses that stand in none of its pieces, written from their callers:
-    /// the fields, the constructor and load, RefreshForm, SAVE (the codes as its MODIFY sets them)
-    /// with the bill's header (its own SaleDetailSAVE writes the lines), and the small helpers
-    /// SAVE and MODIFY call.
+    /// The restaurant counter sale's fields, the constructor and load, RefreshForm, SAVE (the codes
+    /// as MODIFY sets them) with the bill's header (SaleDetailSAVE writes the lines), and the
+    /// small helpers SAVE and MODIFY call.
     /// </summary>
     public partial class frmSaleCounterResta
     {
