@@ -120,7 +120,7 @@ namespace DRATAVIO
                 }
                 dgv1.Rows[rowno].Cells[14].Value = TaxAmt; 
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;                 dgv1.Rows[rowno].Cells[16].Value = excT;                 dgv1.Rows[rowno].Cells[21].Value = TaxTot; 
-                dgv1.Rows[rowno].Cells[22].Value = excTo;                 float TT = 0; float ET = 0;
+                dgv1.Rows[rowno].Cells[22].Value = excTo;                 float taxTotal = 0; float exciseTotal = 0;
                 taxper = 0;
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
@@ -128,12 +128,12 @@ namespace DRATAVIO
                     // types count.
                     if (((dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Replacement"))) != 0)
                     {
-                        TT = TT + Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
-                        ET = ET + Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
+                        taxTotal = taxTotal + Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
+                        exciseTotal = exciseTotal + Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
                     }
                 }
-                txtTax.Text = TT.ToString();
-                txtExcise.Text = ET.ToString();
+                txtTax.Text = taxTotal.ToString();
+                txtExcise.Text = exciseTotal.ToString();
                 // The edited row index is recorded before the tax and excise summaries are
                 // rebuilt.
                 rownotax = rowno;

@@ -261,7 +261,7 @@ namespace DRATAVIO
                     }
                     txtTotalAmount.Text = Math.Round(amount, 2).ToString();
 
-                    float ttaxt = 0;
+                    float taxTotal = 0;
                     float texcamtt = 0;
                     for (int j = 0; j < dgv1.Rows.Count - 1; j++)
                     {
@@ -269,11 +269,11 @@ namespace DRATAVIO
                         // count toward the amount.
                         if (dgv1.Rows[j].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Replacement") != 0)
                         {
-                            ttaxt = ttaxt + Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmt"].Value);
+                            taxTotal = taxTotal + Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmt"].Value);
                             texcamtt = texcamtt + Convert.ToSingle(dgv1.Rows[j].Cells["DcExciseAmt"].Value);
                         }
                     }
-                    txtTax.Text = ttaxt.ToString();
+                    txtTax.Text = taxTotal.ToString();
                     txtExcise.Text = texcamtt.ToString();
                  
                 }

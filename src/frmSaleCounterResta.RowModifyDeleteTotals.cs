@@ -82,8 +82,8 @@ namespace DRATAVIO
                     {
                         amount += Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
 
-                        float tt = Convert.ToSingle(dgv1.Rows[i].Cells[11].Value) * Convert.ToSingle(dgv1.Rows[i].Cells[7].Value);
-                        TotItmWiseDisc += (tt * Convert.ToSingle(dgv1.Rows[i].Cells[9].Value)) / 100;
+                        float lineValue = Convert.ToSingle(dgv1.Rows[i].Cells[11].Value) * Convert.ToSingle(dgv1.Rows[i].Cells[7].Value);
+                        TotItmWiseDisc += (lineValue * Convert.ToSingle(dgv1.Rows[i].Cells[9].Value)) / 100;
                     }
                     // Itmdisc adds up column 7 plus column 8 for every row, whatever its
                     // transaction type.
@@ -205,7 +205,7 @@ namespace DRATAVIO
                 dgv1.Rows[rowno].Cells["DcCessAmt"].Value = Math.Round(Convert.ToDouble(dgv1.Rows[rowno].Cells["DcAmt"].Value) * TaxCess / 100, 2);
 
                 /* 		Code for Setting Total of Taxes,Excise,Discount,With Gifted , Without Gifted 	*/
-                float ttax = 0, texc = 0;
+                float taxTotal = 0, exciseTotal = 0;
                 decimal TCash = 0, TOther = 0, TCess = 0;
 
                 // Bill totals include every row except "Replacement" rows.
@@ -213,15 +213,15 @@ namespace DRATAVIO
                 {
                     if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Replacement") != 0)
                     {
-                        ttax += Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
-                        texc += Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
+                        taxTotal += Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
+                        exciseTotal += Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
                         TCash += Convert.ToDecimal(dgv1.Rows[i].Cells["DcCashDiscAmt"].Value);
                         TOther += Convert.ToDecimal(dgv1.Rows[i].Cells["DcOtherDiscAmt"].Value);
                         TCess += Convert.ToDecimal(dgv1.Rows[i].Cells["DcCessAmt"].Value);
                     }
                 }
-                txtTax.Text = ttax.ToString();
-                txtExcise.Text = texc.ToString();
+                txtTax.Text = taxTotal.ToString();
+                txtExcise.Text = exciseTotal.ToString();
                 txtCashDiscAmt.Text = Math.Round(TCash, 2).ToString();
                 txtOtherDiscAmt.Text = Math.Round(TOther, 2).ToString();
                 txtCess.Text = Math.Round(TCess, 2).ToString();
@@ -330,29 +330,29 @@ namespace DRATAVIO
             // ledger entries for this product, batch and company.
             SQL = " Select Max(PrdlPurRate),Max(PrdlCost),Max(PrdlMfgBy) from tProductLedger Where PrdlPrdCode='" + CodePrd.Replace("'", "''") + "' and PrdlBatchNo='" + txtBatchNo.Text.Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' and PrdlTranType IN ('Opening Stock', 'Purchase') ";
             DataTable dtselpur = GeneralClass.SelectionQuery(SQL);
-            float tt1 = 0;
-            float tt2 = 0;
-            string tt3 = "";
+            float purRate = 0;
+            float purCost = 0;
+            string mfgBy = "";
             if (dtselpur.Rows.Count > 0)
             {
                 // An aggregate with no matching rows returns one row of NULLs. In that case the
                 // sale rate is used as a fallback, except for company type "WRB", which keeps 0.
                 if (!(dtselpur.Rows[0][0] is DBNull))
-                    tt1 = Convert.ToSingle(dtselpur.Rows[0][0]);
+                    purRate = Convert.ToSingle(dtselpur.Rows[0][0]);
                 else if (GeneralClass.CompType != "WRB")
-                    tt1 = Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
+                    purRate = Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
 
                 if (!(dtselpur.Rows[0][1] is DBNull))
-                    tt2 = Convert.ToSingle(dtselpur.Rows[0][1]);//cost
+                    purCost = Convert.ToSingle(dtselpur.Rows[0][1]);//cost
                 else if (GeneralClass.CompType != "WRB")
-                    tt2 = Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
+                    purCost = Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);
 
-                tt3 = dtselpur.Rows[0][2].ToString();
+                mfgBy = dtselpur.Rows[0][2].ToString();
             }
 
-            dgv1.Rows[rowno].Cells[31].Value = tt1;//pur_rate
-            dgv1.Rows[rowno].Cells[32].Value = tt2;//cost
-            dgv1.Rows[rowno].Cells[33].Value = tt3;   //MfgBy
+            dgv1.Rows[rowno].Cells[31].Value = purRate;//pur_rate
+            dgv1.Rows[rowno].Cells[32].Value = purCost;//cost
+            dgv1.Rows[rowno].Cells[33].Value = mfgBy;   //MfgBy
 
             // Cash and other discount amounts are zeroed after the totals were summed above, so
             // this line's earlier values are still part of those totals.
@@ -467,18 +467,18 @@ namespace DRATAVIO
                                      Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtCess.Text)).ToString();
 
                     /*** Seting Round off at excise & grand ******/
-                    float tt = Convert.ToSingle(txtExcise.Text);
+                    float roundedExcise = Convert.ToSingle(txtExcise.Text);
                     // Excise, grand total and tax are rounded to 2 places through float.
-                    tt = (float)(Math.Round(tt, 2));
-                    float tt1 = Convert.ToSingle(txtGrand.Text);
-                    tt1 = (float)(Math.Round(tt1, 2));
+                    roundedExcise = (float)(Math.Round(roundedExcise, 2));
+                    float roundedGrand = Convert.ToSingle(txtGrand.Text);
+                    roundedGrand = (float)(Math.Round(roundedGrand, 2));
 
-                    txtExcise.Text = tt.ToString();
-                    txtGrand.Text = tt1.ToString();
+                    txtExcise.Text = roundedExcise.ToString();
+                    txtGrand.Text = roundedGrand.ToString();
 
-                    float ttax = Convert.ToSingle(txtTax.Text);
-                    ttax = (float)(Math.Round(ttax, 2));
-                    txtTax.Text = ttax.ToString();
+                    float roundedTax = Convert.ToSingle(txtTax.Text);
+                    roundedTax = (float)(Math.Round(roundedTax, 2));
+                    txtTax.Text = roundedTax.ToString();
                     /**** Ends`*****/
 
                     /******************** TAXES ************************/
@@ -554,17 +554,17 @@ namespace DRATAVIO
                                  Convert.ToDecimal(txtExcise.Text)).ToString();
 
                 /*** Seting Round off at excise & grand ******/
-                float tt = Convert.ToSingle(txtExcise.Text);
-                tt = (float)(Math.Round(tt, 2));
-                float tt1 = Convert.ToSingle(txtGrand.Text);
-                tt1 = (float)(Math.Round(tt1, 2));
+                float roundedExcise = Convert.ToSingle(txtExcise.Text);
+                roundedExcise = (float)(Math.Round(roundedExcise, 2));
+                float roundedGrand = Convert.ToSingle(txtGrand.Text);
+                roundedGrand = (float)(Math.Round(roundedGrand, 2));
 
-                txtExcise.Text = tt.ToString();
-                txtGrand.Text = tt1.ToString();
+                txtExcise.Text = roundedExcise.ToString();
+                txtGrand.Text = roundedGrand.ToString();
 
-                float ttax = Convert.ToSingle(txtTax.Text);
-                ttax = (float)(Math.Round(ttax, 2));
-                txtTax.Text = ttax.ToString();
+                float roundedTax = Convert.ToSingle(txtTax.Text);
+                roundedTax = (float)(Math.Round(roundedTax, 2));
+                txtTax.Text = roundedTax.ToString();
                 /**** Ends`*****/
             }
             catch (Exception) { }
@@ -594,9 +594,9 @@ namespace DRATAVIO
                     txtTotalAmount.Text = TaxableAmt.ToString();  // Taxable Amount
                     this.txtTax.Text = TaxAmt.ToString();        // Salse Tax
                     // This is forcely done to convert into two places of decimal
-                    decimal rner = System.Convert.ToDecimal(txtTotalAmount.Text);
-                    rner = Math.Round(rner, 2);
-                    txtTotalAmount.Text = rner.ToString();
+                    decimal totalAmount = System.Convert.ToDecimal(txtTotalAmount.Text);
+                    totalAmount = Math.Round(totalAmount, 2);
+                    txtTotalAmount.Text = totalAmount.ToString();
                     fillGrandTotal();
                 }
                 else
