@@ -188,12 +188,12 @@ namespace DRATAVIO
 
                         SQL = " Delete from tptsaleBdetail2 ";
                         GeneralClass.InsUpDeleCall(SQL);
-                        for (int kK = 0; kK < dt1.Rows.Count; kK++)
+                        for (int k = 0; k < dt1.Rows.Count; k++)
                         {
                             SQL = " Insert Into tptsaleBdetail2 Values ('" + GeneralClass.CompID + "', '" + GeneralClass.FnYrCode + "', '" +
-                                    SqlSafe(dt1.Rows[kK]["SalbInvoiceNo"].ToString()) + "',  '" + SqlSafe(dt1.Rows[kK]["GrNO"].ToString()) + "', '" + SqlSafe(dt1.Rows[kK]["FromStn"].ToString()) + "', '" +
-                                    SqlSafe(dt1.Rows[kK]["ToStn2"].ToString()) + "',  '" + SqlSafe(dt1.Rows[kK]["Advance"].ToString()) + "', '" + SqlSafe(dt1.Rows[kK]["ContainerNo"].ToString()) + "', '" +
-                                    SqlSafe(dt1.Rows[kK]["SealNo"].ToString()) + "',  '" + SqlSafe(dt1.Rows[kK]["ImpExpType"].ToString()) + "' )";
+                                    SqlSafe(dt1.Rows[k]["SalbInvoiceNo"].ToString()) + "',  '" + SqlSafe(dt1.Rows[k]["GrNO"].ToString()) + "', '" + SqlSafe(dt1.Rows[k]["FromStn"].ToString()) + "', '" +
+                                    SqlSafe(dt1.Rows[k]["ToStn2"].ToString()) + "',  '" + SqlSafe(dt1.Rows[k]["Advance"].ToString()) + "', '" + SqlSafe(dt1.Rows[k]["ContainerNo"].ToString()) + "', '" +
+                                    SqlSafe(dt1.Rows[k]["SealNo"].ToString()) + "',  '" + SqlSafe(dt1.Rows[k]["ImpExpType"].ToString()) + "' )";
                             GeneralClass.InsUpDeleCall(SQL);
                         }
                     }

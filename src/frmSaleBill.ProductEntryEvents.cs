@@ -469,12 +469,12 @@ namespace DRATAVIO
         }
         private void LrRowAddModify()
         {
-            bool check1 = CheckBatchDuplicacy();
+            bool notOnBill = CheckBatchDuplicacy();
             // The form field flag selects the mode. When it is false a new line is added, and when
             // it is true the line being edited is changed.
             if (!flag)
             {
-                if (check1)
+                if (notOnBill)
                 {
                     // rno is set to the index of the row about to be added, which is the current
                     // placeholder position.

@@ -59,11 +59,11 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    string H1Check;
-                    H1Check = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd + "' ", "mProduct");
+                    string schedule;
+                    schedule = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd + "' ", "mProduct");
                     // Only an exact "H1" schedule value raises the prescription warning. Any other
                     // text, including one with padding, gives no warning.
-                    if ((H1Check.CompareTo("H1") == 0))
+                    if ((schedule.CompareTo("H1") == 0))
                         MessageBox.Show("Scheduled H1 Drug, '" + PrdName + "' Please Reconfirm Prescription of RMP", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgvProductDetails.Visible = false;
                     if (txtProduct.Text != "")
@@ -372,9 +372,9 @@ namespace DRATAVIO
                 int RowCount = dgvProductDetails.CurrentRow.Index;
                 PrdName = dgvProductDetails.Rows[RowCount - 1].Cells[1].Value.ToString();
                 CodePrd = dgvProductDetails.Rows[RowCount - 1].Cells[6].Value.ToString();
-                string H1Check;
-                H1Check = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd + "' ", "mProduct");
-                if ((H1Check.CompareTo("H1") == 0))
+                string schedule;
+                schedule = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd + "' ", "mProduct");
+                if ((schedule.CompareTo("H1") == 0))
                     MessageBox.Show("Scheduled H1 Drug, '" + PrdName + "' Please Reconfirm Prescription of RMP", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 fillProductDetails(CodePrd);
 

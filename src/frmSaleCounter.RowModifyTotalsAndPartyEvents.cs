@@ -199,16 +199,16 @@ namespace DRATAVIO
             dgv1.Rows[rowno].Cells[20].Value = OrdNoForModify;
             // Dividing by 1 leaves qty + free unchanged. Convert.ToInt32 rounds half to even, so
             // 2.5 becomes 2 and 3.5 becomes 4.
-            decimal One = 1;             decimal Q = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(One);
-            int BoxQty = Convert.ToInt32(Q);
-            dgv1.Rows[rowno].Cells[23].Value = BoxQty.ToString();
+            decimal One = 1;             decimal totalQty = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(One);
+            int roundedQty = Convert.ToInt32(totalQty);
+            dgv1.Rows[rowno].Cells[23].Value = roundedQty.ToString();
             decimal b = new decimal(1);
             // The divisor is QtyCase. A value of 0 makes the decimal division throw.
             b = Convert.ToDecimal(Dt.Rows[0][5]);
             // Case count example: 25 units / 12 per case = 2.083, which rounds to 2.
-            decimal BoxQty1 = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(b);
-            int BoxQty2 = Convert.ToInt32(BoxQty1);
-            dgv1.Rows[rowno].Cells[24].Value = BoxQty2;
+            decimal caseQty = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(b);
+            int roundedCases = Convert.ToInt32(caseQty);
+            dgv1.Rows[rowno].Cells[24].Value = roundedCases;
             dgv1.Rows[rowno].Cells[25].Value = cbStore.Text;
             dgv1.Rows[rowno].Cells[26].Value = txtRate2.Text;
             dgv1.Rows[rowno].Cells[27].Value = txtDiscInRs.Text;

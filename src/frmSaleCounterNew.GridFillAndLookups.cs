@@ -636,18 +636,18 @@ namespace DRATAVIO
                     // example, 2024-03-15 shows as "3/2024".
                     if (!(dt.Rows[i][1] is DBNull))
                     {
-                        DateTime dtx = Convert.ToDateTime(dt.Rows[i][1]);
-                        string strx = dtx.Month + "/" + dtx.Year;
-                        dgvBatchDetails.Rows[i].Cells[1].Value = strx;
+                        DateTime expDate = Convert.ToDateTime(dt.Rows[i][1]);
+                        string expMonthYear = expDate.Month + "/" + expDate.Year;
+                        dgvBatchDetails.Rows[i].Cells[1].Value = expMonthYear;
                     }
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];
                     dgvBatchDetails.Rows[i].Cells[3].Value = dt.Rows[i][3];
                     dgvBatchDetails.Rows[i].Cells[4].Value = dt.Rows[i][4];
                     if (!(dt.Rows[i][5] is DBNull))
                     {
-                        DateTime dty = Convert.ToDateTime(dt.Rows[i][5]);
-                        string sty = dty.Month + "/" + dty.Year;
-                        dgvBatchDetails.Rows[i].Cells[5].Value = sty ;
+                        DateTime mfgDate = Convert.ToDateTime(dt.Rows[i][5]);
+                        string mfgMonthYear = mfgDate.Month + "/" + mfgDate.Year;
+                        dgvBatchDetails.Rows[i].Cells[5].Value = mfgMonthYear ;
                     }
                 }
             }

@@ -340,16 +340,16 @@ namespace DRATAVIO
             decimal w = new decimal(1);
             // Dividing by 1 makes this the total of sold plus free quantity. Convert.ToInt32
             // rounds any fraction to the nearest even integer.
-            decimal im = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(w);
-            int lm = Convert.ToInt32(im);
-            dgv1.Rows[rowno].Cells[23].Value = lm.ToString();
+            decimal totalQty = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(w);
+            int roundedQty = Convert.ToInt32(totalQty);
+            dgv1.Rows[rowno].Cells[23].Value = roundedQty.ToString();
             decimal qtyConv = new decimal(1);
             qtyConv = Convert.ToDecimal(dt1.Rows[0][5]);
             // This gives the quantity in cases, using QtyCase from the product master. A QtyCase
             // of zero throws DivideByZeroException.
-            decimal bb = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(qtyConv);
-            int cc = Convert.ToInt32(bb);
-            dgv1.Rows[rowno].Cells[24].Value = cc;
+            decimal caseQty = (Convert.ToDecimal(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rowno].Cells[8].Value)) / Convert.ToDecimal(qtyConv);
+            int roundedCases = Convert.ToInt32(caseQty);
+            dgv1.Rows[rowno].Cells[24].Value = roundedCases;
 
             dgv1.Rows[rowno].Cells[25].Value = cbStore.Text;
             dgv1.Rows[rowno].Cells[26].Value = txtRate2.Text;

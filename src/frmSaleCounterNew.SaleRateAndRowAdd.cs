@@ -97,37 +97,37 @@ namespace DRATAVIO
                     // Rate priority after the base SaleRate: a date-wise rate overrides it.
                     // Failing that comes the party-wise rate, then the product-wise column, then
                     // SaleRate again. In each reader the last row read wins.
-                    string sqlxx = "Select DwrRate from mDateWiseRate where DwrPrdCode=? and DwrFromDate <='" + str + "'  and DwrToDate >='" + str + "' ";
-                    System.Data.OleDb.OleDbCommand cmdxx = new System.Data.OleDb.OleDbCommand(sqlxx, GeneralClass.con) { CommandType = CommandType.Text };
-                    cmdxx.Parameters.AddWithValue("@DwrPrdCode", CodePrd ?? "");
-                    System.Data.OleDb.OleDbDataReader dtrxx = cmdxx.ExecuteReader();
-                    if (dtrxx.HasRows)
+                    string dateRateSql = "Select DwrRate from mDateWiseRate where DwrPrdCode=? and DwrFromDate <='" + str + "'  and DwrToDate >='" + str + "' ";
+                    System.Data.OleDb.OleDbCommand dateRateCmd = new System.Data.OleDb.OleDbCommand(dateRateSql, GeneralClass.con) { CommandType = CommandType.Text };
+                    dateRateCmd.Parameters.AddWithValue("@DwrPrdCode", CodePrd ?? "");
+                    System.Data.OleDb.OleDbDataReader dateRateReader = dateRateCmd.ExecuteReader();
+                    if (dateRateReader.HasRows)
                     {
-                        while (dtrxx.Read())
+                        while (dateRateReader.Read())
                         {
-                            txtRate.Text = dtrxx.GetValue(0).ToString();
+                            txtRate.Text = dateRateReader.GetValue(0).ToString();
                         }
-                        dtrxx.Close();
+                        dateRateReader.Close();
                     }
                     else
                     {
-                        dtrxx.Close();
-                        string sqlx = "Select PwrRate from mPartyWiseRate where PwrPrdCode=? and PwrLdgCode=? ";
-                        System.Data.OleDb.OleDbCommand cmdx = new System.Data.OleDb.OleDbCommand(sqlx, GeneralClass.con) { CommandType = CommandType.Text };
-                        cmdx.Parameters.AddWithValue("@PwrPrdCode", CodePrd ?? "");
-                        cmdx.Parameters.AddWithValue("@PwrLdgCode", CodeParty ?? "");
-                        System.Data.OleDb.OleDbDataReader dtrx = cmdx.ExecuteReader();
-                        if (dtrx.HasRows)
+                        dateRateReader.Close();
+                        string partyRateSql = "Select PwrRate from mPartyWiseRate where PwrPrdCode=? and PwrLdgCode=? ";
+                        System.Data.OleDb.OleDbCommand partyRateCmd = new System.Data.OleDb.OleDbCommand(partyRateSql, GeneralClass.con) { CommandType = CommandType.Text };
+                        partyRateCmd.Parameters.AddWithValue("@PwrPrdCode", CodePrd ?? "");
+                        partyRateCmd.Parameters.AddWithValue("@PwrLdgCode", CodeParty ?? "");
+                        System.Data.OleDb.OleDbDataReader partyRateReader = partyRateCmd.ExecuteReader();
+                        if (partyRateReader.HasRows)
                         {
-                            while (dtrx.Read())
+                            while (partyRateReader.Read())
                             {
-                                txtRate.Text = dtrx.GetValue(0).ToString();
+                                txtRate.Text = partyRateReader.GetValue(0).ToString();
                             }
-                            dtrx.Close();
+                            partyRateReader.Close();
                         }
                         else
                         {
-                            dtrx.Close();
+                            partyRateReader.Close();
                             // The party's SaleRate value picks the rate column by suffix, so
                             // "Rate2" reads [ProdWrRate2]. The name is bracket-quoted and any ']'
                             // is doubled so it stays a single identifier inside the SQL text.

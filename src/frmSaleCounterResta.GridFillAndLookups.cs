@@ -605,10 +605,10 @@ namespace DRATAVIO
                     String dd = "";
                     if (dt.Rows[i][1] != DBNull.Value)
                     {
-                        DateTime dtt = Convert.ToDateTime(dt.Rows[i][1]);
+                        DateTime expDate = Convert.ToDateTime(dt.Rows[i][1]);
                         // Dates are shown as month/year without padding. For example, 5 March 2024
                         // shows as "3/2024".
-                        dd = dtt.Month + "/" + dtt.Year;
+                        dd = expDate.Month + "/" + expDate.Year;
                     }
                     dgvBatchDetails.Rows[i].Cells[1].Value = dd;
                     dgvBatchDetails.Rows[i].Cells[2].Value = dt.Rows[i][2];

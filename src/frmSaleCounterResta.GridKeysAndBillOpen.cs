@@ -81,10 +81,10 @@ namespace DRATAVIO
                 int Row = dgvProductDetails.CurrentRow.Index > 0 ? dgvProductDetails.CurrentRow.Index : 1;
                 PrdName = dgvProductDetails.Rows[Row - 1].Cells[1].Value.ToString();
                 CodePrd = dgvProductDetails.Rows[Row - 1].Cells[6].Value.ToString();
-                string Schdli = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd.Replace("'", "''") + "' ", "mProduct");
+                string schedule = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd.Replace("'", "''") + "' ", "mProduct");
                 // H1 products need the prescription reconfirmed. This is a warning only, and
                 // selection continues.
-                if (Schdli.CompareTo("H1") == 0)
+                if (schedule.CompareTo("H1") == 0)
                     MessageBox.Show("Scheduled H1 Drug, '" + PrdName + "' Please Reconfirm Prescription of RMP", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 fillProductDetails(CodePrd);
                 txtProduct.Text = PrdName + " - ";

@@ -293,7 +293,7 @@ namespace DRATAVIO
                 Com.ExecuteNonQuery();
 
                 string AcType = "Sale Counter";
-                string NdDt = dtpInvoiceDate.Value.ToString("yyyy-MM-dd");
+                string dueDate = dtpInvoiceDate.Value.ToString("yyyy-MM-dd");
 
                 // SalModifyNo is raised by one on every successful modify, and the invoice time is
                 // stamped with the current clock time, not the bill date.
@@ -303,7 +303,7 @@ namespace DRATAVIO
                      + ", SalTotalAmount=?, SalExcise=?,  SalTax=?, SalFreight=?"
                     + ",  SalRoundOff=?, SalGrandTotal=?, SalExcCode='" + ExciseCode + "', SalTaxCode='" + TaxCode
                      + "', SalFreightCode='" + FreightCode + "', SalOtherCode='" + OtherCode + "', SalMiscCode='" + MiscCode + "', SalCashPName='" + cbCashParty.Text.Replace("'", "''") + "',  " +
-                        "SalSeries='" + AcType + "', SalTaxType='" + TaxType + "', SalDoctCode='" + DoctCode + "' , SalDueDate='" + NdDt
+                        "SalSeries='" + AcType + "', SalTaxType='" + TaxType + "', SalDoctCode='" + DoctCode + "' , SalDueDate='" + dueDate
                      + "', SalMRCode='" + MRCode + "',  SalModifyNo=SalModifyNo+1 , SalExtraCode='" + ExtraCode + "',  SalItemWiseTotDisc=" + TotItmWiseDisc +
                     ", SalInvoiceTime='" + System.DateTime.Now.ToString("HH:mm:ss") + "',  SalPayType=?, SalEntryTime='" + dtpInTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "' ," +
                     "  SalExitTime='" + dtpInTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "'  Where SalInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";

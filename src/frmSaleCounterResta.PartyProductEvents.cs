@@ -469,13 +469,13 @@ namespace DRATAVIO
                 {
                     frmPartyLedger frm = new frmPartyLedger();
                     frm.MdiParent = this.MdiParent;
-                    DateTime FYd = GeneralClass.FinYrSt;
+                    DateTime finYearStart = GeneralClass.FinYrSt;
                     // This builds today's date as year-month-day text without leading zeros, which
                     // Convert.ToDateTime parses under the current culture. The ledger therefore
                     // covers the start of the financial year up to today.
-                    string FYdp = System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + System.DateTime.Now.Day;
+                    string today = System.DateTime.Now.Year + "-" + System.DateTime.Now.Month + "-" + System.DateTime.Now.Day;
                     frm.Show();
-                    frm.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString() , FYd, Convert.ToDateTime( FYdp));
+                    frm.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString() , finYearStart, Convert.ToDateTime( today));
                 }
             }
             else if (e.KeyData == Keys.F7) AllLedgerSelect = true;

@@ -594,11 +594,11 @@ namespace DRATAVIO
                 DataTable dtTblCollection = new DataTable();
                 SQL = " Select Distinct tKotDetails.KotNo as KotNo from tKotDetails Join tKot on tKotDetails.KotNo=tKot.KotNo "
                     + " Where KotPQty > 0 and tKotDetails.CompId='" + Convert.ToString(GeneralClass.CompID).Replace("'", "''") + "' and KotTableNo IN ('" + strtableNo + "') ";
-                DataTable dtee = GeneralClass.SelectionQuery(SQL);
-                List<string> Lst = dtee.AsEnumerable().Select(d => d["KotNo"].ToString()).ToList<string>();
+                DataTable dtKots = GeneralClass.SelectionQuery(SQL);
+                List<string> kotNos = dtKots.AsEnumerable().Select(d => d["KotNo"].ToString()).ToList<string>();
                 String OrNo = String.Empty;
                 int rr = 1;
-                Array.ForEach(Lst.ToArray(),
+                Array.ForEach(kotNos.ToArray(),
                     a => 
                     { 
                         DataTable dt = GeneralClass.SelectionQuery(" Select * from tKotDetails Where KotPQty > 0 and KotNo='" + a.Replace("'", "''") + "' "); 
