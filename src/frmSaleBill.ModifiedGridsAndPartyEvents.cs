@@ -379,8 +379,8 @@ namespace DRATAVIO
                 // Enter in a DataGridView moves the current row down one before KeyPress fires, so
                 // the row the user was on is Index - 1. With the blank row added after the
                 // results, the last real row can still be picked this way.
-                int T = dgvPartyDetails.CurrentRow.Index - 1;
-                Pname = dgvPartyDetails.Rows[T].Cells[0].Value.ToString();
+                int pickedRow = dgvPartyDetails.CurrentRow.Index - 1;
+                Pname = dgvPartyDetails.Rows[pickedRow].Cells[0].Value.ToString();
                 txtParty.Text = Pname;
                 pnlLedger.Visible = false;
                 dtpInvoiceDate.Focus();

@@ -33,7 +33,7 @@ namespace DRATAVIO
             if (dgv1.Rows[rowno].Cells[11].Value == null)
                 dgv1.Rows[rowno].Cells[12].Value = "0.00";
             else
-            {                 amount = 0; taxper = 0; decimal tq = 0; TotItmWiseDisc = 0;
+            {                 amount = 0; taxper = 0; decimal gridQty = 0; TotItmWiseDisc = 0;
                 // The line amount is rate × qty, less the percent discount, less the flat rupee
                 // discount. For example, rate 50 × qty 4 = 200, less 0% = 200, less 10.00 = 190.
                 // txtDiscInRs must hold a number, which is why the clearing routine resets it to
@@ -45,13 +45,13 @@ namespace DRATAVIO
                 for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                 {
                     // Only "Sale" and "Negative" rows add to amount and TotItmWiseDisc. Every
-                    // other type is skipped, but its quantity still counts in tq.
+                    // other type is skipped, but its quantity still counts in gridQty.
                     if (((dgv1.Rows[i].Cells[28].Value.ToString().Trim() .CompareTo("Sale"))) == 0 || (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Negative")) == 0)
                     {
                         amount = amount + Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
                         float TotAmt = (Convert.ToSingle(dgv1.Rows[i].Cells[11].Value) * Convert.ToSingle(dgv1.Rows[i].Cells[7].Value));
                         TotItmWiseDisc = TotItmWiseDisc + (TotAmt * Convert.ToSingle(dgv1.Rows[i].Cells[9].Value)) / 100;                     }
-                    tq = tq + Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
+                    gridQty = gridQty + Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);
                 }
             }
             dgv1.Rows[rowno].Cells[13].Value = cbProductTax.Text; 
@@ -285,11 +285,11 @@ namespace DRATAVIO
                     // example, 1000 − 50 + 20 + 0.40 + 171 + 0 = 1141.40. Each text box must parse
                     // as decimal, or the catch below shows it and leaves the totals stale.
                     txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
-                    float exct = Convert.ToSingle(txtExcise.Text);
+                    float roundedExcise = Convert.ToSingle(txtExcise.Text);
                     // Rounding to 2 places is applied only after the grand total is built, so it
                     // uses the unrounded tax and excise.
-                    exct = (float)Math.Round(exct, 2);                     float amt1 = Convert.ToSingle(txtGrand.Text);
-                    amt1 = (float)Math.Round(amt1, 2);                     txtExcise.Text = exct.ToString();                     txtGrand.Text = amt1.ToString();
+                    roundedExcise = (float)Math.Round(roundedExcise, 2);                     float roundedGrand = Convert.ToSingle(txtGrand.Text);
+                    roundedGrand = (float)Math.Round(roundedGrand, 2);                     txtExcise.Text = roundedExcise.ToString();                     txtGrand.Text = roundedGrand.ToString();
                     float tax1 = Convert.ToSingle(txtTax.Text);
                     tax1 = (float)Math.Round(tax1, 2);                     txtTax.Text = tax1.ToString();
                     if (GeneralClass.CompTaxType == "PROD")
@@ -342,8 +342,8 @@ namespace DRATAVIO
 
                 // The displayed values go through float, so past about 7 significant digits they
                 // can differ from the decimal sum.
-                exc = (float)Math.Round(exc, 2);                 float tamt = Convert.ToSingle(txtGrand.Text);
-                tamt = (float)Math.Round(tamt, 2);                 txtExcise.Text = exc.ToString();                 txtGrand.Text = tamt.ToString();
+                exc = (float)Math.Round(exc, 2);                 float roundedGrand = Convert.ToSingle(txtGrand.Text);
+                roundedGrand = (float)Math.Round(roundedGrand, 2);                 txtExcise.Text = exc.ToString();                 txtGrand.Text = roundedGrand.ToString();
                 float tax1 = Convert.ToSingle(txtTax.Text);
                 tax1 = (float)Math.Round(tax1, 2);                 txtTax.Text = tax1.ToString();             }
             catch (Exception Ex)

@@ -211,8 +211,8 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    string Sch = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd +"' ", "mProduct");
-                    if (Sch.CompareTo("H1") == 0)
+                    string schedule = GeneralClass.FindCode("Select Schedule from mProduct where PrdCode='" + CodePrd +"' ", "mProduct");
+                    if (schedule.CompareTo("H1") == 0)
                         MessageBox.Show("Scheduled H1 Drug, '" + PrdName + "' Please Reconfirm Prescription of RMP", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     dgvProductDetails.Visible = false;
                     
@@ -280,7 +280,7 @@ namespace DRATAVIO
                 try
                 {
                     string sql = string.Empty;
-                    DataTable _mm;
+                    DataTable dtProducts;
 
                     if (GeneralClass.NegativeStockReqrd == "True")
                     {
@@ -448,13 +448,13 @@ namespace DRATAVIO
                         }
                     }
 
-                    _mm = GeneralClass.SelectionQuery(sql);
-                    if (_mm.Rows.Count > 0)
+                    dtProducts = GeneralClass.SelectionQuery(sql);
+                    if (dtProducts.Rows.Count > 0)
                     {
-                        DataRow DtrTemp = _mm.NewRow();
-                        _mm.Rows.InsertAt(DtrTemp, _mm.Rows.Count);
+                        DataRow DtrTemp = dtProducts.NewRow();
+                        dtProducts.Rows.InsertAt(DtrTemp, dtProducts.Rows.Count);
                         dgvProductDetails.Visible = true;
-                        dgvProductDetails.DataSource = _mm;
+                        dgvProductDetails.DataSource = dtProducts;
                     }
                     else
                     {
@@ -520,13 +520,13 @@ namespace DRATAVIO
                 {
                     return;
                 }
-                frmPartyLedger _PL = new frmPartyLedger();
-                _PL.MdiParent = this.MdiParent;
-                DateTime _frm = GeneralClass.FinYrSt;
-                string _to = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
-                _PL.Show();
+                frmPartyLedger ledgerForm = new frmPartyLedger();
+                ledgerForm.MdiParent = this.MdiParent;
+                DateTime finYearStart = GeneralClass.FinYrSt;
+                string today = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
+                ledgerForm.Show();
 
-                _PL.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), _frm, Convert.ToDateTime (_to));
+                ledgerForm.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), finYearStart, Convert.ToDateTime (today));
             }
             else if (e.KeyData == Keys.F7)
                 AllLedgerSelect = true;

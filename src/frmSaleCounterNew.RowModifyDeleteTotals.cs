@@ -100,8 +100,8 @@ namespace DRATAVIO
                     if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0 || dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Negative") == 0)
                     {
                         amount += Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
-                        float tamt = Convert.ToSingle(dgv1.Rows[i].Cells[11].Value) * Convert.ToSingle(dgv1.Rows[i].Cells[7].Value);
-                        TotItmWiseDisc += tamt * Convert.ToSingle(dgv1.Rows[i].Cells[9].Value) / 100;
+                        float lineValue = Convert.ToSingle(dgv1.Rows[i].Cells[11].Value) * Convert.ToSingle(dgv1.Rows[i].Cells[7].Value);
+                        TotItmWiseDisc += lineValue * Convert.ToSingle(dgv1.Rows[i].Cells[9].Value) / 100;
                     }
 
                     // tmpQty sums sold plus free quantity over every row, whatever the row type.
@@ -116,26 +116,26 @@ namespace DRATAVIO
 
             if (GeneralClass.CompTaxType == "PROD")
             {
-                float tPer = 0;
-                float txp = 0;
+                float taxAmount = 0;
+                float taxableValue = 0;
                 if (cbTaxOn.Text == "Trade" && cbTaxMrpType.Text == "Inclusive")
                 {
                     // Inclusive trade tax backs the tax out of the line amount. For example, an
                     // amount of 112 at 12% gives a base of 112 * 100 / 112 = 100 and tax of 12.
                     // The line amount is then cut to 100.
-                    txp = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
-                    tPer = txp * (Convert.ToSingle(txtProductTax.Text) / 100);
-                    dgv1.Rows[rowno].Cells[12].Value = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) - tPer;
+                    taxableValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
+                    taxAmount = taxableValue * (Convert.ToSingle(txtProductTax.Text) / 100);
+                    dgv1.Rows[rowno].Cells[12].Value = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) - taxAmount;
                     // The running total was summed before the tax was backed out, so it is reduced
                     // by the same tax to stay equal to the sum of line amounts.
-                    amount -= tPer;
+                    amount -= taxAmount;
                 }
                 else if (cbTaxOn.Text == "Trade" && cbTaxMrpType.Text == "Exclusive")
                 {
                     // Exclusive trade tax is added on top of the line amount. The amount itself
                     // stays unchanged, so the running total needs no change.
-                    txp = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
-                    tPer = txp * (Convert.ToSingle(txtProductTax.Text) / 100);                        
+                    taxableValue = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value);
+                    taxAmount = taxableValue * (Convert.ToSingle(txtProductTax.Text) / 100);                        
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Inclusive")
                 {
@@ -145,14 +145,14 @@ namespace DRATAVIO
                         // counted. For example, 10 at 56 with 12% tax gives 560, a base of 500 and
                         // tax of 60.
                         TaxLtr = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value)*Convert.ToSingle(dgv1.Rows[rowno].Cells[11].Value);//"RateUnit"
-                        txp = TaxLtr * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
-                        tPer = txp * Convert.ToSingle(txtProductTax.Text) / 100;
-                        TaxTot = txp;
+                        taxableValue = TaxLtr * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
+                        taxAmount = taxableValue * Convert.ToSingle(txtProductTax.Text) / 100;
+                        TaxTot = taxableValue;
 
                         // For retail only, the backed-out tax is removed from the line amount and
                         // the running total. The non-retail branch below leaves both unchanged.
-                        dgv1.Rows[rowno].Cells[12].Value = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) - tPer;
-                        amount -= tPer;
+                        dgv1.Rows[rowno].Cells[12].Value = Convert.ToSingle(dgv1.Rows[rowno].Cells[12].Value) - taxAmount;
+                        amount -= taxAmount;
                     }
                     else
                     {
@@ -161,9 +161,9 @@ namespace DRATAVIO
                         // is 300.
                         TaxLtr = (System.Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + System.Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);//"RateUnit"
 
-                        txp = TaxLtr * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
-                        tPer = txp * Convert.ToSingle(txtProductTax.Text) / 100;
-                        TaxTot = txp;
+                        taxableValue = TaxLtr * 100 / (Convert.ToSingle(txtProductTax.Text) + 100);
+                        taxAmount = taxableValue * Convert.ToSingle(txtProductTax.Text) / 100;
+                        TaxTot = taxableValue;
                     }
                 }
                 else if (cbTaxOn.Text == "M.R.P." && cbTaxMrpType.Text == "Exclusive")
@@ -171,8 +171,8 @@ namespace DRATAVIO
                     // Exclusive MRP tax takes sold quantity times MRP as the base. Free quantity
                     // and the line amount are not used.
                     TaxLtr = Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) * Convert.ToSingle(dgv1.Rows[rowno].Cells[10].Value);//"RateUnit"
-                    txp = TaxLtr;
-                    tPer = txp * (Convert.ToSingle(txtProductTax.Text) / 100);
+                    taxableValue = TaxLtr;
+                    taxAmount = taxableValue * (Convert.ToSingle(txtProductTax.Text) / 100);
                 }
 
                 // These statics are shared by all instances and carry the excise values of this
@@ -213,10 +213,10 @@ namespace DRATAVIO
 
                 // Tax amount, excise name and the two bases are stored per line. The summary loops
                 // below read the tax amount and excise amount cells back from every row.
-                dgv1.Rows[rowno].Cells[14].Value = tPer;
+                dgv1.Rows[rowno].Cells[14].Value = taxAmount;
                 dgv1.Rows[rowno].Cells[15].Value = cbProductExcise.Text;
                 dgv1.Rows[rowno].Cells[16].Value = excT;
-                dgv1.Rows[rowno].Cells[21].Value = txp;
+                dgv1.Rows[rowno].Cells[21].Value = taxableValue;
                 dgv1.Rows[rowno].Cells[22].Value = excTo;
 
                 #region Calculation of Cess
@@ -239,7 +239,7 @@ namespace DRATAVIO
                 #endregion
 
                 #region Tax amount sum
-                float cs = 0;
+                float taxTotal = 0;
                 float c = 0;
                 decimal d = 0;
                 decimal e = 0;
@@ -251,7 +251,7 @@ namespace DRATAVIO
                 {
                     if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Replacement") != 0)
                     {
-                        cs += Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
+                        taxTotal += Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
                         c += Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
 
                         d += Convert.ToDecimal(dgv1.Rows[i].Cells["DcCashDiscAmt"].Value);
@@ -259,7 +259,7 @@ namespace DRATAVIO
                         f += Convert.ToDecimal(dgv1.Rows[i].Cells["DcCessAmt"].Value);
                     }
                 }
-                txtTax.Text = cs.ToString();
+                txtTax.Text = taxTotal.ToString();
                 txtExcise.Text = c.ToString();
                 txtCashDiscAmt.Text = Math.Round(d, 2).ToString();
                 txtOtherDiscAmt.Text = Math.Round(e, 2).ToString();
@@ -467,10 +467,10 @@ namespace DRATAVIO
                     txtExcise.Text = exc.ToString();
                     txtGrand.Text = gr.ToString();
 
-                    float tx = Convert.ToSingle(txtTax.Text);
-                    tx = (float)Math.Round(tx, 2);
+                    float roundedTax = Convert.ToSingle(txtTax.Text);
+                    roundedTax = (float)Math.Round(roundedTax, 2);
 
-                    txtTax.Text = tx.ToString();
+                    txtTax.Text = roundedTax.ToString();
                     //Tax Calculate
                     if (GeneralClass.CompTaxType == "PROD")
                     {
@@ -547,10 +547,10 @@ namespace DRATAVIO
                 txtExcise.Text = exc.ToString();
                 txtGrand.Text = gr.ToString();
 
-                float tx = Convert.ToSingle(txtTax.Text);
-                tx = (float)Math.Round(tx, 2);
+                float roundedTax = Convert.ToSingle(txtTax.Text);
+                roundedTax = (float)Math.Round(roundedTax, 2);
 
-                txtTax.Text = tx.ToString();
+                txtTax.Text = roundedTax.ToString();
             }
             catch (Exception)
             {
@@ -567,13 +567,13 @@ namespace DRATAVIO
                 if (cbTax.Text.Contains("M.R.P.") || cbTax.Text.Contains("MRP"))
                 {
                     txtTaxPer.Text = GeneralClass.FindCode("Select TaxPer from mTax where TaxName='" + SqlText(cbTax.Text) + "'", "mTax");
-                    decimal tm = new decimal(0);
+                    decimal amountTotal = new decimal(0);
                     for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     {
-                        tm += Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value);
+                        amountTotal += Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value);
                     }
 
-                    decimal AmtExc = tm * 100 / (Convert.ToDecimal(txtTaxPer.Text) + 100);
+                    decimal AmtExc = amountTotal * 100 / (Convert.ToDecimal(txtTaxPer.Text) + 100);
                     decimal TaxAmt = AmtExc * Convert.ToDecimal(txtTaxPer.Text) / 100;
 
                     txtTotalAmount.Text = AmtExc.ToString();
@@ -586,12 +586,12 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    decimal tm = new decimal(0);
+                    decimal amountTotal = new decimal(0);
                     for (int i = 0; i < dgv1.Rows.Count - 1; i++)
                     {
-                        tm += Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value);
+                        amountTotal += Convert.ToDecimal(dgv1.Rows[i].Cells[12].Value);
                     }
-                    txtTotalAmount.Text = tm.ToString();
+                    txtTotalAmount.Text = amountTotal.ToString();
                     txtTaxPer.Text = GeneralClass.FindCode("Select TaxPer from mTax where TaxName='" + SqlText(cbTax.Text) + "'", "mTax");
 
                     // Exclusive bill tax is charged on the amount less bill discount plus excise.

@@ -26,8 +26,8 @@ namespace DRATAVIO
                 // only warn and never block choosing the party.
                 if (GeneralClass.DLNoCheckReqrd == "True")
                 {
-                    string Value1 = GeneralClass.FindCode("Select DLNo from V_ParMas where LdgCode='" + PartyCode + "'", "V_ParMas");
-                    if (Value1.Trim().CompareTo("") == 0)
+                    string dlNo = GeneralClass.FindCode("Select DLNo from V_ParMas where LdgCode='" + PartyCode + "'", "V_ParMas");
+                    if (dlNo.Trim().CompareTo("") == 0)
                         MessageBox.Show("D.L.No. not Available of Selected Party", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 if (GeneralClass.TinCheckReqrd == "True")

@@ -63,11 +63,11 @@ namespace DRATAVIO
                     dgv1.Rows[rr - 1].Cells["DcDisc"].Value = 0;
                     dgv1.Rows[rr - 1].Cells["DcMrp"].Value = 0;
                     dgv1.Rows[rr - 1].Cells["DcRates"].Value = (from p in dt.AsEnumerable() where p["SoPrdCode"].ToString() == Prd select Convert.ToSingle(p["KotRate"])).First();
-                    float Amt1 = Convert.ToSingle(dgv1.Rows[rr - 1].Cells["DcRates"].Value) * HQty;
-                    // DcDisc was just set to 0, so with no discount Amt1 is rate times quantity.
+                    float lineAmount = Convert.ToSingle(dgv1.Rows[rr - 1].Cells["DcRates"].Value) * HQty;
+                    // DcDisc was just set to 0, so with no discount lineAmount is rate times quantity.
                     // For example, 120 x 2 = 240.
-                    Amt1 = Amt1 - (Amt1 * Convert.ToSingle(dgv1.Rows[rr - 1].Cells["DcDisc"].Value) / 100);
-                    dgv1.Rows[rr - 1].Cells["DcAmt"].Value = Amt1;
+                    lineAmount = lineAmount - (lineAmount * Convert.ToSingle(dgv1.Rows[rr - 1].Cells["DcDisc"].Value) / 100);
+                    dgv1.Rows[rr - 1].Cells["DcAmt"].Value = lineAmount;
                     dgv1.Rows[rr - 1].Cells["DcTax"].Value = "";
                     dgv1.Rows[rr - 1].Cells["DcTaxAmt"].Value = 0;
                     dgv1.Rows[rr - 1].Cells["DcExcise"].Value ="";
@@ -128,7 +128,7 @@ namespace DRATAVIO
                         for (i = 0; i < dgv1.RowCount - 1; i++)
                         {
                             float total = 0.0f;
-                            float total1 = 0.0f;
+                            float taxAmtTotal = 0.0f;
                             for (j = 0; j < NoOfTaxes; j++)
                             {
                                 // A row's tax name matches only the summary name equal to it. A
@@ -145,7 +145,7 @@ namespace DRATAVIO
                                         if (Taxes[j, 0].Equals(dgv1.Rows[k].Cells["DcTax"].Value.ToString().Trim()))
                                         {
                                             total = total + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmtt"].Value);
-                                            total1 = total1 + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmt"].Value);
+                                            taxAmtTotal = taxAmtTotal + Convert.ToSingle(dgv1.Rows[k].Cells["DcTaxAmt"].Value);
                                         }
                                     }
                                     break;
@@ -156,7 +156,7 @@ namespace DRATAVIO
                             if (j < NoOfTaxes)
                             {
                                 Taxes[j, 1] = total.ToString();
-                                Taxes[j, 2] = total1.ToString();
+                                Taxes[j, 2] = taxAmtTotal.ToString();
                             }
 
                             float total2 = 0.0f;
@@ -262,7 +262,7 @@ namespace DRATAVIO
                     txtTotalAmount.Text = Math.Round(amount, 2).ToString();
 
                     float taxTotal = 0;
-                    float texcamtt = 0;
+                    float exciseTotal = 0;
                     for (int j = 0; j < dgv1.Rows.Count - 1; j++)
                     {
                         // Replacement rows are left out of the tax and excise totals but still
@@ -270,11 +270,11 @@ namespace DRATAVIO
                         if (dgv1.Rows[j].Cells["DcEntryType"].Value.ToString().Trim().CompareTo("Replacement") != 0)
                         {
                             taxTotal = taxTotal + Convert.ToSingle(dgv1.Rows[j].Cells["DcTaxAmt"].Value);
-                            texcamtt = texcamtt + Convert.ToSingle(dgv1.Rows[j].Cells["DcExciseAmt"].Value);
+                            exciseTotal = exciseTotal + Convert.ToSingle(dgv1.Rows[j].Cells["DcExciseAmt"].Value);
                         }
                     }
                     txtTax.Text = taxTotal.ToString();
-                    txtExcise.Text = texcamtt.ToString();
+                    txtExcise.Text = exciseTotal.ToString();
                  
                 }
                 // In bill-wise tax mode the product-wise block above is skipped, and tax is

@@ -545,8 +545,8 @@ namespace DRATAVIO
             // Packs = (qty + free) / QtyBox, and Convert.ToInt32 rounds half to even. For example,
             // 25 / 10 = 2.5 becomes 2. A QtyBox of zero throws.
             decimal Packings = ((Convert.ToDecimal(dgv1.Rows[rno].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[rno].Cells[8].Value)) / Convert.ToDecimal(QtyBox));
-            int Paks = Convert.ToInt32(Packings);
-            dgv1.Rows[rno].Cells[23].Value = Paks.ToString();
+            int packs = Convert.ToInt32(Packings);
+            dgv1.Rows[rno].Cells[23].Value = packs.ToString();
             string QtyCase = "1"; string QtyCases = GeneralClass.FindCode("Select QtyCase from V_ProMas where PrdCode = '" + SqlText(CodePrd) + "'", "V_ProMas");
             // Divides by the local QtyCase, which is "1", so the case count equals qty + free. For
             // example, 12 + 0 gives 12.

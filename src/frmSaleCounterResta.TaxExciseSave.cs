@@ -114,16 +114,16 @@ namespace DRATAVIO
             {
                 // In bill mode one tax and one excise, chosen in the combo boxes, apply to the
                 // whole bill; First() throws if the chosen name is not in the master table.
-                var Taxofcode = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbTax.Text).Select(d => d["Amount"]).First().ToString();
+                var taxLedgerCode = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbTax.Text).Select(d => d["Amount"]).First().ToString();
                 var Taxcode = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbTax.Text).Select(d => d["Tax"]).First().ToString();
 
                 // Taxable value for bill mode is the total less the bill discount, e.g. 1000 - 50
                 // gives 950; both text boxes must parse as decimals or the save throws.
-                decimal TaxAB = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
+                decimal taxableAmount = Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text);
                 AcTranType = "Sale Amount";
 
                 SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
-                ExecuteInsert(QryTax, GeneralClass.CompID, AcTranType, Taxofcode, txtInvoice.Text, "0", txtInvoice.Text, DateInvoice, 0, 0, TaxAB, 0, GeneralClass.FnYrCode);
+                ExecuteInsert(QryTax, GeneralClass.CompID, AcTranType, taxLedgerCode, txtInvoice.Text, "0", txtInvoice.Text, DateInvoice, 0, 0, taxableAmount, 0, GeneralClass.FnYrCode);
 
                 AcTranType = "Sale Tax";
 
@@ -138,7 +138,7 @@ namespace DRATAVIO
 
                 // In bill mode excise is figured on the total after the bill discount, the same
                 // figure as the sale amount posted above.
-                decimal ExcAmount = (TaxAB * Convert.ToDecimal(ExcisePer)) / 100;
+                decimal ExcAmount = (taxableAmount * Convert.ToDecimal(ExcisePer)) / 100;
                 decimal CessCharge = (ExcAmount * 2) / 100;
                 decimal HECessCharge = (ExcAmount * 1) / 100;
 
@@ -161,13 +161,13 @@ namespace DRATAVIO
 
                 SQL = " Insert into tTaxSale values (?,?,?,?,?,?,?,?)";
                 // Bill mode writes a single row with line number 0.
-                ExecuteInsert(QryTax, GeneralClass.CompID, txtInvoice.Text.Trim(), 0, CodeTax, TaxAB, txtTax.Text, GeneralClass.FnYrCode, txtCess.Text);
+                ExecuteInsert(QryTax, GeneralClass.CompID, txtInvoice.Text.Trim(), 0, CodeTax, taxableAmount, txtTax.Text, GeneralClass.FnYrCode, txtCess.Text);
                 //save excise details
 
                 CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcCode"]).First().ToString();
 
                 SQL = " Insert into tExcSale values (?,?,?,?,?,?,?)";
-                ExecuteInsert(QryTax, GeneralClass.CompID, txtInvoice.Text.Trim(), 0, CodeExcise, TaxAB, txtExcise.Text, GeneralClass.FnYrCode);
+                ExecuteInsert(QryTax, GeneralClass.CompID, txtInvoice.Text.Trim(), 0, CodeExcise, taxableAmount, txtExcise.Text, GeneralClass.FnYrCode);
             }
 
         }
