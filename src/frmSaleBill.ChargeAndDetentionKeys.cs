@@ -248,7 +248,7 @@ namespace DRATAVIO
                     txtRemarks.Text = dgv1.Rows[RowIndexNo].Cells[19].Value.ToString();
                     // The row's booking number is kept for the docket lookup below.
                     PrdNameAsBookingNo = dgv1.Rows[RowIndexNo].Cells["DcBookingNo"].Value.ToString();
-                    flag = true;
+                    EditingRow = true;
 
                     if (GeneralClass.CompSubType == "Logistics")
                     {

@@ -34,7 +34,7 @@ namespace DRATAVIO
         /// <summary>True while a saved bill is open (modify mode); false for a new bill.</summary>
         private bool StatusCheck = false;
         /// <summary>True while a grid row picked for editing is being changed.</summary>
-        private bool flag = false;
+        private bool EditingRow = false;
         private bool AllLedgerSelect = false;
         private bool EnterKeyPressedForPrint = false;
         private OleDbTransaction OlTrSave = null;
@@ -139,7 +139,7 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             StatusCheck = false;
-            flag = false;
+            EditingRow = false;
             AllLedgerSelect = false;
             rno = 0;
             CodeParty = "";

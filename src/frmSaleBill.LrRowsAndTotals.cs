@@ -278,7 +278,7 @@ namespace DRATAVIO
                 txtTotalAmount.Text = (AmtSum.ToString());
                 // Clears the edit mode that dgv1_DoubleClick set, so the next entry is added as a
                 // new row.
-                this.flag = false;
+                this.EditingRow = false;
             }
         }
         // For Double Click On GR In Details
@@ -314,7 +314,7 @@ namespace DRATAVIO
                         this.PrdNameAsBookingNo = (this.dgv1.Rows[RowIndexNo].Cells["DcBookingNo"].Value.ToString());
                         // Puts the form in edit mode, so the next save modifies row rowno instead
                         // of adding a row.
-                        this.flag = true;
+                        this.EditingRow = true;
                         if (GeneralClass.CompSubType == "Logistics")
                         {
                             string dType = GeneralClass.FindCode("Select DocType from tptBookingDocket Where DocBookingNo='" + SqlValue(PrdNameAsBookingNo) + "' and CompId='" + SqlValue(GeneralClass.CompID) + "' ", "tptBookingDocket");
@@ -354,7 +354,7 @@ namespace DRATAVIO
                     // LrRowAdd does not set them.
                     this.txtFromM.Text = (this.dgv1.Rows[RowIndexNo].Cells[22].Value.ToString());
                     this.txtInvoiceNoM.Text = (this.dgv1.Rows[RowIndexNo].Cells[23].Value.ToString());
-                    this.flag = true;
+                    this.EditingRow = true;
                     this.txtGrNoM.Focus();
                 }
 

@@ -591,10 +591,10 @@ namespace DRATAVIO
             {
                 ValidationForManualRowAddModify();
                 
-                // The duplicate check runs every time but only matters when adding. When flag is
+                // The duplicate check runs every time but only matters when adding. When EditingRow is
                 // true the form is editing row rowno and the check result is not used.
                 bool st = CheckBatchDuplicacy();
-                if (flag == false)
+                if (EditingRow == false)
                 {
                     if (st == true)
                     {
@@ -743,8 +743,8 @@ namespace DRATAVIO
                 totalamt = totalamt + Convert.ToSingle(dgv1.Rows[r].Cells[10].Value) + Convert.ToSingle(dgv1.Rows[r].Cells[20].Value) + Convert.ToSingle(dgv1.Rows[r].Cells[21].Value);
             }
             txtTotalAmount.Text = totalamt.ToString();
-            // Clearing flag makes the next commit add a new row unless an edit is started again.
-            flag = false;
+            // Clearing EditingRow makes the next commit add a new row unless an edit is started again.
+            EditingRow = false;
 
         }
 

@@ -470,9 +470,9 @@ namespace DRATAVIO
         private void LrRowAddModify()
         {
             bool notOnBill = CheckBatchDuplicacy();
-            // The form field flag selects the mode. When it is false a new line is added, and when
+            // The form field EditingRow selects the mode. When it is false a new line is added, and when
             // it is true the line being edited is changed.
-            if (!flag)
+            if (!EditingRow)
             {
                 if (notOnBill)
                 {

@@ -39,7 +39,7 @@ namespace DRATAVIO
         private int ExcNo;
         private float ExcTot;
         private string ExtraCode = "";
-        private bool flag;
+        private bool EditingRow;
         private string FreightCode = "";
         private string MiscCode = "";
         private string MRCode = "";
@@ -81,7 +81,7 @@ namespace DRATAVIO
         {
             ClearGrid();
             ControlEmptyAfterRowAddModi();
-            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; EditingRow = false;
             txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
             txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = "";

@@ -453,12 +453,12 @@ namespace DRATAVIO
 
                     string BatchNo = dgvBatchDetails.Rows[RowNo].Cells[0].Value.ToString().Trim();
                     string BatchNo2="";
-                    if(flag == true)
+                    if(EditingRow == true)
                         BatchNo2 = dgv1.Rows[rowno].Cells[4].Value.ToString().Trim();
                     // When an existing invoice line is edited with the same batch, the quantity
                     // and free quantity already on that line go back into the available amount, so
                     // the line can be saved again at its own size.
-                    if(StatusCheck == true && flag == true && BatchNo.CompareTo(BatchNo2) == 0 )
+                    if(StatusCheck == true && EditingRow == true && BatchNo.CompareTo(BatchNo2) == 0 )
                         txtAvlQty.Text = (Convert.ToSingle(dgvBatchDetails.Rows[RowNo].Cells[4].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)).ToString();
                     else
                         txtAvlQty.Text = dgvBatchDetails.Rows[RowNo].Cells[4].Value.ToString();

@@ -235,8 +235,8 @@ namespace DRATAVIO
             dgv1.Rows[rowno].Cells[31].Value = PurRate;
             dgv1.Rows[rowno].Cells[32].Value = cost;
             dgv1.Rows[rowno].Cells[33].Value = Mfg;
-                    // flag is cleared once the row has been fully written.
-                    flag = false;		}
+                    // EditingRow is cleared once the row has been fully written.
+                    EditingRow = false;		}
 
         private void ControlEmptyAfterRowAddModi()
         {

@@ -154,7 +154,7 @@ namespace DRATAVIO
 
                 if (txtProduct.Text != "" && Qty1 > 0)
                 {
-                    if (flag == false)
+                    if (EditingRow == false)
                     {
                         bool chk = CheckBatchDuplicacy();
                         if (chk == true)
@@ -198,7 +198,7 @@ namespace DRATAVIO
                     }
                     else
                     {
-                        // flag true means the entry fields are editing an existing row, not adding
+                        // EditingRow true means the entry fields are editing an existing row, not adding
                         // one.
                         PrdRowModify();
                     }

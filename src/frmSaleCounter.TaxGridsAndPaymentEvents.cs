@@ -185,7 +185,7 @@ namespace DRATAVIO
                 // edit.
                 if (dgv1.Rows.Count > 1 && e.RowIndex >= 0 && !dgv1.Rows[e.RowIndex].IsNewRow)
                 {
-                    flag = true;
+                    EditingRow = true;
                     // RwNoLit keeps the row being edited so a later save can write back to that
                     // row.
                     RwNoLit = e.RowIndex;

@@ -73,7 +73,7 @@ namespace DRATAVIO
         {
             ClearGrid();
             ControlEmptyAfterRowAddModi();
-            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            rno = 0; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; EditingRow = false;
             txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
             txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = "";

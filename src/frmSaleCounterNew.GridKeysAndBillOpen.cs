@@ -182,16 +182,16 @@ namespace DRATAVIO
                     string BatNoGrd = dgvBatchDetails.Rows[batchRow].Cells[0].Value.ToString().Trim();
                     string GrdBatNo = "";
 
-                    // rowno and flag point at the invoice line being modified; when flag is false
+                    // rowno and EditingRow point at the invoice line being modified; when EditingRow is false
                     // there is no line to compare, so GrdBatNo stays empty.
-                    if (flag)
+                    if (EditingRow)
                         GrdBatNo = dgv1.Rows[rowno].Cells[4].Value.ToString().Trim();
 
                     // When an opened bill is edited and the same batch as the grid line is picked
                     // again, that line's quantity and free quantity are added back to the batch
                     // stock. The stock figure already has them deducted. Example: stock 40, line
                     // qty 10, free 2 gives an available quantity of 52.
-                    if (StatusCheck == true && flag == true && BatNoGrd.CompareTo(GrdBatNo) == 0)
+                    if (StatusCheck == true && EditingRow == true && BatNoGrd.CompareTo(GrdBatNo) == 0)
                         txtAvlQty.Text = (Convert.ToSingle(dgvBatchDetails.Rows[batchRow].Cells[4].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)).ToString();
                     else
                         txtAvlQty.Text = dgvBatchDetails.Rows[batchRow].Cells[4].Value.ToString();

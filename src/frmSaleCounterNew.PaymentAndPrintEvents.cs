@@ -29,9 +29,9 @@ namespace DRATAVIO
 
                 if (dgv1.Rows.Count > 1 && e.RowIndex >= 0 && !dgv1.Rows[e.RowIndex].IsNewRow)
                 {
-                    // flag and RwNoLit mark that a grid row is being edited rather than a new row
+                    // EditingRow and RwNoLit mark that a grid row is being edited rather than a new row
                     // entered; RwNoLit holds the clicked row index.
-                    flag = true;
+                    EditingRow = true;
                     RwNoLit = e.RowIndex;
                     // The grid stores the product code, not the name, so the name shown in
                     // txtProduct is looked up again from mProduct. An unknown code leaves the name

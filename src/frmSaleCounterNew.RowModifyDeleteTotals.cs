@@ -19,7 +19,7 @@ namespace DRATAVIO
         string[,] Taxes;
         string[,] Excises;
         DataTable dtTaxMasters;
-        bool flag;
+        bool EditingRow;
         string CodePrd;
         int rowno;
         float amount;
@@ -385,7 +385,7 @@ namespace DRATAVIO
             // read them from this row, so later edits have to refresh the totals.
             dgv1.Rows[rowno].Cells["DcCashDiscAmt"].Value = 0;
             dgv1.Rows[rowno].Cells["DcOtherDiscAmt"].Value = 0;
-            flag = false;
+            EditingRow = false;
         }
 
         private void ControlEmptyAfterRowAddModi()

@@ -191,7 +191,7 @@ namespace DRATAVIO
 
                 if (txtProduct.Text != "" && Qty > 0)
                 {
-                    if (!flag)
+                    if (!EditingRow)
                     {
                         bool dup = CheckBatchDuplicacy();
                         if (dup)

@@ -44,7 +44,7 @@ namespace DRATAVIO
         private float ExcTot;
         private string Exp = "";
         private string ExtraCode = "";
-        private bool flag;
+        private bool EditingRow;
         private string FreightCode = "";
         private string LedgerGstType = "";
         private string Mfg = "";
@@ -91,7 +91,7 @@ namespace DRATAVIO
         {
             ClearGrid();
             ControlEmptyAfterRowAddModi();
-            rno = 0; rr = 1; OrNo = ""; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; flag = false;
+            rno = 0; rr = 1; OrNo = ""; amount = 0; TotItmWiseDisc = 0; StatusCheck = false; EditingRow = false;
             txtInvoice.ReadOnly = false; dgvList.Visible = false;
             dtpInvoiceDate.Value = DateTime.Now.Date;
             txtCashAddress.Text = txtMobile.Text = txtRegTinNo.Text = txtTableNos.Text = "";

@@ -161,14 +161,14 @@ namespace DRATAVIO
                     string BatchNo = dgvBatchDetails.Rows[row].Cells[0].Value.ToString().Trim();
                     string cmpStr = "";
                     // Logic for Qty. Check starts here
-                    if (flag == true)
+                    if (EditingRow == true)
                         cmpStr = dgv1.Rows[rowno].Cells[4].Value.ToString().Trim();
                     // When a saved bill is reopened (StatusCheck) and a line is being edited
-                    // (flag), picking the same batch as that line adds the line's quantity (cell
+                    // (EditingRow), picking the same batch as that line adds the line's quantity (cell
                     // 7) and free quantity (cell 8) back to the batch stock. Stock already reduced
                     // by this bill then still counts as available. For example, stock 10 plus qty
                     // 4 plus free 1 gives 15.
-                    if (StatusCheck == true && flag == true)
+                    if (StatusCheck == true && EditingRow == true)
                     {
                         if (BatchNo.CompareTo(cmpStr) == 0)
                             txtAvlQty.Text = (Convert.ToSingle(dgvBatchDetails.Rows[row].Cells[4].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[7].Value) + Convert.ToSingle(dgv1.Rows[rowno].Cells[8].Value)).ToString();

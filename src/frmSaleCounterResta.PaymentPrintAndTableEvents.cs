@@ -39,7 +39,7 @@ namespace DRATAVIO
                 if (dgv1.Rows.Count > 1)
                 {
                    
-                    flag = true;
+                    EditingRow = true;
                     // RwNoLit and rowno remember which row is being edited, so ProductRowAddModify
                     // can update it instead of adding a new one.
                     RwNoLit = e.RowIndex;

@@ -359,7 +359,7 @@ namespace DRATAVIO
             dgv1.Rows[rowno].Cells["DcCashDiscAmt"].Value = 0;
             dgv1.Rows[rowno].Cells["DcOtherDiscAmt"].Value = 0;
 
-            flag = false;
+            EditingRow = false;
         }
 
         /// <summary>

@@ -155,7 +155,7 @@ namespace DRATAVIO
 
         #region "Product Row Addition, Modification and Deletion"
         /// <summary>
-        /// Adds a new bill line, or edits the current one when flag is true, and then recomputes
+        /// Adds a new bill line, or edits the current one when EditingRow is true, and then recomputes
         /// the bill totals. It runs only when a product is named and the quantity is above zero.
         /// The totals at the end run on both paths, including when validation fails.
         /// </summary>
@@ -179,7 +179,7 @@ namespace DRATAVIO
                 #endregion
                 if (txtProduct.Text != "" && qty > 0)
                 {
-                    if (flag == false)
+                    if (EditingRow == false)
                     {
                         Boolean boolDuplicacyChk = CheckBatchDuplicacy();
                         if (boolDuplicacyChk == true)
