@@ -326,8 +326,7 @@ namespace DRATAVIO
             {
                 float amt = Convert.ToSingle(txtGrandTotal.Text);
                 amt = (float)Math.Round(amt, 2);
-                int intamt = Convert.ToInt32(amt);
-                txtGrandTotal.Text = intamt.ToString();
+                txtGrandTotal.Text = Convert.ToInt32(amt).ToString();
             }
         }
     }

@@ -375,8 +375,7 @@ namespace DRATAVIO
             SQL = " Select PlaTranNo from tParLedgBillAdjust Where PlaCredit > 0 and PlaInvoiceNo='" + txtInvoice.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
             // Any credit in bill adjustments against this invoice counts as a receipt and blocks
             // deletion. This check ignores the financial year.
-            bool chk = GeneralClass.DataCheck(SQL);
-            if (chk) throw new Exception("Recipt Entered Against This Invoice Can't Delete !!!");
+            if (GeneralClass.DataCheck(SQL)) throw new Exception("Recipt Entered Against This Invoice Can't Delete !!!");
         }
     }
 }

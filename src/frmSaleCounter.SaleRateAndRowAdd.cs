@@ -156,8 +156,7 @@ namespace DRATAVIO
                 {
                     if (EditingRow == false)
                     {
-                        bool chk = CheckBatchDuplicacy();
-                        if (chk == true)
+                        if (CheckBatchDuplicacy() == true)
                         {
                             if (GeneralClass.CompTaxType == "PROD")
                             {

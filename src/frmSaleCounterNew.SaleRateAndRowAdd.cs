@@ -193,8 +193,7 @@ namespace DRATAVIO
                 {
                     if (!EditingRow)
                     {
-                        bool dup = CheckBatchDuplicacy();
-                        if (dup)
+                        if (CheckBatchDuplicacy())
                         {
                             if (GeneralClass.CompTaxType == "PROD")
                             {

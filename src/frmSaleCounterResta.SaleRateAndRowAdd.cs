@@ -181,8 +181,7 @@ namespace DRATAVIO
                 {
                     if (EditingRow == false)
                     {
-                        Boolean boolDuplicacyChk = CheckBatchDuplicacy();
-                        if (boolDuplicacyChk == true)
+                        if (CheckBatchDuplicacy() == true)
                         {
                             if (GeneralClass.CompTaxType == "PROD")
                             {
