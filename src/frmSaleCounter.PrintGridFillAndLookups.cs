@@ -287,8 +287,8 @@ namespace DRATAVIO
                 // year, and then the series starting number is used as the next serial.
                 if (dtMax.Rows[0][0] is DBNull)
                 {
-                    string st = GeneralClass.FindCode("Select starting from mSeries where Type='Sale Invoice' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "mSeries");
-                    dtMax.Rows[0][0] = Convert.ToInt32(st);
+                    string startingNo = GeneralClass.FindCode("Select starting from mSeries where Type='Sale Invoice' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "mSeries");
+                    dtMax.Rows[0][0] = Convert.ToInt32(startingNo);
                 }
                 if (dtMax.Rows[0][0] is DBNull)
                 {

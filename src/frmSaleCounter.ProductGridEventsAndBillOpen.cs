@@ -283,14 +283,14 @@ namespace DRATAVIO
                 if (dgvPartyDetails.Rows.Count >= 1)
                 {
                     frmPartyLedger f = new frmPartyLedger();
-                    DateTime DtSt = GeneralClass.FinYrSt;
+                    DateTime finYearStart = GeneralClass.FinYrSt;
                     // Builds today's date as year-month-day text and parses it back, giving today
                     // at midnight as the ledger end date. The finance year start is used as the
                     // from date.
-                    string DtFn = System.DateTime.Now.Year.ToString() + "-" + System.DateTime.Now.Month.ToString() + "-" + System.DateTime.Now.Day.ToString();
+                    string today = System.DateTime.Now.Year.ToString() + "-" + System.DateTime.Now.Month.ToString() + "-" + System.DateTime.Now.Day.ToString();
                     f.MdiParent = this.MdiParent;
                     f.Show();
-                    f.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), DtSt, Convert.ToDateTime(DtFn));
+                    f.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), finYearStart, Convert.ToDateTime(today));
                 }
             }
             else if (e.KeyData == Keys.F7)

@@ -39,9 +39,9 @@ namespace DRATAVIO
                 string RateNo = GeneralClass.FindCode("Select SaleRate from mLedger where LdgCode='" + EscapeSqlValue(CodeParty) + "'", "mLedger");
                 if (GeneralClass.TradeRateReqrd == "True")
                 {
-                    string strratermain = "Select PurTradeRate from tPurchaseDetail where PurPrdCode='"
+                    string rateSql = "Select PurTradeRate from tPurchaseDetail where PurPrdCode='"
                         + EscapeSqlValue(CodePrd) + "' and PurBatch='" + EscapeSqlValue(txtBatchNo.Text) + "' ";
-                    OleDbDataReader DrRate = new OleDbCommand(strratermain, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                    OleDbDataReader DrRate = new OleDbCommand(rateSql, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
                     if (DrRate.HasRows)
                     {
                         while (DrRate.Read())
@@ -55,8 +55,8 @@ namespace DRATAVIO
                 {
                     // The master sale rate is written first as a default. A date-wise or
                     // party-wise hit below overwrites it.
-                    string strratermain = "Select SaleRate from V_ProMas where PrdCode='" + EscapeSqlValue(CodePrd) + "' ";
-                    OleDbCommand dbRate = new OleDbCommand(strratermain, GeneralClass.con);
+                    string rateSql = "Select SaleRate from V_ProMas where PrdCode='" + EscapeSqlValue(CodePrd) + "' ";
+                    OleDbCommand dbRate = new OleDbCommand(rateSql, GeneralClass.con);
                     dbRate.CommandType = CommandType.Text;
                     OleDbDataReader DrRate = dbRate.ExecuteReader();
                     if (DrRate.HasRows)
@@ -70,60 +70,60 @@ namespace DRATAVIO
 
                     // Date-wise rates take precedence over party-wise rates. The party-wise lookup
                     // runs only when no date range covers the invoice date.
-                    string rate1 = "Select DwrRate from mDateWiseRate where DwrPrdCode='" + EscapeSqlValue(CodePrd) + "' and DwrFromDate <='"
+                    string dateRateSql = "Select DwrRate from mDateWiseRate where DwrPrdCode='" + EscapeSqlValue(CodePrd) + "' and DwrFromDate <='"
                             + dt + "'  and DwrToDate >='" + dt + "' ";
-                    OleDbDataReader Dr1 = new OleDbCommand(rate1, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
-                    if (Dr1.HasRows)
+                    OleDbDataReader dateRateReader = new OleDbCommand(dateRateSql, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                    if (dateRateReader.HasRows)
                     {
-                        while (Dr1.Read())
-                        { txtRate.Text = Dr1.GetValue(0).ToString(); }
-                        Dr1.Close();
+                        while (dateRateReader.Read())
+                        { txtRate.Text = dateRateReader.GetValue(0).ToString(); }
+                        dateRateReader.Close();
                     }
                     else
                     {
-                        Dr1.Close();
-                        string rate2 = "Select PwrRate from mPartyWiseRate where PwrPrdCode='" + EscapeSqlValue(CodePrd) + "' and PwrLdgCode='" + EscapeSqlValue(CodeParty) + "' ";
-                        OleDbDataReader Dr2 = new OleDbCommand(rate2, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
-                        if (Dr2.HasRows)
+                        dateRateReader.Close();
+                        string partyRateSql = "Select PwrRate from mPartyWiseRate where PwrPrdCode='" + EscapeSqlValue(CodePrd) + "' and PwrLdgCode='" + EscapeSqlValue(CodeParty) + "' ";
+                        OleDbDataReader partyRateReader = new OleDbCommand(partyRateSql, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                        if (partyRateReader.HasRows)
                         {
-                            while (Dr2.Read())
-                            { txtRate.Text = Dr2.GetValue(0).ToString(); }
-                            Dr2.Close();
+                            while (partyRateReader.Read())
+                            { txtRate.Text = partyRateReader.GetValue(0).ToString(); }
+                            partyRateReader.Close();
                         }
                         else
                         {
-                            Dr2.Close();
+                            partyRateReader.Close();
                             // The column name is built from the party's rate number, so RateNo "2"
                             // selects ProdWr2. An empty or unknown number gives a column name the
                             // query cannot resolve, and the outer catch then swallows the error.
-                            string rate3 = "ProdWr" + RateNo + " ";
-                            string rate4 = "";
+                            string rateColumn = "ProdWr" + RateNo + " ";
+                            string productRateSql = "";
                             // ProdWrDisc is selected, but only the rate in column 0 is used here.
-                            rate4 = "Select " + rate3 + " , ProdWrDisc from mProductWiseRate where ProdwrPrdCode='" + EscapeSqlValue(CodePrd) + "' ";
-                            OleDbDataReader Dr4 = new OleDbCommand(rate4, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
-                            if (Dr4.HasRows)
+                            productRateSql = "Select " + rateColumn + " , ProdWrDisc from mProductWiseRate where ProdwrPrdCode='" + EscapeSqlValue(CodePrd) + "' ";
+                            OleDbDataReader productRateReader = new OleDbCommand(productRateSql, GeneralClass.con) { CommandType = CommandType.Text }.ExecuteReader();
+                            if (productRateReader.HasRows)
                             {
-                                while (Dr4.Read())
+                                while (productRateReader.Read())
                                 {
-                                    txtRate.Text = Dr4.GetValue(0).ToString();
+                                    txtRate.Text = productRateReader.GetValue(0).ToString();
                                 }
-                                Dr4.Close();
+                                productRateReader.Close();
                             }
                             else
                             {
-                                Dr4.Close();
-                                string rate5 = "Select SaleRate from V_ProMas where PrdCode='" + EscapeSqlValue(CodePrd) + "' ";
-                                OleDbCommand dc = new OleDbCommand(rate5, GeneralClass.con);
-                                dc.CommandType = CommandType.Text;
-                                OleDbDataReader Dr5 = dbRate.ExecuteReader();
-                                if (Dr5.HasRows)
+                                productRateReader.Close();
+                                string saleRateSql = "Select SaleRate from V_ProMas where PrdCode='" + EscapeSqlValue(CodePrd) + "' ";
+                                OleDbCommand saleRateCmd = new OleDbCommand(saleRateSql, GeneralClass.con);
+                                saleRateCmd.CommandType = CommandType.Text;
+                                OleDbDataReader saleRateReader = dbRate.ExecuteReader();
+                                if (saleRateReader.HasRows)
                                 {
-                                    while (Dr5.Read())
+                                    while (saleRateReader.Read())
                                     {
-                                        txtRate.Text = Dr5.GetValue(0).ToString();
+                                        txtRate.Text = saleRateReader.GetValue(0).ToString();
                                     }
                                 }
-                                Dr5.Close();
+                                saleRateReader.Close();
                             }
                         }
                     }

@@ -378,8 +378,8 @@ namespace DRATAVIO
                 // instead. For example, a Starting of 1 makes the first invoice number 1.
                 if (dt1.Rows[0][0] is DBNull)
                 {
-                    string val = GeneralClass.FindCode("Select starting from mSeries where Type='Sale Invoice' and CompId='"+GeneralClass.CompID+"' and FnYrCode='"+GeneralClass.FnYrCode+"' ", "mSeries");
-                    dt1.Rows[0][0] = Convert.ToInt32(val);
+                    string startingNo = GeneralClass.FindCode("Select starting from mSeries where Type='Sale Invoice' and CompId='"+GeneralClass.CompID+"' and FnYrCode='"+GeneralClass.FnYrCode+"' ", "mSeries");
+                    dt1.Rows[0][0] = Convert.ToInt32(startingNo);
                 }
                 if (dt1.Rows[0][0] is DBNull)
                 {

@@ -131,8 +131,8 @@ namespace DRATAVIO
                             // The party's SaleRate value picks the rate column by suffix, so
                             // "Rate2" reads [ProdWrRate2]. The name is bracket-quoted and any ']'
                             // is doubled so it stays a single identifier inside the SQL text.
-                            string s1 = "[" + ("ProdWr" + ColCodeParty).Replace("]", "]]") + "] ";
-                            string sql1 = "Select " + s1 + " , ProdWrDisc from mProductWiseRate where ProdwrPrdCode=? ";
+                            string rateColumn = "[" + ("ProdWr" + ColCodeParty).Replace("]", "]]") + "] ";
+                            string sql1 = "Select " + rateColumn + " , ProdWrDisc from mProductWiseRate where ProdwrPrdCode=? ";
                             System.Data.OleDb.OleDbCommand cmd1 = new System.Data.OleDb.OleDbCommand(sql1, GeneralClass.con) { CommandType = CommandType.Text };
                             cmd1.Parameters.AddWithValue("@ProdwrPrdCode", CodePrd ?? "");
                             System.Data.OleDb.OleDbDataReader dtr1 = cmd1.ExecuteReader();

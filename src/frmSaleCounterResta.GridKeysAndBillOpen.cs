@@ -32,8 +32,8 @@ namespace DRATAVIO
                 }
                 if (GeneralClass.TinCheckReqrd == "True")
                 {
-                    string Value2 = GeneralClass.FindCode("Select Tin from V_ParMas where LdgCode='" + PartyCode + "'", "V_ParMas");
-                    if (Value2.Trim().CompareTo("") == 0)
+                    string tinNo = GeneralClass.FindCode("Select Tin from V_ParMas where LdgCode='" + PartyCode + "'", "V_ParMas");
+                    if (tinNo.Trim().CompareTo("") == 0)
                         MessageBox.Show("Tin No. Not Available of Selected Party", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
