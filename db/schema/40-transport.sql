@@ -2,7 +2,7 @@
 -- Column order follows the positional inserts of the code; columns the program adds itself
 -- (IF COL_LENGTH ... alter table ... add, in frmSettings) are not here.
 
--- Column order follows the positional inserts (frmTptBookingDocket.3.cs: 72 values; the program adds
+-- Column order follows the positional inserts (frmTptBookingDocket.Save.cs: 72 values; the program adds
 -- DocPartyRefNo … DocSeries in 85-program-updates.sql). DocId is an identity: a positional insert
 -- leaves it out, as in SQL Server, and `Select *` reads it first (the screens read from index 3).
 CREATE TABLE `tptBookingDocket` (
@@ -65,7 +65,7 @@ CREATE TABLE `tptBookingDocketDelvDet` (
   `DocUrDeducAmtDiamage` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
--- the categories of a GR when more than one is booked (frmTptBookingDocket.3.cs)
+-- the categories of a GR when more than one is booked (frmTptBookingDocket.Save.cs)
 CREATE TABLE `tptBookingDocketDetail` (
   `CompId` VARCHAR(8) NULL,
   `FnYrCode` VARCHAR(8) NULL,
@@ -146,7 +146,7 @@ CREATE TABLE `tptBookingRegister` (
   `LabourVeh` DECIMAL(12,2) NOT NULL DEFAULT 0
 );
 
--- Column order follows the positional inserts (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs: 49 values;
+-- Column order follows the positional inserts (frmTptDocketChallan.cs, frmTptBookingDocket.Save.cs: 49 values;
 -- the program adds tSchRoadPermit … tSchChallanRecvNo in 85-program-updates.sql).
 CREATE TABLE `tptDocChallan` (
   `CompId` VARCHAR(8) NULL,
@@ -169,7 +169,7 @@ CREATE TABLE `tptDocChallanCashBank` (
   `tSchCashBank` VARCHAR(10) NULL
 );
 
--- positional inserts of 12 values (frmTptDocketChallan.cs, frmTptBookingDocket.3.cs); the program adds
+-- positional inserts of 12 values (frmTptDocketChallan.cs, frmTptBookingDocket.Save.cs); the program adds
 -- tSchEntType … tSchOtherChrgs in 85-program-updates.sql.
 CREATE TABLE `tptDocChallanDetails` (
   `CompId` VARCHAR(8) NULL,
@@ -344,7 +344,7 @@ CREATE TABLE `tptGrTrackStatus` (
   `BookingNo` VARCHAR(100) NULL
 );
 
--- positional inserts of 11 values (frmTptBookingDocket.3.cs, frmTptBookingDocketOther.2.cs); the program adds FnYrCode.
+-- positional inserts of 11 values (frmTptBookingDocket.Save.cs, frmTptBookingDocketOther.2.cs); the program adds FnYrCode.
 CREATE TABLE `tptLRdetail` (
   `CompId` VARCHAR(8) NULL,
   `LRNo` VARCHAR(20) NULL,
