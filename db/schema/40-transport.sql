@@ -344,7 +344,7 @@ CREATE TABLE `tptGrTrackStatus` (
   `BookingNo` VARCHAR(100) NULL
 );
 
--- positional inserts of 11 values (frmTptBookingDocket.Save.cs, frmTptBookingDocketOther.2.cs); the program adds FnYrCode.
+-- positional inserts of 11 values (frmTptBookingDocket.Save.cs, frmTptBookingDocketOther.Save.cs); the program adds FnYrCode.
 CREATE TABLE `tptLRdetail` (
   `CompId` VARCHAR(8) NULL,
   `LRNo` VARCHAR(20) NULL,
