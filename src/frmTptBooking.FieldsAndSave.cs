@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the booking screen that stand in no piece (gaps, written from their callers and
-    /// from MODIFY and fillBookedEntry): the form's fields, its constructor, SAVE, RefreshForm,
-    /// validation, ModifyTptBooking, fillBookingNos and starteventclickbutton.
+    /// The booking screen's fields, its constructor, SAVE, RefreshForm, validation,
+    /// ModifyTptBooking, fillBookingNos and starteventclickbutton.
     /// </summary>
     public partial class frmTptBooking
     {

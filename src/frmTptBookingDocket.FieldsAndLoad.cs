@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of this docket screen that stand in no piece (gaps, written from their callers and
-    /// from the sibling docket and vehicle booking screens): the form's fields, its constructor and
-    /// Load, fillCombos, fillBookingNos, MakeTotalAndGrandTotal and ValidationCheck.
+    /// The docket screen's fields, its constructor and Load, fillCombos, fillBookingNos,
+    /// MakeTotalAndGrandTotal and ValidationCheck.
     /// </summary>
     public partial class frmTptBookingDocket
     {

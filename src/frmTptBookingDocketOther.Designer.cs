@@ -1,7 +1,7 @@
 namespace DRATAVIO
 {
-    // InitializeComponent written for this form (its designer file was missing): each control the
-    // code declares or uses, laid out plainly, events wired to the handlers that exist.
+    // The form's controls and their InitializeComponent, which lays them out and wires their
+    // events to the form's handlers.
     partial class frmTptBookingDocketOther
     {
         private System.ComponentModel.IContainer components = null;

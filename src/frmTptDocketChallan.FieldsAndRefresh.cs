@@ -6,8 +6,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the challan screen that stand in no piece (gaps, written from their callers):
-    /// the form's fields, its constructor and RefreshForm.
+    /// The challan screen's fields, its constructor and RefreshForm.
     /// </summary>
     public partial class frmTptDocketChallan
     {

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the challan receipt screen that stand in no piece (gaps, written from their
-    /// callers): the form's fields, its constructor, RefreshForm, Validations and SavePartyLedger.
+    /// The challan receipt screen's fields, its constructor, RefreshForm, Validations and
+    /// SavePartyLedger.
     /// </summary>
     public partial class frmTptDocketChallanReceive
     {

@@ -7,9 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the transport purchase that stand in no piece (gaps, written from their callers
-    /// and from MODIFY, DeletePurchase and the general transport purchase): the form's fields, its
-    /// constructor, RefreshForm, SAVE, ValidationCheck, SavePartyLedger and SaveTaxExcGST.
+    /// The transport purchase's fields, its constructor, RefreshForm, SAVE, ValidationCheck,
+    /// SavePartyLedger and SaveTaxExcGST.
     /// </summary>
     public partial class frmTptPurchase
     {

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// Members of the general transport purchase that stand in no piece (gaps, written from their
-    /// callers and from MODIFY, fillInvoice and fillModifiedGrid): the form's fields, its
-    /// constructor, RefreshForm, SAVE, ValidationCheck, SaveData and
-    /// EmptyControlsAfterAddModifyRow.
+    /// The general transport purchase's fields, its constructor, RefreshForm, SAVE,
+    /// ValidationCheck, SaveData and EmptyControlsAfterAddModifyRow.
     /// </summary>
     public partial class frmTptPurchaseGeneral
     {
