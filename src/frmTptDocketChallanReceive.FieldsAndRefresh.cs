@@ -15,7 +15,7 @@ namespace DRATAVIO
         string AgentCode = "", CodeConsignee = "", CodeConsignor = "", CodeStaffVeh = "";
         string FrmStnCode = "", FrmStnName = "", ToStnCode = "", ToStnName = "";
         string UnitCode = "", UnitCodeDiamage = "", UnitCodeShort = "";
-        bool StatusCheck = false, flag = false;
+        bool StatusCheck = false, EditingRow = false;
         OleDbTransaction OlTrSave = null;
         DataTable dtBrokers, dtConsignee, dtConsignor, dtPhoneDirAsStaff, dtToStation, dtUnits;
 
@@ -35,7 +35,7 @@ namespace DRATAVIO
         /// <summary>Clears the screen for a new receipt and numbers it from the series.</summary>
         public void RefreshForm()
         {
-            StatusCheck = false; flag = false;
+            StatusCheck = false; EditingRow = false;
             foreach (Control c in Controls)
                 if (c is TextBox) c.Text = "";
             // the amount boxes start at zero: the totals and SAVE convert them to numbers

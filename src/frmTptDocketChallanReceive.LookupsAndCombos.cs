@@ -409,9 +409,9 @@ namespace DRATAVIO
             bool b = false;
 
 
-            // flag means an existing line is being edited; its own row RowNo is skipped so
+            // EditingRow means an existing line is being edited; its own row RowNo is skipped so
             // resaving it unchanged is not reported as a duplicate.
-            if (!(flag))
+            if (!(EditingRow))
             {
                 // RowCount - 1 skips the grid's new-row placeholder, whose cells are null.
                 for (int i = 0; i < dgv1.RowCount - 1; i++)

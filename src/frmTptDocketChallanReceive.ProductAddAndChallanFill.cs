@@ -34,9 +34,9 @@ namespace DRATAVIO
                 AgentCode = "";
             }
 
-            // flag is false for a fresh entry and true after a grid row was double-clicked for
+            // EditingRow is false for a fresh entry and true after a grid row was double-clicked for
             // editing.
-            if (!flag)
+            if (!EditingRow)
             {
                 // The grid keeps its blank new-row at the bottom, so after Rows.Add the row just
                 // added sits at RowCount - 2. With 3 saved rows, RowCount becomes 5 and the new
@@ -107,9 +107,9 @@ namespace DRATAVIO
                 dgv1.Rows[RowNo].Cells[27].Value = txtPrivateMark.Text;
                 dgv1.Rows[RowNo].Cells[28].Value = txtDoorDelvCharges.Text;
                 dgv1.Rows[RowNo].Cells[29].Value = txtOtherCharges.Text;
-                // Resetting flag makes the next add append a new row instead of overwriting RowNo
+                // Resetting EditingRow makes the next add append a new row instead of overwriting RowNo
                 // again.
-                flag = false;
+                EditingRow = false;
             }
 
             // Totals are rebuilt from every row on each add or edit, so an edited row replaces its
@@ -328,7 +328,7 @@ namespace DRATAVIO
         {
             if (e.RowIndex < 0 || dgv1.Rows[e.RowIndex].IsNewRow)
                 return;
-            flag = true;
+            EditingRow = true;
             // This uses CurrentRow, not e.RowIndex. A header double-click or the empty new-row
             // is ignored above, since its cells are null.
             RowNo = dgv1.CurrentRow.Index;

@@ -15,7 +15,7 @@ namespace DRATAVIO
         string SQL = "", PartyCode = "", Pcode = "", Pname = "", BalType = "", TaxCode = "", searchvalue = "";
         string CodeCategory = "", CodeConsignee = "", CodeConsignor = "", UnitCode = "", Vcode = "", BookingNoIfFromGREntry = "";
         string FrmStnCode = "", FrmStnName = "", ToStnCode = "", ToStnName = "", ToStnCode2 = "", ToStnName2 = "";
-        bool StatusCheck = false, flag = false;
+        bool StatusCheck = false, EditingRow = false;
         int RowNo = 0, StateNo = 0;
         OleDbTransaction OlTrSave = null;
         DataTable dtTaxMasters, dtParty, dtConsignee, dtConsignor, dtUnits, dtCategory, dtVehicles;
@@ -35,7 +35,7 @@ namespace DRATAVIO
         /// <summary>Clears the screen for a new purchase and numbers it from the series.</summary>
         public void RefreshForm()
         {
-            StatusCheck = false; flag = false;
+            StatusCheck = false; EditingRow = false;
             foreach (Control c in Controls)
                 if (c is TextBox) c.Text = "";
             foreach (TextBox t in new[] { txtNoOfCase, txtRate, txtFreight, txtAdvance, txtBalance, txtTotalCase, txtTotalAmount,

@@ -403,11 +403,11 @@ namespace DRATAVIO
         {
             #region
 
-            // This local variable shadows the field this.flag. The field selects add mode or edit
-            // mode, and the local records the duplicate.
+            // EditingRow selects add mode or edit mode, and this local records the
+            // duplicate.
             var flag = false;
 
-            if (this.flag == false)
+            if (this.EditingRow == false)
             {
                 // RowCount - 1 leaves out the grid's trailing new-row placeholder. The comparison
                 // is trimmed and case-insensitive, so "gr1 " matches "GR1".

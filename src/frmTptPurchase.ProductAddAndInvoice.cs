@@ -10,7 +10,7 @@ namespace DRATAVIO
     public partial class frmTptPurchase : Form, ICommon
     {
         /// <summary>
-        /// Both a new line and an edit of a double-clicked line go through here. When flag is set,
+        /// Both a new line and an edit of a double-clicked line go through here. When EditingRow is set,
         /// the line at RowNo is overwritten in place. Otherwise a new grid row is appended.
         /// </summary>
         private void ProductAdd()
@@ -36,7 +36,7 @@ namespace DRATAVIO
                 // failure here therefore leaves the grid as it was.
                 ValidationsInRowAdd();
                 int Rno = RowNo;
-                if (flag == false)
+                if (EditingRow == false)
                 {
                     // The grid keeps its blank new-row placeholder last. After Add, the row just
                     // added sits at RowCount - 2. Example: with 3 filled rows plus the
@@ -48,9 +48,9 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    // Clearing the flag here means only the one add that follows a double-click
+                    // Clearing EditingRow here means only the one add that follows a double-click
                     // replaces a row. Later adds append again.
-                    flag = false;
+                    EditingRow = false;
                 }
                 dgv1.Rows[Rno].Cells["DcGrNo"].Value = txtGRNo.Text;
                 dgv1.Rows[Rno].Cells["DcGrDate"].Value = dtpGRDate.Value.ToString("dd/MM/yyyy");
@@ -232,7 +232,7 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Copies the chosen grid row back into the entry fields and sets flag. The next ProductAdd
+        /// Copies the chosen grid row back into the entry fields and sets EditingRow. The next ProductAdd
         /// then overwrites this row instead of appending one. Double-clicking the empty placeholder
         /// row does nothing, because its cells hold null.
         /// </summary>
@@ -240,7 +240,7 @@ namespace DRATAVIO
         {
             if (dgv1.CurrentRow.IsNewRow)
                 return;
-            flag = true;
+            EditingRow = true;
             RowNo = dgv1.CurrentRow.Index;
             txtGRNo.Text = dgv1.Rows[RowNo].Cells["DcGrNo"].Value.ToString();
             // The date cell holds a "dd/MM/yyyy" string. It is read back with that same exact
