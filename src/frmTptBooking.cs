@@ -12,17 +12,17 @@ namespace DRATAVIO
         /// Builds an insert with one positional placeholder per value, in table column order; OLE
         /// DB binds by position, so the parameter names only need to be distinct.
         /// </summary>
-        private void ExecuteInsert(OleDbCommand OguCmd, string TableName, params object[] Values)
+        private void ExecuteInsert(OleDbCommand ledgerCmd, string TableName, params object[] Values)
         {
             string[] marks = new string[Values.Length];
             for (int i = 0; i < Values.Length; i++)
                 marks[i] = "?";
             SQL = " Insert into " + TableName + " values (" + string.Join(",", marks) + ") ";
-            OguCmd.CommandText = SQL;
-            OguCmd.Parameters.Clear();
+            ledgerCmd.CommandText = SQL;
+            ledgerCmd.Parameters.Clear();
             for (int i = 0; i < Values.Length; i++)
-                OguCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? "");
-            OguCmd.ExecuteNonQuery();
+                ledgerCmd.Parameters.AddWithValue("@p" + i, Values[i] ?? "");
+            ledgerCmd.ExecuteNonQuery();
         }
 
         /// <summary>
@@ -31,9 +31,9 @@ namespace DRATAVIO
         /// </summary>
         private void ModifyShortDiamageLedgers()
         {
-            OleDbCommand OguCmd = new OleDbCommand();
-            OguCmd.Connection = GeneralClass.con;
-            OguCmd.Transaction = OlTrSave;
+            OleDbCommand ledgerCmd = new OleDbCommand();
+            ledgerCmd.Connection = GeneralClass.con;
+            ledgerCmd.Transaction = OlTrSave;
             string SubAcCode = "";
 
             // The vehicle-side entry goes to the vehicle or the broker account, depending on the
@@ -50,13 +50,13 @@ namespace DRATAVIO
                 // fails inside the transaction.
                 if (Convert.ToSingle(txtShortAmtTpt.Text) > 0)
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtShortAmtTpt.Text, 0, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtShortAmtTpt.Text, 0, GeneralClass.FnYrCode);
                 }
             }
             AcTranType = "Short/Diamage Charges (Veh.)";
             if (Convert.ToSingle(txtShortAmtVeh.Text) > 0)
             {
-                ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtShortAmtVeh.Text, GeneralClass.FnYrCode);
+                ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtShortAmtVeh.Text, GeneralClass.FnYrCode);
             }
         }
         /// <summary>
@@ -65,9 +65,9 @@ namespace DRATAVIO
         /// </summary>
         private void ModifyExtraChargeLedgers()
         {
-            OleDbCommand OguCmd = new OleDbCommand();
-            OguCmd.Connection = GeneralClass.con;
-            OguCmd.Transaction = OlTrSave;
+            OleDbCommand ledgerCmd = new OleDbCommand();
+            ledgerCmd.Connection = GeneralClass.con;
+            ledgerCmd.Transaction = OlTrSave;
             string SubAcCode = "";
 
             if (GeneralClass.LedgerMaintainOf == "Vehicle")
@@ -82,12 +82,12 @@ namespace DRATAVIO
                 {
                     if (cbExtraTypeTPT.SelectedIndex == 0)
                     {
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtExtraAmountTpt.Text, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtExtraAmountTpt.Text, GeneralClass.FnYrCode);
                     }
                     else
                     {
                         AcTranType = "Late Delivery Charges";
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtExtraAmountTpt.Text, 0, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtExtraAmountTpt.Text, 0, GeneralClass.FnYrCode);
                     }
                 }
             }
@@ -98,11 +98,11 @@ namespace DRATAVIO
             {
                 if (cbExtraTypeVeh.SelectedIndex == 0)
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtExtraAmountVeh.Text, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtExtraAmountVeh.Text, GeneralClass.FnYrCode);
                 }
                 else
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtExtraAmountVeh.Text, 0, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, SubAcCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtExtraAmountVeh.Text, 0, GeneralClass.FnYrCode);
                 }
             }
         }
@@ -114,9 +114,9 @@ namespace DRATAVIO
         private void SaveTptLedgers()
         {
             
-            OleDbCommand OguCmd = new OleDbCommand();
-            OguCmd.Connection = GeneralClass.con;
-            OguCmd.Transaction = OlTrSave;
+            OleDbCommand ledgerCmd = new OleDbCommand();
+            ledgerCmd.Connection = GeneralClass.con;
+            ledgerCmd.Transaction = OlTrSave;
 
             decimal decimalAmount;
             float amt;
@@ -132,20 +132,20 @@ namespace DRATAVIO
                 // entries in this block are posted at booking time.
                 if (!GeneralClass.TptPartyLedgerEffectAterPodReqrd)
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, decimalAmount, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, decimalAmount, GeneralClass.FnYrCode);
 
                     // A collection entry is made only for the second pay mode, and only when
                     // collections are enabled in settings.
                     if (cbPayMode.SelectedIndex == 1 && GeneralClass.TptVasuliReqrd == "True")
                     {
                         AcTranType = "Vasuli(TPT)";
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtVasuliTpt.Text, 0, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtVasuliTpt.Text, 0, GeneralClass.FnYrCode);
                     }
                     AcTranType = "Sale (Booking)";
                     // Bill amount billed to the party is freight plus loading plus unloading, e.g.
                     // 5000 + 200 + 100 = 5300; this total is what receipts are adjusted against.
                     amt = Convert.ToSingle(txtGrossAmount.Text) + Convert.ToSingle(txtLoadingTpt.Text) + Convert.ToSingle(txtUnloadingTpt.Text);
-                    ExecuteInsert(OguCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode, cbBookingNo.Text.Trim(), "0", cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, amt, cbBookingNo.Text + " Dt. " + dtpBookingDate.Value.Day + "-" + dtpBookingDate.Value.Month + "-" + dtpBookingDate.Value.Year, " ", dtpBookingDate.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"));
+                    ExecuteInsert(ledgerCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode, cbBookingNo.Text.Trim(), "0", cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, amt, cbBookingNo.Text + " Dt. " + dtpBookingDate.Value.Day + "-" + dtpBookingDate.Value.Month + "-" + dtpBookingDate.Value.Year, " ", dtpBookingDate.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"));
 
                     AcTranType = "Receipt Ag. Booking";
                     amt = 0;
@@ -175,32 +175,32 @@ namespace DRATAVIO
 
                     // This row is adjusted against the sale bill above by the same booking number,
                     // so both must use the same number text for the match to hold.
-                    ExecuteInsert(OguCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode + " ", cbBookingNo.Text, "0", cbBookingNo.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"), amt, 0, " ", "Adj Ref", dtpBookingDate.Value.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"));
+                    ExecuteInsert(ledgerCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode + " ", cbBookingNo.Text, "0", cbBookingNo.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"), amt, 0, " ", "Adj Ref", dtpBookingDate.Value.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, dtpBookingDate.Value.ToString("yyyy-MM-dd"));
 
                     AcTranType = "Loading Charges";
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtLoadingTpt.Text, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtLoadingTpt.Text, GeneralClass.FnYrCode);
 
                     AcTranType = "UnLoading Charges";
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtUnloadingTpt.Text, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtUnloadingTpt.Text, GeneralClass.FnYrCode);
 
                     AcTranType = "Entry Tax Charges";
                     // Zero entry tax posts nothing; a positive value is a debit column entry and a
                     // negative one is posted, made positive, in the other column.
                     if (Convert.ToDecimal(txtEntryTaxTpt.Text) > 0)
                     {
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtEntryTaxTpt.Text, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtEntryTaxTpt.Text, GeneralClass.FnYrCode);
                     }
                     else if (Convert.ToDecimal(txtEntryTaxTpt.Text) < 0)
                     {
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, -Convert.ToDecimal(txtEntryTaxTpt.Text), 0, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, -Convert.ToDecimal(txtEntryTaxTpt.Text), 0, GeneralClass.FnYrCode);
                     }
 
                     // TDS is posted twice with the same type: once to the TDS account and once to
                     // the party in the opposite column, so the two cancel in total.
                     AcTranType = "TDS A/C";
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, TdsTptCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtTdsTpt.Text, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, TdsTptCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtTdsTpt.Text, GeneralClass.FnYrCode);
 
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtTdsTpt.Text, 0, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtTdsTpt.Text, 0, GeneralClass.FnYrCode);
                 }
                 
                 // Mamul paid is posted to its own account whenever booking entries are on, even if
@@ -208,13 +208,13 @@ namespace DRATAVIO
                 if (GeneralClass.MamulShouldNotEffectInLedger == "False")
                 {
                     AcTranType = "Mamul Paid";
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, MamulCodePaid, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtMamulPaid.Text, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, MamulCodePaid, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtMamulPaid.Text, GeneralClass.FnYrCode);
 
 
                     if (!GeneralClass.TptPartyLedgerEffectAterPodReqrd)
                     {
                         AcTranType = "Mamul Charge";
-                        ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtMamulPaid.Text, 0, GeneralClass.FnYrCode);
+                        ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtMamulPaid.Text, 0, GeneralClass.FnYrCode);
                     }
                 }
             }
@@ -225,10 +225,10 @@ namespace DRATAVIO
                 AcTranType = "Received Advance";
                 if (!GeneralClass.TptPartyLedgerEffectAterPodReqrd)
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtAdvanceRecvd.Text, 0, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, txtAdvanceRecvd.Text, 0, GeneralClass.FnYrCode);
                 }
 
-                ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, CashCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtAdvanceRecvd.Text, GeneralClass.FnYrCode);
+                ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, CashCode, txtGRNo.Text.Trim(), txtGRNo.Text.Trim(), cbBookingNo.Text.Trim(), dtpBookingDate.Value.ToString("yyyy/MM/dd"), 0, 0, 0, txtAdvanceRecvd.Text, GeneralClass.FnYrCode);
 
             }
 
@@ -242,16 +242,16 @@ namespace DRATAVIO
                     DebitDate = dtpCheque.Value;
 
                 AcTranType = "Received Advance(Bank)";
-                ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, CashBankCode, txtGRNo.Text, "", cbBookingNo.Text.Trim(), DebitDate.ToString("yyyy/MM/dd"), 0, 0, 0, txtAdvance.Text, GeneralClass.FnYrCode);
+                ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, CashBankCode, txtGRNo.Text, "", cbBookingNo.Text.Trim(), DebitDate.ToString("yyyy/MM/dd"), 0, 0, 0, txtAdvance.Text, GeneralClass.FnYrCode);
 
                 if (!GeneralClass.TptPartyLedgerEffectAterPodReqrd)
                 {
-                    ExecuteInsert(OguCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text, "", cbBookingNo.Text.Trim(), DebitDate.ToString("yyyy/MM/dd"), 0, 0, txtAdvance.Text, 0, GeneralClass.FnYrCode);
+                    ExecuteInsert(ledgerCmd, "tPartyLedger", GeneralClass.CompID, AcTranType, PartyCode, txtGRNo.Text, "", cbBookingNo.Text.Trim(), DebitDate.ToString("yyyy/MM/dd"), 0, 0, txtAdvance.Text, 0, GeneralClass.FnYrCode);
 
                     AcTranType = "Receipt Ag. Booking";
                     // A bank advance is also adjusted against the booking bill, dated by the debit
                     // date rather than the booking date.
-                    ExecuteInsert(OguCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode + " ", cbBookingNo.Text, "0", cbBookingNo.Text, DebitDate.ToString("yyyy-MM-dd"), txtAdvance.Text, 0, " ", "Adj Ref", DebitDate.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, DebitDate.ToString("yyyy-MM-dd"));
+                    ExecuteInsert(ledgerCmd, "tParLedgBillAdjust", GeneralClass.CompID, AcTranType, PartyCode + " ", cbBookingNo.Text, "0", cbBookingNo.Text, DebitDate.ToString("yyyy-MM-dd"), txtAdvance.Text, 0, " ", "Adj Ref", DebitDate.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtGrossAmount.Text, DebitDate.ToString("yyyy-MM-dd"));
                 }
             }
         }
