@@ -107,8 +107,8 @@ namespace DRATAVIO
                             ValidationCheck();
                             AutoRound();
                             
-                            int pgf=0;
-                            if (chkCCAttached .Checked ==true ) pgf = 1;
+                            int ccAttached=0;
+                            if (chkCCAttached .Checked ==true ) ccAttached = 1;
                             
                             FromPurc = 0;
                             if (chbFromPurcchaseNotEffectInLedger.Checked == true) FromPurc = 1;
@@ -143,7 +143,7 @@ namespace DRATAVIO
                                       " " + n(txtTax.Text) + "," + gt.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 0 + "," + 0 + "," + 0 + ",  " + 0 + ", " + 0 + ", " + 0 + ", " + 0 + "," +
                                       " '" + dtpDelevery.Value.ToString("yyyy-MM-dd") + "',' ','" + q(txtPartyRefNo.Text) + "',  " + n(txtPartyBillValue.Text) + "," +
                                       " '" + q(txtChallanNo.Text) + "','" + q(cbType.Text) + "','1900-01-01','1900-01-01',' ', '" + q(cbServiceTaxPaidBy.Text) + "'," +
-                                      " '" + q(txtRemark1.Text) + "','" + q(txtRemark2.Text) + "'," + pgf + ",'" + PHDCode + "'," + 0 + ",   " + 0 + ", '' ," + n(txtVehicleRate.Text) + ", " + n(txtAdvancePartyToBeDebit.Text) + ",'SELF','" + ToStnCode2 + "',  '" + q(cbTypeImpExpReg.Text) + "'," +
+                                      " '" + q(txtRemark1.Text) + "','" + q(txtRemark2.Text) + "'," + ccAttached + ",'" + PHDCode + "'," + 0 + ",   " + 0 + ", '' ," + n(txtVehicleRate.Text) + ", " + n(txtAdvancePartyToBeDebit.Text) + ",'SELF','" + ToStnCode2 + "',  '" + q(cbTypeImpExpReg.Text) + "'," +
                                       "'" + q(txtContainerNo.Text) + "','" + q(txtSealNo.Text) + "','" + q(txtEWayBillNo.Text) + "',  '" + q(cbReverseCharge.Text) + "', '" + MotCode + "'," +
                                       "'" + CodeCashBankAdvParty + "','" + q(txtChequeNoParty.Text) + "',  '" + dtpChequeParty.Value.ToString("yyyy-MM-dd") + "', " + n(txtSerial.Text) + ", 'G.R. No.')";
 
@@ -170,11 +170,11 @@ namespace DRATAVIO
                                     }
                                 } 
                                                               
-                                // po starts at 1 and becomes 0 when the settings say no bill is
+                                // availableForBill starts at 1 and becomes 0 when the settings say no bill is
                                 // needed for this G.R. For example, with "To Pay", the vasuli
-                                // setting on, type "Full" and a vasuli of 50, po is 0. Any pay
+                                // setting on, type "Full" and a vasuli of 50, availableForBill is 0. Any pay
                                 // mode other than "To Pay" or "Paid" keeps 1.
-                                int po=1;
+                                int availableForBill=1;
 
                                 if (cbPayMode.Text.Trim().Equals("To Pay"))
                                 {
@@ -183,24 +183,24 @@ namespace DRATAVIO
                                         // When the vasuli setting is on, a Full docket with a
                                         // positive vasuli needs no bill. Otherwise the To Pay bill
                                         // setting decides.
-                                        if(cbType.Text.Trim().Equals("Full") && Convert.ToDecimal(txtVasuli.Text) >0 ) po=0;
+                                        if(cbType.Text.Trim().Equals("Full") && Convert.ToDecimal(txtVasuli.Text) >0 ) availableForBill=0;
                                         else
-                                        if (GeneralClass.TptBillReqrdInCaseToPayGR == false) po=0;
+                                        if (GeneralClass.TptBillReqrdInCaseToPayGR == false) availableForBill=0;
                                     }
                                     else
-                                        if (GeneralClass.TptBillReqrdInCaseToPayGR == false) po=0;
+                                        if (GeneralClass.TptBillReqrdInCaseToPayGR == false) availableForBill=0;
 
                                 }
                                 else if (cbPayMode.Text.Trim().Equals("Paid"))
                                 {
-                                    if (GeneralClass.TptBillReqrdInCasePaidGR == false) po = 0;
+                                    if (GeneralClass.TptBillReqrdInCasePaidGR == false) availableForBill = 0;
                                 }
 
                                 // Every docket gets one consignment row carrying the grand total
-                                // and the po flag, whatever its type.
+                                // and the availableForBill flag, whatever its type.
                                 SQL = " Insert Into tptLRdetail Values ('" + GeneralClass.CompID + "','" + q(txtGRNo.Text.Trim()) + "'," +
                                       " '" + dtpGRDate.Value.ToString("yyyy/MM/dd") + "', '" + CodeParty + "', '" + q(cbBookingNo.Text) + "'," + n(txtGrandTotal.Text) + ",''," +
-                                      " '" + po + "','" + ToStnCode + "','" + Vcode + "','" + GeneralClass.FnYrCode + "') ";
+                                      " '" + availableForBill + "','" + ToStnCode + "','" + Vcode + "','" + GeneralClass.FnYrCode + "') ";
                                 oleSave.CommandText = SQL;
                                 oleSave.ExecuteNonQuery();
                                 

@@ -306,15 +306,15 @@ namespace DRATAVIO
         /// </summary>
         private void ValidatForDelete()
         {
-            bool test;
+            bool found;
 
             SQL = " Select DocChallan from tptBookingDocket Where DocBookingNo='" + cbBookingNo.Text.Replace("'", "''") + "' and DocChallan=1 and  CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "'  ";
-            test = GeneralClass.DataCheck(SQL);
-            if (test) throw new Exception("Challan Generated against this GR/LR No.");
+            found = GeneralClass.DataCheck(SQL);
+            if (found) throw new Exception("Challan Generated against this GR/LR No.");
 
             SQL = " Select DocInvoice from tptBookingDocket Where DocBookingNo='" + cbBookingNo.Text.Replace("'", "''") + "' and DocInvoice=1 and  CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "'  ";
-            test = GeneralClass.DataCheck(SQL);
-            if (test) throw new Exception("Invoice Generated against this GR/LR No.");
+            found = GeneralClass.DataCheck(SQL);
+            if (found) throw new Exception("Invoice Generated against this GR/LR No.");
         }
 
         public void DELETE()

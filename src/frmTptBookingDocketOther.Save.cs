@@ -238,14 +238,14 @@ namespace DRATAVIO
             cmd.Connection = GeneralClass.con;
             cmd.Transaction = OlTrSave;
 
-            string Cd = "";
+            string ledgerCode = "";
 
             // The configuration decides whether postings go against the vehicle's ledger or the
             // broker's.
             if (GeneralClass.LedgerMaintainOf == "Vehicle")
-                Cd = Vcode;
+                ledgerCode = Vcode;
             else
-                Cd = BrokCode;
+                ledgerCode = BrokCode;
 
             // Vasuli
             if (GeneralClass.TptVasuliReqrd == "True" && Convert.ToSingle(txtVasuli.Text) > 0)
@@ -254,7 +254,7 @@ namespace DRATAVIO
                 SQL = " Insert into tPartyLedger values (?,?,?,?, ?," +
                 "?,?," + 0 + "," + 0 + ",  " + 0 + ",?,?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtVasuli.Text, GeneralClass.FnYrCode);
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtVasuli.Text, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 // The party code gets a trailing space here and in the advance adjustment, but not
@@ -263,7 +263,7 @@ namespace DRATAVIO
                 SQL = " Insert into tParLedgBillAdjust values (?,?,?,"
                 + " ?, '" + 0 + "',?,?,  " + 0 + ",?,' ','Adj Ref',?,?,  ?,?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd + " ", txtChallanNo.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), txtVasuli.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtVasuli.Text, dtpChallan.Value.ToString("yyyy-MM-dd"));
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode + " ", txtChallanNo.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), txtVasuli.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), GeneralClass.FnYrCode, txtVasuli.Text, dtpChallan.Value.ToString("yyyy-MM-dd"));
                 cmd.ExecuteNonQuery();
             }
             // Freight            
@@ -274,7 +274,7 @@ namespace DRATAVIO
                 SQL = " Insert into tPartyLedger values (?,?,?,?, ?," +
                 "?,?," + 0 + "," + 0 + ", ?," + 0 + ",?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtFreightVeh.Text, GeneralClass.FnYrCode);
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtFreightVeh.Text, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 AcTranType = "Purchase (Booking)";
@@ -290,7 +290,7 @@ namespace DRATAVIO
                 + ", ?,' ', ?,?,"
                 + "?,?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"),
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"),
                     txtChallanNo.Text + " Dt. " + dtpChallan.Value.Day + "-" + dtpChallan.Value.Month + "-" + dtpChallan.Value.Year, dtpChallan.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode,
                     txtFreightVeh.Text, dtpChallan.Value.ToString("yyyy-MM-dd"));
                 cmd.ExecuteNonQuery();
@@ -304,7 +304,7 @@ namespace DRATAVIO
                     SQL = " Insert into tPartyLedger values (?,?,?,?, ?," +
                     "?,?," + 0 + "," + 0 + ", ?," + 0 + ",?) ";
                     cmd.CommandText = SQL;
-                    AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtFreightVeh.Text, GeneralClass.FnYrCode);
+                    AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtFreightVeh.Text, GeneralClass.FnYrCode);
                     cmd.ExecuteNonQuery();
 
                     AcTranType = "Purchase (Booking)";
@@ -317,7 +317,7 @@ namespace DRATAVIO
                     + ", ?,' ', ?,?,"
                     + "?,?) ";
                     cmd.CommandText = SQL;
-                    AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"),
+                    AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"),
                         txtChallanNo.Text + " Dt. " + dtpChallan.Value.Day + "-" + dtpChallan.Value.Month + "-" + dtpChallan.Value.Year, dtpChallan.Value.ToString("yyyy/MM/dd"), GeneralClass.FnYrCode,
                         txtFreightVeh.Text, dtpChallan.Value.ToString("yyyy-MM-dd"));
                     cmd.ExecuteNonQuery();
@@ -337,7 +337,7 @@ namespace DRATAVIO
                 SQL = " Insert into tPartyLedger values (?,?,?,?, ?," +
                 "?,?," + 0 + "," + 0 + ", " +  0 + ",?,?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtAdvancePaid.Text, GeneralClass.FnYrCode);
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode, txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), txtChallanNo.Text.Trim(), dtpChallan.Value.ToString("yyyy/MM/dd"), txtAdvancePaid.Text, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
 
                 AcTranType = "Payment Ag. Booking";
@@ -347,7 +347,7 @@ namespace DRATAVIO
                     + " ?, '" + 0 + "',?,?,  " + 0 + "," + CreditAmt + ",' ','Adj Ref',?" 
                     + ",?,  ?,?) ";
                 cmd.CommandText = SQL;
-                AddParams(cmd, GeneralClass.CompID, AcTranType, Cd + " ", txtChallanNo.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), dtpChallan.Value.ToString("yyyy-MM-dd"),
+                AddParams(cmd, GeneralClass.CompID, AcTranType, ledgerCode + " ", txtChallanNo.Text, txtChallanNo.Text, dtpChallan.Value.ToString("yyyy-MM-dd"), dtpChallan.Value.ToString("yyyy-MM-dd"),
                     GeneralClass.FnYrCode, txtFreightVeh.Text, dtpChallan.Value.ToString("yyyy-MM-dd"));
                 cmd.ExecuteNonQuery();
             }

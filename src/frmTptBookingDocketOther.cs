@@ -173,21 +173,21 @@ namespace DRATAVIO
         {
             // The next consignment note number is one above the highest numeric DocLrNo for this
             // company, financial year and the 'OTHER' booking type.
-            string Pri1=GeneralClass.FindCode(" Select MAX(CONVERT(INT, DocLrNo)) from tptBookingDocket Where CompId='" + GeneralClass.CompID + "' and FnYrCode='"+GeneralClass.FnYrCode+"' and DocBookType='OTHER' ","tptBookingDocket");
-            int Length=Pri1.Length;
+            string maxLrNo=GeneralClass.FindCode(" Select MAX(CONVERT(INT, DocLrNo)) from tptBookingDocket Where CompId='" + GeneralClass.CompID + "' and FnYrCode='"+GeneralClass.FnYrCode+"' and DocBookType='OTHER' ","tptBookingDocket");
+            int maxLength=maxLrNo.Length;
 
             // A non-numeric result from the lookup throws here; RefreshForm catches that and
             // leaves the note number blank.
-            long LR = Convert.ToInt64(Pri1) + 1;
-            double length = LR.ToString().Length;
-            String enter="";
+            long LR = Convert.ToInt64(maxLrNo) + 1;
+            double nextLength = LR.ToString().Length;
+            String zeros="";
             // Zero-pads the next number back to the width of the current maximum, so "0099" gives
             // "0100"; once the new number is wider than the old one, no zeros are added.
-            for (int i = 0; i < Length-length; i++)
+            for (int i = 0; i < maxLength-nextLength; i++)
             {
-                enter += "0";
+                zeros += "0";
             }
-            txtGRNo.Text = enter + (LR).ToString();
+            txtGRNo.Text = zeros + (LR).ToString();
         }   
         #region Form Initialization
         /// <summary>
