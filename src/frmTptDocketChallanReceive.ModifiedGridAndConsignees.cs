@@ -464,11 +464,11 @@ namespace DRATAVIO
             reader.Close();
             // Same numbering as the party codes: OPL followed by the highest five-digit suffix
             // plus one, or OPL10001 when the table is empty.
-            string ov = "OPL" + s.ToString();
-            SQL = " Insert into mOpLedger values ('" + GeneralClass.CompID + "','" + ov + "','" + party + "'," + 0 + ", 'Dr','" + date + "','" + GeneralClass.FnYrCode + "')";
+            string opLedgerCode = "OPL" + s.ToString();
+            SQL = " Insert into mOpLedger values ('" + GeneralClass.CompID + "','" + opLedgerCode + "','" + party + "'," + 0 + ", 'Dr','" + date + "','" + GeneralClass.FnYrCode + "')";
             GeneralClass.InsUpDeleCall(SQL);
-            SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + vch + "','" + party + "','" + ov + "','" + 0 + "', " +
-                " '" + ov + "','" + date + "'," + 0 + "," + 0 + "," + 0 + ", " + 0 + ",'" + GeneralClass.FnYrCode + "')";
+            SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + vch + "','" + party + "','" + opLedgerCode + "','" + 0 + "', " +
+                " '" + opLedgerCode + "','" + date + "'," + 0 + "," + 0 + "," + 0 + ", " + 0 + ",'" + GeneralClass.FnYrCode + "')";
             GeneralClass.InsUpDeleCall(SQL);
         }
 

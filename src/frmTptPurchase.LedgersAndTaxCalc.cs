@@ -14,9 +14,9 @@ namespace DRATAVIO
         {
             if(cbConsignor.Text.Trim() != "")
             {
-                string Check = " Select ConName from dbo.mConsignee Where ConName='" + cbConsignor.Text.Trim().Replace("'", "''") + "'";
-                bool Ch = GeneralClass.DataCheck(Check);
-                if (Ch == false)
+                string checkSql = " Select ConName from dbo.mConsignee Where ConName='" + cbConsignor.Text.Trim().Replace("'", "''") + "'";
+                bool found = GeneralClass.DataCheck(checkSql);
+                if (found == false)
                 {
                     DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure to Add this Consignor ?", "Confirm Record Addition", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
@@ -97,19 +97,19 @@ namespace DRATAVIO
         {
             if (cbConsignee.Text.Trim() != "")
             {
-                string Check = " Select Party from mLedger Where Party='" + cbConsignee.Text.Trim().Replace("'", "''") + "' ";
-                bool Ch = GeneralClass.DataCheck(Check);
+                string checkSql = " Select Party from mLedger Where Party='" + cbConsignee.Text.Trim().Replace("'", "''") + "' ";
+                bool found = GeneralClass.DataCheck(checkSql);
 
-                if (Ch == false)
+                if (found == false)
                 {
                     DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure to Add this Consignee ? ", "Confirm Record Addition", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
                         SQL = "Select Party from mLedger Where Party='" + cbConsignee.Text.Replace("'", "''") + "' ";
-                        Ch = GeneralClass.DataCheck(SQL);
+                        found = GeneralClass.DataCheck(SQL);
                         if (cbConsignee.Text != "")
                         {
-                            if (!Ch)
+                            if (!found)
                             {
                                 SaveNewLedger(cbConsignee.Text, "Consignee");
                                 MessageBox.Show("Consingee Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -557,19 +557,19 @@ namespace DRATAVIO
         {
             if (cbParty.Text.Trim() != "")
             {
-                string Check = " Select Party from mLedger Where Party='" + cbParty.Text.Trim().Replace("'", "''") + "' ";
-                bool Ch = GeneralClass.DataCheck(Check);
+                string checkSql = " Select Party from mLedger Where Party='" + cbParty.Text.Trim().Replace("'", "''") + "' ";
+                bool found = GeneralClass.DataCheck(checkSql);
 
-                if (Ch == false)
+                if (found == false)
                 {
                     DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure to Add this Party ? ", "Confirm Record Addition", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
                         SQL = "Select Party from mLedger Where Party='" + cbParty.Text.Replace("'", "''") + "' ";
-                        Ch = GeneralClass.DataCheck(SQL);
+                        found = GeneralClass.DataCheck(SQL);
                         if (cbParty.Text != "")
                         {
-                            if (!Ch)
+                            if (!found)
                             {
                                 SaveNewLedger(cbParty.Text, "Party");
                                 MessageBox.Show("Party Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -592,19 +592,19 @@ namespace DRATAVIO
         {
             if (cbVehicle.Text.Trim() != "")
             {
-                string Check = " Select Party from mLedger Where Party='" + cbVehicle.Text.Trim().Replace("'", "''") + "' ";
-                bool Ch = GeneralClass.DataCheck(Check);
+                string checkSql = " Select Party from mLedger Where Party='" + cbVehicle.Text.Trim().Replace("'", "''") + "' ";
+                bool found = GeneralClass.DataCheck(checkSql);
 
-                if (Ch == false)
+                if (found == false)
                 {
                     DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure to Add this Vehicle ? ", "Confirm Record Addition", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)
                     {
                         SQL = "Select Party from mLedger Where Party='" + cbVehicle.Text.Replace("'", "''") + "' ";
-                        Ch = GeneralClass.DataCheck(SQL);
+                        found = GeneralClass.DataCheck(SQL);
                         if (cbVehicle.Text != "")
                         {
-                            if (!Ch)
+                            if (!found)
                             {
                                 SaveNewLedger(cbVehicle.Text, "Vehicle");
                                 MessageBox.Show("Vehicle Saved", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -509,12 +509,12 @@ namespace DRATAVIO
                 {
                     frmPartyLedger frmPLdg = new frmPartyLedger();
                     frmPLdg.MdiParent = this.MdiParent;
-                    DateTime ST = GeneralClass.FinYrSt;
+                    DateTime finYrStart = GeneralClass.FinYrSt;
                     // The end date is built as year-month-day text for today and parsed back, so
                     // the ledger is shown from the start of the financial year to today.
-                    string Ennd = System.DateTime.Now.Year.ToString() + "-" + System.DateTime.Now.Month.ToString() + "-" + System.DateTime.Now.Day.ToString();
+                    string today = System.DateTime.Now.Year.ToString() + "-" + System.DateTime.Now.Month.ToString() + "-" + System.DateTime.Now.Day.ToString();
                     frmPLdg.Show();
-                    frmPLdg.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), ST, Convert.ToDateTime(Ennd));
+                    frmPLdg.fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), finYrStart, Convert.ToDateTime(today));
                 }
             }
             else if (e.KeyData == Keys.F7)

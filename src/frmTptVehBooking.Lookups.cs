@@ -570,7 +570,7 @@ namespace DRATAVIO
                 && (sender as TextBox).Text.IndexOf('.') > -1)
                 e.Handled = true;
             string text = (sender as TextBox).Text;
-            string[] ss = text.Split(new char[] { '.' });
+            string[] parts = text.Split(new char[] { '.' });
 
             int curpos = (sender as TextBox).SelectionStart;
 
@@ -578,7 +578,7 @@ namespace DRATAVIO
             // Typing before the point stays allowed, so 12.34 can become 123.34.
             if (!char.IsControl(e.KeyChar) && text.IndexOf('.') < curpos)
             {
-                if (ss.Length > 1 && ss[1].Length == 2)
+                if (parts.Length > 1 && parts[1].Length == 2)
                 {
                     e.Handled = true;
                 }
