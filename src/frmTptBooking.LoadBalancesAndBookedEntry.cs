@@ -66,8 +66,7 @@ namespace DRATAVIO
                     // A blank row is added at the end of the results so the grid always has a row
                     // below the last real party; the keypress handler reads the row above the
                     // current one.
-                    DataRow workrow1 = dt.NewRow();
-                    dt.Rows.InsertAt(workrow1, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;
                 }
@@ -117,8 +116,7 @@ namespace DRATAVIO
                     // A blank row is added at the end of the results so the grid always has a row
                     // below the last real party; the keypress handler reads the row above the
                     // current one.
-                    DataRow workrow1 = dt.NewRow();
-                    dt.Rows.InsertAt(workrow1, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;
                 }

@@ -279,8 +279,7 @@ namespace DRATAVIO
                 DtStn = GeneralClass.SelectionQuery(SQL);
                 if (DtStn.Rows.Count > 0)
                 {
-                    DataRow newrow = DtStn.NewRow();
-                    DtStn.Rows.InsertAt(newrow, DtStn.Rows.Count);
+                    DtStn.Rows.InsertAt(DtStn.NewRow(), DtStn.Rows.Count);
                     dgvFromStation.Visible = true;
                     dgvFromStation.DataSource = DtStn;
                     dgvFromStation.Columns[0].Width = 201;
@@ -390,8 +389,7 @@ namespace DRATAVIO
                 DtStn = GeneralClass.SelectionQuery(SQL);
                 if (DtStn.Rows.Count > 0)
                 {
-                    DataRow newrow = DtStn.NewRow();
-                    DtStn.Rows.InsertAt(newrow, DtStn.Rows.Count);
+                    DtStn.Rows.InsertAt(DtStn.NewRow(), DtStn.Rows.Count);
                     dgvToStation.Visible = true;
                     dgvToStation.DataSource = DtStn;
                     dgvToStation.Columns[0].Width = 201;
@@ -510,8 +508,7 @@ namespace DRATAVIO
                 pnlDt = GeneralClass.SelectionQuery(SQL);
                 if (pnlDt.Rows.Count > 0)
                 {
-                    DataRow newrow = pnlDt.NewRow();
-                    pnlDt.Rows.InsertAt(newrow, pnlDt.Rows.Count);
+                    pnlDt.Rows.InsertAt(pnlDt.NewRow(), pnlDt.Rows.Count);
                     pnlLedger.Visible = true;
 
 

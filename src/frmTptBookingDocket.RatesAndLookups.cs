@@ -504,8 +504,7 @@ namespace DRATAVIO
                     // The blank row goes at the end of the lookup list. Pressing Enter in a
                     // DataGridView moves the current row down one before KeyPress fires. The extra
                     // row means the last real party still has a row below it to move onto.
-                    DataRow dr = dtData.NewRow();
-                    dtData.Rows.InsertAt(dr, dtData.Rows.Count);
+                    dtData.Rows.InsertAt(dtData.NewRow(), dtData.Rows.Count);
 
                     pnlVehicle.Visible = true;
                     dgvVehicle.DataSource = dtData;
@@ -811,8 +810,7 @@ namespace DRATAVIO
                     // The blank trailing row does the same job as in the vehicle lookup. Enter
                     // moves the grid down one row, so the last real consignee still has a row
                     // beneath it.
-                    DataRow dr = dtData.NewRow();
-                    dtData.Rows.InsertAt(dr, dtData.Rows.Count);
+                    dtData.Rows.InsertAt(dtData.NewRow(), dtData.Rows.Count);
 
                     pnlConsignee.Visible = true;
                     dgvConsignee.DataSource = dtData;

@@ -135,8 +135,7 @@ namespace DRATAVIO
                 DataTable dtBetterCharge = GeneralClass.SelectionQuery(SQL);
                 if (dtBetterCharge.Rows.Count > 0)
                 {
-                    DataRow drow = dtBetterCharge.NewRow();
-                    dtBetterCharge.Rows.InsertAt(drow, dtBetterCharge.Rows.Count);
+                    dtBetterCharge.Rows.InsertAt(dtBetterCharge.NewRow(), dtBetterCharge.Rows.Count);
                     dgvToStation.Visible = true;
                     dgvToStation.DataSource = dtBetterCharge;
                     dgvToStation.Columns[0].Width = 201;
@@ -259,8 +258,7 @@ namespace DRATAVIO
                 DataTable dtBetterCharge = GeneralClass.SelectionQuery(SQL);
                 if (dtBetterCharge.Rows.Count > 0)
                 {
-                    DataRow drow = dtBetterCharge.NewRow();
-                    dtBetterCharge.Rows.InsertAt(drow, dtBetterCharge.Rows.Count);
+                    dtBetterCharge.Rows.InsertAt(dtBetterCharge.NewRow(), dtBetterCharge.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dtBetterCharge;
                     dgvPartyDetails.Columns[0].Width = 401;
@@ -635,8 +633,7 @@ namespace DRATAVIO
                 DataTable dtBetterCharge = GeneralClass.SelectionQuery(SQL);
                 if (dtBetterCharge.Rows.Count > 0)
                 {
-                    DataRow drow = dtBetterCharge.NewRow();
-                    dtBetterCharge.Rows.InsertAt(drow, dtBetterCharge.Rows.Count);
+                    dtBetterCharge.Rows.InsertAt(dtBetterCharge.NewRow(), dtBetterCharge.Rows.Count);
                     pnlVehicle.Visible = true;
                     dgvVehicle.DataSource = dtBetterCharge;
                 }

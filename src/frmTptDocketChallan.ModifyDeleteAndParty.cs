@@ -492,8 +492,7 @@ namespace DRATAVIO
                 if (dt.Rows.Count > 0)
                 {
                     // A blank row is added after the last party, below the results.
-                    DataRow TotalRow = dt.NewRow();
-                    dt.Rows.InsertAt(TotalRow, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
 
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;

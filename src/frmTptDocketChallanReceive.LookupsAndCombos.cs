@@ -202,8 +202,7 @@ namespace DRATAVIO
                     DataTable dt = GeneralClass.SelectionQuery(SQL);
                     if (dt.Rows.Count > 0)
                     {
-                        DataRow dr = dt.NewRow();
-                        dt.Rows.InsertAt(dr, dt.Rows.Count);
+                        dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                         dgvToStation.Visible = true;
                         dgvToStation.DataSource = dt;
                     }

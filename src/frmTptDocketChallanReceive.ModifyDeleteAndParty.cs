@@ -402,8 +402,7 @@ namespace DRATAVIO
                 {
                     // A blank row is added at the end of the results so the last real party can
                     // still be chosen with Enter.
-                    DataRow drow = dt.NewRow();
-                    dt.Rows.InsertAt(drow, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;
                 }

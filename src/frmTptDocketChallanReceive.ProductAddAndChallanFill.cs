@@ -434,8 +434,7 @@ namespace DRATAVIO
                     // An empty row is added at the end of the results. Column widths are set even
                     // when the list is hidden, and any error, such as columns not yet bound, is
                     // ignored.
-                    DataRow row = dt.NewRow();
-                    dt.Rows.InsertAt(row, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     dgvFromStation.Visible = true;
                     dgvFromStation.DataSource = dt;
                 }

@@ -39,8 +39,7 @@ namespace DRATAVIO
                     // A blank row is appended after the matches. Enter in a DataGridView moves the
                     // current row down before KeyPress runs, and the key handlers read the row
                     // above the current one, so the last real match stays selectable.
-                    DataRow dr = dtable.NewRow();
-                    dtable.Rows.InsertAt(dr, dtable.Rows.Count);
+                    dtable.Rows.InsertAt(dtable.NewRow(), dtable.Rows.Count);
                     pnlLedger.Visible = true;
 
                     dgvPartyDetails.DataSource = dtable;
@@ -187,8 +186,7 @@ namespace DRATAVIO
                 {
                     // The same trailing blank row as the party lookup, for the same
                     // Enter-then-offset-by-one handling.
-                    DataRow dr = dtable.NewRow();
-                    dtable.Rows.InsertAt(dr, dtable.Rows.Count);
+                    dtable.Rows.InsertAt(dtable.NewRow(), dtable.Rows.Count);
                     
                     dgvToStation.Visible = true;
                     dgvToStation.DataSource = dtable;

@@ -346,8 +346,7 @@ namespace DRATAVIO
                     // A blank row is appended after the matches. Enter in a DataGridView moves to
                     // the next row before KeyPress is raised. The extra row gives Enter somewhere
                     // to move from the last real match.
-                    DataRow DR = DT1.NewRow();
-                    DT1.Rows.InsertAt(DR, DT1.Rows.Count);
+                    DT1.Rows.InsertAt(DT1.NewRow(), DT1.Rows.Count);
                     dgvFromStation.Visible = true;
                     dgvFromStation.DataSource = DT1;
                 }

@@ -25,8 +25,7 @@ namespace DRATAVIO
                     // A blank row is appended after the matches. When Enter on the last real match
                     // moves the current row onto it, the "- 1" in the KeyPress handler still reads
                     // that match.
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     dgvFromStation.Visible = true;
                     dgvFromStation.DataSource = dt;
                 }
@@ -203,8 +202,7 @@ namespace DRATAVIO
                 if (dt.Rows.Count > 0)
                 {
 
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     dgvToStation.Visible = true;
                     dgvToStation.DataSource = dt;
                 }
@@ -347,8 +345,7 @@ namespace DRATAVIO
 
                     // A blank row is appended so the "- 1" offset in KeyPress still reaches the
                     // last real vehicle.
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlVehicle.Visible = true;
                     dgvVehicle.DataSource = dt;
                 }
@@ -532,8 +529,7 @@ namespace DRATAVIO
                 if (dt.Rows.Count > 0)
                 {
 
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;
                 }
@@ -792,8 +788,7 @@ namespace DRATAVIO
 
                     // A blank row is appended so the last real station can still be chosen through
                     // the "- 1" offset.
-                    DataRow dr = dt.NewRow();
-                    dt.Rows.InsertAt(dr, dt.Rows.Count);
+                    dt.Rows.InsertAt(dt.NewRow(), dt.Rows.Count);
                     dgvToStation2.Visible = true;
                     dgvToStation2.DataSource = dt;
 
