@@ -358,8 +358,7 @@ namespace DRATAVIO
             SQL = " Select ThrPurRecvNo as RecvNo, ThrPurRecvDate as Date, ThrPurInvoiceNo as InvoiceNo, ThrPurInvoiceDate as InvDate, Party, Place, ThrPurGrandTotal as Amount" +
                 "  from tptPurchase Join V_ParMas on tptPurchase.ThrPurLdgCode=V_ParMas.LdgCode  Where tptPurchase.CompID='" + GeneralClass.CompID + "' and tptPurchase.FnYrCode='" + GeneralClass.FnYrCode + "' Order By ThrPurRecvNo Desc ";
 
-            DataTable dt = GeneralClass.SelectionQuery(SQL);
-            dgvList.DataSource = dt;
+            dgvList.DataSource = GeneralClass.SelectionQuery(SQL);
 
             dgvList.Columns[0].Width = 125;
             dgvList.Columns[1].Width = 90;

@@ -32,8 +32,7 @@ namespace DRATAVIO
             + " from tptPurchaseGen Join V_ParMas on tptPurchaseGen.ThrgPurLdgCode=V_ParMas.LdgCode "
             + " Where tptPurchaseGen.CompID='" + SqlValue(GeneralClass.CompID) + "' and tptPurchaseGen.FnYrCode='" + SqlValue(GeneralClass.FnYrCode) + "' "
             + " Order By ThrgPurRecvNo Desc ";
-            DataTable dt = GeneralClass.SelectionQuery(SQL);
-            dgvList.DataSource = dt;
+            dgvList.DataSource = GeneralClass.SelectionQuery(SQL);
             dgvList.Columns[0].Width = 125;
             dgvList.Columns[1].Width = 90;
             dgvList.Columns[2].Width = 125;
