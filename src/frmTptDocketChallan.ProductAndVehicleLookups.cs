@@ -395,8 +395,8 @@ namespace DRATAVIO
                 {
                     this.pnlVehicle.Visible = false;
                 }
-                this.dgvVehicle.Columns[0].Width = 0x1c3;
-                this.dgvVehicle.Columns[1].Width = 0x73;
+                this.dgvVehicle.Columns[0].Width = 451;
+                this.dgvVehicle.Columns[1].Width = 115;
                 // Code, address and mobile stay in hidden columns because RowEnter reads them by
                 // position (4, 5 and 6).
                 this.dgvVehicle.Columns[3].Visible = false;
@@ -404,7 +404,7 @@ namespace DRATAVIO
                 this.dgvVehicle.Columns[5].Visible = false;
                 this.dgvVehicle.Columns[6].Visible = false;
                 this.dgvVehicle.Columns[7].HeaderText = "Balance";
-                this.dgvVehicle.Columns[7].Width = 0x83;
+                this.dgvVehicle.Columns[7].Width = 131;
                 this.dgvVehicle.Columns[7].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
             catch (Exception)
@@ -542,12 +542,11 @@ namespace DRATAVIO
             {
                 this.SQL = " Select tSchChallanNo, tSchChallanDate, tSchGrandTotal, cName +' - '+ cShortName as Party, V_ParMas.PrintAs, tSchFreightVeh, tSchTotalCase, tSchTotalWeight, tSchRemarks, tSchCancel  from tptDocChallan join Company on tptDocChallan.tSchLdgCode=Company.CompId Join V_ParMas on tptDocChallan.tSchVehCode=V_ParMas.LdgCode  Where tptDocChallan.CompId='" + GeneralClass.CompID + "' and tptDocChallan.FnYrCode='" + GeneralClass.FnYrCode + "' order by tSchChallanNo desc ";
             }
-            DataTable table = GeneralClass.SelectionQuery(this.SQL);
-            this.dgvList.DataSource = table;
+            this.dgvList.DataSource = GeneralClass.SelectionQuery(this.SQL);
             this.dgvList.Columns[0].HeaderText = "Challan No.";
             this.dgvList.Columns[0].Width = 80;
             this.dgvList.Columns[1].HeaderText = "Chal. Date";
-            this.dgvList.Columns[1].Width = 0x55;
+            this.dgvList.Columns[1].Width = 85;
             this.dgvList.Columns[2].HeaderText = "Amount";
             this.dgvList.Columns[2].Width = 80;
             this.dgvList.Columns[3].HeaderText = "Party";
