@@ -39,7 +39,7 @@ namespace DRATAVIO
         /// The index is static, so every open instance of this form shares the same search
         /// position.
         /// </summary>
-        static int RwIndxForForBatchSearchText = 0;
+        static int RwIndxForSearchText = 0;
         #endregion Search Field with Batchcode cell
         #region textBox and Key Related events
         private void txtOtherCharges_KeyDown(object sender, KeyEventArgs e)
@@ -338,7 +338,7 @@ namespace DRATAVIO
                 {
                     // Enter ticks the row found by the last search. A stale index that is out of
                     // range is swallowed by the empty catch.
-                    dgv2.Rows[RwIndxForForBatchSearchText].Cells[0].Value = true;
+                    dgv2.Rows[RwIndxForSearchText].Cells[0].Value = true;
 
                 }
             }
@@ -352,7 +352,7 @@ namespace DRATAVIO
             {
                 // The index goes back to 0 before scanning. If nothing matches, Enter ticks the
                 // first row.
-                RwIndxForForBatchSearchText = 0;
+                RwIndxForSearchText = 0;
                 dgv2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 foreach (DataGridViewRow row in dgv2.Rows)
                 {
@@ -363,7 +363,7 @@ namespace DRATAVIO
                     {
                         row.Selected = true;
                         dgv2.FirstDisplayedScrollingRowIndex = row.Index;
-                        RwIndxForForBatchSearchText = row.Index;
+                        RwIndxForSearchText = row.Index;
                         break;
                     }
                 }

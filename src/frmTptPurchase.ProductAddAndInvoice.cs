@@ -340,15 +340,15 @@ namespace DRATAVIO
                 // doubled so a name such as "D'xyz" stays inside the SQL string literal.
                 SQL = " Select District as Station, State, mDistrict.DstCode from mDistrict Join mState on mDistrict.SttCode=mState.SttCode " +
                       " Where District like '" + txtFromStation.Text.Replace("'", "''") + "%' Order by District ";
-                DataTable DT1 = GeneralClass.SelectionQuery(SQL);
-                if (DT1.Rows.Count > 0)
+                DataTable dtStations = GeneralClass.SelectionQuery(SQL);
+                if (dtStations.Rows.Count > 0)
                 {
                     // A blank row is appended after the matches. Enter in a DataGridView moves to
                     // the next row before KeyPress is raised. The extra row gives Enter somewhere
                     // to move from the last real match.
-                    DT1.Rows.InsertAt(DT1.NewRow(), DT1.Rows.Count);
+                    dtStations.Rows.InsertAt(dtStations.NewRow(), dtStations.Rows.Count);
                     dgvFromStation.Visible = true;
-                    dgvFromStation.DataSource = DT1;
+                    dgvFromStation.DataSource = dtStations;
                 }
                 else
                     dgvFromStation.Visible = false;
@@ -440,27 +440,27 @@ namespace DRATAVIO
                   " ThrPurTax , ThrPurRoundOff, ThrPurGrandTotal, TaxName, ThrPurTotalFreight, ThrPurTotalAdvance from tptPurchase " +
                   " Join V_ParMas on tptPurchase.ThrPurLdgCode=V_ParMas.LdgCode Join mTax on tptPurchase.ThrPurTaxCode=mTax.TaxCode " +
                   " Where tptPurchase.CompID='" + GeneralClass.CompID + "' and tptPurchase.FnYrCode='" + GeneralClass.FnYrCode + "' and tptPurchase.ThrPurRecvNo='" + BlNo.Replace("'", "''") + "' ";
-            DataTable DT2 = GeneralClass.SelectionQuery(SQL);
-            txtSno.Text = DT2.Rows[0][0].ToString();
-            txtReceiveNo.Text = DT2.Rows[0][1].ToString();
+            DataTable dtPurchase = GeneralClass.SelectionQuery(SQL);
+            txtSno.Text = dtPurchase.Rows[0][0].ToString();
+            txtReceiveNo.Text = dtPurchase.Rows[0][1].ToString();
             // The columns are read partly by position and partly by name. Positions 0 to 5 follow
             // the order of the select list, so reordering that list changes what lands in each
             // box.
-            dtpReceive.Value = Convert.ToDateTime(DT2.Rows[0][2]);
-            txtParty.Text = DT2.Rows[0][3].ToString();
+            dtpReceive.Value = Convert.ToDateTime(dtPurchase.Rows[0][2]);
+            txtParty.Text = dtPurchase.Rows[0][3].ToString();
             pnlLedger.Visible = false;
-            txtInvoiceNo.Text = DT2.Rows[0][4].ToString();
-            dtpChallan.Value = Convert.ToDateTime(DT2.Rows[0][5]);
-            txtTotalCase.Text = DT2.Rows[0]["ThrPurTotBox"].ToString();
-            txtTotalWeight.Text = DT2.Rows[0]["ThrPurWeight"].ToString();
-            txtRemarks.Text = DT2.Rows[0]["ThrPurRemarks"].ToString();
-            txtTotalAmount.Text = DT2.Rows[0]["ThrPurTotalAmount"].ToString();
-            cbTax.Text = DT2.Rows[0]["TaxName"].ToString();
-            txtTax.Text = DT2.Rows[0]["ThrPurTax"].ToString();
-            txtRound.Text = DT2.Rows[0]["ThrPurRoundOff"].ToString();
-            txtGrandTotal.Text = DT2.Rows[0]["ThrPurGrandTotal"].ToString();
-            txtTotalFreight.Text = DT2.Rows[0]["ThrPurTotalFreight"].ToString();
-            txtTotalAdvance.Text = DT2.Rows[0]["ThrPurTotalAdvance"].ToString();
+            txtInvoiceNo.Text = dtPurchase.Rows[0][4].ToString();
+            dtpChallan.Value = Convert.ToDateTime(dtPurchase.Rows[0][5]);
+            txtTotalCase.Text = dtPurchase.Rows[0]["ThrPurTotBox"].ToString();
+            txtTotalWeight.Text = dtPurchase.Rows[0]["ThrPurWeight"].ToString();
+            txtRemarks.Text = dtPurchase.Rows[0]["ThrPurRemarks"].ToString();
+            txtTotalAmount.Text = dtPurchase.Rows[0]["ThrPurTotalAmount"].ToString();
+            cbTax.Text = dtPurchase.Rows[0]["TaxName"].ToString();
+            txtTax.Text = dtPurchase.Rows[0]["ThrPurTax"].ToString();
+            txtRound.Text = dtPurchase.Rows[0]["ThrPurRoundOff"].ToString();
+            txtGrandTotal.Text = dtPurchase.Rows[0]["ThrPurGrandTotal"].ToString();
+            txtTotalFreight.Text = dtPurchase.Rows[0]["ThrPurTotalFreight"].ToString();
+            txtTotalAdvance.Text = dtPurchase.Rows[0]["ThrPurTotalAdvance"].ToString();
         }
 
         /// <summary>
@@ -484,50 +484,50 @@ namespace DRATAVIO
                   " Join mLedger as ConsigneeMas on tptPurchaseDetail.ThrConsignee=ConsigneeMas.LdgCode Join mDistrict as FromDstMas on tptPurchaseDetail.ThrFromStn=FromDstMas.DstCode " +
                   " Join mDistrict as ToDstMas on tptPurchaseDetail.ThrToStn=ToDstMas.DstCode Join mDistrict as ToDstMas2 on tptPurchaseDetail.ThrToStn2=ToDstMas2.DstCode " +
                   " Where tptPurchaseDetail.ThrPurRecvNo='" + BlNo.Replace("'", "''") + "' and tptPurchaseDetail.CompId='" + GeneralClass.CompID + "' and tptPurchaseDetail.FnYrCode='" + GeneralClass.FnYrCode + "' ";
-            DataTable DT3 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtDetails = GeneralClass.SelectionQuery(SQL);
             dgv1.Rows.Clear();
-            for (int i = 0; i < DT3.Rows.Count; i++)
+            for (int i = 0; i < dtDetails.Rows.Count; i++)
             {
                 dgv1.Rows.Add();
                 dgv1.Rows[i].Cells["DcSr"].Value = (i + 1).ToString();
-                dgv1.Rows[i].Cells["DcGrNo"].Value = DT3.Rows[i]["ThrGrNo"].ToString();
-                dgv1.Rows[i].Cells["DcGrDate"].Value = Convert.ToDateTime(DT3.Rows[i]["ThrGrDate"]).ToString("dd/MM/yyyy");
-                dgv1.Rows[i].Cells["DcParty"].Value = DT3.Rows[i]["Party"].ToString();
-                dgv1.Rows[i].Cells["DcVehicle"].Value = DT3.Rows[i]["Vehicle"].ToString();
-                dgv1.Rows[i].Cells["DcPayMode"].Value = DT3.Rows[i]["ThrPayMode"].ToString();
-                dgv1.Rows[i].Cells["DcBillingOn"].Value = DT3.Rows[i]["ThrBillingOn"].ToString();
-                dgv1.Rows[i].Cells["DcChargedWeight"].Value = DT3.Rows[i]["ThrChargedWeight"].ToString();
-                dgv1.Rows[i].Cells["DcUnit"].Value = DT3.Rows[i]["Unit"].ToString();
-                dgv1.Rows[i].Cells["DcRate"].Value = DT3.Rows[i]["ThrRate"].ToString();
-                dgv1.Rows[i].Cells["DcAmount"].Value = DT3.Rows[i]["ThrFreight"].ToString();
-                dgv1.Rows[i].Cells["DcAdvance"].Value = DT3.Rows[i]["ThrAdvance"].ToString();
+                dgv1.Rows[i].Cells["DcGrNo"].Value = dtDetails.Rows[i]["ThrGrNo"].ToString();
+                dgv1.Rows[i].Cells["DcGrDate"].Value = Convert.ToDateTime(dtDetails.Rows[i]["ThrGrDate"]).ToString("dd/MM/yyyy");
+                dgv1.Rows[i].Cells["DcParty"].Value = dtDetails.Rows[i]["Party"].ToString();
+                dgv1.Rows[i].Cells["DcVehicle"].Value = dtDetails.Rows[i]["Vehicle"].ToString();
+                dgv1.Rows[i].Cells["DcPayMode"].Value = dtDetails.Rows[i]["ThrPayMode"].ToString();
+                dgv1.Rows[i].Cells["DcBillingOn"].Value = dtDetails.Rows[i]["ThrBillingOn"].ToString();
+                dgv1.Rows[i].Cells["DcChargedWeight"].Value = dtDetails.Rows[i]["ThrChargedWeight"].ToString();
+                dgv1.Rows[i].Cells["DcUnit"].Value = dtDetails.Rows[i]["Unit"].ToString();
+                dgv1.Rows[i].Cells["DcRate"].Value = dtDetails.Rows[i]["ThrRate"].ToString();
+                dgv1.Rows[i].Cells["DcAmount"].Value = dtDetails.Rows[i]["ThrFreight"].ToString();
+                dgv1.Rows[i].Cells["DcAdvance"].Value = dtDetails.Rows[i]["ThrAdvance"].ToString();
                 // Balance is not stored per line, so it is worked out as freight minus advance,
                 // rounded to 2 places. Example: 1250.50 - 500 = 750.50.
-                dgv1.Rows[i].Cells["DcBalance"].Value = Math.Round((Convert.ToDecimal(DT3.Rows[i]["ThrFreight"]) - Convert.ToDecimal(DT3.Rows[i]["ThrAdvance"])), 2);
-                dgv1.Rows[i].Cells["DcParticulars"].Value = DT3.Rows[i]["Category"].ToString();
-                dgv1.Rows[i].Cells["DcNoOfCase"].Value = DT3.Rows[i]["ThrNoOfCase"].ToString();
-                dgv1.Rows[i].Cells["DcActWeight"].Value = DT3.Rows[i]["ThrActualWeight"].ToString();
-                dgv1.Rows[i].Cells["DcConsignor"].Value = DT3.Rows[i]["Consignor"].ToString();
-                dgv1.Rows[i].Cells["DcConsingee"].Value = DT3.Rows[i]["Consignee"].ToString();
-                dgv1.Rows[i].Cells["DcFromStn"].Value = DT3.Rows[i]["FromStn"].ToString();
-                dgv1.Rows[i].Cells["DcToStn"].Value = DT3.Rows[i]["ToStn"].ToString();
-                dgv1.Rows[i].Cells["DcToStn2"].Value = DT3.Rows[i]["ToStn2"].ToString();
-                dgv1.Rows[i].Cells["DcDelvMode"].Value = DT3.Rows[i]["ThrDeleveryMode"].ToString();
-                dgv1.Rows[i].Cells["DcType"].Value = DT3.Rows[i]["ThrImpExpType"].ToString();
-                dgv1.Rows[i].Cells["DcContainerNo"].Value = DT3.Rows[i]["ThrContainerNo"].ToString();
-                dgv1.Rows[i].Cells["DcSealNo"].Value = DT3.Rows[i]["ThrSealNo"].ToString();
+                dgv1.Rows[i].Cells["DcBalance"].Value = Math.Round((Convert.ToDecimal(dtDetails.Rows[i]["ThrFreight"]) - Convert.ToDecimal(dtDetails.Rows[i]["ThrAdvance"])), 2);
+                dgv1.Rows[i].Cells["DcParticulars"].Value = dtDetails.Rows[i]["Category"].ToString();
+                dgv1.Rows[i].Cells["DcNoOfCase"].Value = dtDetails.Rows[i]["ThrNoOfCase"].ToString();
+                dgv1.Rows[i].Cells["DcActWeight"].Value = dtDetails.Rows[i]["ThrActualWeight"].ToString();
+                dgv1.Rows[i].Cells["DcConsignor"].Value = dtDetails.Rows[i]["Consignor"].ToString();
+                dgv1.Rows[i].Cells["DcConsingee"].Value = dtDetails.Rows[i]["Consignee"].ToString();
+                dgv1.Rows[i].Cells["DcFromStn"].Value = dtDetails.Rows[i]["FromStn"].ToString();
+                dgv1.Rows[i].Cells["DcToStn"].Value = dtDetails.Rows[i]["ToStn"].ToString();
+                dgv1.Rows[i].Cells["DcToStn2"].Value = dtDetails.Rows[i]["ToStn2"].ToString();
+                dgv1.Rows[i].Cells["DcDelvMode"].Value = dtDetails.Rows[i]["ThrDeleveryMode"].ToString();
+                dgv1.Rows[i].Cells["DcType"].Value = dtDetails.Rows[i]["ThrImpExpType"].ToString();
+                dgv1.Rows[i].Cells["DcContainerNo"].Value = dtDetails.Rows[i]["ThrContainerNo"].ToString();
+                dgv1.Rows[i].Cells["DcSealNo"].Value = dtDetails.Rows[i]["ThrSealNo"].ToString();
                 // Column 22 is read by its position in the select list.
-                dgv1.Rows[i].Cells["DcRemarks"].Value = DT3.Rows[i][22].ToString();
-                dgv1.Rows[i].Cells["DcPartyCode"].Value = DT3.Rows[i]["PartyCode"].ToString();
-                dgv1.Rows[i].Cells["DcVehCode"].Value = DT3.Rows[i]["VehCode"].ToString();
-                dgv1.Rows[i].Cells["DcConsignorCode"].Value = DT3.Rows[i]["ConsignorCode"].ToString();
-                dgv1.Rows[i].Cells["DcConsigneeCode"].Value = DT3.Rows[i]["ConsigneeCodee"].ToString();
-                dgv1.Rows[i].Cells["DcFronStnCode"].Value = DT3.Rows[i]["FromStnCode"].ToString();
-                dgv1.Rows[i].Cells["DcToStnCode"].Value = DT3.Rows[i]["ToStnCode"].ToString();
-                dgv1.Rows[i].Cells["DcToStnCode2"].Value = DT3.Rows[i]["ToStnCode2"].ToString();
-                dgv1.Rows[i].Cells["DcCategoryCode"].Value = DT3.Rows[i]["CatCode"].ToString();
-                dgv1.Rows[i].Cells["DcUnitCode"].Value = DT3.Rows[i]["UntCode"].ToString();
-                dgv1.Rows[i].Cells["DcBookingNo"].Value = DT3.Rows[i]["ThrDocBookingNo"].ToString();
+                dgv1.Rows[i].Cells["DcRemarks"].Value = dtDetails.Rows[i][22].ToString();
+                dgv1.Rows[i].Cells["DcPartyCode"].Value = dtDetails.Rows[i]["PartyCode"].ToString();
+                dgv1.Rows[i].Cells["DcVehCode"].Value = dtDetails.Rows[i]["VehCode"].ToString();
+                dgv1.Rows[i].Cells["DcConsignorCode"].Value = dtDetails.Rows[i]["ConsignorCode"].ToString();
+                dgv1.Rows[i].Cells["DcConsigneeCode"].Value = dtDetails.Rows[i]["ConsigneeCodee"].ToString();
+                dgv1.Rows[i].Cells["DcFronStnCode"].Value = dtDetails.Rows[i]["FromStnCode"].ToString();
+                dgv1.Rows[i].Cells["DcToStnCode"].Value = dtDetails.Rows[i]["ToStnCode"].ToString();
+                dgv1.Rows[i].Cells["DcToStnCode2"].Value = dtDetails.Rows[i]["ToStnCode2"].ToString();
+                dgv1.Rows[i].Cells["DcCategoryCode"].Value = dtDetails.Rows[i]["CatCode"].ToString();
+                dgv1.Rows[i].Cells["DcUnitCode"].Value = dtDetails.Rows[i]["UntCode"].ToString();
+                dgv1.Rows[i].Cells["DcBookingNo"].Value = dtDetails.Rows[i]["ThrDocBookingNo"].ToString();
             }
         }
 
