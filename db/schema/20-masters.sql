@@ -201,7 +201,7 @@ CREATE TABLE mExcise (
     TaxPer decimal(18,2) NOT NULL DEFAULT 0
 );
 
--- positional insert of 118 values (frmLedger.2.cs:83)
+-- positional insert of 118 values (frmLedger.SaveAndModify.cs:83)
 CREATE TABLE mLedger (
     CompID varchar(8) NOT NULL,
     LdgCode varchar(20) NULL,

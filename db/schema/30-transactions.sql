@@ -44,7 +44,7 @@ CREATE TABLE `tExcPo` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- FnYrCode is added after these (85); frmPurchase.2's challan path writes an eighth value, the other inserts seven
+-- FnYrCode is added after these (85); frmPurchase.ChallanToBill's challan path writes an eighth value, the other inserts seven
 CREATE TABLE `tExcPur` (
   `CompId` VARCHAR(100) NULL,
   `PurExcInwardNo` VARCHAR(100) NULL,
@@ -222,7 +222,7 @@ CREATE TABLE `tKotDetails` (
   `FnYrCode` VARCHAR(8) NULL
 );
 
--- positional insert widths differ: 12 values (frmSaleHotel.2.cs, frmSaleHotel.4.cs, frmSaleHotel.7.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.3.cs, frmMultiEditing.Functions.cs, frmOpeningLedger.cs, frmPurReturn.7.cs, frmPurchase.13.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.14.cs, frmSale.15.cs, frmSale.2.cs, frmSale.35.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.3.cs, frmSaleCounterResta.3.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.20.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
+-- positional insert widths differ: 12 values (frmSaleHotel.ChallanToBillAndRefresh.cs, frmSaleHotel.TaxAndLedgerSave.cs, frmSaleHotel.LedgerModify.cs), 13 values (frmSettings.Designer.cs), 15 values (ClassForAutoSync.cs, frmMessageBoxForTransport.cs, frmMultiEditing.CreditorBillAdjust.cs, frmMultiEditing.DebtorBillAdjust.cs, frmOpeningLedger.cs, frmPurReturn.DueAdjustAndReturnModify.cs, frmPurchase.PartyLedgerSave.cs, frmPurchase.PartyLedgerModify.cs, frmPurchase.ChallanToBill.cs, frmSale.GstTaxAndLedgerSave.cs, frmSale.ChallanLedgerAndGstSave.cs, frmSale.StartupAndLists.cs, frmSale.SaveClickAndCashParty.cs, frmSale.ChallanToBill.cs, frmSale.BillOrChallanSave.cs, frmSale.BranchPurchaseSave.cs, frmSale.Designer.cs, frmSaleBill.cs, frmSaleCounter.cs, frmSaleCounterNew.LedgerModifyDeleteList.cs, frmSaleCounterResta.LedgerModifyDeleteList.cs, frmSaleReturn.DetailSaveAndReset.cs, frmSaleReturnManual.ReturnAndLedgerSave.cs, frmSaleReturnManual.UpdateDeleteAndList.cs, frmSettings.BalanceUpdates.cs, frmSettings.BillByBillAndTruncate.cs, frmSyncData.BillPostingAndWorker.cs, frmTptBooking.VehicleLedgers.cs, frmTptBooking.ModifyLedgers.cs, frmTptBookingDocket.PartyLedgers.cs, frmTptBookingDocket.VehicleLedgers.cs, frmTptBookingDocketOther.Save.cs, frmTptDocketChallan.VehicleLedgers.cs, frmTptDocketRecdBill.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.SaveData.cs, frmVoucherEntry.ReceiptSave.cs, frmVoucherEntry.PaymentContraJournalSave.cs, frmVoucherEntry.GstInwardDebitNoteSave.cs, frmVoucherEntry.CreditNoteSaveAndValidation.cs)
 -- pos 11: tail says FnYrCode, values suggest SalInvoiceDate
 -- used by name but no free position in the positional insert: PlaSerial, PurInwardDate, SalInvoiceDate
 -- added at run time (frmSettings): PlaBillAmt, PlaDueDate
@@ -253,7 +253,7 @@ CREATE TABLE `tPartyBalance` (
   `PlaInvoiceNo` VARCHAR(100) NULL
 );
 
--- positional insert widths differ: 11 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs, frmSaleHotel.4.cs, frmSaleHotel.6.cs, frmSaleHotel.7.cs), 12 values (ClassForAutoSync.cs, FrmPurchase.12.cs, FrmSaleReturnManual.4.cs, frmIntrestCalc.cs, frmLedger.2.cs, frmOpeningLedger.cs, frmPurReturn.2.cs, frmPurReturn.3.cs, frmPurReturn.7.cs, frmPurReturnManual.2.cs, frmPurReturnManual.3.cs, frmPurReturnManual.5.cs, frmPurReturnManual.6.cs, frmPurchase.13.cs, frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.18.cs, frmPurchase.2.cs, frmSale.13.cs, frmSale.14.cs, frmSale.15.cs, frmSale.5.cs, frmSale.7.cs, frmSale.9.cs, frmSale.Designer.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounter..cs, frmSaleCounter.cs, frmSaleCounterNew.2.cs, frmSaleCounterNew.3.cs, frmSaleCounterNew.cs, frmSaleCounterResta.2.cs, frmSaleCounterResta.3.cs, frmSaleReturn.2.cs, frmSaleReturn.3.cs, frmSaleReturn.5.cs, frmSaleReturn.6.cs, frmSaleReturn.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.Designer.cs, frmSettings.18.cs, frmSettings.19.cs, frmSettings.20.cs, frmStockIssue.2.cs, frmStockIssue.4.cs, frmSyncData.3.cs, frmSyncData.5.cs, frmSyncData.6.cs, frmTptBooking.2.cs, frmTptBooking.3.cs, frmTptBooking.4.cs, frmTptBookingDocket.4.cs, frmTptBookingDocket.5.cs, frmTptBookingDocketOther.2.cs, frmTptDocketChallan.2.cs, frmTptDocketChallan.cs, frmTptDocketChallanReceive.4.cs, frmTptDocketRecdBill.cs, frmTptPurchase.4.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.2.cs, frmTptVehBooking.3.cs, frmVoucherEntry-Save.cs, frmVoucherEntry.4.cs, frmVoucherEntry.5.cs, frmVoucherEntry.6.cs)
+-- positional insert widths differ: 11 values (frmSaleHotel.ChallanToBillAndRefresh.cs, frmSaleHotel.Save.cs, frmSaleHotel.TaxAndLedgerSave.cs, frmSaleHotel.TaxModify.cs, frmSaleHotel.LedgerModify.cs), 12 values (ClassForAutoSync.cs, frmPurchase.ChallanDetailSave.cs, frmSaleReturnManual.TaxSave.cs, frmIntrestCalc.cs, frmLedger.SaveAndModify.cs, frmOpeningLedger.cs, frmPurReturn.SaveAndProductWiseTax.cs, frmPurReturn.GstAndBillWiseTaxSave.cs, frmPurReturn.DueAdjustAndReturnModify.cs, frmPurReturnManual.ReturnAndChallanSave.cs, frmPurReturnManual.SaveAndProductWiseTax.cs, frmPurReturnManual.GstTaxSave.cs, frmPurReturnManual.BillWiseTaxAndReturnModify.cs, frmPurchase.PartyLedgerSave.cs, frmPurchase.VatTaxSave.cs, frmPurchase.GstTaxSave.cs, frmPurchase.PartyLedgerModify.cs, frmPurchase.ChallanToBill.cs, frmSale.VatTaxSave.cs, frmSale.GstTaxAndLedgerSave.cs, frmSale.ChallanLedgerAndGstSave.cs, frmSale.ChallanToBill.cs, frmSale.BillOrChallanSave.cs, frmSale.BranchPurchaseSave.cs, frmSale.Designer.cs, frmSaleBill.VatSaveAndModify.cs, frmSaleBill.cs, frmSaleCounter.TaxExciseSave.cs, frmSaleCounter.cs, frmSaleCounterNew.TaxExciseSave.cs, frmSaleCounterNew.LedgerModifyDeleteList.cs, frmSaleCounterNew.cs, frmSaleCounterResta.TaxExciseSave.cs, frmSaleCounterResta.LedgerModifyDeleteList.cs, frmSaleReturn.BillWiseTaxSave.cs, frmSaleReturn.GstTaxAndFills.cs, frmSaleReturn.DetailSaveAndReset.cs, frmSaleReturn.SaveAndModify.cs, frmSaleReturn.cs, frmSaleReturnManual.ReturnAndLedgerSave.cs, frmSaleReturnManual.Designer.cs, frmSettings.ZeroOpenings.cs, frmSettings.BalanceUpdates.cs, frmSettings.BillByBillAndTruncate.cs, frmStockIssue.IssueSave.cs, frmStockIssue.ModifyAndDelete.cs, frmSyncData.OldBillSaveAndStockUpload.cs, frmSyncData.OnlineBillsSave.cs, frmSyncData.BillPostingAndWorker.cs, frmTptBooking.VehicleLedgers.cs, frmTptBooking.ModifyLedgers.cs, frmTptBooking.ModifyDeleteAndKeys.cs, frmTptBookingDocket.PartyLedgers.cs, frmTptBookingDocket.VehicleLedgers.cs, frmTptBookingDocketOther.Save.cs, frmTptDocketChallan.VehicleLedgers.cs, frmTptDocketChallan.cs, frmTptDocketChallanReceive.ModifiedGridAndConsignees.cs, frmTptDocketRecdBill.cs, frmTptPurchase.LedgersAndTaxCalc.cs, frmTptPurchaseGeneral.cs, frmTptVehBooking.SaveData.cs, frmTptVehBooking.LedgersModifyDelete.cs, frmVoucherEntry.ReceiptSave.cs, frmVoucherEntry.PaymentContraJournalSave.cs, frmVoucherEntry.GstInwardDebitNoteSave.cs, frmVoucherEntry.CreditNoteSaveAndValidation.cs)
 -- used by name but no free position in the positional insert: PLTranMode
 -- added at run time (frmSettings): FnYrCode
 CREATE TABLE `tPartyLedger` (
@@ -365,7 +365,7 @@ CREATE TABLE `tPrnSingleToMultiTransferDetails` (
   `StmQty` decimal(12,3) NULL
 );
 
--- positional insert widths differ: 19 values (frmSaleHotel.10.cs, frmSaleHotel.3.cs, frmSaleHotel.5.cs, frmSaleHotel.8.cs, frmSaleHotel.9.cs), 20 values (ClassForAutoSync.cs, FrmPurchase.12.cs, frmPurReturn.cs, frmPurReturnManual.2.cs, frmPurchase.10.cs, frmPurchase.11.cs, frmPurchase.19.cs, frmSale.12.cs, frmSale.16.cs, frmSale.19.cs, frmSale.39.cs, frmSale.9.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSaleReturn.5.cs, frmSaleReturnManual.3.cs, frmSaleReturnManual.5.cs, frmSettings.19.cs, frmSettings.Designer.cs, frmStockIssue.2.cs, frmStockIssue.3.cs, frmStockReceive.3.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
+-- positional insert widths differ: 19 values (frmSaleHotel.CommandsAndMasterFills.cs, frmSaleHotel.Save.cs, frmSaleHotel.ChallanSaveAndModify.cs, frmSaleHotel.DetailModify.cs, frmSaleHotel.ChallanDetailModify.cs), 20 values (ClassForAutoSync.cs, frmPurchase.ChallanDetailSave.cs, frmPurReturn.cs, frmPurReturnManual.ReturnAndChallanSave.cs, frmPurchase.DetailSave.cs, frmPurchase.ReplacementDetailSave.cs, frmPurchase.Delete.cs, frmSale.DetailSave.cs, frmSale.ChallanDetailAndTaxSave.cs, frmSale.CloseListShowPrint.cs, frmSale.BranchPurchaseProductData.cs, frmSale.BranchPurchaseSave.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSaleReturn.DetailSaveAndReset.cs, frmSaleReturnManual.ReturnAndLedgerSave.cs, frmSaleReturnManual.UpdateDeleteAndList.cs, frmSettings.BalanceUpdates.cs, frmSettings.Designer.cs, frmStockIssue.IssueSave.cs, frmStockIssue.TaxAndTransferSave.cs, frmStockReceive.ReceiveSave.cs, frmSyncData.OnlineBillsForEvvaNex.cs, frmSyncData.OldBillSaveAndStockUpload.cs, frmSyncData.OnlineBillsSave.cs)
 -- pos 19: tail says FnYrCode, values suggest FinCode
 -- used by name but no free position in the positional insert: PrdlSno
 -- added at run time (frmSettings): FnYrCode
@@ -466,7 +466,7 @@ CREATE TABLE `tPurChallanDetail` (
   `PchQty2` DECIMAL(18,3) NULL
 );
 
--- positional insert widths differ: 44 values (frmPurchase.2.cs), 46 values (frmSale.9.cs)
+-- positional insert widths differ: 44 values (frmPurchase.ChallanToBill.cs), 46 values (frmSale.BranchPurchaseSave.cs)
 -- added at run time (frmSettings): PurSeries, PurCashDiscPer, PurCashDiscAmt, PurOtherDiscPer, PurOtherDiscAmt, PurCessTot, PurTcsCode, PurTcs
 CREATE TABLE `tPurchase` (
   `CompId` VARCHAR(100) NULL,
@@ -1127,7 +1127,7 @@ CREATE TABLE `tRprSerialDetail` (
   `RprOrderNo` VARCHAR(20) NULL
 );
 
--- positional insert widths differ: 42 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs), 79 values (frmSyncData.3.cs), 81 values (ClassForAutoSync.cs, frmSale.5.cs, frmSale.7.cs, frmSaleCounterNew.cs, frmSyncData.2.cs, frmSyncData.5.cs)
+-- positional insert widths differ: 42 values (frmSaleHotel.ChallanToBillAndRefresh.cs, frmSaleHotel.Save.cs), 79 values (frmSyncData.OldBillSaveAndStockUpload.cs), 81 values (ClassForAutoSync.cs, frmSale.ChallanToBill.cs, frmSale.BillOrChallanSave.cs, frmSaleCounterNew.cs, frmSyncData.OnlineBillsForEvvaNex.cs, frmSyncData.OnlineBillsSave.cs)
 -- pos 51: tail says SalInvoiceIssueDateTime, values suggest SalInvoiceDate
 -- pos 67: tail says SalDelvLdgCode, values suggest SalLdgCode
 -- pos 68: tail says SalInvoiceTime, values suggest SalInvoiceDate
@@ -1181,7 +1181,7 @@ CREATE TABLE `tSale` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- frmSale's insert (33 values); frmSale.28 reads the rows one place further on
+-- frmSale's insert (33 values); frmSale.ChallanBundleCrNoteFill reads the rows one place further on
 CREATE TABLE `tSaleBundleDetail` (
   `CompId` VARCHAR(100) NULL,
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL,
@@ -1365,7 +1365,7 @@ CREATE TABLE `tSaleCrNotesAdjust` (
   `SrtSaleRetGrTot` DECIMAL(18,2) NULL
 );
 
--- positional insert widths differ: 29 values (frmSaleHotel.2.cs, frmSaleHotel.3.cs, frmSaleHotel.8.cs), 45 values (ClassForAutoSync.cs, frmSale.12.cs, frmSale.5.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSyncData.2.cs, frmSyncData.3.cs, frmSyncData.5.cs)
+-- positional insert widths differ: 29 values (frmSaleHotel.ChallanToBillAndRefresh.cs, frmSaleHotel.Save.cs, frmSaleHotel.DetailModify.cs), 45 values (ClassForAutoSync.cs, frmSale.DetailSave.cs, frmSale.ChallanToBill.cs, frmSaleCounterNew.cs, frmSaleCounterResta.cs, frmSyncData.OnlineBillsForEvvaNex.cs, frmSyncData.OldBillSaveAndStockUpload.cs, frmSyncData.OnlineBillsSave.cs)
 -- pos 34: tail says SalDeal, values suggest SalFree
 -- pos 37: tail says SalQty2, values suggest SalQty
 -- added at run time (frmSettings): SalBundleType, SalPurRate, SalCost, SalMfgByCode, SalDeal, SalCashDiscAmtDet, SalOtherDiscAmtDet, SalQty2, SalConversion, SalCessDet, SalDiscPer2, SalDiscPer3, SalRemark3, SalIncentiveOnProduct, SalRemark4
@@ -1902,7 +1902,7 @@ CREATE TABLE `tTaxPo` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 7 values (frmPurchase.17.cs), 8 values (frmPurchase.14.cs, frmPurchase.15.cs, frmPurchase.2.cs, frmSale.9.cs, frmTptPurchaseGeneral.cs)
+-- positional insert widths differ: 7 values (frmPurchase.PurchaseModify.cs), 8 values (frmPurchase.VatTaxSave.cs, frmPurchase.GstTaxSave.cs, frmPurchase.ChallanToBill.cs, frmSale.BranchPurchaseSave.cs, frmTptPurchaseGeneral.cs)
 -- added at run time (frmSettings): PurTaxCess
 CREATE TABLE `tTaxPur` (
   `CompId` VARCHAR(100) NULL,
@@ -1973,7 +1973,7 @@ CREATE TABLE `tTaxReplRec` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional insert widths differ: 6 values (frmSaleHotel.4.cs, frmSaleHotel.6.cs), 7 values (frmSaleCounter..cs), 8 values (ClassForAutoSync.cs, frmSale.13.cs, frmSale.14.cs, frmSale.5.cs, frmSaleBill.2.cs, frmSaleBill.cs, frmSaleCounterNew.2.cs, frmSaleCounterResta.2.cs, frmSyncData.6.cs)
+-- positional insert widths differ: 6 values (frmSaleHotel.TaxAndLedgerSave.cs, frmSaleHotel.TaxModify.cs), 7 values (frmSaleCounter.TaxExciseSave.cs), 8 values (ClassForAutoSync.cs, frmSale.VatTaxSave.cs, frmSale.GstTaxAndLedgerSave.cs, frmSale.ChallanToBill.cs, frmSaleBill.VatSaveAndModify.cs, frmSaleBill.cs, frmSaleCounterNew.TaxExciseSave.cs, frmSaleCounterResta.TaxExciseSave.cs, frmSyncData.BillPostingAndWorker.cs)
 -- added at run time (frmSettings): SalTaxCess
 CREATE TABLE `tTaxSale` (
   `CompId` VARCHAR(100) NULL,
@@ -2154,7 +2154,7 @@ CREATE TABLE `vJorGstInwDetail` (
   `FnYrCode` varchar(8) default 'FNY10001' NOT NULL
 );
 
--- positional inserts give 13 values (frmVoucherEntry.4.cs, frmIntrestCalc.cs), JournalType last
+-- positional inserts give 13 values (frmVoucherEntry.PaymentContraJournalSave.cs, frmIntrestCalc.cs), JournalType last
 -- added at run time (frmSettings): JorCancel, JorVouEntType, JournalType
 CREATE TABLE `vJournal` (
   `CompId` VARCHAR(100) NULL,

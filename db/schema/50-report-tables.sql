@@ -102,7 +102,7 @@ CREATE TABLE rOutStdAgeing (
     DaysAbove90 decimal(18,2) NULL
 );
 
--- frmSalesRegister.PRINT and frmPurchaseRegister1.PRINT: 9 values.
+-- frmSalesRegister.PRINT and frmPurchaseRegister.PRINT: 9 values.
 CREATE TABLE rSaleReg (
     RegName varchar(50) NULL,
     CompId varchar(8) NULL,

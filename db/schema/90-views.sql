@@ -47,7 +47,7 @@ LEFT JOIN mDistrict ON mLedger.DstCode = mDistrict.DstCode;
 -- so those 51 columns come first, in that order, names where the screen shows names; the rest
 -- of mLedger follows (listed: a column added to mLedger must be added here too).
 CREATE VIEW V_Led AS
--- frmLedger opens a saved ledger by position (0-103, FrmLedgerCastAccounting.cs), then by name
+-- frmLedger opens a saved ledger by position (0-103, frmLedger.LoadAndLookups.cs), then by name
 SELECT mLedger.LdgCode, mLedger.Party, mLedger.PrintAs, mAcGroup.GroupName, mLedger.Address,
        mCountry.Country, mState.State, mLedger.Pin, mDistrict.District, mPlace.Place, mLedger.Phone,
        mLedger.Fax, mLedger.Email, mLedger.Web, mLedger.ConPerson, mLedger.Mobile,
