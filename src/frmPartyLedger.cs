@@ -599,17 +599,17 @@ namespace DRATAVIO
                             // The vehicle is the ledger of the matching 'Freight Paid' entry with
                             // the same transaction number. The station comes from the booking's
                             // ToStation district.
-                            string ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
-                            string stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
+                            string entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Paid' ", "tPartyLedger");
+                            string toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(toStation) + "' ", "mDistrict");
                             dgvDetail.Rows[a].Cells[9].Value = " ";
                             break;
                         case "Labour Charges":
                             // Labour charges resolve the vehicle from the matching 'Labour Paid'
                             // entry in the same way.
-                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
-                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
+                            entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Labour Paid' ", "tPartyLedger");
+                            toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "Veh :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(toStation) + "' ", "mDistrict");
                             dgvDetail.Rows[a].Cells[9].Value = " ";
                             break;
                         case "Freight Paid":
@@ -629,9 +629,9 @@ namespace DRATAVIO
                             }
                             else
                             {
-                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
+                            entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(toStation) + "' ", "mDistrict");
                             }
                             break;
                         case "Vasuli":
@@ -650,9 +650,9 @@ namespace DRATAVIO
                         case "Labour Paid":
                             // Labour Paid takes its counter-party from the 'Freight Charges' entry
                             // with the same number.
-                            ledgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
-                            stationCode = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
-                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(ledgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(stationCode) + "' ", "mDistrict");
+                            entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
+                            dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(toStation) + "' ", "mDistrict");
                             break;
                         case "Paid Advance":
                             if (GeneralClass.CompSubType == "Logistics")
