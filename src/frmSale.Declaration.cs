@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-
-namespace DRATAVIO
-{
-    public partial class frmSale : Form,ICommon
-    {
-    }
-}
