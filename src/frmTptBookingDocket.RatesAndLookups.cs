@@ -7,7 +7,7 @@ using System.Configuration;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Imaging;
 using System.Data.SqlClient;
-using Simulator = System.Media;
+using System.Media;
 
 
 
