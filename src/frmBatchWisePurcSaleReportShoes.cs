@@ -399,7 +399,7 @@ namespace DRATAVIO
         {
             // With KeyPreview set on the form, Enter moves focus to the next control, which can
             // fire the Leave handlers below.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

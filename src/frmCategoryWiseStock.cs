@@ -754,7 +754,7 @@ namespace DRATAVIO
         /// </summary>
         private void cbCategory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbHsn.Focus();
             }
@@ -827,7 +827,7 @@ namespace DRATAVIO
         /// </summary>
         private void chbWithZero_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpUpTo.Focus();
             }
@@ -884,7 +884,7 @@ namespace DRATAVIO
         /// </summary>
         private void cbHsn_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbStoreSelection.Visible)
                     cbStoreSelection.Focus();

@@ -438,7 +438,7 @@ namespace DRATAVIO
         {
             // Enter moves focus to the next control, like Tab. This works because KeyPreview is
             // on.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

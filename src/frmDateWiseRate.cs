@@ -1287,7 +1287,7 @@ namespace DRATAVIO
         {
             // The Enter key moves focus through the entry fields in order: From, To, product,
             // rate, discount, deal quantity, deal free, then ADD.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpTo.Focus();
             }
@@ -1295,14 +1295,14 @@ namespace DRATAVIO
 
         private void dtpTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbProduct.Focus();
             }
         }
         private void cbProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRate.Focus();
             }
@@ -1310,7 +1310,7 @@ namespace DRATAVIO
 
         private void txtRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtDisc.Focus();
             }
@@ -1318,7 +1318,7 @@ namespace DRATAVIO
 
         private void txtDisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtSchemeQty.Focus();
             }
@@ -1326,7 +1326,7 @@ namespace DRATAVIO
 
         private void txtSchemeQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtSchemeFree.Focus();
             }
@@ -1334,7 +1334,7 @@ namespace DRATAVIO
 
         private void txtSchemeFree_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btnADD.Focus();
             }

@@ -481,7 +481,7 @@ namespace DRATAVIO
         private void frmDateWiseSale_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Enter moves focus to the next control anywhere on the form.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

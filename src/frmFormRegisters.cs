@@ -583,7 +583,7 @@ namespace DRATAVIO
         /// </summary>
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 try
                 {
@@ -600,12 +600,12 @@ namespace DRATAVIO
         private void frmFormRegisters_KeyPress(object sender, KeyPressEventArgs e)
         {
             // With KeyPreview on, Enter anywhere moves focus like Tab.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
         private void dtpFormDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (dgvDetail.Rows.Count > 0)
                 {

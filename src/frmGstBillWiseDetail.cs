@@ -247,17 +247,17 @@ namespace DRATAVIO
         {
             // Key code 13 is Enter. The Enter handlers move focus along Type, From, To and Filter,
             // and the last one runs the report.
-            if (e.KeyChar == 13) { dtpBillsFrom.Focus(); }
+            if (e.KeyChar == (char)Keys.Enter) { dtpBillsFrom.Focus(); }
         }
 
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) { dtpBillsFrom.Focus(); }
+            if (e.KeyChar == (char)Keys.Enter) { dtpBillsFrom.Focus(); }
         }
 
         private void dtpBillsFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) { dtpBillsTo.Focus(); }
+            if (e.KeyChar == (char)Keys.Enter) { dtpBillsTo.Focus(); }
         }
 
         private DataTable fillDts()
@@ -1770,7 +1770,7 @@ namespace DRATAVIO
 
         private void cbBills_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter in the filter combo builds the report for any of the seven types, and does
                 // nothing when no type is selected.
@@ -1791,7 +1791,7 @@ namespace DRATAVIO
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) { cbBills.Focus(); }
+            if (e.KeyChar == (char)Keys.Enter) { cbBills.Focus(); }
         }
 
         private void btnExportToExcel_Click(object sender, EventArgs e)

@@ -407,7 +407,7 @@ namespace DRATAVIO
         /// </summary>
         private void frmHsnMaster_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

@@ -78,7 +78,7 @@ namespace DRATAVIO
 
         private void txtRemark2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 AddLine();
         }
 

@@ -162,7 +162,7 @@ namespace DRATAVIO
         /// </summary>
         private void EnterNext(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) SelectNextControl((Control)sender, true, true, true, true);
+            if (e.KeyChar == (char)Keys.Enter) SelectNextControl((Control)sender, true, true, true, true);
         }
 
         private void EnterNext(object sender, KeyEventArgs e)

@@ -234,7 +234,7 @@ namespace DRATAVIO
         /// <summary>Enter moves to the next field.</summary>
         private void frmMasterBase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

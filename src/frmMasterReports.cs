@@ -127,7 +127,7 @@ namespace DRATAVIO
 
         private void txtFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) SHOW();
+            if (e.KeyChar == (char)Keys.Enter) SHOW();
         }
     }
 }

@@ -910,12 +910,12 @@ namespace DRATAVIO
 
         private void cbPlace_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBillsTo.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsTo.Focus();
         }
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) chbZeroChecking.Focus();
+            if (e.KeyChar == (char)Keys.Enter) chbZeroChecking.Focus();
         }
 
         /// <summary>
@@ -973,7 +973,7 @@ namespace DRATAVIO
         private void frmOutstandings_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter moves focus forward like Tab, because KeyPreview is on.
-            if (e.KeyChar == 13) SendKeys.Send("{TAB}");
+            if (e.KeyChar == (char)Keys.Enter) SendKeys.Send("{TAB}");
         }
 
         private void cbState_SelectedIndexChanged(object sender, EventArgs e)

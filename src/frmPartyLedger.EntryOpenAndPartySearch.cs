@@ -609,7 +609,7 @@ namespace DRATAVIO
                     pnlLedger.Visible = false;
                     dtpBillsFrom.Focus();
                 }
-                else if ((int)e.KeyChar == 27)
+                else if ((int)e.KeyChar == (char)Keys.Escape)
                 {
                     txtParty.Focus();
                 }
@@ -647,7 +647,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvDetail_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 27)
+            if ((int)e.KeyChar == (char)Keys.Escape)
             {
                 txtParty.Focus();
                 searchvalue = "";

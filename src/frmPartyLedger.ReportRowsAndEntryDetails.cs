@@ -380,7 +380,7 @@ namespace DRATAVIO
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) moves focus on: party, then From date, then To date, then grid.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpBillsFrom.Focus();
             }
@@ -388,7 +388,7 @@ namespace DRATAVIO
 
         private void dtpBillsFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The latest transaction date this party has in the ledger.
                 DateTime MaxDate = Convert.ToDateTime(GeneralClass.FindCode("Select Max(PLTranDate) from tPartyLedger Where PLLdgCode='" + SqlSafe(PCode) + "' ", "tPartyLedger"));
@@ -407,7 +407,7 @@ namespace DRATAVIO
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dgvDetail.Focus();  
             }   

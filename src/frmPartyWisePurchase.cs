@@ -357,7 +357,7 @@ namespace DRATAVIO
         {
             // Enter moves focus like Tab. KeyPreview lets the form see the key before the focused
             // control does.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

@@ -109,7 +109,7 @@ namespace DRATAVIO
 
         private void dtpTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SHOW();
         }
     }

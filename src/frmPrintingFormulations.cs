@@ -57,7 +57,7 @@ namespace DRATAVIO
 
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 AddMaterial();
         }
 

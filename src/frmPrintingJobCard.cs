@@ -89,7 +89,7 @@ namespace DRATAVIO
 
         private void cbOrder_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 AddOrder();
         }
 

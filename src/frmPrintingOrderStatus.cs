@@ -529,19 +529,19 @@ namespace DRATAVIO
         {
             // Enter moves the user through the fields in order: party, pending check box, From
             // date, To date.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 chbPendingOnly.Focus();
         }
 
         private void dtpFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpTo.Focus();
         }
 
         private void dtpTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The grid is rebuilt first because ProcessData writes rows by index starting at 0
                 // and assumes an empty grid with these ten columns in this order.

@@ -384,7 +384,7 @@ namespace DRATAVIO
         private void dtpTo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyChar 13 is Enter. On the last filter field it runs the report.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SHOW();
             }
@@ -393,19 +393,19 @@ namespace DRATAVIO
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter moves through Party, Category, From and To in turn.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
 
         private void cbCategory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpFrom.Focus();
         }
 
         private void dtpFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpTo.Focus();
         }
 

@@ -76,7 +76,7 @@ namespace DRATAVIO
 
         private void txtRemarks2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 AddLine();
         }
 

@@ -220,19 +220,19 @@ namespace DRATAVIO
         }
         private void txtProductCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbProduct.Focus();
         }
 
         private void txtProductName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtPackSize.Focus();
         }
 
         private void txtPackSize_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbUnit1.Focus();
             // Apostrophes are swallowed here rather than escaped, so pack size never carries a
             // quote.
@@ -242,13 +242,13 @@ namespace DRATAVIO
 
         private void cbType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtPurRate.Focus();
         }
 
         private void cbCategory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The flags are compared as the strings "False" and "True", not as booleans. With
                 // product type not required, or for company type WRB, the type combo is skipped.
@@ -259,20 +259,20 @@ namespace DRATAVIO
                 else
                     cbType.Focus();
             }
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbCategory.SelectedIndex = -1;
         }
 
         private void cbProdMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
        
 
         private void txtPurRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtSaleRate.Focus();
             // Control characters such as Enter and Backspace pass through, so Enter still moves
             // focus and editing keys still work.
@@ -300,7 +300,7 @@ namespace DRATAVIO
 
         private void txtSaleRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMRP.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -321,7 +321,7 @@ namespace DRATAVIO
 
         private void txtMRP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDiscPer.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -342,7 +342,7 @@ namespace DRATAVIO
 
         private void txtMinQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMaxQty.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -363,7 +363,7 @@ namespace DRATAVIO
 
         private void txtMaxQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMarginPer.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -384,13 +384,13 @@ namespace DRATAVIO
 
         private void txtRack_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtShelfLife.Focus();
         }
 
         private void txtQtyInBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The next stop depends on which optional fields are shown: second unit, then
                 // generic, then marketing company.
@@ -420,7 +420,7 @@ namespace DRATAVIO
 
         private void txtQtyInCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMinQty.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -441,43 +441,43 @@ namespace DRATAVIO
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTaxSale.Focus();
         }
 
         private void cbTaxOn_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTaxMrpType.Focus();
         }
 
         private void cbTaxMrpType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExcise.Focus();
         }
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExciseOn.Focus();
         }
 
         private void cbExciseOn_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExciseMRPType.Focus();
         }
 
         private void cbExciseMRPType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTaxSale.Focus();
         }
 
         private void cbTaxSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter on the last field commits the record. StatusCheck false means a new
                 // product (SAVE), and true means an existing one loaded for edit (MODIFY).
@@ -490,19 +490,19 @@ namespace DRATAVIO
 
         private void cbTaxOnSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTaxMrpTypeSale.Focus();
         }
 
         private void cbExciseSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExciseOnSale.Focus();
         }
 
         private void cbExciseOnSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExciseMrpTypeSale.Focus();
         }
         /// <summary>
@@ -527,13 +527,13 @@ namespace DRATAVIO
         }
         private void cbTaxMrpTypeSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExciseSale.Focus();
         }
 
         private void cbExciseMrpTypeSale_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (StatusCheck == false)
                     SAVE();
@@ -575,7 +575,7 @@ namespace DRATAVIO
 
         private void cbUnit1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtQtyInBox.Visible)
                     txtQtyInBox.Focus();
@@ -588,7 +588,7 @@ namespace DRATAVIO
 
         private void cbUnit2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Company type WRB goes from the second unit to the BL/LPL field before generic or
                 // company.
@@ -603,7 +603,7 @@ namespace DRATAVIO
 
         private void cbDivision_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbMfg.Visible)
                     cbMfg.Focus();
@@ -622,7 +622,7 @@ namespace DRATAVIO
 
         private void txtMarginPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtReorderQty.Focus();
             if (!char.IsControl(e.KeyChar)
              && !char.IsDigit(e.KeyChar)
@@ -652,7 +652,7 @@ namespace DRATAVIO
 
         private void cbProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtPackSize.Focus();
             if (e.KeyChar == '\'')
                 e.Handled = true;
@@ -814,7 +814,7 @@ namespace DRATAVIO
 
         private void txtBLLpl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbMkt.Focus();
             if (!char.IsControl(e.KeyChar)
                 && !char.IsDigit(e.KeyChar)
@@ -844,7 +844,7 @@ namespace DRATAVIO
 
         private void txtMomentFee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
 

@@ -127,7 +127,7 @@ namespace DRATAVIO
 
         private void dtpOrderDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtQuotNo.Focus();
             }
@@ -135,7 +135,7 @@ namespace DRATAVIO
 
         private void txtQuotNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpQuotDate.Focus();
             }
@@ -143,7 +143,7 @@ namespace DRATAVIO
 
         private void dtpQuotDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbCompany.Focus();
             }
@@ -151,7 +151,7 @@ namespace DRATAVIO
 
         private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProduct.Focus();
             }
@@ -159,7 +159,7 @@ namespace DRATAVIO
 
         private void cbProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtQty.Focus();
             }
@@ -283,7 +283,7 @@ namespace DRATAVIO
 
         private void txtWayBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtFreightTerms.Focus();
             }
@@ -292,18 +292,18 @@ namespace DRATAVIO
 
         private void cbTransporter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtTerms.Focus();
             }
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbTransporter.SelectedIndex = -1;
 
         }
 
         private void txtTerms_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtTerms2.Focus();
             }
@@ -311,7 +311,7 @@ namespace DRATAVIO
 
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtDiscountPer.Focus();
             }
@@ -321,7 +321,7 @@ namespace DRATAVIO
         {
             // Enter moves on to the next field. It is a control character, so the digit filter
             // below does not swallow it.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbOther.Focus();
             }
@@ -347,7 +347,7 @@ namespace DRATAVIO
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTax.Focus();
             }
@@ -355,7 +355,7 @@ namespace DRATAVIO
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbFreight.Focus();
             }
@@ -363,18 +363,18 @@ namespace DRATAVIO
 
         private void cbFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtFreight.Focus();
             }
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbFreight.SelectedIndex = -1;
 
         }
 
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbMisc.Focus();
             }
@@ -400,18 +400,18 @@ namespace DRATAVIO
 
         private void cbOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtOther.Focus();
             }
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbOther.SelectedIndex = -1;
         }
 
         private void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbExcise.Focus();
             }
@@ -443,17 +443,17 @@ namespace DRATAVIO
 
         private void cbMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtMisc.Focus();
             }
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbMisc.SelectedIndex = -1;
         }
 
         private void txtMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRound.Focus();
             }
@@ -528,7 +528,7 @@ namespace DRATAVIO
 
             // Enter from round-off goes straight to the grand total. The filter above does not
             // block it because Enter is a control key.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtGrand.Focus();
 
 

@@ -143,7 +143,7 @@ namespace DRATAVIO
 
         private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!StatusCheck)
                     SAVE();
@@ -320,7 +320,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProduct.Text = PrdName;
                 dgvProductDetails.Visible = false;
@@ -371,7 +371,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int k = dgvProductDetails.CurrentRow.Index;
                 PrdName = dgvProductDetails.Rows[k-1].Cells[1].Value.ToString();
@@ -431,7 +431,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int j = dgvPartyDetails.CurrentRow.Index-1;
                 Pname = dgvPartyDetails.Rows[j].Cells[0].Value.ToString();

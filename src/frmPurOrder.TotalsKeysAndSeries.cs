@@ -241,7 +241,7 @@ namespace DRATAVIO
         private void dgv1_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 13 is Enter.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The grid has already moved the current row down one on Enter when KeyPress
                 // fires. The row the user chose is therefore one above CurrentRow. Cells 1 to 8
@@ -353,7 +353,7 @@ namespace DRATAVIO
             connectionInfo.DatabaseName = GeneralClass.DataBaseName;
             connectionInfo.UserID = GeneralClass.DataBaseUser;
             connectionInfo.Password = GeneralClass.DataBasePassword;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // With the order list hidden, the order on screen is printed. Otherwise the first
                 // cell of the selected list row is used.

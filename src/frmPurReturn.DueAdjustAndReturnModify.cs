@@ -89,7 +89,7 @@ namespace DRATAVIO
             Cinfo.UserID = GeneralClass.DataBaseUser;
             Cinfo.Password = GeneralClass.DataBasePassword;
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The voucher number comes from the list row when the list is shown, otherwise
                 // from the form.
@@ -401,7 +401,7 @@ namespace DRATAVIO
                 if (dgvDuesList.CurrentRow.Index > 0)
                     index = dgvDuesList.CurrentRow.Index - 1;
 
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     dgvDueAdjustList.CurrentRow.Cells[1].Value = dgvDuesList.Rows[index].Cells[0].Value;
                     dgvDueAdjustList.CurrentRow.Cells[2].Value = dgvDuesList.Rows[index].Cells[2].Value;
@@ -551,7 +551,7 @@ namespace DRATAVIO
 
         private void txtSno_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpPurRetDate.Focus();
 
             // Only digits and control keys such as Backspace and Enter reach the box.

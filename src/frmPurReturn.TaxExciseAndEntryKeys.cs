@@ -186,7 +186,7 @@ namespace DRATAVIO
 
         private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (StatusCheck == false) SAVE(); else MODIFY();
             }
@@ -413,7 +413,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {                
                 int chosenRow = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[chosenRow].Cells[0].Value.ToString();
@@ -456,45 +456,45 @@ namespace DRATAVIO
 
         private void cbAgainstInward_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpPurRetDate.Focus();
         }
 
         private void dtpPurRetDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dgv1.Focus();
         }
 
         private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpChallanDate.Focus();
         }
 
         private void dtpChallanDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTransporter.Focus();
         }
 
         private void cbTransporter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWayBill.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbTransporter.SelectedIndex = -1;
         }
 
         private void txtWayBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCase.Focus();
         }
 
         private void txtCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWeight.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
@@ -505,31 +505,31 @@ namespace DRATAVIO
         
         private void txtWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtLRNo.Focus();
         }
 
         private void txtLRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpLRDate.Focus();
         }
 
         private void dtpLRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRemarks.Focus();
         }
 
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDiscountPer.Focus();
         }
 
         private void txtDiscountPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DiscCalc();
                 if (cbExcise.Enabled)
@@ -560,25 +560,25 @@ namespace DRATAVIO
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTax.Focus();
         }
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbFreight.Focus();
         }
 
         private void cbFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFreight.Focus();
         }
 
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DiscCalc();
                 cbOther.Focus();
@@ -606,13 +606,13 @@ namespace DRATAVIO
 
         private void cbOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtOther.Focus();
         }
 
         private void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DiscCalc();
                 cbMisc.Focus();
@@ -651,13 +651,13 @@ namespace DRATAVIO
 
         private void cbMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMisc.Focus();
         }
 
         private void txtMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DiscCalc();
                 txtRound.Focus();
@@ -684,7 +684,7 @@ namespace DRATAVIO
 
         private void txtRound_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DiscCalc();
                 txtGrand.Focus();

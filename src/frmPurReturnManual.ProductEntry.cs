@@ -153,7 +153,7 @@ namespace DRATAVIO
 
 		private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				if (txtQty.Text == "")
 					txtQty.Text = "0";
@@ -195,7 +195,7 @@ namespace DRATAVIO
 
 		private void txtFree_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 				this.txtDisc.Focus();
 			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != (char)'.')
 				e.Handled = true;
@@ -224,7 +224,7 @@ namespace DRATAVIO
 
 		private void txtDisc_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 				txtMRP.Focus();
 			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != (char)'.')
 				e.Handled = true;
@@ -250,7 +250,7 @@ namespace DRATAVIO
 
 		private void txtMRP_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 				txtRate.Focus();
 			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != (char)'.')
 				e.Handled = true;
@@ -276,7 +276,7 @@ namespace DRATAVIO
 		{
 			try
 			{
-				if (e.KeyChar == (char)13)
+				if (e.KeyChar == (char)Keys.Enter)
 				{
 					// Shows the remarks tab before focusing its first box, since a hidden control
 					// cannot take focus.
@@ -327,13 +327,13 @@ namespace DRATAVIO
 
 		private void txtProdRemark1_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 				txtProdRemark2.Focus();
 		}
 
 		private void txtProdRemark2_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				// Commits the entered line, then returns to product search for the next item.
 				ProductRowAddModify();
@@ -396,7 +396,7 @@ namespace DRATAVIO
 
 		private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				int i;
 				i = dgvProductDetails.CurrentRow.Index;
@@ -440,7 +440,7 @@ namespace DRATAVIO
 
 		private void cbStoreSelection_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + SqlText(cbStoreSelection.Text) + "' ", "mStore");
 				cbStore.Text = cbStoreSelection.Text;
@@ -451,7 +451,7 @@ namespace DRATAVIO
 
 		private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)13)
+			if (e.KeyChar == (char)Keys.Enter)
 				txtProduct.Focus();
 		}
 

@@ -313,7 +313,7 @@ namespace DRATAVIO
 
         private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (this.StatusCheck == false) SAVE(); else MODIFY();
             }
@@ -591,7 +591,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The index goes back one row because pressing Enter in a DataGridView has already
                 // moved the current row down before KeyPress fires. If the first row is current,
@@ -654,7 +654,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The text is rebuilt from the chosen product and its pack size. If nothing is
                 // chosen, it reads " - ", which the check below catches.

@@ -44,7 +44,7 @@ namespace DRATAVIO
         private void txtDiscountBill_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
 
-            if ((e.KeyChar == (char)13))
+            if ((e.KeyChar == (char)Keys.Enter))
             {
                 cbOther.Focus();
                 if (Convert.ToDecimal(txtDiscountBill.Text) != 0)

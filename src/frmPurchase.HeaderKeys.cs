@@ -13,75 +13,75 @@ namespace DRATAVIO
 
         private void chbAgOrder_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpInwardDate.Focus();
         }
 
         private void dtpIwardDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtInvoiceNo.Focus();
         }
 
         private void txtInvoiceNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpInvoiceDate.Focus();
         }
 
         private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProduct.Focus();
         }
 
         private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProduct.Focus();
         }
 
         private void txtOrderNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpOrderDate.Focus();
         }
 
         private void dtpOrderDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtChallanNo.Focus();
         }
 
         private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpChallanDate.Focus();
         }
 
         private void dtpChallanDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTransporter.Focus();
         }
 
         private void cbTransporter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWayBill.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbTransporter.SelectedIndex = -1;
         }
 
         private void txtWayBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCase.Focus();
         }
 
         private void txtCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWeight.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
                 e.Handled = true;
@@ -89,25 +89,25 @@ namespace DRATAVIO
 
         private void txtWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtLRNo.Focus();
         }
 
         private void txtLRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpLRDate.Focus();
         }
 
         private void dtpLRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRemarks.Focus();
         }
 
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDueDays.Focus();
         }
 
@@ -142,7 +142,7 @@ namespace DRATAVIO
 
         private void txtMfg_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtExp.Focus();
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '/')
                 e.Handled = true;
@@ -152,7 +152,7 @@ namespace DRATAVIO
 
         private void txtExp_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtQty.Focus();
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '/')
                 e.Handled = true;
@@ -203,7 +203,7 @@ namespace DRATAVIO
 
         private void dgvList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter has already moved the grid one row down.
                 int SelectIndex = 0;
@@ -212,7 +212,7 @@ namespace DRATAVIO
                 InwardNoForOpen = dgvList.Rows[SelectIndex].Cells[0].Value.ToString();
                 BillChhOpen(InwardNoForOpen);
             }
-            else if (e.KeyChar == 27)
+            else if (e.KeyChar == (char)Keys.Escape)
             {
                 dgvList.Visible = false;
             }

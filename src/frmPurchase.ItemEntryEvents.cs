@@ -158,7 +158,7 @@ namespace DRATAVIO
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTax.Focus();
             }
@@ -167,7 +167,7 @@ namespace DRATAVIO
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbFreight.Focus();
             }
@@ -238,7 +238,7 @@ namespace DRATAVIO
 
         private void cbPurcType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTaxType.Focus();
             }
@@ -321,7 +321,7 @@ namespace DRATAVIO
         private void txtTotalAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType == "Tyre")
                 {
@@ -499,7 +499,7 @@ namespace DRATAVIO
 
         private void txtReSave_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Every bill is re-saved only when the exact word SAVE is typed and Enter is
                 // pressed.
@@ -590,7 +590,7 @@ namespace DRATAVIO
 
         private void txtDueDays_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDiscountPer.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
                 e.Handled = true;
@@ -1073,7 +1073,7 @@ namespace DRATAVIO
 
         private void cbSeries_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 fillBillNoSubSeries();
                 txtParty.Focus();

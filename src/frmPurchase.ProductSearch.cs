@@ -23,7 +23,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)//Enter MRP Check
+                if (e.KeyChar == (char)Keys.Enter)//Enter MRP Check
                 {
                     // The row index is taken one back from the current row, because Enter has
                     // already moved the selection down one row before KeyPress fires. The same
@@ -553,7 +553,7 @@ namespace DRATAVIO
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
             #region
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int RwNo = dgvProductDetails.CurrentRow.Index;
                 // As in the bill grid, Enter has already moved down one row, so the row above is
@@ -592,7 +592,7 @@ namespace DRATAVIO
 
         private void cbTaxType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbSeries.Visible)
                     cbSeries.Focus();
@@ -612,7 +612,7 @@ namespace DRATAVIO
         #region   Calculate Government Duty and Back Letter due to control of Rate Amount
         private void txtTotalBL_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtTotalLPL.Focus();
            
            
@@ -639,7 +639,7 @@ namespace DRATAVIO
         }
         private void txtTotalLPL_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDiscountPer.Focus() ;
 
             if (!char.IsControl(e.KeyChar) && (!char.IsDigit(e.KeyChar)) && (e.KeyChar != '.'))

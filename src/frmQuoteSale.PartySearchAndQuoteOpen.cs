@@ -113,7 +113,7 @@ namespace DRATAVIO
 
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Text = Pname;
                 txtPlace.Text = Pplace;
@@ -137,7 +137,7 @@ namespace DRATAVIO
 
         private void txtProdRemark2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProductAddModify();
                 txtProduct.Focus();
@@ -146,7 +146,7 @@ namespace DRATAVIO
 
         private void txtProdRemark1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProdRemark2.Focus();
         }
 
@@ -363,7 +363,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int row = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[row].Cells[0].Value.ToString();
@@ -454,7 +454,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProduct.Text = PrdName;
                 if (txtProduct.Text.Trim() == "" || txtProduct.Text.Trim() == "-")

@@ -213,7 +213,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Int32 i = dgvProductDetails.CurrentRow.Index;
                 PrdName = dgvProductDetails.Rows[i - 1].Cells[1].Value.ToString();
@@ -273,19 +273,19 @@ namespace DRATAVIO
 
         private void cbProductTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbProductExcise.Focus();
         }
 
         private void cbProductExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbMfgBy.Focus();
         }
 
         private void dgvList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Int32 RowNumber = 0;
                 if (dgvList.Rows.Count > 1)
@@ -333,7 +333,7 @@ namespace DRATAVIO
             crConnectionInfo.DatabaseName = GeneralClass.DataBaseName;
             crConnectionInfo.UserID = GeneralClass.DataBaseUser;
             crConnectionInfo.Password = GeneralClass.DataBasePassword;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (dgvList.Visible == false)
                     GeneralClass.repvar = txtQuoteNo.Text;

@@ -286,7 +286,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int j = dgvProductDetails.CurrentRow.Index;
                 PrdName = dgvProductDetails.Rows[j - 1].Cells[1].Value.ToString();
@@ -337,7 +337,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int dgvbatchrow = 0;
                     if (dgvBatchDetails.CurrentRow.Index > 0) dgvbatchrow = dgvBatchDetails.CurrentRow.Index - 1;

@@ -479,7 +479,7 @@ if (!char.IsControl(e.KeyChar) && txtDisc.SelectionLength == 0)
 private void txtMRP_KeyPress(object sender, KeyPressEventArgs e)
 {
 // Enter moves focus to the rate but is not marked handled.
-if (e.KeyChar == 13)
+if (e.KeyChar == (char)Keys.Enter)
     txtRate.Focus();
 if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != 46)
     e.Handled = true;

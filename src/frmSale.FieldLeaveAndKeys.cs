@@ -57,7 +57,7 @@ namespace DRATAVIO
 
         private void txtMobile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCompany.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != ',')
@@ -66,7 +66,7 @@ namespace DRATAVIO
 
         private void txtDiscountBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbOther.Focus();
 
@@ -107,7 +107,7 @@ namespace DRATAVIO
 
         private void cbEntryType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 pnlEntryType.Visible = false;
                 cbCompany.Focus();
@@ -116,7 +116,7 @@ namespace DRATAVIO
 
         private void txtBatchNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // An empty batch number only warns; focus still moves on to the next field below.
                 if (txtBatchNo.Text.Trim() == "")
@@ -173,7 +173,7 @@ namespace DRATAVIO
 
         private void txtExp_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtQty.Focus();
         }
 
@@ -280,7 +280,7 @@ namespace DRATAVIO
 
         private void cbProductTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbProductExcise.Visible)
                     cbProductExcise.Focus();
@@ -295,7 +295,7 @@ namespace DRATAVIO
 
         private void cbProductExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtRate2.Visible)
                     txtRate2.Focus();
@@ -308,15 +308,15 @@ namespace DRATAVIO
 
         private void txtFreightDetail_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExtra.Focus();
         }
 
         private void cbExtra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtExtra.Focus();
-            else if (e.KeyChar == (char)32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 // Space clears the extra head and its code.
                 cbExtra.SelectedIndex = -1;
@@ -334,7 +334,7 @@ namespace DRATAVIO
 
         private void txtExtra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtInvoiceIssueDateTime.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -354,13 +354,13 @@ namespace DRATAVIO
 
         private void cbFreghtHead_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbExtra.Focus();
         }
 
         private void txtReSave_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Re-saving every bill runs only when "SAVE" is typed and confirmed. The mode flag
                 // is set around the call and is not reset if AllBillsReSave throws.
@@ -481,7 +481,7 @@ namespace DRATAVIO
 
         private void txtMfg_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtExp.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '/')
@@ -494,7 +494,7 @@ namespace DRATAVIO
 
         private void txtProductCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtDisc2Per.Visible)
                     txtDisc2Per.Focus();
@@ -522,7 +522,7 @@ namespace DRATAVIO
 
         private void txtSno_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpInvoiceDate.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
@@ -653,7 +653,7 @@ namespace DRATAVIO
 
         private void txtDueDays_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbFreghtHead.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar))
@@ -840,7 +840,7 @@ namespace DRATAVIO
 
         private void txtInvoiceIssueDateTime_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDiscountPer.Focus();
         }
 
@@ -870,7 +870,7 @@ namespace DRATAVIO
                 int SelRow = 0;
                 SelRow = dgvDuesList.CurrentRow.Index;
 
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     dgvDueAdjustList.CurrentRow.Cells[(int)dgv.Column1].Value = dgvDuesList.Rows[SelRow].Cells[(int)dgv.Column0].Value;
                     dgvDueAdjustList.CurrentRow.Cells[(int)dgv.Column2].Value = dgvDuesList.Rows[SelRow].Cells[(int)dgv.Column2].Value;

@@ -14,23 +14,23 @@ namespace DRATAVIO
         #region Header
         private void txtWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtLRNo.Focus();
         }
 
         private void txtLRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpLRDate.Focus();
         }
         private void dtpLRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDueDays.Focus();
         }
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRemarksBills2.Focus();
         }
         /// <summary>
@@ -40,7 +40,7 @@ namespace DRATAVIO
         /// </summary>
         private void txtDiscountPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbOther.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
@@ -67,9 +67,9 @@ namespace DRATAVIO
         /// </summary>
         private void cbFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFreight.Focus();
-            else if (e.KeyChar == (char)32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbFreight.SelectedIndex = -1;
                 FreightCode = "";
@@ -77,7 +77,7 @@ namespace DRATAVIO
         }
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbMisc.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
@@ -99,9 +99,9 @@ namespace DRATAVIO
         }
         private void cbOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtOther.Focus();
-            else if (e.KeyChar == (char)32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbOther.SelectedIndex = -1;
                 OtherCode = "";
@@ -113,7 +113,7 @@ namespace DRATAVIO
         /// </summary>
         private void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbExcise.Enabled)
                     cbExcise.Focus();
@@ -142,9 +142,9 @@ namespace DRATAVIO
         }
         private void cbMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMisc.Focus();
-            else if (e.KeyChar == (char)32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbMisc.SelectedIndex = -1;
                 MiscCode = "";
@@ -153,7 +153,7 @@ namespace DRATAVIO
         }
         private void txtMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRound.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
@@ -179,7 +179,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     txtGrand.Focus();
                     // The grand total is reset first, so if the sum below throws, the old total is
@@ -233,13 +233,13 @@ namespace DRATAVIO
         }
         private void cbInvoiceType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 if (cbPayType.Enabled) cbPayType.Focus();
         }
         private void cbPayType_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The bill series selector is reached only when multiple series are switched on.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 if (GeneralClass.MultiSeries == "True")
                     cbBillSeries.Focus();
                 else
@@ -250,7 +250,7 @@ namespace DRATAVIO
         {
             // Invoice type index 0 goes to the cash-party box, every other type goes to the party
             // field.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 if (cbInvoiceType.SelectedIndex == 0)
                     cbCashParty.Focus();
                 else

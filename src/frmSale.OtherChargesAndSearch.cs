@@ -305,7 +305,7 @@ namespace DRATAVIO
 
         private void txtVehicleNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCase.Focus();
         }
 
@@ -357,7 +357,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter ticks the check cell of the batch found by the last search.
                     dgvBatchDetails.Rows[RwIndxForForBatchSearchText].Cells[6].Value = true;

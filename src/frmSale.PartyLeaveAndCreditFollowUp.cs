@@ -47,7 +47,7 @@ namespace DRATAVIO
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The selected row's index minus one is used to read the party name.
                 int i = dgvPartyDetails.CurrentRow.Index - 1;

@@ -36,7 +36,7 @@ namespace DRATAVIO
                 // EnterKeyPressedForPrint blocks a second Enter from starting another print while
                 // one is still running. Every path that gets past this check must set the flag
                 // back to false. Otherwise later Enter presses are ignored until the catch runs.
-                if ((e.KeyChar == 13) && (!this.EnterKeyPressedForPrint))
+                if ((e.KeyChar == (char)Keys.Enter) && (!this.EnterKeyPressedForPrint))
                 {
                     this.EnterKeyPressedForPrint = true;
                     // Index 0 is the invoice path. Every other index falls to the challan path in
@@ -938,7 +938,7 @@ namespace DRATAVIO
         /// </summary>
         private void txtDiscInRs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProdRemark1.Focus();
             }

@@ -11,7 +11,7 @@ namespace DRATAVIO
     {
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // In code-wise search the typed text is the product's user code; a hit replaces
                 // the text with the product name and sets CodePrd. A miss shows a warning and
@@ -607,7 +607,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int index = Math.Max(this.dgvProductDetails.CurrentRow.Index, 1);
                 PrdName = dgvProductDetails.Rows[index - 1].Cells[1].Value.ToString();

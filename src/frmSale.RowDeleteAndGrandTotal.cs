@@ -591,7 +591,7 @@ public partial class frmSale : Form, ICommon
     /// </summary>
     private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13)
+        if (e.KeyChar == (char)Keys.Enter)
         {
             if (!StatusCheck)
                 SAVE();

@@ -81,7 +81,7 @@ namespace DRATAVIO
         {
             // Enter moves focus to txtGRCharges, but the key still goes through the checks below;
             // as a control character it is not blocked by them.
-            if (e.KeyChar == 13) txtGRCharges.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtGRCharges.Focus();
 
             // allows digits, control keys, and decimal
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != 46)
@@ -125,7 +125,7 @@ namespace DRATAVIO
 
         private void txtDetentionDays_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtDetentionAmount.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtDetentionAmount.Focus();
             // allows digits and control keys
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
             {
@@ -160,7 +160,7 @@ namespace DRATAVIO
 
         private void txtRoundOff_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtGrandTotal.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtGrandTotal.Focus();
             // allows digits, control keys, decimal and minus sign
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != 46 && e.KeyChar != 45)
             {
@@ -212,12 +212,12 @@ namespace DRATAVIO
 
         private void txtRemarksBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbOtherCharges.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbOtherCharges.Focus();
         }
 
         private void cbOtherCharges_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtOtherCharges.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtOtherCharges.Focus();
         }
 
         #endregion
@@ -363,7 +363,7 @@ namespace DRATAVIO
 
         private void txtGRCharges_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtDoorDelvChargs.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtDoorDelvChargs.Focus();
             // allows digits, control keys, and decimal
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != 46)
             {
@@ -399,7 +399,7 @@ namespace DRATAVIO
 
         private void txtDoorDelvChargs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtOther.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtOther.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != 46)
             {
                 e.Handled = true;

@@ -385,7 +385,7 @@ namespace DRATAVIO
                 pnlLedger.Visible = false;
                 dtpInvoiceDate.Focus();
             }
-            else if (e.KeyChar == (char)27)
+            else if (e.KeyChar == (char)Keys.Escape)
                 txtParty.Focus();
             else if (e.KeyChar == 'q')
             {

@@ -27,7 +27,7 @@ namespace DRATAVIO
 
         void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtOther2.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtOther2.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.') e.Handled = true;
             // A second decimal point is refused. Any non-control key is dropped while the text
             // already holds one.
@@ -47,7 +47,7 @@ namespace DRATAVIO
 
         void txtOther2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtRemarks.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtRemarks.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.') e.Handled = true;
             if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1) e.Handled = true;
             if (!char.IsControl(e.KeyChar) && txtOther2.SelectionLength == 0)

@@ -286,7 +286,7 @@ namespace DRATAVIO
         }
         private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // With manual billing off, Enter moves to note selection. With it on, Enter moves
                 // to the manual GR button.
@@ -303,7 +303,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 string billtype = "Full";
                 string SearchTxt = "";
@@ -441,7 +441,7 @@ namespace DRATAVIO
         }
         private void txtAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                  txtExtra.Focus();
             }

@@ -19,7 +19,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (ProdCodeWiseSearch == true)
                 {
@@ -299,7 +299,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter has already moved the grid's current row down by one, so the chosen party
                 // is the row above. Enter on the first row gives index -1 and throws.
@@ -364,7 +364,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The same move-down-on-Enter offset applies here. The blank trailer row added
                 // when the list is filled keeps RowCount - 1 pointing at a real product even for
@@ -437,7 +437,7 @@ namespace DRATAVIO
             try
             {
                 int RowNo = 0;
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     PrdTxtChngCheck = false;
                     dgvProductDetails.Visible = false;

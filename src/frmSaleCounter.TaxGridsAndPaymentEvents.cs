@@ -157,13 +157,13 @@ namespace DRATAVIO
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTax.Focus();
         }
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRound.Focus();
         }
 

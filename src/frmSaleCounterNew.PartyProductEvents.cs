@@ -124,7 +124,7 @@ namespace DRATAVIO
 
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTax.Text = GeneralClass.FindCode("Select TaxName from tSale join mTax on tSale.SalTaxCode=mTax.TaxCode where SalLdgCode='" + CodeParty + "' ", "tSale"); 
                 pnlLedger.Visible = false;
@@ -139,7 +139,7 @@ namespace DRATAVIO
 
         private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                     if (cbPayType.Enabled)
                         cbPayType.Focus();
                     else
@@ -148,7 +148,7 @@ namespace DRATAVIO
 
         private void cbPayType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                     cbCompany.Focus();
         }
 
@@ -177,7 +177,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (ProdCodeWiseSearch == true)
                 {

@@ -11,7 +11,7 @@ namespace DRATAVIO
     {
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The grid has already moved to the next row on Enter, so the party chosen is the
                 // one above the current row.
@@ -74,7 +74,7 @@ namespace DRATAVIO
         }
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter has already moved the current row down, so the selected product is at Row
                 // - 1.
@@ -140,7 +140,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Selecting a batch ends product typing, so row changes update the selection
                     // again.
@@ -586,12 +586,12 @@ namespace DRATAVIO
         }
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTax.Focus();
         }
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRound.Focus();
         }
     }

@@ -123,7 +123,7 @@ namespace DRATAVIO
 
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The tax name is taken from an earlier sale to this party, and which of several
                 // sales it comes from depends on FindCode. CodeParty is not assigned in this
@@ -140,7 +140,7 @@ namespace DRATAVIO
 
         private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbPayType.Enabled) cbPayType.Focus();
                 else txtProduct.Focus();
@@ -149,7 +149,7 @@ namespace DRATAVIO
 
         private void cbPayType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) cbCompany.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbCompany.Focus();
         }
 
         private void txtProduct_Enter(object sender, EventArgs e)
@@ -175,7 +175,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (ProdCodeWiseSearch)
                 {

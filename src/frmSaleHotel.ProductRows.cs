@@ -609,7 +609,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int rowno = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[rowno].Cells[0].Value.ToString();

@@ -44,7 +44,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             DataGridViewRow row = dgvProductDetails.Rows[Math.Max(dgvProductDetails.CurrentRow.Index - 1, 0)];
             PrdName = row.Cells[1].Value.ToString();
             CodePrd = row.Cells[6].Value.ToString();

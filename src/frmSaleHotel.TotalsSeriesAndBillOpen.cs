@@ -277,7 +277,7 @@ namespace DRATAVIO
 
         private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (!StatusCheck)
                     SAVE();
@@ -586,7 +586,7 @@ namespace DRATAVIO
 
         private void cbBillSeries_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 fillBillNoSubSeries();
                 dtpInvoiceDate.Focus();
@@ -737,13 +737,13 @@ namespace DRATAVIO
 
         private void txtCashParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCashAddress.Focus();
         }
 
         private void txtCashAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbDoctor.Focus();
         }
 

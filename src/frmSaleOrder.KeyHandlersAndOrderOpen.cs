@@ -20,7 +20,7 @@ namespace DRATAVIO
 
         private void txtMRP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRate.Focus();
             }
@@ -43,7 +43,7 @@ namespace DRATAVIO
         }
         private void txtRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 pnlProductDetails.Visible = true;
                 txtProdRemark1.Focus();
@@ -68,7 +68,7 @@ namespace DRATAVIO
         private void btnItemRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
             pnlProductDetails.Visible = true;
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProdRemark1.Focus();
             }
@@ -80,7 +80,7 @@ namespace DRATAVIO
         }
         private void txtDiscountPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbExcise.Focus();
             }
@@ -103,54 +103,54 @@ namespace DRATAVIO
         }
         private void txtWayBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTransporter.Focus();
             }
         }
         private void cbTransporter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) txtTerms.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtTerms.Focus();
             else if (e.KeyChar == ' ') cbTransporter.SelectedIndex = -1;
         }
         private void txtTerms_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRemarks.Focus();
             }
         }
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtDiscountPer.Focus();
             }
         }
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTax.Focus();
             }
         }
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbFreight.Focus();
             }
         }
         private void cbFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtFreight.Focus();
             }
         }
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbOther.Focus();
             }
@@ -179,7 +179,7 @@ namespace DRATAVIO
         }
         private void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbMisc.Focus();
             }
@@ -208,7 +208,7 @@ namespace DRATAVIO
         }
         private void txtMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRound.Focus();
             }
@@ -232,7 +232,7 @@ namespace DRATAVIO
         }
         private void txtRound_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) txtGrand.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtGrand.Focus();
 
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '.')
             {
@@ -253,21 +253,21 @@ namespace DRATAVIO
         }
         private void txtProdRemark1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProdRemark2.Focus();
             }
         }
         private void cbOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtOther.Focus();
             }
         }
         private void cbMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtMisc.Focus();
             }
@@ -443,7 +443,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Uses the row above the current one. After Enter the grid has already moved down
                 // a row, so the row under the cursor before the key press is the one picked. On

@@ -68,7 +68,7 @@ namespace DRATAVIO
 
             // Only Enter runs an action, and the combo text must match one of the case labels
             // exactly; any other text does nothing.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 // The order number comes from the text box while the list grid is hidden,

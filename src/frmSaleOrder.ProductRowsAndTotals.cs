@@ -572,21 +572,21 @@ namespace DRATAVIO
         #region TextBox Key Press Action
         private void dtpSO_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtPONo.Focus();
             }
         }
         private void txtPONo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpPO.Focus();
             }
         }
         private void dtpPO_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbCompany.Focus();
             }
@@ -594,7 +594,7 @@ namespace DRATAVIO
 
         private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProduct.Focus();
             }
@@ -603,7 +603,7 @@ namespace DRATAVIO
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
             PrdTxtChngCheck = false;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtFree.Focus();
             }
@@ -632,7 +632,7 @@ namespace DRATAVIO
 
         private void txtFree_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtDisc.Focus();
             }
@@ -658,7 +658,7 @@ namespace DRATAVIO
 
         private void txtDisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtMRP.Focus();
             }

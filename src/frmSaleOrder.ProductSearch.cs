@@ -93,7 +93,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The box text is replaced by the row name captured on RowEnter, so Enter accepts
                 // the highlighted product, not the typed prefix.
@@ -348,7 +348,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A DataGridView moves the current row down on Enter before KeyPress runs, so the
                 // row the user chose is the one above the current row.
@@ -532,7 +532,7 @@ namespace DRATAVIO
 
         private void cbProductTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 if (cbProductExcise.Visible) cbProductExcise.Focus();
                 else txtProdRemark1.Focus();
         }
@@ -558,7 +558,7 @@ namespace DRATAVIO
         #region Excise Pressing Enter
         private void cbProductExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProdRemark1.Focus();
             }

@@ -12,7 +12,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     PrdTxtChngCheck = false;
                     dgvProductDetails.Visible = false;
@@ -65,7 +65,7 @@ namespace DRATAVIO
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
             dgvBatchDetails.Visible = false;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtQty.Text == "")
                     txtQty.Text = "0";
@@ -100,7 +100,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (cbEntryType.SelectedIndex == 0)
                     {
@@ -166,7 +166,7 @@ namespace DRATAVIO
         //To Avoid Other Than numbers - Decimal Digits and '-' .
         private void txtDisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtMRP.Enabled == true)
                     txtMRP.Focus();
@@ -198,7 +198,7 @@ namespace DRATAVIO
         //To Avoid Other Than numbers and Decimal Digits.
         private void txtMRP_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRate.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
             {
@@ -220,7 +220,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     decimal CpackQty = 1;
                     if (cbCompany.Text.Trim().ToUpper().CompareTo("BUNDLE") != 0)
@@ -292,7 +292,7 @@ namespace DRATAVIO
         //Update In Grid For Product Remark Fields.
         private void txtProdRemark1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProdRemark2.Focus();
             }
@@ -300,7 +300,7 @@ namespace DRATAVIO
         //Update In Grid For Product Remark Fields.
         private void txtProdRemark2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ProductRowAddModify();
                 txtProduct.Focus();
@@ -312,7 +312,7 @@ namespace DRATAVIO
         {
             dgvLastTranDetails.Visible = false;
             dgvBatchDetails.Visible = false;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpOrderDate.Focus();
             }
@@ -321,7 +321,7 @@ namespace DRATAVIO
         //On Select Order Date
         private void dtpOrderDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtChallanNo.Focus();
             }
@@ -331,7 +331,7 @@ namespace DRATAVIO
         //Chalan No & Date.
         private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 dtpChallanDate.Focus();
             }
@@ -340,7 +340,7 @@ namespace DRATAVIO
         //Show Transport
         private void dtpChallanDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbTransporter.Focus();
             }
@@ -349,21 +349,21 @@ namespace DRATAVIO
         private void cbTransporter_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Space clears the transporter selection.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWayBill.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
                 cbTransporter.SelectedIndex = -1;
         }
         //Show Case No.
         private void txtWayBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCase.Focus();
         }
         //Show Weight 
         private void txtCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtWeight.Focus();
             // Case count accepts whole numbers only.
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
@@ -374,34 +374,34 @@ namespace DRATAVIO
         //Show LR Details
         private void txtWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtLRNo.Focus();
         }
         //Show LR Date
         private void txtLRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpLRDate.Focus();
         }
 
         //Due Days
         private void dtpLRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtDueDays.Focus();
         }
 
         //Remarks
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbFreghtHead.Focus();
         }
 
         //To Avoid Other Than numbers and Decimal Digits.
         private void txtDiscountPer_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbOther.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
             {
@@ -423,9 +423,9 @@ namespace DRATAVIO
         /// </summary>
         private void cbFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFreight.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbFreight.SelectedIndex = -1;
                 FreightCode = "";
@@ -434,7 +434,7 @@ namespace DRATAVIO
 
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbMisc.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
             {
@@ -458,9 +458,9 @@ namespace DRATAVIO
         /// </summary>
         private void cbOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtOther.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbOther.SelectedIndex = -1;
                 OtherCode = "";
@@ -468,7 +468,7 @@ namespace DRATAVIO
         }
         private void txtOther_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if(  cbExcise.Enabled)
                     cbExcise.Focus();
@@ -498,9 +498,9 @@ namespace DRATAVIO
         /// </summary>
         private void cbMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtMisc.Focus();
-            else if (e.KeyChar == 32)
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbMisc.SelectedIndex = -1;
                 MiscCode = "";
@@ -509,7 +509,7 @@ namespace DRATAVIO
         //To Avoid Other Than numbers and Decimal Digits.
         private void txtMisc_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtRound.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-')
             {
@@ -532,7 +532,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     txtGrand.Focus();
                     // Grand total equals item total, minus bill discount and returns, plus
@@ -582,7 +582,7 @@ namespace DRATAVIO
 
         private void cbInvoiceType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbPayType.Enabled)
                     cbPayType.Focus();
@@ -593,7 +593,7 @@ namespace DRATAVIO
 
         private void cbPayType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.MultiSeries == "True")
                     cbBillSeries.Focus();
@@ -604,7 +604,7 @@ namespace DRATAVIO
 
         private void dtpInvoiceDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbInvoiceType.SelectedIndex == 0)
                     txtCashParty.Focus();

@@ -123,7 +123,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     flag = true;
                     int RwNo;
@@ -204,22 +204,22 @@ namespace DRATAVIO
 
         private void cbMR_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbCompany.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbCompany.Focus();
         }
 
         private void cbExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbTax.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbTax.Focus();
         }
 
         private void cbTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbFreight.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbFreight.Focus();
         }
 
         private void txtRate2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter moves to the next field that is in use: discount in Rs when that option is
                 // on, then manufacturing date if enabled, else the first remark.
@@ -247,7 +247,7 @@ namespace DRATAVIO
 
         private void cbPrintFormat_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 CrystalDecisions.CrystalReports.Engine.Database CrDb;
                 CrystalDecisions.CrystalReports.Engine.Tables CrTables;
@@ -419,7 +419,7 @@ namespace DRATAVIO
 
         private void txtDiscInRs_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtMfg.Enabled) txtMfg.Focus();
                 else txtProdRemark1.Focus();
@@ -443,14 +443,14 @@ namespace DRATAVIO
 
         private void txtMobile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbCompany.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbCompany.Focus();
             // The mobile number takes digits only; Enter jumps to the company box.
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)) e.Handled = true;
         }
 
         private void txtDiscountBill_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbOther.Focus();
                 // A zero or blank amount, or a zero total, leaves the existing percent and totals
@@ -475,7 +475,7 @@ namespace DRATAVIO
 
         private void cbEntryType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 pnlEntryType.Visible = false;
                 cbCompany.Focus();
@@ -484,7 +484,7 @@ namespace DRATAVIO
 
         private void txtBatchNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A blank batch only warns. Focus still moves on to the next field right after.
                 if (txtBatchNo.Text.Trim() == "")
@@ -534,7 +534,7 @@ namespace DRATAVIO
 
         private void txtExp_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtQty.Focus();
         }
 
@@ -606,12 +606,12 @@ namespace DRATAVIO
 
         private void cbProductTax_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbProductExcise.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbProductExcise.Focus();
         }
 
         private void cbProductExcise_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtRate2.Visible) txtRate2.Focus();
                 else if (txtDiscInRs.Visible) txtDiscInRs.Focus();
@@ -621,13 +621,13 @@ namespace DRATAVIO
 
         private void txtFreightDetail_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbExtra.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbExtra.Focus();
         }
 
         private void cbExtra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtExtra.Focus();
-            else if (e.KeyChar == 32)
+            if (e.KeyChar == (char)Keys.Enter) txtExtra.Focus();
+            else if (e.KeyChar == (char)Keys.Space)
             {
                 cbExtra.SelectedIndex = -1;
                 ExtraCode = "";
@@ -644,7 +644,7 @@ namespace DRATAVIO
 
         private void txtExtra_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtDiscountPer.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtDiscountPer.Focus();
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.')) e.Handled = true;
             if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1) e.Handled = true;
             if (!char.IsControl(e.KeyChar) && txtExtra.SelectionLength == 0)
@@ -655,12 +655,12 @@ namespace DRATAVIO
 
         private void cbFreghtHead_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtDeleveryTerms.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtDeleveryTerms.Focus();
         }
 
         private void txtReSave_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A full re-save of all bills runs only when the text is exactly "SAVE" once
                 // spaces are trimmed.
@@ -760,7 +760,7 @@ namespace DRATAVIO
 
         private void txtMfg_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtExp.Focus();
             // Only digits, control keys and a single '/' get through, which keeps the text
             // parseable by txtMfg_Leave.

@@ -129,7 +129,7 @@ namespace DRATAVIO
 
 		private void txtDueDays_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if(e.KeyChar==13)
+			if(e.KeyChar==(char)Keys.Enter)
 				txtRemarks.Focus();
 			if(!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
 				e.Handled = true;

@@ -99,7 +99,7 @@ namespace DRATAVIO
 
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Text = Pname;
                 txtPlace.Text = Pplace;

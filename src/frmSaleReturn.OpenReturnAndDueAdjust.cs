@@ -192,7 +192,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvDuesList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             Amtt = System.Convert.ToDecimal(txtGrand.Text);
             for (int i = 0; i < dgvDueAdjustList.Rows.Count - 1; i++) Amtt -= System.Convert.ToDecimal(dgvDueAdjustList.Rows[i].Cells[3].Value);
             int index = System.Math.Max(dgvDuesList.CurrentRow.Index - 1, 0);

@@ -28,7 +28,7 @@ namespace DRATAVIO
         /// <summary>Enter in the list takes the row it left (Enter has moved the list down a row).</summary>
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             dgvProductDetails_RowEnter(sender, new DataGridViewCellEventArgs(0, Math.Max(dgvProductDetails.CurrentRow.Index - 1, 0)));
             txtProduct.Focus();
             txtProduct_KeyPress(txtProduct, e);
@@ -36,19 +36,19 @@ namespace DRATAVIO
 
         private void txtBatchNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             fillBatchDetails();
             txtQty.Focus();
         }
 
         private void txtQty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) txtRate.Focus();
+            if (e.KeyChar == (char)Keys.Enter) txtRate.Focus();
         }
 
         private void txtRate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             ProductAdd();
             txtProduct.Focus();
         }
@@ -97,7 +97,7 @@ namespace DRATAVIO
         /// </summary>
         private void dgvDuesList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 13) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             Amtt = Convert.ToDecimal(txtGrand.Text);
             for (int i = 0; i < dgvDueAdjustList.Rows.Count - 1; i++) Amtt -= Convert.ToDecimal(dgvDueAdjustList.Rows[i].Cells[3].Value);
             int index = Math.Max(dgvDuesList.CurrentRow.Index - 1, 0);

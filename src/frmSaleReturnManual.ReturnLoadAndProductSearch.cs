@@ -347,7 +347,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter has already moved the current row down one by the time KeyPress fires, so
                 // the row above is the one chosen; the list ends in a blank row to move onto.
@@ -381,7 +381,7 @@ namespace DRATAVIO
 
         private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProduct.Focus();
         }
 
@@ -417,7 +417,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtProduct.Text = PrdName;
                 if (txtProduct.Text.Trim() == "" || txtProduct.Text.Trim() == "-")

@@ -363,7 +363,7 @@ namespace DRATAVIO
         {
             // Char 13 is Enter. It only moves focus to the Verify button, so the user still
             // presses Enter or clicks again to run the check.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 btnVerify.Focus();
         }
         #region Common

@@ -264,7 +264,7 @@ namespace DRATAVIO
             string fpath;
             // 13 is Enter. The image loads only on Enter, not on selection change, and the form's
             // own KeyPress handler then moves focus on with a TAB.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 pcbImage.Image = null;
                 // Looks up the stored path for the chosen document name. dtAvlImgs must already be
@@ -287,7 +287,7 @@ namespace DRATAVIO
         private void frmShowDocuments_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Enter anywhere on the form moves focus to the next control.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

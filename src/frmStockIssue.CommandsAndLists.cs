@@ -143,7 +143,7 @@ namespace DRATAVIO
         }
        private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Text = Pname;
                 txtPlace.Text = Pplace;
@@ -441,7 +441,7 @@ namespace DRATAVIO
 
         private void txtProduct_KeyPress(object sender, KeyPressEventArgs e)
         {
-             if (e.KeyChar == 13)
+             if (e.KeyChar == (char)Keys.Enter)
              {
                  if (ProdCodeWiseSearch)
                  {
@@ -506,7 +506,7 @@ namespace DRATAVIO
         }
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 int row = dgvProductDetails.CurrentRow.Index;
                 PrdName = dgvProductDetails.Rows[row - 1].Cells[1].Value.ToString();

@@ -19,7 +19,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     txtGrand.Focus();
                     
@@ -664,7 +664,7 @@ namespace DRATAVIO
 
         private void dtpStIssueDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Focus();
             }

@@ -111,7 +111,7 @@ namespace DRATAVIO
 
         private void txtGrand_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter on the grand total saves a new issue, or modifies the loaded one when
                 // StatusCheck is set.
@@ -437,7 +437,7 @@ namespace DRATAVIO
         }
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // In a DataGridView, Enter moves the current row down before KeyPress fires, so
                 // Index − 1 is the row the user pressed Enter on.
@@ -554,13 +554,13 @@ namespace DRATAVIO
         }
         private void cbCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProduct.Focus();
         }
 
         private void cbStoreSelection_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 StorCodeForSelect = GeneralClass.FindCode("Select StorCode from mStore where Store='" + SqlText(cbStoreSelection.Text) + "' ", "mStore");
                 cbStore.Text = cbStoreSelection.Text;
@@ -601,7 +601,7 @@ namespace DRATAVIO
 
         private void cbFromStore_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbToStore.Focus();
             }
@@ -609,7 +609,7 @@ namespace DRATAVIO
 
         private void cbToStore_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The from and to stores must differ by text before moving on to the company.
                 if (cbFromStore.Text.CompareTo(cbToStore.Text) != 0)
@@ -669,7 +669,7 @@ namespace DRATAVIO
 
         private void cbInvoiceType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpStIssueDate.Focus();
         }
 

@@ -348,12 +348,12 @@ namespace DRATAVIO
         {
             // Enter moves from the start date to the end date. Enter on the end date then runs
             // SHOW.
-            if (e.KeyChar == 13) dtpBillsTo.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsTo.Focus();
         }
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) SHOW();
+            if (e.KeyChar == (char)Keys.Enter) SHOW();
         }
     }
 }

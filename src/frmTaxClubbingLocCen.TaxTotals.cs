@@ -61,12 +61,12 @@ namespace DRATAVIO
 
         private void dtpBillsFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) { dtpBillsTo.Focus(); }
+            if (e.KeyChar == (char)Keys.Enter) { dtpBillsTo.Focus(); }
         }
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) { SHOW(); }
+            if (e.KeyChar == (char)Keys.Enter) { SHOW(); }
         }
 
         /// <summary>

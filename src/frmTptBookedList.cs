@@ -867,7 +867,7 @@ namespace DRATAVIO
 
         private void dtpBookingTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter clamps the "to" date to the financial year end before querying.
                 if (dtpBookingTo.Value > GeneralClass.FinyrEnd) dtpBookingTo.Value = GeneralClass.FinyrEnd;
@@ -875,7 +875,7 @@ namespace DRATAVIO
                 if (GeneralClass.CompSubType != "Logistics")
                 {
                     SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking where BookingDate >='" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "'  and BookingDate <='" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
-                    if (e.KeyChar == 13)
+                    if (e.KeyChar == (char)Keys.Enter)
                     {
                         fillGrid(SQL);
                     }
@@ -894,7 +894,7 @@ namespace DRATAVIO
 
         private void txtGRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -913,7 +913,7 @@ namespace DRATAVIO
 
         private void cbBookingNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -932,7 +932,7 @@ namespace DRATAVIO
 
         private void dtpBookingFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBookingTo.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBookingTo.Focus();
         }
 
         private void dgvList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -967,7 +967,7 @@ namespace DRATAVIO
 
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -983,12 +983,12 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void cbVehicle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -1006,7 +1006,7 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbVehicle.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbVehicle.SelectedIndex = -1;
         }
 
         private void chbPendingDelivery_CheckedChanged(object sender, EventArgs e)
@@ -1070,7 +1070,7 @@ namespace DRATAVIO
 
         private void dtpRecvDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 chbPendingDelivery.Checked = false;
                 dgvList.DataSource = null;
@@ -1102,7 +1102,7 @@ namespace DRATAVIO
 
         private void cbFromStations_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 chbPendingDelivery.Checked = false;
                 if (GeneralClass.CompSubType != "Logistics")
@@ -1118,7 +1118,7 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void cbToStations_Enter(object sender, EventArgs e)
@@ -1128,7 +1128,7 @@ namespace DRATAVIO
 
         private void cbToStations_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -1144,7 +1144,7 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void cbMobiles_Enter(object sender, EventArgs e)
@@ -1154,14 +1154,14 @@ namespace DRATAVIO
 
         private void cbMobiles_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SelectType = "Mobile";
                 chbPendingDelivery.Checked = false;
                 SQL = " Select " + GeneralClass.BookingRegisterSql + " from V_TptBooking Where Mobile2='" + SqlText(cbMobiles.Text) + "' and BookingDate  between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "'  and CompId='" + GeneralClass.CompID + "' Order By " + GeneralClass.BookingRegisterSqlOrderBy;
                 fillGrid(SQL);
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void dgvList_KeyDown(object sender, KeyEventArgs e)
@@ -1195,7 +1195,7 @@ namespace DRATAVIO
 
         private void cbConsignor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -1210,13 +1210,13 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void cbBrokers_KeyPress(object sender, KeyPressEventArgs e)
         {
             string BrkLdgCode; string SqlTxt;
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (GeneralClass.CompSubType != "Logistics")
                 {
@@ -1235,7 +1235,7 @@ namespace DRATAVIO
                     FillGridLogisNew(SQL);
                 }
             }
-            else if (e.KeyChar == 32) cbParty.SelectedIndex = -1;
+            else if (e.KeyChar == (char)Keys.Space) cbParty.SelectedIndex = -1;
         }
 
         private void btnListForSms_Click(object sender, EventArgs e)

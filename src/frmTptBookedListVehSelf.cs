@@ -179,7 +179,7 @@ namespace DRATAVIO
         }
         private void cbBookingNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Booking number is matched only by company, not by date range or financial year,
                 // even though the list was filled for the current financial year only.
@@ -197,7 +197,7 @@ namespace DRATAVIO
         }
         private void cbFromStations_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SQL = " Select VehBookingNo as BookingNo, VehGrNo as GRNo, VehBookingDdate as Date, Vehicle, Party, FromStn , ToStn as Destination, VehFreight as Freight,  VehAdvance+VehAdvanceCashOnly as Advance, VehDetention as Detention, VehLabour as Labour, VehBalance as Balance, VehFuel as Fuel, VehTollTax as TollTax,  VehClaim as Claim, VehRunExp as RunningExp, VehCommission as Commission, VehOthExp as OtherExp, VehDiffer as Differ, VehRemarks as Remarks " +
                       " from V_TptBookingVehSelf Where FromStn='" + cbFromStations.Text.ToString().Replace("'", "''") + "' and VehBookingDdate between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -218,7 +218,7 @@ namespace DRATAVIO
         }
         private void cbToStations_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SQL = " Select VehBookingNo as BookingNo, VehGrNo as GRNo, VehBookingDdate as Date, Vehicle, Party, FromStn , ToStn as Destination, VehFreight as Freight,  VehAdvance+VehAdvanceCashOnly as Advance, VehDetention as Detention, VehLabour as Labour, VehBalance as Balance, VehFuel as Fuel, VehTollTax as TollTax,  VehClaim as Claim, VehRunExp as RunningExp, VehCommission as Commission, VehOthExp as OtherExp, VehDiffer as Differ, VehRemarks as Remarks " +
                       " from V_TptBookingVehSelf Where ToStn='" + cbToStations.Text.ToString().Replace("'", "''") + "' and VehBookingDdate between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -232,7 +232,7 @@ namespace DRATAVIO
 
         private void dtpBookingTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SQL = " Select VehBookingNo as BookingNo, VehGrNo as GRNo, VehBookingDdate as Date, Vehicle, Party, FromStn , ToStn as Destination, VehFreight as Freight,  VehAdvance+VehAdvanceCashOnly as Advance, VehDetention as Detention, VehLabour as Labour, VehBalance as Balance, VehFuel as Fuel, VehTollTax as TollTax,  VehClaim as Claim, VehRunExp as RunningExp, VehCommission as Commission, VehOthExp as OtherExp, VehDiffer as Differ, VehRemarks as Remarks " +
                       " from V_TptBookingVehSelf Where VehBookingDdate between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -248,7 +248,7 @@ namespace DRATAVIO
         }
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SQL = " Select VehBookingNo as BookingNo, VehGrNo as GRNo, VehBookingDdate as Date, Vehicle, Party, FromStn , ToStn as Destination, VehFreight as Freight,  VehAdvance+VehAdvanceCashOnly as Advance, VehDetention as Detention, VehLabour as Labour, VehBalance as Balance, VehFuel as Fuel, VehTollTax as TollTax,  VehClaim as Claim, VehRunExp as RunningExp, VehCommission as Commission, VehOthExp as OtherExp, VehDiffer as Differ, VehRemarks as Remarks " +
                       " from V_TptBookingVehSelf Where Party='" + cbParty.Text.ToString().Replace("'", "''") + "' and VehBookingDdate between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompID='" + GeneralClass.CompID + "' ";
@@ -264,7 +264,7 @@ namespace DRATAVIO
         }
         private void cbVehicle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SQL = " Select VehBookingNo as BookingNo, VehGrNo as GRNo, VehBookingDdate as Date, Vehicle, Party, FromStn , ToStn as Destination, VehFreight as Freight,  VehAdvance+VehAdvanceCashOnly as Advance, VehDetention as Detention, VehLabour as Labour, VehBalance as Balance, VehFuel as Fuel, VehTollTax as TollTax,  VehClaim as Claim, VehRunExp as RunningExp, VehCommission as Commission, VehOthExp as OtherExp, VehDiffer as Differ, VehRemarks as Remarks " +
                       " from V_TptBookingVehSelf Where Vehicle='" + cbVehicle.Text.ToString().Replace("'", "''") + "' and VehBookingDdate between '" + dtpBookingFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBookingTo.Value.ToString("yyyy-MM-dd") + "' and CompId='" + GeneralClass.CompID + "' ";
@@ -278,7 +278,7 @@ namespace DRATAVIO
         {
             // Enter on the start date only moves to the end date; searching by date alone happens
             // from the end date.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 this.dtpBookingTo.Focus();
         }
 

@@ -315,19 +315,19 @@ namespace DRATAVIO
 
         private void dtpBookingDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtGRNo.Focus();
         }
 
         private void txtGRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpGRDate.Focus();
         }
 
         private void dtpGRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFromStation.Focus();
         }
 
@@ -335,7 +335,7 @@ namespace DRATAVIO
         {
             // Enter only accepts the transporter when PartyActiveCheck is false. It copies the
             // name picked in the ledger panel (Pname) into the box.
-            if (e.KeyChar == (char)13 && !PartyActiveCheck)
+            if (e.KeyChar == (char)Keys.Enter && !PartyActiveCheck)
             {
                 txtTransporter.Text = Pname;
                 if (txtTransporter.Text.Trim() == "")
@@ -353,7 +353,7 @@ namespace DRATAVIO
 
         private void cbToStation_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbBroker.Focus();
         }
 
@@ -362,7 +362,7 @@ namespace DRATAVIO
         {
                 // Enter moves focus, but the digit and decimal filters below still run on the same
                 // key press.
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                     txtAdvanceRecvd.Focus();
                 // NUMERIC VALIDATION 
                 if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -386,7 +386,7 @@ namespace DRATAVIO
 
         private void txtAdvanceRecvd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbAdvRecvType.Enabled)
                     cbAdvRecvType.Focus();
@@ -417,7 +417,7 @@ namespace DRATAVIO
 
         private void txtMamulPaid_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar==(char)13)
+            if(e.KeyChar==(char)Keys.Enter)
                 txtLoadingTpt.Focus();
              // NUMERIC VALIDATION 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -442,7 +442,7 @@ namespace DRATAVIO
 
         private void txtLabourTpt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar==(char)13)
+            if(e.KeyChar==(char)Keys.Enter)
             {
                 txtUnloadingTpt.Focus();
             }
@@ -468,7 +468,7 @@ namespace DRATAVIO
 
         private void txtRemarksTpt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // If the vasuli field is hidden, focus jumps to the vehicle tab (index 1) so entry
                 // continues there.
@@ -487,7 +487,7 @@ namespace DRATAVIO
 
         private void txtVehicleNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Here Enter is only acted on when PartyActiveCheck is true, the opposite of the
                 // transporter box.
@@ -519,7 +519,7 @@ namespace DRATAVIO
 
         private void txtFreight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtAdvancePaid.Focus();
             // NUMERIC VALIDATION 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -543,7 +543,7 @@ namespace DRATAVIO
 
         private void txtAdvancePaid_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtCommission.Focus();
             // NUMERIC VALIDATION 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -567,7 +567,7 @@ namespace DRATAVIO
 
         private void txtCommission_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The mode combo is skipped when it is disabled, so Enter never stops on a control
                 // that cannot take focus.
@@ -598,13 +598,13 @@ namespace DRATAVIO
 
         private void cbCommMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar==(char)13)
+            if(e.KeyChar==(char)Keys.Enter)
             txtMamulRecvd.Focus();
         }
 
         private void txtMamulRecvd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtLoadingVeh.Focus();
             // NUMERIC VALIDATION 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -629,7 +629,7 @@ namespace DRATAVIO
 
         private void txtLabourVeh_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtUnloadingVeh.Focus();
              // NUMERIC VALIDATION 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -653,7 +653,7 @@ namespace DRATAVIO
 
         private void txtRemarksVeh_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The next stop depends on whether the vasuli mode combo is visible; otherwise
                 // focus goes to the delivery date.

@@ -252,7 +252,7 @@ namespace DRATAVIO
 
         private void txtFromStation_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtFromStation.Text = FromStnName;
 
@@ -308,7 +308,7 @@ namespace DRATAVIO
 
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int SIndex = dgvFromStation.CurrentRow.Index - 1;
                     FromStnName = dgvFromStation.Rows[SIndex].Cells[0].Value.ToString();
@@ -367,7 +367,7 @@ namespace DRATAVIO
 
         private void txtToStation_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtToStation.Text = ToStnName;
                 if (txtToStation.Text.Trim() == "")
@@ -415,7 +415,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int SIndex = dgvToStation.CurrentRow.Index - 1;
                     ToStnName = dgvToStation.Rows[SIndex].Cells[0].Value.ToString();
@@ -446,7 +446,7 @@ namespace DRATAVIO
         /////////////////////////////SHIFTS////////////////////////
         private void frmTptBookingDocket_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
 
         }
@@ -477,7 +477,7 @@ namespace DRATAVIO
         }
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Text = PName;
                 if (txtParty.Text.Trim() == "")
@@ -543,7 +543,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int SIndex = dgvPartyDetails.CurrentRow.Index - 1;
                     PName = dgvPartyDetails.Rows[SIndex].Cells[0].Value.ToString();

@@ -426,7 +426,7 @@ namespace DRATAVIO
 
         private void txtVehicleNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter in the text box commits whatever row was last highlighted in the grid. If
                 // none was highlighted, Vname is empty and the warning is shown.
@@ -538,7 +538,7 @@ namespace DRATAVIO
 
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter has already moved the current row down by one (see the blank row added
                     // in txtVehicleNo_TextChanged), so the row the user picked is the one above
@@ -657,7 +657,7 @@ namespace DRATAVIO
 
         private void cbConsignee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
             }
 
@@ -690,7 +690,7 @@ namespace DRATAVIO
 
         private void cbConsignor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 lblPartyBillNo.Focus();
             }
@@ -699,7 +699,7 @@ namespace DRATAVIO
         private void txtGRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (StatusCheck == false)
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // A GR/LR number already used in this company and year offers to reopen the
                     // booking. Each matching booking asks separately.
@@ -851,7 +851,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter has already moved the grid down one row, so the pick is the row above.
                     int SIndex = dgvConsignee.CurrentRow.Index - 1;

@@ -490,7 +490,7 @@ namespace DRATAVIO
         private void txtFromStation_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Character 13 is the Enter key.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter replaces whatever was typed with the name of the station chosen from the
                 // grid. An empty name means nothing was chosen, so focus stays in the box.

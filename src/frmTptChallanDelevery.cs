@@ -55,7 +55,7 @@ namespace DRATAVIO
 
         private void cbRecvNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillReceive(cbRecvNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillReceive(cbRecvNo.Text);
         }
 
         private void fillReceive(string no)

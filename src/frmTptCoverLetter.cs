@@ -172,7 +172,7 @@ namespace DRATAVIO
 
         private void cbCvnNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillLetter(cbCvnNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillLetter(cbCvnNo.Text);
         }
 
         private void fillLetter(string no)

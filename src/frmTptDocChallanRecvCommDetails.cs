@@ -81,7 +81,7 @@ namespace DRATAVIO
 
         private void cbRecvNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillReceive(cbRecvNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillReceive(cbRecvNo.Text);
         }
 
         /// <summary>Shows a receipt's G.R.s and totals, and its commission when one is saved.</summary>

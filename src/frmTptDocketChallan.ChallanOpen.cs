@@ -314,7 +314,7 @@ namespace DRATAVIO
 
         private void cbCashBank_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter skips the cheque fields when they are hidden for a cash account.
                 if (txtChequeNo.Visible)
@@ -326,13 +326,13 @@ namespace DRATAVIO
 
         private void txtChequeNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpCheque.Focus();
         }
 
         private void cbBroker_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (txtVasuli.Visible)
                     txtVasuli.Focus();
@@ -350,7 +350,7 @@ namespace DRATAVIO
             
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     if (txtProduct.Text.Trim() != "")
                     {
@@ -448,7 +448,7 @@ namespace DRATAVIO
 
         private void txtRemarks_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // A new challan is saved. One opened through ChallanOpen is modified.
                 if (!StatusCheck)
@@ -460,7 +460,7 @@ namespace DRATAVIO
 
         private void cbFromStnChallan_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 cbToStnChallan.Focus();
             }
@@ -468,7 +468,7 @@ namespace DRATAVIO
 
         private void cbToStnChallan_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRoadPermitNo.Focus();
             }
@@ -476,7 +476,7 @@ namespace DRATAVIO
 
         private void cbVehBalanceMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRemarks.Focus();
             }
@@ -484,19 +484,19 @@ namespace DRATAVIO
 
         private void txtVasuli_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbFromStnChallan.Focus();
         }
 
         private void txtLoadingSlipNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpExpectDelv.Focus();
         }
 
         private void dtpExpectDelv_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbVehBalanceMode.Focus();
         }
 

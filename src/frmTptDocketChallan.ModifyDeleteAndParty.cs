@@ -435,7 +435,7 @@ namespace DRATAVIO
 
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter takes Pname as the chosen party, replacing whatever was typed.
                 txtParty.Text = Pname;

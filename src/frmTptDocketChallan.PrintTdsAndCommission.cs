@@ -71,7 +71,7 @@ namespace DRATAVIO
         /// </summary>
         private void txtSno_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpChallanDate.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
@@ -80,7 +80,7 @@ namespace DRATAVIO
 
         private void txtAdvInCashOnly_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFeul.Focus();
 
             // Accepts digits, control keys and a decimal point. A second point is refused below,
@@ -124,7 +124,7 @@ namespace DRATAVIO
 
         private void txtFeul_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtAdvancePaid.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')
@@ -257,7 +257,7 @@ namespace DRATAVIO
             // The flag stops a held or repeated Enter from launching the same output twice. Each
             // branch clears it only once its action has finished. A cancelled dialog leaves it
             // set.
-            if (e.KeyChar == 13 && EnterKeyPressedForPrint == false)
+            if (e.KeyChar == (char)Keys.Enter && EnterKeyPressedForPrint == false)
             {
                 EnterKeyPressedForPrint = true;
                 switch (cbPrintFormat.Text)
@@ -484,7 +484,7 @@ namespace DRATAVIO
 
         private void txtDoorDelvCharges_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter skips the other-charges box when it is hidden.
                 if (txtOtherCharges.Visible)
@@ -502,7 +502,7 @@ namespace DRATAVIO
 
         private void txtOtherCharges_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtProdRemarks.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '.')

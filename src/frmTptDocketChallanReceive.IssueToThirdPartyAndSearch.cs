@@ -334,7 +334,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter ticks the row found by the last search. A stale index that is out of
                     // range is swallowed by the empty catch.

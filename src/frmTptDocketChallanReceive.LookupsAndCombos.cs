@@ -56,7 +56,7 @@ namespace DRATAVIO
 
         private void txtVehicleNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter takes the vehicle last highlighted in the grid (set in RowEnter), not
                 // whatever was typed; an empty Vname means nothing was picked.
@@ -119,7 +119,7 @@ namespace DRATAVIO
         }
         private void dgvVehicle_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Subtracts one because Enter in a DataGridView advances the current row before
                 // KeyPress fires, so the row above is the one the user picked.
@@ -171,7 +171,7 @@ namespace DRATAVIO
         }
         private void txtToStation_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter replaces the typed text with the station last highlighted in the grid.
                 txtToStation.Text = ToStnName;
@@ -220,7 +220,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Same one-row offset as the vehicle grid: Enter has already moved the
                     // selection down, and the trailing blank row keeps the last real match
@@ -252,19 +252,19 @@ namespace DRATAVIO
 
         private void dtpReceive_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtChallanNo.Focus();
         }
 
         private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpChallan.Focus();
         }
 
         private void dtpChallan_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtVehicleNo.Focus();
                 // The GR date is copied from the challan date only when StatusCheck is false, so
@@ -276,7 +276,7 @@ namespace DRATAVIO
 
         private void txtTotalCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtTotalWeight.Focus();
 
             // Enter moves focus first; the filter below still runs and lets control keys through,
@@ -290,7 +290,7 @@ namespace DRATAVIO
 
         private void txtTotalWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtGRNo.Focus();
 
 
@@ -322,31 +322,31 @@ namespace DRATAVIO
 
         private void txtGRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtTransitGRNo.Focus();
         }
 
         private void dtpGRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbConsignor.Focus();
         }
 
         private void cbConsignee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
 
         private void cbCategory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtNoOfCase.Focus();
         }
 
         private void txtNoOfCase_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtActualWeight.Focus();
 
             if (!Char.IsControl(e.KeyChar)
@@ -358,7 +358,7 @@ namespace DRATAVIO
 
         private void txtChargedWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbUnit.Focus();
 
             if (!Char.IsControl(e.KeyChar)
@@ -387,19 +387,19 @@ namespace DRATAVIO
 
         private void cbUnit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbDeliveryMode.Focus();
         }
 
         private void cbDeliveryMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbPayMode.Focus();
         }
 
         private void cbPayMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtFromStation.Focus();
         }
 

@@ -583,7 +583,7 @@ namespace DRATAVIO
       
         private void txtActualWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtChargedWeight.Focus();
                 // When Enter is pressed and the charged weight is still 0, it is copied from the

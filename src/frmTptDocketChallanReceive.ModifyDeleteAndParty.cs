@@ -376,7 +376,7 @@ namespace DRATAVIO
         {
             // Enter puts the last chosen party name back into the box and moves on to the receive
             // date.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Text = Pname;
                 pnlLedger.Visible = false;
@@ -434,7 +434,7 @@ namespace DRATAVIO
             // Pressing Enter in the grid moves the current row down before KeyPress fires, so the
             // row picked is the one above the current row. This also explains the blank row
             // appended to the party list: it lets Enter be pressed on the last real party.
-            if (e.KeyChar != 13)
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
             int i = dgvPartyDetails.CurrentRow.Index - 1;
             if (i < 0)

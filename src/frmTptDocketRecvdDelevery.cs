@@ -204,7 +204,7 @@ namespace DRATAVIO
 
         private void cbUrNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillUr(cbUrNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillUr(cbUrNo.Text);
         }
 
         private void fillUr(string no)

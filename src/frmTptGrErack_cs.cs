@@ -264,7 +264,7 @@ namespace DRATAVIO
 
         private void dgvProductDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // By the time KeyPress sees Enter, the grid has already moved the current row down
                 // one, so the row above is the one the user picked. The blank row added at the end

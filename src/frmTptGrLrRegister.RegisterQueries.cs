@@ -1225,7 +1225,7 @@ namespace DRATAVIO
         /// </summary>
         private void frmGrLrRegister_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 System.Windows.Forms.SendKeys.Send("{TAB}");
         }
         /// <summary>

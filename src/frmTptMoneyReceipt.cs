@@ -163,7 +163,7 @@ namespace DRATAVIO
 
         private void cbMrcNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillReceipt(cbMrcNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillReceipt(cbMrcNo.Text);
         }
 
         private void fillReceipt(string no)

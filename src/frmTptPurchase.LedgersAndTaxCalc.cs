@@ -386,7 +386,7 @@ namespace DRATAVIO
 
         private void txtActualWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtChargedWeight.Focus();
             }
@@ -448,7 +448,7 @@ namespace DRATAVIO
 
         private void txtToStation2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtToStation2.Text = ToStnName2;
                 if (txtToStation2.Text.Trim() == "")
@@ -493,7 +493,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int i = dgvToStation2.CurrentRow.Index - 1;
 

@@ -79,7 +79,7 @@ namespace DRATAVIO
         {        
             // Subtracts one because the grid has already moved to the next row when the key
             // arrives. Selecting the appended blank row therefore picks the last real party.
-            if (e.KeyChar != 13)
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
             var RowIndex = dgvPartyDetails.CurrentRow.Index - 1;
             if (RowIndex < 0)
@@ -150,7 +150,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {   
                 // Takes whatever station the grid last highlighted through RowEnter, not the typed
                 // text. An empty name means no row was ever entered.
@@ -211,7 +211,7 @@ namespace DRATAVIO
 
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // One row back, because Enter has already advanced the current row. Any
                     // exception here, such as when no row is current, is swallowed and focus stays
@@ -245,13 +245,13 @@ namespace DRATAVIO
 
         private void dtpReceive_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtInvoiceNo.Focus();
         }
 
         private void txtChallanNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpChallan.Focus();
         }
 
@@ -259,7 +259,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtGRNo.Focus();
 
@@ -276,7 +276,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtTotalWeight.Focus();
 
             // Only digits and control keys (Enter, Backspace) get through, so the case count can
@@ -291,7 +291,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtGRNo.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && (e.KeyChar != '.'))
@@ -316,25 +316,25 @@ namespace DRATAVIO
 
         private void txtGRNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpGRDate.Focus();
         }
 
         private void dtpGRDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
 
         private void cbConsignee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbCategory.Focus();
         }
 
         private void cbCategory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtNoOfCase.Focus();
         }
 
@@ -342,7 +342,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtActualWeight.Focus();
 
             if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
@@ -355,7 +355,7 @@ namespace DRATAVIO
         {
             #region
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbUnit.Focus();
 
             // allows 0-9, backspace, and decimal
@@ -381,19 +381,19 @@ namespace DRATAVIO
 
         private void cbUnit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbParty.Focus();
         }
 
         private void cbDeliveryMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbVehicle.Focus();
         }
 
         private void cbPayMode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbDeliveryMode.Focus();
         }
 
@@ -449,7 +449,7 @@ namespace DRATAVIO
 
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     txtAdvance.Focus();
                     // Balance = freight - advance, rounded to 2 places. For example, 1000.50 - 250

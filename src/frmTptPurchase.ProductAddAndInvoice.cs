@@ -166,13 +166,13 @@ namespace DRATAVIO
 
         private void cbConsignor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbConsignee.Focus();
         }
 
         private void cbBillingOn_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtRate.Focus();
             }
@@ -222,7 +222,7 @@ namespace DRATAVIO
         /// </summary>
         private void cbUnitDiamage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (StatusCheck == false)
                     SAVE();
@@ -314,7 +314,7 @@ namespace DRATAVIO
 
         private void txtFromStation_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The text is replaced with the last station picked in the suggestion grid. Typed
                 // text that was never picked cannot move focus on.
@@ -369,7 +369,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     int i;
                     // Because Enter has already moved the current row down by one, index - 1 is

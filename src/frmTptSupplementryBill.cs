@@ -200,7 +200,7 @@ namespace DRATAVIO
 
         private void cbSppNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillBill(cbSppNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillBill(cbSppNo.Text);
         }
 
         private void fillBill(string no)

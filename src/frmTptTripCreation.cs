@@ -177,7 +177,7 @@ namespace DRATAVIO
 
         private void cbTripNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillTrip(cbTripNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillTrip(cbTripNo.Text);
         }
 
         private void fillTrip(string no)

@@ -461,7 +461,7 @@ namespace DRATAVIO
         private void frmTptVehBooking_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) moves focus to the next control, the same as Tab.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 SendKeys.Send("{TAB}");
             }

@@ -79,7 +79,7 @@ namespace DRATAVIO
         private void txtFromStation_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 // FromStnName holds the last row the grid highlighted, through RowEnter or an
@@ -108,7 +108,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter moves the grid's current row down before KeyPress fires, so the row
                     // Enter was pressed on is one above CurrentRow. If Enter lands on the first
@@ -173,7 +173,7 @@ namespace DRATAVIO
         private void txtToStation_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 txtToStation.Text = ToStnName;
@@ -232,7 +232,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Same one-row offset as the from-station grid: Enter has already moved
                     // CurrentRow down by one.
@@ -291,7 +291,7 @@ namespace DRATAVIO
         private void txtVehicleNo_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 txtVehicleNo.Text = Vname;
@@ -376,7 +376,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Enter has already advanced CurrentRow, so the row above is the one chosen.
                     // The name, code, address and mobile are all read from that row.
@@ -458,7 +458,7 @@ namespace DRATAVIO
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 txtParty.Text = PName;
@@ -638,7 +638,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Same one-row offset: the row above CurrentRow is the one Enter was pressed
                     // on.
@@ -759,7 +759,7 @@ namespace DRATAVIO
         private void txtToStation2_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
 
                 txtToStation2.Text = ToStnName2;
@@ -818,7 +818,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == 13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // Same one-row offset as the other station grids.
                     int SelectedRow = dgvToStation2.CurrentRow.Index - 1;

@@ -176,7 +176,7 @@ namespace DRATAVIO
 
         private void cbExpNo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) fillExpenses(cbExpNo.Text);
+            if (e.KeyChar == (char)Keys.Enter) fillExpenses(cbExpNo.Text);
         }
 
         private void fillExpenses(string no)

@@ -188,27 +188,27 @@ namespace DRATAVIO
 
         private void cbType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbParty.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbParty.Focus();
         }
 
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbReportType.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbReportType.Focus();
         }
 
         private void cbReportType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBillsFrom.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsFrom.Focus();
         }
 
         private void dtpBillsFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBillsTo.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsTo.Focus();
         }
 
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) SHOW();
+            if (e.KeyChar == (char)Keys.Enter) SHOW();
         }
     }
 }

@@ -274,17 +274,17 @@ namespace DRATAVIO
         /// </summary>
         private void cbType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) cbParty.Focus();
+            if (e.KeyChar == (char)Keys.Enter) cbParty.Focus();
         }
 
         private void cbParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBillsFrom.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsFrom.Focus();
         }
 
         private void dtpBillsFrom_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13) dtpBillsTo.Focus();
+            if (e.KeyChar == (char)Keys.Enter) dtpBillsTo.Focus();
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace DRATAVIO
         /// </summary>
         private void dtpBillsTo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // The grid is cleared so that the rows shown always match the bill list built
                 // here.
@@ -450,7 +450,7 @@ namespace DRATAVIO
         private void cbBills_KeyPress(object sender, KeyPressEventArgs e)
         {
             string QrySelf = "";
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 DataTable dt;
                 DataTable dtRec;

@@ -364,7 +364,7 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
     {
       // Enter is turned into Tab so that data entry moves between fields. KeyPreview on the form
       // lets this handler see keys meant for child controls.
-      if(e.KeyChar == (char)13)
+      if(e.KeyChar == (char)Keys.Enter)
         SendKeys.Send ("{TAB}");
     }
 

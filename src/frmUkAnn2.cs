@@ -311,7 +311,7 @@ namespace DRATAVIO
         {
             // Enter (character 13) moves focus to the next control. KeyPreview lets the form see
             // the key first.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 SendKeys.Send("{TAB}");
         }
 

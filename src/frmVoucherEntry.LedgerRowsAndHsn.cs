@@ -296,7 +296,7 @@ namespace DRATAVIO
 
         private void cbVoucherType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (cbGstType.Visible)
                     cbGstType.Focus();
@@ -388,7 +388,7 @@ namespace DRATAVIO
 
         private void txtVouNoManual_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 cbTypeDrCr.Focus();
         }
 
@@ -478,7 +478,7 @@ namespace DRATAVIO
 
         private void cbVoucherEntryType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
                 txtNarration.Focus();
         }
 

@@ -349,7 +349,7 @@ namespace DRATAVIO
         /// </summary>
         private void txtParty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13 && txtParty.Text.Trim() != "")
+            if (e.KeyChar == (char)Keys.Enter && txtParty.Text.Trim() != "")
             { 
                 txtParty.Text = Pname;
                 txtBalance.Text = Pbalance;
@@ -398,7 +398,7 @@ namespace DRATAVIO
 
         private void dgvPartyDetails_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // By the time KeyPress sees Enter, the grid has already moved down one row.
                 // Subtracting 1 points back at the row the user was on, and the trailing blank row
@@ -480,7 +480,7 @@ namespace DRATAVIO
             if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1)
                 e.Handled = true;
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 LedgerRowAddModify();
 
@@ -506,7 +506,7 @@ namespace DRATAVIO
             if (e.KeyChar == '.' && (sender as TextBox).Text.IndexOf('.') > -1)
                 e.Handled = true;
 
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 LedgerRowAddModify();
 

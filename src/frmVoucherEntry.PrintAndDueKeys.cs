@@ -289,7 +289,7 @@ namespace DRATAVIO
         }
         private void txtSno_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 dtpVoucherDate.Focus();
             // Only digits and control keys are let through into the serial number.
             if (!(char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)))
@@ -367,7 +367,7 @@ namespace DRATAVIO
         {
             try
             {
-                if (e.KeyChar == (char)13)
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     // The amount to adjust starts from the voucher's first row, taking column 5
                     // when it is non-zero and otherwise column 4.

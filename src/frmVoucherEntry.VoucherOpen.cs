@@ -276,7 +276,7 @@ namespace DRATAVIO
         private void txtNarration_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Key code 13 is Enter.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (StatusCheck == false)
                 {
@@ -293,7 +293,7 @@ namespace DRATAVIO
         {
             // Enter moves through the fields in order: date, then manual voucher number. From the
             // cheque date it goes to narration, and from the type box to party.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtVouNoManual.Focus();
             }
@@ -305,7 +305,7 @@ namespace DRATAVIO
 
         private void dtpChDate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtNarration.Focus();
             }
@@ -313,7 +313,7 @@ namespace DRATAVIO
 
         private void cbType_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 txtParty.Focus();
             }
