@@ -145,7 +145,7 @@ namespace DRATAVIO
 
         private void cbCategory_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 // The type combo is skipped when types are not required or the company type is
                 // "WRB".

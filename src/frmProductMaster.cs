@@ -543,13 +543,13 @@ namespace DRATAVIO
         }
         private void cbGeneric_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
                 cbMkt.Focus();
         }
 
         private void cbMkt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 // When company type is WRB, focus goes to the moment fee field. Otherwise it goes
                 // to division, whatever the first check chose.
@@ -564,7 +564,7 @@ namespace DRATAVIO
 
         private void cbMfg_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Enter)
             {
                 if (GeneralClass.ProdModeReqrd == "False")
                     cbCategory.Focus();
