@@ -5,8 +5,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// Values one screen leaves for another (the message box's print choices, the categories a
-    /// voucher print repeats). Written from its callers: only the members the forms in the build
-    /// use.
+    /// voucher print repeats).
     /// </summary>
     class ClassForLocVar
     {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The help window frmSale's help link opens (gap: written from its caller). It names the
+    /// The help window frmSale's help link opens. It names the
     /// screen it was called from (ClassForLocVar.HelpCallFrom).
     /// </summary>
     public class frmHelp : Form

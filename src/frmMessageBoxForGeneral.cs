@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace DRATAVIO
 {
     /// <summary>
-    /// The general message box frmSale opens (gap: written from its caller). DisplayForm shows the
+    /// The general message box frmSale opens. DisplayForm shows the
     /// message; when ClassForLocVar.MessageBoxCallTypeForGen is "BundleSaleManual" it also takes the
     /// bundle's component lines (Prodcode, Qty, BatchNo), which OK leaves in
     /// ClassForLocVar.dtBundleSale for frmSale to add to its bundle grid.

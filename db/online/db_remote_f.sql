@@ -1,5 +1,5 @@
 -- The online server's shop database (the Initial Catalog of GeneralClass.EvvaNex_Online and
--- EvvaNexSqlClient): the tables and procedures the sync code calls, written from their callers.
+-- EvvaNexSqlClient): the tables and procedures the sync code calls.
 
 -- Select MerchantID, MerShopName from Merchant (frmSyncData, merchant bills)
 CREATE TABLE Merchant (
