@@ -599,52 +599,52 @@ namespace DRATAVIO
             SqlCommand cmd = new SqlCommand("sp_SelectBillData", GeneralClass.con2);
             cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@MerchantID", SqlDbType.VarChar).Value = GeneralClass.CompID;
-            DataTable sqlDs = new DataTable();
-            sqlDs.Load(cmd.ExecuteReader());
+            DataTable dtOnlineBills = new DataTable();
+            dtOnlineBills.Load(cmd.ExecuteReader());
 
             SqlCommand cmd1 = new SqlCommand("sp_SelectCancelBillData", GeneralClass.con2);
             cmd1.CommandType = CommandType.StoredProcedure;
             cmd1.Parameters.Add("@MerchantID", SqlDbType.VarChar).Value = GeneralClass.CompID;
-            DataTable sqlDs1 = new DataTable();
-            sqlDs1.Load(cmd1.ExecuteReader());
+            DataTable dtCancelledBills = new DataTable();
+            dtCancelledBills.Load(cmd1.ExecuteReader());
 
             GeneralClass.con2.Close();
 
-            for (int q = 0; q < sqlDs1.Rows.Count; q++)
+            for (int q = 0; q < dtCancelledBills.Rows.Count; q++)
             {
-                DeleteBillsWhichAreCancelled(sqlDs1.Rows[q]["BillNo"].ToString());
+                DeleteBillsWhichAreCancelled(dtCancelledBills.Rows[q]["BillNo"].ToString());
             }
 
-            for (int j = 0; j < sqlDs.Rows.Count; j++)
+            for (int j = 0; j < dtOnlineBills.Rows.Count; j++)
             {
                 DataRow dr = dt_result.NewRow();
-                dr["BillNo"] = sqlDs.Rows[j]["BillNo"].ToString();
-                dr["BillDate"] = sqlDs.Rows[j]["BillDate"].ToString();
-                dr["OrderID"] = sqlDs.Rows[j]["OrderID"].ToString();
-                dr["OrderDate"] = sqlDs.Rows[j]["OrderDate"].ToString();
-                dr["NetAmount"] = sqlDs.Rows[j]["NetAmount"].ToString();
-                dr["PaymentType"] = sqlDs.Rows[j]["PaymentType"].ToString();
-                dr["OrderQty"] = sqlDs.Rows[j]["OrderQty"].ToString();
-                dr["OrderRate"] = sqlDs.Rows[j]["OrderRate"].ToString();
-                dr["OrderAmount"] = sqlDs.Rows[j]["OrderAmount"].ToString();
-                dr["TaxID"] = sqlDs.Rows[j]["TaxID"].ToString();
-                dr["DisID"] = sqlDs.Rows[j]["DisID"].ToString();
-                dr["OtherTax"] = sqlDs.Rows[j]["OtherTax"].ToString();
-                dr["DelCharges"] = sqlDs.Rows[j]["DelCharges"].ToString();
-                dr["BillToPartyName"] = sqlDs.Rows[j]["BillToPartyName"].ToString();
-                dr["BillToMobileNo"] = sqlDs.Rows[j]["BillToMobileNo"].ToString();
-                dr["BillToAddress1"] = sqlDs.Rows[j]["BillToAddress1"].ToString();
-                dr["BillToAddress2"] = sqlDs.Rows[j]["BillToAddress2"].ToString();
-                dr["BillToAddress3"] = sqlDs.Rows[j]["BillToAddress3"].ToString();
-                dr["BillToPinCode"] = sqlDs.Rows[j]["BillToPinCode"].ToString();
-                dr["BillToState"] = sqlDs.Rows[j]["BillToState"].ToString();
-                dr["Barcode"] = sqlDs.Rows[j]["Barcode"].ToString();
-                dr["ProBatchNo"] = sqlDs.Rows[j]["ProBatchNo"].ToString();
-                dr["SaleRate"] = sqlDs.Rows[j]["SaleRate"].ToString();
-                dr["PurRate"] = sqlDs.Rows[j]["PurRate"].ToString();
-                dr["MRP"] = sqlDs.Rows[j]["MRP"].ToString();
-                dr["TaxPer"] = sqlDs.Rows[j]["TaxPer"].ToString();
-                dr["DcExp"] = sqlDs.Rows[j]["ProExpiry"].ToString();
+                dr["BillNo"] = dtOnlineBills.Rows[j]["BillNo"].ToString();
+                dr["BillDate"] = dtOnlineBills.Rows[j]["BillDate"].ToString();
+                dr["OrderID"] = dtOnlineBills.Rows[j]["OrderID"].ToString();
+                dr["OrderDate"] = dtOnlineBills.Rows[j]["OrderDate"].ToString();
+                dr["NetAmount"] = dtOnlineBills.Rows[j]["NetAmount"].ToString();
+                dr["PaymentType"] = dtOnlineBills.Rows[j]["PaymentType"].ToString();
+                dr["OrderQty"] = dtOnlineBills.Rows[j]["OrderQty"].ToString();
+                dr["OrderRate"] = dtOnlineBills.Rows[j]["OrderRate"].ToString();
+                dr["OrderAmount"] = dtOnlineBills.Rows[j]["OrderAmount"].ToString();
+                dr["TaxID"] = dtOnlineBills.Rows[j]["TaxID"].ToString();
+                dr["DisID"] = dtOnlineBills.Rows[j]["DisID"].ToString();
+                dr["OtherTax"] = dtOnlineBills.Rows[j]["OtherTax"].ToString();
+                dr["DelCharges"] = dtOnlineBills.Rows[j]["DelCharges"].ToString();
+                dr["BillToPartyName"] = dtOnlineBills.Rows[j]["BillToPartyName"].ToString();
+                dr["BillToMobileNo"] = dtOnlineBills.Rows[j]["BillToMobileNo"].ToString();
+                dr["BillToAddress1"] = dtOnlineBills.Rows[j]["BillToAddress1"].ToString();
+                dr["BillToAddress2"] = dtOnlineBills.Rows[j]["BillToAddress2"].ToString();
+                dr["BillToAddress3"] = dtOnlineBills.Rows[j]["BillToAddress3"].ToString();
+                dr["BillToPinCode"] = dtOnlineBills.Rows[j]["BillToPinCode"].ToString();
+                dr["BillToState"] = dtOnlineBills.Rows[j]["BillToState"].ToString();
+                dr["Barcode"] = dtOnlineBills.Rows[j]["Barcode"].ToString();
+                dr["ProBatchNo"] = dtOnlineBills.Rows[j]["ProBatchNo"].ToString();
+                dr["SaleRate"] = dtOnlineBills.Rows[j]["SaleRate"].ToString();
+                dr["PurRate"] = dtOnlineBills.Rows[j]["PurRate"].ToString();
+                dr["MRP"] = dtOnlineBills.Rows[j]["MRP"].ToString();
+                dr["TaxPer"] = dtOnlineBills.Rows[j]["TaxPer"].ToString();
+                dr["DcExp"] = dtOnlineBills.Rows[j]["ProExpiry"].ToString();
             }
 
             SQL = " Select SalInvoiceNo as BillNo from tSale Where CompId='"+GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
@@ -654,7 +654,7 @@ namespace DRATAVIO
 
             var ExceptBillNo = dtShow.AsEnumerable().Select(r => r["BillNo"].ToString()).Distinct().ToList();
 
-            var OnlineBillNo = sqlDs.AsEnumerable().Select(d => d["BillNo"].ToString()).Distinct().ToList();
+            var OnlineBillNo = dtOnlineBills.AsEnumerable().Select(d => d["BillNo"].ToString()).Distinct().ToList();
 
             var LstSaleBillsOnlineFiltered = OnlineBillNo.Except(ExceptBillNo).ToList();
 
@@ -672,16 +672,16 @@ namespace DRATAVIO
 
             SQL = " Select Store, StorCode from mStore Order by Store ";
 
-            DataTable dt7 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtStores = GeneralClass.SelectionQuery(SQL);
 
             SQL = " Select PrdCode, ProdUsrCode as BarCode, mTax.TaxCode as TaxCode, TaxPer, TaxPerCess, QtyBox, Tarrif from mProduct " +
                   " Join mTax on mProduct.TaxCodeS=mTax.TaxCode Order By PrdCode ";
 
-            DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtProducts = GeneralClass.SelectionQuery(SQL);
 
             SQL = " Select sName from mSeriesSub Where sType='Sale' and sName like '%Online%' and CompId='"+GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' Order by sName ";
 
-            DataTable dt6 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtOnlineSeries = GeneralClass.SelectionQuery(SQL);
 
             DataTable dtSaleCh = null;
             string BillNos = "";
@@ -689,14 +689,14 @@ namespace DRATAVIO
             for (int i = 0; i < LstSaleBillsOnlineFiltered.Count; i++)
             {
                 {
-                    DataTable dt = sqlDs.AsEnumerable().Where(r => r["BillNo"].ToString() == LstSaleBillsOnlineFiltered[i].ToString()).
+                    DataTable dt = dtOnlineBills.AsEnumerable().Where(r => r["BillNo"].ToString() == LstSaleBillsOnlineFiltered[i].ToString()).
                         Distinct().CopyToDataTable();
                     dtSaleCh = new DataTable();
                     dtSaleCh = dt;
                 }
 
                 string strTm = "0";
-                string BillNo = sqlDs.AsEnumerable().Where(r => r["BillNo"].ToString() == LstSaleBillsOnlineFiltered[i].ToString()).
+                string BillDate = dtOnlineBills.AsEnumerable().Where(r => r["BillNo"].ToString() == LstSaleBillsOnlineFiltered[i].ToString()).
                   Select(d => Convert.ToDateTime(d["BillDate"]).ToString("yyyy-MM-dd")).First();
 
                 DataTable dtSrNoAdj;
@@ -704,8 +704,8 @@ namespace DRATAVIO
                 dtSrNoAdj = new DataTable();
 
                 var LstSaleNo = new List<String>();
-                String PlCode = LstSaleBillsOnlineFiltered[i].ToString();
-                String lstPlCode = (i + 1).ToString();
+                String BillNo = LstSaleBillsOnlineFiltered[i].ToString();
+                String BillSerial = (i + 1).ToString();
                 string TrCode = "";
 
                 OlTrSave = null;
@@ -744,7 +744,7 @@ namespace DRATAVIO
 
                 for (int s = 0; s < dtSaleCh.Rows.Count; s++)
                 {
-                    DataRow mrp;
+                    DataRow prodRow;
                     string CodeTax = "";
                     string PrdCode = "";
                     string StateNo = "1900/01/01";
@@ -767,7 +767,7 @@ namespace DRATAVIO
 
                     StateNo = "1900/01/01";
                     CstDt = "1900/01/28";
-                    Store = dt7.Rows[0]["StorCode"].ToString();
+                    Store = dtStores.Rows[0]["StorCode"].ToString();
                     AdjSample = "";
                     TransChln = "";
                     SaleType = "Sale";
@@ -777,21 +777,21 @@ namespace DRATAVIO
                     bc = 0; bn = 0; ctbd = 0; fc = 0; gfg = 0; img = 0; Inf = 1;
                     lf = 0; Lo = 0; SampleQty = 0; StoreNo = 0; TightInfo = 1; UnitList = 1;
 
-                    PrdCode = dt1.AsEnumerable().Where(d => d["Tarrif"].ToString().Trim() ==
+                    PrdCode = dtProducts.AsEnumerable().Where(d => d["Tarrif"].ToString().Trim() ==
                                  dtSaleCh.Rows[s]["PMID"].ToString().Trim()).Select(d => d["PrdCode"]).First().ToString();
-                    mrp = dt1.AsEnumerable().Where(r => r["PrdCode"].ToString() == PrdCode).Single();
+                    prodRow = dtProducts.AsEnumerable().Where(r => r["PrdCode"].ToString() == PrdCode).Single();
 
-                    decimal MRPRate = Convert.ToDecimal(mrp["TaxPer"]);
-                    decimal SRate = Convert.ToDecimal(mrp["TaxPerCess"]);
-                    Inf = Convert.ToDecimal(mrp["QtyBox"]);
+                    decimal TaxPer = Convert.ToDecimal(prodRow["TaxPer"]);
+                    decimal CessPer = Convert.ToDecimal(prodRow["TaxPerCess"]);
+                    Inf = Convert.ToDecimal(prodRow["QtyBox"]);
 
                     decimal SaleValue = Convert.ToDecimal(dtSaleCh.Rows[s]["OrderQty"]) * Convert.ToDecimal(dtSaleCh.Rows[s]["OrderRate"]);
-                    decimal Amount = Math.Round(((SaleValue * 100) / (100 + MRPRate + SRate)), 4);
-                    decimal VatAmt = Math.Round((Amount * MRPRate) / 100, 2);
+                    decimal Amount = Math.Round(((SaleValue * 100) / (100 + TaxPer + CessPer)), 4);
+                    decimal VatAmt = Math.Round((Amount * TaxPer) / 100, 2);
 
-                    decimal SurVatAmt = Math.Round((Amount * SRate) / 100, 2);
+                    decimal CessAmt = Math.Round((Amount * CessPer) / 100, 2);
 
-                    TotalSale += Amount; TotalTax += VatAmt; TotalTaxCalc += SurVatAmt;
+                    TotalSale += Amount; TotalTax += VatAmt; TotalTaxCalc += CessAmt;
 
                     string dtTaxDetailsTaxCode = "";
 
@@ -805,26 +805,26 @@ namespace DRATAVIO
 
                     if (dtTaxDetailsTaxCode == "")
                     {
-                        DataRow r2 = dtTaxDet.NewRow();
-                        r2["SrNo"] = dtTaxDet.Rows.Count;
-                        r2["TaxCode"] = CodeTax;
-                        r2["TaxOnAmt"] = Amount;
-                        r2["TaxAmt"] = VatAmt;
-                        r2["CessAmt"] = SurVatAmt;
-                        r2["TaxPer"] = MRPRate;
-                        dtTaxDet.Rows.Add((r2));
+                        DataRow taxRow = dtTaxDet.NewRow();
+                        taxRow["SrNo"] = dtTaxDet.Rows.Count;
+                        taxRow["TaxCode"] = CodeTax;
+                        taxRow["TaxOnAmt"] = Amount;
+                        taxRow["TaxAmt"] = VatAmt;
+                        taxRow["CessAmt"] = CessAmt;
+                        taxRow["TaxPer"] = TaxPer;
+                        dtTaxDet.Rows.Add((taxRow));
                     }
                     else
                     {
-                        int Index1 = dtTaxDet.AsEnumerable().Where(r => r["TaxCode"].ToString() == CodeTax).Select(d => Convert.ToInt32(d["SrNo"])).First();
+                        int taxIndex = dtTaxDet.AsEnumerable().Where(r => r["TaxCode"].ToString() == CodeTax).Select(d => Convert.ToInt32(d["SrNo"])).First();
 
-                        dtTaxDet.Rows[Index1]["TaxOnAmt"] = Convert.ToDecimal(dtTaxDet.Rows[Index1]["TaxOnAmt"]) + Amount;
-                        dtTaxDet.Rows[Index1]["TaxAmt"] = Convert.ToDecimal(dtTaxDet.Rows[Index1]["TaxAmt"]) + VatAmt;
-                        dtTaxDet.Rows[Index1]["CessAmt"] = Convert.ToDecimal(dtTaxDet.Rows[Index1]["CessAmt"]) + SurVatAmt;
+                        dtTaxDet.Rows[taxIndex]["TaxOnAmt"] = Convert.ToDecimal(dtTaxDet.Rows[taxIndex]["TaxOnAmt"]) + Amount;
+                        dtTaxDet.Rows[taxIndex]["TaxAmt"] = Convert.ToDecimal(dtTaxDet.Rows[taxIndex]["TaxAmt"]) + VatAmt;
+                        dtTaxDet.Rows[taxIndex]["CessAmt"] = Convert.ToDecimal(dtTaxDet.Rows[taxIndex]["CessAmt"]) + CessAmt;
                     }
 
                     SQL = " Insert into tSaleDetail values ('"
-                          + GeneralClass.CompID + "','Retail','" + SqlText(PlCode) + "', '" +
+                          + GeneralClass.CompID + "','Retail','" + SqlText(BillNo) + "', '" +
                           SqlText(dtSaleCh.Rows[s]["OrderID"].ToString().Trim()) + "'," + (s + 1) + ",'" + PrdCode + "', '" +
                           SqlText(dtSaleCh.Rows[s]["ProBatchNo"].ToString().Trim()) + "','" + StateNo + "','" + CstDt + "', " + Convert.ToDecimal(dtSaleCh.Rows[s]["OrderQty"]) + ",   " +
                           bc + ", " + bn + " , " + Convert.ToDecimal(dtSaleCh.Rows[s]["MRP"]) + ", " + Convert.ToDecimal(dtSaleCh.Rows[s]["OrderRate"]) + ",  " + SaleValue + ",'" +
@@ -835,7 +835,7 @@ namespace DRATAVIO
                           SaleType + "', '" + GeneralClass.FnYrCode + "','" +
                           PriceType + "', " + Convert.ToDecimal(dtSaleCh.Rows[s]["PurRate"]) + ",   " +
                           Convert.ToDecimal(dtSaleCh.Rows[s]["PurRate"]) + ", '" + Remarks + "', '" +
-                          bc + "',  " + ctbd + " , " + SampleQty + ", " + img + ",   " + Inf + ", " + SurVatAmt + ", " + Lo + ",   " +
+                          bc + "',  " + ctbd + " , " + SampleQty + ", " + img + ",   " + Inf + ", " + CessAmt + ", " + Lo + ",   " +
                           lf + " ,'" + TdsCode + "',   " + StoreNo + ", '" + TransNo + "') ";
 
                     cmdSave.CommandText = SQL;
@@ -849,7 +849,7 @@ namespace DRATAVIO
                     AcTranType = "Sale";
 
                     SQL = " Insert into tProductLedger values ( '" + GeneralClass.CompID + "','" + PrdCode + "', '" +
-                          SqlText(PlCode) + "','" + BillNo + "'," + SampleQty + "," + QtyX + " ," +
+                          SqlText(BillNo) + "','" + BillDate + "'," + SampleQty + "," + QtyX + " ," +
                           QtyXR + ",'" + SqlText(dtSaleCh.Rows[s]["ProBatchNo"].ToString().Trim()) + "', '" + StateNo + "', '" +
                           CstDt + "',"+ Convert.ToDecimal(dtSaleCh.Rows[s]["PurRate"]) + "," + Convert.ToDecimal(dtSaleCh.Rows[s]["SaleRate"]) + ",   " + Convert.ToDecimal(dtSaleCh.Rows[s]["PurRate"]) + "," + Convert.ToDecimal(dtSaleCh.Rows[s]["MRP"]) +
                           ",'" + TrCode + "','" + AcTranType + "', '" + AcTranType + "','" + Store + "','" + AdjSample +
@@ -863,7 +863,7 @@ namespace DRATAVIO
                     if (GeneralClass.SaleDetailOnRetailReqrd == "True")
                     {
                         SQL = " Insert Into tSaleDetailSerialOnRetail Values ('" + GeneralClass.CompID + "', '" + GeneralClass.FnYrCode + "','" +
-                            SqlText(PlCode) + "',  '" + PrdCode +
+                            SqlText(BillNo) + "',  '" + PrdCode +
                       "', '" + SqlText(dtSaleCh.Rows[s]["ProBatchNo"].ToString().Trim()) + "', " + QtyX + ", " +
                       SampleQty + ",'','1900-01-01' ) ";
                         cmdSave.CommandText = SQL;
@@ -873,57 +873,57 @@ namespace DRATAVIO
                 }
 
 
-                SaleTaxExcSaveGST(PlCode, BillNo);
+                SaleTaxExcSaveGST(BillNo, BillDate);
 
-                SaleParLedSAVE(PlCode, BillNo, GeneralClass.CashSaleLedgerCode, NetTotal, RoundOff);
+                SaleParLedSAVE(BillNo, BillDate, GeneralClass.CashSaleLedgerCode, NetTotal, RoundOff);
 
-                string CodePartyy = GeneralClass.CashSaleLedgerCode;
+                string CashLedgerCode = GeneralClass.CashSaleLedgerCode;
 
-                TrCode = CodePartyy;
-                String Remarks1 = " Ag.Sale Bill No. " + PlCode;
+                TrCode = CashLedgerCode;
+                String Remarks1 = " Ag.Sale Bill No. " + BillNo;
                 AcTranType = "Receipt Ag. Sale";
 
-                SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + AcTranType + "','" + CodePartyy + "','" +
-                      SqlText(PlCode) + "', '" + 0 + "','" + SqlText(PlCode) + "','" +
-                      BillNo + "'," + 0 + "," + 0 + "," + 0 + ", " + NetTotal + ",'" + GeneralClass.FnYrCode + "')";
+                SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + AcTranType + "','" + CashLedgerCode + "','" +
+                      SqlText(BillNo) + "', '" + 0 + "','" + SqlText(BillNo) + "','" +
+                      BillDate + "'," + 0 + "," + 0 + "," + 0 + ", " + NetTotal + ",'" + GeneralClass.FnYrCode + "')";
 
 
                 cmdSave.CommandText = SQL;
 
                 cmdSave.ExecuteNonQuery();
 
-                decimal I = 0; decimal J = 0; string L = ""; string Ln = ""; string Lt = ""; string M = ""; string P = ""; string Sta = "";
-                string Stn = ""; decimal amtX = NetTotal; decimal amtY = 0; String PartyName1 = "", PartyAdd11 = "", PartyAdd21 = "",
+                decimal I = 0; decimal J = 0; string L = ""; string Ln = ""; string LocalOrCentral = ""; string M = ""; string P = ""; string Sta = "";
+                string SeriesName = ""; decimal amtX = NetTotal; decimal amtY = 0; String PartyName1 = "", PartyAdd11 = "", PartyAdd21 = "",
                     PartyAdd31 = "", PartyMobNo = "";
 
                 decimal DelChr = 0;
 
                 Ln = "UNREGISTERED";
-                Stn = dt6.Rows[0][0].ToString();
+                SeriesName = dtOnlineSeries.Rows[0][0].ToString();
                 if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                 {
-                    Lt = "Local";
+                    LocalOrCentral = "Local";
                 }
                 else
                 {
-                    Lt = "Central";
+                    LocalOrCentral = "Central";
                 }
                 PartyName1 = SqlText(dtSaleCh.Rows[0]["BillToPartyName"].ToString().Trim());
                 PartyAdd11 = SqlText(dtSaleCh.Rows[0]["BillToAddress1"].ToString().Trim() + ' ' + dtSaleCh.Rows[0]["BillToAddress2"].ToString().Trim() + ' ' + dtSaleCh.Rows[0]["BillToAddress3"].ToString().Trim());
                 PartyMobNo = SqlText(dtSaleCh.Rows[0]["BillToMobileNo"].ToString().Trim());
 
 
-                SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "'," + lstPlCode + ",'Retail', '" + 
-                          SqlText(dtSaleCh.Rows[0]["PaymentType"].ToString().Trim()) + "', '" + SqlText(PlCode) + "','" + BillNo +
+                SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "'," + BillSerial + ",'Retail', '" + 
+                          SqlText(dtSaleCh.Rows[0]["PaymentType"].ToString().Trim()) + "', '" + SqlText(BillNo) + "','" + BillDate +
                       "','" + TrCode + "','" + SqlText(dtSaleCh.Rows[0]["OrderID"].ToString().Trim()) + "',  '" + Convert.ToDateTime(dtSaleCh.Rows[0]["OrderDate"]).ToString("yyyy-MM-dd") + "' ,'', '" +
-                      BillNo + "','" + L + "','','" + 0 + "','" + 0 + "','','" + BillNo + "', '', " + 0 + "," + TDiscount + "," +
+                      BillDate + "','" + L + "','','" + 0 + "','" + 0 + "','','" + BillDate + "', '', " + 0 + "," + TDiscount + "," +
                       TotalSale + "," + 0 + ",  " + TotalTax + "," + Convert.ToDecimal(dtSaleCh.Rows[0]["DelCharges"]) + "," + 0 + ", " + 0 + "," +
                       RoundOff + "," + NetTotal + ", '','" + M + "','','','','" + PartyName1 + "', '" + PartyAdd11 + "','" +
-                      Stn + "','" + Lt + "','" + P + "','" + BillNo + "','', '" + PartyMobNo + "'," + DelChr + ", " + 0 + "," + 0 +
+                      SeriesName + "','" + LocalOrCentral + "','" + P + "','" + BillDate + "','', '" + PartyMobNo + "'," + DelChr + ", " + 0 + "," + 0 +
                       " ,'" + GeneralClass.FnYrCode + "','" + Sta + "', ''," + 0 + " ," + QtyTotalNew + "," + J + ",'" + PartyAdd31 + "', '" +
-                      BillNo + "','" + strTm + "', " + 0 + ", " + amtX + ", " + amtY + ",   '" + BillNo + "', " + 0 + ", " + 0 + ", " + 0 +
-                      ",    " + 0 + "," + 0 + "," + 0 + ",'" + Ln + "'," + TotalTaxCalc + ", '','" + BillNo + "','" + PartyAdd21 +
-                      "' ,  '" + BillNo + "', '" + BillNo + "',  '" + BillNo + "', '', '',  '','', '', '', '', " +
+                      BillDate + "','" + strTm + "', " + 0 + ", " + amtX + ", " + amtY + ",   '" + BillDate + "', " + 0 + ", " + 0 + ", " + 0 +
+                      ",    " + 0 + "," + 0 + "," + 0 + ",'" + Ln + "'," + TotalTaxCalc + ", '','" + BillDate + "','" + PartyAdd21 +
+                      "' ,  '" + BillDate + "', '" + BillDate + "',  '" + BillDate + "', '', '',  '','', '', '', '', " +
                       I + ", '', " + 0 + " ) ";
 
                 cmdSave.CommandText = SQL;
@@ -937,7 +937,7 @@ namespace DRATAVIO
                     throw;
                 }
 
-                BillNos = BillNos + PlCode + ",";
+                BillNos = BillNos + BillNo + ",";
             }
         }
 
