@@ -143,22 +143,22 @@ namespace DRATAVIO
                     decimal Disc = 0;
                     try
                     {
-                        DataRow roww = dtBatch.AsEnumerable().Where(x => x["PrdCode"].ToString() == rw["PrdCode"].ToString()
+                        DataRow batchRow = dtBatch.AsEnumerable().Where(x => x["PrdCode"].ToString() == rw["PrdCode"].ToString()
                          && x["BatchNo"].ToString() == dt.Rows[i]["PrdlBatchNo"].ToString()).Single();
 
-                        SaleRate = Convert.ToDecimal(roww["SaleRate"]);
-                        Disc = Convert.ToDecimal(roww["SaleDiscPer"]);
+                        SaleRate = Convert.ToDecimal(batchRow["SaleRate"]);
+                        Disc = Convert.ToDecimal(batchRow["SaleDiscPer"]);
 
                     }
                     catch (Exception)
                     {
                         try
                         {
-                            DataRow roww = dtWiseRate.AsEnumerable().Where(x => x["PrdCode"].ToString() ==
+                            DataRow rateRow = dtWiseRate.AsEnumerable().Where(x => x["PrdCode"].ToString() ==
                                 rw["PrdCode"].ToString()).Single();
 
-                            SaleRate = Convert.ToDecimal(roww["ProdWrRate1"]);
-                            Disc = Convert.ToDecimal(roww["ProdWrDisc"]);
+                            SaleRate = Convert.ToDecimal(rateRow["ProdWrRate1"]);
+                            Disc = Convert.ToDecimal(rateRow["ProdWrDisc"]);
                         }
                         catch (Exception)
                         {
@@ -195,8 +195,8 @@ namespace DRATAVIO
             OleDbDataAdapter ap = new OleDbDataAdapter(sql);
             DataSet ds = new DataSet();
             ap.Fill(ds);
-            DataTable dtst = new DataTable();
-            dtst = ds.Tables["table"];
+            DataTable dtOnlineProducts = new DataTable();
+            dtOnlineProducts = ds.Tables["table"];
 
             int totalProds = dtStockForUpld.Rows.Count / 100;
             int restProds = dtStockForUpld.Rows.Count % 100;
@@ -226,55 +226,55 @@ namespace DRATAVIO
                         cmd.Parameters.AddWithValue("@ProBatchNo", dtStockForUpld.Rows[i]["DcBatchNo"].ToString());
                         cmd.Parameters.AddWithValue("@ProMetaTag", dtStockForUpld.Rows[i]["DcBarcode"].ToString());
                         cmd.ExecuteNonQuery();
-                        int retInd = cmd.ExecuteNonQuery();
-                        if (retInd == 1)
+                        int rowsUpdated = cmd.ExecuteNonQuery();
+                        if (rowsUpdated == 1)
                         {
                             DataRow rUp = dtPrdCodes.NewRow();
                             rUp["PrdCodes"] = dtStockForUpld.Rows[i]["DcBarcode"].ToString();
                             dtPrdCodes.Rows.Add(rUp);
                         }
-                        else if (retInd == 0)
+                        else if (rowsUpdated == 0)
                         {
                             DataRow rUp = dtNotFound.NewRow();
                             rUp["PrdCodes"] = dtStockForUpld.Rows[i]["DcBarcode"].ToString();
                             dtNotFound.Rows.Add(rUp);
                         }
 
-                        String ProductId1 = "";
+                        String ProductId = "";
                         try
                         {
-                            ProductId1 = dtst.AsEnumerable().Where(r => r["ProMetaTag"].ToString().Trim().ToLower().Equals(
+                            ProductId = dtOnlineProducts.AsEnumerable().Where(r => r["ProMetaTag"].ToString().Trim().ToLower().Equals(
                                 dtStockForUpld.Rows[i]["DcBarcode"].ToString().Trim().ToLower())).Select(d => d["ProductId"].ToString()).First();
                         }
                         catch (Exception)
                         {
                         }
 
-                        int TaxID1 = 1;
+                        int TaxID = 1;
                         switch (dtStockForUpld.Rows[i]["DcTaxPer"].ToString())
                         {
                             case "0.00":
-                                TaxID1 = 1;
+                                TaxID = 1;
                                 break;
                             case "5.00":
-                                TaxID1 = 2;
+                                TaxID = 2;
                                 break;
                             case "12.00":
-                                TaxID1 = 3;
+                                TaxID = 3;
                                 break;
                             case "18.00":
-                                TaxID1 = 4;
+                                TaxID = 4;
                                 break;
                             case "28.00":
-                                TaxID1 = 5;
+                                TaxID = 5;
                                 break;
                             default:
                                 break;
                         }
-                        SQL = " Update Product Set Product.TaxID=" + TaxID1 + " where Product.ProductID = ? ";
+                        SQL = " Update Product Set Product.TaxID=" + TaxID + " where Product.ProductID = ? ";
                         cmd.CommandText = SQL;
                         cmd.Parameters.Clear();
-                        cmd.Parameters.AddWithValue("@ProductID", ProductId1 ?? "");
+                        cmd.Parameters.AddWithValue("@ProductID", ProductId ?? "");
                         cmd.ExecuteNonQuery();
                     }
                     OlTrSave.Commit();
@@ -386,22 +386,22 @@ namespace DRATAVIO
                         decimal Disc = 0;
                         try
                         {
-                            DataRow roww = dtBatch.AsEnumerable().Where(x => x["PrdCode"].ToString() == rw["PrdCode"].ToString()
+                            DataRow batchRow = dtBatch.AsEnumerable().Where(x => x["PrdCode"].ToString() == rw["PrdCode"].ToString()
                              && x["BatchNo"].ToString() == dt.Rows[i]["PrdlBatchNo"].ToString()).Single();
 
-                            SaleRate = Convert.ToDecimal(roww["SaleRate"]);
-                            Disc = Convert.ToDecimal(roww["SaleDiscPer"]);
+                            SaleRate = Convert.ToDecimal(batchRow["SaleRate"]);
+                            Disc = Convert.ToDecimal(batchRow["SaleDiscPer"]);
 
                         }
                         catch (Exception)
                         {
                             try
                             {
-                                DataRow roww = dtWiseRate.AsEnumerable().Where(x => x["PrdCode"].ToString() ==
+                                DataRow rateRow = dtWiseRate.AsEnumerable().Where(x => x["PrdCode"].ToString() ==
                                     rw["PrdCode"].ToString()).Single();
 
-                                SaleRate = Convert.ToDecimal(roww["ProdWrRate1"]);
-                                Disc = Convert.ToDecimal(roww["ProdWrDisc"]);
+                                SaleRate = Convert.ToDecimal(rateRow["ProdWrRate1"]);
+                                Disc = Convert.ToDecimal(rateRow["ProdWrDisc"]);
                             }
                             catch (Exception)
                             {
@@ -428,8 +428,8 @@ namespace DRATAVIO
                         r["DcTariff"] = rw["Tarrif"].ToString();
                         r["DcProductID"] = rw["ProductType"].ToString();
 
-                        int TaxID1 = 1;
-                        r["DcTaxID"] = TaxID1;
+                        int TaxID = 1;
+                        r["DcTaxID"] = TaxID;
                         dtStockForUpld.Rows.Add(r);
                 }
             }
@@ -443,8 +443,8 @@ namespace DRATAVIO
 
             SqlCommand cmd3 = new SqlCommand("sp_StockUpdate", GeneralClass.con2);
             cmd3.CommandType = CommandType.StoredProcedure;
-            var outPutParameter2 = cmd3.Parameters.AddWithValue("@dtStockForUpload", dtStockForUpld);
-            outPutParameter2.SqlDbType = SqlDbType.Structured;
+            var stockParam = cmd3.Parameters.AddWithValue("@dtStockForUpload", dtStockForUpld);
+            stockParam.SqlDbType = SqlDbType.Structured;
             cmd3.ExecuteNonQuery();
             GeneralClass.con2.Close();
         }
@@ -954,63 +954,63 @@ namespace DRATAVIO
             {
                 for (int i = 0; i < dtTaxDet.Rows.Count; i++)
                 {
-                    DataRow dr1Z = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).
+                    DataRow taxRow = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).
                                  Single();
 
-                    string TaxCode1 = dr1Z["Amount"].ToString();
-                    String TaxCode2 = dr1Z["Tax"].ToString();
-                    String TaxCode3 = dr1Z["CgstAmtCode"].ToString();
-                    String TaxCode4 = dr1Z["CgstTaxCode"].ToString();
-                    String TaxCode5 = dr1Z["IgstAmtCode"].ToString();
-                    String TaxCode6 = dr1Z["IgstTaxCode"].ToString();
-                    String TaxCode7 = dr1Z["CessTaxCode"].ToString();
+                    string SaleAmtCode = taxRow["Amount"].ToString();
+                    String SaleTaxCode = taxRow["Tax"].ToString();
+                    String CgstAmtCode = taxRow["CgstAmtCode"].ToString();
+                    String CgstTaxCode = taxRow["CgstTaxCode"].ToString();
+                    String IgstAmtCode = taxRow["IgstAmtCode"].ToString();
+                    String IgstTaxCode = taxRow["IgstTaxCode"].ToString();
+                    String CessTaxCode = taxRow["CessTaxCode"].ToString();
 
                     if (GeneralClass.MainCompanyStateNo.Equals(StateNo))
                     {
-                        decimal dx21 = 0, dx1 = 0, dx11 = 0, dtx11=0;
-                        dx21 = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxOnAmt"]);
-                        dx1 = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxAmt"]) / 2;
-                        dx11 = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxAmt"]) / 2;
-                        dtx11 = Convert.ToDecimal(dtTaxDet.Rows[i]["CessAmt"]);
+                        decimal taxOnAmt = 0, sgstAmt = 0, cgstAmt = 0, cessAmt=0;
+                        taxOnAmt = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxOnAmt"]);
+                        sgstAmt = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxAmt"]) / 2;
+                        cgstAmt = Convert.ToDecimal(dtTaxDet.Rows[i]["TaxAmt"]) / 2;
+                        cessAmt = Convert.ToDecimal(dtTaxDet.Rows[i]["CessAmt"]);
 
 
                         AcTranType = "Sale Amount";
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode1 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleAmtCode + "','" +
                               BillNo + "', '0','" + BillNo + "','" + BillDate + "',"
                               + 0 + "," + 0 + "," +
-                              dx21 + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              taxOnAmt + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
 
                         cmd.CommandText = SQL;
                         cmd.ExecuteNonQuery();
 
                         AcTranType = "Sale Tax";
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode2 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + SaleTaxCode + "','" +
                               BillNo + "', '0','" + BillNo + "','" + BillDate + "', "
                               + 0 + "," + 0 + "," +
-                              dx1 + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              sgstAmt + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         cmd.CommandText = SQL;
                         cmd.ExecuteNonQuery();
 
 
                         AcTranType = "Sale Tax";
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode4 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CgstTaxCode + "','" +
                             BillNo + "', '0','" + BillNo + "','" + BillDate + "', "
                              + 0 + "," + 0 + "," +
-                              dx11 + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              cgstAmt + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         cmd.CommandText = SQL;
                         cmd.ExecuteNonQuery();
 
-                        string hg = "Sale Cess ";
+                        string cessTranPrefix = "Sale Cess ";
 
-                        AcTranType = hg + dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        AcTranType = cessTranPrefix + dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).Select(d => d["TaxName"].ToString()).First();
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode7 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CessTaxCode + "','" +
                              BillNo + "', '0','" + BillNo + "','" + BillDate + "', "
                               + 0 + "," + 0 + "," +
-                              dtx11 + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              cessAmt + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         cmd.CommandText = SQL;
                         cmd.ExecuteNonQuery();
                     }
@@ -1018,7 +1018,7 @@ namespace DRATAVIO
                     {
                         AcTranType = "Sale Amount";
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode5 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + IgstAmtCode + "','" +
                               BillNo + "', '0','" + BillNo + "','" + BillDate + "',"
                               + 0 + "," + 0 + "," +
                               dtTaxDet.Rows[i]["TaxOnAmt"] + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
@@ -1028,18 +1028,18 @@ namespace DRATAVIO
 
                         AcTranType = "Sale Tax";
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode6 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + IgstTaxCode + "','" +
                               BillNo + "', '0','" + BillNo + "','" + BillDate + "', "
                               + 0 + "," + 0 + "," +
                               dtTaxDet.Rows[i]["TaxAmt"] + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         cmd.CommandText = SQL;
                         cmd.ExecuteNonQuery();
 
-                        string hg = "Sale Cess ";
+                        string cessTranPrefix = "Sale Cess ";
 
-                        AcTranType = hg + dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).Select(d => d["TaxName"].ToString()).First();
+                        AcTranType = cessTranPrefix + dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].ToString() == dtTaxDet.Rows[i]["TaxCode"].ToString()).Select(d => d["TaxName"].ToString()).First();
 
-                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + TaxCode7 + "','" +
+                        SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CessTaxCode + "','" +
                              BillNo + "', '0','" + BillNo + "','" + BillDate + "', "
                               + 0 + "," + 0 + "," +
                               dtTaxDet.Rows[i]["CessAmt"] + ",  " + 0 + ",'" + GeneralClass.FnYrCode + "') ";
@@ -1069,7 +1069,7 @@ namespace DRATAVIO
             }
         }
 
-        public static void SaleParLedSAVE(string BillNo, string BillDate, string CodePartyy, decimal GrandTot, decimal Roff)
+        public static void SaleParLedSAVE(string BillNo, string BillDate, string PartyCode, decimal GrandTot, decimal Roff)
         {
             BillNo = SqlText(BillNo);
 
@@ -1081,7 +1081,7 @@ namespace DRATAVIO
             DateTime myDate = Convert.ToDateTime(BillDate);
 
             string myDateStr = myDate.Year + "-" + myDate.Month + "-" + myDate.Day;
-            SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodePartyy + "','" + BillNo + "', '"
+            SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + PartyCode + "','" + BillNo + "', '"
                   + 0 + "','" + BillNo + "','" + BillDate + "',"
                   + 0 + "," + GrandTot + ", '" + BillNo + " Dt. " + Convert.ToDateTime(BillDate).ToString("dd-MM-yyyy") + "','New Ref', '" + BillDate + "','"
                  + GeneralClass.FnYrCode + "'," + GrandTot + ",'" + myDateStr + "') ";
