@@ -568,46 +568,46 @@ namespace DRATAVIO
             dr[0] = "MIS"; dr[1] = "MIS"; dtFormAndMenuStrpCL.Rows.Add(dr);
         }
         /// <summary>
-        /// Runs s1 and returns true only when the first row's first column is not NULL. It returns
+        /// Runs sql and returns true only when the first row's first column is not NULL. It returns
         /// false when there are no rows or that value is NULL. Only the first row is read, because
         /// both branches break out of the loop.
         /// </summary>
-        public static bool DataCheck(string s1)
+        public static bool DataCheck(string sql)
         {
-            bool ffs = false;
-            OleDbCommand cmd2 = new OleDbCommand(s1, con);
+            bool found = false;
+            OleDbCommand cmd2 = new OleDbCommand(sql, con);
             cmd2.CommandType = CommandType.Text;
             // Needs con to be open. The reader is closed before returning, as OLE DB allows only one
             // open reader per connection unless the connection string enables multiple result sets.
-            OleDbDataReader dar = cmd2.ExecuteReader();
-            if (dar.HasRows)
+            OleDbDataReader reader = cmd2.ExecuteReader();
+            if (reader.HasRows)
             {
-                while (dar.Read())
+                while (reader.Read())
                 {
-                    if (dar.IsDBNull(0)==true)
-                    { ffs = false; break; }
+                    if (reader.IsDBNull(0)==true)
+                    { found = false; break; }
                     else
                     {
-                        ffs = true; break;
+                        found = true; break;
                     }
                 }
             }
-            dar.Close();
-            return ffs;
+            reader.Close();
+            return found;
         }
         /// <summary>
-        /// Returns the first column of the first row of s1 as text. It returns "" when there is no
-        /// row or the value is NULL. t1 only names the table mapping.
+        /// Returns the first column of the first row of sql as text. It returns "" when there is no
+        /// row or the value is NULL. tableName only names the table mapping.
         /// </summary>
-        public static string FindCode(string s1, string t1)
+        public static string FindCode(string sql, string tableName)
         {
-            string st = "";
+            string code = "";
 
-            OleDbCommand sqlcmd1 = new OleDbCommand(s1, con);
+            OleDbCommand sqlcmd1 = new OleDbCommand(sql, con);
             sqlcmd1.Connection = con;
             OleDbDataAdapter oda1 = new OleDbDataAdapter();
             oda1.SelectCommand = sqlcmd1;
-            oda1.TableMappings.Add("table", t1);
+            oda1.TableMappings.Add("table", tableName);
             DataSet ds = new DataSet();
             oda1.Fill(ds);
             DataTable dt = new DataTable();
@@ -615,11 +615,11 @@ namespace DRATAVIO
             if (dt.Rows.Count > 0)
             {
                 if (dt.Rows[0][0] is DBNull)
-                    st = "";
+                    code = "";
                 else
-                    st = dt.Rows[0][0].ToString();
+                    code = dt.Rows[0][0].ToString();
             }
-            return st;
+            return code;
         }
         /// <summary>
         /// The workbook format for the file name picked in an export dialog: .xlsx and .xlsm get
@@ -641,36 +641,36 @@ namespace DRATAVIO
         /// </summary>
         public static string makeSeries(string pre, string suf, string dig, int start)
         {
-            int ss = 0; Int16 dd = 0;
+            int startDigits = 0; Int16 digits = 0;
             // The digit count comes from the decimal text, so a negative start counts its minus
             // sign as a digit.
-            ss = start.ToString().Length;
+            startDigits = start.ToString().Length;
             // dig must be a whole-number string within Int16 range. Otherwise Convert.ToInt16
             // throws FormatException or OverflowException, and a null dig gives 0.
-            dd = Convert.ToInt16(dig);
-            string xx;
-            switch (dd - ss)
+            digits = Convert.ToInt16(dig);
+            string series;
+            switch (digits - startDigits)
             {
-                case 0: xx = pre + start + suf; break;
-                case 1: xx = pre + "0" + start + suf; break;
-                case 2: xx = pre + "00" + start + suf; break;
-                case 3: xx = pre + "000" + start + suf; break;
-                case 4: xx = pre + "0000" + start + suf; break;
-                case 5: xx = pre + "00000" + start + suf; break;
-                case 6: xx = pre + "000000" + start + suf; break;
-                default: xx = pre + (dd - ss > 0 ? new string('0', dd - ss) : "") + start + suf; break;
+                case 0: series = pre + start + suf; break;
+                case 1: series = pre + "0" + start + suf; break;
+                case 2: series = pre + "00" + start + suf; break;
+                case 3: series = pre + "000" + start + suf; break;
+                case 4: series = pre + "0000" + start + suf; break;
+                case 5: series = pre + "00000" + start + suf; break;
+                case 6: series = pre + "000000" + start + suf; break;
+                default: series = pre + (digits - startDigits > 0 ? new string('0', digits - startDigits) : "") + start + suf; break;
             }
-            return xx;
+            return series;
         }
 
         /// <summary>
-        /// Returns the account-group code for s1 followed by the codes of all its subgroups at
+        /// Returns the account-group code for acGroupName followed by the codes of all its subgroups at
         /// every depth, in depth-first order. Each child is followed at once by its own descendants
         /// before its next sibling. Example: for a tree A &gt; B &gt; C plus A &gt; D, arr is [code
         /// A, code B, code C, code D], then nulls. Children are found by UnderGroup holding the
         /// parent's GroupName text, not its code.
         /// </summary>
-        public static string[] AcGroupList(string s1)
+        public static string[] AcGroupList(string acGroupName)
         {
             // k is a shared static cursor into arr and groupname. It is reset here, and add_extra
             // keeps advancing it. Because the state is static, two lists cannot be built at the
@@ -678,7 +678,7 @@ namespace DRATAVIO
             k = 0;
             // Single quotes are doubled so a name such as O'Neil still matches inside the quoted
             // SQL literal. A null name becomes the empty string.
-            string groupText = (s1 ?? "").Replace("'", "''");
+            string groupText = (acGroupName ?? "").Replace("'", "''");
             // A fresh 500-slot array on each call. Unused slots stay null, so callers must stop at
             // k or at the first null. A tree with more than 499 subgroups throws
             // IndexOutOfRangeException.
@@ -697,20 +697,20 @@ namespace DRATAVIO
             oda.Fill(ds);
             DataTable dt = new DataTable();
             dt = ds.Tables["table"];
-            int l = 0;
+            int row = 0;
             if (dt.Rows.Count > 0)
             {
-                while (l < dt.Rows.Count)
+                while (row < dt.Rows.Count)
                 {
-                    arr[k] = dt.Rows[l][0].ToString();
+                    arr[k] = dt.Rows[row][0].ToString();
                     // groupname is allocated once and only overwritten. Entries past k can still
                     // hold names from an earlier, larger call.
-                    groupname[k] = dt.Rows[l][1].ToString();
+                    groupname[k] = dt.Rows[row][1].ToString();
                     k++;
                     // Recursion follows the child's name, so a chain of UnderGroup values that
                     // loops back to an ancestor would recurse until the stack overflows.
-                    add_extra(dt.Rows[l][1].ToString());
-                    l++;
+                    add_extra(dt.Rows[row][1].ToString());
+                    row++;
                 }
             }
             return arr;
@@ -721,10 +721,10 @@ namespace DRATAVIO
         /// groupname at position k. It depends on the arr and k set up by AcGroupList. Calling it
         /// alone appends after whatever an earlier call left.
         /// </summary>
-        public static void add_extra(string j)
+        public static void add_extra(string parentName)
         {
             // Quotes are doubled here as in AcGroupList, so names containing an apostrophe match.
-            string s = " Select AcgCode, GroupName from mAcGroup where UnderGroup = '" + (j ?? "").Replace("'", "''") + "' ";
+            string s = " Select AcgCode, GroupName from mAcGroup where UnderGroup = '" + (parentName ?? "").Replace("'", "''") + "' ";
 
             OleDbCommand sqlcmd = new OleDbCommand(s, con);
             OleDbDataAdapter oda = new OleDbDataAdapter();
@@ -734,17 +734,17 @@ namespace DRATAVIO
             oda.Fill(ds);
             DataTable dt = new DataTable();
             dt = ds.Tables["table"];
-            int l = 0;
+            int row = 0;
             if (dt.Rows.Count > 0)
             {
 
-                while (l < dt.Rows.Count)
+                while (row < dt.Rows.Count)
                 {
-                    arr[k] = dt.Rows[l][0].ToString();
-                    groupname[k] = dt.Rows[l][1].ToString();
+                    arr[k] = dt.Rows[row][0].ToString();
+                    groupname[k] = dt.Rows[row][1].ToString();
                     k++;
-                    add_extra(dt.Rows[l][1].ToString());
-                    l++;
+                    add_extra(dt.Rows[row][1].ToString());
+                    row++;
                 }
             }
         }
