@@ -239,8 +239,8 @@ namespace DRATAVIO
             }
             else
             {
-                DataTable p = Query(" Select PurcRate, SaleRate, MRP from V_ProMas Where PrdCode=? ", prdCode);
-                if (p.Rows.Count > 0) { purRate = cost = Dec(p.Rows[0]["PurcRate"]); saleRate = Dec(p.Rows[0]["SaleRate"]); mrp = Dec(p.Rows[0]["MRP"]); }
+                DataTable dtRates = Query(" Select PurcRate, SaleRate, MRP from V_ProMas Where PrdCode=? ", prdCode);
+                if (dtRates.Rows.Count > 0) { purRate = cost = Dec(dtRates.Rows[0]["PurcRate"]); saleRate = Dec(dtRates.Rows[0]["SaleRate"]); mrp = Dec(dtRates.Rows[0]["MRP"]); }
             }
             Exec(cmd, " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, "
                 + " PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) Values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ",

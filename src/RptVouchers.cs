@@ -432,7 +432,7 @@ namespace DRATAVIO
                             table.ApplyLogOnInfo(tableLogonInfo);
                         }
                     }
-                    int _NoOfRowsInSubReport_ = 0;
+                    int noOfRowsInSubReport = 0;
                     // The flag is compared with true explicitly; when it is off the subreport row
                     // count is never passed to the report.
                     if (GeneralClass.TptCategoriesMoreThanOneInGrEntryReqrd == true)
@@ -440,10 +440,10 @@ namespace DRATAVIO
                         // The count is taken only when the table has a first row whose first cell
                         // is not null; otherwise it stays 0. For example, three category rows give
                         // the formula text "3".
-                        if (ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count > 0 && ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows[0][0] != null) _NoOfRowsInSubReport_ = ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count;
+                        if (ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count > 0 && ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows[0][0] != null) noOfRowsInSubReport = ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count;
                         // This is set only when more than one category per GR entry is enabled;
                         // otherwise the report keeps the value stored in its own formula.
-                        rgr.DataDefinition.FormulaFields["NoOfRowsInSubReport"].Text = _NoOfRowsInSubReport_.ToString();
+                        rgr.DataDefinition.FormulaFields["NoOfRowsInSubReport"].Text = noOfRowsInSubReport.ToString();
                     }
                     crystalReportViewer1.SelectionFormula = "{V_TptBookingDocket.DocBookingNo}='" + GeneralClass.repvar + "' ";
                     crystalReportViewer1.ReportSource = rgr;
@@ -470,11 +470,11 @@ namespace DRATAVIO
                     // The variable was declared in the GR section. All sections of one switch
                     // share a scope, so this section can reuse the name but must assign it again
                     // before use.
-                    _NoOfRowsInSubReport_ = 0;
+                    noOfRowsInSubReport = 0;
                     if (GeneralClass.TptCategoriesMoreThanOneInGrEntryReqrd == true)
                     {
-                        if (ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count > 0 && ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows[0][0] != null) _NoOfRowsInSubReport_ = ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count;
-                        report_source_other_doc.DataDefinition.FormulaFields["NoOfRowsInSubReport"].Text = _NoOfRowsInSubReport_.ToString();
+                        if (ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count > 0 && ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows[0][0] != null) noOfRowsInSubReport = ClassForLocVar.dtCategoriesAddedMoreThanOne.Rows.Count;
+                        report_source_other_doc.DataDefinition.FormulaFields["NoOfRowsInSubReport"].Text = noOfRowsInSubReport.ToString();
                     }
                     crystalReportViewer1.SelectionFormula = "{V_TptBookingDocket.DocBookingNo}='" + GeneralClass.repvar + "' ";
                     // This uses the same docket filter as the GR case, so both show the same

@@ -211,10 +211,10 @@ namespace DRATAVIO
         private void CheckRights(string option)
         {
             if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") == 0) return;
-            DataRow R = GeneralClass.dtUsrAuthAssigned == null ? null
+            DataRow rights = GeneralClass.dtUsrAuthAssigned == null ? null
                 : GeneralClass.dtUsrAuthAssigned.AsEnumerable().SingleOrDefault(r => r["FormName"].ToString() == this.Name);
-            if (R == null) throw new Exception("Please Set User Rights");
-            if (!Convert.ToBoolean(R[option])) throw new Exception("You Are Not Authorised To Use This Option");
+            if (rights == null) throw new Exception("Please Set User Rights");
+            if (!Convert.ToBoolean(rights[option])) throw new Exception("You Are Not Authorised To Use This Option");
         }
 
         private void FillList(ComboBox cb, DataTable dt)
@@ -244,7 +244,7 @@ namespace DRATAVIO
         {
             foreach (DataRow r in dt.Rows)
             {
-                int n = dgvDetail.Rows.Add();
+                int rowIndex = dgvDetail.Rows.Add();
                 foreach (DataGridViewColumn c in dgvDetail.Columns)
                 {
                     object v = r[c.Name];
@@ -254,18 +254,18 @@ namespace DRATAVIO
                         v = v is DBNull ? null : (object)Convert.ToDateTime(v, CultureInfo.InvariantCulture);
                     else
                         v = v.ToString();
-                    dgvDetail.Rows[n].Cells[c.Index].Value = v;
+                    dgvDetail.Rows[rowIndex].Cells[c.Index].Value = v;
                 }
             }
-            int t = dgvDetail.Rows.Add();
+            int totalRow = dgvDetail.Rows.Add();
             decimal sum = 0;
             foreach (string name in totals)
             {
-                sum = dgvDetail.Rows.Cast<DataGridViewRow>().Where(r => r.Index != t).Sum(r => (decimal)r.Cells[name].Value);
-                dgvDetail.Rows[t].Cells[name].Value = sum;
+                sum = dgvDetail.Rows.Cast<DataGridViewRow>().Where(r => r.Index != totalRow).Sum(r => (decimal)r.Cells[name].Value);
+                dgvDetail.Rows[totalRow].Cells[name].Value = sum;
             }
-            dgvDetail.Rows[t].DefaultCellStyle.BackColor = Color.Blue;
-            dgvDetail.Rows[t].DefaultCellStyle.ForeColor = Color.White;
+            dgvDetail.Rows[totalRow].DefaultCellStyle.BackColor = Color.Blue;
+            dgvDetail.Rows[totalRow].DefaultCellStyle.ForeColor = Color.White;
             txtTotal.Text = sum.ToString("0.00");
         }
 
