@@ -7,7 +7,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// The small bill steps the three counter screens (frmSaleCounter, frmSaleCounterNew,
-    /// frmSaleCounterResta) call by the same names and do alike, written once from those callers:
+    /// frmSaleCounterResta) call by the same names and do alike, kept once here:
     /// the bill discount, the auto-round, the check before a save and the retail customer's details.
     /// </summary>
     internal static class CounterBill
