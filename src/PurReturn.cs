@@ -14,29 +14,29 @@ namespace DRATAVIO
     {
 	    #region Section Index Constants
 		
-        private const int DetailSectionIndex = 0;
+        private const int Section1Index = 0;
 
-        private const int ReportHeaderSectionIndex = 1;
+        private const int ReportHeaderSection2Index = 1;
 
-        private const int SectionHeaderSectionIndex = 2;
+        private const int ReportHeaderSection1Index = 2;
 
-        private const int SectionHeaderSectionIndex1 = 3;
+        private const int Section2Index = 3;
 
-        private const int PageHeaderSectionIndex = 4;
+        private const int PageHeaderSection1Index = 4;
 
-        private const int GroupHeaderSectionIndex = 5;
+        private const int GroupHeaderSection1Index = 5;
 
-        private const int GroupFooterSectionIndex = 6;
+        private const int Section3Index = 6;
 
-        private const int DetailSectionIndex1 = 7;
+        private const int DetailSection1Index = 7;
 
-        private const int DetailSectionIndex2 = 8;
+        private const int DetailSection2Index = 8;
 
-        private const int PageFooterSectionIndex = 9;
+        private const int GroupFooterSection1Index = 9;
 
-        private const int SectionFooterSectionIndex = 10;
+        private const int Section4Index = 10;
 
-        private const int SectionFooterSectionIndex1 = 11;
+        private const int Section5Index = 11;
 	#endregion
 		
 		#region Constructors
@@ -53,7 +53,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[DetailSectionIndex];
+                return this.ReportDefinition.Sections[Section1Index];
             }
         }
 
@@ -63,12 +63,12 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[ReportHeaderSectionIndex];
+                return this.ReportDefinition.Sections[ReportHeaderSection2Index];
             }
         }
 
         /// <summary>
-        /// ReportHeaderSection1 reads index 2 (SectionHeaderSectionIndex), while
+        /// ReportHeaderSection1 reads index 2 (ReportHeaderSection1Index), while
         /// ReportHeaderSection2 reads index 1. The numbers in the names run the opposite way to the
         /// section order.
         /// </summary>
@@ -78,7 +78,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionHeaderSectionIndex];
+                return this.ReportDefinition.Sections[ReportHeaderSection1Index];
             }
         }
 
@@ -88,7 +88,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionHeaderSectionIndex1];
+                return this.ReportDefinition.Sections[Section2Index];
             }
         }
 
@@ -98,7 +98,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[PageHeaderSectionIndex];
+                return this.ReportDefinition.Sections[PageHeaderSection1Index];
             }
         }
 
@@ -108,7 +108,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[GroupHeaderSectionIndex];
+                return this.ReportDefinition.Sections[GroupHeaderSection1Index];
             }
         }
 
@@ -118,7 +118,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[GroupFooterSectionIndex];
+                return this.ReportDefinition.Sections[Section3Index];
             }
         }
 
@@ -128,7 +128,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[DetailSectionIndex1];
+                return this.ReportDefinition.Sections[DetailSection1Index];
             }
         }
 
@@ -138,13 +138,13 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[DetailSectionIndex2];
+                return this.ReportDefinition.Sections[DetailSection2Index];
             }
         }
 
         /// <summary>
-        /// GroupFooterSection1 reads index 9 (PageFooterSectionIndex), not GroupFooterSectionIndex,
-        /// which is 6 and is exposed as Section3.
+        /// GroupFooterSection1 reads index 9 (GroupFooterSection1Index); index 6 is exposed as
+        /// Section3.
         /// </summary>
         [Browsable(false),
         DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)] 
@@ -152,7 +152,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[PageFooterSectionIndex];
+                return this.ReportDefinition.Sections[GroupFooterSection1Index];
             }
         }
 
@@ -162,7 +162,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex];
+                return this.ReportDefinition.Sections[Section4Index];
             }
         }
 
@@ -172,7 +172,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex1];
+                return this.ReportDefinition.Sections[Section5Index];
             }
         }
         #endregion

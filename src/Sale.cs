@@ -15,25 +15,25 @@ namespace DRATAVIO
     {
 	    #region Section Index Constants
 		
-        private const int DetailSectionIndex = 0;
+        private const int Section1Index = 0;
 
-        private const int PageHeaderSectionIndex = 1;
+        private const int Section2Index = 1;
 
-        private const int GroupHeaderSectionIndex = 2;
+        private const int PageHeaderSection1Index = 2;
 
-        private const int GroupFooterSectionIndex1 = 3;
+        private const int GroupHeaderSection1Index = 3;
 
-        private const int GroupFooterSectionIndex2 = 4;
+        private const int Section3Index = 4;
 
-        private const int SectionFooterSectionIndex = 5;
+        private const int GroupFooterSection1Index = 5;
 
-        private const int SectionFooterSectionIndex1 = 6;
+        private const int GroupFooterSection2Index = 6;
 
-        private const int SectionFooterSectionIndex2 = 7;
+        private const int GroupFooterSection3Index = 7;
 
-        private const int SectionFooterSectionIndex3 = 8;
+        private const int Section4Index = 8;
 
-        private const int SectionFooterSectionIndex4 = 9;
+        private const int Section5Index = 9;
 	#endregion
 		
 		#region Constructors
@@ -45,9 +45,9 @@ namespace DRATAVIO
 
         #region Section Properties
         /// <summary>
-        /// The property names do not follow the constant names. For example, PageHeaderSection1
-        /// reads index 2 (GroupHeaderSectionIndex) and GroupHeaderSection1 reads index 3. Callers
-        /// depend on the names, so renaming either side changes which section they get.
+        /// Each property reads the section at the index constant named after it. The property names
+        /// do not follow the section kinds: PageHeaderSection1 reads index 2 and GroupHeaderSection1
+        /// index 3. Callers depend on the property names.
         /// </summary>
         [Browsable(false),
         DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)] 
@@ -55,7 +55,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[DetailSectionIndex];
+                return this.ReportDefinition.Sections[Section1Index];
             }
         }
 
@@ -65,7 +65,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[PageHeaderSectionIndex];
+                return this.ReportDefinition.Sections[Section2Index];
             }
         }
 
@@ -75,7 +75,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[GroupHeaderSectionIndex];
+                return this.ReportDefinition.Sections[PageHeaderSection1Index];
             }
         }
 
@@ -85,7 +85,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[GroupFooterSectionIndex1];
+                return this.ReportDefinition.Sections[GroupHeaderSection1Index];
             }
         }
 
@@ -95,7 +95,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[GroupFooterSectionIndex2];
+                return this.ReportDefinition.Sections[Section3Index];
             }
         }
 
@@ -103,11 +103,10 @@ namespace DRATAVIO
         DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)] 
         public CrystalDecisions.CrystalReports.Engine.Section GroupFooterSection1
         {
-            // Indexes 5 to 9 all go through the SectionFooter constants, but the properties that
-            // expose them are called GroupFooterSection1 to 3, Section4 and Section5.
+            // Indexes 5 to 9 are exposed as GroupFooterSection1 to 3, Section4 and Section5.
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex];
+                return this.ReportDefinition.Sections[GroupFooterSection1Index];
             }
         }
 
@@ -117,7 +116,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex1];
+                return this.ReportDefinition.Sections[GroupFooterSection2Index];
             }
         }
 
@@ -127,7 +126,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex2];
+                return this.ReportDefinition.Sections[GroupFooterSection3Index];
             }
         }
 
@@ -137,7 +136,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex3];
+                return this.ReportDefinition.Sections[Section4Index];
             }
         }
 
@@ -147,7 +146,7 @@ namespace DRATAVIO
         {
             get
             {
-                return this.ReportDefinition.Sections[SectionFooterSectionIndex4];
+                return this.ReportDefinition.Sections[Section5Index];
             }
         }
         #endregion
