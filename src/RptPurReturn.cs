@@ -68,10 +68,9 @@ namespace DRATAVIO
             conn.Password = GeneralClass.DataBasePassword;              //Password
             try
             {
-                string str11 = GeneralClass.RepVoucName;
                 // Matching is exact and case-sensitive, so RepVoucName must equal one of these
                 // strings character for character.
-                switch (str11)
+                switch (GeneralClass.RepVoucName)
                 {
 
 

@@ -56,9 +56,7 @@ namespace DRATAVIO
 
             // Exact, case-sensitive match against the case labels. A null value or any unlisted
             // name matches no case, there is no default, and the viewer opens with no report.
-            var AppType = GeneralClass.RepVoucName;
-
-            switch (AppType)
+            switch (GeneralClass.RepVoucName)
             {
                 case "TptQuote":
                     repTptQuoteSale Tptquo = new repTptQuoteSale();
