@@ -341,15 +341,15 @@ namespace DRATAVIO
                     // Only the first matching row is read. If there are several profit and loss
                     // postings in the year, the later ones are ignored.
                     SQL = " Select PLCredit, PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                    DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtYearProfit = GeneralClass.SelectionQuery(SQL);
                     decimal PrCredit = 0;
                     decimal PrDebit = 0;
                     // With no posting, both values stay 0 and the "No Profit / No Loss" row is
                     // added.
-                    if (dt1.Rows.Count > 0)
+                    if (dtYearProfit.Rows.Count > 0)
                     {
-                        PrCredit = Convert.ToDecimal(dt1.Rows[0]["PLCredit"]);
-                        PrDebit = Convert.ToDecimal(dt1.Rows[0]["PLDebit"]);
+                        PrCredit = Convert.ToDecimal(dtYearProfit.Rows[0]["PLCredit"]);
+                        PrDebit = Convert.ToDecimal(dtYearProfit.Rows[0]["PLDebit"]);
                     }
                     dgvDetail.Rows.Add();
                     // Profit is tested first. A row with both credit and debit shows only the
@@ -383,15 +383,15 @@ namespace DRATAVIO
                     // earliest year start to the day before the current year start. SUM gives
                     // DBNull on no rows, which Convert.ToDecimal would reject.
                     SQL = " Select SUM(PLCredit) as PLCredit, SUM(PLDebit) as PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and  PlTranDate between '" + minFinDate.ToString("yyyy-MM-dd") + "' and '" + GeneralClass.FinYrSt.AddDays(-1).ToString("yyyy-MM-dd") + "' ";                   
-                    DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtPriorProfit = GeneralClass.SelectionQuery(SQL);
                     decimal prCredit1 = 0;
                     decimal prDebit1 = 0;
-                    if (dt1.Rows.Count > 0)
+                    if (dtPriorProfit.Rows.Count > 0)
                     {
-                        if (!(dt1.Rows[0]["PLCredit"] is System.DBNull))
-                            prCredit1 = Convert.ToDecimal(dt1.Rows[0]["PLCredit"]);
-                        if (!(dt1.Rows[0]["PLDebit"] is System.DBNull))
-                            prDebit1 = Convert.ToDecimal(dt1.Rows[0]["PLDebit"]);
+                        if (!(dtPriorProfit.Rows[0]["PLCredit"] is System.DBNull))
+                            prCredit1 = Convert.ToDecimal(dtPriorProfit.Rows[0]["PLCredit"]);
+                        if (!(dtPriorProfit.Rows[0]["PLDebit"] is System.DBNull))
+                            prDebit1 = Convert.ToDecimal(dtPriorProfit.Rows[0]["PLDebit"]);
                     }
                     dgvDetail.Rows.Add();
                     if (prCredit1 > 0)
@@ -419,13 +419,13 @@ namespace DRATAVIO
                     }
 
                     SQL = " Select PLCredit, PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and  FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                    DataTable dt2 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtYearProfit = GeneralClass.SelectionQuery(SQL);
                     decimal PrCredit = 0;
                     decimal PrDebit = 0;
-                    if (dt2.Rows.Count > 0)
+                    if (dtYearProfit.Rows.Count > 0)
                     {
-                        PrCredit = Convert.ToDecimal(dt2.Rows[0]["PLCredit"]);
-                        PrDebit = Convert.ToDecimal(dt2.Rows[0]["PLDebit"]);
+                        PrCredit = Convert.ToDecimal(dtYearProfit.Rows[0]["PLCredit"]);
+                        PrDebit = Convert.ToDecimal(dtYearProfit.Rows[0]["PLDebit"]);
                     }
                     dgvDetail.Rows.Add();
                     if (PrCredit > 0)
@@ -470,15 +470,15 @@ namespace DRATAVIO
                 if (minFinDate == GeneralClass.FinYrSt)
                 {
                     SQL = " Select PLCredit, PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                    DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtYearProfit = GeneralClass.SelectionQuery(SQL);
                     decimal PrCredit = 0;
                     decimal PrDebit = 0;
-                    if (dt1.Rows.Count > 0)
+                    if (dtYearProfit.Rows.Count > 0)
                     {
                         // Columns are read by position here: 0 is PLCredit and 1 is PLDebit,
                         // following the select order.
-                        PrCredit = Convert.ToDecimal(dt1.Rows[0][0]);
-                        PrDebit = Convert.ToDecimal(dt1.Rows[0][1]);
+                        PrCredit = Convert.ToDecimal(dtYearProfit.Rows[0][0]);
+                        PrDebit = Convert.ToDecimal(dtYearProfit.Rows[0][1]);
                     }
                     dgvDetail.Rows.Add();
                     if (PrCredit > 0)
@@ -508,15 +508,15 @@ namespace DRATAVIO
                 {
                     SQL = " Select SUM(PLCredit) as PLCredit, SUM(PLDebit) as PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and  PlTranDate between '" + minFinDate.ToString("yyyy-MM-dd") + "' and '" + GeneralClass.FinYrSt.AddDays(-1).ToString("yyyy-MM-dd") + "' ";
                    
-                    DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtPriorProfit = GeneralClass.SelectionQuery(SQL);
                     decimal prCredit1 = 0;
                     decimal prDebit1 = 0;
-                    if (dt1.Rows.Count > 0)
+                    if (dtPriorProfit.Rows.Count > 0)
                     {
-                        if (!(dt1.Rows[0][0] is System.DBNull))
-                            prCredit1 = Convert.ToDecimal(dt1.Rows[0][0]);
-                        if (!(dt1.Rows[0][1] is System.DBNull))
-                            prDebit1 = Convert.ToDecimal(dt1.Rows[0][1]);
+                        if (!(dtPriorProfit.Rows[0][0] is System.DBNull))
+                            prCredit1 = Convert.ToDecimal(dtPriorProfit.Rows[0][0]);
+                        if (!(dtPriorProfit.Rows[0][1] is System.DBNull))
+                            prDebit1 = Convert.ToDecimal(dtPriorProfit.Rows[0][1]);
                     }
                     dgvDetail.Rows.Add();
                     if (prCredit1 > 0)
@@ -542,13 +542,13 @@ namespace DRATAVIO
                     }
                     SQL = " Select PLCredit, PLDebit from tPartyLedger Where PLTranType='Profit & Loss' and CompID='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                    
-                    DataTable dt2 = GeneralClass.SelectionQuery(SQL);
+                    DataTable dtYearProfit = GeneralClass.SelectionQuery(SQL);
                     decimal PrCredit = 0;
                     decimal PrDebit = 0;
-                    if (dt2.Rows.Count > 0)
+                    if (dtYearProfit.Rows.Count > 0)
                     {
-                        PrCredit = Convert.ToDecimal(dt2.Rows[0][0]);
-                        PrDebit = Convert.ToDecimal(dt2.Rows[0][1]);
+                        PrCredit = Convert.ToDecimal(dtYearProfit.Rows[0][0]);
+                        PrDebit = Convert.ToDecimal(dtYearProfit.Rows[0][1]);
                     }
                     dgvDetail.Rows.Add();
                     if (PrCredit > 0)
@@ -594,12 +594,12 @@ namespace DRATAVIO
         /// Drill-down. A name with no ledger code is treated as a group and refills the grid. A
         /// name that matches a party opens the party ledger for the current dates.
         /// </summary>
-        private string fillLastGrid(string s1)
+        private string fillLastGrid(string drillName)
         {
-            GrpLdgName = s1;
+            GrpLdgName = drillName;
             // Party names are matched exactly. Quotes are doubled by SqlText so names containing
             // an apostrophe still query correctly.
-            string code = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + SqlText(s1) + "'", "mLedger");
+            string code = GeneralClass.FindCode("Select LdgCode from mLedger where Party='" + SqlText(drillName) + "'", "mLedger");
             if (code=="")
             {
                 dgvDetail.Rows.Clear();
@@ -700,10 +700,10 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Adds one row per child group of s1 (excluding profit and loss groups) with its net
-        /// balance, then one row per party ledger of s1, then sets the totals.
+        /// Adds one row per child group of parentGroup (excluding profit and loss groups) with its net
+        /// balance, then one row per party ledger of parentGroup, then sets the totals.
         /// </summary>
-        private void fillGroups(string s1)
+        private void fillGroups(string parentGroup)
         {
             string a = GeneralClass.FindCode("Select right(max(LdgCode),5) from mLedger", "mLedger");
             int x=System.Convert.ToInt32(a)-10000;
@@ -711,7 +711,7 @@ namespace DRATAVIO
 			// Income, expense, sales, purchase and the profit and loss account are excluded by
 			// name, both as the group and as its parent. Profit and loss reaches the sheet only
 			// through fillFirstGrid.
-			SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = '" + SqlText(s1) + "' and GroupName Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') And UnderGroup Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') ";
+			SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = '" + SqlText(parentGroup) + "' and GroupName Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') And UnderGroup Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') ";
             DataTable dt = SelectionQuery(SQL);
 
             DateTime minFinDate = System.Convert.ToDateTime(GeneralClass.FindCode("Select MIN(StartDate) from mFinYear Where CompId='" + GeneralClass.CompID + "' ", "mFinYear"));
@@ -719,16 +719,16 @@ namespace DRATAVIO
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // Column 1 is GroupName. MakeGrpList expects a name, not an AcgCode.
-                string GrpCode1 = dt.Rows[i][1].ToString();
+                string childGroupName = dt.Rows[i][1].ToString();
 
                 // if source code in charge of a parent code then it adds one by one account codes in charge of parent code 
                 // whichi are in a list named "lstInput"
-                List<string> lstInput = this.MakeGrpList(GrpCode1);
+                List<string> lstInput = this.MakeGrpList(childGroupName);
                 string []strInput= new string [50];
 
                 strInput = lstInput.ToArray();
 
-                decimal Dr11 = 0, Cr11 = 0;
+                decimal groupDr = 0, groupCr = 0;
                 for (int j = 0; j < lstInput.Count; j++)
                 {
                     if (strInput[j] != null)
@@ -737,9 +737,9 @@ namespace DRATAVIO
                         {
                             decimal DrTotal = 0, CrTotal = 0;
                             // Check group name if whether it is of Profit & Loss group 
-                            string gn = (from d in dtAcGrp.AsEnumerable() where d["AcgCode"].ToString() == strInput[j].ToString() select d["GroupName"].ToString()).First();
+                            string subGroupName = (from d in dtAcGrp.AsEnumerable() where d["AcgCode"].ToString() == strInput[j].ToString() select d["GroupName"].ToString()).First();
                             // If not, calculate group total
-                            if ((gn != "DIRECT INCOME") && (gn != "INDIRECT INCOME") && (gn != "DIRECT EXPENSE") && (gn != "INDIRECT EXPENSE") && (gn != "SALES") && (gn != "PURCHASE") && (gn != "LOCAL PURCHASE") && (gn != "CENTRAL PURCHASE"))
+                            if ((subGroupName != "DIRECT INCOME") && (subGroupName != "INDIRECT INCOME") && (subGroupName != "DIRECT EXPENSE") && (subGroupName != "INDIRECT EXPENSE") && (subGroupName != "SALES") && (subGroupName != "PURCHASE") && (subGroupName != "LOCAL PURCHASE") && (subGroupName != "CENTRAL PURCHASE"))
                             {
                                 // Exact DateTime comparison. The picker keeps any time part it is
                                 // given, so the comparison holds only for the same instant.
@@ -764,7 +764,7 @@ namespace DRATAVIO
                                     // This is the same profit and loss rule as in
                                     // Format3WithSubGrpDetails: only postings before StDate are
                                     // counted.
-                                    if ((gn != "PROFIT & LOSS A/c"))
+                                    if ((subGroupName != "PROFIT & LOSS A/c"))
                                     {
                                         try
                                         {
@@ -808,8 +808,8 @@ namespace DRATAVIO
                                 }
                                 catch (Exception Exp) { }
                             }
-                            Dr11 += DrTotal;
-                            Cr11 += CrTotal;
+                            groupDr += DrTotal;
+                            groupCr += CrTotal;
                         }
                         else
                         {
@@ -822,8 +822,8 @@ namespace DRATAVIO
                                     // A manual closing-stock figure, when one is required,
                                     // replaces the computed valuation.
                                     DrTotal = System.Math.Round(GeneralClass.ClosingStockValuation, 2);
-                                    Dr11 += DrTotal;
-                                    Dr11 = System.Math.Round(Dr11, 2);
+                                    groupDr += DrTotal;
+                                    groupDr = System.Math.Round(groupDr, 2);
                                 }
                                 else
                                 {
@@ -840,27 +840,27 @@ namespace DRATAVIO
                                         frmStockVal.rbtnCost.Checked = false;
                                     }
                                     frmStockVal.cbCompany.SelectedIndex = 0;
-                                    decimal strk = 0;
+                                    decimal stockValue = 0;
                                     if (GeneralClass.DefaultStockValuationReqrd.Equals("BATCH"))
                                     {
                                         frmStockVal.cbRateOn.SelectedIndex = 2;
                                         // The batch-wise valuation is run for this fixed store
                                         // code only.
-                                        strk = System.Math.Round(frmStockVal.processBatchWise(dtpBillsTo.Value, "STOR1001"), 2);
+                                        stockValue = System.Math.Round(frmStockVal.processBatchWise(dtpBillsTo.Value, "STOR1001"), 2);
                                     }
                                     else if (GeneralClass.DefaultStockValuationReqrd.Equals("LAST RATE"))
                                     {
                                         frmStockVal.cbRateOn.SelectedIndex = 1;
-                                        strk = System.Math.Round(frmStockVal.fillGridByLastRate(dtpBillsTo.Value), 2);
+                                        stockValue = System.Math.Round(frmStockVal.fillGridByLastRate(dtpBillsTo.Value), 2);
                                     }
                                     else
                                     {
                                         frmStockVal.cbRateOn.SelectedIndex = 0;
-                                        strk = System.Math.Round(frmStockVal.fillGridByAverageRate(dtpBillsTo.Value), 2);
+                                        stockValue = System.Math.Round(frmStockVal.fillGridByAverageRate(dtpBillsTo.Value), 2);
                                     }
-                                    strk = System.Math.Round(strk, 2);
-                                    Dr11 += strk;
-                                    Dr11 = System.Math.Round(Dr11, 2);
+                                    stockValue = System.Math.Round(stockValue, 2);
+                                    groupDr += stockValue;
+                                    groupDr = System.Math.Round(groupDr, 2);
                                 }
                             }
                         }
@@ -873,27 +873,27 @@ namespace DRATAVIO
                     dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[0].Value = dt.Rows[i][1].ToString();
                     // A debit excess shows under assets and a credit excess under liabilities. For
                     // example, Dr 800 and Cr 300 give 500 in assets.
-                    if (Dr11 >= Cr11)
+                    if (groupDr >= groupCr)
                     {
-                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = Dr11 - Cr11;
+                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = groupDr - groupCr;
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = 0.0;
                         // White text on the white grid hides the zero in the unused column.
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Style.ForeColor = Color.White;
-                        if (Dr11 - Cr11 == 0)
+                        if (groupDr - groupCr == 0)
                             dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Style.ForeColor = Color.White;
                     }
                     else
                     {
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = 0.0;
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Style.ForeColor = Color.White;
-                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = Cr11 - Dr11;
+                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = groupCr - groupDr;
                     }
                 }
                 else
                 {                   
                     // In Format-2, the group name goes on the side where its balance falls:
                     // Cells[2] for assets, Cells[0] for liabilities.
-                    if (Dr11 >= Cr11)
+                    if (groupDr >= groupCr)
                     {
                         dgvDetail.Rows.Add();
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = 0.0;
@@ -901,7 +901,7 @@ namespace DRATAVIO
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = "";
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[0].Value = "";
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = dt.Rows[i][1].ToString();
-                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[3].Value = Dr11 - Cr11;
+                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[3].Value = groupDr - groupCr;
                     }
                     else
                     {
@@ -911,7 +911,7 @@ namespace DRATAVIO
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[2].Value = "";
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[0].Value = "";
                         dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[0].Value = "  " + dt.Rows[i][1].ToString();
-                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = Cr11 - Dr11;
+                        dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[1].Value = groupCr - groupDr;
                     }
                 }
             }
@@ -928,27 +928,27 @@ namespace DRATAVIO
                         dgvDetail.Rows[dr].Cells[3].Style.ForeColor = Color.White;
                 }
             }
-            SQL = " Select Party, LdgCode from V_ParMas Where GroupName = '" + SqlText(s1) + "' Order By Party ";
-            DataTable dt1 = SelectionQuery(SQL);
+            SQL = " Select Party, LdgCode from V_ParMas Where GroupName = '" + SqlText(parentGroup) + "' Order By Party ";
+            DataTable dtGroupParties = SelectionQuery(SQL);
 
-            for (int i = 0; i < dt1.Rows.Count; i++)
+            for (int i = 0; i < dtGroupParties.Rows.Count; i++)
             {
                 // Maps the party name back to its LdgCode through dtParties, so names must be
                 // unique there.
-                string str1 = (from d in dtParties.AsEnumerable() where d["Party"].ToString() == dt1.Rows[i][0].ToString() select d["LdgCode"].ToString()).First();
+                string partyLdgCode = (from d in dtParties.AsEnumerable() where d["Party"].ToString() == dtGroupParties.Rows[i][0].ToString() select d["LdgCode"].ToString()).First();
                 decimal Dr = 0, Cr = 0;
-                if (s1 != "DIRECT INCOME" && s1 != "INDIRECT INCOME" && s1 != "DIRECT EXPENSE" && s1 != "INDIRECT EXPENSE" && s1 != "SALES" && s1 != "PURCHASE" && s1 != "LOCAL PURCHASE" && s1 != "CENTRAL PURCHASE")
+                if (parentGroup != "DIRECT INCOME" && parentGroup != "INDIRECT INCOME" && parentGroup != "DIRECT EXPENSE" && parentGroup != "INDIRECT EXPENSE" && parentGroup != "SALES" && parentGroup != "PURCHASE" && parentGroup != "LOCAL PURCHASE" && parentGroup != "CENTRAL PURCHASE")
                 {
                     if (minFinDate == dtpBillsFrom.Value)
                     {
                         try
                         {
-                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                         try
                         {
-                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                     }
@@ -956,12 +956,12 @@ namespace DRATAVIO
                     {
                         try
                         {
-                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                         try
                         {
-                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                     }
@@ -970,12 +970,12 @@ namespace DRATAVIO
                 {
                     try
                     {
-                        Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                        Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                     }
                     catch (Exception Exp) { }
                     try
                     {
-                        Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                        Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                     }
                     catch (Exception Exp) { }
                 }
@@ -985,13 +985,13 @@ namespace DRATAVIO
                     if (Dr != Cr)
                     {
                         dgvDetail.Rows.Add();
-                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dt1.Rows[i][0].ToString();
+                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dtGroupParties.Rows[i][0].ToString();
                         // The hidden LdgCode column is index 3 in Format-1 and index 4 in
                         // Format-2.
                         if (cbFormatType.SelectedIndex == 0 || cbFormatType.SelectedIndex == 2)
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = dt1.Rows[i][1].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = dtGroupParties.Rows[i][1].ToString();
                         else
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = dt1.Rows[i][1].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = dtGroupParties.Rows[i][1].ToString();
 
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = 0.0;
                         if (cbFormatType.SelectedIndex == 0 || cbFormatType.SelectedIndex == 2)
@@ -1124,14 +1124,14 @@ namespace DRATAVIO
             // Fill sub grpname           
             for (int p = 0; p < dgvDetail.RowCount; p++)
             {
-                string s11 = dgvDetail.Rows[p].Cells[0].Value.ToString().Trim();
+                string rowGroup = dgvDetail.Rows[p].Cells[0].Value.ToString().Trim();
 
                 // This value is not used below. The lookup and Convert.ToInt32 still run for every
                 // row, so a non-numeric or missing ledger code throws here.
                 string a = GeneralClass.FindCode("Select right(max(LdgCode),5) from mLedger", "mLedger");
                 int x = System.Convert.ToInt32(a) - 10000;
                 string[] groupname1 = new string[x];
-                SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = '" + SqlText(s11) + "' and GroupName Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') And UnderGroup Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') ";
+                SQL = " Select AcgCode, GroupName from mAcGroup Where UnderGroup = '" + SqlText(rowGroup) + "' and GroupName Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') And UnderGroup Not IN  ('REVENUE','SALES','PURCHASE','DIRECT INCOME','INDIRECT INCOME','DIRECT EXPENSE','INDIRECT EXPENSE','PROFIT & LOSS A/c') ";
                 DataTable dt = SelectionQuery(SQL);
 
                 // Opening balances start at the earliest financial-year start for the company. The
@@ -1147,7 +1147,7 @@ namespace DRATAVIO
 
                     strInput = lstInput.ToArray();
 
-                    decimal Dr11 = 0, Cr11 = 0;
+                    decimal groupDr = 0, groupCr = 0;
                     for (int j = 0; j < lstInput.Count; j++)
                     {
                         if (strInput[j] != null)
@@ -1158,9 +1158,9 @@ namespace DRATAVIO
                             {
                                 decimal DrTotal = 0, CrTotal = 0;
                                 // Check group name if whether it is of Profit & Loss group 
-                                string gn = (from d in dtAcGrp.AsEnumerable() where d["AcgCode"].ToString() == strInput[j].ToString() select d["GroupName"].ToString()).First();
+                                string subGroupName = (from d in dtAcGrp.AsEnumerable() where d["AcgCode"].ToString() == strInput[j].ToString() select d["GroupName"].ToString()).First();
                                 // If not, calculate group total
-                                if ((gn != "DIRECT INCOME") && (gn != "INDIRECT INCOME") && (gn != "DIRECT EXPENSE") && (gn != "INDIRECT EXPENSE") && (gn != "SALES") && (gn != "PURCHASE") && (gn != "LOCAL PURCHASE") && (gn != "CENTRAL PURCHASE"))
+                                if ((subGroupName != "DIRECT INCOME") && (subGroupName != "INDIRECT INCOME") && (subGroupName != "DIRECT EXPENSE") && (subGroupName != "INDIRECT EXPENSE") && (subGroupName != "SALES") && (subGroupName != "PURCHASE") && (subGroupName != "LOCAL PURCHASE") && (subGroupName != "CENTRAL PURCHASE"))
                                 {
                                         // Unlike fillGroups, this branch compares the
                                         // financial-year start, not the picker's From date, with
@@ -1184,7 +1184,7 @@ namespace DRATAVIO
                                             // the From date are taken. Adding current-period
                                             // postings would double-count the profit rows that
                                             // fillFirstGrid adds.
-                                            if ((gn != "PROFIT & LOSS A/c"))
+                                            if ((subGroupName != "PROFIT & LOSS A/c"))
                                             {
                                                 try
                                                 {
@@ -1228,8 +1228,8 @@ namespace DRATAVIO
                                         }
                                         catch (Exception Exp) { }
                                     }
-                                    Dr11 += DrTotal;
-                                    Cr11 += CrTotal;
+                                    groupDr += DrTotal;
+                                    groupCr += CrTotal;
                                 }
                                 else
                                 {
@@ -1262,11 +1262,11 @@ namespace DRATAVIO
                                     }
 
 
-                                    Dr11 += TAmt;
+                                    groupDr += TAmt;
 
                                     // Rounding to 2 places keeps the group figure in step with the
                                     // rounding used for stock in fillGroups.
-                                    Dr11 = System.Math.Round(Dr11, 2);
+                                    groupDr = System.Math.Round(groupDr, 2);
                                 }
                             }
                         }
@@ -1276,19 +1276,19 @@ namespace DRATAVIO
                             // one.
                             dgvDetail.Rows.Insert(rwno, new String[] { });
                             dgvDetail.Rows[rwno].Cells[0].Value = "  -->" + dt.Rows[i][1].ToString();
-                            if (Dr11 >= Cr11)
+                            if (groupDr >= groupCr)
                             {
-                                dgvDetail.Rows[rwno].Cells[2].Value = Dr11 - Cr11;
+                                dgvDetail.Rows[rwno].Cells[2].Value = groupDr - groupCr;
                                 dgvDetail.Rows[rwno].Cells[1].Value = 0.0;
                                 dgvDetail.Rows[rwno].Cells[1].Style.ForeColor = Color.White;
-                                if (Dr11 - Cr11 == 0)
+                                if (groupDr - groupCr == 0)
                                     dgvDetail.Rows[rwno].Cells[2].Style.ForeColor = Color.White;
                             }
                             else
                             {
                                 dgvDetail.Rows[rwno].Cells[2].Value = 0.0;
                                 dgvDetail.Rows[rwno].Cells[2].Style.ForeColor = Color.White;
-                                dgvDetail.Rows[rwno].Cells[1].Value = Cr11 - Dr11;
+                                dgvDetail.Rows[rwno].Cells[1].Value = groupCr - groupDr;
                             }
                             rwno += 1;
                             // This advances the outer row index together with the insertion, so
@@ -1296,31 +1296,31 @@ namespace DRATAVIO
                             p++;
                         }
                 }
-                SQL = " Select Party, LdgCode from V_ParMas Where GroupName = '" + SqlText(s11) + "' Order By Party ";
-                DataTable dt1 = SelectionQuery(SQL);
+                SQL = " Select Party, LdgCode from V_ParMas Where GroupName = '" + SqlText(rowGroup) + "' Order By Party ";
+                DataTable dtGroupParties = SelectionQuery(SQL);
 
-                for (int i = 0; i < dt1.Rows.Count; i++)
+                for (int i = 0; i < dtGroupParties.Rows.Count; i++)
                 {
                     // First throws if a V_ParMas party is missing from dtParties. The name must
                     // match exactly.
-                    string str1 = (from d in dtParties.AsEnumerable() where d["Party"].ToString() == dt1.Rows[i][0].ToString() select d["LdgCode"].ToString()).First();
+                    string partyLdgCode = (from d in dtParties.AsEnumerable() where d["Party"].ToString() == dtGroupParties.Rows[i][0].ToString() select d["LdgCode"].ToString()).First();
 
                     decimal Dr = 0, Cr = 0;
                     // Income, expense, sales and purchase groups are period-only, so they take
                     // postings from StDate to EndDate. All other groups carry balances from the
                     // earliest year start.
-                    if (s11 != "DIRECT INCOME" && s11 != "INDIRECT INCOME" && s11 != "DIRECT EXPENSE" && s11 != "INDIRECT EXPENSE" && s11 != "SALES" && s11 != "PURCHASE" && s11 != "LOCAL PURCHASE" && s11 != "CENTRAL PURCHASE")
+                    if (rowGroup != "DIRECT INCOME" && rowGroup != "INDIRECT INCOME" && rowGroup != "DIRECT EXPENSE" && rowGroup != "INDIRECT EXPENSE" && rowGroup != "SALES" && rowGroup != "PURCHASE" && rowGroup != "LOCAL PURCHASE" && rowGroup != "CENTRAL PURCHASE")
                     {
                         if (GeneralClass.FinYrSt == minFinDate)
                         {
                             try
                             {
-                                Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                                Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                             }
                             catch (Exception Exp) { }
                             try
                             {
-                                Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                                Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                             }
                             catch (Exception Exp) { }
                         }
@@ -1328,12 +1328,12 @@ namespace DRATAVIO
                         {
                             try
                             {
-                                Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                                Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                             }
                             catch (Exception Exp) { }
                             try
                             {
-                                Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                                Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(minFinDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                             }
                             catch (Exception Exp) { }
                         }
@@ -1342,12 +1342,12 @@ namespace DRATAVIO
                     {
                         try
                         {
-                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
+                            Dr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlsTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                         try
                         {
-                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == str1.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
+                            Cr = (from d in dtVParLed3.AsEnumerable() where d["PlLdgCode"].ToString() == partyLdgCode.ToString() && Convert.ToDateTime(d["PlTranDate"]) >= Convert.ToDateTime(StDate) && Convert.ToDateTime(d["PlTranDate"]) <= Convert.ToDateTime(EndDate) select Convert.ToDecimal(d["PlpTotal"])).Sum();
                         }
                         catch (Exception Exp) { }
                     }
@@ -1359,11 +1359,11 @@ namespace DRATAVIO
                         if (Dr != Cr)
                         {
                             dgvDetail.Rows.Add();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dt1.Rows[i][0].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dtGroupParties.Rows[i][0].ToString();
                             if (cbFormatType.SelectedIndex == 0 || cbFormatType.SelectedIndex == 2)
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = dt1.Rows[i][1].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = dtGroupParties.Rows[i][1].ToString();
                             else
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = dt1.Rows[i][1].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = dtGroupParties.Rows[i][1].ToString();
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = 0.0;
                             if (cbFormatType.SelectedIndex == 0 || cbFormatType.SelectedIndex == 2)
                                 dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = 0.0;
