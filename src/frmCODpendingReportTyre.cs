@@ -125,7 +125,7 @@ namespace DRATAVIO
         private void fillGridPartyDetail()
         {
             GridSetting();
-            DateTime Date1, Date2, Date3;
+            DateTime entryDate, invoiceDate, paidDate;
             int Days;
             float CodAmt = 0;
             
@@ -141,26 +141,26 @@ namespace DRATAVIO
                 this.SQL = "  Select PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal as MerchanValue ,PlaTranDate, SUM(PlaDebit)  from tPurchase left join tParLedgBillAdjust on tPurchase.PurInvoiceNo=tParLedgBillAdjust.PlaInvoiceNo where tPurchase.PurLdgCode=?  and PurCOD=1 and PurInwardDate between ? and ? group by  PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal,PlaTranDate ";
                 // The dates are sent as yyyy-MM-dd text in the order party, from, to, matching the
                 // three markers.
-                System.Data.DataTable dtbl = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
-                for (int i = 0; i < dtbl.Rows.Count; i++)
+                System.Data.DataTable dtCodBills = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
+                for (int i = 0; i < dtCodBills.Rows.Count; i++)
                 {
                     CodAmt = 0;
                     dgvDetail.Rows.Add();
-                    dgvDetail.Rows[i].Cells[0].Value = dtbl.Rows[i][0].ToString(); 
-                    Date1 = Convert.ToDateTime(dtbl.Rows[i][1]);
-                    dgvDetail.Rows[i].Cells[1].Value = Date1.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[2].Value = dtbl.Rows[i][2].ToString();
-                    Date2=Convert.ToDateTime(dtbl.Rows[i][3]);
-                    dgvDetail.Rows[i].Cells[3].Value = Date2.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[4].Value = dtbl.Rows[i][4].ToString();
-                    Date3=Convert.ToDateTime(dtbl.Rows[i][5]);
-                    dgvDetail.Rows[i].Cells[5].Value = Date3.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[6].Value = dtbl.Rows[i][6].ToString();
+                    dgvDetail.Rows[i].Cells[0].Value = dtCodBills.Rows[i][0].ToString(); 
+                    entryDate = Convert.ToDateTime(dtCodBills.Rows[i][1]);
+                    dgvDetail.Rows[i].Cells[1].Value = entryDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[2].Value = dtCodBills.Rows[i][2].ToString();
+                    invoiceDate=Convert.ToDateTime(dtCodBills.Rows[i][3]);
+                    dgvDetail.Rows[i].Cells[3].Value = invoiceDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[4].Value = dtCodBills.Rows[i][4].ToString();
+                    paidDate=Convert.ToDateTime(dtCodBills.Rows[i][5]);
+                    dgvDetail.Rows[i].Cells[5].Value = paidDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[6].Value = dtCodBills.Rows[i][6].ToString();
                     // Interest runs from the receive date, not the bill date, to the paid date.
-                    Days = (Date3 - Date1).Days;
+                    Days = (paidDate - entryDate).Days;
                     // For example, a bill of 10000 at CodPer 0.05 held 30 days gives 10000 * 0.05
                     // * 30 / 100 = 150.
-                    CodAmt=Convert.ToSingle(dtbl.Rows[i][4])*CodPer*Days/100;
+                    CodAmt=Convert.ToSingle(dtCodBills.Rows[i][4])*CodPer*Days/100;
                     dgvDetail.Rows[i].Cells[7].Value = Math.Round(CodAmt,2).ToString();
                     TotalIntAmt += CodAmt;
                 
@@ -176,20 +176,20 @@ namespace DRATAVIO
                 else
                    DayPer=QpdPer;
                     this.SQL = " Select PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal from tPurchase  where tPurchase.PurLdgCode=? and PurInwardDate between ? and ? order by PurInwardNo";
-                System.Data.DataTable dtbl1 = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
-                for (int i = 0; i < dtbl1.Rows.Count; i++)
+                System.Data.DataTable dtBills = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
+                for (int i = 0; i < dtBills.Rows.Count; i++)
                 {
                     CodAmt = 0;
                     dgvDetail.Rows.Add();
-                    dgvDetail.Rows[i].Cells[0].Value = dtbl1.Rows[i][0].ToString();
-                    Date1 = Convert.ToDateTime(dtbl1.Rows[i][1]);
-                    dgvDetail.Rows[i].Cells[1].Value = Date1.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[2].Value = dtbl1.Rows[i][2].ToString();
-                    Date2 = Convert.ToDateTime(dtbl1.Rows[i][3]);
-                    dgvDetail.Rows[i].Cells[3].Value = Date2.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[4].Value = dtbl1.Rows[i][4].ToString();
+                    dgvDetail.Rows[i].Cells[0].Value = dtBills.Rows[i][0].ToString();
+                    entryDate = Convert.ToDateTime(dtBills.Rows[i][1]);
+                    dgvDetail.Rows[i].Cells[1].Value = entryDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[2].Value = dtBills.Rows[i][2].ToString();
+                    invoiceDate = Convert.ToDateTime(dtBills.Rows[i][3]);
+                    dgvDetail.Rows[i].Cells[3].Value = invoiceDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[4].Value = dtBills.Rows[i][4].ToString();
                     // For example, 10000 at 2 gives 200.
-                    CodAmt = Convert.ToSingle(dtbl1.Rows[i][4]) * DayPer / 100;
+                    CodAmt = Convert.ToSingle(dtBills.Rows[i][4]) * DayPer / 100;
                     dgvDetail.Rows[i].Cells[5].Value = Math.Round(CodAmt,2).ToString();
                     TotalIntAmt += CodAmt;
                 }
@@ -197,40 +197,40 @@ namespace DRATAVIO
             else if (cbType.SelectedIndex == 3)
             {
                 this.SQL = " Select PlqpcInwardNo, PlqpcTranDate, PlqpcTranType, PlqpcCredit as Purchase,PlqpcDebit as Receipt from tPpdQpdCodLedgAdjust  where PlqpcTranType IN ('PPD (Purc)','PPD (Receipt)') and  PlqpcLdgCode=? and PlqpcTranDate between  ? and ? ";
-                System.Data.DataTable dtbl2 = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
-                for (int i = 0; i < dtbl2.Rows.Count; i++)
+                System.Data.DataTable dtAdjustments = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
+                for (int i = 0; i < dtAdjustments.Rows.Count; i++)
                 {
                     CodAmt = 0;
                     dgvDetail.Rows.Add();
-                    dgvDetail.Rows[i].Cells[0].Value = dtbl2.Rows[i][0].ToString();
-                    Date1 = Convert.ToDateTime(dtbl2.Rows[i][1]);
-                    dgvDetail.Rows[i].Cells[1].Value = Date1.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[2].Value = dtbl2.Rows[i][2].ToString();
-                    dgvDetail.Rows[i].Cells[3].Value = dtbl2.Rows[i][3].ToString();
-                    dgvDetail.Rows[i].Cells[4].Value = dtbl2.Rows[i][4].ToString();
+                    dgvDetail.Rows[i].Cells[0].Value = dtAdjustments.Rows[i][0].ToString();
+                    entryDate = Convert.ToDateTime(dtAdjustments.Rows[i][1]);
+                    dgvDetail.Rows[i].Cells[1].Value = entryDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[2].Value = dtAdjustments.Rows[i][2].ToString();
+                    dgvDetail.Rows[i].Cells[3].Value = dtAdjustments.Rows[i][3].ToString();
+                    dgvDetail.Rows[i].Cells[4].Value = dtAdjustments.Rows[i][4].ToString();
                     // This is a running balance, not a sum of interest: purchases add and receipts
                     // subtract. For example, a purchase of 500 followed by a receipt of 200 shows
                     // 500, then 300. The last balance becomes the total.
-                    TotalIntAmt = TotalIntAmt+Convert.ToSingle(dtbl2.Rows[i][3]) - Convert.ToSingle(dtbl2.Rows[i][4]);
+                    TotalIntAmt = TotalIntAmt+Convert.ToSingle(dtAdjustments.Rows[i][3]) - Convert.ToSingle(dtAdjustments.Rows[i][4]);
                     dgvDetail.Rows[i].Cells[5].Value = Math.Round(TotalIntAmt,2).ToString();
                 }
             }
             else if (cbType.SelectedIndex == 4)
             {
                 this.SQL = " Select PlqpcInwardNo, PlqpcTranDate, PlqpcTranType, PlqpcCredit as Purchase,PlqpcDebit as Receipt from tPpdQpdCodLedgAdjust  where PlqpcTranType IN ('QPD (Purc)','QPD (Receipt)') and  PlqpcLdgCode=? and PlqpcTranDate between  ? and ? ";
-                System.Data.DataTable dtbl2 = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
-                for (int i = 0; i < dtbl2.Rows.Count; i++)
+                System.Data.DataTable dtAdjustments = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));
+                for (int i = 0; i < dtAdjustments.Rows.Count; i++)
                 {
                     CodAmt = 0;
                     dgvDetail.Rows.Add();
-                    dgvDetail.Rows[i].Cells[0].Value = dtbl2.Rows[i][0].ToString();
-                    Date1 = Convert.ToDateTime(dtbl2.Rows[i][1]);
-                    dgvDetail.Rows[i].Cells[1].Value = Date1.ToString("dd/MM/yyyy");
-                    dgvDetail.Rows[i].Cells[2].Value = dtbl2.Rows[i][2].ToString();
-                    dgvDetail.Rows[i].Cells[3].Value = dtbl2.Rows[i][3].ToString();
-                    dgvDetail.Rows[i].Cells[4].Value = dtbl2.Rows[i][4].ToString();
+                    dgvDetail.Rows[i].Cells[0].Value = dtAdjustments.Rows[i][0].ToString();
+                    entryDate = Convert.ToDateTime(dtAdjustments.Rows[i][1]);
+                    dgvDetail.Rows[i].Cells[1].Value = entryDate.ToString("dd/MM/yyyy");
+                    dgvDetail.Rows[i].Cells[2].Value = dtAdjustments.Rows[i][2].ToString();
+                    dgvDetail.Rows[i].Cells[3].Value = dtAdjustments.Rows[i][3].ToString();
+                    dgvDetail.Rows[i].Cells[4].Value = dtAdjustments.Rows[i][4].ToString();
                     // Same running balance as the PPD ledger, over the QPD entry types.
-                    TotalIntAmt = TotalIntAmt + Convert.ToSingle(dtbl2.Rows[i][3]) -Convert.ToSingle( dtbl2.Rows[i][4]);
+                    TotalIntAmt = TotalIntAmt + Convert.ToSingle(dtAdjustments.Rows[i][3]) -Convert.ToSingle( dtAdjustments.Rows[i][4]);
                     dgvDetail.Rows[i].Cells[5].Value = Math.Round(TotalIntAmt,2).ToString();
                 }
             }

@@ -160,11 +160,11 @@ namespace DRATAVIO
         private void fillStore()
         {
             string SQL = " Select Store from mStore Order by Store";
-            DataTable dt1 = SelectionQuery(SQL);
+            DataTable dtStores = SelectionQuery(SQL);
             cbStoreSelection.Items.Clear();
-            for (int i = 0; i < dt1.Rows.Count; i++)
+            for (int i = 0; i < dtStores.Rows.Count; i++)
             {
-                cbStoreSelection.Items.Add(dt1.Rows[i].ItemArray.GetValue(0).ToString());
+                cbStoreSelection.Items.Add(dtStores.Rows[i].ItemArray.GetValue(0).ToString());
             }
         }
 
@@ -228,7 +228,7 @@ namespace DRATAVIO
                 // of the result is read for every grid row, so the company record must exist
                 // before printing.
                 string companySQL = "Select CName, cAddress, cAddress2 from Company Where COMPID=" + AddParam(GeneralClass.CompID);
-                DataTable dt3 = SelectionQuery(companySQL);
+                DataTable dtCompanyAddress = SelectionQuery(companySQL);
 
                 DataSet ds = new DataSet();
                 DataTable dt = new DataTable();
@@ -244,7 +244,7 @@ namespace DRATAVIO
                 foreach (DataGridViewRow r in dgvDetail.Rows)
                 {
                     dt.Rows.Add(r.Cells[1].Value, r.Cells[2].Value, r.Cells[3].Value, r.Cells[4].Value, r.Cells[5].Value,
-                        r.Cells[6].Value, dt3.Rows[0][0], dt3.Rows[0][1], dt3.Rows[0][2]);
+                        r.Cells[6].Value, dtCompanyAddress.Rows[0][0], dtCompanyAddress.Rows[0][1], dtCompanyAddress.Rows[0][2]);
                 }
 
                 ds.Tables.Add(dt);

@@ -637,8 +637,8 @@ namespace DRATAVIO
                             // Single() needs exactly one permission row for this form's Name. None
                             // or several rows throw an exception, which the catch below shows as a
                             // warning, so nothing is saved.
-                            DataRow dr1 = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
-                            if (Convert.ToBoolean(dr1["OpSave"]) == false)
+                            DataRow authRow = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
+                            if (Convert.ToBoolean(authRow["OpSave"]) == false)
                                 throw new Exception("You Are Not Authorised To Use This Option");
                         }
                         
