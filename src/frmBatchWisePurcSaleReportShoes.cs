@@ -158,22 +158,22 @@ namespace DRATAVIO
                     Array.ForEach(PrdCodes.ToArray(), PrdCode =>
                     { 
                         string product, packSize;
-                        int qty1, qty2;
+                        int purQty, saleQty;
                         // First() throws if dtProd has no row for a code listed in dtBatches. The
                         // empty catch below would then end the whole report, leaving the grid
                         // cleared.
                         product = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => p["Product"]).First().ToString();
                         packSize = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => p["PackSize"]).First().ToString();
-                        qty1 = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlPurQty"])).Sum();
-                        qty2 = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlSaleQty"])).Sum();
+                        purQty = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlPurQty"])).Sum();
+                        saleQty = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlSaleQty"])).Sum();
 
                         row = dt.NewRow();
                         row["Sr"] = i;
                         row["Product"] = product;
                         row["Size"] = packSize;
-                        row["PurQty"] = qty1;
-                        row["SaleQty"] = qty2;
-                        row["Balance"] = qty1 - qty2;
+                        row["PurQty"] = purQty;
+                        row["SaleQty"] = saleQty;
+                        row["Balance"] = purQty - saleQty;
                         dt.Rows.Add(row);
                         i++;
                     });
@@ -213,20 +213,20 @@ namespace DRATAVIO
 
                         Array.ForEach(PrdCodes.ToArray(), PrdCode =>
                         {
-                            string product, packSize; int qty1, qty2;
+                            string product, packSize; int purQty, saleQty;
                             product = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => p["Product"]).First().ToString();
                             packSize = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => p["PackSize"]).First().ToString();
-                            qty1 = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlPurQty"])).Sum();
-                            qty2 = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlSaleQty"])).Sum();
+                            purQty = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlPurQty"])).Sum();
+                            saleQty = dtProd.AsEnumerable().Where(r => r["PrdlPrdCode"].ToString() == PrdCode).Select(p => Convert.ToInt32(p["PrdlSaleQty"])).Sum();
 
                             row = dt.NewRow();
                             row["Sr"] = i;
                             row["Product"] = product;
                             row["Size"] = packSize;
                             row["Challan"] = batc;
-                            row["PurQty"] = qty1;
-                            row["SaleQty"] = qty2;
-                            row["Balance"] = qty1 - qty2;
+                            row["PurQty"] = purQty;
+                            row["SaleQty"] = saleQty;
+                            row["Balance"] = purQty - saleQty;
                             dt.Rows.Add(row);
                             i++;
                         });
@@ -312,19 +312,19 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[5].Value = bal.ToString();
                 i++;
             }
-            // Despite the names, SaleQty totals the purchase column (3) and BuyQty totals the sale
-            // column (4). The total row's balance is therefore purchase minus sale, which matches
-            // the running balance.
-            float SaleQty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
-            float BuyQty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
+            // purTotal totals the purchase column (3) and saleTotal totals the sale column (4).
+            // The total row's balance is therefore purchase minus sale, which matches the running
+            // balance.
+            float purTotal = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[3].Value)));
+            float saleTotal = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[4].Value)));
             dgvDetail.Rows.Add();
             
             //Getting Totals
             dgvDetail.Rows[i].Cells[2].Value = "Total";
             // The totals are summed as float and then rounded before being placed in the total
             // row.
-            dgvDetail.Rows[i].Cells[3].Value = Math.Round(SaleQty);
-            dgvDetail.Rows[i].Cells[4].Value = Math.Round(BuyQty);
+            dgvDetail.Rows[i].Cells[3].Value = Math.Round(purTotal);
+            dgvDetail.Rows[i].Cells[4].Value = Math.Round(saleTotal);
             dgvDetail.Rows[i].Cells[5].Value = Convert.ToInt32(dgvDetail.Rows[i].Cells[3].Value) - Convert.ToInt32(dgvDetail.Rows[i].Cells[4].Value);
 
             //Highlighting the last row
