@@ -245,7 +245,7 @@ namespace DRATAVIO
             StDate = this.dtpBillsFrom.Value.Year + "-" + this.dtpBillsFrom.Value.Month + "-" + this.dtpBillsFrom.Value.Day;
             EndDate = this.dtpBillsTo.Value.Year + "-" + this.dtpBillsTo.Value.Month + "-" + this.dtpBillsTo.Value.Day;
 
-            string s1 = fillFirstGrid();
+            fillFirstGrid();
 
             // The sub-group detail pass runs after the main grid is filled and uses its rows.
             if (cbFormatType.SelectedIndex == 2)
@@ -1060,7 +1060,7 @@ namespace DRATAVIO
                 // For "Name -->x", this keeps the text before "->", trimmed.
                 GrpLdgName = GrpLdgName.ToString().Substring(0, GrpLdgName.IndexOf(">") - 2).ToString().Trim();
             }
-            string s1 = this.fillLastGrid(GrpLdgName);
+            this.fillLastGrid(GrpLdgName);
             MainGrid = false;
         }
 
@@ -1120,7 +1120,7 @@ namespace DRATAVIO
             }
             // When the name is a group, fillLastGrid clears the rows and refills them. When it
             // matches a party, a party ledger form opens instead and the rows stay.
-            string s1 = this.fillLastGrid(GrpLdgName);
+            this.fillLastGrid(GrpLdgName);
             // Fill sub grpname           
             for (int p = 0; p < dgvDetail.RowCount; p++)
             {
