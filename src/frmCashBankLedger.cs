@@ -430,12 +430,12 @@ namespace DRATAVIO
 
                 // Totals include the opening row. Double is used here, so large amounts keep
                 // their cents before the rounding below.
-                double sumAmt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
-                double sumAmt2 = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value));
+                double debitTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
+                double creditTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[4].Value));
 
                 dgvDetail.Rows.Add();
-                dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[3].Value = Math.Round(sumAmt, 2).ToString();
-                dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(sumAmt2, 2).ToString();
+                dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[3].Value = Math.Round(debitTotal, 2).ToString();
+                dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[4].Value = Math.Round(creditTotal, 2).ToString();
                 // The totals row repeats the closing balance from the last data row.
                 dgvDetail.Rows[dgvDetail.Rows.Count - 1].Cells[5].Value = dgvDetail.Rows[dgvDetail.Rows.Count - 2].Cells[5].Value;
                 dgvDetail.Rows[dgvDetail.Rows.Count - 1].DefaultCellStyle.BackColor = Color.Blue;
@@ -666,21 +666,21 @@ namespace DRATAVIO
                                 // type.
                                 if (Convert.ToSingle(dgvDetail.CurrentRow.Cells[3].Value.ToString()) > 0)
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Cr";
 
                                     SQL = "Select PayLdgCode from vPayDetail where PayType=? and PayNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 else
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Dr";
 
                                     SQL = "Select PayLdgCode from vPayDetail where PayType=? and PayNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 break;
 
@@ -704,21 +704,21 @@ namespace DRATAVIO
 
                                 if (Convert.ToSingle(dgvDetail.CurrentRow.Cells[3].Value.ToString()) > 0)
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Cr";
 
                                     SQL = "Select RecLdgCode from vRecDetail where RecType=? and RecNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 else
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Dr";
 
                                     SQL = "Select RecLdgCode from vRecDetail where RecType=? and RecNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 break;
                             }
@@ -742,21 +742,21 @@ namespace DRATAVIO
 
                                 if (Convert.ToSingle(dgvDetail.CurrentRow.Cells[3].Value.ToString()) > 0)
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Cr";
 
                                     SQL = "Select ConLdgCode from vConDetail where ConType=? and ConNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Cr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 else
                                 {
-                                    string strLdCodeDebit;
+                                    string otherLdgCode;
                                     string PayType = "Dr";
 
                                     SQL = "Select ConLdgCode from vConDetail where ConType=? and ConNo=? ";
-                                    strLdCodeDebit = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
-                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", strLdCodeDebit);
+                                    otherLdgCode = FindValue(SQL, PayType, dgvDetail.CurrentRow.Cells[6].Value.ToString().Trim());
+                                    lblLedgerShow.Text = "Dr. - " + FindValue("Select Party from V_ParMas where LdgCode=?", otherLdgCode);
                                 }
                                 break;
                             }
