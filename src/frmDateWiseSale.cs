@@ -126,14 +126,14 @@ namespace DRATAVIO
             // Every row is written, including the blue totals row at the end.
             for (index = 0; index < this.dgvDetail.Rows.Count; index++)
             {
-                int num3;
+                int column;
                 if (this.chbProductWise.Checked)
                 {
-                    for (num3 = 0; num3 < columnCount; num3++)
+                    for (column = 0; column < columnCount; column++)
                     {
-                        if (this.dgvDetail.Rows[index].Cells[num3].Value != null)
+                        if (this.dgvDetail.Rows[index].Cells[column].Value != null)
                         {
-                            writer.Write(this.dgvDetail.Rows[index].Cells[num3].Value.ToString() + "\t");
+                            writer.Write(this.dgvDetail.Rows[index].Cells[column].Value.ToString() + "\t");
                         }
                         else
                         {
@@ -144,11 +144,11 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    for (num3 = 0; num3 < (columnCount - 1); num3++)
+                    for (column = 0; column < (columnCount - 1); column++)
                     {
-                        if (this.dgvDetail.Rows[index].Cells[num3].Value != null)
+                        if (this.dgvDetail.Rows[index].Cells[column].Value != null)
                         {
-                            writer.Write(this.dgvDetail.Rows[index].Cells[num3].Value.ToString() + "\t");
+                            writer.Write(this.dgvDetail.Rows[index].Cells[column].Value.ToString() + "\t");
                         }
                         else
                         {
@@ -187,7 +187,7 @@ namespace DRATAVIO
                 TableLogOnInfo logOnInfo;
                 SaveFileDialog dialog;
                 ReportDocument report;
-                string str3;
+                string pdfReportPath;
                 // Only Enter runs the chosen action; just changing the selection does nothing.
                 switch (this.cbPrintFormat.Text)
                 {
@@ -218,9 +218,9 @@ namespace DRATAVIO
                             tables = database.Tables;
                             // Every table in the report gets the program's login details so that
                             // it can reach the database without prompting.
-                            foreach (Table table2 in tables)
+                            foreach (Table reportTable in tables)
                             {
-                                table = table2;
+                                table = reportTable;
                                 logOnInfo = table.LogOnInfo;
                                 logOnInfo.ConnectionInfo = connectionInfo;
                                 table.ApplyLogOnInfo(logOnInfo);
@@ -238,13 +238,13 @@ namespace DRATAVIO
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
                             report = new ReportDocument();
-                            str3 = Application.StartupPath + (GeneralClass.TaxPattern == "VAT" ? @"\DateWiseSaleTin.rpt" : @"\DateWiseSaleGST.rpt");
-                            report.Load(str3);
+                            pdfReportPath = Application.StartupPath + (GeneralClass.TaxPattern == "VAT" ? @"\DateWiseSaleTin.rpt" : @"\DateWiseSaleGST.rpt");
+                            report.Load(pdfReportPath);
                             database = report.Database;
                             tables = database.Tables;
-                            foreach (Table table3 in tables)
+                            foreach (Table reportTable in tables)
                             {
-                                table = table3;
+                                table = reportTable;
                                 logOnInfo = table.LogOnInfo;
                                 logOnInfo.ConnectionInfo = connectionInfo;
                                 table.ApplyLogOnInfo(logOnInfo);
@@ -347,18 +347,18 @@ namespace DRATAVIO
         private void fillGridPartyDetail()
         {
             this.SQL = " Select SalInvoiceNo, SalCashPName, SalCashMobile, SalCashTinNo from tSale Order By SalInvoiceNo ";
-            DataTable table2 = GeneralClass.SelectionQuery(this.SQL);
+            DataTable cashDetails = GeneralClass.SelectionQuery(this.SQL);
             string str = "";
             ArrayList seriesValues = new ArrayList();
-            int num = 0;
-            while (num < this.chlSeries.Items.Count)
+            int seriesIndex = 0;
+            while (seriesIndex < this.chlSeries.Items.Count)
             {
-                if (this.chlSeries.GetItemChecked(num))
+                if (this.chlSeries.GetItemChecked(seriesIndex))
                 {
                     str = str + "?, ";
-                    seriesValues.Add(this.chlSeries.Items[num].ToString());
+                    seriesValues.Add(this.chlSeries.Items[seriesIndex].ToString());
                 }
-                num++;
+                seriesIndex++;
             }
             // Trims the trailing ", " so two checked series give "?, ?". With nothing checked, one
             // "?" bound to an empty string is used, so the IN clause matches only series stored as
@@ -432,64 +432,64 @@ namespace DRATAVIO
             parameters.Add(GeneralClass.FnYrCode);
             parameters.Add(this.dtpBillsFrom.Value.ToString("yyyy-MM-dd"));
             parameters.Add(this.dtpBillsTo.Value.ToString("yyyy-MM-dd"));
-            DataTable table3 = this.SelectionQuery(this.SQL, parameters.ToArray());
-            int num4 = 0;
-            foreach (DataRow row in DataTableExtensions.AsEnumerable(table3))
+            DataTable bills = this.SelectionQuery(this.SQL, parameters.ToArray());
+            int rowIndex = 0;
+            foreach (DataRow row in DataTableExtensions.AsEnumerable(bills))
             {
                 this.dgvDetail.Rows.Add();
-                this.dgvDetail.Rows[num4].Cells[0].Value = row[0].ToString();
-                this.dgvDetail.Rows[num4].Cells[1].Value = row[1].ToString();
-                this.dgvDetail.Rows[num4].Cells[2].Value = row[2].ToString();
-                this.dgvDetail.Rows[num4].Cells[3].Value = row[3].ToString();
-                this.dgvDetail.Rows[num4].Cells[4].Value = row[4].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[0].Value = row[0].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[1].Value = row[1].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[2].Value = row[2].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[3].Value = row[3].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[4].Value = row[4].ToString();
                 // Column 0 is written twice: first with the ledger party, then with the cash name
                 // when one exists.
-                string str2 = row[0].ToString();                
+                string partyName = row[0].ToString();                
                 // Looks up the cash-sale name for this bill by invoice number in the tSale list
                 // loaded above. First() throws when no tSale row has this number; the exception is
                 // not caught here and ends the fill part-way.
-                string str3 = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(table2), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashPName"].ToString())));
+                string cashName = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(cashDetails), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashPName"].ToString())));
                 // A non-blank cash-sale name replaces the ledger party name in column 0, and the
                 // cash tax number replaces column 3. The mobile number is read but not shown.
-                if (str3.Trim() != "")
+                if (cashName.Trim() != "")
                 {
-                    string str4 = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(table2), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashMobile"].ToString())));
-                    str2 = str3;
-                    this.dgvDetail.Rows[num4].Cells[3].Value = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(table2), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashTinNo"].ToString())));
+                    string cashMobile = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(cashDetails), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashMobile"].ToString())));
+                    partyName = cashName;
+                    this.dgvDetail.Rows[rowIndex].Cells[3].Value = Enumerable.First<string>(Enumerable.Select<DataRow, string>(Enumerable.Where<DataRow>(DataTableExtensions.AsEnumerable(cashDetails), (Func<DataRow, bool>)(s => (s["SalInvoiceNo"].ToString() == row[4].ToString()))), (Func<DataRow, string>)(d => d["SalCashTinNo"].ToString())));
                 }
-                this.dgvDetail.Rows[num4].Cells[0].Value = str2;
-                this.dgvDetail.Rows[num4].Cells[5].Value = Convert.ToDateTime(row[5]).ToString("dd/MM/yyyy");
-                this.dgvDetail.Rows[num4].Cells[6].Value = row[6].ToString();
-                this.dgvDetail.Rows[num4].Cells[7].Value = row[7].ToString();
-                this.dgvDetail.Rows[num4].Cells[8].Value = row[8].ToString();
-                this.dgvDetail.Rows[num4].Cells[9].Value = row[9].ToString();
-                this.dgvDetail.Rows[num4].Cells[10].Value = row[10].ToString();
-                num4++;
+                this.dgvDetail.Rows[rowIndex].Cells[0].Value = partyName;
+                this.dgvDetail.Rows[rowIndex].Cells[5].Value = Convert.ToDateTime(row[5]).ToString("dd/MM/yyyy");
+                this.dgvDetail.Rows[rowIndex].Cells[6].Value = row[6].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[7].Value = row[7].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[8].Value = row[8].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[9].Value = row[9].ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[10].Value = row[10].ToString();
+                rowIndex++;
             }
             // The totals are summed as double over every grid row, then rounded to 2 places.
             // Double keeps about 15 significant digits, so large totals keep their paise.
-            double v = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[6].Value)));
-            double num6 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[7].Value)));
-            double num7 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[8].Value)));
-            double num8 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[9].Value)));
+            double amountTotal = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[6].Value)));
+            double taxTotal = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[7].Value)));
+            double otherTotal = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[8].Value)));
+            double grandTotal = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[9].Value)));
             // The totals row is added after the sums so it is not counted in them. It sits at
-            // index num4, which is the same as the number of data rows.
+            // index rowIndex, which is the same as the number of data rows.
             this.dgvDetail.Rows.Add();
-            this.dgvDetail.Rows[num4].Cells[6].Value = Math.Round((double)v, 2).ToString();
-            this.dgvDetail.Rows[num4].Cells[7].Value = Math.Round((double)num6, 2).ToString();
-            this.dgvDetail.Rows[num4].Cells[8].Value = Math.Round((double)num7, 2).ToString();
-            this.dgvDetail.Rows[num4].Cells[9].Value = Math.Round((double)num8, 2).ToString();
-            this.dgvDetail.Rows[num4].DefaultCellStyle.BackColor = Color.Blue;
-            this.dgvDetail.Rows[num4].DefaultCellStyle.ForeColor = Color.White;
+            this.dgvDetail.Rows[rowIndex].Cells[6].Value = Math.Round((double)amountTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round((double)taxTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[8].Value = Math.Round((double)otherTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[9].Value = Math.Round((double)grandTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
+            this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             // The Total box shows the bill-amount sum from column 9, not the Amount column.
-            this.txtTotal.Text = Math.Round((double)num8, 2).ToString();
+            this.txtTotal.Text = Math.Round((double)grandTotal, 2).ToString();
             // InsData must run after the totals row exists, because it skips the last row on the
             // assumption that it is that row.
             this.InsData();
             this.dgvDetail.Columns[0].Frozen = true;
             // The bill count is taken over distinct invoice numbers in the query result, so the
             // totals row and any repeated invoice numbers are not counted.
-            this.txtNoOfBills.Text = Enumerable.Count<string>(Enumerable.Distinct<string>(Enumerable.Select<DataRow, string>(DataTableExtensions.AsEnumerable(table3), (Func<DataRow, string>)(d => d["SalInvoiceNo"].ToString())))).ToString();
+            this.txtNoOfBills.Text = Enumerable.Count<string>(Enumerable.Distinct<string>(Enumerable.Select<DataRow, string>(DataTableExtensions.AsEnumerable(bills), (Func<DataRow, string>)(d => d["SalInvoiceNo"].ToString())))).ToString();
         }
 
         private void frmDateWiseSale_KeyPress(object sender, KeyPressEventArgs e)
@@ -986,38 +986,38 @@ namespace DRATAVIO
                 // The parameter order here is dates first, then company and year, matching this
                 // query's placeholders.
                 DataTable table = this.SelectionQuery(this.SQL, this.dtpBillsFrom.Value.ToString("yyyy-MM-dd"), this.dtpBillsTo.Value.ToString("yyyy-MM-dd"), GeneralClass.CompID, GeneralClass.FnYrCode);
-                int num = 0;
+                int rowIndex = 0;
                 foreach (DataRow row in DataTableExtensions.AsEnumerable(table))
                 {
                     this.dgvDetail.Rows.Add();
-                    this.dgvDetail.Rows[num].Cells[0].Value = row[0].ToString();
-                    this.dgvDetail.Rows[num].Cells[1].Value = Convert.ToDateTime(row[1]).ToString("dd/MM/yyyy");
-                    this.dgvDetail.Rows[num].Cells[2].Value = row[2].ToString();
-                    this.dgvDetail.Rows[num].Cells[3].Value = row[3].ToString();
-                    this.dgvDetail.Rows[num].Cells[4].Value = row[4].ToString();
-                    this.dgvDetail.Rows[num].Cells[5].Value = Math.Round(Convert.ToDecimal(row[5]), 3).ToString();
-                    this.dgvDetail.Rows[num].Cells[6].Value = row[6].ToString();
-                    this.dgvDetail.Rows[num].Cells[7].Value = Math.Round(Convert.ToDecimal(row[7]), 2).ToString();
-                    this.dgvDetail.Rows[num].Cells[8].Value = Math.Round(Convert.ToDecimal(row[8]), 2).ToString();
-                    this.dgvDetail.Rows[num].Cells[9].Value = Math.Round(Convert.ToDecimal(row[9]), 2).ToString();
-                    this.dgvDetail.Rows[num].Cells[10].Value = Math.Round(Convert.ToDecimal(row[10]), 2).ToString();
-                    this.dgvDetail.Rows[num].Cells[11].Value = Math.Round(Convert.ToDecimal(row[11]), 2).ToString();
-                    this.dgvDetail.Rows[num].Cells[12].Value = row[12].ToString();
-                    this.dgvDetail.Rows[num].Cells[13].Value = row[13].ToString();
-                    this.dgvDetail.Rows[num].Cells[14].Value = row[14].ToString();
-                    this.dgvDetail.Rows[num].Cells[15].Value = row[15].ToString();
-                    num++;
+                    this.dgvDetail.Rows[rowIndex].Cells[0].Value = row[0].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[1].Value = Convert.ToDateTime(row[1]).ToString("dd/MM/yyyy");
+                    this.dgvDetail.Rows[rowIndex].Cells[2].Value = row[2].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[3].Value = row[3].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[4].Value = row[4].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round(Convert.ToDecimal(row[5]), 3).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[6].Value = row[6].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round(Convert.ToDecimal(row[7]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[8].Value = Math.Round(Convert.ToDecimal(row[8]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[9].Value = Math.Round(Convert.ToDecimal(row[9]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[10].Value = Math.Round(Convert.ToDecimal(row[10]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[11].Value = Math.Round(Convert.ToDecimal(row[11]), 2).ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[12].Value = row[12].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[13].Value = row[13].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[14].Value = row[14].ToString();
+                    this.dgvDetail.Rows[rowIndex].Cells[15].Value = row[15].ToString();
+                    rowIndex++;
                 }
-                float v = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[5].Value))));
-                double num3 = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[11].Value)));
+                float qtyTotal = Convert.ToSingle(Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, float>)(r => Convert.ToSingle(r.Cells[5].Value))));
+                double amountTotal = Enumerable.Sum<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvDetail.Rows), (Func<DataGridViewRow, double>)(r => Convert.ToDouble(r.Cells[11].Value)));
                 this.dgvDetail.Rows.Add();
                 // The quantity total adds quantities of different units together, so it only means
                 // something when every item uses the same unit.
-                this.dgvDetail.Rows[num].Cells[5].Value = Math.Round((double)v, 2).ToString();
-                this.dgvDetail.Rows[num].Cells[11].Value = Math.Round((double)num3, 2).ToString();
-                this.dgvDetail.Rows[num].DefaultCellStyle.BackColor = Color.Blue;
-                this.dgvDetail.Rows[num].DefaultCellStyle.ForeColor = Color.White;
-                this.txtTotal.Text = Math.Round((double)num3, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round((double)qtyTotal, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[11].Value = Math.Round((double)amountTotal, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
+                this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
+                this.txtTotal.Text = Math.Round((double)amountTotal, 2).ToString();
                 this.dgvDetail.Columns[0].Frozen = true;
             }
         }
