@@ -475,14 +475,14 @@ namespace DRATAVIO
             // The totals row is added after the sums so it is not counted in them. It sits at
             // index rowIndex, which is the same as the number of data rows.
             this.dgvDetail.Rows.Add();
-            this.dgvDetail.Rows[rowIndex].Cells[6].Value = Math.Round((double)amountTotal, 2).ToString();
-            this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round((double)taxTotal, 2).ToString();
-            this.dgvDetail.Rows[rowIndex].Cells[8].Value = Math.Round((double)otherTotal, 2).ToString();
-            this.dgvDetail.Rows[rowIndex].Cells[9].Value = Math.Round((double)grandTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[6].Value = Math.Round(amountTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[7].Value = Math.Round(taxTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[8].Value = Math.Round(otherTotal, 2).ToString();
+            this.dgvDetail.Rows[rowIndex].Cells[9].Value = Math.Round(grandTotal, 2).ToString();
             this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
             this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             // The Total box shows the bill-amount sum from column 9, not the Amount column.
-            this.txtTotal.Text = Math.Round((double)grandTotal, 2).ToString();
+            this.txtTotal.Text = Math.Round(grandTotal, 2).ToString();
             // InsData must run after the totals row exists, because it skips the last row on the
             // assumption that it is that row.
             this.InsData();
@@ -1014,10 +1014,10 @@ namespace DRATAVIO
                 // The quantity total adds quantities of different units together, so it only means
                 // something when every item uses the same unit.
                 this.dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round((double)qtyTotal, 2).ToString();
-                this.dgvDetail.Rows[rowIndex].Cells[11].Value = Math.Round((double)amountTotal, 2).ToString();
+                this.dgvDetail.Rows[rowIndex].Cells[11].Value = Math.Round(amountTotal, 2).ToString();
                 this.dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
                 this.dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
-                this.txtTotal.Text = Math.Round((double)amountTotal, 2).ToString();
+                this.txtTotal.Text = Math.Round(amountTotal, 2).ToString();
                 this.dgvDetail.Columns[0].Frozen = true;
             }
         }
