@@ -228,7 +228,7 @@ namespace DRATAVIO
         private void frmInterestCalcAgainstBills_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) moves focus to the next control as Tab would.
-            if ((int)e.KeyChar == (char)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
                 System.Windows.Forms.SendKeys.Send("{TAB}");
         }
 
