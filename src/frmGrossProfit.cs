@@ -210,13 +210,13 @@ namespace DRATAVIO
         {
             OleDbCommand cmdSearch1 = new OleDbCommand(SQL1, GeneralClass.con);
             OleDbDataAdapter AddData1 = new OleDbDataAdapter(cmdSearch1);
-            DataSet tempData1 = new DataSet();
-            AddData1.Fill(tempData1);
-            DataTable dtbl1 = new DataTable();
+            DataSet data = new DataSet();
+            AddData1.Fill(data);
+            DataTable table = new DataTable();
             // Fill without a table name creates a table called "Table". The collection lookup also
             // finds it under "table".
-            dtbl1 = tempData1.Tables["table"];
-            return dtbl1;
+            table = data.Tables["table"];
+            return table;
         }
 
         private void fillGridPartyDetail()
