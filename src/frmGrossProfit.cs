@@ -203,7 +203,7 @@ namespace DRATAVIO
             cmdSearch.CommandType = CommandType.Text;
             foreach (object value in values)
                 cmdSearch.Parameters.AddWithValue("?", value);
-            int q = cmdSearch.ExecuteNonQuery();
+            cmdSearch.ExecuteNonQuery();
         }
 
         private DataTable SelectionQuery(string SQL1)
@@ -299,8 +299,7 @@ namespace DRATAVIO
                     dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtSaleDet.Rows[i][1];
                     dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = dtSaleDet.Rows[i][2];
                     dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = dtSaleDet.Rows[i][3];
-                    decimal d1 = Convert.ToDecimal(dtSaleDet.Rows[i][4]);
-                    dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = Math.Round(d1, 3);
+                    dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = Math.Round(Convert.ToDecimal(dtSaleDet.Rows[i][4]), 3);
 
                     dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = Math.Round(Convert.ToDouble(dtSaleDet.Rows[i][5]), 3);
 
