@@ -323,30 +323,30 @@ namespace DRATAVIO
             {
                 if (cbType.SelectedIndex == 0)
                 {
-                    List<string> lstly = dtTrans.AsEnumerable().Select(r => r["PurLdgCode"].ToString()).Distinct().ToList();
-                    String[] lyr = lstly.ToArray();
-                    Array.ForEach<String>(lyr, (string rwld) =>
+                    List<string> ledgerCodeList = dtTrans.AsEnumerable().Select(r => r["PurLdgCode"].ToString()).Distinct().ToList();
+                    String[] ledgerCodes = ledgerCodeList.ToArray();
+                    Array.ForEach<String>(ledgerCodes, (string ledgerCode) =>
                     {
                         // Get All Invoices dtTrans
-                        List<string> Invs = dtTrans.AsEnumerable().Where(r => r["PurLdgCode"].ToString() == rwld).Select(d => d["PurInvoiceNo"].ToString()).ToList();
+                        List<string> Invs = dtTrans.AsEnumerable().Where(r => r["PurLdgCode"].ToString() == ledgerCode).Select(d => d["PurInvoiceNo"].ToString()).ToList();
 
                     // Get All forms in  ISSUED
-                    List<string> IssForms = dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["FormNo"].ToString()).Distinct().ToList();
+                    List<string> IssForms = dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["FormNo"].ToString()).Distinct().ToList();
 
                     // Unique To   Invoice Nos. .Keys    Form No. .Values
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == rwld).Select(d => d["InvoiceNos"].ToString()).First();
-                        List<string> inLl = vihInvs.Split(',').ToList();
-                        for (int rx = 0; rx < inLl.Count - 1; rx++)
+                        string formInvoiceNos = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == ledgerCode).Select(d => d["InvoiceNos"].ToString()).First();
+                        List<string> formInvoices = formInvoiceNos.Split(',').ToList();
+                        for (int invIndex = 0; invIndex < formInvoices.Count - 1; invIndex++)
                         {
                             // Saved InvoiceNos always end in ", " (see SAVE), so Split leaves an
                             // empty last piece and the loop stops one short to skip it. Example:
                             // "P12, P15, " splits into "P12", " P15", " ", which gives two keys,
                             // P12 and P15. Hashtable.Add throws if the same invoice number is
                             // listed under two forms; the caller's catch shows that message.
-                            ht.Add(inLl[rx].ToString().Trim(), IssForms[x].ToString().Trim());
+                            ht.Add(formInvoices[invIndex].ToString().Trim(), IssForms[x].ToString().Trim());
                         }
                     }
 
@@ -356,19 +356,19 @@ namespace DRATAVIO
                         // Single() requires exactly one row per invoice number and party in
                         // dtTrans. Two or more such rows, for example from merging several tax
                         // codes in filldtTrans, throw here.
-                        DataRow r0 = dtTrans.AsEnumerable().Where(r => r["PurInvoiceNo"].ToString() == Invs[i].ToString() && r["PurLdgCode"].ToString()== rwld).Single();
+                        DataRow invoiceRow = dtTrans.AsEnumerable().Where(r => r["PurInvoiceNo"].ToString() == Invs[i].ToString() && r["PurLdgCode"].ToString()== ledgerCode).Single();
                             dgvDetail.Rows.Add();
                             // Read after Rows.Add, so RowCount gives a 1-based serial: the first
                             // row shows "1".
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dgvDetail.RowCount.ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["Party"]).First().ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["State"]).First().ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["Party"]).First().ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["State"]).First().ToString();
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = Invs[i].ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(r0["PurInvoiceDate"]).ToString("dd/MM/yyyy");
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(invoiceRow["PurInvoiceDate"]).ToString("dd/MM/yyyy");
                             if (rbtnGoodsValue.Checked)
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Goods"].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Goods"].ToString();
                             else
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Taxable"].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Taxable"].ToString();
                             // Hashtable returns null for an invoice with no form, which is why the
                             // null check below turns that into "". Validation and SAVE call
                             // ToString on this cell.
@@ -380,10 +380,10 @@ namespace DRATAVIO
                                 // Only rows that already carry a stored form get a form date and
                                 // the Old flag. Rows left blank stay editable and are the ones
                                 // SAVE picks up.
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[7].Value = Convert.ToDateTime(dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld && r["FormNo"].ToString() == ht[Invs[i]].ToString()).Select(d => d["IssueDate"]).First()).ToString("dd/MM/yyyy");
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[7].Value = Convert.ToDateTime(dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode && r["FormNo"].ToString() == ht[Invs[i]].ToString()).Select(d => d["IssueDate"]).First()).ToString("dd/MM/yyyy");
                                 dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[9].Value = true;
                             }
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[8].Value = rwld;
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[8].Value = ledgerCode;
                             cbInvoiceNo.Items.Add(Invs[i].ToString());
                         }
                     });
@@ -399,52 +399,52 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    List<string> lstly = dtTrans.AsEnumerable().Select(r => r["SalLdgCode"].ToString()).Distinct().ToList();
-                    String[] lyr = lstly.ToArray();
-                    Array.ForEach<String>(lyr, (string rwld) =>
+                    List<string> ledgerCodeList = dtTrans.AsEnumerable().Select(r => r["SalLdgCode"].ToString()).Distinct().ToList();
+                    String[] ledgerCodes = ledgerCodeList.ToArray();
+                    Array.ForEach<String>(ledgerCodes, (string ledgerCode) =>
                     {
                         // Get All Invoices dtTrans
-                        List<string> Invs = dtTrans.AsEnumerable().Where(r => r["SalLdgCode"].ToString() == rwld).Select(d => d["SalInvoiceNo"].ToString()).ToList();
+                        List<string> Invs = dtTrans.AsEnumerable().Where(r => r["SalLdgCode"].ToString() == ledgerCode).Select(d => d["SalInvoiceNo"].ToString()).ToList();
 
                         // Get All forms in  ISSUED
-                        List<string> IssForms = dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["FormNo"].ToString()).Distinct().ToList();
+                        List<string> IssForms = dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["FormNo"].ToString()).Distinct().ToList();
 
                         // Unique To   Invoice Nos. .Keys    Form No. .Values
                         Hashtable ht = new Hashtable();
                         for (int x = 0; x < IssForms.Count; x++)
                         {
-                            string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == rwld).Select(d => d["InvoiceNos"].ToString()).First();
-                            List<string> inLl = vihInvs.Split(',').ToList();
-                            for (int rx = 0; rx < inLl.Count - 1; rx++)
+                            string formInvoiceNos = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == ledgerCode).Select(d => d["InvoiceNos"].ToString()).First();
+                            List<string> formInvoices = formInvoiceNos.Split(',').ToList();
+                            for (int invIndex = 0; invIndex < formInvoices.Count - 1; invIndex++)
                             {
-                                ht.Add(inLl[rx].ToString().Trim(), IssForms[x].ToString().Trim());
+                                ht.Add(formInvoices[invIndex].ToString().Trim(), IssForms[x].ToString().Trim());
                             }
                         }
 
                         // Issue/Received and Value : Adding to DGV
                         for (int i = 0; i < Invs.Count; i++)
                         {
-                            DataRow r0 = dtTrans.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Invs[i].ToString() && r["SalLdgCode"].ToString() == rwld).Single();
+                            DataRow invoiceRow = dtTrans.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Invs[i].ToString() && r["SalLdgCode"].ToString() == ledgerCode).Single();
                             dgvDetail.Rows.Add();
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dgvDetail.RowCount.ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["Party"]).First().ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld).Select(d => d["State"]).First().ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["Party"]).First().ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode).Select(d => d["State"]).First().ToString();
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = Invs[i].ToString();
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(r0["SalInvoiceDate"]).ToString("dd/MM/yyyy");
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(invoiceRow["SalInvoiceDate"]).ToString("dd/MM/yyyy");
                             if (rbtnGoodsValue.Checked)
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Goods"].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Goods"].ToString();
                             else
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Taxable"].ToString();
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Taxable"].ToString();
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = ht[Invs[i]];
 
                             if (dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value == null)
                                 dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = "";
                             else
                             {
-                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[7].Value = Convert.ToDateTime(dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == rwld && r["FormNo"].ToString() == ht[Invs[i]].ToString()).Select(d => d["IssueDate"]).First()).ToString("dd/MM/yyyy");
+                                dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[7].Value = Convert.ToDateTime(dtFormIssRecd.AsEnumerable().Where(r => r["LdgCode"].ToString() == ledgerCode && r["FormNo"].ToString() == ht[Invs[i]].ToString()).Select(d => d["IssueDate"]).First()).ToString("dd/MM/yyyy");
                                 dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[9].Value = true;
                             }
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[8].Value = rwld;
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[8].Value = ledgerCode;
                             cbInvoiceNo.Items.Add(Invs[i].ToString());
                         }
                     });
@@ -464,11 +464,11 @@ namespace DRATAVIO
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
-                        List<string> inLl = vihInvs.Split(',').ToList();
-                        for (int rx = 0; rx < inLl.Count - 1; rx++)
+                        string formInvoiceNos = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
+                        List<string> formInvoices = formInvoiceNos.Split(',').ToList();
+                        for (int invIndex = 0; invIndex < formInvoices.Count - 1; invIndex++)
                         {
-                            ht.Add(inLl[rx].ToString().Trim(), IssForms[x].ToString().Trim());
+                            ht.Add(formInvoices[invIndex].ToString().Trim(), IssForms[x].ToString().Trim());
                         }
                     }
 
@@ -478,17 +478,17 @@ namespace DRATAVIO
                     // Issue/Received and Value : Adding to DGV
                     for (int i = 0; i < Invs.Count; i++)
                     {
-                        DataRow r0 = dtTrans.AsEnumerable().Where(r => r["PurInvoiceNo"].ToString() == Invs[i].ToString() && r["PurLdgCode"].ToString() == CodeParty).Single();
+                        DataRow invoiceRow = dtTrans.AsEnumerable().Where(r => r["PurInvoiceNo"].ToString() == Invs[i].ToString() && r["PurLdgCode"].ToString() == CodeParty).Single();
                         dgvDetail.Rows.Add();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dgvDetail.RowCount.ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = cbParty.Text;
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == CodeParty).Select(d => d["State"]).First().ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = Invs[i].ToString();
-                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(r0["PurInvoiceDate"]).ToString("dd/MM/yyyy");
+                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(invoiceRow["PurInvoiceDate"]).ToString("dd/MM/yyyy");
                         if (rbtnGoodsValue.Checked)
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Goods"].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Goods"].ToString();
                         else
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Taxable"].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Taxable"].ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = ht[Invs[i]];
                         if (dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value == null)
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = "";
@@ -517,11 +517,11 @@ namespace DRATAVIO
                     Hashtable ht = new Hashtable();
                     for (int x = 0; x < IssForms.Count; x++)
                     {
-                        string vihInvs = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
-                        List<string> inLl = vihInvs.Split(',').ToList();
-                        for (int rx = 0; rx < inLl.Count - 1; rx++)
+                        string formInvoiceNos = dtFormIssRecd.AsEnumerable().Where(r => r["FormNo"].ToString() == IssForms[x].ToString() && r["LdgCode"].ToString() == CodeParty).Select(d => d["InvoiceNos"].ToString()).First();
+                        List<string> formInvoices = formInvoiceNos.Split(',').ToList();
+                        for (int invIndex = 0; invIndex < formInvoices.Count - 1; invIndex++)
                         {
-                            ht.Add(inLl[rx].ToString().Trim(), IssForms[x].ToString().Trim());
+                            ht.Add(formInvoices[invIndex].ToString().Trim(), IssForms[x].ToString().Trim());
                         }
                     }
 
@@ -533,17 +533,17 @@ namespace DRATAVIO
                     {
                         // Unlike the purchase branch, this match uses the invoice number alone, so
                         // it needs exactly one row with that number across all parties in dtTrans.
-                        DataRow r0 = dtTrans.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Invs[i].ToString()).Single();
+                        DataRow invoiceRow = dtTrans.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Invs[i].ToString()).Single();
                         dgvDetail.Rows.Add();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[0].Value = dgvDetail.RowCount.ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[1].Value = cbParty.Text;
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[2].Value = dtLedgers.AsEnumerable().Where(r => r["LdgCode"].ToString() == CodeParty).Select(d => d["State"]).First().ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[3].Value = Invs[i].ToString();
-                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(r0["SalInvoiceDate"]).ToString("dd/MM/yyyy");
+                        dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[4].Value = Convert.ToDateTime(invoiceRow["SalInvoiceDate"]).ToString("dd/MM/yyyy");
                         if (rbtnGoodsValue.Checked)
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Goods"].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Goods"].ToString();
                         else
-                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = r0["Taxable"].ToString();
+                            dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[5].Value = invoiceRow["Taxable"].ToString();
                         dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = ht[Invs[i]];
                         if (dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value == null)
                             dgvDetail.Rows[dgvDetail.RowCount - 1].Cells[6].Value = "";
