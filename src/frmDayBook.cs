@@ -645,15 +645,15 @@ namespace DRATAVIO
             // gives 500 Dr, then a 200 credit gives 300 Dr, then a 450 credit gives 150 Cr.
             decimal Balance = 0;
 
-            for (int i1 = 0; i1 < this.dgvDetail.Rows.Count; i1++)
+            for (int rowIndex = 0; rowIndex < this.dgvDetail.Rows.Count; rowIndex++)
             {
                 // Every data row has both Debit and Credit set, with "0" on the unused side, so
                 // both conversions always get a number here.
-                Balance = Convert.ToDecimal(Math.Round(Balance + ((Convert.ToDecimal(dgvDetail.Rows[i1].Cells[4].Value) - Convert.ToDecimal(dgvDetail.Rows[i1].Cells[5].Value))), 2));
+                Balance = Convert.ToDecimal(Math.Round(Balance + ((Convert.ToDecimal(dgvDetail.Rows[rowIndex].Cells[4].Value) - Convert.ToDecimal(dgvDetail.Rows[rowIndex].Cells[5].Value))), 2));
                 if (Balance >= 0)
-                    dgvDetail.Rows[i1].Cells[6].Value = Balance + "  Dr".ToString();
+                    dgvDetail.Rows[rowIndex].Cells[6].Value = Balance + "  Dr".ToString();
                 else
-                    dgvDetail.Rows[i1].Cells[6].Value = (-Balance).ToString() + "  Cr".ToString();
+                    dgvDetail.Rows[rowIndex].Cells[6].Value = (-Balance).ToString() + "  Cr".ToString();
             }
 
             // Must run after the balance loop, because InsData writes Cells[6], and before the
