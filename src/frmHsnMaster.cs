@@ -358,9 +358,9 @@ namespace DRATAVIO
             // ledger cell.
             SQL = " Select HsnCode, HsnName as NAME, HsnCommodity AS COMMODITY, HsnSGSTper  AS SGST, HsnCGSTper AS CGST, HsnIGSTper AS IGST, "
                 + " Party as ExpenseServiceLedger from mHsn Left Join mLedger on mHsn.ExpnsLdgCode=mLedger.LdgCode Order By HsnName ";
-            DataTable dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable hsnCodes = GeneralClass.SelectionQuery(SQL);
 
-            dgv1.DataSource = dt1;
+            dgv1.DataSource = hsnCodes;
             dgv1.Columns[0].HeaderText = "Code";
             dgv1.Columns[0].Width = 80;
             // The internal code stays hidden but is still read from cell 0 when a row is opened
