@@ -294,8 +294,7 @@ namespace DRATAVIO
                               " Order By SalLdgCode, SalInvoiceNo ";
                     }
                 }
-                DataTable dt1 = GeneralClass.SelectionQuery(SQL);
-                dtTrans.Merge(dt1);
+                dtTrans.Merge(GeneralClass.SelectionQuery(SQL));
             });
         }
         private void cbForms_SelectedIndexChanged(object sender, EventArgs e)
