@@ -46,10 +46,10 @@ namespace DRATAVIO
                 foreach (DataRow r in dt.Rows)
                 {
                     string type = r["TranType"].ToString() == "Sale" ? "Receipt Ag. Sale" : r["TranType"].ToString();
-                    DataRow b = dtBank.AsEnumerable().FirstOrDefault(x => x["BrTranType"].ToString() == type && x["BrTranNo"].ToString() == r["TranNo"].ToString());
-                    string cleared = Convert.ToBoolean(r["Cancelled"]) ? "Cancelled" : b == null ? "" : b["BrNarration"].ToString().StartsWith("Dishonoured") ? b["BrNarration"].ToString()
-                        : Convert.ToDateTime(b["BrClearDate"]).Year > 1900 ? Convert.ToDateTime(b["BrClearDate"]).ToString("dd/MM/yyyy") : "Not Cleared";
-                    dgvDetail.Rows.Add(r["TranType"], r["TranNo"], r["TranDate"], r["Party"], b == null ? "" : b["Party"], r["ChequeNo"], Dec(r["Amount"]).ToString("0.00"), cleared);
+                    DataRow bankRow = dtBank.AsEnumerable().FirstOrDefault(x => x["BrTranType"].ToString() == type && x["BrTranNo"].ToString() == r["TranNo"].ToString());
+                    string cleared = Convert.ToBoolean(r["Cancelled"]) ? "Cancelled" : bankRow == null ? "" : bankRow["BrNarration"].ToString().StartsWith("Dishonoured") ? bankRow["BrNarration"].ToString()
+                        : Convert.ToDateTime(bankRow["BrClearDate"]).Year > 1900 ? Convert.ToDateTime(bankRow["BrClearDate"]).ToString("dd/MM/yyyy") : "Not Cleared";
+                    dgvDetail.Rows.Add(r["TranType"], r["TranNo"], r["TranDate"], r["Party"], bankRow == null ? "" : bankRow["Party"], r["ChequeNo"], Dec(r["Amount"]).ToString("0.00"), cleared);
                 }
             }
             catch (Exception ex)
