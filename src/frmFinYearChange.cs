@@ -28,8 +28,8 @@ namespace DRATAVIO
             lblCompanyName.Text = GeneralClass.CompNameMain;
             cbFinYear.Items.Clear();
             foreach (DataRow r in FinYears(GeneralClass.CompID).Rows) cbFinYear.Items.Add(r[0].ToString());
-            DataTable now = Query(" Select FinYearName from mFinYear Where FinCode=? and CompID=? ", GeneralClass.FnYrCode, GeneralClass.CompID);
-            cbFinYear.SelectedIndex = now.Rows.Count > 0 ? cbFinYear.Items.IndexOf(now.Rows[0][0].ToString()) : -1;
+            DataTable currentYear = Query(" Select FinYearName from mFinYear Where FinCode=? and CompID=? ", GeneralClass.FnYrCode, GeneralClass.CompID);
+            cbFinYear.SelectedIndex = currentYear.Rows.Count > 0 ? cbFinYear.Items.IndexOf(currentYear.Rows[0][0].ToString()) : -1;
             lblCurrentYear.Text = cbFinYear.Text;
         }
 
