@@ -1527,16 +1527,16 @@ namespace DRATAVIO
             // form says. SQL2 is set only in the Purchase branches.
             if (cbType.SelectedIndex == 1)
             {
-                DataTable dttemp = new DataTable();
-                dttemp = GeneralClass.SelectionQuery(SQL2);
+                DataTable journals = new DataTable();
+                journals = GeneralClass.SelectionQuery(SQL2);
 
                 // SQL2 selects no Others column. Adding it with a default of 0 lets the merge line
                 // up, and lets ProcessData read Others on journal rows.
                 DataColumn dc = new DataColumn("Others", typeof(System.Decimal));
                 dc.DefaultValue = "0";
-                dttemp.Columns.Add(dc);
+                journals.Columns.Add(dc);
 
-                for (i = 0; i < dttemp.Rows.Count; i++)
+                for (i = 0; i < journals.Rows.Count; i++)
                 {
                     // Each journal row carries only its own taxable amount plus tax. This loop
                     // overwrites SalGrandTotal on every row with the sum over all rows that share
@@ -1545,17 +1545,17 @@ namespace DRATAVIO
                     // become 1705. The sum reads from the table while the loop writes to it. Rows
                     // handled earlier already hold the summed figure, so with three or more rows
                     // for one voucher the later rows add up already-summed values.
-                    dttemp.Rows[i]["SalGrandTotal"] = dttemp.AsEnumerable().Where(d => d["Party"].ToString() == dttemp.Rows[i]["Party"].ToString() && d["SalInvoiceNo"].ToString() == dttemp.Rows[i]["SalInvoiceNo"].ToString()).Sum(d => Convert.ToDecimal(d["SalGrandTotal"]));
+                    journals.Rows[i]["SalGrandTotal"] = journals.AsEnumerable().Where(d => d["Party"].ToString() == journals.Rows[i]["Party"].ToString() && d["SalInvoiceNo"].ToString() == journals.Rows[i]["SalInvoiceNo"].ToString()).Sum(d => Convert.ToDecimal(d["SalGrandTotal"]));
                 }
                 // Merge appends the journal rows to the purchase rows by column name. The list
                 // then holds purchases first and journals after, which is the order bills are
                 // numbered in.
-                dt.Merge(dttemp);
+                dt.Merge(journals);
             }
             else if (cbType.SelectedIndex == 4 || cbType.SelectedIndex == 5 || cbType.SelectedIndex == 6)
             {
                 // The debit note, credit note and journal queries have no Others expression. The
-                // column is added with 0 so that ProcessData can read drTemp["Others"] for every
+                // column is added with 0 so that ProcessData can read taxRow["Others"] for every
                 // type.
                 DataColumn dcothers = new DataColumn("Others", typeof(System.Decimal));
                 dcothers.DefaultValue = 0;
@@ -1641,9 +1641,9 @@ namespace DRATAVIO
                         // Single() requires exactly one row per invoice number and tax code pair.
                         // It throws if two tax lines of the same bill share a code, or if merged
                         // purchase and journal rows share both the number and the code.
-                        DataRow drTemp = dt.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Inv && r["SalTaxCode"].ToString() == TxCd).Single();
+                        DataRow taxRow = dt.AsEnumerable().Where(r => r["SalInvoiceNo"].ToString() == Inv && r["SalTaxCode"].ToString() == TxCd).Single();
 
-                        dr["TaxableAmt"] = drTemp["SalTaxAmount"].ToString();
+                        dr["TaxableAmt"] = taxRow["SalTaxAmount"].ToString();
                         TotTaxable = TotTaxable + Convert.ToDecimal(dr["TaxableAmt"]);
 
                         dr["SgstPer"] = 0.00;
@@ -1657,7 +1657,7 @@ namespace DRATAVIO
                         // Others is a bill-level value repeated on every tax row, and it is added
                         // once per tax row. A bill with two tax codes therefore contributes its
                         // Others twice to the total.
-                        TotOthers = TotOthers + Convert.ToDecimal(drTemp["Others"]);
+                        TotOthers = TotOthers + Convert.ToDecimal(taxRow["Others"]);
 
                         // The Local or Central decision uses the first row of the bill, not the
                         // current tax row, so one bill never mixes the CGST/SGST split with IGST.
@@ -1665,18 +1665,18 @@ namespace DRATAVIO
                         {
                             // A Local rate and amount are halved between SGST and CGST. For
                             // example, TaxPer 18 and tax 180 become 9% / 90 under each.
-                            dr["SgstPer"] = Convert.ToDecimal(drTemp["TaxPer"]) / 2;
-                            dr["SgstAmt"] = Convert.ToDecimal(drTemp["SalTaxTax"]) / 2;
+                            dr["SgstPer"] = Convert.ToDecimal(taxRow["TaxPer"]) / 2;
+                            dr["SgstAmt"] = Convert.ToDecimal(taxRow["SalTaxTax"]) / 2;
                             TotSgst = TotSgst + Convert.ToDecimal(dr["SgstAmt"]);
 
-                            dr["CgstPer"] = Convert.ToDecimal(drTemp["TaxPer"]) / 2;
-                            dr["CgstAmt"] = Convert.ToDecimal(drTemp["SalTaxTax"]) / 2;
+                            dr["CgstPer"] = Convert.ToDecimal(taxRow["TaxPer"]) / 2;
+                            dr["CgstAmt"] = Convert.ToDecimal(taxRow["SalTaxTax"]) / 2;
                             TotCgst = TotCgst + Convert.ToDecimal(dr["CgstAmt"]);
                         }
                         else
                         {
-                            dr["IgstPer"] = Convert.ToDecimal(drTemp["TaxPer"]);
-                            dr["IgstAmt"] = Convert.ToDecimal(drTemp["SalTaxTax"]);
+                            dr["IgstPer"] = Convert.ToDecimal(taxRow["TaxPer"]);
+                            dr["IgstAmt"] = Convert.ToDecimal(taxRow["SalTaxTax"]);
                             TotIgst = TotIgst + Convert.ToDecimal(dr["IgstAmt"]);
                         }
 
@@ -1851,12 +1851,12 @@ namespace DRATAVIO
                         // text as typed instead of converting it into a date.
                         if (j == 3)
                         {
-                            string dt;
+                            string invoiceDate;
                             if (dgvList.Rows[i].Cells[j].Value != null && dgvList.Rows[i].Cells[j].Value.ToString().Trim() != "")
                             {
-                                dt = Convert.ToDateTime(dgvList.Rows[i].Cells[j].Value).ToString("dd/MM/yyyy");
+                                invoiceDate = Convert.ToDateTime(dgvList.Rows[i].Cells[j].Value).ToString("dd/MM/yyyy");
                                 xlWorkSheet[0].Cells[i + 2, j + 1] = " ";
-                                xlWorkSheet[0].Cells[i + 2, j + 1] = " " + dt + " ";
+                                xlWorkSheet[0].Cells[i + 2, j + 1] = " " + invoiceDate + " ";
                             }
                         }
                         else
