@@ -676,28 +676,28 @@ namespace DRATAVIO
                     if (rslt == DialogResult.Yes)
                     {
                         string nature = "Journal";
-                        string Ssql = "", Nsql = "";
-                        string ssno = "";
-                        string maxbl = "";
+                        string seriesSql = "", Nsql = "";
+                        string startingNo = "";
+                        string startingSql = "";
 
-                        Ssql = "Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Journal' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";//Prefix,Suffix,Digit,Starting
+                        seriesSql = "Select Prefix, Suffix, Digit, Starting, Preview from mSeries where type='Journal' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";//Prefix,Suffix,Digit,Starting
                         Nsql = "Select max(JorSno)+1 as maxid from vJournal where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        maxbl = "Select starting from mSeries where Type='Journal' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                        startingSql = "Select starting from mSeries where Type='Journal' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
 
                         // If the manual voucher number lookup fails, vManNo keeps whatever value
                         // it had before.
                         try { vManNo = GeneralClass.FindCode("Select MAX(CONVERT(INT, VouManNo))+1 from vJournal where CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "vJournal"); }
                         catch (Exception) { }
-                        DataTable dts = new DataTable();
-                        dts = GeneralClass.SelectionQuery(Ssql);
+                        DataTable series = new DataTable();
+                        series = GeneralClass.SelectionQuery(seriesSql);
                         DataTable dt = new DataTable();
                         dt = GeneralClass.SelectionQuery(Nsql);
                         // With no journals yet in this company and year, max()+1 is null. The
                         // series starting number is then used as the first serial.
                         if (dt.Rows[0][0] is DBNull)
                         {
-                            ssno = GeneralClass.FindCode(maxbl, "mSeries");
-                            dt.Rows[0][0] = Convert.ToInt32(ssno);
+                            startingNo = GeneralClass.FindCode(startingSql, "mSeries");
+                            dt.Rows[0][0] = Convert.ToInt32(startingNo);
                         }
                         if (dt.Rows[0][0] is DBNull)
                         {
@@ -711,7 +711,7 @@ namespace DRATAVIO
                         {
                             // The voucher number is built from the series prefix, suffix and digit
                             // count around the serial.
-                            JorNo = GeneralClass.makeSeries(dts.Rows[0][0].ToString(), dts.Rows[0][1].ToString(), dts.Rows[0][2].ToString(), Convert.ToInt32(dt.Rows[0][0]));
+                            JorNo = GeneralClass.makeSeries(series.Rows[0][0].ToString(), series.Rows[0][1].ToString(), series.Rows[0][2].ToString(), Convert.ToInt32(dt.Rows[0][0]));
                             Jsno = dt.Rows[0][0].ToString();
                         }
                         // Posting needs a ledger whose Party is exactly 'INTREST A/C'. Without it
