@@ -106,8 +106,8 @@ namespace DRATAVIO
                 Dictionary<string, int> at = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
                 for (int c = 1; c <= 50; c++)
                 {
-                    object h = ws.Cells[1, c].Value2;
-                    if (h != null && Columns.Contains(h.ToString().Trim(), StringComparer.OrdinalIgnoreCase)) at[h.ToString().Trim()] = c;
+                    object header = ws.Cells[1, c].Value2;
+                    if (header != null && Columns.Contains(header.ToString().Trim(), StringComparer.OrdinalIgnoreCase)) at[header.ToString().Trim()] = c;
                 }
                 if (!at.ContainsKey("Product")) throw new Exception("Heading 'Product' Not Found In Row 1");
 
