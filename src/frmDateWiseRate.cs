@@ -32,16 +32,16 @@ namespace DRATAVIO
         /// <summary>
         /// Index of the row that the next ADD fills in dgv1. It is recomputed on every ADD.
         /// </summary>
-        static int rno = 0;
+        static int newRow = 0;
         /// <summary>
-        /// Row being edited after a double-click in dgv1. It is used only while flag is true.
+        /// Row being edited after a double-click in dgv1. It is used only while rowEditing is true.
         /// </summary>
-        int rowno = 0;
+        int editedRow = 0;
         /// <summary>
         /// True between a double-click on a dgv1 row and the next ADD. ADD then overwrites row
-        /// rowno instead of appending a new row.
+        /// editedRow instead of appending a new row.
         /// </summary>
-        bool flag = false;
+        bool rowEditing = false;
         string SQL = string.Empty;
         /// <summary>
         /// Transaction that InsUpDeleCall commands join while a rate set is being replaced.
@@ -799,7 +799,7 @@ namespace DRATAVIO
         public void RefreshForm()
         {
             StatusCheck = false;
-            flag = false;
+            rowEditing = false;
             
             // Only the From date is reset, to the start of the financial year. The To date keeps
             // its last value.
@@ -1056,7 +1056,7 @@ namespace DRATAVIO
         /// </summary>
         void ValidInAdd()
         {
-            if (flag == false)
+            if (rowEditing == false)
             {
                 // The duplicate check compares the product description text and runs only when
                 // appending a row. Editing a row may keep its own description.
@@ -1086,42 +1086,42 @@ namespace DRATAVIO
 
                 // Rows.Add inserts the new row above the placeholder row. The new row therefore
                 // lands at the placeholder's old index, Count - 1.
-                rno = dgv1.Rows.Count - 1;
+                newRow = dgv1.Rows.Count - 1;
                 String DateFrom, DateTo;
                 DateFrom = dtpFrom.Value.Day + "/" + dtpFrom.Value.Month + "/" + dtpFrom.Value.Year;
                 DateTo = dtpTo.Value.Day + "/" + dtpTo.Value.Month + "/" + dtpTo.Value.Year;
 
-                if (flag == false)
+                if (rowEditing == false)
                 {
                     dgv1.Rows.Add();
                     // The serial in column 0 is saved as DwrSerial, so it must stay numbered 1 to
                     // n.
-                    dgv1.Rows[rno].Cells[0].Value = (rno+1).ToString();
-                    dgv1.Rows[rno].Cells[1].Value = cbProduct.Text;
-                    dgv1.Rows[rno].Cells[2].Value = txtUnit.Text;                    
-                    dgv1.Rows[rno].Cells[4].Value = DateFrom;
-                    dgv1.Rows[rno].Cells[5].Value = DateTo;
-                    dgv1.Rows[rno].Cells[6].Value = txtRate.Text;
-                    dgv1.Rows[rno].Cells[7].Value = txtDisc.Text;
+                    dgv1.Rows[newRow].Cells[0].Value = (newRow+1).ToString();
+                    dgv1.Rows[newRow].Cells[1].Value = cbProduct.Text;
+                    dgv1.Rows[newRow].Cells[2].Value = txtUnit.Text;                    
+                    dgv1.Rows[newRow].Cells[4].Value = DateFrom;
+                    dgv1.Rows[newRow].Cells[5].Value = DateTo;
+                    dgv1.Rows[newRow].Cells[6].Value = txtRate.Text;
+                    dgv1.Rows[newRow].Cells[7].Value = txtDisc.Text;
                     
-                    dgv1.Rows[rno].Cells[8].Value = txtSchemeQty.Text;
-                    dgv1.Rows[rno].Cells[9].Value = txtSchemeFree.Text;
-                    dgv1.Rows[rno].Cells[10].Value = CodePrd;
-                    rno++;
+                    dgv1.Rows[newRow].Cells[8].Value = txtSchemeQty.Text;
+                    dgv1.Rows[newRow].Cells[9].Value = txtSchemeFree.Text;
+                    dgv1.Rows[newRow].Cells[10].Value = CodePrd;
+                    newRow++;
                 }
                 else
                 {
-                    dgv1.Rows[rowno].Cells[1].Value = cbProduct.Text;
-                    dgv1.Rows[rowno].Cells[2].Value = txtUnit.Text;
-                    dgv1.Rows[rowno].Cells[4].Value = DateFrom;
-                    dgv1.Rows[rowno].Cells[5].Value = DateTo;
-                    dgv1.Rows[rowno].Cells[6].Value = txtRate.Text;                    
-                    dgv1.Rows[rowno].Cells[7].Value = txtDisc.Text;
-                    dgv1.Rows[rowno].Cells[8].Value = txtSchemeQty.Text;
-                    dgv1.Rows[rowno].Cells[9].Value = txtSchemeFree.Text;
-                    dgv1.Rows[rowno].Cells[10].Value = CodePrd;
+                    dgv1.Rows[editedRow].Cells[1].Value = cbProduct.Text;
+                    dgv1.Rows[editedRow].Cells[2].Value = txtUnit.Text;
+                    dgv1.Rows[editedRow].Cells[4].Value = DateFrom;
+                    dgv1.Rows[editedRow].Cells[5].Value = DateTo;
+                    dgv1.Rows[editedRow].Cells[6].Value = txtRate.Text;                    
+                    dgv1.Rows[editedRow].Cells[7].Value = txtDisc.Text;
+                    dgv1.Rows[editedRow].Cells[8].Value = txtSchemeQty.Text;
+                    dgv1.Rows[editedRow].Cells[9].Value = txtSchemeFree.Text;
+                    dgv1.Rows[editedRow].Cells[10].Value = CodePrd;
                     
-                    flag = false;
+                    rowEditing = false;
                 }
 
                 // The inputs are reset after every add or edit. The product selection and the
@@ -1144,7 +1144,7 @@ namespace DRATAVIO
         {
             if (dgv1.CurrentRow == null || dgv1.CurrentRow.IsNewRow) return;
             dgv1.Rows.Remove(dgv1.CurrentRow);
-            flag = false;
+            rowEditing = false;
             for (int i = 0; i < dgv1.Rows.Count; i++)
             {
                 dgv1.Rows[i].Cells[0].Value = (i + 1);
@@ -1162,8 +1162,8 @@ namespace DRATAVIO
             txtDisc.Text = dgv1.Rows[e.RowIndex].Cells[7].Value.ToString();
             txtSchemeQty.Text = dgv1.Rows[e.RowIndex].Cells[8].Value.ToString();
             txtSchemeFree.Text = dgv1.Rows[e.RowIndex].Cells[9].Value.ToString();
-            flag = true;
-            rowno = dgv1.CurrentRow.Index;
+            rowEditing = true;
+            editedRow = dgv1.CurrentRow.Index;
             txtRate.Focus();
         }
 
