@@ -211,16 +211,16 @@ namespace DRATAVIO
                     DialogResult dialogResult = MessageBox.Show("Are you sure you want to Save DIVISION?", "Confirm Record for SAVE", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogResult == DialogResult.Yes)
                     {
-                        bool boolCheck;
+                        bool divisionExists;
                         // The duplicate check compares the name across all companies, so the same
                         // division name cannot be saved twice even under different CompIDs. The
                         // check runs before the empty-name test, so an empty name is still
                         // queried.
                         string checkSql = "Select Division from mDivision where Division='" + this.txtDivision.Text.Replace("'", "''") + "'";
-                        boolCheck = GeneralClass.DataCheck(checkSql);
+                        divisionExists = GeneralClass.DataCheck(checkSql);
                         if (this.txtDivision.Text != "")
                         {
-                            if (!boolCheck)
+                            if (!divisionExists)
                             {
                                 // If no company is selected the lookup runs with an empty name;
                                 // what it returns then is decided by GeneralClass.FindCode.
@@ -265,8 +265,8 @@ namespace DRATAVIO
                             // The row being edited is left out of the duplicate check, so keeping
                             // the current name while changing only the company is allowed.
                             this.SQL = " Select Division from mDivision where Division='" + this.txtDivision.Text.Replace("'", "''") + "' and DivCode<>'" + this.txtCode.Text.Replace("'", "''") + "'";
-                            bool boolCheck = GeneralClass.DataCheck(this.SQL);
-                            if (!boolCheck)
+                            bool divisionExists = GeneralClass.DataCheck(this.SQL);
+                            if (!divisionExists)
                             {
                                 string compCode = GeneralClass.FindCode("Select ComMktCode from mCompanyMkt where CompanyMkt='" + this.cbCompMkt.Text.Replace("'", "''") + "'", "mCompanyMkt");
                                 // Unlike the delete, this update is not restricted by CompId, so
@@ -306,8 +306,8 @@ namespace DRATAVIO
                         // mProduct.Division holds the division code, not its name, so txtCode is
                         // the value tested here.
                         this.SQL = " Select Division from mProduct where Division='" + this.txtCode.Text.Replace("'", "''") + "'";
-                        bool boolCheck = GeneralClass.DataCheck(this.SQL);
-                        if (!boolCheck)
+                        bool divisionInUse = GeneralClass.DataCheck(this.SQL);
+                        if (!divisionInUse)
                         {
                             // CompId is added so a delete only affects the current company's row.
                             this.SQL = " Delete from mDivision where DivCode='" + this.txtCode.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
