@@ -144,7 +144,7 @@ namespace DRATAVIO
             if (txtName.Text.Trim() == "")
                 throw new Exception("Name Not Entered");
 
-            bool flag;
+            bool duplicate;
             // In add mode, any row with the same name, address and mobile counts as a duplicate.
             // In edit mode, the row being edited is left out so it does not match itself.
             if (!StatusCheck)
@@ -153,19 +153,19 @@ namespace DRATAVIO
                    + SqlText(txtName.Text.Trim().ToUpper()) + "' and  CustAddress='"
                    + SqlText(txtAddress.Text.Trim().ToUpper()) + "' and CustMobile='"
                    + SqlText(txtMobileNo.Text.Trim().ToUpper()) + "' ";
-                flag = GeneralClass.DataCheck(SQL);
-                if (flag)
+                duplicate = GeneralClass.DataCheck(SQL);
+                if (duplicate)
                     throw new Exception("This Name Already Saved");
             }
             else
             {
-                string strSNo;
-                strSNo = " Select CustName from mCustomersRetail where CustName='"
+                string duplicateSql;
+                duplicateSql = " Select CustName from mCustomersRetail where CustName='"
                 + SqlText(txtName.Text.Trim().ToUpper()) + "' and  CustAddress='"
                    + SqlText(txtAddress.Text.Trim().ToUpper()) + "' and CustMobile='"
                    + SqlText(txtMobileNo.Text.Trim().ToUpper()) + "' and sno !='" + SqlText(snoForCode) + "' ";
-                flag = GeneralClass.DataCheck(strSNo);
-                if (flag)
+                duplicate = GeneralClass.DataCheck(duplicateSql);
+                if (duplicate)
                     throw new Exception("This Name Already Saved");
             }
 
