@@ -449,7 +449,7 @@ namespace DRATAVIO
             #region List all the Prdcodes on Invoices
             // dtSaleDet is grouped by SalPrdCode, so each code appears once here. Each code then
             // yields exactly one grid row.
-            List<string> distinctAssets = dtSaleDet.AsEnumerable()
+            List<string> productCodes = dtSaleDet.AsEnumerable()
                               .Select(r => r["SalPrdCode"].ToString())
                               .Distinct()
                               .ToList();
@@ -458,8 +458,8 @@ namespace DRATAVIO
             int i = 0;
             decimal TotProfit = 0;
             // AddProductRow captures i and TotProfit. Rows are added in the order of
-            // distinctAssets, so grid row i always matches the i-th product code.
-            Array.ForEach(distinctAssets.ToArray(), ar => AddProductRow(ar));
+            // productCodes, so grid row i always matches the i-th product code.
+            Array.ForEach(productCodes.ToArray(), ar => AddProductRow(ar));
 
             void AddProductRow(string Prd)
             {
@@ -467,7 +467,7 @@ namespace DRATAVIO
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[i].Cells[0].Value = (i + 1).ToString();
                 // First() throws InvalidOperationException when a sold product code has no row in
-                // dtProMas. Every code in distinctAssets therefore needs a master row.
+                // dtProMas. Every code in productCodes therefore needs a master row.
                 dgvDetail.Rows[i].Cells[1].Value = dtProMas.AsEnumerable().Where(r => r["PrdCode"].ToString() == Prd).Select(d => d["Product"].ToString()).First();
                 dgvDetail.Rows[i].Cells[2].Value = dtProMas.AsEnumerable().Where(r => r["PrdCode"].ToString() == Prd).Select(d => d["PackSize"].ToString()).First();
                 QtyDet = dtSaleDet.AsEnumerable().Where(r => r["SalPrdCode"].ToString() == Prd).Select(d => Convert.ToDecimal(d["SalQty"])).First();
