@@ -103,24 +103,24 @@ namespace DRATAVIO
                 xlApp = new Excel.Application();
                 Excel.Workbook wb = xlApp.Workbooks.Open(txtFile.Text);
                 Excel.Worksheet ws = (Excel.Worksheet)wb.Worksheets.get_Item(1);
-                Dictionary<string, int> at = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+                Dictionary<string, int> columnAt = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
                 for (int c = 1; c <= 50; c++)
                 {
                     object header = ws.Cells[1, c].Value2;
-                    if (header != null && Columns.Contains(header.ToString().Trim(), StringComparer.OrdinalIgnoreCase)) at[header.ToString().Trim()] = c;
+                    if (header != null && Columns.Contains(header.ToString().Trim(), StringComparer.OrdinalIgnoreCase)) columnAt[header.ToString().Trim()] = c;
                 }
-                if (!at.ContainsKey("Product")) throw new Exception("Heading 'Product' Not Found In Row 1");
+                if (!columnAt.ContainsKey("Product")) throw new Exception("Heading 'Product' Not Found In Row 1");
 
                 dtRead = new DataTable();
                 foreach (string c in Columns) dtRead.Columns.Add(c);
                 dtRead.Columns.Add("Status");
                 for (int r = 2; ; r++)
                 {
-                    object name = ws.Cells[r, at["Product"]].Value2;
+                    object name = ws.Cells[r, columnAt["Product"]].Value2;
                     if (name == null || name.ToString().Trim() == "") break;
                     DataRow row = dtRead.NewRow();
                     foreach (string c in Columns)
-                        row[c] = at.ContainsKey(c) ? Convert.ToString((object)ws.Cells[r, at[c]].Value2, System.Globalization.CultureInfo.InvariantCulture).Trim() : "";
+                        row[c] = columnAt.ContainsKey(c) ? Convert.ToString((object)ws.Cells[r, columnAt[c]].Value2, System.Globalization.CultureInfo.InvariantCulture).Trim() : "";
                     row["Status"] = Check(row);
                     dtRead.Rows.Add(row);
                 }
