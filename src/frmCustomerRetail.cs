@@ -335,7 +335,7 @@ namespace DRATAVIO
             }
         }
 
-        //added to move in grid when key is pressed
+        // Typing in the grid moves to the first row that starts with the typed text.
         private void dgvList_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
@@ -360,7 +360,7 @@ namespace DRATAVIO
             }
         }
 
-        //added to clear string when changed row
+        // Changing the current cell clears the typed search text.
         private void dgvList_CurrentCellChanged(object sender, EventArgs e)
         {
             // Moving to another cell starts a new search prefix.

@@ -309,7 +309,7 @@ namespace DRATAVIO
                         bool divisionInUse = GeneralClass.DataCheck(this.SQL);
                         if (!divisionInUse)
                         {
-                            // CompId is added so a delete only affects the current company's row.
+                            // The CompId condition limits the delete to the current company's row.
                             this.SQL = " Delete from mDivision where DivCode='" + this.txtCode.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL);
                             MessageBox.Show("Division Deleted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
