@@ -823,9 +823,9 @@ namespace DRATAVIO
                             GeneralClass.BillChhNoForOpen = dgvDetail.CurrentRow.Cells[1].Value.ToString();
                             GeneralClass.VoucherType = "Journal (Tax Adjustment)";
                             GeneralClass.isfromDoubleclick = true;
-                            frmVoucherEntry frmJ1 = new frmVoucherEntry();
-                            frmJ1.MdiParent = this.MdiParent;
-                            frmJ1.Show();
+                            frmVoucherEntry frmTaxAdj = new frmVoucherEntry();
+                            frmTaxAdj.MdiParent = this.MdiParent;
+                            frmTaxAdj.Show();
                             GeneralClass.isfromDoubleclick = false;
                             break;
 
