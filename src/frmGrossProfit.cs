@@ -168,9 +168,9 @@ namespace DRATAVIO
             if (chbSummary.Checked)
             {
                 GeneralClass.RepVoucName = "GrossProfitSummary";
-                RptStockReports m_List = new RptStockReports();
-                m_List.MdiParent = this.MdiParent;
-                m_List.Show();
+                RptStockReports stockReport = new RptStockReports();
+                stockReport.MdiParent = this.MdiParent;
+                stockReport.Show();
             }
         }
 
