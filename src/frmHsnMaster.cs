@@ -107,7 +107,7 @@ namespace DRATAVIO
             fillGrid();
             fillParty();
 
-            double TcNo = 1;
+            double codeNo = 1;
             txtHsnName.Text = "";
             txtCommodity.Text = "";
             txtSGSTper.Text = "0";
@@ -119,8 +119,8 @@ namespace DRATAVIO
             {
                 // max() compares codes as text, so it picks the numerically highest only while
                 // every code keeps the same "HSN" + 7 digits shape.
-                string MaxPO = "Select right(max(HsnCode),7) from mHsn";
-                using (OleDbCommand cmd = new OleDbCommand(MaxPO, GeneralClass.con))
+                string maxCodeSql = "Select right(max(HsnCode),7) from mHsn";
+                using (OleDbCommand cmd = new OleDbCommand(maxCodeSql, GeneralClass.con))
                 {
                     cmd.CommandType = CommandType.Text;
                     using (OleDbDataReader dr = cmd.ExecuteReader())
@@ -133,18 +133,18 @@ namespace DRATAVIO
                                 // number is set here.
                                 if (dr.IsDBNull(0))
                                 {
-                                    TcNo = 1000001;
+                                    codeNo = 1000001;
                                 }
                                 else
                                 {
-                                    TcNo = Convert.ToSingle(dr.GetValue(0).ToString());
-                                    TcNo++;
+                                    codeNo = Convert.ToSingle(dr.GetValue(0).ToString());
+                                    codeNo++;
                                 }
                             }
                         }
                     }
                 }
-                txtCode.Text = "HSN" + TcNo;
+                txtCode.Text = "HSN" + codeNo;
             }
             catch (Exception ex)
             {
