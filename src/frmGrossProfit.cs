@@ -208,10 +208,10 @@ namespace DRATAVIO
 
         private DataTable SelectionQuery(string SQL1)
         {
-            OleDbCommand cmdSearch1 = new OleDbCommand(SQL1, GeneralClass.con);
-            OleDbDataAdapter AddData1 = new OleDbDataAdapter(cmdSearch1);
+            OleDbCommand cmdSearch = new OleDbCommand(SQL1, GeneralClass.con);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmdSearch);
             DataSet data = new DataSet();
-            AddData1.Fill(data);
+            adapter.Fill(data);
             DataTable table = new DataTable();
             // Fill without a table name creates a table called "Table". The collection lookup also
             // finds it under "table".
