@@ -322,9 +322,8 @@ namespace DRATAVIO
             {
                 if (cbType.SelectedIndex == 0)
                 {
-                    List<string> ledgerCodeList = dtTrans.AsEnumerable().Select(r => r["PurLdgCode"].ToString()).Distinct().ToList();
-                    String[] ledgerCodes = ledgerCodeList.ToArray();
-                    Array.ForEach<String>(ledgerCodes, (string ledgerCode) =>
+                    List<string> ledgerCodes = dtTrans.AsEnumerable().Select(r => r["PurLdgCode"].ToString()).Distinct().ToList();
+                    Array.ForEach<String>(ledgerCodes.ToArray(), (string ledgerCode) =>
                     {
                         // Get All Invoices dtTrans
                         List<string> Invs = dtTrans.AsEnumerable().Where(r => r["PurLdgCode"].ToString() == ledgerCode).Select(d => d["PurInvoiceNo"].ToString()).ToList();
@@ -398,9 +397,8 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    List<string> ledgerCodeList = dtTrans.AsEnumerable().Select(r => r["SalLdgCode"].ToString()).Distinct().ToList();
-                    String[] ledgerCodes = ledgerCodeList.ToArray();
-                    Array.ForEach<String>(ledgerCodes, (string ledgerCode) =>
+                    List<string> ledgerCodes = dtTrans.AsEnumerable().Select(r => r["SalLdgCode"].ToString()).Distinct().ToList();
+                    Array.ForEach<String>(ledgerCodes.ToArray(), (string ledgerCode) =>
                     {
                         // Get All Invoices dtTrans
                         List<string> Invs = dtTrans.AsEnumerable().Where(r => r["SalLdgCode"].ToString() == ledgerCode).Select(d => d["SalInvoiceNo"].ToString()).ToList();
