@@ -62,9 +62,9 @@ namespace DRATAVIO
                 MessageBox.Show("Check Product/Quantity", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            DataGridViewRow there = dgv1.Rows.Cast<DataGridViewRow>().FirstOrDefault(g => g.Cells["DcPrdCode"].Value.ToString() == code);
-            if (there != null)
-                there.Cells["DcQty"].Value = Dec(there.Cells["DcQty"].Value) + Dec(txtQty.Text);
+            DataGridViewRow existingRow = dgv1.Rows.Cast<DataGridViewRow>().FirstOrDefault(g => g.Cells["DcPrdCode"].Value.ToString() == code);
+            if (existingRow != null)
+                existingRow.Cells["DcQty"].Value = Dec(existingRow.Cells["DcQty"].Value) + Dec(txtQty.Text);
             else
                 dgv1.Rows.Add(cbProduct.Text.Trim(), Dec(txtQty.Text), Dec(txtRate.Text), txtRemark1.Text.Trim(), txtRemark2.Text.Trim(), code);
             ClearLine();
