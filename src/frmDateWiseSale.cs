@@ -503,7 +503,7 @@ namespace DRATAVIO
         private void frmDateWiseSale_Load(object sender, EventArgs e)
         {
             // A fixed position inside the MDI parent.
-            this.Left = 0x41;
+            this.Left = 65;
             this.Top = 3;
             this.RefreshForm();
         }
@@ -629,8 +629,8 @@ namespace DRATAVIO
             this.lblTotal.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblTotal.Location = new Point(846, 539);
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Size = new Size(0x30, 0x10);
-            this.lblTotal.TabIndex = 0x15a;
+            this.lblTotal.Size = new Size(48, 16);
+            this.lblTotal.TabIndex = 346;
             this.lblTotal.Text = "Total ";
             this.txtTotal.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.txtTotal.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -638,43 +638,43 @@ namespace DRATAVIO
             this.txtTotal.Name = "txtTotal";
             this.txtTotal.ReadOnly = true;
             this.txtTotal.RightToLeft = RightToLeft.Yes;
-            this.txtTotal.Size = new Size(0x7e, 0x16);
-            this.txtTotal.TabIndex = 0x159;
+            this.txtTotal.Size = new Size(126, 22);
+            this.txtTotal.TabIndex = 345;
             this.lblBillsTo.AutoSize = true;
             this.lblBillsTo.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblBillsTo.Location = new Point(523, 11);
             this.lblBillsTo.Name = "lblBillsTo";
-            this.lblBillsTo.Size = new Size(0x18, 0x10);
-            this.lblBillsTo.TabIndex = 0x158;
+            this.lblBillsTo.Size = new Size(24, 16);
+            this.lblBillsTo.TabIndex = 344;
             this.lblBillsTo.Text = "To";
             this.lblBillsFrom.AutoSize = true;
             this.lblBillsFrom.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.lblBillsFrom.Location = new Point(0x160, 11);
+            this.lblBillsFrom.Location = new Point(352, 11);
             this.lblBillsFrom.Name = "lblBillsFrom";
-            this.lblBillsFrom.Size = new Size(0x28, 0x10);
-            this.lblBillsFrom.TabIndex = 0x157;
+            this.lblBillsFrom.Size = new Size(40, 16);
+            this.lblBillsFrom.TabIndex = 343;
             this.lblBillsFrom.Text = "From";
             this.dtpBillsTo.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dtpBillsTo.Format = DateTimePickerFormat.Short;
-            this.dtpBillsTo.Location = new Point(0x22c, 9);
+            this.dtpBillsTo.Location = new Point(556, 9);
             this.dtpBillsTo.Name = "dtpBillsTo";
-            this.dtpBillsTo.Size = new Size(0x6d, 0x17);
+            this.dtpBillsTo.Size = new Size(109, 23);
             this.dtpBillsTo.TabIndex = 1;
             this.dtpBillsTo.KeyDown += new KeyEventHandler(this.dtpBillsTo_KeyDown);
             this.dtpBillsTo.Leave += new EventHandler(this.dtpBillsTo_Leave);
             this.dtpBillsFrom.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dtpBillsFrom.Format = DateTimePickerFormat.Short;
-            this.dtpBillsFrom.Location = new Point(0x195, 8);
+            this.dtpBillsFrom.Location = new Point(405, 8);
             this.dtpBillsFrom.Name = "dtpBillsFrom";
-            this.dtpBillsFrom.Size = new Size(0x65, 0x17);
+            this.dtpBillsFrom.Size = new Size(101, 23);
             this.dtpBillsFrom.TabIndex = 0;
             this.dtpBillsFrom.Value = new DateTime(2014, 4, 1, 10, 52, 0, 0);
             this.dgvDetail.AllowUserToAddRows = false;
             this.dgvDetail.AllowUserToDeleteRows = false;
             defaultCellStyle.BackColor = Color.WhiteSmoke;
             defaultCellStyle.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            defaultCellStyle.ForeColor = Color.FromArgb(0, 0, 0x40);
-            defaultCellStyle.SelectionBackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
+            defaultCellStyle.ForeColor = Color.FromArgb(0, 0, 64);
+            defaultCellStyle.SelectionBackColor = Color.FromArgb(192, 192, 255);
             defaultCellStyle.SelectionForeColor = Color.Black;
             this.dgvDetail.AlternatingRowsDefaultCellStyle = defaultCellStyle;
             this.dgvDetail.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -687,7 +687,7 @@ namespace DRATAVIO
             style2.SelectionForeColor = SystemColors.HighlightText;
             style2.WrapMode = DataGridViewTriState.True;
             this.dgvDetail.ColumnHeadersDefaultCellStyle = style2;
-            this.dgvDetail.ColumnHeadersHeight = 0x19;
+            this.dgvDetail.ColumnHeadersHeight = 25;
             this.dgvDetail.GridColor = SystemColors.Control;
             this.dgvDetail.Location = new Point(4, 40);
             this.dgvDetail.Name = "dgvDetail";
@@ -696,7 +696,7 @@ namespace DRATAVIO
             style3.BackColor = Color.White;
             style3.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             style3.ForeColor = Color.Black;
-            style3.SelectionBackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
+            style3.SelectionBackColor = Color.FromArgb(192, 192, 255);
             style3.SelectionForeColor = Color.Black;
             this.dgvDetail.RowsDefaultCellStyle = style3;
             this.dgvDetail.Size = new Size(1026, 490);
@@ -706,7 +706,7 @@ namespace DRATAVIO
             this.chbProductWise.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.chbProductWise.Location = new Point(718, 9);
             this.chbProductWise.Name = "chbProductWise";
-            this.chbProductWise.Size = new Size(0x72, 20);
+            this.chbProductWise.Size = new Size(114, 20);
             this.chbProductWise.TabIndex = 2;
             this.chbProductWise.Text = "Product Wise";
             this.chbProductWise.UseVisualStyleBackColor = true;
@@ -714,7 +714,7 @@ namespace DRATAVIO
             this.btnExportToExcel.Location = new Point(906, 8);
             this.btnExportToExcel.Name = "btnExportToExcel";
             this.btnExportToExcel.Size = new Size(124, 23);
-            this.btnExportToExcel.TabIndex = 0x1a6;
+            this.btnExportToExcel.TabIndex = 422;
             this.btnExportToExcel.Text = "Export To Excel";
             this.btnExportToExcel.UseVisualStyleBackColor = true;
             this.btnExportToExcel.Click += new EventHandler(this.btnExportToExcel_Click);
@@ -722,23 +722,23 @@ namespace DRATAVIO
             this.txtNoOfBills.Location = new Point(88, 537);
             this.txtNoOfBills.Name = "txtNoOfBills";
             this.txtNoOfBills.ReadOnly = true;
-            this.txtNoOfBills.Size = new Size(90, 0x16);
-            this.txtNoOfBills.TabIndex = 0x1a8;
+            this.txtNoOfBills.Size = new Size(90, 22);
+            this.txtNoOfBills.TabIndex = 424;
             this.txtNoOfBills.TextAlign = HorizontalAlignment.Center;
             this.label2.AutoSize = true;
             this.label2.Font = new Font("Verdana", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label2.ForeColor = Color.Black;
             this.label2.Location = new Point(1, 539);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x51, 0x12);
-            this.label2.TabIndex = 0x1a7;
+            this.label2.Size = new Size(81, 18);
+            this.label2.TabIndex = 423;
             this.label2.Text = "No of Bills";
             this.chlSeries.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.chlSeries.FormattingEnabled = true;
             this.chlSeries.Location = new Point(67, 9);
             this.chlSeries.Name = "chlSeries";
-            this.chlSeries.Size = new Size(230, 0x16);
-            this.chlSeries.TabIndex = 0x1aa;
+            this.chlSeries.Size = new Size(230, 22);
+            this.chlSeries.TabIndex = 426;
             this.chlSeries.ThreeDCheckBoxes = true;
             this.chlSeries.Enter += new EventHandler(this.chlSeries_Enter);
             this.chlSeries.Leave += new EventHandler(this.chlSeries_Leave);
@@ -747,57 +747,57 @@ namespace DRATAVIO
             this.lblSeries.ForeColor = Color.Black;
             this.lblSeries.Location = new Point(13, 11);
             this.lblSeries.Name = "lblSeries";
-            this.lblSeries.Size = new Size(0x30, 0x10);
-            this.lblSeries.TabIndex = 0x1a9;
+            this.lblSeries.Size = new Size(48, 16);
+            this.lblSeries.TabIndex = 425;
             this.lblSeries.Text = "Series";
-            this.panelPrint.BackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
+            this.panelPrint.BackColor = Color.FromArgb(192, 192, 255);
             this.panelPrint.BorderStyle = BorderStyle.FixedSingle;
             this.panelPrint.Controls.Add(this.btnClosePnlPrint);
             this.panelPrint.Controls.Add(this.label13);
             this.panelPrint.Controls.Add(this.cbPrintFormat);
             this.panelPrint.Controls.Add(this.label11);
-            this.panelPrint.Location = new Point(0x15c, 0xeb);
+            this.panelPrint.Location = new Point(348, 235);
             this.panelPrint.Name = "panelPrint";
-            this.panelPrint.Size = new Size(0x151, 0x5f);
-            this.panelPrint.TabIndex = 0x2df;
+            this.panelPrint.Size = new Size(337, 95);
+            this.panelPrint.TabIndex = 735;
             this.panelPrint.Visible = false;
             this.btnClosePnlPrint.BackColor = Color.Firebrick;
             this.btnClosePnlPrint.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.btnClosePnlPrint.Location = new Point(0x12a, -2);
+            this.btnClosePnlPrint.Location = new Point(298, -2);
             this.btnClosePnlPrint.Name = "btnClosePnlPrint";
-            this.btnClosePnlPrint.Size = new Size(0x26, 0x1c);
-            this.btnClosePnlPrint.TabIndex = 0x147;
+            this.btnClosePnlPrint.Size = new Size(38, 28);
+            this.btnClosePnlPrint.TabIndex = 327;
             this.btnClosePnlPrint.Text = "X";
             this.btnClosePnlPrint.UseVisualStyleBackColor = false;
             this.btnClosePnlPrint.Click += new EventHandler(this.btnClosePnlPrint_Click);
             this.label13.AutoSize = true;
-            this.label13.BackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
+            this.label13.BackColor = Color.FromArgb(192, 192, 255);
             this.label13.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label13.ForeColor = Color.Black;
-            this.label13.Location = new Point(4, 0x45);
+            this.label13.Location = new Point(4, 69);
             this.label13.Name = "label13";
-            this.label13.Size = new Size(0x11d, 0x10);
-            this.label13.TabIndex = 0x146;
+            this.label13.Size = new Size(285, 16);
+            this.label13.TabIndex = 326;
             this.label13.Text = "After Selection of Format Press Enter Key";
             this.cbPrintFormat.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbPrintFormat.FlatStyle = FlatStyle.Flat;
             this.cbPrintFormat.Font = new Font("Verdana", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.cbPrintFormat.ForeColor = Color.FromArgb(0, 0, 0xc0);
+            this.cbPrintFormat.ForeColor = Color.FromArgb(0, 0, 192);
             this.cbPrintFormat.FormattingEnabled = true;
             this.cbPrintFormat.Items.AddRange(new object[] { "Preview", "Print", "Create Pdf" });
-            this.cbPrintFormat.Location = new Point(0x24, 0x25);
+            this.cbPrintFormat.Location = new Point(36, 37);
             this.cbPrintFormat.Name = "cbPrintFormat";
-            this.cbPrintFormat.Size = new Size(0xca, 0x16);
-            this.cbPrintFormat.TabIndex = 0x145;
+            this.cbPrintFormat.Size = new Size(202, 22);
+            this.cbPrintFormat.TabIndex = 325;
             this.cbPrintFormat.KeyDown += new KeyEventHandler(this.cbPrintFormat_KeyDown);
             this.label11.AutoSize = true;
-            this.label11.BackColor = Color.FromArgb(0xc0, 0xc0, 0xff);
+            this.label11.BackColor = Color.FromArgb(192, 192, 255);
             this.label11.Font = new Font("Verdana", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.label11.ForeColor = Color.Black;
-            this.label11.Location = new Point(0x21, 10);
+            this.label11.Location = new Point(33, 10);
             this.label11.Name = "label11";
-            this.label11.Size = new Size(0xbc, 0x10);
-            this.label11.TabIndex = 0x141;
+            this.label11.Size = new Size(188, 16);
+            this.label11.TabIndex = 321;
             this.label11.Text = "Choose Your Print Format ?";
             this.printDialog1.UseEXDialog = true;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
@@ -1026,13 +1026,13 @@ namespace DRATAVIO
         {
             // The list grows while focused, so the series can be ticked, and shrinks back to one
             // line on Leave.
-            this.chlSeries.Height = 0xde;
+            this.chlSeries.Height = 222;
             this.chlSeries.ForeColor = Color.DarkOrange;
         }
 
         private void chlSeries_Leave(object sender, EventArgs e)
         {
-            this.chlSeries.Height = 0x16;
+            this.chlSeries.Height = 22;
             this.chlSeries.ForeColor = Color.Black;
         }
 
