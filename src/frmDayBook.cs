@@ -351,7 +351,7 @@ namespace DRATAVIO
         private void frmDayBook_Load(object sender, EventArgs e)
         {
             base.Top = 3;
-            base.Left = 0x41;
+            base.Left = 65;
             this.RefreshForm();
         }
 
