@@ -240,7 +240,7 @@ namespace DRATAVIO
                 PCode = dtGrp.Rows[0][1].ToString();
 
                 DateTime opDate = Convert.ToDateTime(GeneralClass.FindCode("Select MIN(StartDate) from mFinYear ", "mFinYear"));
-                DataTable dt2 = new DataTable();
+                DataTable dtEntries = new DataTable();
 
                 if (GeneralClass.CompType != "TPT" || GeneralClass.CompSubType == "Logistics")
                 {
@@ -254,7 +254,7 @@ namespace DRATAVIO
 
                     // Dates are sent as yyyy-MM-dd text so the between filter does not depend on
                     // the machine's regional date format.
-                    dt2 = SelectionQuery(SQL, PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), GeneralClass.CompID);
+                    dtEntries = SelectionQuery(SQL, PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), GeneralClass.CompID);
                 }
                 else
                 {
@@ -265,12 +265,12 @@ namespace DRATAVIO
                     else
                         SQL = " Select PLTranDate, PLTranNo, PLTranNo +'/'+ PLInvoiceNo, PLTranType, PLsTotal, PLpTotal, PlLdgCode from V_ParLed3 where PLLdgCode=? and PLTranDate  between ? and ? and CompId=?  order by PLTranDate,PlSerial ";
 
-                    dt2 = SelectionQuery(SQL, PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), GeneralClass.CompID);
+                    dtEntries = SelectionQuery(SQL, PCode, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"), GeneralClass.CompID);
                 }
 
-                dt2.Columns.Add("Balance", typeof(System.String));
-                dt2.Columns.Add("Narration", typeof(System.String));
-                dt2.Columns.Add("ChequeNo", typeof(System.String));
+                dtEntries.Columns.Add("Balance", typeof(System.String));
+                dtEntries.Columns.Add("Narration", typeof(System.String));
+                dtEntries.Columns.Add("ChequeNo", typeof(System.String));
 
                 // Grid row 0 is always the OPENING row, and transaction rows start at index 1. The
                 // balance loop, ForIns and the totals row all rely on this layout.
@@ -290,15 +290,15 @@ namespace DRATAVIO
                     if (dtpBillsFrom.Value == GeneralClass.FinYrSt)
                     {
                         SQL = " Select PLpTotal, PLsTotal from V_ParLed3 Where PlLdgCode=? and PlTranType='Opening' ";
-                        DataTable dt1 = SelectionQuery(SQL, PCode);
+                        DataTable dtOpening = SelectionQuery(SQL, PCode);
 
-                        if (dt1.Rows.Count > 0)
+                        if (dtOpening.Rows.Count > 0)
                         {
-                            if (dt1.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
-                            else dgvDetail.Rows[0].Cells[5].Value = dt1.Rows[0][0].ToString();
+                            if (dtOpening.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
+                            else dgvDetail.Rows[0].Cells[5].Value = dtOpening.Rows[0][0].ToString();
 
-                            if (dt1.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
-                            else dgvDetail.Rows[0].Cells[4].Value = dt1.Rows[0][1].ToString();
+                            if (dtOpening.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
+                            else dgvDetail.Rows[0].Cells[4].Value = dtOpening.Rows[0][1].ToString();
                         }
                     }
                     else
@@ -309,15 +309,15 @@ namespace DRATAVIO
                         // From date. For example, with a year start of 1 April and a From date of
                         // 10 May, the range is 1 April to 9 May, so the From date itself is left
                         // out of the opening.
-                        DataTable dt1 = SelectionQuery(SQL, PCode, GeneralClass.FinYrSt.ToString("yyyy-MM-dd"), dtpBillsFrom.Value.AddDays(-1).ToString("yyyy-MM-dd"), GeneralClass.CompID);
+                        DataTable dtOpening = SelectionQuery(SQL, PCode, GeneralClass.FinYrSt.ToString("yyyy-MM-dd"), dtpBillsFrom.Value.AddDays(-1).ToString("yyyy-MM-dd"), GeneralClass.CompID);
 
-                        if (dt1.Rows.Count > 0)
+                        if (dtOpening.Rows.Count > 0)
                         {
-                            if (dt1.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
-                            else dgvDetail.Rows[0].Cells[5].Value = dt1.Rows[0][0].ToString();
+                            if (dtOpening.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
+                            else dgvDetail.Rows[0].Cells[5].Value = dtOpening.Rows[0][0].ToString();
 
-                            if (dt1.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
-                            else dgvDetail.Rows[0].Cells[4].Value = dt1.Rows[0][1].ToString();
+                            if (dtOpening.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
+                            else dgvDetail.Rows[0].Cells[4].Value = dtOpening.Rows[0][1].ToString();
 
                             // The two prior-period sums are netted into a single side, so the
                             // opening row carries a value in only one column. For example, debits
@@ -350,15 +350,15 @@ namespace DRATAVIO
                     {
                         SQL = " Select SUM(PLpTotal), SUM(PLsTotal) from V_ParLed3 Where PlLdgCode=? and PlTranDate between  ? and ? and  CompId=? ";
 
-                        DataTable dt1 = SelectionQuery(SQL, PCode, opDate.ToString("yyyy-MM-dd"), dtpBillsFrom.Value.AddDays(-1).ToString("yyyy-MM-dd"), GeneralClass.CompID);
+                        DataTable dtOpening = SelectionQuery(SQL, PCode, opDate.ToString("yyyy-MM-dd"), dtpBillsFrom.Value.AddDays(-1).ToString("yyyy-MM-dd"), GeneralClass.CompID);
 
-                        if (dt1.Rows.Count > 0)
+                        if (dtOpening.Rows.Count > 0)
                         {
-                            if (dt1.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
-                            else dgvDetail.Rows[0].Cells[5].Value = dt1.Rows[0][0].ToString();
+                            if (dtOpening.Rows[0][0] is DBNull) dgvDetail.Rows[0].Cells[5].Value = "0";
+                            else dgvDetail.Rows[0].Cells[5].Value = dtOpening.Rows[0][0].ToString();
 
-                            if (dt1.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
-                            else dgvDetail.Rows[0].Cells[4].Value = dt1.Rows[0][1].ToString();
+                            if (dtOpening.Rows[0][1] is DBNull) dgvDetail.Rows[0].Cells[4].Value = "0";
+                            else dgvDetail.Rows[0].Cells[4].Value = dtOpening.Rows[0][1].ToString();
 
                             if (Convert.ToDouble(dgvDetail.Rows[0].Cells[4].Value) > Convert.ToDouble(dgvDetail.Rows[0].Cells[5].Value))
                             {
@@ -378,17 +378,17 @@ namespace DRATAVIO
                 decimal DrBal = 0;
                 decimal CrBal = 0;
 
-                for (int i = 0; i < dt2.Rows.Count; i++)
+                for (int i = 0; i < dtEntries.Rows.Count; i++)
                 {
                     dgvDetail.Rows.Add();
                     {
-                        dgvDetail.Rows[i + 1].Cells[0].Value = Convert.ToDateTime(dt2.Rows[i][0]).ToString("dd/MM/yyyy");
-                        dgvDetail.Rows[i + 1].Cells[1].Value = dt2.Rows[i][1].ToString();
-                        dgvDetail.Rows[i + 1].Cells[2].Value = dt2.Rows[i][2].ToString();
-                        dgvDetail.Rows[i + 1].Cells[3].Value = dt2.Rows[i][3].ToString();
-                        dgvDetail.Rows[i + 1].Cells[4].Value = dt2.Rows[i][4].ToString();
-                        dgvDetail.Rows[i + 1].Cells[5].Value = dt2.Rows[i][5].ToString();
-                        dgvDetail.Rows[i + 1].Cells[6].Value = dt2.Rows[i][6].ToString();
+                        dgvDetail.Rows[i + 1].Cells[0].Value = Convert.ToDateTime(dtEntries.Rows[i][0]).ToString("dd/MM/yyyy");
+                        dgvDetail.Rows[i + 1].Cells[1].Value = dtEntries.Rows[i][1].ToString();
+                        dgvDetail.Rows[i + 1].Cells[2].Value = dtEntries.Rows[i][2].ToString();
+                        dgvDetail.Rows[i + 1].Cells[3].Value = dtEntries.Rows[i][3].ToString();
+                        dgvDetail.Rows[i + 1].Cells[4].Value = dtEntries.Rows[i][4].ToString();
+                        dgvDetail.Rows[i + 1].Cells[5].Value = dtEntries.Rows[i][5].ToString();
+                        dgvDetail.Rows[i + 1].Cells[6].Value = dtEntries.Rows[i][6].ToString();
                     }
                 }
 
@@ -435,11 +435,11 @@ namespace DRATAVIO
                         case "Payment":
                             SQL = " Select PayNarration, PayChNo from vPayment Where PayNo=? ";
 
-                            DataTable dt1 = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
-                            dgvDetail.Rows[i].Cells[8].Value = dt1.Rows[0][0].ToString();
-                            if (!(dt1.Rows[0][1] is DBNull))
+                            DataTable dtPayment = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
+                            dgvDetail.Rows[i].Cells[8].Value = dtPayment.Rows[0][0].ToString();
+                            if (!(dtPayment.Rows[0][1] is DBNull))
                             {
-                                if (dt1.Rows[0][1].ToString().Trim() != "") dgvDetail.Rows[i].Cells[9].Value = dt1.Rows[0][1].ToString();
+                                if (dtPayment.Rows[0][1].ToString().Trim() != "") dgvDetail.Rows[i].Cells[9].Value = dtPayment.Rows[0][1].ToString();
                             }
 
                             break;
@@ -493,25 +493,25 @@ namespace DRATAVIO
                             else
                             {
                                 SQL = " Select V_TptDocChallanRep.ToStn as ToStn, Broker, Vehicle from tptDocChallanDetails join V_TptBookingDocket on  tptDocChallanDetails.tSchLrNo=V_TptBookingDocket.DocLrNo join V_TptDocChallanRep on  tptDocChallanDetails.tSchChallanNo=V_TptDocChallanRep.tSchChallanNo Where tptDocChallanDetails.tSchChallanNo=? ";
-                                DataTable dt3 = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
+                                DataTable dtChallan = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
                                 // The LedgerMaintainOf setting picks which detail is shown. It
                                 // shows the vehicle when ledgers are kept by broker, and the
                                 // broker otherwise.
                                 if (GeneralClass.LedgerMaintainOf == "Broker")
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Vehicle : " + dt3.Rows[0][2].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Vehicle : " + dtChallan.Rows[0][2].ToString();
                                 else
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Broker : " + dt3.Rows[0][1].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Broker : " + dtChallan.Rows[0][1].ToString();
                             }
                             break;
                         case "Vasuli":
                             if (GeneralClass.CompSubType == "Logistics")
                             {
                                 SQL = " Select V_TptDocChallanRep.ToStn as ToStn, Broker, Vehicle from tptDocChallanDetails join V_TptBookingDocket on  tptDocChallanDetails.tSchLrNo=V_TptBookingDocket.DocLrNo join V_TptDocChallanRep on  tptDocChallanDetails.tSchChallanNo=V_TptDocChallanRep.tSchChallanNo Where tptDocChallanDetails.tSchChallanNo=? ";
-                                DataTable dt3 = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
+                                DataTable dtChallan = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
                                 if (GeneralClass.LedgerMaintainOf == "Broker")
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Vehicle : " + dt3.Rows[0][2].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Vehicle : " + dtChallan.Rows[0][2].ToString();
                                 else
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Broker : " + dt3.Rows[0][1].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Broker : " + dtChallan.Rows[0][1].ToString();
                             }
                             break;
                         case "Labour Paid":
@@ -523,16 +523,16 @@ namespace DRATAVIO
                             if (GeneralClass.CompSubType == "Logistics")
                             {
                                 SQL = " Select V_TptDocChallanRep.ToStn as ToStn, Broker, Vehicle , tSchChequeNo from tptDocChallanDetails join V_TptBookingDocket on  tptDocChallanDetails.tSchLrNo=V_TptBookingDocket.DocLrNo join V_TptDocChallanRep on  tptDocChallanDetails.tSchChallanNo=V_TptDocChallanRep.tSchChallanNo Where tptDocChallanDetails.tSchChallanNo=? ";
-                                DataTable dt3 = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
+                                DataTable dtChallan = SelectionQuery(SQL, dgvDetail.Rows[i].Cells[1].Value.ToString());
                                 if (GeneralClass.LedgerMaintainOf == "Broker")
                                 {
-                                    dgvDetail.Rows[i].Cells[9].Value = dt3.Rows[0][3].ToString();
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Vehicle : " + dt3.Rows[0][2].ToString();
+                                    dgvDetail.Rows[i].Cells[9].Value = dtChallan.Rows[0][3].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Vehicle : " + dtChallan.Rows[0][2].ToString();
                                 }
                                 else
                                 {
-                                    dgvDetail.Rows[i].Cells[9].Value = dt3.Rows[0][3].ToString();
-                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dt3.Rows[0][0].ToString() + " , Broker : " + dt3.Rows[0][1].ToString();
+                                    dgvDetail.Rows[i].Cells[9].Value = dtChallan.Rows[0][3].ToString();
+                                    dgvDetail.Rows[i].Cells[8].Value = "To : " + dtChallan.Rows[0][0].ToString() + " , Broker : " + dtChallan.Rows[0][1].ToString();
                                 }
                             }
                             break;
@@ -683,13 +683,13 @@ namespace DRATAVIO
 
                                 lblRecvNo.Text += dgvDetail.CurrentRow.Cells[8].Value.ToString();
                                 string SQL1 = "Select PlaNarration from tParLedgBillAdjust Where PlaTranNo=? ";
-                                DataTable dt1 = new DataTable();
-                                dt1 = SelectionQuery(SQL1, dgvDetail.CurrentRow.Cells[1].Value.ToString());
-                                if (dt1.Rows.Count > 0)
+                                DataTable dtAdjust = new DataTable();
+                                dtAdjust = SelectionQuery(SQL1, dgvDetail.CurrentRow.Cells[1].Value.ToString());
+                                if (dtAdjust.Rows.Count > 0)
                                 {
-                                    for (int i = 0; i < dt1.Rows.Count; i++)
+                                    for (int i = 0; i < dtAdjust.Rows.Count; i++)
                                     {
-                                        lblRecvNo.Text = lblRecvNo.Text + dt1.Rows[i][0].ToString() + " ,";
+                                        lblRecvNo.Text = lblRecvNo.Text + dtAdjust.Rows[i][0].ToString() + " ,";
                                     }
                                 }
 
@@ -698,8 +698,8 @@ namespace DRATAVIO
                                 break;
                             case "Journal":
                                 SQL = " Select JorNarration from vJournal Where JorNo=?  and CompID=? and FnYrCode=? ";
-                                DataTable dtj = SelectionQuery(SQL, dgvDetail.CurrentRow.Cells[1].Value.ToString(), GeneralClass.CompID, GeneralClass.FnYrCode);
-                                if (dtj.Rows.Count > 0) lblRecvNo.Text = dtj.Rows[0][0].ToString();
+                                DataTable dtJournal = SelectionQuery(SQL, dgvDetail.CurrentRow.Cells[1].Value.ToString(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                if (dtJournal.Rows.Count > 0) lblRecvNo.Text = dtJournal.Rows[0][0].ToString();
                                 // For a journal, a credit on this party's row means the other side
                                 // is the debited ledger. So the lookup switches between PLDebit
                                 // and PLCredit based on which column is filled.
@@ -979,8 +979,8 @@ namespace DRATAVIO
                     // A blank row is added at the end of the results. When Enter is pressed, the
                     // grid has already moved down one row, so index - 1 below points back at the
                     // row the user chose.
-                    DataRow drl = dt.NewRow();
-                    dt.Rows.InsertAt(drl, dt.Rows.Count);
+                    DataRow blankRow = dt.NewRow();
+                    dt.Rows.InsertAt(blankRow, dt.Rows.Count);
                     pnlLedger.Visible = true;
                     dgvPartyDetails.DataSource = dt;
                 }
