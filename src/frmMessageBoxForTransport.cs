@@ -198,25 +198,25 @@ namespace DRATAVIO
                 {
                     dgvDuePending.Rows.Add();
                     dgvDuePending.Rows[j].Cells[0].Value = dt.Rows[j][0].ToString();
-                    DateTime dt1 = Convert.ToDateTime(dt.Rows[j][1]);
-                    string day = dt1.Day.ToString();
-                    string month = dt1.Month.ToString();
-                    if (dt1.Day.ToString().Length == 1) day = "0" + day;
-                    if (dt1.Month.ToString().Length == 1) month = "0" + month;
-                    dgvDuePending.Rows[j].Cells[1].Value = day + "/" + month + "/" + dt1.Year;
+                    DateTime date = Convert.ToDateTime(dt.Rows[j][1]);
+                    string day = date.Day.ToString();
+                    string month = date.Month.ToString();
+                    if (date.Day.ToString().Length == 1) day = "0" + day;
+                    if (date.Month.ToString().Length == 1) month = "0" + month;
+                    dgvDuePending.Rows[j].Cells[1].Value = day + "/" + month + "/" + date.Year;
                     // For TPT companies that are not Logistics, the due date column shows the bill
                     // date instead of the voucher date.
                     if (GeneralClass.CompType != "TPT" || GeneralClass.CompSubType == "Logistics")
-                        dt1 = Convert.ToDateTime(dt.Rows[j]["DueDate"]);
-                    day = dt1.Day.ToString();
-                    month = dt1.Month.ToString();
-                    if (dt1.Day.ToString().Length == 1) day = "0" + day;
-                    if (dt1.Month.ToString().Length == 1) month = "0" + month;
-                    dgvDuePending.Rows[j].Cells[2].Value = day + "/" + month + "/" + dt1.Year;
+                        date = Convert.ToDateTime(dt.Rows[j]["DueDate"]);
+                    day = date.Day.ToString();
+                    month = date.Month.ToString();
+                    if (date.Day.ToString().Length == 1) day = "0" + day;
+                    if (date.Month.ToString().Length == 1) month = "0" + month;
+                    dgvDuePending.Rows[j].Cells[2].Value = day + "/" + month + "/" + date.Year;
                     dgvDuePending.Rows[j].Cells[3].Value = dt.Rows[j]["BillAmount"].ToString();
                     dgvDuePending.Rows[j].Cells[4].Value = dt.Rows[j]["Balance"];
-                    decimal x = Convert.ToDecimal(dt.Rows[j]["Balance"]);
-                    if (x > 0)
+                    decimal balance = Convert.ToDecimal(dt.Rows[j]["Balance"]);
+                    if (balance > 0)
                         dgvDuePending.Rows[j].Cells[5].Value = "Cr";
                     else
                         dgvDuePending.Rows[j].Cells[5].Value = "Dr";
@@ -326,11 +326,11 @@ namespace DRATAVIO
                                 // balance; all other rows store 0.
                                 if (dgvDueSelected.Rows[RC].Cells[0].Value.ToString().Trim().Equals("New Ref"))
                                     ClBal = ClassForLocVar.SaleGrandTotal;
-                                DateTime dt2 = Convert.ToDateTime(dgvDueSelected.Rows[RC].Cells[2].Value);
+                                DateTime billDueDate = Convert.ToDateTime(dgvDueSelected.Rows[RC].Cells[2].Value);
                                 // The amount is formatted with InvariantCulture so the decimal
                                 // separator is always a point inside the SQL text, whatever the
                                 // machine's culture.
-                                SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + TableName + "','" + SqlText(ClassForLocVar.CodePartyOfBillByBillAdj) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[1].Value) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "','" + dtpVoucherDate.Value.ToString("yyyy-MM-dd") + "',  " + 0 + ", " + AdjAmt.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(dgvDueSelected.Rows[RC].Cells[5].Value) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[0].Value) + "','" + dt2.ToString("yyyy-MM-dd") + "','" + GeneralClass.FnYrCode + "',   " + ClBal.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(dgvDueSelected.Rows[RC].Cells[2].Value).ToString("yyyy-MM-dd") + "' )";
+                                SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + TableName + "','" + SqlText(ClassForLocVar.CodePartyOfBillByBillAdj) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[1].Value) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "','" + dtpVoucherDate.Value.ToString("yyyy-MM-dd") + "',  " + 0 + ", " + AdjAmt.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(dgvDueSelected.Rows[RC].Cells[5].Value) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[0].Value) + "','" + billDueDate.ToString("yyyy-MM-dd") + "','" + GeneralClass.FnYrCode + "',   " + ClBal.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(dgvDueSelected.Rows[RC].Cells[2].Value).ToString("yyyy-MM-dd") + "' )";
                                 GeneralClass.InsUpDeleCall(SQL);
                             }
                         }
