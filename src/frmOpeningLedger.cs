@@ -16,7 +16,7 @@ namespace DRATAVIO
         string searchvalue = "";
         string SQL = string.Empty;
         string LedgerBalType = string.Empty;
-        private bool flag = true;
+        private bool editingBillRow = true;
         private float bal = 0;
         private string CodeParty;
 
@@ -83,9 +83,9 @@ namespace DRATAVIO
         {
             OleDbCommand cmd;
             cmd = new OleDbCommand(SQL1, GeneralClass.con);
-            OleDbDataAdapter D = new OleDbDataAdapter(cmd);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             DataSet DS = new DataSet();
-            D.Fill(DS);
+            adapter.Fill(DS);
             DataTable dt = new DataTable();
             dt = DS.Tables["table"];
             return dt;
@@ -96,9 +96,9 @@ namespace DRATAVIO
             OleDbCommand cmd = new OleDbCommand(SQL1, GeneralClass.con);
             foreach (object value in values)
                 cmd.Parameters.AddWithValue("?", value);
-            OleDbDataAdapter D = new OleDbDataAdapter(cmd);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
             DataSet DS = new DataSet();
-            D.Fill(DS);
+            adapter.Fill(DS);
             return DS.Tables["table"];
         }
 
@@ -148,8 +148,8 @@ namespace DRATAVIO
             dataGridView1.Columns[3].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                string s;
-                DateTime D;
+                string openDateText;
+                DateTime openDate;
                 this.dataGridView1.Rows.Add();
                 this.dataGridView1.Rows[i].Cells[0].Value = (i + 1).ToString();
                 this.dataGridView1.Rows[i].Cells[1].Value = dt.Rows[i][0];
@@ -158,9 +158,9 @@ namespace DRATAVIO
                 this.dataGridView1.Rows[i].Cells[4].Value = dt.Rows[i][3];
                 // The open date is shown as day/month/year without padding, e.g. "1/4/2013". The
                 // double-click handler passes this text back to the date picker.
-                D = Convert.ToDateTime(dt.Rows[i][4].ToString());
-                s = D.Day + "/" + D.Month + "/" + D.Year;
-                this.dataGridView1.Rows[i].Cells[5].Value = s;
+                openDate = Convert.ToDateTime(dt.Rows[i][4].ToString());
+                openDateText = openDate.Day + "/" + openDate.Month + "/" + openDate.Year;
+                this.dataGridView1.Rows[i].Cells[5].Value = openDateText;
                 this.dataGridView1.Rows[i].Cells[6].Value = dt.Rows[i]["GroupName"].ToString();
             }
             // The code column is hidden but still read by index 1 on double-click.
@@ -299,8 +299,8 @@ namespace DRATAVIO
 
                 // An existing opening is found by ledger and company, not by year.
                 string SQL1 = "Select LdgCode from mOpLedger where LdgCode='" + CodeParty.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "'  ";
-                bool d = GeneralClass.DataCheck(SQL1);
-                if (d)
+                bool exists = GeneralClass.DataCheck(SQL1);
+                if (exists)
                 {
                     this.SQL = " Select OplCode,Opening,BalType from mOpLedger where LdgCode=? and CompId=? ";
                     dt = SelectionQuery(SQL, CodeParty, GeneralClass.CompID);
@@ -320,7 +320,7 @@ namespace DRATAVIO
                     // A ledger without an opening leaves modify mode and gets a freshly numbered
                     // code.
                     StatusCheck = false;
-                    float l = 1;
+                    float nextNo = 1;
                     // The next opening code comes from the last five characters of the highest
                     // OplCode across all companies, plus one. For example, "OPL10042" gives 10042,
                     // so the new code is "OPL10043". When the table is empty, MAX returns NULL and
@@ -329,24 +329,24 @@ namespace DRATAVIO
                     OleDbCommand cmd;
                     cmd = new OleDbCommand(SQL2, GeneralClass.con);
                     cmd.CommandType = CommandType.Text;
-                    OleDbDataReader dr1 = cmd.ExecuteReader();
-                    if (dr1.HasRows)
+                    OleDbDataReader reader = cmd.ExecuteReader();
+                    if (reader.HasRows)
                     {
-                        while (dr1.Read())
+                        while (reader.Read())
                         {
-                            if (dr1.IsDBNull(0))
+                            if (reader.IsDBNull(0))
                             {
-                                l = 10001;
+                                nextNo = 10001;
                             }
                             else
                             {
-                                l = Convert.ToSingle(dr1.GetValue(0).ToString());
-                                l++;
+                                nextNo = Convert.ToSingle(reader.GetValue(0).ToString());
+                                nextNo++;
                             }
                         }
                     }
-                    dr1.Close();
-                    this.txtCode.Text = "OPL" + l.ToString();
+                    reader.Close();
+                    this.txtCode.Text = "OPL" + nextNo.ToString();
                 }
             }
             catch (System.Exception ex)
@@ -364,11 +364,11 @@ namespace DRATAVIO
             this.dtpOpenDate.Value = GeneralClass.FinYrSt;
             this.maskInvoiceDate.Text = dtpOpenDate.Value.Date + "/" + dtpOpenDate.Value.Month + "/" + dtpOpenDate.Value.Year;
             StatusCheck = false;
-            // flag false puts bill entry into add mode.
-            flag = false;
+            // editingBillRow false puts bill entry into add mode.
+            editingBillRow = false;
             fillGrid();
             fillLedger();
-            float l = 1;
+            float nextNo = 1;
             cbLedger.Text = "";
             txtAcGroup.Text = "";
             this.txtOpenAmt.Text = "0.00";
@@ -387,24 +387,24 @@ namespace DRATAVIO
                 OleDbCommand cmd;
                 cmd = new OleDbCommand(SQL2, GeneralClass.con);
                 cmd.CommandType = CommandType.Text;
-                OleDbDataReader dr1 = cmd.ExecuteReader();
-                if (dr1.HasRows)
+                OleDbDataReader reader = cmd.ExecuteReader();
+                if (reader.HasRows)
                 {
-                    while (dr1.Read())
+                    while (reader.Read())
                     {
-                        if (dr1.IsDBNull(0))
+                        if (reader.IsDBNull(0))
                         {
-                            l = 10001;
+                            nextNo = 10001;
                         }
                         else
                         {
-                            l = Convert.ToSingle(dr1.GetValue(0).ToString());
-                            l = l + 1;
+                            nextNo = Convert.ToSingle(reader.GetValue(0).ToString());
+                            nextNo = nextNo + 1;
                         }
                     }
                 }
-                dr1.Close();
-                this.txtCode.Text = "OPL" + l.ToString(); ;
+                reader.Close();
+                this.txtCode.Text = "OPL" + nextNo.ToString(); ;
             }
             catch (System.Exception ex)
             {
@@ -473,9 +473,9 @@ namespace DRATAVIO
 
                         // An opening already saved for this ledger and company blocks a second
                         // one. In that case MODIFY must be used instead.
-                        string Value = "Select LdgCode from mOpLedger where LdgCode='" + LCode.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
-                        bool d = GeneralClass.DataCheck(Value);
-                        if (d == false)
+                        string checkSql = "Select LdgCode from mOpLedger where LdgCode='" + LCode.Replace("'", "''") + "' and CompID='" + GeneralClass.CompID + "' ";
+                        bool exists = GeneralClass.DataCheck(checkSql);
+                        if (exists == false)
                         {
                             decimal OpenAmt = Convert.ToDecimal(txtOpenAmt.Text);
                             SQL = " Insert into mOpLedger values (?, ?, ?, ?, ?, ?, ? )";
@@ -531,11 +531,11 @@ namespace DRATAVIO
                     // The database copy of the date is yyyy-MM-dd. The narration uses dd-MM-yyyy,
                     // e.g. "INV1 Dt. 05-06-2013".
                     String trndate = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("yyyy-MM-dd");
-                    String trndate1 = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("dd-MM-yyyy");
+                    String narrationDate = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("dd-MM-yyyy");
 
                     SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ' ', ?, ?, ?, ?) ";
                     InsUpDeleCall(SQL, GeneralClass.CompID, trantype, CodeParty, dgvBillByBill.Rows[i].Cells[1].Value.ToString(), txtCode.Text.Trim(), txtCode.Text.Trim(), trndate,
-                            this.dgvBillByBill.Rows[i].Cells[4].Value, 0.00, dgvBillByBill.Rows[i].Cells[1].Value.ToString() + " Dt. " + trndate1, trndate, GeneralClass.FnYrCode, dgvBillByBill.Rows[i].Cells[3].Value, trndate);
+                            this.dgvBillByBill.Rows[i].Cells[4].Value, 0.00, dgvBillByBill.Rows[i].Cells[1].Value.ToString() + " Dt. " + narrationDate, trndate, GeneralClass.FnYrCode, dgvBillByBill.Rows[i].Cells[3].Value, trndate);
                 }
             }
             else
@@ -544,11 +544,11 @@ namespace DRATAVIO
                 {
                     String trantype = "Opening";
                     String trndate = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("yyyy-MM-dd");
-                    String trndate1 = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("dd-MM-yyyy");
+                    String narrationDate = Convert.ToDateTime(this.dgvBillByBill.Rows[i].Cells[2].Value).ToString("dd-MM-yyyy");
 
                     SQL = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ' ', ?, ?, ?, ?) ";
                     InsUpDeleCall(SQL, GeneralClass.CompID, trantype, CodeParty, dgvBillByBill.Rows[i].Cells[1].Value.ToString(), txtCode.Text.Trim(), txtCode.Text.Trim(), trndate,
-                            0.00, this.dgvBillByBill.Rows[i].Cells[4].Value, dgvBillByBill.Rows[i].Cells[1].Value.ToString() + " Dt. " + trndate1, trndate, GeneralClass.FnYrCode, dgvBillByBill.Rows[i].Cells[3].Value, trndate);
+                            0.00, this.dgvBillByBill.Rows[i].Cells[4].Value, dgvBillByBill.Rows[i].Cells[1].Value.ToString() + " Dt. " + narrationDate, trndate, GeneralClass.FnYrCode, dgvBillByBill.Rows[i].Cells[3].Value, trndate);
                 }
             }
         }
@@ -722,12 +722,12 @@ namespace DRATAVIO
 
         private void txt_Leave(object sender, EventArgs e)
         {
-            TextBox txTleave = (sender as TextBox);
-            txTleave.Name = (sender as TextBox).Name;
-            txTleave.Text = (sender as TextBox).Text;
+            TextBox box = (sender as TextBox);
+            box.Name = (sender as TextBox).Name;
+            box.Text = (sender as TextBox).Text;
             // An emptied amount box becomes "0" so later Convert calls get a number.
-            if (txTleave.Text.Trim() == "")
-                txTleave.Text = "0";
+            if (box.Text.Trim() == "")
+                box.Text = "0";
         }
 
         private void cbBalType_KeyPress(object sender, KeyPressEventArgs e)
@@ -892,7 +892,7 @@ namespace DRATAVIO
                 {
                     // While a row is being edited, that row is skipped so that re-entering its own
                     // invoice number does not count as a duplicate.
-                    if (flag && i == rno)
+                    if (editingBillRow && i == rno)
                         continue;
                     if (txtInvoiceNo.Text.Trim().Equals(this.dgvBillByBill.Rows[i].Cells[1].Value.ToString().Trim()))
                     {
@@ -904,7 +904,7 @@ namespace DRATAVIO
             if (found)
                 throw new Exception("This Invoice No. Already Entered !!");
 
-            if (flag == false)
+            if (editingBillRow == false)
             {
                 // A new bill row is added only if its balance does not exceed what is still
                 // unallocated.
@@ -939,20 +939,20 @@ namespace DRATAVIO
                 this.txtOpeningBillByBill.Text = "0.00";
                 this.txtBillAmount.Text = "0.00";
                 this.txtInvoiceNo.Focus();
-                // Clearing flag ends edit mode, so the next Enter adds a row instead of
+                // Clearing editingBillRow ends edit mode, so the next Enter adds a row instead of
                 // overwriting row rno.
-                flag = false;
+                editingBillRow = false;
             }            
         }
         /// <summary>
         /// rno is static, so every instance of this form shares it. It is meaningful only while
-        /// flag is true, after a double-click.
+        /// editingBillRow is true, after a double-click.
         /// </summary>
         private static int rno = 0;
         private void dgvBillByBill_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // flag true switches RowAddModify to overwriting row rno.
-            flag = true;
+            // editingBillRow true switches RowAddModify to overwriting row rno.
+            editingBillRow = true;
             rno = this.dgvBillByBill.CurrentRow.Index;
             this.txtInvoiceNo.Text = this.dgvBillByBill.CurrentRow.Cells[1].Value.ToString();
             this.maskInvoiceDate.Text = this.dgvBillByBill.CurrentRow.Cells[2].Value.ToString();
@@ -963,7 +963,7 @@ namespace DRATAVIO
 
         private void maskInvoiceDate_Leave(object sender, EventArgs e)
         {        
-            int d;
+            int thisYear;
             int Day = 0;
             int Month = 0;
             int year = 0;
@@ -981,7 +981,7 @@ namespace DRATAVIO
                     MessageBox.Show("Check Month", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.maskInvoiceDate.Focus();
                 }
-                d = DateTime.Now.Year;
+                thisYear = DateTime.Now.Year;
                 // A two-digit year is taken as 20xx, so "05/06/13" becomes 2013. A year after the
                 // current year, or below 1, is reported.
                 if (this.maskInvoiceDate.Text.Length == 8)
@@ -993,7 +993,7 @@ namespace DRATAVIO
                 {
                     year = Convert.ToInt32(this.maskInvoiceDate.Text.Substring(6, 4));
                 }
-                if (year < 1 || year > d)
+                if (year < 1 || year > thisYear)
                 {
                     MessageBox.Show("Check Year", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.maskInvoiceDate.Focus();
