@@ -145,13 +145,13 @@ namespace DRATAVIO
             // The selected name is matched against the creditor list loaded by fillParties, and
             // the first ledger code found is used. Nothing is shown if the text matches no party,
             // so this must run only after the list has been filled for the supplier type.
-            var dtFirst = dtPartyCrditor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
-            if (dtFirst == null) return;
-            CodeParty = dtFirst;
+            var partyCode = dtPartyCrditor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (partyCode == null) return;
+            CodeParty = partyCode;
 
             //creditor entry
             SQL = " Select PlaTranType, PlaInvoiceNo, PlaInvoiceDate, PlaCredit from tParLedgBillAdjust  Where PlaLdgCode='" + SqlText(CodeParty) + "' and PlaCredit > 0 and CompID='" + SqlText(GeneralClass.CompID) + "' Order by PlaTranDate, PlaInvoiceNo ";
-            DataTable dtFirst2 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtBills = GeneralClass.SelectionQuery(SQL);
 
 
             //creditors adjustment
@@ -163,7 +163,7 @@ namespace DRATAVIO
 
             // Sum over an empty table gives 0, so these totals are "0" when the party has no
             // entries.
-            txtTotalCr.Text = System.Math.Round((dtFirst2.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))), 2).ToString(); 
+            txtTotalCr.Text = System.Math.Round((dtBills.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))), 2).ToString(); 
             txtTotalDr.Text = System.Math.Round((dt.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))),2).ToString();
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
             if (txtTotalDr.Text.Trim() == "" || txtTotalDr.Text == null) txtTotalDr.Text = "0";
@@ -174,16 +174,16 @@ namespace DRATAVIO
 
             int RowCount = 0;
             int iNo = 0;
-            for (int i = 0; i < dtFirst2.Rows.Count; i++)
+            for (int i = 0; i < dtBills.Rows.Count; i++)
             {
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[RowCount].Cells[0].Value = iNo + 1;
-                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtFirst2.Rows[i]["PlaTranType"].ToString();
-                dgvDetail.Rows[RowCount].Cells[2].Value = dtFirst2.Rows[i]["PlaInvoiceNo"].ToString();
-                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtFirst2.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
-                dgvDetail.Rows[RowCount].Cells[4].Value = dtFirst2.Rows[i]["PlaCredit"].ToString();
+                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtBills.Rows[i]["PlaTranType"].ToString();
+                dgvDetail.Rows[RowCount].Cells[2].Value = dtBills.Rows[i]["PlaInvoiceNo"].ToString();
+                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtBills.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
+                dgvDetail.Rows[RowCount].Cells[4].Value = dtBills.Rows[i]["PlaCredit"].ToString();
                 dgvDetail.Rows[RowCount].DefaultCellStyle.BackColor = Color.Linen;
-                decimal AmountCr = Convert.ToDecimal(dtFirst2.Rows[i]["PlaCredit"]);
+                decimal AmountCr = Convert.ToDecimal(dtBills.Rows[i]["PlaCredit"]);
                 RowCount++;
                 iNo++;
 
@@ -193,18 +193,18 @@ namespace DRATAVIO
                 // each other. The query's order by date and then invoice number is what brings
                 // them together. A repeat of the same invoice further down is not joined to the
                 // earlier group.
-                for (k = i + 1; k < dtFirst2.Rows.Count; k++)
+                for (k = i + 1; k < dtBills.Rows.Count; k++)
                 {
-                    if (dtFirst2.Rows[k]["PlaInvoiceNo"].ToString() == dtFirst2.Rows[i]["PlaInvoiceNo"].ToString())
+                    if (dtBills.Rows[k]["PlaInvoiceNo"].ToString() == dtBills.Rows[i]["PlaInvoiceNo"].ToString())
                     {                        
                         dgvDetail.Rows.Add();
                         dgvDetail.Rows[RowCount].Cells[0].Value = iNo + 1;
-                        dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtFirst2.Rows[k]["PlaTranType"].ToString();
-                        dgvDetail.Rows[RowCount].Cells[2].Value = dtFirst2.Rows[k]["PlaInvoiceNo"].ToString();
-                        dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtFirst2.Rows[k]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
-                        dgvDetail.Rows[RowCount].Cells[4].Value = dtFirst2.Rows[k]["PlaCredit"].ToString();
+                        dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtBills.Rows[k]["PlaTranType"].ToString();
+                        dgvDetail.Rows[RowCount].Cells[2].Value = dtBills.Rows[k]["PlaInvoiceNo"].ToString();
+                        dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtBills.Rows[k]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
+                        dgvDetail.Rows[RowCount].Cells[4].Value = dtBills.Rows[k]["PlaCredit"].ToString();
                         dgvDetail.Rows[RowCount].DefaultCellStyle.BackColor = Color.Linen;
-                        AmountCr = AmountCr + Convert.ToDecimal(dtFirst2.Rows[k]["PlaCredit"]);
+                        AmountCr = AmountCr + Convert.ToDecimal(dtBills.Rows[k]["PlaCredit"]);
                         RowCount++;
                         iNo++;
                     }
@@ -214,7 +214,7 @@ namespace DRATAVIO
                     }
                 }
                 //Debit entry
-                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtFirst2.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
+                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtBills.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
                 decimal AmountDr = 0;
                 for (int j=0; j < LstTranNoSec.Count; j++)
                 {
@@ -249,7 +249,7 @@ namespace DRATAVIO
 
             //******Filtered Record
             //creditors Credit Filtered
-            List<string> FirstInvoiceNo = dtFirst2.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
+            List<string> FirstInvoiceNo = dtBills.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
             //creditors debit 
             List<string> SecondInvoiceNo = dt.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
 
@@ -305,13 +305,13 @@ namespace DRATAVIO
         {
             dgvDetail.Rows.Clear();
 
-            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
-            if (dtFirst == null) return;
-            CodeParty = dtFirst;
+            var partyCode = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (partyCode == null) return;
+            CodeParty = partyCode;
 
             //debtor entry
             SQL = " Select PlaTranType, PlaInvoiceNo, PlaInvoiceDate, PlaDebit from tParLedgBillAdjust  Where PlaLdgCode='" + SqlText(CodeParty) + "' and PlaDebit > 0 and CompID='" + SqlText(GeneralClass.CompID) + "' Order by PlaTranDate, PlaInvoiceNo ";
-            DataTable dtFirst2 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtBills = GeneralClass.SelectionQuery(SQL);
 
             //debitor adjustment
             SQL = " Select PlaTranType, PlaInvoiceNo, PlaInvoiceDate, PlaTranNo, PlaTranDate, PlaCredit, PlaTranNo+PlaInvoiceNo as TranInv  from tParLedgBillAdjust  Where PlaLdgCode='" + SqlText(CodeParty) + "' and PlaCredit > 0  and CompID='" + SqlText(GeneralClass.CompID) + "' Order By PlaTranDate, PlaInvoiceNo ";
@@ -320,7 +320,7 @@ namespace DRATAVIO
             SQL = " Select PayNo, PayChNo from vPayment Where PayLdgCode='" + SqlText(CodeParty) + "' and CompID='" + SqlText(GeneralClass.CompID) + "' Order By PayNo ";
             DataTable dtPay = GeneralClass.SelectionQuery(SQL);
            
-            txtTotalDr.Text = System.Math.Round((dtFirst2.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString();
+            txtTotalDr.Text = System.Math.Round((dtBills.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString();
             txtTotalCr.Text = System.Math.Round((dt.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))), 2).ToString(); ;
             txtBalance.Text = "0";
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
@@ -332,23 +332,23 @@ namespace DRATAVIO
 
             // Unlike the supplier view, bill rows with the same invoice number are not grouped.
             // Each one gets its own serial number and collects the same adjustments again.
-            for (int i = 0; i < dtFirst2.Rows.Count; i++)
+            for (int i = 0; i < dtBills.Rows.Count; i++)
             {
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[RowCount].Cells[0].Value = iNo + 1;
-                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtFirst2.Rows[i]["PlaTranType"].ToString();
-                dgvDetail.Rows[RowCount].Cells[2].Value = dtFirst2.Rows[i]["PlaInvoiceNo"].ToString();
-                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtFirst2.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
-                dgvDetail.Rows[RowCount].Cells[4].Value = dtFirst2.Rows[i]["PlaDebit"].ToString();
+                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtBills.Rows[i]["PlaTranType"].ToString();
+                dgvDetail.Rows[RowCount].Cells[2].Value = dtBills.Rows[i]["PlaInvoiceNo"].ToString();
+                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtBills.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
+                dgvDetail.Rows[RowCount].Cells[4].Value = dtBills.Rows[i]["PlaDebit"].ToString();
                 dgvDetail.Rows[RowCount].DefaultCellStyle.BackColor = Color.Linen;
 
-                decimal AmountDr = Convert.ToDecimal(dtFirst2.Rows[i]["PlaDebit"]);
+                decimal AmountDr = Convert.ToDecimal(dtBills.Rows[i]["PlaDebit"]);
 
                 RowCount++;
                 iNo++;
 
                 //credit enty
-                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtFirst2.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
+                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtBills.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
                 decimal AmountCr = 0;
                 for (int j = 0; j < LstTranNoSec.Count; j++)
                 {
@@ -375,7 +375,7 @@ namespace DRATAVIO
 
             //******Filtered Record
             //Debit Filtered
-            List<string> FirstInvoiceNo = dtFirst2.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
+            List<string> FirstInvoiceNo = dtBills.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
             //credit full
             List<string> SecondInvoiceNo = dt.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
 
@@ -424,13 +424,13 @@ namespace DRATAVIO
         {
             dgvDetail.Rows.Clear();
 
-            var dtFirst = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
-            if (dtFirst == null) return;
-            CodeParty = dtFirst ;
+            var partyCode = dtPartyDebtor.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).FirstOrDefault();
+            if (partyCode == null) return;
+            CodeParty = partyCode ;
             
             //debtor entry
             SQL = " Select  PLTranType as PlaTranType, PLInvoiceNo as PlaInvoiceNo, PLTranNo, PLTranDate as PlaInvoiceDate, (PLsTotal+PLDebit) as PlaDebit  from tPartyLedger Where PLLdgCode='" + SqlText(CodeParty) + "' and (PLsTotal+PLDebit) > 0 and CompID='" + SqlText(GeneralClass.CompID) + "' order by PLTranDate, PLInvoiceNo ";
-            DataTable dtFirst2 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtBills = GeneralClass.SelectionQuery(SQL);
 
             // BothAdv is the cheque advance plus the cash-only advance for a booking, and it is
             // added to the bill amount. The two tables after this hold the same bookings split by
@@ -439,14 +439,14 @@ namespace DRATAVIO
             DataTable dtVehBook = GeneralClass.SelectionQuery(SQL);                        
 
             SQL = " Select VehGrNo as LRNo, VehBookingNo, VehAdvance as Advance, VehBookingDdate, VehChequeDate, VehChequeNo   from tptVehBookingSelf  Where VehAdvance > 0 and VehParty='" + SqlText(CodeParty) + "' and CompId='" + SqlText(GeneralClass.CompID) + "' Order By VehBookingDdate, VehGrNo ";
-            DataTable dtVehBook2 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtChequeAdvances = GeneralClass.SelectionQuery(SQL);
 
             SQL = " Select VehGrNo as LRNo, VehBookingNo, VehAdvanceCashOnly as Advance, VehBookingDdate, VehChequeDate  from tptVehBookingSelf  Where VehAdvanceCashOnly > 0  and VehParty='" + SqlText(CodeParty) + "' and CompId='" + SqlText(GeneralClass.CompID) + "' Order By VehBookingDdate, VehGrNo ";
-            DataTable dtVehBook3 = GeneralClass.SelectionQuery(SQL);
+            DataTable dtCashAdvances = GeneralClass.SelectionQuery(SQL);
             // Cash-only advances have no cheque number column. Adding an empty one lets the rows
             // merge into dtAdv alongside cheque advances, so that the read of VehChequeNo below
             // does not fail.
-            dtVehBook3.Columns.Add("VehChequeNo", typeof(string));
+            dtCashAdvances.Columns.Add("VehChequeNo", typeof(string));
 
 
             // This table links invoice numbers to booking numbers through lorry receipts. Rows
@@ -464,7 +464,7 @@ namespace DRATAVIO
                         
             // Here the bill total (debits) is written to txtTotalCr and the received total to
             // txtTotalDr, the reverse of ProcessDataCustomer.
-            txtTotalCr.Text = System.Math.Round((dtFirst2.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString(); 
+            txtTotalCr.Text = System.Math.Round((dtBills.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaDebit"]))), 2).ToString(); 
             txtTotalDr.Text = System.Math.Round((dt.AsEnumerable().Sum(d => Convert.ToDecimal(d["PlaCredit"]))),2).ToString();
             txtBalance.Text = "0";
             if (txtTotalCr.Text.Trim() == "" || txtTotalCr.Text == null) txtTotalCr.Text = "0";
@@ -474,17 +474,17 @@ namespace DRATAVIO
             int RowCount = 0;
             int iNo = 0; //Column No
 
-            for (int i = 0; i < dtFirst2.Rows.Count; i++)
+            for (int i = 0; i < dtBills.Rows.Count; i++)
             {
                 dgvDetail.Rows.Add();
                 dgvDetail.Rows[RowCount].Cells[0].Value = iNo + 1;
-                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtFirst2.Rows[i]["PlaTranType"].ToString();
-                dgvDetail.Rows[RowCount].Cells[2].Value = dtFirst2.Rows[i]["PlaInvoiceNo"].ToString();
-                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtFirst2.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
-                dgvDetail.Rows[RowCount].Cells[4].Value = dtFirst2.Rows[i]["PlaDebit"].ToString();
+                dgvDetail.Rows[RowCount].Cells[1].Value = " " + dtBills.Rows[i]["PlaTranType"].ToString();
+                dgvDetail.Rows[RowCount].Cells[2].Value = dtBills.Rows[i]["PlaInvoiceNo"].ToString();
+                dgvDetail.Rows[RowCount].Cells[3].Value = Convert.ToDateTime(dtBills.Rows[i]["PlaInvoiceDate"]).ToString("dd/MM/yyyy");
+                dgvDetail.Rows[RowCount].Cells[4].Value = dtBills.Rows[i]["PlaDebit"].ToString();
                 dgvDetail.Rows[RowCount].DefaultCellStyle.BackColor = Color.Linen;
 
-                decimal Amount = Convert.ToDecimal(dtFirst2.Rows[i]["PlaDebit"]);
+                decimal Amount = Convert.ToDecimal(dtBills.Rows[i]["PlaDebit"]);
 
                 //All Advance Incl Cash Only
                 DataTable dtAdv = new DataTable();
@@ -492,7 +492,7 @@ namespace DRATAVIO
                 {
                     // Distinct stops a booking from being counted twice when several lorry
                     // receipts on one invoice share it.
-                    var LstInvoice = dtVehLr.AsEnumerable().Where(d => d["InvoiceNo"].ToString() == dtFirst2.Rows[i]["PlaInvoiceNo"].ToString()).Select(d => d["VehBookingNo"].ToString()).Distinct().ToList();
+                    var LstInvoice = dtVehLr.AsEnumerable().Where(d => d["InvoiceNo"].ToString() == dtBills.Rows[i]["PlaInvoiceNo"].ToString()).Select(d => d["VehBookingNo"].ToString()).Distinct().ToList();
                     decimal AdvTot = 0;
                     Array.ForEach(LstInvoice.ToArray(), (rw) =>
                     {
@@ -508,9 +508,9 @@ namespace DRATAVIO
                             // one kind of advance therefore stops at the failing copy. If the
                             // cheque copy succeeded first, its rows are already merged before the
                             // cash copy throws.
-                            dtTmp = dtVehBook2.AsEnumerable().Where(d => d["VehBookingNo"].ToString() == rw).CopyToDataTable<DataRow>();
+                            dtTmp = dtChequeAdvances.AsEnumerable().Where(d => d["VehBookingNo"].ToString() == rw).CopyToDataTable<DataRow>();
                             dtAdv.Merge(dtTmp);
-                            dtTmp = dtVehBook3.AsEnumerable().Where(d => d["VehBookingNo"].ToString() == rw).CopyToDataTable<DataRow>();
+                            dtTmp = dtCashAdvances.AsEnumerable().Where(d => d["VehBookingNo"].ToString() == rw).CopyToDataTable<DataRow>();
                             dtAdv.Merge(dtTmp);
                         }
                         catch (Exception) { }
@@ -529,7 +529,7 @@ namespace DRATAVIO
                 iNo++;
 
                 //credit enty
-                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtFirst2.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
+                List<string> LstTranNoSec = dt.AsEnumerable().Where(r => r["PlaInvoiceNo"].ToString().Trim().Equals(dtBills.Rows[i]["PlaInvoiceNo"].ToString().Trim())).Select(d => d["TranInv"].ToString()).ToList();
                 decimal AmountDr = 0;
                 //Adv. issued
                 for(int ni=0; ni <dtAdv.Rows.Count;ni++)                
@@ -573,7 +573,7 @@ namespace DRATAVIO
 
             //******Filtered Record
             //Debit Filtered
-            List<string> FirstInvoiceNo = dtFirst2.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
+            List<string> FirstInvoiceNo = dtBills.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
             //credit full
             List<string> SecondInvoiceNo = dt.AsEnumerable().Select(d => d["PlaInvoiceNo"].ToString()).Distinct().ToList();
 
@@ -701,9 +701,9 @@ namespace DRATAVIO
                         {
                             if (dgvDetail.Rows[rowIndex].Cells[colIndex].Value != null && dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString().Trim() != "")
                             {
-                                string strNX = DateTime.ParseExact(dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString(), "dd/MM/yyyy", null).ToString("dd/MM/yyyy");
+                                string dateText = DateTime.ParseExact(dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString(), "dd/MM/yyyy", null).ToString("dd/MM/yyyy");
                                 worksheets[0].Cells[rowIndex + 2, colIndex + 1] = " ";
-                                worksheets[0].Cells[rowIndex + 2, colIndex + 1] = " " + strNX + " ";
+                                worksheets[0].Cells[rowIndex + 2, colIndex + 1] = " " + dateText + " ";
                             }
                         }
                     }
@@ -947,8 +947,8 @@ namespace DRATAVIO
                             // no rows leaves the second remark empty.
                             SQL = " Select tSchLrNo, FromStnChallan, ToStnChallan, Vehicle from V_TptDocChallanRep  Where tSchChallanNo='" + SqlText(dgvDetail.CurrentRow.Cells["DcInvoice"].Value.ToString()) + "' and CompId='" + SqlText(GeneralClass.CompID) + "' Order By tSchLrNo ";
                             DataTable dtLr = GeneralClass.SelectionQuery(SQL);
-                            List<string> val1 = dtLr.AsEnumerable().Select(d => d["tSchLrNo"].ToString()).Distinct().ToList();
-                            lblRemarks1.Text =  string.Join(",", val1);
+                            List<string> challanLrNos = dtLr.AsEnumerable().Select(d => d["tSchLrNo"].ToString()).Distinct().ToList();
+                            lblRemarks1.Text =  string.Join(",", challanLrNos);
                             if (dtLr.Rows.Count > 0) lblRemarks2.Text = "To : " + dtLr.Rows[0]["ToStnChallan"].ToString() + "  Vehicle : " + dtLr.Rows[0]["Vehicle"].ToString();
                             break;
 
@@ -956,9 +956,9 @@ namespace DRATAVIO
                             // Sale rows list their distinct lorry-receipt numbers joined by
                             // commas.
                             SQL = " Select SalbLRNo from tptSaleBdetail  Where SalbInvoiceNo='" + SqlText(dgvDetail.CurrentRow.Cells["DcInvoice"].Value.ToString()) + "' and CompId='" + SqlText(GeneralClass.CompID) + "' Order By SalbLRNo ";
-                            DataTable dtLr1 = GeneralClass.SelectionQuery(SQL);
-                            List<string> val2 = dtLr1.AsEnumerable().Select(d => d["SalbLRNo"].ToString()).Distinct().ToList();
-                            lblRemarks1.Text = string.Join(",", val2);
+                            DataTable dtSaleLr = GeneralClass.SelectionQuery(SQL);
+                            List<string> saleLrNos = dtSaleLr.AsEnumerable().Select(d => d["SalbLRNo"].ToString()).Distinct().ToList();
+                            lblRemarks1.Text = string.Join(",", saleLrNos);
                             break;
                     }
                 }
