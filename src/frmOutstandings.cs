@@ -142,8 +142,8 @@ namespace DRATAVIO
                                 // This finds the ledger code of the chosen representative by
                                 // display name. First throws if the name is missing from dtMRs,
                                 // and SHOW turns that into a warning box.
-                                var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and   Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(PARTYCODE1) + "')  Group by Party, Place , LdgCode Order by Party ";
+                                var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and   Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(mrCode) + "')  Group by Party, Place , LdgCode Order by Party ";
                             }
                         }
                         else
@@ -156,8 +156,8 @@ namespace DRATAVIO
                                 SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_Led on  tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors')  group by Party, Place , LdgCode Order by Party ";
                             else
                             {
-                                var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  join V_Led on tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(PARTYCODE1) + "')   Group by Party, Place , LdgCode Order by Party ";
+                                var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  join V_Led on tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(mrCode) + "')   Group by Party, Place , LdgCode Order by Party ";
                             }
                         }
                     }
@@ -169,8 +169,8 @@ namespace DRATAVIO
                                 SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors')  group by Party, Place , LdgCode Order by Party ";
                             else
                             {
-                                var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='"+SqlText(PARTYCODE1)+"')  group by Party, Place , LdgCode Order by Party ";
+                                var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and  PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='"+SqlText(mrCode)+"')  group by Party, Place , LdgCode Order by Party ";
                             }
                         }
                         else
@@ -179,8 +179,8 @@ namespace DRATAVIO
                                 SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_Led on tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors')  group by Party, Place , LdgCode Order by Party ";
                             else
                             {
-                                var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_Led on tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(PARTYCODE1) + "')  group by Party, Place , LdgCode Order by Party ";
+                                var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                                SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  Join V_Led on tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "'  and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and State='" + SqlText(cbState.Text) + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and MR='" + SqlText(mrCode) + "')  group by Party, Place , LdgCode Order by Party ";
                             }
                         }
                     }
@@ -193,8 +193,8 @@ namespace DRATAVIO
                             SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_ParMas on  tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "')   group by Party,Place,LdgCode Order by Party";
                         else
                         {
-                            var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                            SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode  Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "' and MR='" + SqlText(PARTYCODE1) + "')   Group by Party, Place, LdgCode Order by Party ";
+                            var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                            SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger  join V_ParMas on tPartyLedger.PLLdgCode=V_ParMas.LdgCode  Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "' and MR='" + SqlText(mrCode) + "')   Group by Party, Place, LdgCode Order by Party ";
                         }
                     }
                     else
@@ -203,8 +203,8 @@ namespace DRATAVIO
                             SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_Led on  tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "')   group by Party,Place,LdgCode Order by Party";
                         else
                         {
-                            var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                            SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_Led on  tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "' and MR='" + SqlText(PARTYCODE1) + "')   group by Party,Place,LdgCode Order by Party";
+                            var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                            SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_Led on  tPartyLedger.PLLdgCode=V_Led.LdgCode Where cd" + cbDay.Text + "=1 and tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN(select Party from V_ParMas where GroupName='Sundry Debtors' and Place='" + SqlText(cbPlace.Text.Trim()) + "' and MR='" + SqlText(mrCode) + "')   group by Party,Place,LdgCode Order by Party";
                         }
                     }
                 }
@@ -230,8 +230,8 @@ namespace DRATAVIO
                         SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_ParMas on  tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN ('" + chlText + "')  group by Party, Place , LdgCode ";
                 else
                 {
-                    var PARTYCODE1 = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
-                    SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_ParMas on  tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN ('" + chlText + "') and MR='"+SqlText(PARTYCODE1)+"'  group by Party, Place , LdgCode ";
+                    var mrCode = dtMRs.AsEnumerable().Where(r => r["Party"].ToString() == cbMR.Text).Select(d => d["LdgCode"].ToString()).First();
+                    SQL = " Select Party, Place, ((sum(PLsTotal)+sum(PLDebit))-(sum(PLpTotal)+sum(PLCredit))) as Balance, LdgCode from tPartyLedger join V_ParMas on  tPartyLedger.PLLdgCode=V_ParMas.LdgCode Where tPartyLedger.CompId='" + GeneralClass.CompID + "' and PlTranDate <='" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  Party IN ('" + chlText + "') and MR='"+SqlText(mrCode)+"'  group by Party, Place , LdgCode ";
                 }
             }
 
@@ -500,35 +500,35 @@ namespace DRATAVIO
 
                 arrInvo.ForEach(s =>
                 {
-                    DataRow dar = dt.NewRow(); dar[0] = ""; 
+                    DataRow billRow = dt.NewRow(); billRow[0] = ""; 
                     
                     // The lookup uses ledger and invoice number, which the grouping in fillDts
                     // makes unique, so First returns that bill's row.
-                    string txtdate = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString()==s)
+                    string billDate = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString()==s)
                                      .Select(n => Convert.ToString(n["SalInvoiceDate"])).First(); 
                     
-                    string txtbal = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
+                    string billBalance = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
                                      .Select(n => Convert.ToString(n["Balance"])).First();
                     // The running total is rounded to 2 decimals per bill and starts again for
                     // each party. Example: bills of 100.456 and 50.004 show cumulative totals of
                     // 100.46 and then 150.46.
-                    CumulatTot = CumulatTot + Math.Round(Convert.ToDecimal(txtbal),2);
+                    CumulatTot = CumulatTot + Math.Round(Convert.ToDecimal(billBalance),2);
 
-                    string txtduedate = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
+                    string dueDate = dtDebAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
                                      .Select(d => Convert.ToString(d["SalDueDate"])).First(); 
                     
                     // Days are counted from the due date to the current clock, not to the chosen
                     // Upto date. A bill due ten days ago shows 10, and one not yet due shows a
                     // negative number.
-                    int txtduedays = (DateTime.Now - Convert.ToDateTime(txtduedate)).Days;
+                    int daysDue = (DateTime.Now - Convert.ToDateTime(dueDate)).Days;
 
                     if (!chbCumulativeTotal.Checked)
-                        dar[1] = (s + " Date : " + Convert.ToDateTime(txtdate).ToString("dd/MM/yy")) + " = " + txtbal + "  Due : " + Convert.ToDateTime(txtduedate).ToString("dd/MM/yy") + "  " + txtduedays.ToString() + " Days";
+                        billRow[1] = (s + " Date : " + Convert.ToDateTime(billDate).ToString("dd/MM/yy")) + " = " + billBalance + "  Due : " + Convert.ToDateTime(dueDate).ToString("dd/MM/yy") + "  " + daysDue.ToString() + " Days";
                     else
-                        dar[1] = (s + " Date : " + Convert.ToDateTime(txtdate).ToString("dd/MM/yy")) + " = " + txtbal + "  Due : " + Convert.ToDateTime(txtduedate).ToString("dd/MM/yy") + "  " + txtduedays.ToString() + " Days, Cum.Tot.: " + CumulatTot;
+                        billRow[1] = (s + " Date : " + Convert.ToDateTime(billDate).ToString("dd/MM/yy")) + " = " + billBalance + "  Due : " + Convert.ToDateTime(dueDate).ToString("dd/MM/yy") + "  " + daysDue.ToString() + " Days, Cum.Tot.: " + CumulatTot;
                     
-                    dar[2] = ""; dar[3] = ""; dar[4] = ""; dar[5] = "";
-                    dt.Rows.Add(dar);
+                    billRow[2] = ""; billRow[3] = ""; billRow[4] = ""; billRow[5] = "";
+                    dt.Rows.Add(billRow);
 
                 });
             });
@@ -612,30 +612,30 @@ namespace DRATAVIO
 
                 arrInvo.ForEach(s =>
                 {
-                    DataRow dar = dt.NewRow(); dar[0] = "";
-                    string txtdate = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
+                    DataRow billRow = dt.NewRow(); billRow[0] = "";
+                    string billDate = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
                                      .Select(n => Convert.ToString(n["PurInwardDate"])).First(); 
                     
-                    string txtbal = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
+                    string billBalance = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
                                      .Select(n => Convert.ToString(n["Balance"])).First();
                     // The running total is rounded per bill and restarts at zero for each supplier
                     // ledger.
-                    CumulatTot = CumulatTot + Math.Round(Convert.ToDecimal(txtbal), 2);
+                    CumulatTot = CumulatTot + Math.Round(Convert.ToDecimal(billBalance), 2);
 
-                    string txtduedate = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
+                    string dueDate = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s)
                                      .Select(d => Convert.ToString(d["PurDueDate"])).First();
 
                     // Days run from the due date to now, not to the Upto date. A future due date
                     // gives a negative count.
-                    int txtduedays = (DateTime.Now - Convert.ToDateTime(txtduedate)).Days;
+                    int daysDue = (DateTime.Now - Convert.ToDateTime(dueDate)).Days;
 
                     if (!chbCumulativeTotal.Checked)
-                        dar[1] = (s + " Date : " + Convert.ToDateTime(txtdate).ToString("dd/MM/yy")) + " = " + txtbal + "  Due : " + Convert.ToDateTime(txtduedate).ToString("dd/MM/yy") + "  " + txtduedays.ToString() + " Days";
+                        billRow[1] = (s + " Date : " + Convert.ToDateTime(billDate).ToString("dd/MM/yy")) + " = " + billBalance + "  Due : " + Convert.ToDateTime(dueDate).ToString("dd/MM/yy") + "  " + daysDue.ToString() + " Days";
                     else
-                        dar[1] = (s + " Date : " + Convert.ToDateTime(txtdate).ToString("dd/MM/yy")) + " = " + txtbal + "  Due : " + Convert.ToDateTime(txtduedate).ToString("dd/MM/yy") + "  " + txtduedays.ToString() + " Days, Cum.Tot.: " + CumulatTot;
+                        billRow[1] = (s + " Date : " + Convert.ToDateTime(billDate).ToString("dd/MM/yy")) + " = " + billBalance + "  Due : " + Convert.ToDateTime(dueDate).ToString("dd/MM/yy") + "  " + daysDue.ToString() + " Days, Cum.Tot.: " + CumulatTot;
                     
-                    dar[2] = ""; dar[3] = ""; dar[4] = ""; dar[5] = "";
-                    dt.Rows.Add(dar);
+                    billRow[2] = ""; billRow[3] = ""; billRow[4] = ""; billRow[5] = "";
+                    dt.Rows.Add(billRow);
                 });
             });
 
@@ -961,12 +961,12 @@ namespace DRATAVIO
                 DateTime FromDate = GeneralClass.FinYrSt;
                 // The date string is rebuilt from its parts and parsed again, which drops the time
                 // of day. It is then passed as the ledger end date.
-                string TrnasDate = dtpBillsTo.Value.Year + "-" + dtpBillsTo.Value.Month + "-" + dtpBillsTo.Value.Day;
+                string toDate = dtpBillsTo.Value.Year + "-" + dtpBillsTo.Value.Month + "-" + dtpBillsTo.Value.Day;
 
                 frm.Show();
                 // The ledger opens from the start of the financial year up to the chosen date for
                 // the party in column 1. On bill detail rows that column holds the bill text.
-                frm.fillGridPartyDetail(dgvDetail.CurrentRow.Cells[1].Value.ToString(), FromDate, Convert.ToDateTime(TrnasDate));
+                frm.fillGridPartyDetail(dgvDetail.CurrentRow.Cells[1].Value.ToString(), FromDate, Convert.ToDateTime(toDate));
             }
         }
 
