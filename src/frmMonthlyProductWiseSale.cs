@@ -938,19 +938,19 @@ namespace DRATAVIO
                 float mar = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[24].Value)));
                 float tot = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[26].Value)));
 
-                decimal apr1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[3].Value)));
-                decimal may1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value)));
-                decimal jun1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[7].Value)));
-                decimal jul1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[9].Value)));
-                decimal aug1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[11].Value)));
-                decimal sep1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[13].Value)));
-                decimal oct1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[15].Value)));
-                decimal nov1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[17].Value)));
-                decimal dec1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[19].Value)));
-                decimal jan1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[21].Value)));
-                decimal feb1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[23].Value)));
-                decimal mar1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[25].Value)));
-                decimal tot1 = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[27].Value)));
+                decimal aprVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[3].Value)));
+                decimal mayVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value)));
+                decimal junVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[7].Value)));
+                decimal julVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[9].Value)));
+                decimal augVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[11].Value)));
+                decimal sepVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[13].Value)));
+                decimal octVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[15].Value)));
+                decimal novVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[17].Value)));
+                decimal decVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[19].Value)));
+                decimal janVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[21].Value)));
+                decimal febVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[23].Value)));
+                decimal marVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[25].Value)));
+                decimal totVal = Convert.ToDecimal(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[27].Value)));
                
                 // Totals row at index i. Serial number and description stay empty, and only the
                 // numeric columns are written.
@@ -969,19 +969,19 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[24].Value = Math.Round(mar, 2).ToString();
                 dgvDetail.Rows[i].Cells[26].Value = Math.Round(tot, 2).ToString();
                 
-                dgvDetail.Rows[i].Cells[3].Value = Math.Round(apr1, 2).ToString();
-                dgvDetail.Rows[i].Cells[5].Value = Math.Round(may1, 2).ToString();
-                dgvDetail.Rows[i].Cells[7].Value = Math.Round(jun1, 2).ToString();
-                dgvDetail.Rows[i].Cells[9].Value = Math.Round(jul1, 2).ToString();
-                dgvDetail.Rows[i].Cells[11].Value = Math.Round(aug1, 2).ToString();
-                dgvDetail.Rows[i].Cells[13].Value = Math.Round(sep1, 2).ToString();
-                dgvDetail.Rows[i].Cells[15].Value = Math.Round(oct1, 2).ToString();
-                dgvDetail.Rows[i].Cells[17].Value = Math.Round(nov1, 2).ToString();
-                dgvDetail.Rows[i].Cells[19].Value = Math.Round(dec1, 2).ToString();
-                dgvDetail.Rows[i].Cells[21].Value = Math.Round(jan1, 2).ToString();
-                dgvDetail.Rows[i].Cells[23].Value = Math.Round(feb1, 2).ToString();
-                dgvDetail.Rows[i].Cells[25].Value = Math.Round(mar1, 2).ToString();
-                dgvDetail.Rows[i].Cells[27].Value = Math.Round(tot1, 2).ToString();
+                dgvDetail.Rows[i].Cells[3].Value = Math.Round(aprVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[5].Value = Math.Round(mayVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[7].Value = Math.Round(junVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[9].Value = Math.Round(julVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[11].Value = Math.Round(augVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[13].Value = Math.Round(sepVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[15].Value = Math.Round(octVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[17].Value = Math.Round(novVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[19].Value = Math.Round(decVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[21].Value = Math.Round(janVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[23].Value = Math.Round(febVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[25].Value = Math.Round(marVal, 2).ToString();
+                dgvDetail.Rows[i].Cells[27].Value = Math.Round(totVal, 2).ToString();
 
                 dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
                 dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
