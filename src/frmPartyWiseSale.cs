@@ -84,37 +84,37 @@ namespace DRATAVIO {
                     Microsoft.Office.Interop.Excel.Range range = app.ActiveCell;
                     range.EntireRow.Font.Bold = true;
                     for (int i = 0; i < 1; i++) {
-                        for (int q = 0; q < this.dgvDetail.Columns.Count; q++) {
+                        for (int c = 0; c < this.dgvDetail.Columns.Count; c++) {
                             // Headers go in sheet row 1 and grid row j goes in sheet row j + 2, so
                             // the data starts directly under the headers.
-                            sheets[i].Cells[i + 1, q + 1] = this.dgvDetail.Columns[q].HeaderText.ToString();
+                            sheets[i].Cells[i + 1, c + 1] = this.dgvDetail.Columns[c].HeaderText.ToString();
                         }
                     }
-                    int wColIndex = 2;
+                    int dateColIndex = 2;
                     // Date column index in the grid: 2 in bill-wise mode, 1 in product-wise mode.
                     // Dates in that column are rewritten as text before export; every other column
                     // is written as its display string.
                     if (this.chbProductWise.Checked) {
-                        wColIndex = 1;
+                        dateColIndex = 1;
                     }
                     for (int j = 0; j < this.dgvDetail.Rows.Count; j++) {
-                        for (int r = 0; r < this.dgvDetail.Columns.Count; r++) {
-                            if (r != wColIndex) {
+                        for (int c = 0; c < this.dgvDetail.Columns.Count; c++) {
+                            if (c != dateColIndex) {
                                 // Empty and whitespace-only cells are skipped, so the blue totals
                                 // row exports only its total cells.
-                                if ((this.dgvDetail.Rows[j].Cells[r].Value != null) && (this.dgvDetail.Rows[j].Cells[r].Value.ToString().Trim() != "")) {
-                                    sheets[0].Cells[j + 2, r + 1] = this.dgvDetail.Rows[j].Cells[r].Value.ToString();
+                                if ((this.dgvDetail.Rows[j].Cells[c].Value != null) && (this.dgvDetail.Rows[j].Cells[c].Value.ToString().Trim() != "")) {
+                                    sheets[0].Cells[j + 2, c + 1] = this.dgvDetail.Rows[j].Cells[c].Value.ToString();
                                 }
-                            } else if ((this.dgvDetail.Rows[j].Cells[r].Value != null) && (this.dgvDetail.Rows[j].Cells[r].Value.ToString().Trim() != "")) {
+                            } else if ((this.dgvDetail.Rows[j].Cells[c].Value != null) && (this.dgvDetail.Rows[j].Cells[c].Value.ToString().Trim() != "")) {
                                 // The cell holds text already formatted as dd/MM/yyyy, so it
                                 // is parsed with that exact pattern and the current culture before
                                 // reformatting it as day, full month name and year.
-                                string Date = DateTime.ParseExact(this.dgvDetail.Rows[j].Cells[r].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("ddMMMMyyyy");
-                                sheets[0].Cells[j + 2, r + 1] = "            ";
+                                string dateText = DateTime.ParseExact(this.dgvDetail.Rows[j].Cells[c].Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture).ToString("ddMMMMyyyy");
+                                sheets[0].Cells[j + 2, c + 1] = "            ";
                                 // The apostrophes and padding around the date make Excel keep it
                                 // as text instead of converting it to a date value. The blank
                                 // write just before is overwritten at once.
-                                sheets[0].Cells[j + 2, r + 1] = "        '" + Date + "        '";
+                                sheets[0].Cells[j + 2, c + 1] = "        '" + dateText + "        '";
                             }
                         }
                     }
