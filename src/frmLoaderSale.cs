@@ -20,7 +20,7 @@ namespace DRATAVIO
         private string BalType = "";
         private string TaxType = "Local";
         private string LedgerGstType = "REGISTERED";
-        private int dday = 0;
+        private int creditDays = 0;
         private bool StatusCheck = false;
         private DataTable dtTaxMasters;
         private OleDbTransaction OlTrSave = null;
@@ -178,7 +178,7 @@ namespace DRATAVIO
             if (txtParty.Text.Trim() == "" || dtParty.Rows.Count == 0)
                 throw new Exception("Party Not Selected");
             CodeParty = dtParty.Rows[0]["LdgCode"].ToString();
-            dday = dtParty.Rows[0]["CrDays"] is DBNull ? 0 : Convert.ToInt32(dtParty.Rows[0]["CrDays"]);
+            creditDays = dtParty.Rows[0]["CrDays"] is DBNull ? 0 : Convert.ToInt32(dtParty.Rows[0]["CrDays"]);
             BalType = dtParty.Rows[0]["BalanceType"].ToString();
             LedgerGstType = dtParty.Rows[0]["LdgGstType"].ToString().Trim();
             if (LedgerGstType.Equals("REGISTERED") || LedgerGstType.Equals("COMPOSITION")) LedgerGstType = "REGISTERED"; else LedgerGstType = "UNREGISTERED";
@@ -347,7 +347,7 @@ namespace DRATAVIO
                 {
                     string narration = InvNo + " Dt. " + dtpInvoiceDate.Value.Day + "-" + dtpInvoiceDate.Value.Month + "-" + dtpInvoiceDate.Value.Year;
                     cmd.CommandText = " Insert into tParLedgBillAdjust values (?, ?, ?, ?, '0', ?, ?, 0, ?, ?, ' ', ?, ?, ?, ?) ";
-                    SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, InvNo, InvNo, InvDate, grand, narration, InvDate, GeneralClass.FnYrCode, grand, dtpInvoiceDate.Value.AddDays(dday).ToString("yyyy-MM-dd"));
+                    SetParameters(cmd, GeneralClass.CompID, AcTranType, CodeParty, InvNo, InvNo, InvDate, grand, narration, InvDate, GeneralClass.FnYrCode, grand, dtpInvoiceDate.Value.AddDays(creditDays).ToString("yyyy-MM-dd"));
                     cmd.ExecuteNonQuery();
                 }
                 OlTrSave.Commit();

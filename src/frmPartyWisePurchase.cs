@@ -209,12 +209,12 @@ namespace DRATAVIO
                 // Runs before the totals row is added, so only bill rows are summed. For example,
                 // bills of 1200.50 and 799.255 give 1999.755, shown rounded to 2 places as
                 // 1999.76.
-                decimal Bamt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value));
+                decimal billAmount = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[5].Value));
                 // AllowUserToAddRows is false, so the new row's index equals i, the count of data
                 // rows. With no matching bills, i is 0 and the totals row is the only row.
-                dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[5].Value = Math.Round(Bamt, 2).ToString();
+                dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[5].Value = Math.Round(billAmount, 2).ToString();
                 dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue; dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
-                txtTotal.Text = Math.Round(Bamt, 2).ToString();
+                txtTotal.Text = Math.Round(billAmount, 2).ToString();
                 // Freezing keeps the Party column visible while scrolling sideways. In product
                 // mode everything up to Product is frozen instead.
                 dgvDetail.Columns[0].Frozen = true;
@@ -239,13 +239,13 @@ namespace DRATAVIO
                 }
                 // Both sums run before the totals row exists. Quantity is shown to 3 places and
                 // amount to 2, matching the per-line rounding above.
-                float Qt = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
-                decimal Bamt = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[10].Value));
+                float qty = Convert.ToSingle(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToSingle(r.Cells[7].Value)));
+                decimal amount = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDecimal(r.Cells[10].Value));
                 // The totals row fills only the Quantity and Amount cells. Cell 0 stays null, so a
                 // double-click on it throws inside the handler's try and opens nothing.
-                dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[7].Value = Math.Round(Qt, 3).ToString(); dgvDetail.Rows[i].Cells[10].Value = Math.Round(Bamt, 2).ToString();
+                dgvDetail.Rows.Add(); dgvDetail.Rows[i].Cells[7].Value = Math.Round(qty, 3).ToString(); dgvDetail.Rows[i].Cells[10].Value = Math.Round(amount, 2).ToString();
                 dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue; dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
-                txtTotal.Text = Math.Round(Bamt, 2).ToString();
+                txtTotal.Text = Math.Round(amount, 2).ToString();
                 dgvDetail.Columns[4].Frozen = true;
             }
         }
