@@ -170,8 +170,7 @@ namespace DRATAVIO
                     try
                     {
 
-                        int MState = Convert.ToInt32(GeneralClass.FindCode("Select SttNo from mState Where SttCode='" + dt.Rows[0][15].ToString().Replace("'", "''") + "' ", "mState"));
-                        GeneralClass.MainCompanyStateNo = MState;
+                        GeneralClass.MainCompanyStateNo = Convert.ToInt32(GeneralClass.FindCode("Select SttNo from mState Where SttCode='" + dt.Rows[0][15].ToString().Replace("'", "''") + "' ", "mState"));
                     }
                     catch (Exception)
                     {

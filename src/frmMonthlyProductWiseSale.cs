@@ -1153,7 +1153,7 @@ namespace DRATAVIO
                     {
                         // This reduces to width × page width / total width. With a 750-unit margin
                         // width, Sr gets floor(40 × 750 / 1175) = 25 and a 60-wide month gets 38.
-                        iTmpWidth = (int)(Math.Floor((double)((double)GridCol.Width /
+                        iTmpWidth = (int)(Math.Floor(((double)GridCol.Width /
                                        (double)iTotalWidth * (double)iTotalWidth *
                                        ((double)e.MarginBounds.Width / (double)iTotalWidth))));
 

@@ -119,8 +119,7 @@ namespace DRATAVIO
         {
             // Series names are limited to the chosen type and the current financial year. They are
             // sorted so the list order is stable.
-            string userQry = "Select sName from mSeriesSub Where sType=? and FnYrCode=? Order by sName";
-            OleDbCommand cmd = new OleDbCommand(userQry);
+            OleDbCommand cmd = new OleDbCommand("Select sName from mSeriesSub Where sType=? and FnYrCode=? Order by sName");
             cmd.Connection = GeneralClass.con;
             cmd.Parameters.AddWithValue("@sType", cbType.Text);
             cmd.Parameters.AddWithValue("@FnYrCode", GeneralClass.FnYrCode);

@@ -902,8 +902,7 @@ namespace DRATAVIO
             for (int i = dgvDetail.ColumnCount; i > 0; i--) { dgvDetail.Columns.RemoveAt(i - 1); }
             for (int i = dgvDetail.RowCount - 1; i > 0; i--) { dgvDetail.Rows.RemoveAt(i); }
 
-            string SQL1 = "Delete from rOutstd ";
-            GeneralClass.InsUpDeleCall(SQL1); 
+            GeneralClass.InsUpDeleCall("Delete from rOutstd "); 
         }
 
         #region Form Events
