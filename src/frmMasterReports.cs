@@ -93,9 +93,9 @@ namespace DRATAVIO
                 }
                 if (dgvList.Rows.Count == 0)
                     throw new Exception("Nothing to Print");
-                SaveFileDialog dialog1 = new SaveFileDialog();
-                dialog1.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
-                if (dialog1.ShowDialog() != DialogResult.OK) return;
+                SaveFileDialog saveDialog = new SaveFileDialog();
+                saveDialog.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
+                if (saveDialog.ShowDialog() != DialogResult.OK) return;
                 Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
                 object missing = Type.Missing;
                 Microsoft.Office.Interop.Excel._Workbook book = app.Workbooks.Add(missing);
@@ -106,7 +106,7 @@ namespace DRATAVIO
                 for (int r = 0; r < dgvList.Rows.Count; r++)
                     for (int c = 0; c < dgvList.Columns.Count; c++)
                         sheet.Cells[r + 2, c + 1] = Convert.ToString(dgvList.Rows[r].Cells[c].Value);
-                book.SaveAs(dialog1.FileName, GeneralClass.ExcelFormat(dialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                book.SaveAs(saveDialog.FileName, GeneralClass.ExcelFormat(saveDialog.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                 book.Close(true, missing, missing);
                 app.Quit();
                 Marshal.ReleaseComObject(sheet);

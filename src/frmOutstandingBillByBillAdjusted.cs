@@ -643,9 +643,9 @@ namespace DRATAVIO
 
         private void btnExportToExcel_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            SaveFileDialog saveDialog = new SaveFileDialog();
+            saveDialog.Filter = "Excel Files|*.xls;*.xlsx;*.xlsm";
+            if (saveDialog.ShowDialog() == DialogResult.OK)
             {
                 Microsoft.Office.Interop.Excel.Application app =
                     new Microsoft.Office.Interop.Excel.Application();
@@ -710,7 +710,7 @@ namespace DRATAVIO
                 }
                 // The workbook format follows the extension chosen in the dialog;
                 // xlWorkbookNormal for .xls and anything else.
-                workbook.SaveAs(saveFileDialog1.FileName, GeneralClass.ExcelFormat(saveFileDialog1.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
+                workbook.SaveAs(saveDialog.FileName, GeneralClass.ExcelFormat(saveDialog.FileName), missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlExclusive, missing, missing, missing, missing, missing);
                 workbook.Close(true, missing, missing);
                 app.Quit();
 
