@@ -99,7 +99,7 @@ namespace DRATAVIO
                 Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
                 object missing = Type.Missing;
                 Microsoft.Office.Interop.Excel._Workbook book = app.Workbooks.Add(missing);
-                Microsoft.Office.Interop.Excel._Worksheet sheet = book.Worksheets[(object)1];
+                Microsoft.Office.Interop.Excel._Worksheet sheet = book.Worksheets[1];
                 sheet.Name = cbMaster.Text;
                 for (int c = 0; c < dgvList.Columns.Count; c++)
                     sheet.Cells[1, c + 1] = dgvList.Columns[c].HeaderText;

@@ -766,9 +766,9 @@ namespace DRATAVIO
             List<string> lstParties = new List<string>();
             lstParties.Add("All");
 
-            List<string> lstParties2 = dtParties.AsEnumerable().Select(d => d["Party"].ToString()).Distinct().ToList();
+            List<string> partyNames = dtParties.AsEnumerable().Select(d => d["Party"].ToString()).Distinct().ToList();
 
-            lstParties.AddRange((IEnumerable<string>)lstParties2);
+            lstParties.AddRange(partyNames);
 
             cbParty.DataSource = lstParties;
 
