@@ -57,7 +57,7 @@ namespace DRATAVIO
                 if (GeneralClass.CompType == "TPT")
                 {
                     string TptType = GeneralClass.FindCode("Select TptType from mLedger Where LdgCode='" + SqlText(ClassForLocVar.CodePartyOfBillByBillAdj) + "' ", "mLedger");
-                    DataTable dtTempAdvance;
+                    DataTable dtAdvance;
                     if (GeneralClass.CompSubType == "Logistics")
                     {
                         // For Logistics, BROKER parties are shown the advance total from the
@@ -65,8 +65,8 @@ namespace DRATAVIO
                         if (TptType.Trim().ToUpper().CompareTo("BROKER") == 0)
                         {
                             SQL = " Select tSchAdvanceVeh+tSchAdvanceVehCash+tSchFeulPaid as Advance, Vehicle, ToStn from V_TptDocChallanRep Where tSchChallanNo='" + SqlText(dgvDuePending.CurrentRow.Cells[0].Value.ToString()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                            dtTempAdvance = GeneralClass.SelectionQuery(SQL);
-                            lblAdvance.Text = "Advance : " + dtTempAdvance.Rows[0]["Advance"].ToString() + ", Vehicle : " + dtTempAdvance.Rows[0]["Vehicle"].ToString() + ", To : " + dtTempAdvance.Rows[0]["ToStn"].ToString();
+                            dtAdvance = GeneralClass.SelectionQuery(SQL);
+                            lblAdvance.Text = "Advance : " + dtAdvance.Rows[0]["Advance"].ToString() + ", Vehicle : " + dtAdvance.Rows[0]["Vehicle"].ToString() + ", To : " + dtAdvance.Rows[0]["ToStn"].ToString();
                         }
                         else if (TptType.Trim().ToUpper().CompareTo("CONSIGNEE") == 0)
                         {
@@ -83,8 +83,8 @@ namespace DRATAVIO
                             if (TptType.Trim().ToUpper().CompareTo("BROKER") == 0 || TptType.Trim().ToUpper().CompareTo("VEHICLE") == 0)
                             {
                                 SQL = "Select AdvancePaid, BookingNo, Vehicle, ToStn from V_TptBooking Where BookingNo='" + SqlText(dgvDuePending.CurrentRow.Cells[0].Value.ToString()) + "' and CompId='" + GeneralClass.CompID + "' ";
-                                dtTempAdvance = GeneralClass.SelectionQuery(SQL);
-                                lblAdvance.Text = "Advance : " + dtTempAdvance.Rows[0][0].ToString() + ", \t\t Vehicle : " + dtTempAdvance.Rows[0]["Vehicle"].ToString() + ", To :  " + dtTempAdvance.Rows[0]["ToStn"].ToString();
+                                dtAdvance = GeneralClass.SelectionQuery(SQL);
+                                lblAdvance.Text = "Advance : " + dtAdvance.Rows[0][0].ToString() + ", \t\t Vehicle : " + dtAdvance.Rows[0]["Vehicle"].ToString() + ", To :  " + dtAdvance.Rows[0]["ToStn"].ToString();
                             }
                         }
                     }
