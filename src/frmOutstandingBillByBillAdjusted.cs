@@ -472,7 +472,7 @@ namespace DRATAVIO
             if (Convert.ToDecimal(txtTotalCr.Text) > Convert.ToDecimal(txtTotalDr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalCr.Text) - Convert.ToDecimal(txtTotalDr.Text), 2).ToString() + " Cr"; else if (Convert.ToDecimal(txtTotalDr.Text) > Convert.ToDecimal(txtTotalCr.Text)) txtBalance.Text = System.Math.Round(Convert.ToDecimal(txtTotalDr.Text) - Convert.ToDecimal(txtTotalCr.Text), 2).ToString() + " Dr";
 
             int RowCount = 0;
-            int iNo = 0; //Column No
+            int iNo = 0; //Serial No
 
             for (int i = 0; i < dtBills.Rows.Count; i++)
             {
