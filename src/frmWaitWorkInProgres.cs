@@ -4,7 +4,7 @@ namespace DRATAVIO
 {
     /// <summary>
     /// The "work in progress" notice frmGSTR1B2B shows during its Excel export and closes by its
-    /// Name afterwards (written from that caller).
+    /// Name afterwards.
     /// </summary>
     public class frmWaitWorkInProgres : Form
     {
