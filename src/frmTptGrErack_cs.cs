@@ -381,12 +381,12 @@ namespace DRATAVIO
             DialogResult dlgRes = MessageBox.Show("Are You Sure To Upload Data in Your Website For Tracking ? ", "Dratavio-Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dlgRes == DialogResult.Yes)
             {
-                string sql7 = " Select GRNo, BookingDate, FromStation, ToStation, ExpctDelvDate, CurrentStatus, StatusDate, CompId, FnYrCode from tptGrTrackStatus ";
+                string selectSql = " Select GRNo, BookingDate, FromStation, ToStation, ExpctDelvDate, CurrentStatus, StatusDate, CompId, FnYrCode from tptGrTrackStatus ";
                 // TrackStatus is emptied before any copy, so after the upload it holds exactly the
-                // rows read here. It holds them for every company and financial year, because sql7
+                // rows read here. It holds them for every company and financial year, because selectSql
                 // has no filter.
-                string sql7a = " Truncate table TrackStatus ";
-                string UpSql7 = "";
+                string truncateSql = " Truncate table TrackStatus ";
+                string insertSql = "";
 
 
                 // Rows are read through GeneralClass.con, while the truncate and inserts run on
@@ -394,42 +394,42 @@ namespace DRATAVIO
                 GeneralClass.con1.Open();
                 try
                 {
-                OleDbCommand selectCom7 = new OleDbCommand(sql7, GeneralClass.con);
-                selectCom7.CommandType = CommandType.Text;
-                OleDbDataReader reader7;
-                reader7 = selectCom7.ExecuteReader();
+                OleDbCommand selectCom = new OleDbCommand(selectSql, GeneralClass.con);
+                selectCom.CommandType = CommandType.Text;
+                OleDbDataReader reader;
+                reader = selectCom.ExecuteReader();
 
-                OleDbCommand com1a = new OleDbCommand(sql7a, GeneralClass.con1);
-                com1a.CommandType = CommandType.Text;
-                com1a.ExecuteNonQuery();
+                OleDbCommand truncateCom = new OleDbCommand(truncateSql, GeneralClass.con1);
+                truncateCom.CommandType = CommandType.Text;
+                truncateCom.ExecuteNonQuery();
 
-                if (reader7.HasRows)
+                if (reader.HasRows)
                 {
-                    while (reader7.Read())
+                    while (reader.Read())
                     {
-                        String TrkGrNo = reader7.GetValue(0).ToString();
+                        String TrkGrNo = reader.GetValue(0).ToString();
                         // These casts need BookingDate, ExpctDelvDate and StatusDate to be
                         // non-null date values. A DBNull here throws.
-                        DateTime TrkbDate = (DateTime)reader7.GetValue(1);
+                        DateTime TrkbDate = (DateTime)reader.GetValue(1);
                         // The parts are joined without zero padding. For example, year Y, month 3,
                         // day 5 gives "Y-3-5". The time of the status date is dropped.
                         String TrkbDates = TrkbDate.Year + "-" + TrkbDate.Month + "-" + TrkbDate.Day;
-                        String TrkFrom = reader7.GetValue(2).ToString();
-                        String TrkTo = reader7.GetValue(3).ToString();
-                        DateTime TrkdDDate = (DateTime)reader7.GetValue(4);
+                        String TrkFrom = reader.GetValue(2).ToString();
+                        String TrkTo = reader.GetValue(3).ToString();
+                        DateTime TrkdDDate = (DateTime)reader.GetValue(4);
                         String TrkdDDates = TrkdDDate.Year + "-" + TrkdDDate.Month + "-" + TrkdDDate.Day;
-                        String TrkStatus = reader7.GetValue(5).ToString();
-                        DateTime TrksDate = (DateTime)reader7.GetValue(6);
+                        String TrkStatus = reader.GetValue(5).ToString();
+                        DateTime TrksDate = (DateTime)reader.GetValue(6);
                         String TrkDStd = TrksDate.Year + "-" + TrksDate.Month + "-" + TrksDate.Day;
-                        String TrkComDiv = reader7.GetValue(7).ToString();
-                        String TrkFnYr = reader7.GetValue(8).ToString();
+                        String TrkComDiv = reader.GetValue(7).ToString();
+                        String TrkFnYr = reader.GetValue(8).ToString();
 
-                        UpSql7 = " Insert into TrackStatus (GRNo, BookingDate, FromStation, ToStation, ExpctDelvDate, CurrentStatus, StatusDate, CompId, FnYrCode) Values (";
-                        UpSql7 = UpSql7 + " '" + SqlText(TrkGrNo) + "','" + TrkbDates + "','" + SqlText(TrkFrom) + "','" + SqlText(TrkTo) + "','" + TrkdDDates + "','" + SqlText(TrkStatus) + "','" + TrkDStd + "','" + SqlText(TrkComDiv) + "','" + SqlText(TrkFnYr) + "' )";
+                        insertSql = " Insert into TrackStatus (GRNo, BookingDate, FromStation, ToStation, ExpctDelvDate, CurrentStatus, StatusDate, CompId, FnYrCode) Values (";
+                        insertSql = insertSql + " '" + SqlText(TrkGrNo) + "','" + TrkbDates + "','" + SqlText(TrkFrom) + "','" + SqlText(TrkTo) + "','" + TrkdDDates + "','" + SqlText(TrkStatus) + "','" + TrkDStd + "','" + SqlText(TrkComDiv) + "','" + SqlText(TrkFnYr) + "' )";
 
-                        OleDbCommand com1 = new OleDbCommand(UpSql7, GeneralClass.con1);
-                        com1.CommandType = CommandType.Text;
-                        com1.ExecuteNonQuery();
+                        OleDbCommand insertCom = new OleDbCommand(insertSql, GeneralClass.con1);
+                        insertCom.CommandType = CommandType.Text;
+                        insertCom.ExecuteNonQuery();
                     }
                     // The success message appears only when at least one row was copied. An empty
                     // source still leaves TrackStatus truncated.
@@ -457,14 +457,14 @@ namespace DRATAVIO
                 SAVE();
         }
 
-        private void NotifyMess(string s1)
+        private void NotifyMess(string message)
         {
             Timer timer = new Timer();
             timer.Interval = 500;
             timer.Enabled = false;
             timer.Start();
             lblNotifyMessage.Visible = true;
-            lblNotifyMessage.Text = s1;
+            lblNotifyMessage.Text = message;
             // The tick handler is attached only while the counter is under 1000 and flagNotiMess
             // is false. The caller sets sec just before this call.
             if (sec < 1000 && flagNotiMess == false)
