@@ -364,8 +364,8 @@ namespace DRATAVIO
                     //Check Authority
                     if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
                     {
-                        DataRow dr1 = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
-                        if (Convert.ToBoolean(dr1["OpModify"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
+                        DataRow rights = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
+                        if (Convert.ToBoolean(rights["OpModify"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
                     }
 
                     if (StatusCheck)  // Modify Row
@@ -423,8 +423,8 @@ namespace DRATAVIO
                     //Check Authority
                     if (GeneralClass.CurrUser.ToUpper().Trim().CompareTo("ADMIN") != 0)
                     {
-                        DataRow dr1 = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
-                        if (Convert.ToBoolean(dr1["OpDelete"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
+                        DataRow rights = GeneralClass.dtUsrAuthAssigned.AsEnumerable().Where(r => r["FormName"].ToString() == this.Name).Single();
+                        if (Convert.ToBoolean(rights["OpDelete"]) == false) throw new Exception("You Are Not Authorised To Use This Option");
                     }
 
                     if (StatusCheck)  // Modify Row
@@ -490,10 +490,10 @@ namespace DRATAVIO
             SQL = " Select QtsQuoteNo, QtsQuoteDate, QtsQuoteRefNo, Party from tptQuoteSale Join mLedger on tptQuoteSale.QtsLdgCode=mLedger.LdgCode "
                 + "  Where tptQuoteSale.CompId='" + GeneralClass.CompID + "' and tptQuoteSale.FnYrCode='" + GeneralClass.FnYrCode + "' Order By QtsQuoteNo Desc ";
 
-            DataTable dt1 = new DataTable();
-            dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable dt = new DataTable();
+            dt = GeneralClass.SelectionQuery(SQL);
 
-            dgvList.DataSource = dt1;
+            dgvList.DataSource = dt;
 
             dgvList.Columns[0].HeaderText = "Quote No.";
             dgvList.Columns[0].Width = 175;
@@ -1305,7 +1305,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Opens a saved quotation for changing or deleting. StatusCheck is set to true first,
-        /// which switches SAVE off and MODIFY and DELETE on. dt1.Rows[0] throws if the number is
+        /// which switches SAVE off and MODIFY and DELETE on. dt.Rows[0] throws if the number is
         /// not found in the current company and year.
         /// </summary>
         private void QuotationBillOpen(string BlNo)
@@ -1319,22 +1319,22 @@ namespace DRATAVIO
                 + " QtsTerms3, QtsValidityDays, QtsPaymentDays from tptQuoteSale Join mLedger on tptQuoteSale.QtsLdgCode=mLedger.LdgCode  "
                 + " Where tptQuoteSale.CompId='" + GeneralClass.CompID + "' and tptQuoteSale.FnYrCode='" + GeneralClass.FnYrCode + "' and QtsQuoteNo='" + BlNo.Replace("'", "''") + "' ";
 
-            DataTable dt1 = new DataTable();
-            dt1 = GeneralClass.SelectionQuery(SQL);
+            DataTable dt = new DataTable();
+            dt = GeneralClass.SelectionQuery(SQL);
 
-            txtSno.Text = dt1.Rows[0]["QtsSno"].ToString();
-            txtQuoteNo.Text = dt1.Rows[0]["QtsQuoteNo"].ToString();
-            dtpQuote.Value = Convert.ToDateTime(dt1.Rows[0]["QtsQuoteDate"]);
-            txtRefNo.Text = dt1.Rows[0]["QtsQuoteRefNo"].ToString();
-            dtpRef.Value = Convert.ToDateTime(dt1.Rows[0]["QtsQuoteRefDate"]);
-            txtParty.Text = dt1.Rows[0]["Party"].ToString(); pnlLedger.Visible = false;
-            CodeParty = dt1.Rows[0]["QtsLdgCode"].ToString();
+            txtSno.Text = dt.Rows[0]["QtsSno"].ToString();
+            txtQuoteNo.Text = dt.Rows[0]["QtsQuoteNo"].ToString();
+            dtpQuote.Value = Convert.ToDateTime(dt.Rows[0]["QtsQuoteDate"]);
+            txtRefNo.Text = dt.Rows[0]["QtsQuoteRefNo"].ToString();
+            dtpRef.Value = Convert.ToDateTime(dt.Rows[0]["QtsQuoteRefDate"]);
+            txtParty.Text = dt.Rows[0]["Party"].ToString(); pnlLedger.Visible = false;
+            CodeParty = dt.Rows[0]["QtsLdgCode"].ToString();
 
-            txtTerms1.Text = dt1.Rows[0]["QtsTerms1"].ToString();
-            txtTerms2.Text = dt1.Rows[0]["QtsTerms2"].ToString();
-            txtTerms3.Text = dt1.Rows[0]["QtsTerms3"].ToString();
-            txtValidityTerms.Text = dt1.Rows[0]["QtsValidityDays"].ToString();
-            txtPayDays.Text = dt1.Rows[0]["QtsPaymentDays"].ToString();
+            txtTerms1.Text = dt.Rows[0]["QtsTerms1"].ToString();
+            txtTerms2.Text = dt.Rows[0]["QtsTerms2"].ToString();
+            txtTerms3.Text = dt.Rows[0]["QtsTerms3"].ToString();
+            txtValidityTerms.Text = dt.Rows[0]["QtsValidityDays"].ToString();
+            txtPayDays.Text = dt.Rows[0]["QtsPaymentDays"].ToString();
 
             fillQuotationAndDetail(BlNo);
             dgvList.Visible = false;
