@@ -217,7 +217,7 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
 
       private  void Process()
       {
-          string SS = "";
+          string seriesMarks = "";
           List<object> series = new List<object>();
           for (int k = 0; k < chlSeries.Items.Count; k++)
           {
@@ -226,19 +226,19 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
                   // Only one "?" placeholder per checked series is put into the SQL text. The
                   // series names travel as OleDb positional parameters, in the same order as they
                   // are appended.
-                  SS = SS + "?, ";
+                  seriesMarks = seriesMarks + "?, ";
                   series.Add(chlSeries.Items[k].ToString());
               }
           }
-          if (SS != "")
+          if (seriesMarks != "")
           {
-              SS = SS.Substring(0, SS.Length - 2);
+              seriesMarks = seriesMarks.Substring(0, seriesMarks.Length - 2);
           }
           else
           {
               // If no series is checked, a single empty-string parameter still fills the IN list.
               // This keeps the SQL valid, but it matches only rows whose PurSeries is empty.
-              SS = "?";
+              seriesMarks = "?";
               series.Add("");
           }
           
@@ -277,7 +277,7 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
                + " LEFT OUTER JOIN dbo.V_ParMas ON dbo.tPurchase.PurLdgCode = dbo.V_ParMas.LdgCode"
                + " WHERE (dbo.mTax.Form = 'C') and tPurchase.CompId=? and tPurchase.FnYrCode=? "
                + " and PurInwardDate between ? "
-               + " and ? and PurSeries IN (" + SS + ") order by PurInwardDate";
+               + " and ? and PurSeries IN (" + seriesMarks + ") order by PurInwardDate";
               // The series values are added after the four fixed parameters because OleDb binds
               // "?" by position. They must stay last to line up with the IN list at the end of the
               // WHERE clause.
@@ -320,16 +320,16 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
           // Totals are summed from the grid cells rather than from the query rows. They run before
           // the totals row is added, so that row is never counted in its own sum. Each row value
           // comes back as a double, and only the totals are rounded to 2 places.
-          double jA = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[12].Value)));
-          double jB = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[13].Value)));
-          double jc = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[14].Value)));
-          double jd = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[15].Value)));
+          double amountTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[12].Value)));
+          double taxTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[13].Value)));
+          double otherTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[14].Value)));
+          double saleTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[15].Value)));
 
           dgvDetail.Rows.Add();
-          dgvDetail.Rows[i].Cells[12].Value =Math.Round (jA,2).ToString();
-          dgvDetail.Rows[i].Cells[13].Value = Math.Round(jB, 2).ToString(); ;
-          dgvDetail.Rows[i].Cells[14].Value = Math.Round(jc, 2).ToString(); ;
-          dgvDetail.Rows[i].Cells[15].Value = Math.Round(jd, 2).ToString(); ;
+          dgvDetail.Rows[i].Cells[12].Value =Math.Round (amountTotal,2).ToString();
+          dgvDetail.Rows[i].Cells[13].Value = Math.Round(taxTotal, 2).ToString(); ;
+          dgvDetail.Rows[i].Cells[14].Value = Math.Round(otherTotal, 2).ToString(); ;
+          dgvDetail.Rows[i].Cells[15].Value = Math.Round(saleTotal, 2).ToString(); ;
           dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
           dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
           InsData ();
