@@ -169,35 +169,35 @@ namespace DRATAVIO
             }
 
             DataTable dl = GeneralClass.SelectionQuery(SQL);
-            int i1 = 0;
+            int rowIndex = 0;
             foreach (DataRow dr in dl.AsEnumerable())
             {
                 dgvDetail.Rows.Add();
                 // Dates are shown as dd/MM/yyyy. InsData converts them back to yyyy-MM-dd for
                 // storage.
-                dgvDetail.Rows[i1].Cells[0].Value = Convert.ToDateTime(dr[0]).ToString("dd/MM/yyyy");
-                dgvDetail.Rows[i1].Cells[1].Value = dr[1].ToString();
-                dgvDetail.Rows[i1].Cells[2].Value = dr[2].ToString();
+                dgvDetail.Rows[rowIndex].Cells[0].Value = Convert.ToDateTime(dr[0]).ToString("dd/MM/yyyy");
+                dgvDetail.Rows[rowIndex].Cells[1].Value = dr[1].ToString();
+                dgvDetail.Rows[rowIndex].Cells[2].Value = dr[2].ToString();
                 // Amount and tax are kept as text. The totals and InsData convert them back.
-                dgvDetail.Rows[i1].Cells[3].Value = dr[3].ToString();
-                dgvDetail.Rows[i1].Cells[4].Value = dr[4].ToString();
-                dgvDetail.Rows[i1].Cells[5].Value = dr[5].ToString();
-                i1++;
+                dgvDetail.Rows[rowIndex].Cells[3].Value = dr[3].ToString();
+                dgvDetail.Rows[rowIndex].Cells[4].Value = dr[4].ToString();
+                dgvDetail.Rows[rowIndex].Cells[5].Value = dr[5].ToString();
+                rowIndex++;
             }
             {
                 // Both totals are taken before the totals row is added, so they cover the data
                 // rows only. A null cell converts to 0. Values are summed as double and rounded
                 // to 2 places for display.
-                var sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
-                var sum1 = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
+                var amountTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[3].Value));
+                var taxTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[5].Value));
 
                 // The totals row fills only the Amount and Tax cells. The blue row marks it
                 // visually.
                 dgvDetail.Rows.Add();
-                dgvDetail.Rows[i1].Cells[3].Value = Math.Round(sum, 2).ToString();
-                dgvDetail.Rows[i1].Cells[5].Value = Math.Round(sum1, 2).ToString();
-                dgvDetail.Rows[i1].DefaultCellStyle.BackColor = Color.Blue;
-                dgvDetail.Rows[i1].DefaultCellStyle.ForeColor = Color.White;
+                dgvDetail.Rows[rowIndex].Cells[3].Value = Math.Round(amountTotal, 2).ToString();
+                dgvDetail.Rows[rowIndex].Cells[5].Value = Math.Round(taxTotal, 2).ToString();
+                dgvDetail.Rows[rowIndex].DefaultCellStyle.BackColor = Color.Blue;
+                dgvDetail.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.White;
             }
             // Runs after the totals row exists, because InsData relies on it being last.
             InsData();
@@ -378,7 +378,7 @@ namespace DRATAVIO
             Excel.Worksheet xlWorkSheet = (Excel.Worksheet)xlWorkBook.Worksheets["Sheet1"];
             // The sheet starts at row 2, column 2, leaving the first row and column empty.
             int startRowIndex = WORKSHEETSTARTROW;
-            for (int larrayIndex = 0; larrayIndex < dgvDetail.Rows.Count; larrayIndex++)
+            for (int rowIndex = 0; rowIndex < dgvDetail.Rows.Count; rowIndex++)
             {
                 int startColumnIndex = WORKSHEETSTARTCOL;
                 for (int colIndex = 0; colIndex < dgvDetail.Columns.Count; colIndex++)
@@ -387,15 +387,15 @@ namespace DRATAVIO
 
                     // Calls ToString on every cell value, so it expects no cell in the grid to be
                     // null.
-                    myRange.Value2 = dgvDetail.Rows[larrayIndex].Cells[colIndex].Value.ToString();
-                    myRange.Font.Color = dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.ForeColor.ToArgb();
+                    myRange.Value2 = dgvDetail.Rows[rowIndex].Cells[colIndex].Value.ToString();
+                    myRange.Font.Color = dgvDetail.Rows[rowIndex].Cells[colIndex].Style.ForeColor.ToArgb();
 
-                    if (dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.Font != null)
+                    if (dgvDetail.Rows[rowIndex].Cells[colIndex].Style.Font != null)
                     {
-                        myRange.Font.Bold = dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.Font.Bold;
-                        myRange.Font.Italic = dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.Font.Italic;
-                        myRange.Font.Underline = dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.Font.Underline;
-                        myRange.Font.FontStyle = dgvDetail.Rows[larrayIndex].Cells[colIndex].Style.Font.FontFamily;
+                        myRange.Font.Bold = dgvDetail.Rows[rowIndex].Cells[colIndex].Style.Font.Bold;
+                        myRange.Font.Italic = dgvDetail.Rows[rowIndex].Cells[colIndex].Style.Font.Italic;
+                        myRange.Font.Underline = dgvDetail.Rows[rowIndex].Cells[colIndex].Style.Font.Underline;
+                        myRange.Font.FontStyle = dgvDetail.Rows[rowIndex].Cells[colIndex].Style.Font.FontFamily;
                     }
                     startColumnIndex++;
                 }
