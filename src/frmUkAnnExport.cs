@@ -201,24 +201,24 @@ namespace DRATAVIO
                 i = i + 1;
             }
 
-            Func<DataGridViewRow, double> fkm, fkn, fko;
-            fkm = r => Convert.ToDouble(r.Cells[5].Value);
-            fkn = r => Convert.ToDouble(r.Cells[6].Value);
-            fko = r => Convert.ToDouble(r.Cells[7].Value);
-            double v1, v2, v3;
+            Func<DataGridViewRow, double> billValue, exportValue, othersValue;
+            billValue = r => Convert.ToDouble(r.Cells[5].Value);
+            exportValue = r => Convert.ToDouble(r.Cells[6].Value);
+            othersValue = r => Convert.ToDouble(r.Cells[7].Value);
+            double billTotal, exportTotal, othersTotal;
             // The sums run before the total row is added, so the totals never include themselves.
             // Each cell is parsed from its string; a non-numeric value throws, and SHOW reports it
             // in a message box.
-            v1 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkm));
-            v2 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fkn));
-            v3 = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(fko));
+            billTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(billValue));
+            exportTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(exportValue));
+            othersTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(othersValue));
 
             // i now equals the number of data rows, so this appended row is the totals row. With
             // no invoices it sits at index 0 and shows 0 in each sum.
             dgvDetail.Rows.Add();
-            dgvDetail.Rows[i].Cells[5].Value = Math.Round(v1, 2).ToString();
-            dgvDetail.Rows[i].Cells[6].Value = Math.Round(v2, 2).ToString();
-            dgvDetail.Rows[i].Cells[7].Value = Math.Round(v3, 2).ToString();
+            dgvDetail.Rows[i].Cells[5].Value = Math.Round(billTotal, 2).ToString();
+            dgvDetail.Rows[i].Cells[6].Value = Math.Round(exportTotal, 2).ToString();
+            dgvDetail.Rows[i].Cells[7].Value = Math.Round(othersTotal, 2).ToString();
 
             dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
             dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
@@ -243,17 +243,17 @@ namespace DRATAVIO
             }
             excelDoc.WriteLine();
 
-            for (int rowv = 0; rowv < dgvDetail.Rows.Count; rowv++)
+            for (int rowIndex = 0; rowIndex < dgvDetail.Rows.Count; rowIndex++)
             {
                 for (int colno = 0; colno < colcount; colno++)
                 {
 
-                    if (dgvDetail.Rows[rowv].Cells[colno].Value != null)
+                    if (dgvDetail.Rows[rowIndex].Cells[colno].Value != null)
                     {
                         if (colno != 1)
-                            excelDoc.Write(dgvDetail.Rows[rowv].Cells[colno].Value.ToString() + "\t");
+                            excelDoc.Write(dgvDetail.Rows[rowIndex].Cells[colno].Value.ToString() + "\t");
                         else
-                            excelDoc.Write("'" + dgvDetail.Rows[rowv].Cells[colno].Value.ToString() + "\t");
+                            excelDoc.Write("'" + dgvDetail.Rows[rowIndex].Cells[colno].Value.ToString() + "\t");
                     }
                     else
                     {
