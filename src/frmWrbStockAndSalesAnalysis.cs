@@ -250,70 +250,70 @@ namespace DRATAVIO
                     // Each query can match more than one row, because the opening, purchase and
                     // sale queries also group by cost, rate or box size. Only the last matching
                     // row's quantity is kept in the cell, not their sum.
-                    foreach (var qq in foropenq)
+                    foreach (var openQ in foropenq)
                     {
-                        if (qq.OpenQ.CompareTo(null) == 0)
+                        if (openQ.OpenQ.CompareTo(null) == 0)
                             rowData[2] = "0";
                         else
-                            rowData[2] = qq.OpenQ.ToString();
+                            rowData[2] = openQ.OpenQ.ToString();
                     }
-                    foreach (var qn in foropenp)
+                    foreach (var openP in foropenp)
                     {
-                        if (qn.OpenP.CompareTo(null) == 0)
+                        if (openP.OpenP.CompareTo(null) == 0)
                             rowData[3] = "0";
                         else
-                            rowData[3] = qn.OpenP.ToString();
+                            rowData[3] = openP.OpenP.ToString();
                     }
-                    foreach (var ql in foropenn)
+                    foreach (var openN in foropenn)
                     {
-                        if (ql.OpenN.CompareTo(null) == 0)
+                        if (openN.OpenN.CompareTo(null) == 0)
                             rowData[4] = "0";
                         else
-                            rowData[4] = ql.OpenN.ToString();
+                            rowData[4] = openN.OpenN.ToString();
                     }
 
-                    foreach (var pq in forpurcq)
+                    foreach (var purcQ in forpurcq)
                     {
-                        if (pq.PurcQ.CompareTo(null) == 0)
+                        if (purcQ.PurcQ.CompareTo(null) == 0)
                             rowData[5] = "0";
                         else
-                            rowData[5] = pq.PurcQ.ToString();
+                            rowData[5] = purcQ.PurcQ.ToString();
                     }
-                    foreach (var qp in forpurcp)
+                    foreach (var purcP in forpurcp)
                     {
-                        if (qp.PurcP.CompareTo(null) == 0)
+                        if (purcP.PurcP.CompareTo(null) == 0)
                             rowData[6] = "0";
                         else
-                            rowData[6] = qp.PurcP.ToString();
+                            rowData[6] = purcP.PurcP.ToString();
                     }
-                    foreach (var ql1 in forpurcn)
+                    foreach (var purcN in forpurcn)
                     {
-                        if (ql1.PurcN.CompareTo(null) == 0)
+                        if (purcN.PurcN.CompareTo(null) == 0)
                             rowData[7] = "0";
                         else
-                            rowData[7] = ql1.PurcN.ToString();
+                            rowData[7] = purcN.PurcN.ToString();
                     }
 
-                    foreach (var sq in forsaleq)
+                    foreach (var saleQ in forsaleq)
                     {
-                        if (sq.SaleQ.CompareTo(null) == 0)
+                        if (saleQ.SaleQ.CompareTo(null) == 0)
                             rowData[8] = "0";
                         else
-                            rowData[8] = sq.SaleQ.ToString();
+                            rowData[8] = saleQ.SaleQ.ToString();
                     }
-                    foreach (var sp in forsalep)
+                    foreach (var saleP in forsalep)
                     {
-                        if (sp.SaleP.CompareTo(null) == 0)
+                        if (saleP.SaleP.CompareTo(null) == 0)
                             rowData[9] = "0";
                         else
-                            rowData[9] = sp.SaleP.ToString();
+                            rowData[9] = saleP.SaleP.ToString();
                     }
-                    foreach (var sn in forsalen)
+                    foreach (var saleN in forsalen)
                     {
-                        if (sn.SaleN.CompareTo(null) == 0)
+                        if (saleN.SaleN.CompareTo(null) == 0)
                             rowData[10] = "0";
                         else
-                            rowData[10] = sn.SaleN.ToString();
+                            rowData[10] = saleN.SaleN.ToString();
                     }
 
                     // A product code with no ledger row leaves its cell DBNull, since the loops
