@@ -320,10 +320,10 @@ protected override bool   ProcessCmdKey(ref Message msg, Keys keyData)
           // Totals are summed from the grid cells rather than from the query rows. They run before
           // the totals row is added, so that row is never counted in its own sum. Each row value
           // comes back as a double, and only the totals are rounded to 2 places.
-          double amountTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[12].Value)));
-          double taxTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[13].Value)));
-          double otherTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[14].Value)));
-          double saleTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[15].Value)));
+          double amountTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[12].Value));
+          double taxTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[13].Value));
+          double otherTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[14].Value));
+          double saleTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[15].Value));
 
           dgvDetail.Rows.Add();
           dgvDetail.Rows[i].Cells[12].Value =Math.Round (amountTotal,2).ToString();

@@ -261,11 +261,11 @@ namespace DRATAVIO
 
             // Summing reads the grid cells, not the DataTable, so a blank cell from a null amount
             // converts to zero. The result is rounded to two places below.
-            double iRcvAmt = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
-                                              select String.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)) ? 0 : Convert.ToDouble(row.Cells[6].Value)).Sum());
+            double iRcvAmt = (from DataGridViewRow row in dgvDetail.Rows
+                                              select String.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)) ? 0 : Convert.ToDouble(row.Cells[6].Value)).Sum();
 
-            double iRcvCess = Convert.ToDouble((from DataGridViewRow row in dgvDetail.Rows
-                                               select String.IsNullOrEmpty(Convert.ToString(row.Cells[8].Value)) ? 0 : Convert.ToDouble(row.Cells[8].Value)).Sum());
+            double iRcvCess = (from DataGridViewRow row in dgvDetail.Rows
+                                               select String.IsNullOrEmpty(Convert.ToString(row.Cells[8].Value)) ? 0 : Convert.ToDouble(row.Cells[8].Value)).Sum();
 
             // The totals row is added after both sums are taken, so it is not counted in itself;
             // its index equals i, the number of data rows.

@@ -209,9 +209,9 @@ namespace DRATAVIO
             // The sums run before the total row is added, so the totals never include themselves.
             // Each cell is parsed from its string; a non-numeric value throws, and SHOW reports it
             // in a message box.
-            billTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(billValue));
-            exportTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(exportValue));
-            othersTotal = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(othersValue));
+            billTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(billValue);
+            exportTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(exportValue);
+            othersTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(othersValue);
 
             // i now equals the number of data rows, so this appended row is the totals row. With
             // no invoices it sits at index 0 and shows 0 in each sum.

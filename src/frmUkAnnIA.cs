@@ -181,8 +181,8 @@ namespace DRATAVIO
             }
             // Sums the text cells of data rows only, since the totals row is not yet added. Empty
             // cells convert to 0. The totals are rounded to 2 places.
-            double AmtTot = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[3].Value)) ? 0 : Convert.ToDouble(r.Cells[3].Value)));
-            double TaxTot = Convert.ToDouble(dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[5].Value)) ? 0 : Convert.ToDouble(r.Cells[5].Value)));
+            double AmtTot = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[3].Value)) ? 0 : Convert.ToDouble(r.Cells[3].Value));
+            double TaxTot = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => String.IsNullOrEmpty(Convert.ToString(r.Cells[5].Value)) ? 0 : Convert.ToDouble(r.Cells[5].Value));
             // The totals row is always last, even with no data rows; InsData and the export rely
             // on that position.
             dgvDetail.Rows.Add();
