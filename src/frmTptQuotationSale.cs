@@ -535,9 +535,9 @@ namespace DRATAVIO
             {
                 // Prompt Print Preview Report
                 GeneralClass.RepVoucName = "TptQuote";
-                Form MdiParent = new RptTransport();
-                MdiParent.MdiParent = this.MdiParent;
-                MdiParent.Show();
+                Form child = new RptTransport();
+                child.MdiParent = this.MdiParent;
+                child.Show();
             }
             else
             {
@@ -560,9 +560,9 @@ namespace DRATAVIO
                 dgvPartyDetails.Focus();
             else if (e.KeyData == Keys.F2) // Add New Ledger Acc
             {
-                Form MdiParent = new frmLedger();
-                MdiParent.MdiParent = this.MdiParent;
-                MdiParent.Show();
+                Form child = new frmLedger();
+                child.MdiParent = this.MdiParent;
+                child.Show();
             }
             else if (e.KeyData == Keys.F7) // All Ledger Account Selection
             {
@@ -688,9 +688,9 @@ namespace DRATAVIO
             }
             else if (e.KeyData == Keys.F2) // Add New Ledger Acc
             {
-                Form MdiParent = new frmLedger();
-                MdiParent.MdiParent = this.MdiParent;
-                MdiParent.Show();
+                Form child = new frmLedger();
+                child.MdiParent = this.MdiParent;
+                child.Show();
             }
             else if (e.KeyData == Keys.F4) // view Party Ledger
             {
@@ -698,13 +698,13 @@ namespace DRATAVIO
                 // year to today.
                 if (dgvPartyDetails.Rows.Count >= 1)
                 {
-                    Form MdiParent = new frmPartyLedger();
-                    MdiParent.MdiParent = this.MdiParent;
+                    Form child = new frmPartyLedger();
+                    child.MdiParent = this.MdiParent;
                     DateTime start = GeneralClass.FinYrSt;
-                    string fin = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
-                    DateTime final = Convert.ToDateTime(fin);
-                    MdiParent.Show();
-                    ((frmPartyLedger)MdiParent).fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), start, final);
+                    string todayText = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
+                    DateTime today = Convert.ToDateTime(todayText);
+                    child.Show();
+                    ((frmPartyLedger)child).fillGridPartyDetail(dgvPartyDetails.CurrentRow.Cells[0].Value.ToString(), start, today);
                 }
             }
             else if (e.KeyData == Keys.F7) // All Ledger Account Selection
@@ -768,9 +768,9 @@ namespace DRATAVIO
                 dgvFromStation.Focus();
             else if (e.KeyData == Keys.F2) // Add
             {
-                Form MdiParent = new frmDistt();
-                MdiParent.MdiParent = this.MdiParent;
-                MdiParent.Show();
+                Form child = new frmDistt();
+                child.MdiParent = this.MdiParent;
+                child.Show();
             }
         }
 
@@ -878,9 +878,9 @@ namespace DRATAVIO
                 dgvToStation.Focus();
             else if (e.KeyData == Keys.F2) // Add
             {
-                Form MdiParent = new frmDistt();
-                MdiParent.MdiParent = this.MdiParent;
-                MdiParent.Show();
+                Form child = new frmDistt();
+                child.MdiParent = this.MdiParent;
+                child.Show();
             }
             else if (e.KeyData == Keys.Up)
                 txtFromStation.Focus();
@@ -1409,9 +1409,9 @@ namespace DRATAVIO
                 {
                     case "Preview":
                         GeneralClass.RepVoucName = "TptQuote";
-                        Form MdiParent = new RptTransport();
-                        MdiParent.MdiParent = this.MdiParent;
-                        MdiParent.Show();
+                        Form child = new RptTransport();
+                        child.MdiParent = this.MdiParent;
+                        child.Show();
                         EnterKeyPressedForPrint = false;
                         break;
                     case "Print":
