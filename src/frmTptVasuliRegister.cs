@@ -341,14 +341,14 @@ namespace DRATAVIO
             }
             // Both sums are taken before the totals row is added, so they cover only challan rows.
             // For freights of 1200.5 and 800, the totals row shows 2000.5.
-            double Sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
-            double Vasuli = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[9].Value));
+            double freightTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
+            double vasuliTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[9].Value));
 
             dgvDetail.Rows.Add();
             // The totals row index equals the number of data rows, because data rows were added
             // one per challan starting at zero and the totals row is appended after them.
-            dgvDetail.Rows[dtTptChal.Rows.Count].Cells[8].Value = Math.Round(Sum, 2).ToString();
-            dgvDetail.Rows[dtTptChal.Rows.Count].Cells[9].Value = Math.Round(Vasuli, 2).ToString();
+            dgvDetail.Rows[dtTptChal.Rows.Count].Cells[8].Value = Math.Round(freightTotal, 2).ToString();
+            dgvDetail.Rows[dtTptChal.Rows.Count].Cells[9].Value = Math.Round(vasuliTotal, 2).ToString();
 
             // The totals row is painted blue with white text to set it apart from the challan
             // rows.
@@ -384,14 +384,14 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[7].Value = dt.Rows[i][6].ToString();
                 dgvDetail.Rows[i].Cells[8].Value = dt.Rows[i][7].ToString();
             }
-            double Sum = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[7].Value));
-            double Vasuli = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
+            double freightTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[7].Value));
+            double vasuliTotal = dgvDetail.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells[8].Value));
 
             dgvDetail.Rows.Add();
             // After the loop, i equals dt.Rows.Count, which is the index of the totals row added
             // just above. This is why i is declared outside the loop.
-            dgvDetail.Rows[i].Cells[7].Value = Math.Round(Sum, 2).ToString();
-            dgvDetail.Rows[i].Cells[8].Value = Math.Round(Vasuli, 2).ToString();
+            dgvDetail.Rows[i].Cells[7].Value = Math.Round(freightTotal, 2).ToString();
+            dgvDetail.Rows[i].Cells[8].Value = Math.Round(vasuliTotal, 2).ToString();
 
             dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
             dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
