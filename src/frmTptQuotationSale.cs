@@ -1421,8 +1421,7 @@ namespace DRATAVIO
                         {
                             string printerName = printDocument1.PrinterSettings.PrinterName;
                             ReportDocument cryRpt = new ReportDocument();
-                            string AppPathTemp = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                            cryRpt.Load(AppPathTemp);
+                            cryRpt.Load(Application.StartupPath + "\\QuotationSaleTpt.rpt");
                             tdb = cryRpt.Database;
                             MyDatabaseTablesForPrinting = tdb.Tables;
                             // The report's own stored logon is replaced table by table with the
@@ -1449,8 +1448,7 @@ namespace DRATAVIO
                         if (result1 == DialogResult.OK)
                         {
                             ReportDocument cryRpt = new ReportDocument();
-                            string AppPathTemp = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                            cryRpt.Load(AppPathTemp);
+                            cryRpt.Load(Application.StartupPath + "\\QuotationSaleTpt.rpt");
                             tdb = cryRpt.Database;
                             MyDatabaseTablesForPrinting = tdb.Tables;
                             foreach (CrystalDecisions.CrystalReports.Engine.Table myTableForPrinting in MyDatabaseTablesForPrinting)
@@ -1469,8 +1467,7 @@ namespace DRATAVIO
                         break;
                     case "Email To Party":
                         ReportDocument cryRpt1 = new ReportDocument();
-                        string Append = Application.StartupPath + "\\QuotationSaleTpt.rpt";
-                        cryRpt1.Load(Append);
+                        cryRpt1.Load(Application.StartupPath + "\\QuotationSaleTpt.rpt");
                         tdb = cryRpt1.Database;
                         MyDatabaseTablesForPrinting = tdb.Tables;
                         foreach (CrystalDecisions.CrystalReports.Engine.Table myTableForPrinting in MyDatabaseTablesForPrinting)

@@ -416,8 +416,7 @@ namespace DRATAVIO
             {
                 // The report table is emptied for all companies before it is refilled. Only the
                 // last SHOW's rows remain for the report that PRINT opens.
-                string SQL1 = "Delete from rStsSalesStateWrb";
-                InsUpDeleCall(SQL1);
+                InsUpDeleCall("Delete from rStsSalesStateWrb");
                 for (int I = 0; I < dgvDetail.Rows.Count; I++)
                 {
                     string SQL = "Insert into rStsSalesStateWrb values (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
