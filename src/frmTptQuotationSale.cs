@@ -113,11 +113,11 @@ namespace DRATAVIO
         /// </summary>
         private void DelRow()
         {
-            DialogResult result1;
+            DialogResult answer;
             try
             {
-                result1 = MessageBox.Show("Are you sure to Delete Selected Row ?", "Confirm Record Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result1 == DialogResult.Yes)
+                answer = MessageBox.Show("Are you sure to Delete Selected Row ?", "Confirm Record Deletion", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (answer == DialogResult.Yes)
                 {
                     dgv1.Rows.Remove(dgv1.CurrentRow);
                 }
@@ -132,8 +132,8 @@ namespace DRATAVIO
             // route has been entered and would be lost by a reset.
             if (dgv1.RowCount > 1)
             {
-                DialogResult result1 = MessageBox.Show("Are You Sure To Refresh ?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (result1 == DialogResult.Yes) FormReset();
+                DialogResult answer = MessageBox.Show("Are You Sure To Refresh ?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (answer == DialogResult.Yes) FormReset();
             }
             else FormReset();
         }
