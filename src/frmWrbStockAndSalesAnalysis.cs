@@ -41,24 +41,24 @@ namespace DRATAVIO
         //..............................
         private void InsUpDeleCall(string SQL1)
         {
-            OleDbCommand cmd1 = new OleDbCommand(SQL1);
-            cmd1.Connection = GeneralClass.con; cmd1.CommandType = CommandType.Text;
-            cmd1.ExecuteNonQuery();
+            OleDbCommand cmd = new OleDbCommand(SQL1);
+            cmd.Connection = GeneralClass.con; cmd.CommandType = CommandType.Text;
+            cmd.ExecuteNonQuery();
         }
         //...............
         private void InsUpDeleCall(string SQL1, params object[] Values)
         {
-            OleDbCommand cmd1 = new OleDbCommand(SQL1);
-            cmd1.Connection = GeneralClass.con; cmd1.CommandType = CommandType.Text;
+            OleDbCommand cmd = new OleDbCommand(SQL1);
+            cmd.Connection = GeneralClass.con; cmd.CommandType = CommandType.Text;
             foreach (object Value in Values)
-                cmd1.Parameters.AddWithValue("?", Value);
-            cmd1.ExecuteNonQuery();
+                cmd.Parameters.AddWithValue("?", Value);
+            cmd.ExecuteNonQuery();
         }
         //...............
         private DataTable SelectionQuery(string SQL1)
         {
-            OleDbCommand cmd1 = new OleDbCommand(SQL1, GeneralClass.con);
-            OleDbDataAdapter da = new OleDbDataAdapter(cmd1);
+            OleDbCommand cmd = new OleDbCommand(SQL1, GeneralClass.con);
+            OleDbDataAdapter da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
             da.Fill(ds);
             System.Data.DataTable dtSelection = new System.Data.DataTable();
