@@ -157,25 +157,25 @@ namespace DRATAVIO
 
         private void Process()
         {
-            string Selected = "";
+            string seriesMarks = "";
             List<object> Series = new List<object>();
             for (int k = 0; k < chlSeries.Items.Count; k++)
             {
                 if (chlSeries.GetItemChecked(k))
                 {
-                    Selected = Selected + "?, ";
+                    seriesMarks = seriesMarks + "?, ";
                     Series.Add(chlSeries.Items[k].ToString());
                 }
             }
             
-            // Selected is built as "?, ?, " and the trailing comma and space are cut here, so for
+            // seriesMarks is built as "?, ?, " and the trailing comma and space are cut here, so for
             // two checked series it becomes "?, ?". With nothing checked it is one placeholder
             // bound to an empty string, so the IN filter matches only rows whose series is empty.
-            if (Selected != "")
-                Selected = Selected.Substring(0, Selected.Length - 2);
+            if (seriesMarks != "")
+                seriesMarks = seriesMarks.Substring(0, seriesMarks.Length - 2);
             else
             {
-                Selected = "?";
+                seriesMarks = "?";
                 Series.Add("");
             }
 
@@ -218,7 +218,7 @@ namespace DRATAVIO
                     " LEFT OUTER JOIN dbo.mTax RIGHT OUTER JOIN dbo.tTaxSale ON dbo.mTax.TaxCode = dbo.tTaxSale.SalTaxCode ON  dbo.tSale.SalInvoiceNo = dbo.tTaxSale.SalTaxInvoiceNo " +
                     " WHERE (dbo.tSale.SalTaxType = 'Central') and tSale.CompId=? and  tSale.FnYrCode=? " +
                     " and tSale.SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
-                    " and SalSeries IN (" + Selected + ") Order by SalInvoiceDate ";
+                    " and SalSeries IN (" + seriesMarks + ") Order by SalInvoiceDate ";
                 else
                     SQL = " SELECT dbo.V_ParMas.Party, dbo.V_ParMas.Address, dbo.V_ParMas.Address2, dbo.V_ParMas.State, " +
                     " dbo.V_ParMas.Tin, dbo.tSale.SalInvoiceNo,  dbo.tSale.SalInvoiceDate, SalTaxAmount, dbo.mTax.TaxPer, SalTaxTax, V_ParMas.LdgCode " +
@@ -226,7 +226,7 @@ namespace DRATAVIO
                     " LEFT OUTER JOIN dbo.mTax RIGHT OUTER JOIN dbo.tTaxSale ON dbo.mTax.TaxCode = dbo.tTaxSale.SalTaxCode ON  dbo.tSale.SalInvoiceNo = dbo.tTaxSale.SalTaxInvoiceNo " +
                     " WHERE (dbo.tSale.SalTaxType = 'Central') and tSale.CompId=? and  tSale.FnYrCode=? " +
                     " and  tSale.SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
-                    " and SalSeries IN (" + Selected + ") Order by SalInvoiceDate ";
+                    " and SalSeries IN (" + seriesMarks + ") Order by SalInvoiceDate ";
 
                 // OLE DB binds "?" placeholders by position, so the series values must follow
                 // CompId and FnYrCode in the same order as their placeholders appear in the SQL.
@@ -261,17 +261,17 @@ namespace DRATAVIO
 
             // Summing reads the grid cells, not the DataTable, so a blank cell from a null amount
             // converts to zero. The result is rounded to two places below.
-            double iRcvAmt = (from DataGridViewRow row in dgvDetail.Rows
+            double amountTotal = (from DataGridViewRow row in dgvDetail.Rows
                                               select String.IsNullOrEmpty(Convert.ToString(row.Cells[6].Value)) ? 0 : Convert.ToDouble(row.Cells[6].Value)).Sum();
 
-            double iRcvCess = (from DataGridViewRow row in dgvDetail.Rows
+            double taxTotal = (from DataGridViewRow row in dgvDetail.Rows
                                                select String.IsNullOrEmpty(Convert.ToString(row.Cells[8].Value)) ? 0 : Convert.ToDouble(row.Cells[8].Value)).Sum();
 
             // The totals row is added after both sums are taken, so it is not counted in itself;
             // its index equals i, the number of data rows.
             dgvDetail.Rows.Add();
-            dgvDetail.Rows[i].Cells[6].Value = Math.Round(iRcvAmt, 2).ToString();
-            dgvDetail.Rows[i].Cells[8].Value = Math.Round(iRcvCess, 2).ToString();
+            dgvDetail.Rows[i].Cells[6].Value = Math.Round(amountTotal, 2).ToString();
+            dgvDetail.Rows[i].Cells[8].Value = Math.Round(taxTotal, 2).ToString();
             dgvDetail.Rows[i].DefaultCellStyle.BackColor = Color.Blue;
             dgvDetail.Rows[i].DefaultCellStyle.ForeColor = Color.White;
 
