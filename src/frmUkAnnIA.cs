@@ -61,12 +61,12 @@ namespace DRATAVIO
         /// </summary>
         private DataTable SelectionQuery(string SQL1, params object[] values)
         {
-            OleDbCommand cmdm = new OleDbCommand(SQL1, GeneralClass.con);
+            OleDbCommand cmd = new OleDbCommand(SQL1, GeneralClass.con);
             foreach (object value in values)
-                cmdm.Parameters.AddWithValue("?", value ?? DBNull.Value);
-            OleDbDataAdapter sqlda = new OleDbDataAdapter(cmdm);
+                cmd.Parameters.AddWithValue("?", value ?? DBNull.Value);
+            OleDbDataAdapter da = new OleDbDataAdapter(cmd);
             DataSet ds = new DataSet();
-            sqlda.Fill(ds);
+            da.Fill(ds);
             DataTable dt = new DataTable();
             dt = ds.Tables[0];
             return dt;
