@@ -106,9 +106,12 @@ namespace DRATAVIO
             cbUnderGrp.Text = "SUNDRY DEBTORS";
         }
 
-        private void InsUpDeleCall(string SQL1)
+        /// <summary>Runs SQL1 on the shared connection; values fill its ? placeholders in order.</summary>
+        private void InsUpDeleCall(string SQL1, params object[] values)
         {
             OleDbCommand command1 = new OleDbCommand(SQL1) { Connection = GeneralClass.con, CommandType = CommandType.Text };
+            foreach (object value in values)
+                command1.Parameters.AddWithValue("?", value);
             command1.ExecuteNonQuery();
         }
 

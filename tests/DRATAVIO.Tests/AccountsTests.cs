@@ -332,6 +332,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerNamedWithAnApostropheIsSavedWithItsOpening()
+        {
+            var f = SaveLedger("D'SOUZA TRADERS", "750", "txtAddress", "NEAR ST. MARY'S CHURCH");
+            Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
+            string code = One("Select LdgCode from mLedger Where Party='D''SOUZA TRADERS'");
+            Assert.Equal("NEAR ST. MARY'S CHURCH", One("Select Address from mLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("750.00|Dr", One("Select concat_ws('|', Opening, BalType) from mOpLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("750.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void LedgerIsRenamedWithAnApostropheAndItsOpeningModified()
+        {
+            var f = SaveLedger("JOSEPH STORES", "100");
+            string code = One("Select LdgCode from mLedger Where Party='JOSEPH STORES'");
+            var g = (DataGridView)C(f, "dataGridView1");
+            Call(f, "dataGridView1_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == code).Index));
+            ((PictureBox)C(f, "pcbLogo")).Image = new System.Drawing.Bitmap(4, 4);
+            ((PictureBox)C(f, "pcbWaterMark")).Image = new System.Drawing.Bitmap(4, 4);
+            Set(f, "cbParty", "JOSEPH'S STORES"); Set(f, "txtConPerson", "O'BRIEN"); Set(f, "txtOpenAmt", "300");
+            Call(f, "MODIFY");
+            Assert.Equal(new[] { "Are you sure to MODIFY LEDGER ?", "Ledger Master Updated" }, Dialogs.Shown);
+            Assert.Equal("JOSEPH'S STORES|O'BRIEN", One("Select concat_ws('|', Party, ConPerson) from mLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("1", One("Select count(*) from mLedger Where Party like 'JOSEPH%'"));
+            Assert.Equal("300.00|Dr", One("Select concat_ws('|', Opening, BalType) from mOpLedger Where LdgCode='" + code + "'"));
+            Assert.Equal("300.00", One("Select PlDebit from tPartyLedger Where PlLdgCode='" + code + "' and PlTranType='Opening'"));
+            f.Close();
+        }
+
+        [Fact]
         public void LedgersOpenedFromTheListOneAfterAnotherAreModifiedWithOnlyTheirOwnDistrictAndPlace()
         {
             SaveLedger("SHIVA STORES", "0").Close();
