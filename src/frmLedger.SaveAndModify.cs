@@ -141,9 +141,9 @@ namespace DRATAVIO
         private void OpeningSave()
         {
             string RefCode = "";
-            // "" when there is none (as GeneralClass.FindCode)
+            // the party as SAVE and MODIFY write it; "" when there is none (as GeneralClass.FindCode)
             OleDbCommand cmdLdg = new OleDbCommand("Select LdgCode from mLedger where Party=?", GeneralClass.con);
-            cmdLdg.Parameters.AddWithValue("@Party", cbParty.Text);
+            cmdLdg.Parameters.AddWithValue("@Party", cbParty.Text.Trim());
             string ldgcode2 = Convert.ToString(cmdLdg.ExecuteScalar());
             string OpDate = GeneralClass.FinYrSt.Year + "-" + GeneralClass.FinYrSt.Month + "-" + GeneralClass.FinYrSt.Day;
             string TrnType = "Opening";
@@ -184,9 +184,9 @@ namespace DRATAVIO
 
         private void OpeningModify()
         {
-            // "" when there is none (as GeneralClass.FindCode)
+            // the party as SAVE and MODIFY write it; "" when there is none (as GeneralClass.FindCode)
             OleDbCommand cmdLdg = new OleDbCommand("Select LdgCode from mLedger where Party=?", GeneralClass.con);
-            cmdLdg.Parameters.AddWithValue("@Party", cbParty.Text);
+            cmdLdg.Parameters.AddWithValue("@Party", cbParty.Text.Trim());
             string ldgcode2 = Convert.ToString(cmdLdg.ExecuteScalar());
             string OpDate = GeneralClass.FinYrSt.Year + "-" + GeneralClass.FinYrSt.Month + "-" + GeneralClass.FinYrSt.Day;
             string TrnType = "Opening";

@@ -344,6 +344,16 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void LedgerTypedWithASpaceBeforeItsNameGetsItsOpening()
+        {
+            var f = SaveLedger(" ASHOK TRADERS", "250");
+            Assert.Equal(new[] { "Are you sure to Save LEDGER ?", "Saved" }, Dialogs.Shown);
+            string code = One("Select LdgCode from mLedger Where Party='ASHOK TRADERS'");
+            Assert.Equal("250.00|Dr", One("Select concat_ws('|', Opening, BalType) from mOpLedger Where LdgCode='" + code + "'"));
+            f.Close();
+        }
+
+        [Fact]
         public void LedgerIsRenamedWithAnApostropheAndItsOpeningModified()
         {
             var f = SaveLedger("JOSEPH STORES", "100");
