@@ -70,11 +70,12 @@ namespace DRATAVIO
                 if (cbPayType.Text.Trim() == "Cash" || cbPayType.Text.Trim() == "Card" || cbPayType.Text.Trim() == "Paytm")
                 {
                     AcTranType = "Receipt Ag. Sale";
-                    SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + AcTranType + "','" + CashCode + "','" + txtInvoice.Text + "', '" + 0 + "','" + txtInvoice.Text +
-                             "','" + DateInvoice + "'," + 0 + "," + 0 + "," + 0 + ", " +
-                             txtGrand.Text + ",'" + GeneralClass.FnYrCode + "')";
+                    SQL = " Insert into tPartyLedger values ( '" + GeneralClass.CompID + "','" + AcTranType + "','" + CashCode + "',?, '" + 0 + "',?" +
+                             ",'" + DateInvoice + "'," + 0 + "," + 0 + "," + 0 + ", " +
+                             "?,'" + GeneralClass.FnYrCode + "')";
 
                     cmd.CommandText = SQL;
+                    SetSaveParameters(cmd, txtInvoice.Text, txtInvoice.Text, txtGrand.Text);
                     cmd.ExecuteNonQuery();
 
                     CodeParty = CashCode;
@@ -88,18 +89,19 @@ namespace DRATAVIO
                 String DocNature = "Sale Counter";
                 int Imported = 0;
 
-                SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'Retail', '" + cbPayType.Text.Trim() + "', '" + txtInvoice.Text + "','" + DateInvoice + "','" + CodeParty +
+                SQL = " Insert into tSale values ( '" + GeneralClass.CompID + "',?,'Retail', ?, ?,'" + DateInvoice + "','" + CodeParty +
                      "','','" + DateOrder + "' ,'', '" + DateChallan + "','" + CodeTpt + "','','" + 0
-                    + "','','','" + DateLR + "', '', " + txtDiscountPer.Text + "," + txtDiscountBill.Text + "," + txtTotalAmount.Text + ","
-                    + txtExcise.Text + ", " + txtTax.Text + "," + txtFreight.Text + "," + 0 + ", " +
-                    0 + "," + txtRound.Text + "," + txtGrand.Text + ", '" + ExciseCode
+                    + "','','','" + DateLR + "', '', ?,?,?,"
+                    + "?, ?,?," + 0 + ", " +
+                    0 + ",?,?, '" + ExciseCode
                     + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "','" + MiscCode + "',?"
                     + ", '','" + DocNature + "','" + CompSaleFlag + "','" + DoctCode + "','" + DateInvoiceTime + "','" + MRCode +
-                    "', '" + 0 + "'," + 0 + ", " + 0 + "," + 0 + " ,'" + GeneralClass.FnYrCode + "','', '" + ExtraCode + "'," + 0 + " ," + 0 + "," + TotItmWiseDisc + ",'" + 0 + "','" + System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:tt") + "', '" + PrevBalance + "','0', "+ txtCashRecd.Text + ", "+ txtCashReturn.Text + " ,'1900-01-01'," + 0 + "," + 0 + "," + 0 + ",  " + 0 + " ," + 0 + "," + 0 + ",'" + LedgerGstType + "'," + txtCess.Text + ",'','1900-01-01','" + CodeParty + "',  '" + dtpInvoiceDate.Value.ToString("HH:mm:ss") + "' , '" + dtpInTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "',  '" + dtpOutTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "','','','','','','','',"+Imported+",'',"+0+" ) ";
+                    "', '" + 0 + "'," + 0 + ", " + 0 + "," + 0 + " ,'" + GeneralClass.FnYrCode + "','', '" + ExtraCode + "'," + 0 + " ," + 0 + "," + TotItmWiseDisc + ",'" + 0 + "','" + System.DateTime.Now.ToString("dd/MM/yyyy HH:mm:tt") + "', '" + PrevBalance + "','0', ?, ? ,'1900-01-01'," + 0 + "," + 0 + "," + 0 + ",  " + 0 + " ," + 0 + "," + 0 + ",'" + LedgerGstType + "',?,'','1900-01-01','" + CodeParty + "',  '" + dtpInvoiceDate.Value.ToString("HH:mm:ss") + "' , '" + dtpInTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "',  '" + dtpOutTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "','','','','','','','',"+Imported+",'',"+0+" ) ";
 
 
                 cmd.CommandText = SQL;
-                cmd.Parameters.AddWithValue("@CashParty", cbCashParty.Text);
+                SetSaveParameters(cmd, txtSno.Text.Trim(), cbPayType.Text.Trim(), txtInvoice.Text, txtDiscountPer.Text, txtDiscountBill.Text, txtTotalAmount.Text,
+                    txtExcise.Text, txtTax.Text, txtFreight.Text, txtRound.Text, txtGrand.Text, cbCashParty.Text, txtCashRecd.Text, txtCashReturn.Text, txtCess.Text);
                 cmd.ExecuteNonQuery();
 
 
@@ -198,22 +200,26 @@ namespace DRATAVIO
 
 
 
-                    SQL = " Insert into tSaleDetail values ('" + GeneralClass.CompID + "','Retail','" + txtInvoice.Text.Trim() + "', '" + dgv1.Rows[i].Cells[20].Value.ToString().Trim() + "',"
-                            + (i + 1) + ",'" + dgv1.Rows[i].Cells[17].Value.ToString().Trim() + "', '" + SaleOrderBatch + "','" + DateMfg + "','" + DateExp + "', "
-                            + 0 + ",   " + dgv1.Rows[i].Cells[8].Value + ", " + dgv1.Rows[i].Cells[9].Value + " , " + dgv1.Rows[i].Cells[10].Value + ", " + dgv1.Rows[i].Cells[11].Value + ",  "
-                            + dgv1.Rows[i].Cells[12].Value + ",'" + CodeExcise + "'," + dgv1.Rows[i].Cells[16].Value + ",'" + CodeTax + "'," + dgv1.Rows[i].Cells[14].Value +
-                            ", '" + dgv1.Rows[i].Cells[18].Value.ToString().Trim() + "','" + dgv1.Rows[i].Cells[19].Value.ToString().Trim() + "', " + dgv1.Rows[i].Cells[21].Value
-                            + ",  " + dgv1.Rows[i].Cells[22].Value + ", " + dgv1.Rows[i].Cells[23].Value
-                            + ", " + dgv1.Rows[i].Cells[24].Value + ", '" + StrCode + "',  " + dgv1.Rows[i].Cells[26].Value + "," + dgv1.Rows[i].Cells[27].Value + ",'" + dgv1.Rows[i].Cells[28].Value.ToString() +
-                            "', '" + GeneralClass.FnYrCode + "','" + dgv1.Rows[i].Cells[29].Value.ToString() + "', " + dgv1.Rows[i].Cells[31].Value + ",   " + dgv1.Rows[i].Cells[32].Value + ", '" + dgv1.Rows[i].Cells[33].Value.ToString() + "',"
-                            + dgv1.Rows[i].Cells[8].Value + " ," + 0 + "," + 0 + ",   " + dgv1.Rows[i].Cells[7].Value + ", "
-                + dgv1.Rows[i].Cells["DcConversion"].Value + " , " + dgv1.Rows[i].Cells["DcCessAmt"].Value + ", " + dgv1.Rows[i].Cells["DcDisc2"].Value + ",   " + dgv1.Rows[i].Cells["DcDisc3"].Value + " , ?" +
+                    SQL = " Insert into tSaleDetail values ('" + GeneralClass.CompID + "','Retail',?, ?,"
+                            + (i + 1) + ",?, ?,?,?, "
+                            + 0 + ",   ?, ? , ?, ?,  "
+                            + "?,'" + CodeExcise + "',?,'" + CodeTax + "',?" +
+                            ", ?,?, ?"
+                            + ",  ?, ?"
+                            + ", ?, '" + StrCode + "',  ?,?,?" +
+                            ", '" + GeneralClass.FnYrCode + "',?, ?,   ?, ?,"
+                            + "? ," + 0 + "," + 0 + ",   ?, "
+                + "? , ?, ?,   ? , ?" +
                      "," + 0  + ",'') ";
 
 
                     cmd.CommandText = SQL;
-                    cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@Remark3", dgv1.Rows[i].Cells["DcRemark3"].Value.ToString());
+                    SetSaveParameters(cmd, txtInvoice.Text.Trim(), dgv1.Rows[i].Cells[20].Value.ToString().Trim(), dgv1.Rows[i].Cells[17].Value.ToString().Trim(), SaleOrderBatch, DateMfg, DateExp,
+                        dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[9].Value, dgv1.Rows[i].Cells[10].Value, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[12].Value, dgv1.Rows[i].Cells[16].Value, dgv1.Rows[i].Cells[14].Value,
+                        dgv1.Rows[i].Cells[18].Value.ToString().Trim(), dgv1.Rows[i].Cells[19].Value.ToString().Trim(), dgv1.Rows[i].Cells[21].Value, dgv1.Rows[i].Cells[22].Value, dgv1.Rows[i].Cells[23].Value,
+                        dgv1.Rows[i].Cells[24].Value, dgv1.Rows[i].Cells[26].Value, dgv1.Rows[i].Cells[27].Value, dgv1.Rows[i].Cells[28].Value.ToString(), dgv1.Rows[i].Cells[29].Value.ToString(), dgv1.Rows[i].Cells[31].Value,
+                        dgv1.Rows[i].Cells[32].Value, dgv1.Rows[i].Cells[33].Value.ToString(), dgv1.Rows[i].Cells[8].Value, dgv1.Rows[i].Cells[7].Value, dgv1.Rows[i].Cells["DcConversion"].Value,
+                        dgv1.Rows[i].Cells["DcCessAmt"].Value, dgv1.Rows[i].Cells["DcDisc2"].Value, dgv1.Rows[i].Cells["DcDisc3"].Value, dgv1.Rows[i].Cells["DcRemark3"].Value.ToString());
                     cmd.ExecuteNonQuery();
                     cmd.Parameters.Clear();
 
@@ -222,18 +228,21 @@ namespace DRATAVIO
                     AcTranType = "Sale";
 
                     //Save Product 
-                    SQL = " Insert into tProductLedger values ( '" + GeneralClass.CompID + "','" + dgv1.Rows[i].Cells[17].Value.ToString().Trim() + "', '" + txtInvoice.Text.Trim() + "','" + DateInvoice +
-                    "'," + 0 + "," + TotalQty + " ," + NewBalance + ",'" + SaleOrderBatch + "', '" + DateMfg + "', '" + DateExp + "'," + dgv1.Rows[i].Cells[31].Value +
-                    "," + dgv1.Rows[i].Cells[11].Value + ",   " + dgv1.Rows[i].Cells[32].Value + "," + dgv1.Rows[i].Cells[10].Value + ",'" + CodeParty +
-                    "','" + AcTranType + "', '" + AcTranType + "','" + StrCode + "','" + dgv1.Rows[i].Cells[33].Value + "','" + GeneralClass.FnYrCode + "')";
+                    SQL = " Insert into tProductLedger values ( '" + GeneralClass.CompID + "',?, ?,'" + DateInvoice +
+                    "'," + 0 + "," + TotalQty + " ," + NewBalance + ",?, ?, ?,?" +
+                    ",?,   ?,?,'" + CodeParty +
+                    "','" + AcTranType + "', '" + AcTranType + "','" + StrCode + "',?,'" + GeneralClass.FnYrCode + "')";
 
 
                     cmd.CommandText = SQL;
+                    SetSaveParameters(cmd, dgv1.Rows[i].Cells[17].Value.ToString().Trim(), txtInvoice.Text.Trim(), SaleOrderBatch, DateMfg, DateExp, dgv1.Rows[i].Cells[31].Value,
+                        dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[32].Value, dgv1.Rows[i].Cells[10].Value, Convert.ToString(dgv1.Rows[i].Cells[33].Value));
                     cmd.ExecuteNonQuery();
 
                     //Update Product Master
-                    SQL = "Update mProduct set SaleRate= " + dgv1.Rows[i].Cells[11].Value + "  where PrdCode='" + dgv1.Rows[i].Cells[17].Value.ToString().Trim() + "' ";
+                    SQL = "Update mProduct set SaleRate= ?  where PrdCode=? ";
                     cmd.CommandText = SQL;
+                    SetSaveParameters(cmd, dgv1.Rows[i].Cells[11].Value, dgv1.Rows[i].Cells[17].Value.ToString().Trim());
                     cmd.ExecuteNonQuery();
 
 
@@ -243,9 +252,10 @@ namespace DRATAVIO
                         TotalQty = Convert.ToDecimal(dgv1.Rows[i].Cells[7].Value) + Convert.ToDecimal(dgv1.Rows[i].Cells[8].Value);// Total Qty + Free Qty
 
                         //Update Product Sale Order Detail
-                        SQL = " Update tSaleOrderDetail set SoPQty=SoPQTY-" + TotalQty + " where SoPrdCode='" + dgv1.Rows[i].Cells[17].Value.ToString().Trim() + "' and  SoOrderNo='" + dgv1.Rows[i].Cells[20].Value.ToString().Trim() + "'  ";
+                        SQL = " Update tSaleOrderDetail set SoPQty=SoPQTY-" + TotalQty + " where SoPrdCode=? and  SoOrderNo=?  ";
 
                         cmd.CommandText = SQL;
+                        SetSaveParameters(cmd, dgv1.Rows[i].Cells[17].Value.ToString().Trim(), dgv1.Rows[i].Cells[20].Value.ToString().Trim());
                         cmd.ExecuteNonQuery();
                     }
 

@@ -192,6 +192,33 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSaleNew_BillNoWithAnApostrophe_IsSavedWithItsReceipt()
+        {
+            var f = Open<frmSaleCounterNew>(Login);
+            C(f, "txtInvoice").Text = "D'Souza-1";   // a bill number typed by hand
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("Cash|21.00", One("Select Concat(SalPayType, '|', SalGrandTotal) from tSale Where SalInvoiceNo='D''Souza-1'"));
+            Assert.Equal("1", One("Select count(*) from tSaleDetail Where SalInvoiceNo='D''Souza-1'"));
+            Assert.Equal("21.00", One("Select PLDebit from tPartyLedger Where PLTranNo='D''Souza-1' and PLTranType='Receipt Ag. Sale'"));
+        }
+
+        [Fact]
+        public void CounterSaleNew_LineRemarkAndBatchWithAnApostrophe_AreSaved()
+        {
+            var f = Open<frmSaleCounterNew>(Login);
+            string no = C(f, "txtInvoice").Text;
+            C(f, "txtProdRemark1").Text = "For D'Souza";
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            ((DataGridView)C(f, "dgv1")).Rows[0].Cells[4].Value = "B'12";   // the batch edited in the grid
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("B'12|For D'Souza", One("Select Concat(SalBatch, '|', SalRemark1) from tSaleDetail Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("B'12", One("Select PrdlBatchNo from tProductLedger Where PrdlTranNo='" + no + "'"));
+        }
+
+        [Fact]
         public void RestaurantBilling_TickedTablesKot_IsSavedAndPrinted()
         {
             var f = Open<frmSaleCounterResta>(() =>
