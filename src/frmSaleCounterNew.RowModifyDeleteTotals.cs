@@ -532,10 +532,9 @@ namespace DRATAVIO
             try
             {
                 txtGrand.Text = "0.00";
-                // Unlike the delete path, this grand total does not add cess.
                 txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) +
                     Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) +
-                    Convert.ToDecimal(txtExcise.Text)).ToString();
+                    Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtCess.Text)).ToString();
 
                 float exc, gr;
                 exc = Convert.ToSingle(txtExcise.Text);

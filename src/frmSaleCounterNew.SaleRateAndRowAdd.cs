@@ -261,7 +261,7 @@ namespace DRATAVIO
                     txtGrand.Text = "0.00";
                     // The grand total is summed from the tax text before that text is rounded.
                     // Rounding is then applied to the grand total itself.
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text) + Convert.ToDecimal(txtCess.Text)).ToString();
 
                     j = Convert.ToSingle(txtTax.Text);
                     j = (float)Math.Round(j, 2);

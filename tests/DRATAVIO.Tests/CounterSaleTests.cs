@@ -219,6 +219,24 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSaleNew_BillWithCessReopened_KeepsTheCessInItsGrandTotal()
+        {
+            var f = Open<frmSaleCounterNew>(Login);
+            string no = C(f, "txtInvoice").Text;
+            NewItem(f, "PRC1", "Tea Cup", "2");
+            Call(f, "SAVE");
+            Sql("Update tSaleDetail set SalCessDet=1 Where SalInvoiceNo='" + no + "'");   // its line carries 1.00 cess
+            Sql("Update tSale set SalCessTot=1, SalGrandTotal=22 Where SalInvoiceNo='" + no + "'");
+            f = Open<frmSaleCounterNew>(Login);
+            Call(f, "BillOpen", no);
+            NewItem(f, "PRC2", "Coffee Mug", "1");
+            Assert.Equal(48.25m, Convert.ToDecimal(C(f, "txtGrand").Text));   // 45 + 2.25 tax + 1 cess
+            Call(f, "MODIFY");
+            Assert.Contains(" BILL Updated", Dialogs.Shown);
+            Assert.Equal("48.00|1.00", One("Select Concat(SalGrandTotal, '|', SalCessTot) from tSale Where SalInvoiceNo='" + no + "'"));   // auto-rounded
+        }
+
+        [Fact]
         public void RestaurantBilling_TickedTablesKot_IsSavedAndPrinted()
         {
             var f = Open<frmSaleCounterResta>(() =>
