@@ -86,7 +86,7 @@ namespace DRATAVIO
                     try
                     {
                         string expName = dtExcMasters.AsEnumerable()
-                                                            .Where(x => x["ExciseCode"].ToString() == dt.Rows[0][28].ToString())
+                                                            .Where(x => x["ExcCode"].ToString() == dt.Rows[0][28].ToString())
                                                             .Select(d => d["ExciseName"].ToString()).First();
                         // IndexOf returns -1 when the name is not in the list, which clears the
                         // selection.
@@ -213,13 +213,13 @@ namespace DRATAVIO
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         CodeTax = (dtTaxMasters.AsEnumerable()
-                            .Where(r => r["TaxCode"].ToString() == dt.Rows[i][19].ToString())
+                            .Where(r => r["TaxCode"].ToString() == dt.Rows[i][17].ToString())
                             .Select(d => d["TaxName"]).First()).ToString();
                         if (GeneralClass.TaxPattern == "VAT")
                         {
 
                             CodeExcise = (dtExcMasters.AsEnumerable()
-                                .Where(r => r["ExciseCode"].ToString() == dt.Rows[i][20].ToString())
+                                .Where(r => r["ExcCode"].ToString() == dt.Rows[i][19].ToString())
                                 .Select(d => d["ExciseName"]).First()).ToString();
 
                         }

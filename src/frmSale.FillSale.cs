@@ -86,7 +86,7 @@ namespace DRATAVIO
 
             if (GeneralClass.CompTaxType == "BILL")
             {
-                string Exciseslno = dtExcMasters.AsEnumerable().Where(r => r["ExciseCode"].Equals(dt.Rows[0]["SalExciseCode"])).Select(d => d["ExciseName"].ToString()).First();
+                string Exciseslno = dtExcMasters.AsEnumerable().Where(r => r["ExcCode"].Equals(dt.Rows[0]["SalExcCode"])).Select(d => d["ExciseName"].ToString()).First();
                 cbExcise.SelectedIndex = cbExcise.Items.IndexOf(Exciseslno);
                 string Taxslno = dtTaxMasters.AsEnumerable().Where(r => r["TaxCode"].Equals(dt.Rows[0]["SalTaxCode"])).Select(d => d["TaxName"].ToString()).First();
                 cbTax.SelectedIndex = cbTax.Items.IndexOf(Taxslno);

@@ -79,7 +79,7 @@ namespace DRATAVIO
                         // Excise names are looked up only under the VAT pattern.
                         dgv1.Rows[i].Cells["DcTax"].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dtSaleDetail.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString()).First();
                         if (GeneralClass.TaxPattern == "VAT")
-                            dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString() == dtSaleDetail.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                            dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dtSaleDetail.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
                         else dgv1.Rows[i].Cells["DcExcise"].Value = "";
                     }
                     else
@@ -189,7 +189,7 @@ namespace DRATAVIO
                 {
                     dgv1.Rows[i].Cells["DcTax"].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString()).First();
                     if (GeneralClass.TaxPattern == "VAT")
-                        dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                        dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
                     else dgv1.Rows[i].Cells["DcExcise"].Value = "";
                 }
                 else

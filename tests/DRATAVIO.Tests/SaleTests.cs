@@ -337,6 +337,84 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// Per-product tax under the VAT pattern: a saved invoice whose lines carry the NIL excise
+        /// head is opened with that head on its lines, and so is a saved challan.
+        /// </summary>
+        [Fact]
+        public void InvoiceAndChallanUnderVatAreOpenedWithTheirLinesExcise()
+        {
+            string inv = SaveInvoice("Credit");
+            GeneralClass.InsUpDeleCall("Update tSaleDetail set SalExcCode='EXC10001' Where SalInvoiceNo='" + inv + "'");
+            var f = Open();
+            GeneralClass.CompTaxType = "PROD"; GeneralClass.TaxPattern = "VAT";
+            GeneralClass.BillChallanMode = "Invoice";
+            Call(f, "BillOpen", inv);
+            var line = Ctl<DataGridView>(f, "dgv1").Rows[1];
+            string shown = line.Cells["DcPrdCode"].Value + "|" + line.Cells["DcExcise"].Value;
+            f.Close();
+            Assert.True(shown == "PRD70002|NIL", shown + ": " + string.Join(" | ", Dialogs.Shown));
+
+            f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
+            Call(f, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddProduct(f, "SALE PROD B", "1", "50");
+            string no = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            f.Close();
+            GeneralClass.InsUpDeleCall("Update tSaleChallanDetail set SchExcCode='EXC10001' Where SchChallanNo='" + no + "'");
+            f = Open();
+            GeneralClass.CompTaxType = "PROD"; GeneralClass.TaxPattern = "VAT";
+            GeneralClass.BillChallanMode = "Challan";
+            Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
+            string error = null;
+            try { Call(f, "BillOpen", no); } catch (Exception e) { error = e.InnerException.Message; }
+            line = Ctl<DataGridView>(f, "dgv1").Rows[1];
+            shown = line.Cells["DcPrdCode"].Value + "|" + line.Cells["DcExcise"].Value;
+            f.Close();
+            Assert.True(error == null && shown == "PRD70002|NIL", no + " " + shown + " " + error + ": " + string.Join(" | ", Dialogs.Shown));
+        }
+
+        /// <summary>
+        /// Bill-wise tax: a saved invoice is opened with the excise head and tax it was saved
+        /// with.
+        /// </summary>
+        [Fact]
+        public void BillWiseInvoiceIsOpenedWithItsExciseAndTax()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer, ExcisePer) Select 'COID1001', 'EXC70001', 'EXCISE 5% SALE', 5, 5 From dual Where Not Exists (Select 1 From mExcise Where ExcCode='EXC70001')");
+            Func<frmSale> billWise = () =>
+            {
+                SaleData.Ready();
+                GeneralClass.CompTaxType = "BILL";
+                var s = new frmSale();
+                Dialogs.Answer(() => { s.Show(); Application.DoEvents(); });
+                return s;
+            };
+            var f = billWise();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            Ctl<ComboBox>(f, "cbTax").Text = "GST 12% SALE";
+            var excise = Ctl<ComboBox>(f, "cbExcise");
+            Dialogs.Answer(() => excise.SelectedItem = "EXCISE 5% SALE");
+            AddProduct(f, "SALE PROD A", "2", "100");
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            f.Close();
+            Assert.True(One("Select SalExcCode from tSale where SalInvoiceNo='" + inv + "'") == "EXC70001", inv + ": " + string.Join(" | ", Dialogs.Shown));
+            f = billWise();
+            GeneralClass.BillChallanMode = "Invoice";
+            Call(f, "BillOpen", inv);
+            string shown = Ctl<ComboBox>(f, "cbExcise").Text + "|" + Ctl<ComboBox>(f, "cbTax").Text;
+            f.Close();
+            Assert.Equal("EXCISE 5% SALE|GST 12% SALE", shown);
+        }
+
+        /// <summary>
         /// A line over the stock, Enter on its last box: the stock check's message, which the
         /// screen leaves to the program's start, is shown, no line is added and the sale goes on.
         /// </summary>
