@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -57,15 +58,22 @@ namespace DRATAVIO
         {
             try
             {
+                OlTrSave = null;
                 if (this.dgvDueAdjustList.Rows[0].Cells[3].Value != null)
                 {
                     if (dgvDueAdjustList.Rows.Count > 0)
                     {
                         // All adjustment rows for this invoice in the current company and
                         // financial year are deleted before the inserts. Saving again therefore
-                        // replaces the earlier rows instead of adding duplicates.
+                        // replaces the earlier rows instead of adding duplicates. The delete and
+                        // the inserts are one transaction, so a row that fails keeps the old rows.
+                        OlTrSave = GeneralClass.con.BeginTransaction();
+                        cmd = new OleDbCommand();
+                        cmd.Connection = GeneralClass.con;
+                        cmd.Transaction = OlTrSave;
                         SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + EscapeSqlText(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        GeneralClass.InsUpDeleCall(SQL);
+                        cmd.CommandText = SQL;
+                        cmd.ExecuteNonQuery();
                         for (int dtAdjRowCnt = 0; dtAdjRowCnt < dgvDueAdjustList.Rows.Count; dtAdjRowCnt++)
                         {
                             // Only rows with a positive adjusted amount are stored. Rows that are
@@ -87,9 +95,12 @@ namespace DRATAVIO
                                      0.00 + ", " + Convert.ToDecimal(dgvDueAdjustList.Rows[dtAdjRowCnt].Cells[3].Value) + ",'" + EscapeSqlText(dgvDueAdjustList.Rows[dtAdjRowCnt].Cells[5].Value) + "', '" + EscapeSqlText(dgvDueAdjustList.Rows[dtAdjRowCnt].Cells[0].Value) + "','" + AjstDueOnDate.ToString("yyyy-MM-dd") + "','" + GeneralClass.FnYrCode + "',   " +
                                      WithRefValue + ",'" + Convert.ToDateTime(dgvDueAdjustList.Rows[dtAdjRowCnt].Cells[2].Value).ToString("yyyy-MM-dd") + "' )";
 
-                                GeneralClass.InsUpDeleCall(SQL);
+                                cmd.CommandText = SQL;
+                                cmd.ExecuteNonQuery();
                             }
                         }
+                        OlTrSave.Commit();
+                        OlTrSave = null;
 
                         // StatusCheck false means a new bill, which offers printing before the
                         // reset. True means an edit of an existing bill, which only confirms the
@@ -117,6 +128,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                if (OlTrSave != null) OlTrSave.Rollback();
                 MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 

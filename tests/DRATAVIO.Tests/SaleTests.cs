@@ -337,6 +337,45 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// A Bill By Bill party's bill adjusted against its credit, the due date of the bill's own
+        /// New Ref row cleared before the panel's Save: the save fails with its message and the
+        /// bill keeps the adjustment rows it had.
+        /// </summary>
+        [Fact]
+        public void AdjustmentSaveThatFailsKeepsTheBillsRows()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70011', 'SALE BBB PARTY 3', 'STT10001', 'Bill By Bill', 0)");
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', 'LDG70011', 'SR/7003', '0', 'SR/7003', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')");
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = "SALE BBB PARTY 3";
+            AddProduct(f, "SALE PROD A", "1", "100");
+            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");   // 112: 80 against the return's credit, 32 left on the bill
+            Func<string> rows = () => One("Select group_concat(concat(PlaRefType, ' ', PlaDebit) order by PlaRefType separator ', ') from tParLedgBillAdjust where PlaTranNo='" + inv + "'");
+            string saved = rows();
+            var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
+            adj.Rows[0].Cells[0].Value = "Adj Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            dues.CurrentCell = dues.Rows[0].Cells[0];
+            Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+            adj.Rows[1].Cells[0].Value = "New Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            adj.CurrentCell = adj.Rows[1].Cells[2];   // the due date typed away
+            adj.BeginEdit(false);
+            adj.EditingControl.Text = "";
+            adj.EndEdit();
+            Call(f, "btnSave_Click", null, EventArgs.Empty);
+            bool open = Ctl<Panel>(f, "pnlDuesAdjustment").Visible;
+            f.Close();
+            Assert.True(saved == rows(), saved + " / " + rows() + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.True(open);
+        }
+
+        /// <summary>
         /// Per-product tax under the VAT pattern: a saved invoice whose lines carry the NIL excise
         /// head is opened with that head on its lines, and so is a saved challan.
         /// </summary>
