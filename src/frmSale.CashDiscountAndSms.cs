@@ -26,10 +26,10 @@ namespace DRATAVIO
                     decimal qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value), QtyChange;
                     
 
-                    // QtyBox is read from the first row of dtProductMaster, because the Where
-                    // keeps every row; it multiplies the box quantity before loose units (DcQty2)
-                    // are added. An empty table makes First() throw.
-                    QtyChange= ClassForLocVar.dtProductMaster.AsEnumerable().Where(d => d == d).Select(d => Convert.ToDecimal(d["QtyBox"])).First();
+                    // With the second unit, the row's own conversion (its product's QtyBox, 1 for
+                    // a bundle) multiplies the box quantity before loose units (DcQty2) are
+                    // added, as the line was priced; otherwise the quantity is already in units.
+                    QtyChange= GeneralClass.SecondUnitReqrd == "True" ? Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) : 1;
                     // Example: 2 boxes with QtyBox 10 and DcQty2 3 gives qty 23 units.
                     qty = qty * QtyChange + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
 
@@ -211,7 +211,7 @@ namespace DRATAVIO
                                 dgvTaxDetails.Rows[TaxNo].Cells[4].Value = Taxes[Tax, 3];
                                 // The percentage is looked up by tax name. First() throws if the
                                 // name is missing from dtTaxMasters.
-                                dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].Equals(Taxes[Tax, 3])).Select(d => d["TaxPer"].ToString()).First();
+                                dgvTaxDetails.Rows[TaxNo].Cells[3].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].Equals(Taxes[Tax, 0])).Select(d => d["TaxPer"].ToString()).First();
 
                                 TaxNo++;
                             }
@@ -546,7 +546,7 @@ namespace DRATAVIO
                             // The base applies the same box and loose-unit conversion as
                             // CashOtherDiscCalcForProdWiseTax, so the two bases match.
                             decimal qty = Convert.ToDecimal(dgv1.Rows[i].Cells["DcQuantity"].Value), rt;
-                            qty = qty * ClassForLocVar.dtProductMaster.AsEnumerable().Where(d => d == d).Select(d => Convert.ToDecimal(d["QtyBox"])).First() + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
+                            qty = qty * (GeneralClass.SecondUnitReqrd == "True" ? Convert.ToDecimal(dgv1.Rows[i].Cells["DcConversion"].Value) : 1) + Convert.ToDecimal(dgv1.Rows[i].Cells["DcQty2"].Value);
                             rt = 0;
                             rt = Convert.ToDecimal(dgv1.Rows[i].Cells["DcRates"].Value) * qty;
                             rt -= rt * Convert.ToDecimal(dgv1.Rows[i].Cells["DcDisc"].Value) / 100;

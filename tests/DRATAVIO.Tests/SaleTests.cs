@@ -454,6 +454,37 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// With the second unit, two boxes of a product packed twelve to a box at 5 a piece, and
+        /// an other discount of 0% entered: the line stays at 24 pieces, 120, whatever product
+        /// heads the product master.
+        /// </summary>
+        [Fact]
+        public void OtherDiscountKeepsTheLinesOwnBoxSize()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70006', 'SALE DOZEN PROD', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 12, 6, 5, 'Active')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70006', 'OP', '2026-04-01', 4, 1000, 0, 'B6', '2026-01-01', '2028-01-28', 5, 4, 6, 'Opening', 'STR70001')");
+            try
+            {
+                var f = Open();
+                GeneralClass.SecondUnitReqrd = "True";
+                ClassForLocVar.dtProductMaster = GeneralClass.SelectionQuery(ClassForLocVar.QueryForProductMaster);   // as the main window loads it
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                AddProduct(f, "SALE DOZEN PROD", "2", "5");
+                var line = Ctl<DataGridView>(f, "dgv1").Rows[0];
+                string before = Convert.ToString(line.Cells["DcAmt"].Value);
+                Ctl<TextBox>(f, "txtOtherDiscPer").Text = "0";
+                Call(f, "txtOtherDiscPer_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                string after = Convert.ToString(line.Cells["DcAmt"].Value);
+                f.Close();
+                Assert.True(decimal.Parse(before) == 120m, before + ": " + string.Join(" | ", Dialogs.Shown));
+                Assert.True(decimal.Parse(after) == 120m, after + ": " + string.Join(" | ", Dialogs.Shown));
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from mProduct Where PrdCode='PRD70006'"); }
+        }
+
+        /// <summary>
         /// A line over the stock, Enter on its last box: the stock check's message, which the
         /// screen leaves to the program's start, is shown, no line is added and the sale goes on.
         /// </summary>
