@@ -107,7 +107,7 @@ namespace DRATAVIO
 
                     // Mfg was just reset to "", so this checks for an empty manufacture cell.
                     if (dgv1.Rows[i].Cells["DcMfgDate"].Value.ToString().CompareTo(Mfg) == 0)
-                        Mfg = "1900/01/01";
+                        DateMfg = "1900/01/01";
                     else
                     {
                         Mfg = dgv1.Rows[i].Cells["DcMfgDate"].Value.ToString();
@@ -123,7 +123,7 @@ namespace DRATAVIO
 
 
                     if (dgv1.Rows[i].Cells["DcExpDate"].Value.ToString().CompareTo(Exp) == 0)
-                        Exp = "1900/01/28";
+                        DateExp = "1900/01/28";
                     else
                     {
                         Exp = dgv1.Rows[i].Cells["DcExpDate"].Value.ToString();

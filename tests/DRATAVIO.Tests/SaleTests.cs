@@ -226,6 +226,69 @@ namespace DRATAVIO.Tests
             Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
         }
 
+        /// <summary>Picks a product as AddProduct does, with its manufacture and expiry boxes left empty.</summary>
+        static void AddUndatedProduct(frmSale f, string name, string qty, string rate)
+        {
+            Ctl<TextBox>(f, "txtProduct").Text = name;
+            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
+            pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
+            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
+            bd.CurrentCell = bd.Rows[0].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Ctl<TextBox>(f, "txtMfg").Text = "";
+            Ctl<TextBox>(f, "txtExp").Text = "";
+            Ctl<TextBox>(f, "txtQty").Text = qty;
+            Ctl<TextBox>(f, "txtRate").Text = rate;
+            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+        }
+
+        /// <summary>A product of its own for the lines left without dates, whose stock rows they part.</summary>
+        static void AddPlainItem()
+        {
+            GeneralClass.InsUpDeleCall("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, CompMkt, TaxCode, TaxCodeS, TaxOnS, TaxMrpTypeS, QtyBox, MRP, SaleRate, PrdStatus) values ('COID1001', 'PRD70011', 'PLAIN ITEM', '1', 'UNT70001', 'CMK70001', 'TAX70001', 'TAX70001', 'Trade', 'Exclusive', 1, 60, 50, 'Active')");
+            GeneralClass.InsUpDeleCall("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurRate, PrdlPurQty, PrdlSaleQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlTranType, StoreCode) values ('COID1001', 'PRD70011', 'OP', '2026-04-01', 40, 1000, 0, 'B11', '2026-01-01', '2028-01-28', 50, 40, 60, 'Opening', 'STR70001')");
+        }
+
+        static void RemovePlainItem()
+        {
+            GeneralClass.InsUpDeleCall("Delete from mProduct Where PrdCode='PRD70011'");
+            GeneralClass.InsUpDeleCall("Delete from tProductLedger Where PrdlPrdCode='PRD70011'");
+        }
+
+        /// <summary>Saves a challan of product A, dated, and the plain item without dates; returns its number.</summary>
+        static string SaveChallanOfADatedAndAnUndatedLine(frmSale f)
+        {
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
+            Call(f, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
+            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+            AddProduct(f, "SALE PROD A", "2", "100");
+            AddUndatedProduct(f, "PLAIN ITEM", "1", "50");
+            string no = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            f.Close();
+            Assert.True(One("Select count(*) from tSaleChallanDetail where SchChallanNo='" + no + "'") == "2", no + ": " + string.Join(" | ", Dialogs.Shown));
+            return no;
+        }
+
+        /// <summary>
+        /// A challan line whose manufacture and expiry boxes are empty: the line and its stock
+        /// carry the blank dates, 1900-01-01 and 1900-01-28.
+        /// </summary>
+        [Fact]
+        public void ChallanLineWithoutDatesTakesTheBlankDates()
+        {
+            AddPlainItem();
+            try
+            {
+                string no = SaveChallanOfADatedAndAnUndatedLine(Open());
+                Assert.Equal("1900/01/01|1900/01/28", One("Select Concat(SchMfg, '|', SchExp) from tSaleChallanDetail where SchChallanNo='" + no + "' and SchPrdCode='PRD70011'"));
+                Assert.Equal("1", One("Select count(*) from tProductLedger where PrdlTranNo='" + no + "' and PrdlPrdCode='PRD70011' and PrdlMfg='1900-01-01' and PrdlExp='1900-01-28'"));
+            }
+            finally { RemovePlainItem(); }
+        }
+
         [Fact]
         public void InvoiceIsPrinted()
         {
