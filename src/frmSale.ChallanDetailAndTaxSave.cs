@@ -83,6 +83,8 @@ namespace DRATAVIO
             }
 
             // For Challan Table Details
+            // Each row's dates and store code are kept for the bundle detail pass below.
+            string[] RowDateMfg = new string[dgv1.Rows.Count], RowDateExp = new string[dgv1.Rows.Count], RowStrCode = new string[dgv1.Rows.Count];
             for (int i = 0; i < dgv1.Rows.Count; i++)
             {
                 // Rows without a serial number, including the grid's new-row placeholder, are not
@@ -136,6 +138,7 @@ namespace DRATAVIO
                             DateExp = Exp.Substring(2, 4) + "/" + Exp.Substring(0, 1) + "/" + 28;
                     }
                     StrCode = dtStores.AsEnumerable().Where(d => d["Store"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim()).Select(d => d["StorCode"].ToString()).First();
+                    RowDateMfg[i] = DateMfg; RowDateExp[i] = DateExp; RowStrCode[i] = StrCode;
                     // Positional insert, so the 36 values below must follow the table's column
                     // order exactly.
                     SQL = " Insert into tSaleChallanDetail values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
@@ -254,8 +257,8 @@ namespace DRATAVIO
 
                     SQL = " Insert into tSaleChallanBundleDetail values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
                     insert_comm.CommandText = SQL;
-                    // The bundle serial is 1-based (i + 1). The dates and store code come from the
-                    // fields last set by the detail loop above.
+                    // The bundle serial is 1-based (i + 1). The dates and store code are the ones the
+                    // detail loop above kept for this row.
                     SetCommandParameters(insert_comm,
                         GeneralClass.CompID,
                         GeneralClass.FnYrCode,
@@ -265,8 +268,8 @@ namespace DRATAVIO
                         dgv1.Rows[i].Cells["DcItems"].Value.ToString().Trim(),
                         dgv1.Rows[i].Cells["DcUOM"].Value.ToString().Trim(),
                         dgv1.Rows[i].Cells["DcBatchNo"].Value.ToString().Trim(),
-                        DateMfg,
-                        DateExp,
+                        RowDateMfg[i],
+                        RowDateExp[i],
                         dgv1.Rows[i].Cells["DcQuantity"].Value,
                         dgv1.Rows[i].Cells["DcFreeQty"].Value,
                         dgv1.Rows[i].Cells["DcDisc"].Value,
@@ -285,7 +288,7 @@ namespace DRATAVIO
                         dgv1.Rows[i].Cells["DcExcAmtt"].Value,
                         dgv1.Rows[i].Cells["DcNoOfBox"].Value,
                         dgv1.Rows[i].Cells["DcNoOfCase"].Value,
-                        StrCode,
+                        RowStrCode[i],
                         dgv1.Rows[i].Cells["DcRate2"].Value,
                         dgv1.Rows[i].Cells["DcDiscRs"].Value,
                         dgv1.Rows[i].Cells["DcEntryType"].Value.ToString(),

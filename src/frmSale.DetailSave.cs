@@ -84,6 +84,8 @@ namespace DRATAVIO
             }
 
             // The last row is skipped here too, for the same reason as in the bundle grid loop.
+            // Each row's dates and store code are kept for the bundle detail pass below.
+            string[] RowDateMfg = new string[dgv1.Rows.Count], RowDateExp = new string[dgv1.Rows.Count], RowStrCode = new string[dgv1.Rows.Count];
             for (int i = 0; i < dgv1.Rows.Count - 1; i++)
             {
                 // Rows without a DcSr value are not saved at all. No detail, ledger, order or
@@ -145,6 +147,7 @@ namespace DRATAVIO
                     // The store is found by the name in DcStore. If that name does not exist in
                     // dtStores, First() throws.
                     StrCode = (from d in dtStores.AsEnumerable() where d["Store"].ToString() == dgv1.Rows[i].Cells["DcStore"].Value.ToString().Trim() select d["StorCode"]).First().ToString();
+                    RowDateMfg[i] = DateMfg; RowDateExp[i] = DateExp; RowStrCode[i] = StrCode;
 
                     // (i + 1) gives each detail line a one-based serial number that follows its
                     // grid position.
@@ -272,8 +275,8 @@ namespace DRATAVIO
             {
                 for (int i = 0; i < dgv1.RowCount - 1; i++)
                 {
-                    // This repeats the tax lookups for each row, so the bundle detail carries that
-                    // row's own codes.
+                    // This repeats the tax lookups for each row, and takes the row's dates and store
+                    // kept above, so the bundle detail carries that row's own codes.
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         if (GeneralClass.TaxPattern == "VAT")
@@ -291,14 +294,14 @@ namespace DRATAVIO
                               + ", ?, ?,  ?,?,?, ? ) ";
                     SetCommandParameters(cmd, GeneralClass.CompID, GeneralClass.FnYrCode, txtInvoice.Text.Trim(),
                               dgv1.Rows[i].Cells["DcMake"].Value.ToString().Trim(), dgv1.Rows[i].Cells["DcItems"].Value.ToString().Trim(), dgv1.Rows[i].Cells["DcUOM"].Value.ToString().Trim(),
-                              dgv1.Rows[i].Cells["DcBatchNo"].Value.ToString().Trim(), DateMfg, DateExp,
+                              dgv1.Rows[i].Cells["DcBatchNo"].Value.ToString().Trim(), RowDateMfg[i], RowDateExp[i],
                               dgv1.Rows[i].Cells["DcQuantity"].Value,
                               dgv1.Rows[i].Cells["DcFreeQty"].Value, dgv1.Rows[i].Cells["DcDisc"].Value, dgv1.Rows[i].Cells["DcMrp"].Value, dgv1.Rows[i].Cells["DcRates"].Value,
                               dgv1.Rows[i].Cells["DcAmt"].Value, CodeTax, dgv1.Rows[i].Cells["DcTaxAmt"].Value, CodeExcise, dgv1.Rows[i].Cells["DcExciseAmt"].Value,
                               dgv1.Rows[i].Cells["DcPrdCode"].Value.ToString().Trim(), dgv1.Rows[i].Cells["DcRemark1"].Value.ToString().Trim(), dgv1.Rows[i].Cells["DcRemark2"].Value.ToString().Trim(),
                               dgv1.Rows[i].Cells["DcOrderNo"].Value.ToString().Trim(),
                               dgv1.Rows[i].Cells["DcTaxAmtt"].Value, dgv1.Rows[i].Cells["DcExcAmtt"].Value, dgv1.Rows[i].Cells["DcNoOfBox"].Value,
-                              dgv1.Rows[i].Cells["DcNoOfCase"].Value, StrCode, dgv1.Rows[i].Cells["DcRate2"].Value, dgv1.Rows[i].Cells["DcDiscRs"].Value,
+                              dgv1.Rows[i].Cells["DcNoOfCase"].Value, RowStrCode[i], dgv1.Rows[i].Cells["DcRate2"].Value, dgv1.Rows[i].Cells["DcDiscRs"].Value,
                               dgv1.Rows[i].Cells["DcEntryType"].Value.ToString(), dgv1.Rows[i].Cells["DcBundleType"].Value.ToString());
 
 

@@ -243,6 +243,16 @@ namespace DRATAVIO.Tests
             Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
         }
 
+        /// <summary>The sale screen opened with bundles in use.</summary>
+        static frmSale OpenWithBundles()
+        {
+            SaleData.Ready();
+            GeneralClass.BundleReqrd = "True";
+            var f = new frmSale();
+            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
+            return f;
+        }
+
         /// <summary>A product of its own for the lines left without dates, whose stock rows they part.</summary>
         static void AddPlainItem()
         {
@@ -285,6 +295,51 @@ namespace DRATAVIO.Tests
                 string no = SaveChallanOfADatedAndAnUndatedLine(Open());
                 Assert.Equal("1900/01/01|1900/01/28", One("Select Concat(SchMfg, '|', SchExp) from tSaleChallanDetail where SchChallanNo='" + no + "' and SchPrdCode='PRD70011'"));
                 Assert.Equal("1", One("Select count(*) from tProductLedger where PrdlTranNo='" + no + "' and PrdlPrdCode='PRD70011' and PrdlMfg='1900-01-01' and PrdlExp='1900-01-28'"));
+            }
+            finally { RemovePlainItem(); }
+        }
+
+        /// <summary>
+        /// With bundles in use, an invoice of a dated line and a line without dates: each bundle
+        /// detail row carries the dates of its own line.
+        /// </summary>
+        [Fact]
+        public void InvoiceBundleDetailCarriesEachLinesOwnDates()
+        {
+            AddPlainItem();
+            try
+            {
+                var f = OpenWithBundles();
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+                Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+                Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
+                AddProduct(f, "SALE PROD A", "2", "100");
+                AddUndatedProduct(f, "PLAIN ITEM", "1", "50");
+                string inv = Ctl<TextBox>(f, "txtInvoice").Text;
+                Call(f, "SAVE");
+                f.Close();
+                Assert.True(One("Select count(*) from tSaleBundleDetail where SalInvoiceNo='" + inv + "'") == "2", inv + ": " + string.Join(" | ", Dialogs.Shown));
+                Assert.Equal("0", One("Select count(*) from tSaleBundleDetail b join tSaleDetail d on d.SalInvoiceNo=b.SalInvoiceNo and d.SalSerial=b.sbSerial"
+                    + " where b.SalInvoiceNo='" + inv + "' and (b.sbMfg<>d.SalMfg or b.sbExp<>d.SalExp or b.sbStore<>d.SalStore)"));
+            }
+            finally { RemovePlainItem(); }
+        }
+
+        /// <summary>
+        /// With bundles in use, a challan of a dated line and a line without dates: each bundle
+        /// detail row carries the dates of its own line.
+        /// </summary>
+        [Fact]
+        public void ChallanBundleDetailCarriesEachLinesOwnDates()
+        {
+            AddPlainItem();
+            try
+            {
+                string no = SaveChallanOfADatedAndAnUndatedLine(OpenWithBundles());
+                Assert.Equal("2", One("Select count(*) from tSaleChallanBundleDetail where SchChallanNo='" + no + "'"));
+                Assert.Equal("0", One("Select count(*) from tSaleChallanBundleDetail b join tSaleChallanDetail d on d.SchChallanNo=b.SchChallanNo and d.SchSerial=b.scbSerial"
+                    + " where b.SchChallanNo='" + no + "' and (b.scbMfg<>d.SchMfg or b.scbExp<>d.SchExp or b.scbStore<>d.SchStore)"));
             }
             finally { RemovePlainItem(); }
         }
