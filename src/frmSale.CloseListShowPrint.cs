@@ -173,19 +173,33 @@ namespace DRATAVIO
                 SQL = " Select SchChallanNo from tSaleChallan Where SchInvoiceNo='" + InvoiceNo + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
                 dt = GeneralClass.SelectionQuery(SQL);
 
+                try
+                {
+                    OlTrSave = null;
+                    OlTrSave = GeneralClass.con.BeginTransaction();
+                    OleDbCommand cmd = new OleDbCommand();
+                    cmd.Connection = GeneralClass.con;
+                    cmd.Transaction = OlTrSave;
+                // The challans are unlinked and their stock put back inside the same transaction
+                // as the deletes below, so a failed delete leaves them as they were.
                 if (txtChallanNo.Text.Trim() != "")
                 {
                     SQL = " Select SchChallanNo from tSaleChallan Where  SchInvoiceNo='" + InvoiceNo + "' and CompId='" + GeneralClass.CompID + "' ";
-                    DataTable dtSaleCh = SelectionQuery(SQL);
+                    cmd.CommandText = SQL;
+                    DataTable dtSaleCh = new DataTable();
+                    new OleDbDataAdapter(cmd).Fill(dtSaleCh);
 
                     for (int Rcount =0; Rcount < dtSaleCh.Rows.Count; Rcount++)
                     {
                         string ChallanNoSql = dtSaleCh.Rows[Rcount][0].ToString().Replace("'", "''");
                         SQL = " Update tSaleChallan Set SchInvoiceNo= ' ' Where SchChallanNo='" + ChallanNoSql + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        InsUpDeleCall(SQL);
+                        cmd.CommandText = SQL;
+                        cmd.ExecuteNonQuery();
 
                         SQL = " Select SchPrdCode, SchBatch, SchMfg, SchExp, (SchQty+SchFree) as SchQty, SchRate, SchMRP, SchStore from tSaleChallanDetail Where SchChallanNo='" + ChallanNoSql + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        DataTable dtSaleCh1 = SelectionQuery(SQL);
+                        cmd.CommandText = SQL;
+                        DataTable dtSaleCh1 = new DataTable();
+                        new OleDbDataAdapter(cmd).Fill(dtSaleCh1);
 
                         for (int Ccount = 0; Ccount < dtSaleCh1.Rows.Count; Ccount++)
                         {
@@ -196,7 +210,8 @@ namespace DRATAVIO
                             string StoreSql = dtSaleCh1.Rows[Ccount][7].ToString().Replace("'", "''");
                             string PartySql = (CodeParty ?? "").Replace("'", "''");
                             SQL = "Select PrdlCost from tProductLedger where PrdlPrdCode='" + PrdCodeSql + "' and PrdlBatchNo='" + BatchSql + "' and CompId='" + GeneralClass.CompID + "' ";
-                            string findCOST = GeneralClass.FindCode(SQL, "tProductLedger");
+                            cmd.CommandText = SQL;
+                            string findCOST = Convert.ToString(cmd.ExecuteScalar());
                             decimal dCOST = new Decimal(0);
                             if (findCOST != "") dCOST = Convert.ToDecimal(findCOST);
                             else
@@ -212,17 +227,11 @@ namespace DRATAVIO
                                  + ",'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + dtSaleCh1.Rows[Ccount][4].ToString() + " , " + dtSaleCh1.Rows[Ccount][4].ToString() + ",'" + BatchSql + "','" + MfgSql + "'," +
                                  " '" + ExpSql + "'," + dtSaleCh1.Rows[Ccount][5].ToString() + ", " + dtSaleCh1.Rows[Ccount][5].ToString() + "," + dCOST + ", " + dtSaleCh1.Rows[Ccount][6].ToString() + ",'" + PartySql + "'" +
                                  " ,'" + AcType + "','" + AcType + "','" + StoreSql + "',' ','" + GeneralClass.FnYrCode + "' )";
-                            InsUpDeleCall(SQL);
+                            cmd.CommandText = SQL;
+                            cmd.ExecuteNonQuery();
                         }
                     }
                 }
-                try
-                {
-                    OlTrSave = null;
-                    OlTrSave = GeneralClass.con.BeginTransaction();
-                    OleDbCommand cmd = new OleDbCommand();
-                    cmd.Connection = GeneralClass.con;
-                    cmd.Transaction = OlTrSave;
                     // Delete
                     if(!CancelMode)
                     {

@@ -344,6 +344,41 @@ namespace DRATAVIO.Tests
             finally { RemovePlainItem(); }
         }
 
+        /// <summary>
+        /// An invoice made from a challan, whose delete fails at a later step: the challan stays
+        /// linked to the invoice and gets no second stock entry.
+        /// </summary>
+        [Fact]
+        public void InvoiceFromAChallanWhoseDeleteFailsKeepsTheChallanAsItWas()
+        {
+            var c = Open();
+            Ctl<ComboBox>(c, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(c, "cbSaTypeBCH").SelectedIndex = 1;
+            Call(c, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
+            Ctl<TextBox>(c, "txtParty").Text = "SALE PARTY";
+            AddProduct(c, "SALE PROD A", "2", "100");
+            string ch = Ctl<TextBox>(c, "txtInvoice").Text;
+            Call(c, "SAVE");
+            c.Close();
+            string inv = SaveInvoice("Credit");
+            GeneralClass.InsUpDeleCall("Update tSaleChallan set SchInvoiceNo='" + inv + "' Where SchChallanNo='" + ch + "'");
+            GeneralClass.InsUpDeleCall("Update tSale set SalChallanNo='" + ch + "' Where SalInvoiceNo='" + inv + "'");
+            string stock = One("Select count(*) from tProductLedger where PrdlTranNo='" + ch + "'");
+            // the invoice's lines can't be deleted, as when another user holds them
+            GeneralClass.InsUpDeleCall("Create Trigger tSaleDetailHeld Before Delete On tSaleDetail For Each Row Signal SQLSTATE '45000' Set MESSAGE_TEXT = 'Lines held'");
+            try
+            {
+                var f = OpenInvoice(inv);
+                GeneralClass.AskDeleteReasonInSaleReqrd = false;
+                Call(f, "DELETE");
+                f.Close();
+            }
+            finally { GeneralClass.InsUpDeleCall("Drop Trigger tSaleDetailHeld"); }
+            Assert.True(One("Select count(*) from tSale where SalInvoiceNo='" + inv + "'") == "1", string.Join(" | ", Dialogs.Shown));
+            Assert.Equal(inv, One("Select SchInvoiceNo from tSaleChallan where SchChallanNo='" + ch + "'"));
+            Assert.Equal(stock, One("Select count(*) from tProductLedger where PrdlTranNo='" + ch + "'"));
+        }
+
         [Fact]
         public void InvoiceIsPrinted()
         {
