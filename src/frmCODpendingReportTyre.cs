@@ -153,8 +153,10 @@ namespace DRATAVIO
                     invoiceDate=Convert.ToDateTime(dtCodBills.Rows[i][3]);
                     dgvDetail.Rows[i].Cells[3].Value = invoiceDate.ToString("dd/MM/yyyy");
                     dgvDetail.Rows[i].Cells[4].Value = dtCodBills.Rows[i][4].ToString();
-                    paidDate=Convert.ToDateTime(dtCodBills.Rows[i][5]);
-                    dgvDetail.Rows[i].Cells[5].Value = paidDate.ToString("dd/MM/yyyy");
+                    // A bill not yet paid has no paid date: its cell stays empty and its
+                    // interest runs to today.
+                    paidDate = dtCodBills.Rows[i][5] is DBNull ? DateTime.Today : Convert.ToDateTime(dtCodBills.Rows[i][5]);
+                    dgvDetail.Rows[i].Cells[5].Value = dtCodBills.Rows[i][5] is DBNull ? "" : paidDate.ToString("dd/MM/yyyy");
                     dgvDetail.Rows[i].Cells[6].Value = dtCodBills.Rows[i][6].ToString();
                     // Interest runs from the receive date, not the bill date, to the paid date.
                     Days = (paidDate - entryDate).Days;

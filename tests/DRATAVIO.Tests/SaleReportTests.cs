@@ -254,6 +254,30 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CodPendingListsABillNotYetPaidWithInterestToToday()
+        {
+            var f = Open<frmCODpendingReportTyre>();
+            var day = new DateTime(2026, 7, 3);
+            Row("tPurchase", "CompId", "COID1001", "PurSno", 7, "PurInwardNo", "P7", "PurInwardDate", day, "PurInvoiceNo", "B707", "PurInvoiceDate", day,
+                "PurLdgCode", "LDG40001", "PurTotalAmount", 300, "PurGrandTotal", 300, "PurTaxType", "Local", "PurSeries", "Purchase", "PurCOD", 1);
+            try
+            {
+                Set(f, "cbParty", "ACME TRADERS");
+                Call(f, "cbParty_Leave", null, EventArgs.Empty);
+                Set(f, "cbType", 0);
+                Range(f, day, day);
+                Call(f, "SHOW");
+                Assert.Empty(Dialogs.Shown);
+                var g = Grid(f, "dgvDetail");
+                Assert.Equal("P7", Cell(g, 0, 0));
+                Assert.Equal("", Cell(g, 0, 5));     // no paid date
+                Assert.Equal((decimal)Math.Round(300f * 1 * (DateTime.Today - day).Days / 100, 2), Dec(Cell(g, 0, 7)));   // 300 at 1% a day so far
+                f.Close();
+            }
+            finally { GeneralClass.InsUpDeleCall("Delete from tPurchase Where PurInwardNo='P7'"); }
+        }
+
+        [Fact]
         public void SalesRegisterShowsTheMonthsSalesAndPrints()
         {
             ReportData.Ready();
