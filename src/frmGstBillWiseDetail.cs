@@ -295,7 +295,7 @@ namespace DRATAVIO
                                 // Sale rows prefer the cash-customer name and tin when present,
                                 // and fall back to the ledger party and its GSTNo.
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -310,7 +310,7 @@ namespace DRATAVIO
                             else
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -328,7 +328,7 @@ namespace DRATAVIO
                             if (GeneralClass.MultiSeries == "False")
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -344,7 +344,7 @@ namespace DRATAVIO
                             else
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -363,7 +363,7 @@ namespace DRATAVIO
                             if (GeneralClass.MultiSeries == "False")
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -380,7 +380,7 @@ namespace DRATAVIO
                             else
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -400,7 +400,7 @@ namespace DRATAVIO
                             if (GeneralClass.MultiSeries == "False")
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +
@@ -417,7 +417,7 @@ namespace DRATAVIO
                             else
                             {
                                 SQL =
-                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
+                                        " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceDate, SalInvoiceNo, " +
                                         " SalGrandTotal, SalTaxType, tTaxSale.SalTaxCode as SalTaxCode,  tTaxSale.SalTaxAmount as SalTaxAmount, SalTax, TaxPer, SalTaxTax, SalCashPName, " +
                                         " SalCashTinNo, (SalFreight+SalMisc+SalRoundOff+SalOther)-SalDiscAmt  as Others " +
                                         " from tSale " +

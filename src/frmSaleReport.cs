@@ -134,25 +134,25 @@ namespace DRATAVIO
                 if (GeneralClass.MultiSeries == "False")
                 {
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                                " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
 
                     else //'wholesale- goods
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo,  SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SalRoundOff as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo,  SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SalRoundOff as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                                " Where tSale.CompId='" + GeneralClass.CompID + "' and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                                " and SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceNo  ";
                 }
                 else
                 {
                     if (GeneralClass.CompTaxType == "BILL") //'basic- bill
-                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                        SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount + (SUM(SalOther)-SalDiscAmt) as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                       " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                       " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                       " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceDate, SalInvoiceNo  ";
                     else //'wholesale- goods
-                         SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN GSTNo='' THEN SalCashTinNo ELSE GSTNO END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
+                         SQL = " Select CASE WHEN SalCashPName='' THEN Party ELSE SalCashPName END AS Party, Place, State, CASE WHEN SalCashTinNo!='' THEN SalCashTinNo ELSE GSTNo END AS GSTNo, SalInvoiceNo as InvoiceNo, SalInvoiceDate as InvoiceDate, SalTotalAmount as SubTotal, SalTax, SUM(SalFreight+SalMisc+SalRoundOff) as Other, SalGrandTotal as GrandTotal, LdgCode from tSale join V_ParMas on tSale.SalLdgCode=V_ParMas.LdgCode " +
                       " Where tSale.CompId='" + GeneralClass.CompID + "' and SalSeries IN ('" + cSeries + "') and tSale.FnYrCode='" + GeneralClass.FnYrCode + "' and SalSaleType != 'CANCEL' " +
                       " Group By Party, Place, State, GSTNo, SalInvoiceNo, SalInvoiceDate, SalTotalAmount, SalTax, SalDiscAmt, SalGrandTotal, LdgCode " +
                       " Having SalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By SalInvoiceDate, SalInvoiceNo  ";

@@ -143,6 +143,44 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Runs a with a sale S6 on Day2 on the registered ledger ACME TRADERS, billed to a cash
+        /// party with its own GST number.
+        /// </summary>
+        internal static void WithCashPartySale(Action a)
+        {
+            Row("tSale", "CompId", "COID1001", "FnYrCode", "FNY10001", "SalSno", 6, "SalSaleType", "Invoice", "SalPayType", "Cash", "SalInvoiceNo", "S6", "SalInvoiceDate", Day2, "SalLdgCode", "LDG40001",
+                "SalTotalAmount", 100, "SalTax", 18, "SalGrandTotal", 118, "SalTaxType", "Local", "SalTaxCode", "TAX10001", "SalSeries", "Sale", "SalTotalQty", 1,
+                "SalCashPName", "D'SOUZA & SONS", "SalCashTinNo", "27CCCCC0000C1Z5");
+            Row("tTaxSale", "CompId", "COID1001", "SalTaxInvoiceNo", "S6", "SalTaxSerial", 0, "SalTaxCode", "TAX10001", "SalTaxAmount", 100, "SalTaxTax", 18);
+            try { a(); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tSale Where SalInvoiceNo='S6'"); GeneralClass.InsUpDeleCall("Delete from tTaxSale Where SalTaxInvoiceNo='S6'"); }
+        }
+
+        [Fact]
+        public void Gstr1B2BShowsACashSalesOwnGstNumberByItsName()
+        {
+            var f = Open<frmGSTR1B2B>();
+            Range(f, Day1, Day2);
+            string file = OutFile("gstr1.xlsx");
+            WithCashPartySale(() => WithShipped("GSTR1.xlsx", () => CallSaving(f, file, "PRINT")));
+            var row = File.ReadAllLines(file).Single(l => l.Contains("S6"));
+            Assert.Contains("D'SOUZA & SONS,27CCCCC0000C1Z5,", row);
+            f.Close();
+        }
+
+        [Fact]
+        public void GstBillWiseDetailShowsACashSalesOwnGstNumberByItsName()
+        {
+            var f = Open<frmGstBillWiseDetail>();
+            Range(f, Day1, Day2);
+            WithCashPartySale(() => Enter(f, "cbBills_KeyPress"));
+            var row = Grid(f, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["InvoiceNo"].Value) == "S6");
+            Assert.Equal("D'SOUZA & SONS|27CCCCC0000C1Z5", row.Cells["Party"].Value + "|" + row.Cells["GstNo"].Value);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
         /// <summary>The annexure screens: SHOW lists the bills and a totals row, PRINT shows the stored rows, export writes a file.</summary>
         static void Annexure<T>(DateTime a, DateTime b, int amountCol, decimal amount, string exportFile, string report) where T : Form, new()
         {

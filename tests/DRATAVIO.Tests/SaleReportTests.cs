@@ -121,6 +121,19 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void SaleReportShowsACashSalesOwnGstNumberByItsName()
+        {
+            var f = Open<frmSaleReport>();
+            Range(f, Day1, Day2);
+            Set(f, "cbRemarks", 0);
+            GstReportTests.WithCashPartySale(() => Call(f, "cbRemarks_KeyDown", null, new KeyEventArgs(Keys.Return)));
+            var row = Grid(f, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["InvoiceNo"].Value) == "S6");
+            Assert.Equal("D'SOUZA & SONS|27CCCCC0000C1Z5", row.Cells["Party"].Value + "|" + row.Cells["GSTNo"].Value);
+            Assert.Empty(Dialogs.Shown);
+            f.Close();
+        }
+
+        [Fact]
         public void SaleReportListsBillsWithTotalsForABillWiseTaxCompany()
         {
             var f = Open<frmSaleReport>();
