@@ -576,9 +576,9 @@ namespace DRATAVIO
                         break;
                     case "Labour Paid":
                         {
-                            // The party shown is the ledger of the 'Freight Charges' entry with
+                            // The party shown is the ledger of the 'Labour Charges' entry with
                             // the same transaction number.
-                            string LdgCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + tranNo + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            string LdgCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + tranNo + "' and PLTranType='Labour Charges' ", "tPartyLedger");
                             string loc = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + tranNo + "'", "tptBookingRegister");
 
                             dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + (LdgCode ?? "").Replace("'", "''") + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + (loc ?? "").Replace("'", "''") + "' ", "mDistrict");

@@ -497,7 +497,7 @@ public partial class frmPartyLedger : Form, ICommon
                         break;
 
                     case "Labour Paid":
-                          entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                          entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "' and PLTranType='Labour Charges' ", "tPartyLedger");
                          toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + EscapeSqlLiteral(dgvDetail.Rows[i].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
                          dgvDetail.Rows[i].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + EscapeSqlLiteral(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + EscapeSqlLiteral(toStation) + "' ", "mDistrict");
                         break;

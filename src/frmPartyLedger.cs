@@ -648,9 +648,9 @@ namespace DRATAVIO
                             }
                             break;
                         case "Labour Paid":
-                            // Labour Paid takes its counter-party from the 'Freight Charges' entry
+                            // Labour Paid takes its counter-party from the 'Labour Charges' entry
                             // with the same number.
-                            entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Freight Charges' ", "tPartyLedger");
+                            entryLedgerCode = GeneralClass.FindCode("Select PLLdgCode from tPartyLedger Where PLTranNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "' and PLTranType='Labour Charges' ", "tPartyLedger");
                             toStation = GeneralClass.FindCode("Select ToStation from tptBookingRegister Where BookingNo='" + SqlText(dgvDetail.Rows[a].Cells[1].Value.ToString()) + "'", "tptBookingRegister");
                             dgvDetail.Rows[a].Cells[8].Value = "To :" + GeneralClass.FindCode("Select Party from mLedger where LdgCode='" + SqlText(entryLedgerCode) + "' ", "mLedger") + " Station :" + GeneralClass.FindCode("Select District from mDistrict Where DstCode='" + SqlText(toStation) + "' ", "mDistrict");
                             break;

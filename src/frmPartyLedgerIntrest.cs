@@ -515,7 +515,7 @@ namespace DRATAVIO
                             }
                             break;
                         case "Labour Paid":
-                            AcCode = FindValue("Select PLLdgCode from tPartyLedger Where PLTranNo=? and PLTranType='Freight Charges' ", dgvDetail.Rows[i].Cells[1].Value.ToString());
+                            AcCode = FindValue("Select PLLdgCode from tPartyLedger Where PLTranNo=? and PLTranType='Labour Charges' ", dgvDetail.Rows[i].Cells[1].Value.ToString());
                             StCode = FindValue("Select ToStation from tptBookingRegister Where BookingNo=?", dgvDetail.Rows[i].Cells[1].Value.ToString());
                             dgvDetail.Rows[i].Cells[8].Value = "To :" + FindValue("Select Party from mLedger where LdgCode=? ", AcCode) + " Station :" + FindValue("Select District from mDistrict Where DstCode=? ", StCode);
                             break;

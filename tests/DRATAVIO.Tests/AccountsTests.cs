@@ -607,6 +607,56 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Runs a with booking GR501's labour charged to D'SOUZA & SONS and paid to the vehicle
+        /// TRUCK MH12, and its freight charged to RAM AGENCIES.
+        /// </summary>
+        static void WithLabourPaid(Action a)
+        {
+            Database.Ready();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, SttCode) values ('COID1001', 'LDG50011', 'TRUCK MH12', 'ACG10002', 'STT10001'), "
+                + "('COID1001', 'LDG50012', 'D''SOUZA & SONS', 'ACG10001', 'STT10001'), ('COID1001', 'LDG50013', 'RAM AGENCIES', 'ACG10001', 'STT10001')");
+            GeneralClass.InsUpDeleCall("Insert into tPartyLedger values ('COID1001', 'Labour Paid', 'LDG50011', 'GR501', '0', 'GR501', '2026-05-13', 0, 0, 200, 0, 'FNY10001'), "
+                + "('COID1001', 'Labour Charges', 'LDG50012', 'GR501', '0', 'GR501', '2026-05-13', 0, 0, 0, 200, 'FNY10001'), ('COID1001', 'Freight Charges', 'LDG50013', 'GR501', '0', 'GR501', '2026-05-13', 0, 0, 0, 0, 'FNY10001')");
+            try { a(); }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from tPartyLedger Where PLTranNo='GR501'");
+                GeneralClass.InsUpDeleCall("Delete from mLedger Where LdgCode IN ('LDG50011', 'LDG50012', 'LDG50013')");
+            }
+        }
+
+        static string LabourPaidNarration(DataGridView g) =>
+            g.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[3].Value).Trim() == "Labour Paid").Select(r => Convert.ToString(r.Cells[8].Value).Trim()).Single();
+
+        [Fact]
+        public void PartyLedgerInterestNamesTheLabourPaidEntrysChargedParty() => WithLabourPaid(() =>
+        {
+            var f = Open<frmPartyLedgerIntrest>();
+            Call(f, "fillGridPartyDetail", "TRUCK MH12", May1, May31);
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal("To :D'SOUZA & SONS Station :", LabourPaidNarration((DataGridView)C(f, "dgvDetail")));
+            f.Close();
+        });
+
+        [Fact]
+        public void PartyLedgerNamesTheLabourPaidEntrysChargedPartyInEachLayout() => WithLabourPaid(() =>
+        {
+            foreach (string fill in new[] { "SHOW", "fillGridPartyDetail", "fillGridPartyDetailStyle2" })
+            {
+                var f = Open<frmPartyLedger>();
+                if (fill == "SHOW")
+                {
+                    Set(f, "txtParty", "TRUCK MH12"); Set(f, "dtpBillsFrom", May1); Set(f, "dtpBillsTo", May31);
+                    Call(f, fill);
+                }
+                else Call(f, fill, "TRUCK MH12", May1, May31);   // as the final accounts open a ledger
+                Assert.Equal(fill + "|To :D'SOUZA & SONS Station :", fill + "|" + LabourPaidNarration((DataGridView)C(f, "dgvDetail")));
+                Assert.Empty(Dialogs.Shown);
+                f.Close();
+            }
+        });
+
         [Fact]
         public void PartyLedgerShowsThePartyPickedWithItsPlace()
         {
