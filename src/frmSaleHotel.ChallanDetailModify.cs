@@ -275,7 +275,7 @@ namespace DRATAVIO
                         InsUpDeleCall(SQL);
 
                         SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1[11, gRow].Value) + "  where PrdCode='"
-                                  + CodePrd + "' ";
+                                  + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' ";
                         InsUpDeleCall(SQL);
                     }
                     else

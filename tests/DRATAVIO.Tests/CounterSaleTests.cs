@@ -439,6 +439,50 @@ namespace DRATAVIO.Tests
             Assert.Equal("9.00", One(excise));   // 10% of 3 x 30, still one row
         }
 
+        /// <summary>One line of the product, batch B1 as picked from the stock list, quantity 1 at the rate.</summary>
+        static void HotelLine(Form f, string code, string product, string rate)
+        {
+            C(f, "txtProduct").Text = product;
+            SetField(f, "CodePrd", code);
+            C(f, "txtBatchNo").Text = "B1";
+            C(f, "txtMfg").Text = "04/2026";
+            C(f, "txtExp").Text = "03/2028";
+            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtQty").Text = "1";
+            C(f, "txtRate").Text = rate;
+            C(f, "txtMRP").Text = rate;
+            Call(f, "ProductRowAddModify");
+        }
+
+        /// <summary>A line added to a saved challan when it is reopened puts its rate on its own product's sale rate.</summary>
+        [Fact]
+        public void HotelSale_ChallanLineAddedOnReopen_SetsItsOwnProductsSaleRate()
+        {
+            var f = Open<frmSaleHotel>(() =>
+            {
+                Login(); GeneralClass.CompTaxType = "BILL";
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC24', 'Soup Bowl', '1 PC', 'UNTC1', 1, 1, 'N', 40, 40, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+            });
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
+            C(f, "txtInvoice").Text = "HC-24";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "HC-24").Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            HotelLine(f, "PRC24", "Soup Bowl", "45");
+            Call(f, "SaleDetailModifyChallan");   // the lines part of Modify
+            Assert.Equal("45.00", One("Select SaleRate from mProduct Where PrdCode='PRC24'"));
+        }
+
         [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
