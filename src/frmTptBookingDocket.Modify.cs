@@ -29,7 +29,7 @@ namespace DRATAVIO
                         if ((Convert.ToDecimal(txtFeul.Text) > 0) && (GeneralClass.TptFuelExpenseLedgerSeprately == true))
                         {
                             ClassForLocVar.FuelAmountTpt = Convert.ToDecimal(txtFeul.Text);
-                            ClassForLocVar.FuelLedgerNameTpt = GeneralClass.FindCode("Select Party from tPartyLedger Join mLedger On tPartyLedger.PLLdgCode=mLedger.LdgCode Where PLTranType='Purchase(Fuel)' and PLTranNo='" + txtChallanNo.Text + "' and tPartyLedger.CompID='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "tPartyLedger");//Pass Tranno
+                            ClassForLocVar.FuelLedgerNameTpt = GeneralClass.FindCode("Select Party from tPartyLedger Join mLedger On tPartyLedger.PLLdgCode=mLedger.LdgCode Where PLTranType='Purchase(Fuel)' and PLTranNo='" + txtChallanNo.Text.Replace("'", "''") + "' and tPartyLedger.CompID='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ", "tPartyLedger");//Pass Tranno
                             ClassForLocVar.MessageBoxCallType = "Tpt Challan Fuel Ledger";
                             dlgrsltMessageBox = frmMessageBox.DisplayForm("PLEASE SELECT FUEL LEDGER !!! ");
                             FuelPurFromLdgCode = ClassForLocVar.FuelLedgerCodeTpt;
@@ -72,8 +72,8 @@ namespace DRATAVIO
                         DataTable dtChln;
                         try
                         {
-                            challan = GeneralClass.FindCode("Select tSchChallanNo from tptDocChallanDetails Where tSchLrNo='" + txtGRNo.Text + "' and CompId='" + GeneralClass.CompID + "' ", "tptDocChallanDetails");
-                            SQL = " Select DocLrNo as GRNo, DocLrDate as GRDate, DocChallan, DocChallanNo from tptBookingDocket Where DocLrNo='" + txtGRNo.Text + "' and CompId='" + GeneralClass.CompID + "' ";
+                            challan = GeneralClass.FindCode("Select tSchChallanNo from tptDocChallanDetails Where tSchLrNo='" + txtGRNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ", "tptDocChallanDetails");
+                            SQL = " Select DocLrNo as GRNo, DocLrDate as GRDate, DocChallan, DocChallanNo from tptBookingDocket Where DocLrNo='" + txtGRNo.Text.Replace("'", "''") + "' and CompId='" + GeneralClass.CompID + "' ";
                             dtChln = GeneralClass.SelectionQuery(SQL);
                             if (challan.Trim() == "" && dtChln.Rows[0]["DocChallanNo"].ToString().Trim() != "")
                             {
@@ -100,88 +100,84 @@ namespace DRATAVIO
 
                             decimal val = Convert.ToDecimal(txtGrandTotal.Text);
 
-                            SQL = " Update tptBookingDocket Set DocBookingDate='" + dtpBookingDate.Value.ToString("yyyy-MM-dd") + "', " +
-                                " DocLrNo='" + txtGRNo.Text + "', DocLrDate='" + dtpGRDate.Value.ToString("yyyy-MM-dd") + "', DocParty='" + CodeParty + "', DocFromStn='" + FromStnCode + "', " +
-                                " DocToStn='" + ToStnCode + "', DocPartyBillNo='" + txtBillNo.Text + "', DocPartyBillDate='" + dtpBillDate.Value.ToString("yyyy-MM-dd") + "', " +
-                                " DocDeleveryMode='" + cbDeliveryMode.Text + "', DocPayMode='" + cbPayMode.Text + "', DocConsignee='" + ConsigneeCode + "', DocConsignor='" + ConsignorCode + "', " +
-                                " DocCatCode='" + CatCode + "', DocNoOfCase=" + txtNoOfCase.Text + ", DocBillingOn='" + cbBillingOn.Text + "', DocActualWeight=" + txtActualWeight.Text + ", " +
-                                " DocChargedWeight=" + txtChargedWeight.Text + ", DocUntCode='" + UnitCode + "', DocRate=" + txtRate.Text + ", DocFreight=" + txtFreight.Text + ", DocHamali=" + txtHamali.Text + ", " +
-                                " DocLocal=" + txtLocal.Text + ", DocLrCharges=" + txtLrCharges.Text + ", DocDoorDeleveryCharge=" + txtDoorDelivery.Text + ", " +
-                                " DocPackAndForw=" + txtPackAndForwrd.Text + ", DocCOD=" + txtCod.Text + ", DocTotalAmount=" + txtTotal.Text + ", " +
-                                " DocTaxCode='" + TaxCode + "', DocTax=" + txtTax.Text + ", DocGrandTotal=" + val + ", DocPartyRefNo='" + txtPartyRefNo.Text + "', " +
-                                " DocPartyBillValue=" + txtPartyBillValue.Text + ",  DocDeleveryDate='" + dtpDelevery.Value.ToString("yyyy-MM-dd") + "', DocServiceTaxPaidBy='" + cbServiceTaxPaidBy.Text + "',  " +
-                                " DocRemark1='" + txtRemark1.Text + "', DocRemark2='" + txtRemark2.Text + "', DocCCAttached=" + 1 + ", DocPHD='" + PHDCode + "',  DocVehRate= " + txtVehicleRate.Text + " , DocAdvParty=" + txtAdvancePartyToBeDebit.Text + ", DocToStn2='" + ToStnCode2 + "',  " +
-                                " DocImpExpType='" + cbTypeImpExpReg.Text + "', DocContainerNo='" + txtContainerNo.Text + "', DocSealNo='" + txtSealNo.Text + "',  DocEwayBillNo='" + txtEWayBillNo.Text + "', DocRevCharge='" + cbReverseCharge.Text + "', DocMotCode='" + MotCode + "',  DocAdvPartyCashBank='" + CodeCashBankAdvParty + "', DocAdvPartyChequeNo='" + txtChequeNoParty.Text + "',  DocAdvPartyChequeDate='" + dtpChequeParty.Value.ToString("yyyy-MM-dd") + "'  Where DocBookingNo='" + cbBookingNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                            cmd.CommandText = SQL;
-                            cmd.ExecuteNonQuery();
+                            SQL = " Update tptBookingDocket Set DocBookingDate=?, DocLrNo=?, DocLrDate=?, DocParty=?, DocFromStn=?, DocToStn=?, DocPartyBillNo=?, DocPartyBillDate=?, " +
+                                " DocDeleveryMode=?, DocPayMode=?, DocConsignee=?, DocConsignor=?, DocCatCode=?, DocNoOfCase=?, DocBillingOn=?, DocActualWeight=?, " +
+                                " DocChargedWeight=?, DocUntCode=?, DocRate=?, DocFreight=?, DocHamali=?, DocLocal=?, DocLrCharges=?, DocDoorDeleveryCharge=?, " +
+                                " DocPackAndForw=?, DocCOD=?, DocTotalAmount=?, DocTaxCode=?, DocTax=?, DocGrandTotal=?, DocPartyRefNo=?, " +
+                                " DocPartyBillValue=?,  DocDeleveryDate=?, DocServiceTaxPaidBy=?,  " +
+                                " DocRemark1=?, DocRemark2=?, DocCCAttached=?, DocPHD=?,  DocVehRate=? , DocAdvParty=?, DocToStn2=?,  " +
+                                " DocImpExpType=?, DocContainerNo=?, DocSealNo=?,  DocEwayBillNo=?, DocRevCharge=?, DocMotCode=?,  DocAdvPartyCashBank=?, DocAdvPartyChequeNo=?,  DocAdvPartyChequeDate=?  Where DocBookingNo=? and CompId=? and FnYrCode=? ";
+                            ExecuteSaveCommand(cmd, dtpBookingDate.Value.ToString("yyyy-MM-dd"), txtGRNo.Text, dtpGRDate.Value.ToString("yyyy-MM-dd"), CodeParty, FromStnCode, ToStnCode, txtBillNo.Text, dtpBillDate.Value.ToString("yyyy-MM-dd"),
+                                cbDeliveryMode.Text, cbPayMode.Text, ConsigneeCode, ConsignorCode, CatCode, txtNoOfCase.Text, cbBillingOn.Text, txtActualWeight.Text,
+                                txtChargedWeight.Text, UnitCode, txtRate.Text, txtFreight.Text, txtHamali.Text, txtLocal.Text, txtLrCharges.Text, txtDoorDelivery.Text,
+                                txtPackAndForwrd.Text, txtCod.Text, txtTotal.Text, TaxCode, txtTax.Text, val, txtPartyRefNo.Text,
+                                txtPartyBillValue.Text, dtpDelevery.Value.ToString("yyyy-MM-dd"), cbServiceTaxPaidBy.Text,
+                                txtRemark1.Text, txtRemark2.Text, CCAttached, PHDCode, txtVehicleRate.Text, txtAdvancePartyToBeDebit.Text, ToStnCode2,
+                                cbTypeImpExpReg.Text, txtContainerNo.Text, txtSealNo.Text, txtEWayBillNo.Text, cbReverseCharge.Text, MotCode, CodeCashBankAdvParty, txtChequeNoParty.Text, dtpChequeParty.Value.ToString("yyyy-MM-dd"), cbBookingNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 
                             string attachpartytype = "";
                             if (cbPayMode.SelectedIndex == 1) { attachpartytype = ConsigneeCode; }
                             else { attachpartytype = CodeParty; }
                             //updating LR no in salebdetail table
-                            SQL = " Update tptSaleBdetail Set SalbLRNo='" + txtGRNo.Text.Trim() + "', SalbLRDate='" + dtpGRDate.Value.ToString("yyyy/MM/dd") + "'  Where SalbBookingNo='" + cbBookingNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                            cmd.CommandText = SQL;
-                            cmd.ExecuteNonQuery();
-                            SQL = " Update tptLRdetail Set LRNo='" + txtGRNo.Text.Trim() + "', LRDate='" + dtpGRDate.Value.ToString("yyyy/MM/dd") + "', Party='" + CodeParty + "', BookingNo='" + cbBookingNo.Text + "', LRAmount=" + txtGrandTotal.Text + ", ToStnCode='" + ToStnCode + "', VehCode='" + Vcode + "'  Where BookingNo='" + cbBookingNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                            cmd.CommandText = SQL;
-                            cmd.ExecuteNonQuery();
+                            SQL = " Update tptSaleBdetail Set SalbLRNo=?, SalbLRDate=?  Where SalbBookingNo=? and CompId=? and FnYrCode=? ";
+                            ExecuteSaveCommand(cmd, txtGRNo.Text.Trim(), dtpGRDate.Value.ToString("yyyy/MM/dd"), cbBookingNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                            SQL = " Update tptLRdetail Set LRNo=?, LRDate=?, Party=?, BookingNo=?, LRAmount=?, ToStnCode=?, VehCode=?  Where BookingNo=? and CompId=? and FnYrCode=? ";
+                            ExecuteSaveCommand(cmd, txtGRNo.Text.Trim(), dtpGRDate.Value.ToString("yyyy/MM/dd"), CodeParty, cbBookingNo.Text, txtGrandTotal.Text, ToStnCode, Vcode, cbBookingNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 
                             if (cbType.SelectedIndex == 0)
                             {
                                 if (cbPayMode.SelectedIndex == 0)
                                 {
                                     //To Attach with Party
-                                    SQL = " Update tptDocChallan Set tSchChallanDate='" + dtpChallan.Value.ToString("yyyy-MM-dd") + "', tSchLdgCode='" + ConsigneeCode + "', tSchVehCode='" + Vcode + "', tSchGrandTotal=" + txtGrandTotal.Text + ", tSchTotalCase= "
-                                        + txtNoOfCase.Text + ", tSchTotalWeight=" + txtChargedWeight.Text + ", tSchFreightVeh=" + txtFreightVeh.Text + ", tSchAdvanceVeh= " + txtAdvancePaid.Text + ",   tSchChequeNo='" + txtChequeNo.Text + "', tSchChequeDate='" + dtpCheque.Value.ToString("yyyy-MM-dd") + "' "
-                                        + " , tSchBrokCode='" + BrokCode + "', tSchVasuli=" + txtVasuli.Text + " , tSchTotToPay=" + 0 + ",  tSchTotPaid=" + 0 + ", tSchTotToBB=" + txtGrandTotal.Text + " , tSchFromStn='" + FromStnCode + "', tSchToStn='" + ToStnCode + "',  tSchAdvanceVehCash=" + txtAdvInCashOnly.Text + ", "
-                                        + " tSchBookingType='Full', tSchVasuliRecdType='" + cbVasuliRecdType.Text + "',  tSchBaseOn='" + cbBaseOnVeh.Text + "', tSchChargedWeight=" + txtWeightVeh.Text + ", tSchRate=" + txtRateVeh.Text + ",  tSchFeulPaid=" + txtFeul.Text + ", tSchDeductionVeh=" + txtDeduction.Text + ", tSchTdsCode='" + TdsTaxCode + "', tSchTdsVeh=" + txtTDS.Text + ""
-                                        + "  Where tSchChallanNo='" + txtChallanNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                                    SQL = " Update tptDocChallan Set tSchChallanDate=?, tSchLdgCode=?, tSchVehCode=?, tSchGrandTotal=?, tSchTotalCase= "
+                                        + "?, tSchTotalWeight=?, tSchFreightVeh=?, tSchAdvanceVeh= ?,   tSchChequeNo=?, tSchChequeDate=? "
+                                        + " , tSchBrokCode=?, tSchVasuli=? , tSchTotToPay=" + 0 + ",  tSchTotPaid=" + 0 + ", tSchTotToBB=? , tSchFromStn=?, tSchToStn=?,  tSchAdvanceVehCash=?, "
+                                        + " tSchBookingType='Full', tSchVasuliRecdType=?,  tSchBaseOn=?, tSchChargedWeight=?, tSchRate=?,  tSchFeulPaid=?, tSchDeductionVeh=?, tSchTdsCode=?, tSchTdsVeh=?"
+                                        + "  Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
                                 }
                                 else if (cbPayMode.SelectedIndex == 1)
                                 {
                                     //To Attach with Consiglee
-                                    SQL = " Update tptDocChallan Set tSchChallanDate='" + dtpChallan.Value.ToString("yyyy-MM-dd") + "', tSchLdgCode='" + ConsigneeCode + "', tSchVehCode='" + Vcode + "', tSchGrandTotal=" + txtGrandTotal.Text + ", tSchTotalCase= "
-                                        + txtNoOfCase.Text + ", tSchTotalWeight=" + txtChargedWeight.Text + ", tSchFreightVeh=" + txtFreightVeh.Text + ", tSchAdvanceVeh= " + txtAdvancePaid.Text + ",   tSchChequeNo='" + txtChequeNo.Text + "', tSchChequeDate='" + dtpCheque.Value.ToString("yyyy-MM-dd") + "' "
-                                        + " , tSchBrokCode='" + BrokCode + "', tSchVasuli=" + txtVasuli.Text + " , tSchTotToPay=" + txtGrandTotal.Text + ",  tSchTotPaid=" + 0 + ", tSchTotToBB=" + 0 + " , tSchFromStn='" + FromStnCode + "', tSchToStn='" + ToStnCode + "',  tSchAdvanceVehCash=" + txtAdvInCashOnly.Text + ", "
-                                        + " tSchBookingType='Full', tSchVasuliRecdType='" + cbVasuliRecdType.Text + "',  tSchBaseOn='" + cbBaseOnVeh.Text + "', tSchChargedWeight=" + txtWeightVeh.Text + ", tSchRate=" + txtRateVeh.Text + ",  tSchFeulPaid=" + txtFeul.Text + ", tSchDeductionVeh=" + txtDeduction.Text + ", tSchTdsCode='" + TdsTaxCode + "', tSchTdsVeh=" + txtTDS.Text + ""
-                                        + "  Where tSchChallanNo='" + txtChallanNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                                    SQL = " Update tptDocChallan Set tSchChallanDate=?, tSchLdgCode=?, tSchVehCode=?, tSchGrandTotal=?, tSchTotalCase= "
+                                        + "?, tSchTotalWeight=?, tSchFreightVeh=?, tSchAdvanceVeh= ?,   tSchChequeNo=?, tSchChequeDate=? "
+                                        + " , tSchBrokCode=?, tSchVasuli=? , tSchTotToPay=?,  tSchTotPaid=" + 0 + ", tSchTotToBB=" + 0 + " , tSchFromStn=?, tSchToStn=?,  tSchAdvanceVehCash=?, "
+                                        + " tSchBookingType='Full', tSchVasuliRecdType=?,  tSchBaseOn=?, tSchChargedWeight=?, tSchRate=?,  tSchFeulPaid=?, tSchDeductionVeh=?, tSchTdsCode=?, tSchTdsVeh=?"
+                                        + "  Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
                                 }
                                 else
                                 {
                                     //To Attach with Cash/Bank
-                                    SQL = " Update tptDocChallan Set tSchChallanDate='" + dtpChallan.Value.ToString("yyyy-MM-dd") + "', tSchLdgCode='" + ConsigneeCode + "', tSchVehCode='" + Vcode + "', tSchGrandTotal=" + txtGrandTotal.Text + ", tSchTotalCase= "
-                                        + txtNoOfCase.Text + ", tSchTotalWeight=" + txtChargedWeight.Text + ", tSchFreightVeh=" + txtFreightVeh.Text + ", tSchAdvanceVeh= " + txtAdvancePaid.Text + ",   tSchChequeNo='" + txtChequeNo.Text + "', tSchChequeDate='" + dtpCheque.Value.ToString("yyyy-MM-dd") + "' "
-                                        + " , tSchBrokCode='" + BrokCode + "', tSchVasuli=" + txtVasuli.Text + " , tSchTotToPay=" + 0 + ",  tSchTotPaid=" + txtGrandTotal.Text + ", tSchTotToBB=" + 0 + " , tSchFromStn='" + FromStnCode + "', tSchToStn='" + ToStnCode + "',  tSchAdvanceVehCash=" + txtAdvInCashOnly.Text + ", "
-                                        + " tSchBookingType='Full', tSchVasuliRecdType='" + cbVasuliRecdType.Text + "',  tSchBaseOn='" + cbBaseOnVeh.Text + "', tSchChargedWeight=" + txtWeightVeh.Text + ", tSchRate=" + txtRateVeh.Text + ",  tSchFeulPaid=" + txtFeul.Text + ", tSchDeductionVeh=" + txtDeduction.Text + ", tSchTdsCode='" + TdsTaxCode + "', tSchTdsVeh=" + txtTDS.Text + ""
-                                        + "  Where tSchChallanNo='" + txtChallanNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
+                                    SQL = " Update tptDocChallan Set tSchChallanDate=?, tSchLdgCode=?, tSchVehCode=?, tSchGrandTotal=?, tSchTotalCase= "
+                                        + "?, tSchTotalWeight=?, tSchFreightVeh=?, tSchAdvanceVeh= ?,   tSchChequeNo=?, tSchChequeDate=? "
+                                        + " , tSchBrokCode=?, tSchVasuli=? , tSchTotToPay=" + 0 + ",  tSchTotPaid=?, tSchTotToBB=" + 0 + " , tSchFromStn=?, tSchToStn=?,  tSchAdvanceVehCash=?, "
+                                        + " tSchBookingType='Full', tSchVasuliRecdType=?,  tSchBaseOn=?, tSchChargedWeight=?, tSchRate=?,  tSchFeulPaid=?, tSchDeductionVeh=?, tSchTdsCode=?, tSchTdsVeh=?"
+                                        + "  Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
                                 }
-                                cmd.CommandText = SQL;
-                                cmd.ExecuteNonQuery();
+                                // Each statement above has one placeholder among its three totals, which takes the grand total.
+                                ExecuteSaveCommand(cmd, dtpChallan.Value.ToString("yyyy-MM-dd"), ConsigneeCode, Vcode, txtGrandTotal.Text, txtNoOfCase.Text, txtChargedWeight.Text, txtFreightVeh.Text, txtAdvancePaid.Text, txtChequeNo.Text, dtpCheque.Value.ToString("yyyy-MM-dd"),
+                                    BrokCode, txtVasuli.Text, txtGrandTotal.Text, FromStnCode, ToStnCode, txtAdvInCashOnly.Text,
+                                    cbVasuliRecdType.Text, cbBaseOnVeh.Text, txtWeightVeh.Text, txtRateVeh.Text, txtFeul.Text, txtDeduction.Text, TdsTaxCode, txtTDS.Text, txtChallanNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 
-                                SQL = " Update tptDocChallanDetails Set tSchLRNo='" + txtGRNo.Text + "', tSchAmount=" + txtGrandTotal.Text + ",  tSchBookingNo='" + cbBookingNo.Text + "', tSchFromPur=" + FromPurc + "   Where tSchChallanNo='" + txtChallanNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                                cmd.CommandText = SQL;
-                                cmd.ExecuteNonQuery();
+                                SQL = " Update tptDocChallanDetails Set tSchLRNo=?, tSchAmount=?,  tSchBookingNo=?, tSchFromPur=" + FromPurc + "   Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
+                                ExecuteSaveCommand(cmd, txtGRNo.Text, txtGrandTotal.Text, cbBookingNo.Text, txtChallanNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 ModifyVehLedgers();
                             }
                             else
                             {
                                 if (txtGRNo.Text.Trim() != "")
                                 {
-                                    SQL = " Update tptDocChallanDetails Set tSchAmount=" + txtGrandTotal.Text + ", tSchBookingNo='" + cbBookingNo.Text + "'  Where tSchLrNo='" + txtGRNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                                    cmd.CommandText = SQL;
-                                    cmd.ExecuteNonQuery();
+                                    SQL = " Update tptDocChallanDetails Set tSchAmount=?, tSchBookingNo=?  Where tSchLrNo=? and CompId=? and FnYrCode=? ";
+                                    ExecuteSaveCommand(cmd, txtGrandTotal.Text, cbBookingNo.Text, txtGRNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 
                                     decimal GrandTotals = Convert.ToDecimal(txtGrandTotal.Text) - OldGrGrandTotal;
-                                    SQL = " Update tptDocChallan Set tSchGrandTotal=tSchGrandTotal+" + GrandTotals + " Where tSchChallanNo='" + challan + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                                    cmd.CommandText = SQL;
-                                    cmd.ExecuteNonQuery();
+                                    SQL = " Update tptDocChallan Set tSchGrandTotal=tSchGrandTotal+? Where tSchChallanNo=? and CompId=? and FnYrCode=? ";
+                                    ExecuteSaveCommand(cmd, GrandTotals, challan, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 }
                             }
 
                             //Details Deleting
-                            SQL = " Delete from tptBookingDocketDetail Where DocBookingNo='" + cbBookingNo.Text + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                            cmd.CommandText = SQL;
-                            cmd.ExecuteNonQuery();
+                            SQL = " Delete from tptBookingDocketDetail Where DocBookingNo=? and CompId=? and FnYrCode=? ";
+                            ExecuteSaveCommand(cmd, cbBookingNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
 
                             if (GeneralClass.TptCategoriesMoreThanOneInGrEntryReqrd)
                             {
@@ -191,8 +187,7 @@ namespace DRATAVIO
                                     SQL = " Insert Into tptBookingDocketDetail Values('" + GeneralClass.CompID + "', '" + GeneralClass.FnYrCode + "', " + dtCategoryDetail.Rows[CategoriesForMoreDetail][0] + ",  " +
                                         " '" + cbBookingNo.Text + "', '" + dtCategoryDetail.Rows[CategoriesForMoreDetail][2].ToString() + "', '" + dtCategoryDetail.Rows[CategoriesForMoreDetail][3].ToString() + "', " +
                                         " '" + dtCategoryDetail.Rows[CategoriesForMoreDetail][4].ToString() + "',  '" + dtCategoryDetail.Rows[CategoriesForMoreDetail][5].ToString() + "', '" + dtCategoryDetail.Rows[CategoriesForMoreDetail][6].ToString() + "')";
-                                    cmd.CommandText = SQL;
-                                    cmd.ExecuteNonQuery();
+                                    ExecuteSaveCommand(cmd);
                                 }
                             }
 

@@ -600,6 +600,32 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>A "Full" GR modified with an apostrophe in its cheque number writes that number on its challan.</summary>
+        [Fact]
+        public void DocketBooking_FullGrModifiedWithAnApostropheInItsChequeNo_WritesItOnItsChallan()
+        {
+            bool issue = GeneralClass.TptChallanIssueReqrd;
+            GeneralClass.TptChallanIssueReqrd = true;   // the docket screen issues a "Full" GR's challan
+            GeneralClass.TptFreightLedgerPurchase = "TPF01";
+            try
+            {
+                string challan = FullDocket("PV-930");
+                string no = One("Select DocBookingNo from tptBookingDocket Where DocLrNo='PV-930'");
+                var f = Open<frmTptBookingDocket>();
+                Call(f, "LIST");
+                Call(f, "fillBookedEntry", no);
+                C<TextBox>(f, "txtChequeNo").Text = "NEFT D'SOUZA 0042";
+                Call(f, "MODIFY");
+                Assert.Contains("Docket Booking Updated Successfully", Dialogs.Shown);
+                Assert.Equal("NEFT D'SOUZA 0042", One("Select tSchChequeNo from tptDocChallan Where tSchChallanNo='" + challan + "'"));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.TptChallanIssueReqrd = issue;
+            }
+        }
+
         [Fact]
         public void DocketDelivery_PodOfAnyGrOfTheChallan_PostsItsLedgersOnce_TheAdvanceFromTheCashBankChosenAtIssue()
         {

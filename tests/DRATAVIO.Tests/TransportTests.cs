@@ -267,6 +267,25 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>A docket's remark with an apostrophe is saved by Modify, and C.C. Attached as it is ticked.</summary>
+        [Fact]
+        public void DocketBooking_ModifiedWithAnApostropheInItsRemark_SavesItAndCCAttachedAsTicked()
+        {
+            var f = Open<frmTptBookingDocket>();
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            FillDocket(f, "D-713", "1500");
+            Call(f, "SAVE");
+            Assert.Contains("Docket Booking Saved Successfully", Dialogs.Shown);
+            Call(f, "LIST");
+            Call(f, "fillBookedEntry", no);
+            C<CheckBox>(f, "chkCCAttached").Checked = false;
+            C<TextBox>(f, "txtRemark1").Text = "Handed to D'Souza";
+            Call(f, "MODIFY");
+            Assert.Contains("Docket Booking Updated Successfully", Dialogs.Shown);
+            Assert.Equal("Handed to D'Souza|0", One("Select Concat(DocRemark1, '|', DocCCAttached) from tptBookingDocket Where DocBookingNo='" + no + "'"));
+            f.Close();
+        }
+
         [Fact]
         public void OtherLoaderDocket_IsSavedListedOpenedModifiedPrintedAndDeleted() => DocketRound<frmTptBookingDocketOther>("801");
 
