@@ -369,13 +369,16 @@ namespace DRATAVIO
         }
         /// <summary>
         /// Unlike SelectionQuery, ExecuteNonQuery needs GeneralClass.con to be open already. The
-        /// affected-row count kept in a is not used by anything.
+        /// affected-row count kept in a is not used by anything. Params fill the ? marks of SQL1
+        /// in order, as in SelectionQuery.
         /// </summary>
-        private void InsUpDeleCall(string SQL1)
+        private void InsUpDeleCall(string SQL1, params object[] Params)
         {
             OleDbCommand cmd = new OleDbCommand(SQL1);
             cmd.Connection = GeneralClass.con;
             cmd.CommandType = CommandType.Text;
+            foreach (object p in Params)
+                cmd.Parameters.AddWithValue("?", p ?? (object)DBNull.Value);
             int a = cmd.ExecuteNonQuery();
         }
         private void fillStore()

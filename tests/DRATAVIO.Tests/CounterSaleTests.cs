@@ -483,6 +483,24 @@ namespace DRATAVIO.Tests
             Assert.Equal("45.00", One("Select SaleRate from mProduct Where PrdCode='PRC24'"));
         }
 
+        /// <summary>A bill whose number has an apostrophe, reopened, has its ledger rows written again.</summary>
+        [Fact]
+        public void HotelSale_BillNumberWithAnApostrophe_HasItsLedgerRowsModified()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            C(f, "txtInvoice").Text = "D'SOUZA-9";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Call(f, "BillOpen", "D'SOUZA-9");
+            C(f, "txtDiscountBill").Text = "2.00";
+            Call(f, "ParLedMODIFY");   // the ledger part of Modify
+            Assert.Equal("2.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-9' and PLTranType='Disc on Sale'"));
+        }
+
         [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
