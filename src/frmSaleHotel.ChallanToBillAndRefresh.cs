@@ -34,8 +34,8 @@ namespace DRATAVIO
                         TotDueamt = TotDueamt + Convert.ToDecimal(row.Cells[3].Value);
                         if (GeneralClass.CompTaxType == "BILL")
                         {
-                            SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo='" + row.Cells[1].Value + "' ";
-                            DataTable dt1 = SelectionQuery(SQL);
+                            SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo=? ";
+                            DataTable dt1 = SelectionQuery(SQL, row.Cells[1].Value.ToString());
                             listtax.AddRange(dt1.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
                             var distinctTaxes = listtax.Select(r => r).Distinct().ToList();
                             ExciseCode = dt1.AsEnumerable().Where(r => r["SchExcCode"].ToString() != null).Select(r => r["SchExcCode"].ToString()).Distinct().First();
@@ -60,22 +60,22 @@ namespace DRATAVIO
                     if (Convert.ToBoolean(r.Cells[0].Value) == true)
                     {
 
-                        SQL = "update tProductLedger set prdlTranNo ='" + txtInvoice.Text + "',PrdlTranType='Sale', PrdlOthTranType='Sale' where prdlTranNo ='" + r.Cells[1].Value + "'";
-                        InsUpDeleCall(SQL);
-                        SQL = "update tSaleChallan set SchInvoiceNo ='" + txtInvoice.Text + "' where SchChallanNo ='" + r.Cells[1].Value + "'";
-                        InsUpDeleCall(SQL);
+                        SQL = "update tProductLedger set prdlTranNo =?,PrdlTranType='Sale', PrdlOthTranType='Sale' where prdlTranNo =?";
+                        InsUpDeleCall(SQL, txtInvoice.Text, r.Cells[1].Value.ToString());
+                        SQL = "update tSaleChallan set SchInvoiceNo =? where SchChallanNo =?";
+                        InsUpDeleCall(SQL, txtInvoice.Text, r.Cells[1].Value.ToString());
                         // Details of Challan
-                        SQL = "Select * from tSaleChallanDetail Where SchChallanNo ='" + r.Cells[1].Value + "'";
+                        SQL = "Select * from tSaleChallanDetail Where SchChallanNo =?";
                         DataTable dt1 = new DataTable();
-                        dt1 = SelectionQuery(SQL);
+                        dt1 = SelectionQuery(SQL, r.Cells[1].Value.ToString());
                         challanNo = r.Cells[1].Value.ToString() + "," + challanNo;
                         foreach (DataRow rw1 in dt1.Rows)
                         {
-                            SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + cbInvoiceType.Text + "','" + txtInvoice.Text.Trim() + "', '" + rw1[3].ToString() + "'," + cnt + ",'" + rw1[5].ToString() + "',"
-                                + "'" + rw1[6].ToString() + "','" + rw1[7].ToString() + "','" + rw1[8].ToString() + "', '" + rw1[9].ToString() + "', '" + rw1[10].ToString() + "','" + rw1[11].ToString() + "', '" + rw1[12].ToString() + "',"
-                               + rw1[13].ToString() + ", " + rw1[14].ToString() + ",'" + rw1[15].ToString() + "'," + rw1[16].ToString() + ",'" + rw1[17].ToString() + "'," + rw1[18].ToString() + ", '" + rw1[19].ToString() + "','" + rw1[20].ToString() + "',"
+                            SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + cbInvoiceType.Text + "',?, ?," + cnt + ",'" + rw1[5].ToString() + "',"
+                                + "?,'" + rw1[7].ToString() + "','" + rw1[8].ToString() + "', '" + rw1[9].ToString() + "', '" + rw1[10].ToString() + "','" + rw1[11].ToString() + "', '" + rw1[12].ToString() + "',"
+                               + rw1[13].ToString() + ", " + rw1[14].ToString() + ",'" + rw1[15].ToString() + "'," + rw1[16].ToString() + ",'" + rw1[17].ToString() + "'," + rw1[18].ToString() + ", ?,?,"
                                + rw1[21].ToString() + ", " + rw1[22].ToString() + "," + rw1[23].ToString() + ", " + rw1[24].ToString() + ", '" + rw1[25].ToString() + "'," + 0 + "," + rw1[26].ToString() + ",'Sale','" + GeneralClass.FnYrCode + "')";
-                            InsUpDeleCall(SQL);
+                            InsUpDeleCall(SQL, txtInvoice.Text.Trim(), rw1[3].ToString(), rw1[6].ToString(), rw1[19].ToString(), rw1[20].ToString());
                             cnt = cnt + 1;
                         }
                     }
@@ -134,73 +134,74 @@ namespace DRATAVIO
                     TotalAmtt = Math.Round(TotalAmtt);
 
                 // Select Challan Details
-                SQL = " Select * from tSaleChallan Where SchChallanNo ='" + challanNo.Substring(0, challanNo.IndexOf(',')) + "'";
-                DataTable dtChallan = SelectionQuery(SQL);
+                SQL = " Select * from tSaleChallan Where SchChallanNo =?";
+                DataTable dtChallan = SelectionQuery(SQL, challanNo.Substring(0, challanNo.IndexOf(',')));
                 dtpOrderDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchOrderDate"]);
                 dtpChallanDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchChallanDate"]);
                 dtpLRDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchLRDate"]);
                 SQL = " Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalOrderNo, SalOrderDate, SalChallanNo, SalChallanDate, SalTptCode, SalWayBill, SalBox, SalWeight, SalLRNo, SalLRDate, SalRemarks, SalDiscPer, SalDiscAmt, SalTotalAmount, SalExcise, SalTax, SalFreight, SalOther, SalMisc, SalRoundOff, SalGrandTotal, SalExcCode, SalTaxCode, SalFreightCode, SalOtherCode, SalMiscCode, SalCashPName, SalCashAddress, SalSeries, SalTaxType, SalDoctCode, SalDueDate, SalMRCode, SalCashMobile, SalRetAmount, FnYrCode) values ( '" + GeneralClass.CompID + "'," + txtSno.Text.Trim() + ",'" + cbInvoiceType.Text.Trim() + "',  '" + cbPayType.Text.Trim() + "', "
-              + "'" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', '" + dtChallan.Rows[0]["SchOrderNo"] + "',"
-              + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,'" + challanNo + "','" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dtChallan.Rows[0]["SchTptCode"] + "',"
-              + "'" + dtChallan.Rows[0]["SchWayBill"] + "','" + totBox + "','" + dtChallan.Rows[0]["SchWeight"] + "','" + dtChallan.Rows[0]["SchLRNo"] + "', "
-              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "','" + dtChallan.Rows[0]["SchRemarks"] + "', " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
+              + "?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', ?,"
+              + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,?,'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dtChallan.Rows[0]["SchTptCode"] + "',"
+              + "?,'" + totBox + "',?,?, "
+              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "',?, " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
               + "" + ExciseAmt + ", " + TaxAmt + "," + FrgAmt + "," + OthAmt + ", " + MisAmt + "," + Round + "," + TotalAmtt + ",'" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', "
-              + "'" + MiscCode + "','" + txtCashParty.Text + "','" + txtCashAddress.Text + "','" + cbBillSeries.Text + "','" + dtChallan.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "','" + txtMobile.Text + "'," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
-                InsUpDeleCall(SQL);
+              + "'" + MiscCode + "',?,?,'" + cbBillSeries.Text + "','" + dtChallan.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "',?," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
+                InsUpDeleCall(SQL, txtInvoice.Text, dtChallan.Rows[0]["SchOrderNo"].ToString(), challanNo, dtChallan.Rows[0]["SchWayBill"].ToString(), dtChallan.Rows[0]["SchWeight"].ToString(),
+                    dtChallan.Rows[0]["SchLRNo"].ToString(), dtChallan.Rows[0]["SchRemarks"].ToString(), txtCashParty.Text, txtCashAddress.Text, txtMobile.Text);
                 AcTranType = "Sale";
                 BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");
 
                 if (BalType.CompareTo("Bill By Bill") == 0)
                 {
-                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "','" + txtInvoice.Text.Trim() + "', "
-                      + "'" + 0 + "','" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + TotDueamt + ", '" + txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.ToString("dd-MM-yyyy") + "',' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
-                    InsUpDeleCall(SQL);
+                    SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "',?, "
+                      + "'" + 0 + "',?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + TotDueamt + ", ?,' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
+                    InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim(), txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.ToString("dd-MM-yyyy"));
                 }
 
                 //Add Discount in PartyLedger    
                 AcTranType = "Disc on Sale";
                 string LdgCode;
                 LdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "','" + txtInvoice.Text.Trim() + "','"
-                    + "" + 0 + "', '" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "',?,'"
+                    + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
                     + "" + DisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                InsUpDeleCall(SQL);
+                InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim());
 
                 //Add Round off in PartyLedger    
                 AcTranType = "Round Off";
                 string RndofLdgCode;
                 RndofLdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
-                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "','" + txtInvoice.Text.Trim() + "','"
-                    + "" + 0 + "', '" + txtInvoice.Text.Trim() + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
+                SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "',?,'"
+                    + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
                     + "" + Round + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                InsUpDeleCall(SQL);
+                InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim());
 
                 if (cbPayType.SelectedIndex == 1)
                 {
                     AcTranType = "Sale";
                     SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
-                        + "'" + CodeParty + "','" + txtInvoice.Text + "','" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
+                        + "'" + CodeParty + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                         + "" + 0 + "," + TotalAmtt + "," + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                    InsUpDeleCall(SQL);
+                    InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 }
                 // Insert Freight Code
                 AcTranType = "Freight (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
-                    + "'" + FreightCode + "','" + txtInvoice.Text + "','" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
+                    + "'" + FreightCode + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                     + "" + 0 + "," + 0 + "," + FrgAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                InsUpDeleCall(SQL);
+                InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 //Insert Other Code
                 AcTranType = "Other (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
-                    + "'" + OtherCode + "','" + txtInvoice.Text + "', '" + 0 + "', '" + txtInvoice.Text + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
+                    + "'" + OtherCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                     + "" + 0 + "," + 0 + "," + OthAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                InsUpDeleCall(SQL);
+                InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 //Insert Misc Code
                 AcTranType = "Misc (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
-                    + "'" + MiscCode + "','" + txtInvoice.Text + "', '" + 0 + "', '" + txtInvoice.Text + "','" + DateInvoice + "',"
+                    + "'" + MiscCode + "',?, '" + 0 + "', ?,'" + DateInvoice + "',"
                     + "" + 0 + "," + 0 + "," + MisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                InsUpDeleCall(SQL);
+                InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
 
 
                 MessageBox.Show("Challan(s) Converted to Invoice No. '" + txtInvoice.Text + "' ", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);

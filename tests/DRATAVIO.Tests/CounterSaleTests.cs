@@ -501,6 +501,33 @@ namespace DRATAVIO.Tests
             Assert.Equal("2.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-9' and PLTranType='Disc on Sale'"));
         }
 
+        /// <summary>Challans billed under a number with an apostrophe make that bill and point to it.</summary>
+        [Fact]
+        public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
+            C(f, "txtInvoice").Text = "HC-8";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;   // the bill they make
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            C(f, "txtInvoice").Text = "D'SOUZA-8";
+            SetField(f, "CodeParty", "LDGC0001");
+            Call(f, "fillChallanNosInGrid");
+            var challans = (DataGridView)C(f, "dgvChallanListForBill");
+            challans.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[1].Value) == "HC-8").Cells[0].Value = true;
+            Call(f, "UpdateChallanToBill");
+            Assert.Contains("Challan(s) Converted to Invoice No. 'D'SOUZA-8' ", Dialogs.Shown);
+            Assert.Equal("D'SOUZA-8", One("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8'"));
+            Assert.Equal("HC-8,", One("Select SalChallanNo from tSale Where SalInvoiceNo='D''SOUZA-8'"));
+        }
+
         [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
