@@ -312,7 +312,7 @@ namespace DRATAVIO
                                 "', SchDiscPer='" + SqlEscape(txtDiscountPer.Text) + "',  SchDiscAmt='" + SqlEscape(txtDiscountBill.Text) + "', SchTotalAmount=" + SqlNumber(txtTotalAmount.Text) +
                                 ", SchExcise=" + SqlNumber(txtExcise.Text) + ", SchTax=" + SqlNumber(txtTax.Text) + ", SchFreight=" + SqlNumber(txtFreight.Text) + ", SchOther=" + SqlNumber(txtOther.Text) +
                                 ", SchMisc=" + SqlNumber(txtMisc.Text) + ", SchRoundOff=" + SqlNumber(txtRound.Text) + ", SchGrandTotal=" + SqlNumber(txtGrand.Text) + ", SchExcCode='" + ExciseCode + "', SchTaxCode='" + TaxCode + "', SchFreightCode='" + FreightCode + "',SchOtherCode='" + OtherCode +
-                                   "', SchMiscCode='" + MiscCode + "', SchCashPName='" + SqlEscape(txtCashParty.Text) + "',SchCashAddress='" + SqlEscape(txtCashAddress.Text) + "',SchRetAmount=" + SqlNumber(txtReturnAmt.Text) + "  where SchChallanNo='" + SqlEscape(txtInvoice.Text) + "' and CompId=" + GeneralClass.CompID + " ";
+                                   "', SchMiscCode='" + MiscCode + "', SchCashPName='" + SqlEscape(txtCashParty.Text) + "',SchCashAddress='" + SqlEscape(txtCashAddress.Text) + "',SchRetAmount=" + SqlNumber(txtReturnAmt.Text) + "  where SchChallanNo='" + SqlEscape(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "' ";
 
                             InsUpDeleCall(SQL);
                             // Detail rows are rewritten before the tax and excise rows, after the

@@ -483,6 +483,32 @@ namespace DRATAVIO.Tests
             Assert.Equal("45.00", One("Select SaleRate from mProduct Where PrdCode='PRC24'"));
         }
 
+        /// <summary>A saved challan, reopened from its list, is modified.</summary>
+        [Fact]
+        public void HotelSale_ChallanReopened_IsModified()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
+            C(f, "txtInvoice").Text = "HC-31";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "HC-31").Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            C(f, "txtRemarks").Text = "Room 12";
+            Call(f, "MODIFY");
+            Assert.Contains("Updated", Dialogs.Shown);
+            Assert.Equal("Room 12", One("Select SchRemarks from tSaleChallan Where SchChallanNo='HC-31'"));
+        }
+
         /// <summary>A bill whose number has an apostrophe, reopened, has its ledger rows written again.</summary>
         [Fact]
         public void HotelSale_BillNumberWithAnApostrophe_HasItsLedgerRowsModified()
