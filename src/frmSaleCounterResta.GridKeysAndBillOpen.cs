@@ -409,8 +409,8 @@ namespace DRATAVIO
                     {
                         // First() throws when a code has no match in the master table. The catch
                         // then ends the loop, so later item rows are not loaded.
-                        dgv1.Rows[i].Cells[13].Value = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == dt.Rows[i][13].ToString() select d["TaxName"].ToString()).First();
-                        dgv1.Rows[i].Cells[15].Value = (from d in dtExcMasters.AsEnumerable() where d["ExciseCode"].ToString() == dt.Rows[i][14].ToString() select d["ExciseName"].ToString()).First();
+                        dgv1.Rows[i].Cells[13].Value = (from d in dtTaxMasters.AsEnumerable() where d["TaxCode"].ToString() == dt.Rows[i][15].ToString() select d["TaxName"].ToString()).First();
+                        dgv1.Rows[i].Cells[15].Value = (from d in dtExcMasters.AsEnumerable() where d["ExcCode"].ToString() == dt.Rows[i][13].ToString() select d["ExciseName"].ToString()).First();
                     }
                     else
                     {

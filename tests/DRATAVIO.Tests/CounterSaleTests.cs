@@ -613,6 +613,30 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void RestaurantBilling_ProductWiseBill_IsReopenedWithEachLinesTaxAndExcise()
+        {
+            var f = Open<frmSaleCounterResta>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
+                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K7', 'T7')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K7', 'COID1001', 'PRC1', 2, 10), ('K7', 'COID1001', 'PRC2', 1, 25)");
+            });
+            var tables = (CheckedListBox)C(f, "chlTable");
+            tables.SetItemChecked(tables.Items.IndexOf("T7"), true);
+            Call(f, "ProcessForFillProductsOfKot");
+            string no = C(f, "txtInvoice").Text;
+            Call(f, "SAVE");
+            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+
+            f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });
+            Call(f, "BillOpen", no);
+            Assert.Empty(Dialogs.Shown);
+            var lines = ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+            Assert.Equal("VAT 5%|NIL,VAT 5%|NIL", string.Join(",", lines.Select(r => r.Cells[13].Value + "|" + r.Cells[15].Value)));
+        }
+
+        [Fact]
         public void RestaurantBilling_KotWithAProductOnTwoLines_BillsBothQuantities()
         {
             var f = Open<frmSaleCounterResta>(() =>
