@@ -50,9 +50,9 @@ namespace DRATAVIO
                     {
                         if (GeneralClass.TaxPattern == "VAT")
                         {
-                            // First() throws when no master row matches, which aborts the save, so
-                            // each grid code must exist in the loaded masters.
-                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where (string)d["ExcCode"] == dgv1.Rows[i].Cells[12].Value.ToString() select d["ExcCode"].ToString()).First();
+                            // The excise code is found by the line's excise name (cell 14). First()
+                            // throws when no master row matches, which aborts the save.
+                            CodeExcise = (from d in dtExcMasters.AsEnumerable() where (string)d["ExciseName"] == dgv1.Rows[i].Cells[14].Value.ToString() select d["ExcCode"].ToString()).First();
                         }
                         // The tax code is found by the line's tax name (cell 16).
                         CodeTax = (from d in dtTaxMasters.AsEnumerable() where d["TaxName"].ToString() == dgv1.Rows[i].Cells[16].Value.ToString() select d["TaxCode"].ToString()).First();

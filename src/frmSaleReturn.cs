@@ -325,8 +325,8 @@ namespace DRATAVIO
                 {
                     if (Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value) > 0)
                     {
-                        Amount1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Amount"]).First().ToString();
-                        Tax1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Tax"]).First().ToString();
+                        Amount1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Amount"]).First().ToString();
+                        Tax1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Tax"]).First().ToString();
                         LedgName = "Sale/Ret Amount";
                         SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
                         ExecuteInsert(cmdNew1, SQL, GeneralClass.CompID, LedgName, Amount1, cbAgainstInvoice.Text, "0", txtSaleRetNo.Text, DateL, 0d, 0d, 0d, dgvTaxDetails.Rows[i].Cells[1].Value, GeneralClass.FnYrCode);
@@ -340,7 +340,7 @@ namespace DRATAVIO
                 #region Save into tTaxSaleRet
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
-                    TaxCode1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
+                    TaxCode1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString().Trim() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
                     SQL = " Insert into tTaxSaleRet values (?,?,?,?,?,?,?)";
                     ExecuteInsert(cmdNew1, SQL, GeneralClass.CompID, txtSaleRetNo.Text.Trim(), i, TaxCode1, dgvTaxDetails.Rows[i].Cells[1].Value, dgvTaxDetails.Rows[i].Cells[2].Value, GeneralClass.FnYrCode);
                 }
@@ -357,10 +357,10 @@ namespace DRATAVIO
                     {
                         if (Convert.ToSingle(dgvExciseDetails.Rows[i].Cells[1].Value) > 0)
                         {
-                            string ED = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExciseAmount"]).First().ToString();
-                            string CESS = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["CessAmount"]).First().ToString();
-                            string HECESS = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["HECessAmount"]).First().ToString();
-                            string Per = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExcisePer"]).First().ToString();
+                            string ED = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExciseAmount"]).First().ToString();
+                            string CESS = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["CessAmount"]).First().ToString();
+                            string HECESS = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["HECessAmount"]).First().ToString();
+                            string Per = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExcisePer"]).First().ToString();
 
                             decimal ExcVal = (Convert.ToDecimal(dgvExciseDetails.Rows[i].Cells[1].Value.ToString().Trim()) * Convert.ToDecimal(Per)) / 100;
                             decimal Cess = (ExcVal * 2) / 100;
@@ -385,7 +385,7 @@ namespace DRATAVIO
                     #region Save into tExcSaleRet
                     for (int i = 0; i < dgvExciseDetails.RowCount - 1; i++)
                     {
-                        string Code = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        string Code = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString().Trim() == dgvExciseDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["ExcCode"].ToString()).First();
                         SQL = " Insert into tExcSaleRet values (?,?,?,?,?,?,?)";
                         ExecuteInsert(cmdNew1, SQL, GeneralClass.CompID, txtSaleRetNo.Text.Trim(), i, Code, dgvExciseDetails.Rows[i].Cells[1].Value, dgvExciseDetails.Rows[i].Cells[2].Value, GeneralClass.FnYrCode);
                     }

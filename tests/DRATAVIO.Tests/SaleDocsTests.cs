@@ -408,6 +408,40 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// Per-product tax under the VAT pattern: a return of an invoice line with a VAT tax and
+        /// an excise head is saved with its tax and excise rows and the excise posted.
+        /// </summary>
+        [Fact]
+        public void SaleReturnUnderVatIsSavedWithItsLinesTaxAndExcise()
+        {
+            var f = Open<frmSaleReturn>();
+            foreach (var s in new[] {
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001','TAX90005','Sales','VAT 5%',5,'L002','L003')",
+                "Insert into mExcise (CompId, ExcCode, ExciseName, ExcisePer, TaxPer, ExciseAmount, CessAmount, HECessAmount) values ('COID1001','EXC90005','EXCISE 10%',10,10,'L010','L011','L012')",
+                "Insert into tSale (CompId, SalSno, SalSaleType, SalPayType, SalInvoiceNo, SalInvoiceDate, SalLdgCode, SalChallanDate, SalLRDate, SalDiscPer, SalDiscAmt, SalTotalAmount, SalGrandTotal, FnYrCode) values ('COID1001',3,'WholeSale','Credit','SI9021','2026-05-02','LDG90001','2026-05-02','2026-05-02',0,0,20,23,'FNY10001')",
+                "Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalQty2, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalTaxCode, SalStore, FnYrCode) values ('COID1001','WholeSale','SI9021',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,0,12,10,20,'EXC90005','TAX90005','STR90001','FNY10001')",
+                "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Sale','LDG90001','SI9021','SI9021','2026-05-02',23,'New Ref','2026-05-02','2026-05-02')" })
+                GeneralClass.SelectionQuery(s);
+            GeneralClass.TaxPattern = "VAT";
+            Call(f, "fillTax"); Call(f, "fillExcise");   // the lists as the screen loads them under VAT
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS");
+            Call(f, "txtParty_Leave", null, EventArgs.Empty);
+            Set(f, "cbAgainstInvoice", "SI9021");
+            Call(f, "cbAgainstInvoice_Leave", null, EventArgs.Empty);
+            ((DataGridView)C(f, "dgv1")).Rows[0].Cells[8].Value = 1;
+            Call(f, "dgv1_Leave", null, EventArgs.Empty);   // 10, with 1 excise and 0.50 tax
+            ((DateTimePicker)C(f, "dtpSaleRetDate")).Value = new DateTime(2026, 5, 3);
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("EXC90005|TAX90005", One("Select Concat(SrtExcCode, '|', SrtTaxCode) from tSaleReturnDetail Where SrtSaleRetNo='" + no + "'"));
+            Assert.Equal("TAX90005|10.00", One("Select Concat(SrtTaxCode, '|', SrtTaxAmount) from tTaxSaleRet Where SrtTaxSaleRetNo='" + no + "'"));
+            Assert.Equal("EXC90005|10.00", One("Select Concat(SrtExcCode, '|', SrtExcAmount) from tExcSaleRet Where SrtExcSaleRetNo='" + no + "'"));
+            Assert.Equal("1.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='L010'"));
+            f.Close();
+        }
+
+        /// <summary>
         /// The dues panel the return's Save opened, by its own handlers: Enter on Adj Ref lists the
         /// open bills, Enter in the list takes the bill (the list has moved down a row), the
         /// panel's Save is refused while the rest is not adjusted, then New Ref takes the rest and
