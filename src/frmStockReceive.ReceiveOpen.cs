@@ -384,7 +384,7 @@ namespace DRATAVIO
                         dgv1.Rows[i].Cells["DcTax"].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dtGrid.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString()).First();
                         if (GeneralClass.TaxPattern != "GST")
                         {
-                            dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExciseCode"].ToString() == dtGrid.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                            dgv1.Rows[i].Cells["DcExcise"].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dtGrid.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
                         }
                         else
                             dgv1.Rows[i].Cells["DcExcise"].Value = "";

@@ -653,6 +653,28 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Per-product tax under the VAT pattern: a saved receipt is opened with each line's excise head.</summary>
+        [Fact]
+        public void StockReceiveUnderVatIsOpenedWithItsLinesExcise()
+        {
+            var f = Open<frmStockReceive>("PROD");
+            string no = C(f, "txtStRecNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-26");
+            Dialogs.Answer(() =>
+            {
+                Pick(f, "PEN", false);
+                Set(f, "txtBatchNo", "R10"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
+                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+            });
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
+            GeneralClass.SelectionQuery("Update tStockReceiveDetail set StrExcCode='EXC10001' Where StrStRecNo='" + no + "'");   // the line's NIL excise head
+            GeneralClass.TaxPattern = "VAT";
+            Call(f, "OpenStRecv", no);
+            Assert.True("NIL" == (string)Grid(f).Rows[0].Cells["DcExcise"].Value, Says());
+            f.Close();
+        }
+
         /// <summary>A receipt taxed bill-wise saves its excise row with the excise amount, not the tax.</summary>
         [Fact]
         public void StockReceiveTaxedBillWiseSavesTheExciseInItsExciseRow()
