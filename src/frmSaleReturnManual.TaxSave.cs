@@ -49,10 +49,10 @@ namespace DRATAVIO
                     // converts to 0 and is skipped.
                     if(Convert.ToSingle(dgvTaxDetails.Rows[i].Cells[1].Value)>0)
                     {
-                        // First() throws if the grid's tax code has no row in dtTaxMasters, which
+                        // First() throws if the grid's tax name has no row in dtTaxMasters, which
                         // aborts the save partway through the transaction.
-                        string AcNo = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Amount"]).First().ToString();
-                        string AcNo1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Tax"]).First().ToString();
+                        string AcNo = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Amount"]).First().ToString();
+                        string AcNo1 = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["Tax"]).First().ToString();
                         AcTranType = "Sale/Ret Amount" ;
                         SQL = " Insert into tPartyLedger values (?,?,?,?,?,?,?,?,?,?,?,?) ";
                         ExecuteSaleRetInsert(cmd, GeneralClass.CompID, AcTranType, AcNo, AcTranNo, "0", txtSaleRetNo.Text, dt, 0.00, 0.00, 0.00, dgvTaxDetails.Rows[i].Cells[1].Value, GeneralClass.FnYrCode);
@@ -99,7 +99,7 @@ namespace DRATAVIO
                 // Value.ToString() on an empty cell would throw.
                 for (int i = 0; i < dgvTaxDetails.RowCount - 1; i++)
                 {
-                    string code = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
+                    string code = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgvTaxDetails.Rows[i].Cells[0].Value.ToString()).Select(d => d["TaxCode"].ToString()).First();
                     SQL = " Insert into tTaxSaleRet values (?,?,?,?,?,?,?)";
                     // The loop index i is stored as the line serial, so serials start at 0 and
                     // follow grid order.

@@ -554,6 +554,27 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Per-product tax under the VAT pattern: a manual return of a line with a VAT tax is saved with its tax row.</summary>
+        [Fact]
+        public void ManualSaleReturnUnderVatIsSavedWithItsLinesTax()
+        {
+            var f = Open<frmSaleReturnManual>();
+            foreach (var s in new[] {
+                "Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) Select 'COID1001','TAX90005','Sales','VAT 5%',5,'L002','L003' From dual Where Not Exists (Select 1 From mTax Where TaxCode='TAX90005')",
+                "Insert into mProduct (CompId, PrdCode, Product, CompMkt, UntCode, MRP, SaleRate, PurcRate, QtyBox, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS) values ('COID1001','PRD90009','NIB','CMK90001','UNT90001',12,10,8,1,'TAX90005','Trade','Exclusive','EXC90001')" })
+                GeneralClass.SelectionQuery(s);
+            GeneralClass.TaxPattern = "VAT";
+            Call(f, "fillTax"); Call(f, "fillExcise");   // the lists as the screen loads them under VAT
+            string no = C(f, "txtSaleRetNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "SI9022");
+            ManualLines(f, "NIB|B1|2");   // 20, with 1 tax
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("SAVED"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("TAX90005|20.00|1.00", One("Select Concat(SrtTaxCode, '|', SrtTaxAmount, '|', SrtTaxTax) from tTaxSaleRet Where SrtTaxSaleRetNo='" + no + "'"));
+            Assert.Equal("1.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='L003'"));
+            f.Close();
+        }
+
         [Fact]
         public void ManualSaleReturnOfAnOnAccountPartyWritesOneAdjustment()
         {
