@@ -14,8 +14,8 @@ namespace DRATAVIO
             if (GeneralClass.CompTaxType == "PROD")
             {
                 this.AcTranType = "Sale Amount";
-                this.SQL = " select SalTaxSerial,TaxName,SalTaxAmount,SalTaxTax from tTaxSale Join mTax on tTaxSale.SalTaxCode=mTax.TaxCode where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and tTaxSale.CompId='" + GeneralClass.CompID + "' order by SalTaxSerial ";
-                DataTable dtModifyTax = SelectionQuery(this.SQL);
+                this.SQL = " select SalTaxSerial,TaxName,SalTaxAmount,SalTaxTax from tTaxSale Join mTax on tTaxSale.SalTaxCode=mTax.TaxCode where SalTaxInvoiceNo=? and tTaxSale.CompId='" + GeneralClass.CompID + "' order by SalTaxSerial ";
+                DataTable dtModifyTax = SelectionQuery(this.SQL, this.txtInvoice.Text);
                 int[] dtResultT = new int[dtModifyTax.Rows.Count];
                 int ck = 0;
                 for (int i = 0; i < this.dgvTaxDetails.Rows.Count - 1; i++)
@@ -37,11 +37,11 @@ namespace DRATAVIO
                             string sAmount = dtAmount.Rows[0][0].ToString();
                             string sTax = dtAmount.Rows[0][1].ToString();
                             this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sAmount + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[1].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                            this.InsUpDeleCall(this.SQL);
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sAmount + "', PLInvoiceNo=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[1].Value + " where PLTranNo=?  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sTax + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[2].Value + " where PLTranNo='" + this.txtInvoice.Text + "'  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                            this.InsUpDeleCall(this.SQL);
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + sTax + "', PLInvoiceNo=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.dgvTaxDetails.Rows[i].Cells[2].Value + " where PLTranNo=?  and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.flagModify = false;
                             break;
                         }
@@ -55,11 +55,11 @@ namespace DRATAVIO
                         string MAmount = dtMAmtTax.Rows[0][0].ToString();
                         string MTax = dtMAmtTax.Rows[0][1].ToString();
                         this.AcTranType = "Sale Amount " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[1].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MAmount + "',?, '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[1].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                         this.AcTranType = "Sale Tax " + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MTax + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[2].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MTax + "',?, '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + this.dgvTaxDetails.Rows[i].Cells[2].Value + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                     }
                 }
                 for (int k = 0; k < dtModifyTax.Rows.Count; k++)
@@ -67,15 +67,15 @@ namespace DRATAVIO
                     if (Array.IndexOf(dtResultT, Convert.ToInt32(dtModifyTax.Rows[k][0]), 0, ck) < 0)
                     {
                         this.AcTranType = "Sale Amount " + dtModifyTax.Rows[k][1].ToString().Trim() + " ";
-                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Delete from tPartyLedger where PLTranNo=? and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                         this.AcTranType = "Sale Tax " + dtModifyTax.Rows[k][1].ToString().Trim() + " ";
-                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Delete from tPartyLedger where PLTranNo=? and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                     }
                 }
-                this.SQL = " Select SalExcSerial,ExciseName,SalExcAmount,SalExcTax from tExcSale Join mExcise on tExcSale.SalExcCode=mExcise.ExcCode Where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and tExcSale.CompId='" + GeneralClass.CompID + "' Order By SalExcSerial ";
-                DataTable dtModifyE = SelectionQuery(this.SQL);
+                this.SQL = " Select SalExcSerial,ExciseName,SalExcAmount,SalExcTax from tExcSale Join mExcise on tExcSale.SalExcCode=mExcise.ExcCode Where SalExcInvoiceNo=? and tExcSale.CompId='" + GeneralClass.CompID + "' Order By SalExcSerial ";
+                DataTable dtModifyE = SelectionQuery(this.SQL, this.txtInvoice.Text);
                 int[] dtResultE = new int[dtModifyE.Rows.Count];
                 int s = 0;
                 for (int i = 0; i < this.dgvExciseDetails.Rows.Count - 1; i++)
@@ -102,14 +102,14 @@ namespace DRATAVIO
                             decimal Cess = (Exciseper * 2) / 100;
                             decimal HECess = (Exciseper * 1) / 100;
                             this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                            this.InsUpDeleCall(this.SQL);
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                            this.InsUpDeleCall(this.SQL);
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                            this.InsUpDeleCall(this.SQL);
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.flagModify = false;
                             break;
                         }
@@ -128,14 +128,14 @@ namespace DRATAVIO
                         decimal MCess = (MExciseper * 2) / 100;
                         decimal MHECess = (MExciseper * 1) / 100;
                         this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "',?, '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                         this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "','" + this.txtInvoice.Text + "',  '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "',?,  '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                         this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "','" + this.txtInvoice.Text + "', '" + 0 + "','" + this.txtInvoice.Text + "','" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "',?, '" + 0 + "',?,'" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                     }
                 }
                 for (int k = 0; k < dtModifyE.Rows.Count; k++)
@@ -143,33 +143,33 @@ namespace DRATAVIO
                     if (Array.IndexOf(dtResultE, Convert.ToInt32(dtModifyE.Rows[k][0]), 0, s) < 0)
                     {
                         this.AcTranType = "Sale Excise " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
-                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Delete from tPartyLedger where PLTranNo=? and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                         this.AcTranType = "Sale Cess on " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
-                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Delete from tPartyLedger where PLTranNo=? and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                         this.AcTranType = "Sale HE Cess on " + dtModifyE.Rows[k][1].ToString().Trim() + " ";
-                        this.SQL = " Delete from tPartyLedger where PLTranNo='" + this.txtInvoice.Text + "' and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                        this.InsUpDeleCall(this.SQL);
+                        this.SQL = " Delete from tPartyLedger where PLTranNo=? and PlTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                        this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                     }
                 }
                 // Delete Tax and Excise from tables.
-                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
-                this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo=? and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
+                this.SQL = " Delete from tExcSale where SalExcInvoiceNo=? and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                 //////////////////  Add Tax and ExciseAmt ////////////
                 for (int i = 0; i < (this.dgvTaxDetails.RowCount - 1); i++)
                 {
                     string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mTax");
-                    this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ", '" + TaxCode + "'," + this.dgvTaxDetails.Rows[i].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
-                    this.InsUpDeleCall(this.SQL);
+                    this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + i + ", '" + TaxCode + "'," + this.dgvTaxDetails.Rows[i].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
+                    this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim());
                 }
                 for (int i = 0; i < (this.dgvExciseDetails.RowCount - 1); i++)
                 {
                     string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
-                    this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + i + ",'" + ExciseCode + "', " + this.dgvExciseDetails.Rows[i].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
-                    this.InsUpDeleCall(this.SQL);
+                    this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + i + ",'" + ExciseCode + "', " + this.dgvExciseDetails.Rows[i].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[i].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
+                    this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim());
                 }
             }
             else
@@ -180,11 +180,11 @@ namespace DRATAVIO
                 string MAmountTaxOnly = dtMAmtTaxOnly.Rows[0][0].ToString();
                 string MTaxTaxOnly = dtMAmtTaxOnly.Rows[0][1].ToString();
                 this.AcTranType = "Sale Amount ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + MAmountTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTotalAmount.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MAmountTaxOnly + "', PLInvoiceNo=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=? where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtTotalAmount.Text, this.txtInvoice.Text);
                 this.AcTranType = "Sale Tax ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + MTaxTaxOnly + "', PLInvoiceNo='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "',  PLTranDate='" + this.DateInvoice + "', PLCredit=" + this.txtTax.Text + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + MTaxTaxOnly + "', PLInvoiceNo=?, PLTranNo=?,  PLTranDate='" + this.DateInvoice + "', PLCredit=? where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtTax.Text, this.txtInvoice.Text);
                 this.SQL = " Select  ExciseAmount,CessAmount,HECessAmount,ExcisePer from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ";
                 DataTable dtEAmtExcOnly = SelectionQuery(this.SQL);
                 string EAmountExcOnly = dtEAmtExcOnly.Rows[0][0].ToString();
@@ -195,61 +195,61 @@ namespace DRATAVIO
                 decimal CessExcOnly = (ExciseperExcOnly * 2) / 100;
                 decimal HECessExcOnly = (ExciseperExcOnly * 1) / 100;
                 this.AcTranType = "Sale Excise ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 this.AcTranType = "Sale Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 this.AcTranType = "Sale HE Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno='" + this.txtInvoice.Text + "', PLTranNo='" + this.txtInvoice.Text + "', PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo='" + this.txtInvoice.Text + "' and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 // Delete Tax and Excise from tables.
-                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
-                this.SQL = " Delete from tExcSale where SalExcInvoiceNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo=? and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
+                this.SQL = " Delete from tExcSale where SalExcInvoiceNo=? and CompId='" + GeneralClass.CompID + "' ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
                 //////////////////  Add Tax and ExciseAmt ////////////
                 int st = 0;
                 string TaxCode = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
-                this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + TaxCode + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ",'" + GeneralClass.FnYrCode + "')";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Insert into tTaxSale (CompId, SalTaxInvoiceNo, SalTaxSerial, SalTaxCode, SalTaxAmount, SalTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + st + ",'" + TaxCode + "', ?, ?,'" + GeneralClass.FnYrCode + "')";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim(), this.txtTotalAmount.Text, this.txtTax.Text);
                 string ExciseCode = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
-                this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + st + ",'" + ExciseCode + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ",'" + GeneralClass.FnYrCode + "')";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Insert into tExcSale (CompId, SalExcInvoiceNo, SalExcSerial, SalExcCode, SalExcAmount, SalExcTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + st + ",'" + ExciseCode + "', ?, ?,'" + GeneralClass.FnYrCode + "')";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim(), this.txtTotalAmount.Text, this.txtExcise.Text);
             }
         }
 
         private void TaxExcModifyChallan()
         {
             int j;
-            this.SQL = "Delete from tTaxSaleCh where SchTaxChallanNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-            this.InsUpDeleCall(this.SQL);
-            this.SQL = " Delete from tExcSaleCh where SchExcChallanNo='" + this.txtInvoice.Text + "' and CompId='" + GeneralClass.CompID + "' ";
-            this.InsUpDeleCall(this.SQL);
+            this.SQL = "Delete from tTaxSaleCh where SchTaxChallanNo=? and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
+            this.SQL = " Delete from tExcSaleCh where SchExcChallanNo=? and CompId='" + GeneralClass.CompID + "' ";
+            this.InsUpDeleCall(this.SQL, this.txtInvoice.Text);
             if (GeneralClass.CompTaxType == "PROD")
             {
                 for (j = 0; j < (this.dgvTaxDetails.RowCount - 1); j++)
                 {
                     CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.dgvTaxDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mTax");
-                    this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.dgvTaxDetails.Rows[j].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
-                    this.InsUpDeleCall(this.SQL);
+                    this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + j + ",'" + CodeTax + "', " + this.dgvTaxDetails.Rows[j].Cells[1].Value + ", " + this.dgvTaxDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
+                    this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim());
                 }
                 for (j = 0; j < (this.dgvExciseDetails.RowCount - 1); j++)
                 {
                     CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.dgvExciseDetails.Rows[j].Cells[0].Value.ToString().Trim() + "' ", "mExcise");
-                    this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.dgvExciseDetails.Rows[j].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
-                    this.InsUpDeleCall(this.SQL);
+                    this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + j + ",'" + CodeExcise + "', " + this.dgvExciseDetails.Rows[j].Cells[1].Value + ", " + this.dgvExciseDetails.Rows[j].Cells[2].Value + ",'" + GeneralClass.FnYrCode + "')";
+                    this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim());
                 }
             }
             else
             {
                 j = 0;
                  CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + this.cbTax.Text.Trim() + "' ", "mTax");
-                this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeTax + "', " + this.txtTotalAmount.Text + ", " + this.txtTax.Text + ",'" + GeneralClass.FnYrCode + "')";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Insert into tTaxSaleCh (CompId, SchTaxChallanNo, SchTaxSerial, SchTaxCode, SchTaxAmount, SchTaxTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + j + ",'" + CodeTax + "', ?, ?,'" + GeneralClass.FnYrCode + "')";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim(), this.txtTotalAmount.Text, this.txtTax.Text);
                 CodeExcise = GeneralClass.FindCode("Select ExcCode from mExcise where ExciseName='" + this.cbExcise.Text.Trim() + "' ", "mExcise");
-                this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.txtInvoice.Text.Trim() + "'," + j + ",'" + CodeExcise + "', " + this.txtTotalAmount.Text + ", " + this.txtExcise.Text + ",'" + GeneralClass.FnYrCode + "') ";
-                this.InsUpDeleCall(this.SQL);
+                this.SQL = " Insert into tExcSaleCh (CompId, SchExcChallanNo, SchExcSerial, SchExcCode, SchExcAmount, SchExcTax, FnYrCode) values ('" + GeneralClass.CompID + "',?," + j + ",'" + CodeExcise + "', ?, ?,'" + GeneralClass.FnYrCode + "') ";
+                this.InsUpDeleCall(this.SQL, this.txtInvoice.Text.Trim(), this.txtTotalAmount.Text, this.txtExcise.Text);
             }
         }
     }

@@ -527,6 +527,54 @@ namespace DRATAVIO.Tests
             Assert.Equal("2.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-9' and PLTranType='Disc on Sale'"));
         }
 
+        /// <summary>A bill whose number has an apostrophe, reopened and modified, has its tax rows written again.</summary>
+        [Fact]
+        public void HotelSale_BillNumberWithAnApostrophe_IsModified()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            C(f, "txtInvoice").Text = "D'SOUZA-10";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Call(f, "BillOpen", "D'SOUZA-10");
+            C(f, "txtRemarks").Text = "Room 14";
+            Call(f, "MODIFY");
+            Assert.Contains("Updated", Dialogs.Shown);
+            Assert.Equal("Room 14", One("Select SalRemarks from tSale Where SalInvoiceNo='D''SOUZA-10'"));
+            Assert.Equal("1", One("Select count(*) from tTaxSale Where SalTaxInvoiceNo='D''SOUZA-10'"));
+            Assert.Equal("10.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-10' and PLTranType='Sale Amount '"));
+        }
+
+        /// <summary>A challan whose number has an apostrophe, reopened and modified, has its tax rows written again.</summary>
+        [Fact]
+        public void HotelSale_ChallanNumberWithAnApostrophe_IsModified()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
+            C(f, "txtInvoice").Text = "D'SOUZA-11";
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "D'SOUZA-11").Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            C(f, "txtRemarks").Text = "Room 15";
+            Call(f, "MODIFY");
+            Assert.Contains("Updated", Dialogs.Shown);
+            Assert.Equal("Room 15", One("Select SchRemarks from tSaleChallan Where SchChallanNo='D''SOUZA-11'"));
+            Assert.Equal("1", One("Select count(*) from tTaxSaleCh Where SchTaxChallanNo='D''SOUZA-11'"));
+        }
+
         /// <summary>Challans billed under a number with an apostrophe make that bill and point to it.</summary>
         [Fact]
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
