@@ -227,16 +227,20 @@ namespace DRATAVIO
                         i++;
                     }
 
-                    // Tax is worked out on the full boarding amount before line 202 cuts it to
-                    // 60%. Moving this line below 202 would tax only the reduced portion.
-                    txtTax.Text = Math.Round((amtBoarding) * Convert.ToDecimal(txtTaxPer.Text) / 100, 2).ToString();
+                    // With bill-wise tax, tax is worked out on the full boarding amount before line
+                    // 202 cuts it to 60%. Moving this line below 202 would tax only the reduced
+                    // portion. With product-wise tax the lines' own tax and excise are kept, as the
+                    // tax and excise grids post them.
+                    if (GeneralClass.CompTaxType == "BILL")
+                        txtTax.Text = Math.Round((amtBoarding) * Convert.ToDecimal(txtTaxPer.Text) / 100, 2).ToString();
                     // Boarding and lodging totals are cut to fixed portions before excise is
                     // applied. For example, boarding 1000 becomes 600 and lodging 2000 becomes
                     // 1400, so at an excise rate of 10 the excise is (600+1400)*10/100 = 200.
                     amtBoarding = (amtBoarding) * 60 / 100;//Boarding portion is 60%
                     amtLodging = (amtLodging) * 70 / 100;//Lodging portion is 70%
 
-                    txtExcise.Text = Math.Round((amtBoarding + amtLodging) * (Convert.ToDecimal(txtExcisePer.Text) / 100), 2).ToString();
+                    if (GeneralClass.CompTaxType == "BILL")
+                        txtExcise.Text = Math.Round((amtBoarding + amtLodging) * (Convert.ToDecimal(txtExcisePer.Text) / 100), 2).ToString();
                     // This overwrites whatever the user typed in txtOther, so in hotel mode the
                     // Other charge is always derived from the qualifying lodging lines.
                     txtOther.Text = Math.Round(amtOther * 5 / 100, 2).ToString();

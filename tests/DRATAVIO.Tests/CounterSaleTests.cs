@@ -439,6 +439,34 @@ namespace DRATAVIO.Tests
             Assert.Equal("9.00", One(excise));   // 10% of 3 x 30, still one row
         }
 
+        [Fact]
+        public void HotelSale_CashBillWithAProductTaxedLine_KeepsTheTaxInItsGrandTotal()
+        {
+            var f = Open<frmSaleHotel>(() =>
+            {
+                Login(); GeneralClass.CompSubType = "Hotel";   // the company's own product-wise tax
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC26', 'Jug Kettle', '1 PC', 'UNTC1', 1, 1, 'N', 10, 10, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+                Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values ('COID1001', 'PRC26', 'OPH26', '2026-04-01', 'J1', '2026-04-01', '2028-03-01', 10, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001')");
+            });
+            string no = C(f, "txtInvoice").Text;
+            var list = (DataGridView)C(f, "dgvProductDetails");
+            var batches = (DataGridView)C(f, "dgvBatchDetails");
+            C(f, "txtProduct").Text = "Jug";
+            list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+            Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+            batches.CurrentCell = batches.Rows[1].Cells[0];
+            Call(f, "dgvBatchDetails_KeyPress", batches, new KeyPressEventArgs('\r'));
+            C(f, "txtQty").Text = "2";
+            Call(f, "ProductRowAddModify");
+            Assert.Equal(21m, Convert.ToDecimal(C(f, "txtGrand").Text));   // 20 and its 5% tax, as shown
+            C(f, "txtParty").Text = "Cash Sale";
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+            Assert.Equal("20.00|1.00", One("Select Concat(SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
+            Assert.Equal("1.00|21.00", One("Select Concat(SalTax, '|', SalGrandTotal) from tSale Where SalInvoiceNo='" + no + "'"));
+            Assert.Equal("21.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLTranType='Receipt Ag. Sale'"));
+        }
+
         /// <summary>One line of the product, batch B1 as picked from the stock list, quantity 1 at the rate.</summary>
         static void HotelLine(Form f, string code, string product, string rate)
         {
