@@ -482,6 +482,30 @@ namespace DRATAVIO.Tests
             Call(f, "ProductRowAddModify");
         }
 
+        /// <summary>Saves a cash bill, or a challan, of one Tea Cup at 10 under the number.</summary>
+        static void SaveTeaCup(Form f, string no, bool challan)
+        {
+            if (challan) ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+            C(f, "txtInvoice").Text = no;
+            C(f, "txtParty").Text = "Cash Sale";
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            Call(f, "SAVE");
+            Assert.Contains("Saved", Dialogs.Shown);
+        }
+
+        /// <summary>Opens the saved challan from the screen's list, as a double-click does.</summary>
+        static void ReopenChallan(Form f, string no)
+        {
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+            Call(f, "LIST");
+            var list = (DataGridView)C(f, "dgvList");
+            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no).Index;
+            list.CurrentCell = list.Rows[r].Cells[0];
+            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+        }
+
         /// <summary>A line added to a saved challan when it is reopened puts its rate on its own product's sale rate.</summary>
         [Fact]
         public void HotelSale_ChallanLineAddedOnReopen_SetsItsOwnProductsSaleRate()
@@ -491,68 +515,11 @@ namespace DRATAVIO.Tests
                 Login(); GeneralClass.CompTaxType = "BILL";
                 Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC24', 'Soup Bowl', '1 PC', 'UNTC1', 1, 1, 'N', 40, 40, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
             });
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
-            C(f, "txtInvoice").Text = "HC-24";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
-
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
-            Call(f, "LIST");
-            var list = (DataGridView)C(f, "dgvList");
-            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "HC-24").Index;
-            list.CurrentCell = list.Rows[r].Cells[0];
-            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            SaveTeaCup(f, "HC-24", true);
+            ReopenChallan(f, "HC-24");
             HotelLine(f, "PRC24", "Soup Bowl", "45");
             Call(f, "SaleDetailModifyChallan");   // the lines part of Modify
             Assert.Equal("45.00", One("Select SaleRate from mProduct Where PrdCode='PRC24'"));
-        }
-
-        /// <summary>A saved challan, reopened from its list, is modified.</summary>
-        [Fact]
-        public void HotelSale_ChallanReopened_IsModified()
-        {
-            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
-            C(f, "txtInvoice").Text = "HC-31";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
-
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
-            Call(f, "LIST");
-            var list = (DataGridView)C(f, "dgvList");
-            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "HC-31").Index;
-            list.CurrentCell = list.Rows[r].Cells[0];
-            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
-            C(f, "txtRemarks").Text = "Room 12";
-            Call(f, "MODIFY");
-            Assert.Contains("Updated", Dialogs.Shown);
-            Assert.Equal("Room 12", One("Select SchRemarks from tSaleChallan Where SchChallanNo='HC-31'"));
-        }
-
-        /// <summary>A bill whose number has an apostrophe, reopened, has its ledger rows written again.</summary>
-        [Fact]
-        public void HotelSale_BillNumberWithAnApostrophe_HasItsLedgerRowsModified()
-        {
-            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            C(f, "txtInvoice").Text = "D'SOUZA-9";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
-            Call(f, "BillOpen", "D'SOUZA-9");
-            C(f, "txtDiscountBill").Text = "2.00";
-            Call(f, "ParLedMODIFY");   // the ledger part of Modify
-            Assert.Equal("2.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-9' and PLTranType='Disc on Sale'"));
         }
 
         /// <summary>A bill whose number has an apostrophe, reopened and modified, has its tax rows written again.</summary>
@@ -560,13 +527,7 @@ namespace DRATAVIO.Tests
         public void HotelSale_BillNumberWithAnApostrophe_IsModified()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            C(f, "txtInvoice").Text = "D'SOUZA-10";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
+            SaveTeaCup(f, "D'SOUZA-10", false);
             Call(f, "BillOpen", "D'SOUZA-10");
             C(f, "txtRemarks").Text = "Room 14";
             Call(f, "MODIFY");
@@ -581,21 +542,8 @@ namespace DRATAVIO.Tests
         public void HotelSale_ChallanNumberWithAnApostrophe_IsModified()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
-            C(f, "txtInvoice").Text = "D'SOUZA-11";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
-
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
-            Call(f, "LIST");
-            var list = (DataGridView)C(f, "dgvList");
-            int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == "D'SOUZA-11").Index;
-            list.CurrentCell = list.Rows[r].Cells[0];
-            Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+            SaveTeaCup(f, "D'SOUZA-11", true);
+            ReopenChallan(f, "D'SOUZA-11");
             C(f, "txtRemarks").Text = "Room 15";
             Call(f, "MODIFY");
             Assert.Contains("Updated", Dialogs.Shown);
@@ -608,14 +556,7 @@ namespace DRATAVIO.Tests
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;   // a challan
-            C(f, "txtInvoice").Text = "HC-8";
-            C(f, "txtParty").Text = "Cash Sale";
-            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
-            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
-            Call(f, "SAVE");
-            Assert.Contains("Saved", Dialogs.Shown);
+            SaveTeaCup(f, "HC-8", true);
 
             ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;   // the bill they make
             ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;

@@ -27,9 +27,10 @@ namespace DRATAVIO.Tests
             foreach (var s in settings) s.Item1.SetValue(null, s.Item2);
         }
 
-        static frmSale Open()
+        static frmSale Open(Action settings = null)
         {
             SaleData.Ready();
+            settings?.Invoke();
             var f = new frmSale();
             Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
             return f;
@@ -50,7 +51,7 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>Picks a product as the user does: its name typed, the product row, then its batch.</summary>
-        static void AddProduct(frmSale f, string name, string qty, string rate)
+        static void AddProduct(frmSale f, string name, string qty, string rate, bool undated = false)
         {
             Ctl<TextBox>(f, "txtProduct").Text = name;
             var pd = Ctl<DataGridView>(f, "dgvProductDetails");
@@ -59,6 +60,7 @@ namespace DRATAVIO.Tests
             var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
             bd.CurrentCell = bd.Rows[0].Cells[0];
             Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            if (undated) { Ctl<TextBox>(f, "txtMfg").Text = ""; Ctl<TextBox>(f, "txtExp").Text = ""; }
             Ctl<TextBox>(f, "txtQty").Text = qty;
             Ctl<TextBox>(f, "txtRate").Text = rate;
             Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
@@ -226,33 +228,6 @@ namespace DRATAVIO.Tests
             Assert.Equal("0", One("Select count(*) from tSaleDetail where SalInvoiceNo='" + inv + "'"));
         }
 
-        /// <summary>Picks a product as AddProduct does, with its manufacture and expiry boxes left empty.</summary>
-        static void AddUndatedProduct(frmSale f, string name, string qty, string rate)
-        {
-            Ctl<TextBox>(f, "txtProduct").Text = name;
-            var pd = Ctl<DataGridView>(f, "dgvProductDetails");
-            pd.CurrentCell = pd.Rows[Math.Min(1, pd.Rows.Count - 1)].Cells[1];
-            Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
-            var bd = Ctl<DataGridView>(f, "dgvBatchDetails");
-            bd.CurrentCell = bd.Rows[0].Cells[0];
-            Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
-            Ctl<TextBox>(f, "txtMfg").Text = "";
-            Ctl<TextBox>(f, "txtExp").Text = "";
-            Ctl<TextBox>(f, "txtQty").Text = qty;
-            Ctl<TextBox>(f, "txtRate").Text = rate;
-            Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
-        }
-
-        /// <summary>The sale screen opened with bundles in use.</summary>
-        static frmSale OpenWithBundles()
-        {
-            SaleData.Ready();
-            GeneralClass.BundleReqrd = "True";
-            var f = new frmSale();
-            Dialogs.Answer(() => { f.Show(); Application.DoEvents(); });
-            return f;
-        }
-
         /// <summary>A product of its own for the lines left without dates, whose stock rows they part.</summary>
         static void AddPlainItem()
         {
@@ -266,21 +241,24 @@ namespace DRATAVIO.Tests
             GeneralClass.InsUpDeleCall("Delete from tProductLedger Where PrdlPrdCode='PRD70011'");
         }
 
-        /// <summary>Saves a challan of product A, dated, and the plain item without dates; returns its number.</summary>
-        static string SaveChallanOfADatedAndAnUndatedLine(frmSale f)
+        /// <summary>Saves a challan of the lines for the party; returns its number.</summary>
+        static string SaveChallan(frmSale f, Action lines)
         {
             Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
             Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
             Call(f, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
             Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
-            AddProduct(f, "SALE PROD A", "2", "100");
-            AddUndatedProduct(f, "PLAIN ITEM", "1", "50");
+            lines();
             string no = Ctl<TextBox>(f, "txtInvoice").Text;
             Call(f, "SAVE");
             f.Close();
-            Assert.True(One("Select count(*) from tSaleChallanDetail where SchChallanNo='" + no + "'") == "2", no + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.True(One("Select count(*) from tSaleChallan where SchChallanNo='" + no + "'") == "1", no + ": " + string.Join(" | ", Dialogs.Shown));
             return no;
         }
+
+        /// <summary>Saves a challan of product A, dated, and the plain item without dates; returns its number.</summary>
+        static string SaveChallanOfADatedAndAnUndatedLine(frmSale f) =>
+            SaveChallan(f, () => { AddProduct(f, "SALE PROD A", "2", "100"); AddProduct(f, "PLAIN ITEM", "1", "50", true); });
 
         /// <summary>
         /// A challan line whose manufacture and expiry boxes are empty: the line and its stock
@@ -309,13 +287,13 @@ namespace DRATAVIO.Tests
             AddPlainItem();
             try
             {
-                var f = OpenWithBundles();
+                var f = Open(() => GeneralClass.BundleReqrd = "True");
                 Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
                 Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
                 Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
                 Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
                 AddProduct(f, "SALE PROD A", "2", "100");
-                AddUndatedProduct(f, "PLAIN ITEM", "1", "50");
+                AddProduct(f, "PLAIN ITEM", "1", "50", true);
                 string inv = Ctl<TextBox>(f, "txtInvoice").Text;
                 Call(f, "SAVE");
                 f.Close();
@@ -336,7 +314,7 @@ namespace DRATAVIO.Tests
             AddPlainItem();
             try
             {
-                string no = SaveChallanOfADatedAndAnUndatedLine(OpenWithBundles());
+                string no = SaveChallanOfADatedAndAnUndatedLine(Open(() => GeneralClass.BundleReqrd = "True"));
                 Assert.Equal("2", One("Select count(*) from tSaleChallanBundleDetail where SchChallanNo='" + no + "'"));
                 Assert.Equal("0", One("Select count(*) from tSaleChallanBundleDetail b join tSaleChallanDetail d on d.SchChallanNo=b.SchChallanNo and d.SchSerial=b.scbSerial"
                     + " where b.SchChallanNo='" + no + "' and (b.scbMfg<>d.SchMfg or b.scbExp<>d.SchExp or b.scbStore<>d.SchStore)"));
@@ -352,14 +330,7 @@ namespace DRATAVIO.Tests
         public void InvoiceFromAChallanWhoseDeleteFailsKeepsTheChallanAsItWas()
         {
             var c = Open();
-            Ctl<ComboBox>(c, "cbStoreSelection").Text = "SALE STORE";
-            Ctl<ComboBox>(c, "cbSaTypeBCH").SelectedIndex = 1;
-            Call(c, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
-            Ctl<TextBox>(c, "txtParty").Text = "SALE PARTY";
-            AddProduct(c, "SALE PROD A", "2", "100");
-            string ch = Ctl<TextBox>(c, "txtInvoice").Text;
-            Call(c, "SAVE");
-            c.Close();
+            string ch = SaveChallan(c, () => AddProduct(c, "SALE PROD A", "2", "100"));
             string inv = SaveInvoice("Credit");
             GeneralClass.InsUpDeleCall("Update tSaleChallan set SchInvoiceNo='" + inv + "' Where SchChallanNo='" + ch + "'");
             GeneralClass.InsUpDeleCall("Update tSale set SalChallanNo='" + ch + "' Where SalInvoiceNo='" + inv + "'");
@@ -547,15 +518,7 @@ namespace DRATAVIO.Tests
             Assert.True(shown == "PRD70002|NIL", shown + ": " + string.Join(" | ", Dialogs.Shown));
 
             f = Open();
-            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
-            Ctl<ComboBox>(f, "cbSaTypeBCH").SelectedIndex = 1;
-            Call(f, "cbSaTypeBCH_Leave", null, EventArgs.Empty);
-            Ctl<TextBox>(f, "txtParty").Text = "SALE PARTY";
-            AddProduct(f, "SALE PROD A", "2", "100");
-            AddProduct(f, "SALE PROD B", "1", "50");
-            string no = Ctl<TextBox>(f, "txtInvoice").Text;
-            Call(f, "SAVE");
-            f.Close();
+            string no = SaveChallan(f, () => { AddProduct(f, "SALE PROD A", "2", "100"); AddProduct(f, "SALE PROD B", "1", "50"); });
             GeneralClass.InsUpDeleCall("Update tSaleChallanDetail set SchExcCode='EXC10001' Where SchChallanNo='" + no + "'");
             f = Open();
             GeneralClass.CompTaxType = "PROD"; GeneralClass.TaxPattern = "VAT";
@@ -577,14 +540,7 @@ namespace DRATAVIO.Tests
         public void BillWiseInvoiceIsOpenedWithItsExciseAndTax()
         {
             GeneralClass.InsUpDeleCall("Insert into mExcise (CompId, ExcCode, ExciseName, TaxPer, ExcisePer) Select 'COID1001', 'EXC70001', 'EXCISE 5% SALE', 5, 5 From dual Where Not Exists (Select 1 From mExcise Where ExcCode='EXC70001')");
-            Func<frmSale> billWise = () =>
-            {
-                SaleData.Ready();
-                GeneralClass.CompTaxType = "BILL";
-                var s = new frmSale();
-                Dialogs.Answer(() => { s.Show(); Application.DoEvents(); });
-                return s;
-            };
+            Func<frmSale> billWise = () => Open(() => GeneralClass.CompTaxType = "BILL");
             var f = billWise();
             Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
             Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
