@@ -40,7 +40,7 @@ namespace DRATAVIO
                     SQL = " Insert into tPartyLedger values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + GeneralClass.TptBookingFreightOwnSalesAcgCode + "', ?, '',?,'" + dtpBookingDate.Value.ToString("yyyy/MM/dd") + "',"+0 + "," + 0 + ",  ?," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     cmd.CommandText = SQL;
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("@GRNo", cbBookingNo.Text);
+                    cmd.Parameters.AddWithValue("@GRNo", txtGRNo.Text);
                     cmd.Parameters.AddWithValue("@BookingNo", cbBookingNo.Text.Trim());
                     cmd.Parameters.AddWithValue("@Amount", BookingLedgerAmt);
                     cmd.ExecuteNonQuery();

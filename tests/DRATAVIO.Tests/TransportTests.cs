@@ -451,8 +451,8 @@ namespace DRATAVIO.Tests
         /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
         static frmTptVehBooking FillVehicleBooking(bool withStations)
         {
-            GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";
             var f = Open<frmTptVehBooking>();
+            GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";   // after Open: a new test class's database resets the settings
             if (withStations)
             {
                 C<TextBox>(f, "txtFromStation").Text = "PUNE";
@@ -483,6 +483,18 @@ namespace DRATAVIO.Tests
             Call(f, "fillBookedEntry", no);
             Assert.Equal("MH12SV0001", C<TextBox>(f, "txtVehicleNo").Text);
             Assert.Equal("NAGPUR", C<TextBox>(f, "txtToStation").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void VehicleBooking_FreightEntryCarriesTheGrNo()
+        {
+            var f = FillVehicleBooking(true);
+            string no = C<ComboBox>(f, "cbBookingNo").Text;
+            C<TextBox>(f, "txtGRNo").Text = "V-303";
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("V-303", One("Select PLInvoiceNo from tPartyLedger Where PLTranType='Freight/Other Charge' and PLTranNo='" + no + "'"));
             f.Close();
         }
 
