@@ -528,9 +528,9 @@ namespace DRATAVIO
                     throw new ArgumentException("This Booking No. is Already Saved");
 
                 // The G.R. number check is scoped to company and party, not to financial year. A
-                // blank GR number matches any earlier blank entry for the same party.
+                // blank GR number is not checked, so bookings without G.R. details can repeat.
                 SQL = " Select VehBookingNo from tptVehBookingSelf Where VehGrNo=? and VehParty=? and CompId='" + GeneralClass.CompID + "' ";
-                res = RecordExists(SQL, txtGRNo.Text, CodeParty);
+                res = txtGRNo.Text.Trim() != "" && RecordExists(SQL, txtGRNo.Text, CodeParty);
                 if (res)
                     throw new ArgumentException("This G.R.No. is Already Saved of Selected Party");
             }

@@ -499,6 +499,21 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void VehicleBookings_WithoutGrNo_AreEachSavedForTheSameParty()
+        {
+            foreach (int i in new[] { 1, 2 })
+            {
+                var f = FillVehicleBooking(true);
+                string no = C<ComboBox>(f, "cbBookingNo").Text;
+                C<TextBox>(f, "txtGRNo").Text = "";
+                Call(f, "SAVE");
+                Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), i + ": " + string.Join("|", Dialogs.Shown));
+                Assert.Equal(no, One("Select VehBookingNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void VehicleBooking_SavedOnBookingAndModifiedToBilling_IsLeftForBilling()
         {
             var f = FillVehicleBooking(true);
