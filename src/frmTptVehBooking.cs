@@ -253,6 +253,7 @@ namespace DRATAVIO
                     }
                 }
             }
+            dr1.Close();
 
             cbBookingNo.Text = "VBK" + MaximumNo.ToString();
 
