@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -301,6 +302,7 @@ namespace DRATAVIO
 
         private void btnSaveBillByBillAdjust_Click(object sender, EventArgs e)
         {
+            OleDbTransaction OlTrSave = null;
             try
             {
                 string TableName = "Sale";
@@ -312,9 +314,15 @@ namespace DRATAVIO
                     {
                         // All entries already written under this invoice for the company and
                         // financial year are deleted first, so saving again replaces the split
-                        // instead of adding to it.
+                        // instead of adding to it. The delete and the inserts are one transaction,
+                        // so a row that fails keeps the old entries.
+                        OlTrSave = GeneralClass.con.BeginTransaction();
+                        OleDbCommand cmd = new OleDbCommand();
+                        cmd.Connection = GeneralClass.con;
+                        cmd.Transaction = OlTrSave;
                         SQL = " Delete from tParLedgBillAdjust Where PlaTranNo='" + SqlText(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' ";
-                        GeneralClass.InsUpDeleCall(SQL);
+                        cmd.CommandText = SQL;
+                        cmd.ExecuteNonQuery();
                         for (int RC = 0; RC < dgvDueSelected.Rows.Count; RC++)
                         {
                             decimal AdjAmt = Convert.ToDecimal(dgvDueSelected.Rows[RC].Cells[3].Value);
@@ -331,9 +339,12 @@ namespace DRATAVIO
                                 // separator is always a point inside the SQL text, whatever the
                                 // machine's culture.
                                 SQL = " Insert into tParLedgBillAdjust values ('" + GeneralClass.CompID + "','" + TableName + "','" + SqlText(ClassForLocVar.CodePartyOfBillByBillAdj) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[1].Value) + "', '" + 0 + "','" + SqlText(txtInvoice.Text) + "','" + dtpVoucherDate.Value.ToString("yyyy-MM-dd") + "',  " + 0 + ", " + AdjAmt.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(dgvDueSelected.Rows[RC].Cells[5].Value) + "', '" + SqlText(dgvDueSelected.Rows[RC].Cells[0].Value) + "','" + billDueDate.ToString("yyyy-MM-dd") + "','" + GeneralClass.FnYrCode + "',   " + ClBal.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(dgvDueSelected.Rows[RC].Cells[2].Value).ToString("yyyy-MM-dd") + "' )";
-                                GeneralClass.InsUpDeleCall(SQL);
+                                cmd.CommandText = SQL;
+                                cmd.ExecuteNonQuery();
                             }
                         }
+                        OlTrSave.Commit();
+                        OlTrSave = null;
                         this.Close();
                     }
                 }
@@ -342,6 +353,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                if (OlTrSave != null) OlTrSave.Rollback();
                 MessageBox.Show(ex.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }

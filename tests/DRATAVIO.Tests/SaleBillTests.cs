@@ -256,6 +256,34 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// The bill's adjustment against the party's open bills saved again, the amount of its
+        /// second row typed away: the save fails with its message and the bill keeps the split it had.
+        /// </summary>
+        [Fact]
+        public void AdjustmentSaveThatFailsKeepsTheBillsSplit()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale', 'LDG96001', 'TB/MB1', '0', 'TB/MB1', '2026-06-15', 0, 500, '', 'New Ref', '2026-06-15', 'FNY10001', 500, '2026-06-15')");
+            ClassForLocVar.SaleGrandTotal = 500; ClassForLocVar.CodePartyOfBillByBillAdj = "LDG96001";
+            ClassForLocVar.InvoiceNoOfBillByBillAdj = "TB/MB1"; ClassForLocVar.InvoiceDateOfBillByBillAdj = new DateTime(2026, 6, 15);
+            ClassForLocVar.MessageBoxCallTypeForTpt = "BillByBillAdjustOpen";
+            frmMessageBoxForTransport f = null;
+            Dialogs.Answer(() => { f = new frmMessageBoxForTransport(); f.Show(); Application.DoEvents(); });
+            var g = C<DataGridView>(f, "dgvDueSelected");
+            g.Rows[0].SetValues("New Ref", "TB/MB1", "15/06/2026", "300");
+            g.Rows.Add("Adj Ref", "TB/OLD", "01/06/2026", "200");
+            g.CurrentCell = g.Rows[1].Cells[3];
+            g.BeginEdit(false);
+            g.EditingControl.Text = "";
+            g.EndEdit();
+            var save = typeof(frmMessageBoxForTransport).GetMethod("btnSaveBillByBillAdjust_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            Dialogs.Answer(() => save.Invoke(f, new object[] { null, EventArgs.Empty }));
+            string rows = One("Select group_concat(concat(PlaRefType, ' ', PlaDebit) separator ', ') from tParLedgBillAdjust Where PlaTranNo='TB/MB1'");
+            f.Close();
+            Assert.True(rows == "New Ref 500.00", rows + ": " + string.Join(" | ", Dialogs.Shown));
+        }
+
         [Fact]
         public void BillWithoutPartyGivesTheCodesMessage()
         {
