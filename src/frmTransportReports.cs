@@ -1108,10 +1108,11 @@ namespace DRATAVIO
                 dtDet = GeneralClass.SelectionQuery(SqlPrnt);
 
                 // When self-vehicle booking challans are enabled, their rows are fetched
-                // separately and appended to dtDet. QrySelf aliases its vehicle columns
+                // separately and appended to dtDet, for the selections that build QrySelf (the
+                // challan types 0 to 2). QrySelf aliases its vehicle columns
                 // (VehBookingDdate, VehFreight, VehTollTax and so on) to the docket column names,
                 // so Merge lines them up by name instead of adding new columns.
-                if (GeneralClass.TptChallanForSelfVehicleBookingReqrd)
+                if (GeneralClass.TptChallanForSelfVehicleBookingReqrd && QrySelf != "")
                 {
                     dtRec = GeneralClass.SelectionQuery(QrySelf);
                     // Merge matches columns by name. A column name in QrySelf that is missing from

@@ -20,12 +20,13 @@ namespace DRATAVIO.Tests
         readonly string compType = GeneralClass.CompType, compTaxType = GeneralClass.CompTaxType, taxPattern = GeneralClass.TaxPattern,
             joint = GeneralClass.JointMastersReqrd, roundOff = GeneralClass.RoundOffLedgerCode, askPrint = GeneralClass.AskPrintDetailReqrd;
         readonly int stateNo = GeneralClass.MainCompanyStateNo;
+        readonly bool selfVehChallans = GeneralClass.TptChallanForSelfVehicleBookingReqrd;
 
         public void Dispose()
         {
             GeneralClass.CompType = compType; GeneralClass.CompTaxType = compTaxType; GeneralClass.TaxPattern = taxPattern;
             GeneralClass.JointMastersReqrd = joint; GeneralClass.RoundOffLedgerCode = roundOff; GeneralClass.AskPrintDetailReqrd = askPrint;
-            GeneralClass.MainCompanyStateNo = stateNo;
+            GeneralClass.MainCompanyStateNo = stateNo; GeneralClass.TptChallanForSelfVehicleBookingReqrd = selfVehChallans;
         }
 
         static void Seed()
@@ -631,6 +632,28 @@ namespace DRATAVIO.Tests
             Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
             Assert.Equal("CH701", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
             Assert.Equal("1800", C<TextBox>(f, "txtTotal").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void TransportReports_LoaderBillsOfAPartyAreListedWithSelfVehicleChallansOn()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into tptSaleLoader (CompId, FnYrCode, tpSalInvoiceNo, tpSalInvoiceDate, tpSalLdgCode, tpSalTotalAmount, tpSalTaxAmt, tpSalGrandTotal) values ('COID1001', 'FNY10001', 'LM/0701', '2026-06-15', 'LDG95002', 1000, 180, 1180)");
+            GeneralClass.InsUpDeleCall("Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalAmount, CompId, FnYrCode) values ('LM/0701', '1', 'JCB', 2, 'HRS', 1, 500, 1000, 'COID1001', 'FNY10001')");
+            GeneralClass.TptChallanForSelfVehicleBookingReqrd = true;
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 4;   // Invoice (Others), the loader bills
+            var party = C<ComboBox>(f, "cbParty");
+            party.SelectedIndex = party.Items.IndexOf("TPT PARTY");
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("LM/0701", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0][0].ToString());
+            Assert.Equal("1180", C<TextBox>(f, "txtTotal").Text);
+            var det = (DataTable)f.GetType().GetField("dtDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Assert.Equal("JCB", Assert.Single(det.Rows.Cast<DataRow>())["tpSalProduct"]);
             f.Close();
         }
 
