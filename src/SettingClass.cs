@@ -19,9 +19,9 @@ namespace DRATAVIO
 
         /// <summary>
         /// Copies the company's settings rows for the current CompID and FnYrCode into the static
-        /// fields of GeneralClass and GeneralClass2. A missing row in any table except mCtrlTrans
-        /// leaves that table's fields holding whatever they held before. Only a missing mCtrl row
-        /// is reported to the user.
+        /// fields of GeneralClass and GeneralClass2. A missing row in any table leaves that
+        /// table's fields holding whatever they held before. Only a missing mCtrl row is reported
+        /// to the user.
         /// </summary>
         public static void CtrlSetting()
         {
@@ -262,64 +262,67 @@ namespace DRATAVIO
                     " TptRateDetailsInChallanForVehicleReqrd, TptFeulLedgerForChallan " +
                     " from mCtrlTrans Where CompId='" + SqlValue(GeneralClass.CompID) + "' and FnYrCode='" + SqlValue(GeneralClass.FnYrCode) + "' ";
                 DataTable dtCtrltp = GeneralClass.SelectionQuery(strSql);
-                // Sets TptLedgerEntryOn from mCtrlTrans for transport companies. The
-                // TptLedgerEntryOn column selected from mCtrl is not assigned by the mCtrl block.
-                GeneralClass.TptLedgerEntryOn = dtCtrltp.Rows[0][0].ToString();
-                // Column 1 (MamulNoEffectLedger) is stored in MamulShouldNotEffectInLedger.
-                GeneralClass.MamulShouldNotEffectInLedger = dtCtrltp.Rows[0][1].ToString();
-                GeneralClass.TptVasuliReqrd = dtCtrltp.Rows[0][2].ToString();
-                GeneralClass.VehLedgerEffectAfterPODReqrd = dtCtrltp.Rows[0][3].ToString();
-                GeneralClass.BookingRegisterSql = dtCtrltp.Rows[0][4].ToString();
-                GeneralClass.SelfVehBookingReqrd = dtCtrltp.Rows[0][5].ToString();
+                if (dtCtrltp.Rows.Count > 0)
+                {
+                    // Sets TptLedgerEntryOn from mCtrlTrans for transport companies. The
+                    // TptLedgerEntryOn column selected from mCtrl is not assigned by the mCtrl block.
+                    GeneralClass.TptLedgerEntryOn = dtCtrltp.Rows[0][0].ToString();
+                    // Column 1 (MamulNoEffectLedger) is stored in MamulShouldNotEffectInLedger.
+                    GeneralClass.MamulShouldNotEffectInLedger = dtCtrltp.Rows[0][1].ToString();
+                    GeneralClass.TptVasuliReqrd = dtCtrltp.Rows[0][2].ToString();
+                    GeneralClass.VehLedgerEffectAfterPODReqrd = dtCtrltp.Rows[0][3].ToString();
+                    GeneralClass.BookingRegisterSql = dtCtrltp.Rows[0][4].ToString();
+                    GeneralClass.SelfVehBookingReqrd = dtCtrltp.Rows[0][5].ToString();
 
-                GeneralClass.BookingRegisterSqlOrderBy = dtCtrltp.Rows[0][6].ToString();
-                // Column 7 (MamulLedgerCode) is stored in MamulLedgerCodePaid. Its received
-                // counterpart is column 10.
-                GeneralClass.MamulLedgerCodePaid = dtCtrltp.Rows[0][7].ToString();
-                GeneralClass.LedgerMaintainOf = dtCtrltp.Rows[0][8].ToString();
-                // Convert.ToDecimal throws on DBNull.
-                GeneralClass.GRChargesDefault = Convert.ToDecimal(dtCtrltp.Rows[0][9]);
-                GeneralClass.MamulLedgerCodeRecd = dtCtrltp.Rows[0][10].ToString();
-                GeneralClass.AdvanceFromBookingDirectPostingReqrd = dtCtrltp.Rows[0][11].ToString();
+                    GeneralClass.BookingRegisterSqlOrderBy = dtCtrltp.Rows[0][6].ToString();
+                    // Column 7 (MamulLedgerCode) is stored in MamulLedgerCodePaid. Its received
+                    // counterpart is column 10.
+                    GeneralClass.MamulLedgerCodePaid = dtCtrltp.Rows[0][7].ToString();
+                    GeneralClass.LedgerMaintainOf = dtCtrltp.Rows[0][8].ToString();
+                    // Convert.ToDecimal throws on DBNull.
+                    GeneralClass.GRChargesDefault = Convert.ToDecimal(dtCtrltp.Rows[0][9]);
+                    GeneralClass.MamulLedgerCodeRecd = dtCtrltp.Rows[0][10].ToString();
+                    GeneralClass.AdvanceFromBookingDirectPostingReqrd = dtCtrltp.Rows[0][11].ToString();
 
-                GeneralClass.TptGrChargesShowExtraInBillReqrd = dtCtrltp.Rows[0][12].ToString();
-                GeneralClass.TptLoaderMachineBillingReqrd = dtCtrltp.Rows[0][13].ToString();
-                GeneralClass.TptBillingGrAmtPer = dtCtrltp.Rows[0][14].ToString();
-                GeneralClass.TptSupplementryGrAmtPer = dtCtrltp.Rows[0][15].ToString();
-                GeneralClass.TptRatesForVehicleInDocBookReqrd = dtCtrltp.Rows[0][16].ToString();
+                    GeneralClass.TptGrChargesShowExtraInBillReqrd = dtCtrltp.Rows[0][12].ToString();
+                    GeneralClass.TptLoaderMachineBillingReqrd = dtCtrltp.Rows[0][13].ToString();
+                    GeneralClass.TptBillingGrAmtPer = dtCtrltp.Rows[0][14].ToString();
+                    GeneralClass.TptSupplementryGrAmtPer = dtCtrltp.Rows[0][15].ToString();
+                    GeneralClass.TptRatesForVehicleInDocBookReqrd = dtCtrltp.Rows[0][16].ToString();
 
-                GeneralClass.TptDefaultPayMode = dtCtrltp.Rows[0]["TptDefaultPayMode"].ToString();
-                GeneralClass.TptDefaultBillingOn = dtCtrltp.Rows[0]["TptDefaultBillingOn"].ToString();
-                GeneralClass.TptDefaultFromStn = dtCtrltp.Rows[0]["TptDefaultFromStn"].ToString();
-                GeneralClass.BookingNoInLrEntryReqrd = dtCtrltp.Rows[0]["BookingNoInLrEntryReqrd"].ToString();
-                GeneralClass.VehicleLedgerShowReqrd = dtCtrltp.Rows[0]["VehicleLedgerShowReqrd"].ToString();
-                GeneralClass.TptOtherGrEntryReqrd = dtCtrltp.Rows[0]["TptOtherGrEntryReqrd"].ToString();
-                GeneralClass.UnloadingInExtraAtBillingForBrokersReqrd = dtCtrltp.Rows[0]["UnloadingInExtraAtBillingForBrokersReqrd"].ToString();
-                GeneralClass.TptManualBillingReqrd = dtCtrltp.Rows[0]["TptManualBillingReqrd"].ToString();
-                GeneralClass.BrokerWiseReceiveChallanReqrdTpt = Convert.ToBoolean(dtCtrltp.Rows[0]["BrokerWiseReceiveChallanReqrdTpt"]);
-                GeneralClass.InVasuliModeInvoiceNotReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["InVasuliModeInvoiceNotReqrd"]);
-                // Convert.ToInt32 throws on DBNull.
-                GeneralClass.DecimalInWeightTptReqrd = Convert.ToInt32(dtCtrltp.Rows[0]["DecimalInWeightTptReqrd"]);
-                GeneralClass.TptVasuliPurchaseLedgerCode = dtCtrltp.Rows[0]["TptVasuliPurchaseLedgerCode"].ToString();
-                GeneralClass.TptAdvanceRecevingInGrEntryReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptAdvanceRecevingInGrEntryReqrd"]);
+                    GeneralClass.TptDefaultPayMode = dtCtrltp.Rows[0]["TptDefaultPayMode"].ToString();
+                    GeneralClass.TptDefaultBillingOn = dtCtrltp.Rows[0]["TptDefaultBillingOn"].ToString();
+                    GeneralClass.TptDefaultFromStn = dtCtrltp.Rows[0]["TptDefaultFromStn"].ToString();
+                    GeneralClass.BookingNoInLrEntryReqrd = dtCtrltp.Rows[0]["BookingNoInLrEntryReqrd"].ToString();
+                    GeneralClass.VehicleLedgerShowReqrd = dtCtrltp.Rows[0]["VehicleLedgerShowReqrd"].ToString();
+                    GeneralClass.TptOtherGrEntryReqrd = dtCtrltp.Rows[0]["TptOtherGrEntryReqrd"].ToString();
+                    GeneralClass.UnloadingInExtraAtBillingForBrokersReqrd = dtCtrltp.Rows[0]["UnloadingInExtraAtBillingForBrokersReqrd"].ToString();
+                    GeneralClass.TptManualBillingReqrd = dtCtrltp.Rows[0]["TptManualBillingReqrd"].ToString();
+                    GeneralClass.BrokerWiseReceiveChallanReqrdTpt = Convert.ToBoolean(dtCtrltp.Rows[0]["BrokerWiseReceiveChallanReqrdTpt"]);
+                    GeneralClass.InVasuliModeInvoiceNotReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["InVasuliModeInvoiceNotReqrd"]);
+                    // Convert.ToInt32 throws on DBNull.
+                    GeneralClass.DecimalInWeightTptReqrd = Convert.ToInt32(dtCtrltp.Rows[0]["DecimalInWeightTptReqrd"]);
+                    GeneralClass.TptVasuliPurchaseLedgerCode = dtCtrltp.Rows[0]["TptVasuliPurchaseLedgerCode"].ToString();
+                    GeneralClass.TptAdvanceRecevingInGrEntryReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptAdvanceRecevingInGrEntryReqrd"]);
 
-                GeneralClass.TptToStationReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptToStationReqrd"]);
-                GeneralClass.TptGrDetailsInBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptGrDetailsInBookingReqrd"]);
-                GeneralClass.TptSelfVehicleEntryOn = dtCtrltp.Rows[0]["TptSelfVehicleEntryOn"].ToString();
-                GeneralClass.TptBillingAfterAdvanceDeductionReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptBillingAfterAdvanceDeductionReqrd"]);
-                GeneralClass.TptBillExtraHeading = dtCtrltp.Rows[0]["TptBillExtraHeading"].ToString();
-                GeneralClass.TptBillGrChargesHeading = dtCtrltp.Rows[0]["TptBillGrChargesHeading"].ToString();
-                GeneralClass.TptBillDoorDelvHeading = dtCtrltp.Rows[0]["TptBillDoorDelvHeading"].ToString();
-                GeneralClass.TptBillOtherHeading = dtCtrltp.Rows[0]["TptBillOtherHeading"].ToString();
-                GeneralClass.TptBillOther2Heading = dtCtrltp.Rows[0]["TptBillOther2Heading"].ToString();
-                // The column TptSingleInvForBothBooking is stored under the longer field name.
-                GeneralClass.TptSingleInvoiceForBothBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptSingleInvForBothBooking"]);
-                GeneralClass.TptAdvanceShouldNotBeEffectInAccSelfVehReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptAdvanceShouldNotBeEffectInAccSelfVehReqrd"]);
-                GeneralClass.TptFreightLedgerPurchase = dtCtrltp.Rows[0]["TptFreightLedgerPurchase"].ToString();
-                GeneralClass.TptChallanForSelfVehicleBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptChallanForSelfVehicleBookingReqrd"]);
-                GeneralClass.TptRateDetailsInChallanForVehicleReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptRateDetailsInChallanForVehicleReqrd"]);
-                // The column TptFeulLedgerForChallan is stored in TptFeulLedgerCodeForChallan.
-                GeneralClass.TptFeulLedgerCodeForChallan = dtCtrltp.Rows[0]["TptFeulLedgerForChallan"].ToString();
+                    GeneralClass.TptToStationReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptToStationReqrd"]);
+                    GeneralClass.TptGrDetailsInBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptGrDetailsInBookingReqrd"]);
+                    GeneralClass.TptSelfVehicleEntryOn = dtCtrltp.Rows[0]["TptSelfVehicleEntryOn"].ToString();
+                    GeneralClass.TptBillingAfterAdvanceDeductionReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptBillingAfterAdvanceDeductionReqrd"]);
+                    GeneralClass.TptBillExtraHeading = dtCtrltp.Rows[0]["TptBillExtraHeading"].ToString();
+                    GeneralClass.TptBillGrChargesHeading = dtCtrltp.Rows[0]["TptBillGrChargesHeading"].ToString();
+                    GeneralClass.TptBillDoorDelvHeading = dtCtrltp.Rows[0]["TptBillDoorDelvHeading"].ToString();
+                    GeneralClass.TptBillOtherHeading = dtCtrltp.Rows[0]["TptBillOtherHeading"].ToString();
+                    GeneralClass.TptBillOther2Heading = dtCtrltp.Rows[0]["TptBillOther2Heading"].ToString();
+                    // The column TptSingleInvForBothBooking is stored under the longer field name.
+                    GeneralClass.TptSingleInvoiceForBothBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptSingleInvForBothBooking"]);
+                    GeneralClass.TptAdvanceShouldNotBeEffectInAccSelfVehReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptAdvanceShouldNotBeEffectInAccSelfVehReqrd"]);
+                    GeneralClass.TptFreightLedgerPurchase = dtCtrltp.Rows[0]["TptFreightLedgerPurchase"].ToString();
+                    GeneralClass.TptChallanForSelfVehicleBookingReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptChallanForSelfVehicleBookingReqrd"]);
+                    GeneralClass.TptRateDetailsInChallanForVehicleReqrd = Convert.ToBoolean(dtCtrltp.Rows[0]["TptRateDetailsInChallanForVehicleReqrd"]);
+                    // The column TptFeulLedgerForChallan is stored in TptFeulLedgerCodeForChallan.
+                    GeneralClass.TptFeulLedgerCodeForChallan = dtCtrltp.Rows[0]["TptFeulLedgerForChallan"].ToString();
+                }
             }
 
             // mCtrlOther2 is read for every company type. Its Boolean and decimal conversions
