@@ -619,7 +619,7 @@ namespace DRATAVIO
                                 {
                                     SqlPrnt = " Select tptDocChallan.tSchChallanNo as ChallanNo, tSchChallanDate as Date, V_ParMas.Party, Place, tSchFreightVeh as " +
                                 " Amount,  tSchLrNo as GRNO, DocLrDate, ToStn, DocDeleveryMode, DocPayMode, DocTax, " +
-                                " DocGrandTotal, DocActualWeight, Unit, DocNoOfCase from tptDocChallan Join V_ParMas on  tptDocChallan.tSchBrokCode=V_ParMas.LdgCode " +
+                                " DocGrandTotal, DocActualWeight, Unit, DocNoOfCase from tptDocChallan Join V_ParMas on  tptDocChallan.tSchVehCode=V_ParMas.LdgCode " +
                                 " Join tptDocChallanDetails on tptDocChallan.tSchChallanNo=tptDocChallanDetails.tSchChallanNo " +
                                 " Join V_TptBookingDocket on tptDocChallanDetails.tSchLrNo=V_TptBookingDocket.DocLrNo" +
                                 " Where tptDocChallan.CompId='" + GeneralClass.CompID + "'  and tptDocChallan.FnYrCode='" + GeneralClass.FnYrCode + "'" +
@@ -629,7 +629,7 @@ namespace DRATAVIO
                                 " as Amount,  tSchLrNo as GRNO, VehBookingDdate as DocLrDate, ToStn, VehDeleveryMode as " +
                                 " DocDeleveryMode, VehPayMode as  DocPayMode, VehTollTax as DocTax, " +
                                 " VehFreight as  DocGrandTotal, VehChargedWeight as DocActualWeight, Unit, VehNoOfCase as DocNoOfCase from tptDocChallan " +
-                                " Join V_ParMas on  tptDocChallan.tSchBrokCode=V_ParMas.LdgCode " +
+                                " Join V_ParMas on  tptDocChallan.tSchVehCode=V_ParMas.LdgCode " +
                                 " Join tptDocChallanDetails on tptDocChallan.tSchChallanNo=tptDocChallanDetails.tSchChallanNo " +
                                 " Join V_TptBookingVehSelf on tptDocChallanDetails.tSchLrNo=V_TptBookingVehSelf.VehGrNo " +
                                 " Where tptDocChallan.CompId='" + GeneralClass.CompID + "'  and tptDocChallan.FnYrCode='" + GeneralClass.FnYrCode + "' and tSchEntType='VehBookSelf' " +

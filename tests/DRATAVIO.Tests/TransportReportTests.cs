@@ -658,6 +658,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TransportReports_VehicleChallansWithSelfVehicleChallansOn_PrintTheVehicle()
+        {
+            Seed();
+            GeneralClass.TptChallanForSelfVehicleBookingReqrd = true;
+            var f = Open<frmTransportReports>();
+            C<ComboBox>(f, "cbType").SelectedIndex = 1;   // Challan (Vehicle)
+            June(f);
+            Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+            C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+            Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+            Assert.Equal("MH12 AB 1234", ((DataTable)C<DataGridView>(f, "dgvList").DataSource).Rows[0]["Party"].ToString());
+            var det = (DataTable)f.GetType().GetField("dtDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            Assert.Equal("CH701|MH12 AB 1234|GR702", string.Join("|", new[] { "ChallanNo", "Party", "GRNO" }.Select(c => Assert.Single(det.Rows.Cast<DataRow>())[c].ToString())));
+            f.Close();
+        }
+
+        [Fact]
         public void TransportReports_ReceivedChallansOfJuneArePrintedFromTheReportTable()
         {
             Seed();
