@@ -114,7 +114,7 @@ namespace DRATAVIO
                     {
                         string printer, reportfilePath, repName;
                         // Debit notes have no cheque report of their own and fall through to the
-                        // payment cheque layout. They also get no selection formula below.
+                        // payment cheque layout, which is then limited to the voucher's number.
                         repName = "ChequePayment.rpt";
                         if (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Receipt (Other)")
                             repName = "ChequeReceipt.rpt";
@@ -141,7 +141,7 @@ namespace DRATAVIO
 
                             if (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Receipt (Other)")
                                 Crd.RecordSelectionFormula = "{V_RecRep.RecNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";
-                            else if (cbVoucherType.Text == "Payment")
+                            else if (repName == "ChequePayment.rpt")
                                 Crd.RecordSelectionFormula = "{V_PayRep.PayNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";
                             else if (cbVoucherType.Text == "Contra")
                                 Crd.RecordSelectionFormula = "{V_ConRep.ConNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";

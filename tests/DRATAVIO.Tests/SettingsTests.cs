@@ -205,7 +205,7 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>Presses OK on the print dialog a screen opens.</summary>
-        static void AnswerPrintDialog(Action a)
+        internal static void AnswerPrintDialog(Action a)
         {
             var t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>

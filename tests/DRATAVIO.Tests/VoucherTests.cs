@@ -304,6 +304,40 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Cheque Print of a payment prints that payment's cheque; a debit note falls to the same
+        /// cheque layout, which is limited to the note's number, so no payment's cheque comes out.
+        /// </summary>
+        [Fact]
+        public void ChequePrint_PrintsOnlyTheVouchersOwnCheque()
+        {
+            Data();
+            Sql("Insert into vPayment (CompId, PaySno, PayNo, PayDate, PayType, PayLdgCode, PayAmount, PayChNo, FnYrCode) values ('COID1001', 90, 'PYQ-90', '2026-05-10', 'Cr', 'LDG30002', 400, '111222', 'FNY10001')");
+            Sql("Insert into vPayDetail (CompId, PayNo, PaySr, PayType, PayLdgCode, PayAmount) values ('COID1001', 'PYQ-90', 1, 'Dr', 'LDG30003', 400)");
+            Sql("Insert into vDebitNote (CompId, DnSno, DnNo, DnDate, DnType, DnLdgCode, DnAmount, FnYrCode) values ('COID1001', 90, 'DNQ-90', '2026-05-10', 'Dr', 'LDG30003', 250, 'FNY10001')");
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChequePayment.txt");
+            try
+            {
+                foreach (var v in new[] { "Payment|PYQ-90", "Debit Note|DNQ-90" })
+                {
+                    var f = Open(v.Split('|')[0]);
+                    Set(f, "txtVoucherNo", v.Split('|')[1]);
+                    Set(f, "cbPrintFormat", 2);
+                    System.IO.File.Delete(file);
+                    SettingsTests.AnswerPrintDialog(() => Call(f, "cbPrintFormat_KeyPress", C(f, "cbPrintFormat"), Enter));
+                    var lines = System.IO.File.ReadAllLines(file);
+                    // the report's name, the payment view's columns, then the payment's line alone
+                    Assert.Contains("PayNo", lines[1]);
+                    Assert.Equal(v.StartsWith("Payment") ? 3 : 2, lines.Length);
+                    f.Close();
+                }
+            }
+            finally
+            {
+                Sql("Delete from vPayment Where PayNo='PYQ-90'"); Sql("Delete from vPayDetail Where PayNo='PYQ-90'"); Sql("Delete from vDebitNote Where DnNo='DNQ-90'");
+            }
+        }
+
         /// <summary>Enter on a contra's cheque number moves on to the cheque date: only receipts and payments look for a repeated cheque.</summary>
         [Fact]
         public void Contra_EnterOnTheChequeNo_MovesToTheChequeDate()
