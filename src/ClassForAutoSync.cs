@@ -683,6 +683,11 @@ namespace DRATAVIO
 
             DataTable dtOnlineSeries = GeneralClass.SelectionQuery(SQL);
 
+            SQL = " Select SttNo from mLedger Join mState on mLedger.SttCode=mState.SttCode Where LdgCode=? ";
+            OleDbCommand cmdState = new OleDbCommand(SQL, GeneralClass.con);
+            cmdState.Parameters.AddWithValue("?", GeneralClass.CashSaleLedgerCode);
+            int.TryParse(Convert.ToString(cmdState.ExecuteScalar()), out StateNo);
+
             DataTable dtSaleCh = null;
             string BillNos = "";
 

@@ -13,6 +13,11 @@ using System.Data;
         {
             String InvoiceList = "";
 
+            SQL = " Select SttNo from mLedger Join mState on mLedger.SttCode=mState.SttCode Where LdgCode=? ";
+            OleDbCommand cmdState = new OleDbCommand(SQL, GeneralClass.con);
+            cmdState.Parameters.AddWithValue("?", GeneralClass.CashSaleLedgerCode);
+            int.TryParse(Convert.ToString(cmdState.ExecuteScalar()), out StateNo);
+
             for (int x = 0; x < LstBillsOnlineFiltered.Count; x++)
             {
                 // Selects every online row belonging to the current bill number. CopyToDataTable

@@ -153,6 +153,11 @@ namespace DRATAVIO
             SQL = " Select sName from mSeriesSub Where sType='Sale' and sName like '%Online%' and CompId='" + GeneralClass.CompID + "' and FnYrCode='" + GeneralClass.FnYrCode + "' Order by sName ";
             DataTable dtFound = GeneralClass.SelectionQuery(SQL);
 
+            SQL = " Select SttNo from mLedger Join mState on mLedger.SttCode=mState.SttCode Where LdgCode=? ";
+            OleDbCommand cmdState = new OleDbCommand(SQL, GeneralClass.con);
+            cmdState.Parameters.AddWithValue("?", GeneralClass.CashSaleLedgerCode);
+            int.TryParse(Convert.ToString(cmdState.ExecuteScalar()), out StateNo);
+
 
             DataTable dtSaleCh = null;
             string online = "";

@@ -162,6 +162,28 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Online bills are booked to the cash sale ledger: with that ledger in the company's own
+        /// state, the timed sync and the screen's save split the tax into SGST and CGST.
+        /// </summary>
+        [Fact]
+        public void OnlineBillsInTheCompanysStateBookLocalTax()
+        {
+            Seed();
+            GeneralClass.MainCompanyStateNo = 27;
+            if (One("Select LdgCode from mLedger where LdgCode='LDC001'") == null)
+                GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode) values ('COID1001', 'LDC001', 'CASH SALE', 'STT10001')");
+            OnlineBill(511, "Delivered");
+            ClassForAutoSync.ShowBillsFromOnlineServerAndSaveAlso();
+            OnlineBill(512, "Delivered");
+            var f = Open();
+            Dialogs.Answer(() => C<ComboBox>(f, "cbType").SelectedItem = "Show Bills To Save");
+            Click(f, "btnSaveBillsFromOnline_Click");
+            f.Close();
+            foreach (string no in new[] { "511", "512" })
+                Assert.Equal("CGS18 18.00,SGS18 18.00", One("Select group_concat(PLLdgCode, ' ', PLCredit order by PLLdgCode) from tPartyLedger where PLTranNo='" + no + "' and PLTranType='Sale Tax'"));
+        }
+
         [Fact]
         public void TimedSyncUploadsStockAndFetchesBillsThenCancelsThem()
         {
