@@ -9,8 +9,8 @@ namespace DRATAVIO
     public partial class frmSettings : Form, ICommon
     {
         /// <summary>
-        /// This runs two separate transactions. The first executes whatever SQL holds on entry.
-        /// FormProcUpdateParty then rebuilds SQL, and the second transaction executes that text.
+        /// This runs two separate transactions. The first executes the SQL FormProcUpdateParty
+        /// builds. The second drops its #tmpDrCr, so the next click can make it again.
         /// The first commit is not undone if the second part fails.
         /// </summary>
         void BtnPartyBalance_Click()
@@ -18,6 +18,7 @@ namespace DRATAVIO
             try
             {
 
+                FormProcUpdateParty();
                 OlTrSave = null;
                 OlTrSave = GeneralClass.con.BeginTransaction() as System.Data.OleDb.OleDbTransaction;
 
@@ -28,7 +29,7 @@ namespace DRATAVIO
                 cmd.CommandText = SQL;
                 cmd.ExecuteNonQuery();
                 OlTrSave.Commit();
-                FormProcUpdateParty();
+                SQL = " drop table #tmpDrCr ";
                 OlTrSave = null;
                 OlTrSave = GeneralClass.con.BeginTransaction() as System.Data.OleDb.OleDbTransaction;
 
@@ -52,7 +53,8 @@ namespace DRATAVIO
             // themselves run later in BtnPartyBalance_Click.
             this.Cursor = Cursors.WaitCursor;
             // Builds one row per ledger in #tmpDrCr with its net movement for the current year and
-            // company, where Balance is Sum(Dr-Cr) and DrCr is 'Dr' when that sum is zero or
+            // company, where Balance is the sum of debits (PLsTotal+PLDebit) less credits
+            // (PLpTotal+PLCredit) and DrCr is 'Dr' when that sum is zero or
             // positive and 'Cr' when it is negative. Ledger 'ACD141' is left out and so never gets
             // a row. The closing Update then replaces OpBalance and DrCr with the mOpLedger
             // opening amount and side wherever an opening row exists. Ledgers without one keep
@@ -61,8 +63,8 @@ namespace DRATAVIO
                 "(CompID varchar(20), FnYrCode varchar(20), LdgCode varchar(20), Balance money, DrCr varchar(5), OpBalance Money )" +
 
                 " insert into #tmpDrCr" +
-                " select CompID, FnYrCode, LdgCode, Sum(Dr-Cr), DrCr = (case when  Sum(Dr-Cr) >=0 then 'Dr' else 'Cr' end), 0 from tPartyLedger " +
-                " where tPartyLedger.ledgcode not in ('ACD141') And FnYrCode ='" + GeneralClass.FnYrCode + "' and  CompID='" + GeneralClass.CompID + "' Group by CompID, FnYrCode, LdgCode " +
+                " select CompID, FnYrCode, PLLdgCode, Sum(PLsTotal+PLDebit-PLpTotal-PLCredit), DrCr = (case when  Sum(PLsTotal+PLDebit-PLpTotal-PLCredit) >=0 then 'Dr' else 'Cr' end), 0 from tPartyLedger " +
+                " where tPartyLedger.PLLdgCode not in ('ACD141') And FnYrCode ='" + GeneralClass.FnYrCode + "' and  CompID='" + GeneralClass.CompID + "' Group by CompID, FnYrCode, PLLdgCode " +
                 " Update #tmpDrCr Set OpBalance = O.Opening, DrCr=O.BalType From mOpLedger O Where O.LdgCode=#tmpDrCr.LdgCode And O.FnYrCode=#tmpDrCr.FnYrCode And O.CompID=#tmpDrCr.CompID";
 
             // This only builds the SQL text and runs nothing. BtnPartyBalance_Click executes it

@@ -265,6 +265,39 @@ namespace DRATAVIO.Tests
             again.Close();
         }
 
+        /// <summary>
+        /// Party balance update with a statement an opening routine left behind: each party takes
+        /// its opening and side (one without an opening row: 0 and the side of its movement), on
+        /// a second run too.
+        /// </summary>
+        [Fact]
+        public void PartyBalanceUpdateSetsEachPartysOpeningAndSide()
+        {
+            var f = Open<frmSettings>();
+            try
+            {
+                Sql("Insert into mOpLedger (CompID, OplCode, LdgCode, Opening, BalType, OpenDate, FnYrCode) values ('COID1001', 'OPL19951', 'LDG19951', 500, 'Dr', '2026-04-01', 'FNY10001')");
+                Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values " +
+                    "('COID1001', 'Opening', 'LDG19951', 'OPL19951', '2026-04-01', 0, 0, 0, 500, 'FNY10001'), ('COID1001', 'Sale', 'LDG19951', 'B1', '2026-05-01', 0, 200, 0, 0, 'FNY10001'), " +
+                    "('COID1001', 'Purchase', 'LDG19952', 'P1', '2026-05-01', 300, 0, 0, 0, 'FNY10001')");
+                Sql("Insert into mPartyLastRate (CompID, FnYrCode, LdgCode, LdgBalPOS_Neg, LdgOpBal) values ('COID1001', 'FNY10001', 'LDG19951', '0', 99), ('COID1001', 'FNY10001', 'LDG19952', '0', 99)");
+                for (int run = 0; run < 2; run++)
+                {
+                    f.GetType().GetField("SQL", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, " Insert into mOpLedger values (?,?,?,?, ?,?,? )");
+                    Call(f, "BtnPartyBalance_Click");
+                    Assert.Empty(Dialogs.Shown);
+                    Assert.Equal("LDG19951 500.00 1,LDG19952 0.00 -1", One("Select group_concat(LdgCode, ' ', LdgOpBal, ' ', LdgBalPOS_Neg order by LdgCode) from mPartyLastRate Where LdgCode in ('LDG19951', 'LDG19952')"));
+                }
+            }
+            finally
+            {
+                Sql("Delete from mPartyLastRate Where LdgCode in ('LDG19951', 'LDG19952')");
+                Sql("Delete from tPartyLedger Where PLLdgCode in ('LDG19951', 'LDG19952')");
+                Sql("Delete from mOpLedger Where LdgCode='LDG19951'");
+                f.Close();
+            }
+        }
+
         [Fact]
         public void OtherTabSavesItsYesNoSettingsAndTexts()
         {
