@@ -87,7 +87,7 @@ namespace DRATAVIO
                             // inside the quoted value in the selection formula.
                             if (cbVoucherType.Text == "Receipt" || cbVoucherType.Text == "Receipt (Other)")
                                 Crd.RecordSelectionFormula = "{V_RecRep.RecNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";
-                            else if (cbVoucherType.Text == "Payment")
+                            else if (repName == "Payment.rpt")
                                 Crd.RecordSelectionFormula = "{V_PayRep.PayNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";
                             else if (cbVoucherType.Text == "Contra")
                                 Crd.RecordSelectionFormula = "{V_ConRep.ConNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";

@@ -306,23 +306,25 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// Cheque Print of a payment prints that payment's cheque; a debit note falls to the same
-        /// cheque layout, which is limited to the note's number, so no payment's cheque comes out.
+        /// cheque layout, and a journal's Print to the payment layout, each limited to the
+        /// voucher's number, so no payment comes out.
         /// </summary>
         [Fact]
-        public void ChequePrint_PrintsOnlyTheVouchersOwnCheque()
+        public void ChequePrintAndPrint_PrintOnlyTheVouchersOwnRows()
         {
             Data();
             Sql("Insert into vPayment (CompId, PaySno, PayNo, PayDate, PayType, PayLdgCode, PayAmount, PayChNo, FnYrCode) values ('COID1001', 90, 'PYQ-90', '2026-05-10', 'Cr', 'LDG30002', 400, '111222', 'FNY10001')");
             Sql("Insert into vPayDetail (CompId, PayNo, PaySr, PayType, PayLdgCode, PayAmount) values ('COID1001', 'PYQ-90', 1, 'Dr', 'LDG30003', 400)");
             Sql("Insert into vDebitNote (CompId, DnSno, DnNo, DnDate, DnType, DnLdgCode, DnAmount, FnYrCode) values ('COID1001', 90, 'DNQ-90', '2026-05-10', 'Dr', 'LDG30003', 250, 'FNY10001')");
-            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChequePayment.txt");
             try
             {
-                foreach (var v in new[] { "Payment|PYQ-90", "Debit Note|DNQ-90" })
+                foreach (var v in new[] { "Payment|PYQ-90|2|ChequePayment", "Debit Note|DNQ-90|2|ChequePayment", "Journal|JVQ-90|1|Payment" })
                 {
-                    var f = Open(v.Split('|')[0]);
-                    Set(f, "txtVoucherNo", v.Split('|')[1]);
-                    Set(f, "cbPrintFormat", 2);
+                    var p = v.Split('|');
+                    var f = Open(p[0]);
+                    Set(f, "txtVoucherNo", p[1]);
+                    Set(f, "cbPrintFormat", int.Parse(p[2]));
+                    string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p[3] + ".txt");
                     System.IO.File.Delete(file);
                     SettingsTests.AnswerPrintDialog(() => Call(f, "cbPrintFormat_KeyPress", C(f, "cbPrintFormat"), Enter));
                     var lines = System.IO.File.ReadAllLines(file);
