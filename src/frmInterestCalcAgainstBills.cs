@@ -135,8 +135,8 @@ namespace DRATAVIO
             {
 
             }
-            // Only debtor and creditor groups get a query; for loan groups, or when the party
-            // lookup failed, SQL keeps whatever statement it last held.
+            // Only debtor and creditor groups have bills to list; a loan party, or a failed party
+            // lookup, shows no rows.
             if (Type == "SUNDRY DEBTORS")
                 SQL = " Select PlaInvoiceNo, SalInvoiceDate, SalDueDate,MAX(SalGrandTotal) as BillAmount, (SUM(PlaDebit)-SUM(PlaCredit)) as Balance " +
                       " from tParLedgBillAdjust Left Join tSale on tParLedgBillAdjust.PlaInvoiceNo=tSale.SalInvoiceNo " +
@@ -149,7 +149,7 @@ namespace DRATAVIO
 
             // CodeParty is set in cbParty_Leave, so this runs against the party last left in the
             // combo, not necessarily the one shown.
-            DataTable dt = SelectionQuery(SQL, CodeParty);
+            DataTable dt = Type == "SUNDRY DEBTORS" || Type == "SUNDRY CREDITORS" ? SelectionQuery(SQL, CodeParty) : new DataTable();
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 intrestAmount = 0;

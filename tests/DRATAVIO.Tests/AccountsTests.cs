@@ -268,6 +268,26 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void InterestAgainstBillsListsNoBillsForALoanParty()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, InterestPer, CrDaysForInt) values ('COID1001', 'LDG10109', 'CITY BANK LOAN', 'ACG10010', 'Bill By Bill', 12, '0')");
+            try
+            {
+                var f = Open<frmInterestCalcAgainstBills>();
+                Set(f, "cbParty", "RAM STORES");
+                Call(f, "cbParty_Leave", f, EventArgs.Empty);
+                // the secured loan picked and shown (Ctrl+H) from the party box
+                Set(f, "cbParty", "CITY BANK LOAN");
+                Call(f, "SHOW");
+                Assert.Equal(0, ((DataGridView)C(f, "dgvDetail")).Rows.Count);
+                Assert.Equal("0", C(f, "textBox1").Text);
+                f.Close();
+            }
+            finally { Sql("Delete from mLedger Where LdgCode='LDG10109'"); }
+        }
+
+        [Fact]
         public void BillByBillAdjustedOutstandingShowsEachBillWithItsReceipts()
         {
             Data();
