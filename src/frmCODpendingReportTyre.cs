@@ -136,9 +136,11 @@ namespace DRATAVIO
             if (cbType.SelectedIndex == 0)
             {
                
-                // The left join groups by PlaTranDate, so one bill paid on two dates gives two
-                // rows, each with that date's summed debit.
-                this.SQL = "  Select PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal as MerchanValue ,PlaTranDate, SUM(PlaDebit)  from tPurchase left join tParLedgBillAdjust on tPurchase.PurInvoiceNo=tParLedgBillAdjust.PlaInvoiceNo where tPurchase.PurLdgCode=?  and PurCOD=1 and PurInwardDate between ? and ? group by  PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal,PlaTranDate ";
+                // Only the party's own debits against the bill count as payments, not the bill's
+                // own credit row nor another ledger's bill of the same number. The left join groups
+                // by PlaTranDate, so one bill paid on two dates gives two rows, each with that
+                // date's summed debit.
+                this.SQL = "  Select PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal as MerchanValue ,PlaTranDate, SUM(PlaDebit)  from tPurchase left join tParLedgBillAdjust on tPurchase.PurInvoiceNo=tParLedgBillAdjust.PlaInvoiceNo and tParLedgBillAdjust.PlaLdgCode=tPurchase.PurLdgCode and tParLedgBillAdjust.PlaDebit<>0 where tPurchase.PurLdgCode=?  and PurCOD=1 and PurInwardDate between ? and ? group by  PurInwardNo,PurInwardDate,PurInvoiceNo,PurInvoiceDate,PurGrandTotal,PlaTranDate ";
                 // The dates are sent as yyyy-MM-dd text in the order party, from, to, matching the
                 // three markers.
                 System.Data.DataTable dtCodBills = SelectionQuery(SQL, CodeParty, dtpBillsFrom.Value.ToString("yyyy-MM-dd"), dtpBillsTo.Value.ToString("yyyy-MM-dd"));

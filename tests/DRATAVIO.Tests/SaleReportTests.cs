@@ -273,6 +273,11 @@ namespace DRATAVIO.Tests
             var day = new DateTime(2026, 7, 3);
             Row("tPurchase", "CompId", "COID1001", "PurSno", 7, "PurInwardNo", "P7", "PurInwardDate", day, "PurInvoiceNo", "B707", "PurInvoiceDate", day,
                 "PurLdgCode", "LDG40001", "PurTotalAmount", 300, "PurGrandTotal", 300, "PurTaxType", "Local", "PurSeries", "Purchase", "PurCOD", 1);
+            // the bill's own row, as a purchase from a bill-by-bill party posts it, and another party's bill of the same number, received
+            Row("tParLedgBillAdjust", "CompId", "COID1001", "PlaTranType", "Purchase", "PlaLdgCode", "LDG40001", "PlaTranNo", "P7", "PlaInvoiceNo", "B707",
+                "PlaTranDate", day, "PlaCredit", 300, "PlaDebit", 0, "PlaInvoiceDate", day);
+            Row("tParLedgBillAdjust", "CompId", "COID1001", "PlaTranType", "Receipt", "PlaLdgCode", "LDG40002", "PlaTranNo", "RC7", "PlaInvoiceNo", "B707",
+                "PlaTranDate", day.AddDays(2), "PlaDebit", 500, "PlaInvoiceDate", day);
             try
             {
                 Set(f, "cbParty", "ACME TRADERS");
@@ -282,12 +287,13 @@ namespace DRATAVIO.Tests
                 Call(f, "SHOW");
                 Assert.Empty(Dialogs.Shown);
                 var g = Grid(f, "dgvDetail");
+                Assert.Equal(1, g.Rows.Count);
                 Assert.Equal("P7", Cell(g, 0, 0));
                 Assert.Equal("", Cell(g, 0, 5));     // no paid date
                 Assert.Equal((decimal)Math.Round(300f * 1 * (DateTime.Today - day).Days / 100, 2), Dec(Cell(g, 0, 7)));   // 300 at 1% a day so far
                 f.Close();
             }
-            finally { GeneralClass.InsUpDeleCall("Delete from tPurchase Where PurInwardNo='P7'"); }
+            finally { GeneralClass.InsUpDeleCall("Delete from tPurchase Where PurInwardNo='P7'"); GeneralClass.InsUpDeleCall("Delete from tParLedgBillAdjust Where PlaInvoiceNo='B707'"); }
         }
 
         [Fact]
