@@ -143,9 +143,11 @@ namespace DRATAVIO
                       " Where PlaLdgCode=? Group by PlaInvoiceNo, SalInvoiceDate, SalDueDate Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0 ";
 
             else if (Type == "SUNDRY CREDITORS")
-                SQL = " Select PlaInvoiceNo, PurInwardDate, PurDueDate, MAX(PurGrandTotal) as BillAmount, SUM(PlaCredit)-SUM(PlaDebit) as Balance " +
+                // Payments carry no inward number, so they join no purchase; the bill's dates are
+                // taken over its rows so its payments count in the same group.
+                SQL = " Select PlaInvoiceNo, MAX(PurInwardDate), MAX(PurDueDate), MAX(PurGrandTotal) as BillAmount, SUM(PlaCredit)-SUM(PlaDebit) as Balance " +
                       " from tParLedgBillAdjust Left Join tPurchase on tParLedgBillAdjust.PlaInwardNo=tPurchase.PurInwardNo " +
-                      " Where PlaLdgCode=? Group By PlaInvoiceNo,PurInwardDate, PurDueDate Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 ";
+                      " Where PlaLdgCode=? Group By PlaInvoiceNo Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 ";
 
             // CodeParty is set in cbParty_Leave, so this runs against the party last left in the
             // combo, not necessarily the one shown.

@@ -288,6 +288,29 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void InterestAgainstBillsTakesASuppliersPaymentsOffItsBill()
+        {
+            Data();
+            string due = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd");
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, InterestPer, CrDaysForInt) values ('COID1001', 'LDG10111', 'SHAH SUPPLIERS', 'ACG10002', 'Bill By Bill', 18, '0')");
+            Sql("Insert into tPurchase (CompId, PurInwardNo, PurInwardDate, PurInvoiceNo, PurDueDate, PurLdgCode, PurGrandTotal) values ('COID1001', 'PI-7', '2026-05-10', 'B-7', '" + due + "', 'LDG10111', 5000)");
+            // the bill as the purchase posts it and a payment of 2000 against it, as the payment voucher posts it
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaInvoiceDate) values ('COID1001', 'Purchase', 'LDG10111', 'B-7', 'PI-7', 'PI-7', '2026-05-10', 5000, 0, '2026-05-10')");
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaInvoiceDate) values ('COID1001', 'Payment', 'LDG10111', 'B-7', '0', 'PY-7', '2026-05-20', 0, 2000, '2026-05-10')");
+            try
+            {
+                var f = Open<frmInterestCalcAgainstBills>();
+                Set(f, "cbParty", "SHAH SUPPLIERS");
+                Call(f, "cbParty_Leave", f, EventArgs.Empty);
+                // the open 3000 of B-7, due 30 days ago, at 18%
+                Assert.Equal(1, ((DataGridView)C(f, "dgvDetail")).Rows.Count);
+                Assert.Equal(new[] { "B-7", "5000.00", "3000.00", "30", "44.38" }, new[] { 0, 3, 4, 5, 6 }.Select(i => Cell(f, "dgvDetail", 0, i)));
+                f.Close();
+            }
+            finally { Sql("Delete from mLedger Where LdgCode='LDG10111'"); Sql("Delete from tPurchase Where PurInwardNo='PI-7'"); Sql("Delete from tParLedgBillAdjust Where PlaLdgCode='LDG10111'"); }
+        }
+
+        [Fact]
         public void BillByBillAdjustedOutstandingShowsEachBillWithItsReceipts()
         {
             Data();
