@@ -136,16 +136,17 @@ namespace DRATAVIO
 
             }
             // Only debtor and creditor groups have bills to list; a loan party, or a failed party
-            // lookup, shows no rows.
+            // lookup, shows no rows. A bill with no sale or purchase behind it (an opening bill)
+            // takes its dates from its own rows.
             if (Type == "SUNDRY DEBTORS")
-                SQL = " Select PlaInvoiceNo, SalInvoiceDate, SalDueDate,MAX(SalGrandTotal) as BillAmount, (SUM(PlaDebit)-SUM(PlaCredit)) as Balance " +
+                SQL = " Select PlaInvoiceNo, ISNULL(SalInvoiceDate, MIN(PlaInvoiceDate)), ISNULL(SalDueDate, MIN(PlaDueDate)),MAX(SalGrandTotal) as BillAmount, (SUM(PlaDebit)-SUM(PlaCredit)) as Balance " +
                       " from tParLedgBillAdjust Left Join tSale on tParLedgBillAdjust.PlaInvoiceNo=tSale.SalInvoiceNo " +
                       " Where PlaLdgCode=? Group by PlaInvoiceNo, SalInvoiceDate, SalDueDate Having (SUM(PlaDebit)-SUM(PlaCredit)) > 0 ";
 
             else if (Type == "SUNDRY CREDITORS")
                 // Payments carry no inward number, so they join no purchase; the bill's dates are
                 // taken over its rows so its payments count in the same group.
-                SQL = " Select PlaInvoiceNo, MAX(PurInwardDate), MAX(PurDueDate), MAX(PurGrandTotal) as BillAmount, SUM(PlaCredit)-SUM(PlaDebit) as Balance " +
+                SQL = " Select PlaInvoiceNo, ISNULL(MAX(PurInwardDate), MIN(PlaInvoiceDate)), ISNULL(MAX(PurDueDate), MIN(PlaDueDate)), MAX(PurGrandTotal) as BillAmount, SUM(PlaCredit)-SUM(PlaDebit) as Balance " +
                       " from tParLedgBillAdjust Left Join tPurchase on tParLedgBillAdjust.PlaInwardNo=tPurchase.PurInwardNo " +
                       " Where PlaLdgCode=? Group By PlaInvoiceNo Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 ";
 

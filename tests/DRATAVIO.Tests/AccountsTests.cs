@@ -268,6 +268,27 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void InterestAgainstBillsTakesAnOpeningBillsOwnDates()
+        {
+            Data();
+            string day = DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd");
+            // an opening bill of RAM STORES as the opening ledger's bill-by-bill panel posts it
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode, PlaBillAmt, PlaDueDate) values ('COID1001', 'Opening', 'LDG10101', 'OB-1', 'OPL10001', 'OPL10001', '" + day + "', 0, 2000, 'OB-1', ' ', '" + day + "', 'FNY10001', 2000, '" + day + "')");
+            try
+            {
+                var f = Open<frmInterestCalcAgainstBills>();
+                Set(f, "cbParty", "RAM STORES");
+                Call(f, "cbParty_Leave", f, EventArgs.Empty);
+                var row = ((DataGridView)C(f, "dgvDetail")).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "OB-1");
+                // 2000 at 18% for the 40 days since its date, besides INV-1's 88.77
+                Assert.Equal(new[] { "2000.00", "40", "39.45" }, new[] { 4, 5, 6 }.Select(i => Convert.ToString(row.Cells[i].Value)));
+                Assert.Equal("128.22", C(f, "textBox1").Text);
+                f.Close();
+            }
+            finally { Sql("Delete from tParLedgBillAdjust Where PlaInvoiceNo='OB-1'"); }
+        }
+
+        [Fact]
         public void InterestAgainstBillsListsNoBillsForALoanParty()
         {
             Data();
