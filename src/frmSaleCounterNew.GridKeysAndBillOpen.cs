@@ -122,7 +122,7 @@ namespace DRATAVIO
                 }
 
                 var MinLev = "0";
-                GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + SqlValue(CodePrd) + "'", "mProduct");
+                MinLev = GeneralClass.FindCode("Select MinQty from mProduct Where PrdCode='" + SqlValue(CodePrd) + "'", "mProduct");
                 if (Convert.ToSingle(MinLev) == 0)
                 { }
                 else

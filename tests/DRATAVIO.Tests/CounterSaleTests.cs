@@ -161,6 +161,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterSaleNew_ProductUnderItsMinimumLevel_IsWarnedOfWhenPicked()
+        {
+            var f = Open<frmSaleCounterNew>(() =>
+            {
+                Login();
+                if (One("Select count(*) from mProduct Where PrdCode='PRC8'") != "0") return;
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, MinQty, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC8', 'Milk Jug', '1 PC', 'UNTC1', 1, 1, 'N', 30, 30, 100, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+                Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values ('COID1001', 'PRC8', 'OPC8', '2026-04-01', 50, 0, 50, 'Opening', 'STOR1001', 'FNY10001')");   // 50 in stock, under its 100
+            });
+            C(f, "txtProduct").Text = "Milk";
+            var list = (DataGridView)C(f, "dgvProductDetails");
+            list.CurrentCell = list.Rows[1].Cells[1];   // Enter has moved the list down a row
+            Call(f, "dgvProductDetails_KeyPress", list, new KeyPressEventArgs('\r'));
+            Assert.Contains(Dialogs.Shown, m => m.StartsWith("Product Crossed Min. Level = 100"));
+        }
+
+        [Fact]
         public void CounterAndRestaurant_AmountBoxes_TakeNumbersOnlyAndBlankAsZero()
         {
             foreach (Form f in new Form[] { Open<frmSaleCounterNew>(Login), Open<frmSaleCounterResta>(Login) })
