@@ -217,6 +217,7 @@ namespace DRATAVIO
                         txtRate.Text = sdr.GetValue(0).ToString();
                     }
                 }
+                sdr.Close();
             }
         }
 
