@@ -244,18 +244,20 @@ namespace DRATAVIO
                                 command.CommandText = this.SQL;
                                 this.SetCommandParameters(command, this.DateStIssue, this.CodeParty, taxType, this.txtChallanNo.Text, this.DateChallan, this.CodeTpt, this.txtWayBill.Text, this.txtCase.Text, this.txtWeight.Text, this.txtLRNo.Text, this.DateLR, this.txtRemarks.Text, this.txtDiscountPer.Text, this.txtDiscountBill.Text, this.txtTotalAmount.Text, this.txtExcise.Text, this.txtTax.Text, this.txtFreight.Text, this.txtOther.Text, this.txtMisc.Text, this.txtRound.Text, this.txtGrand.Text, this.ExciseCode, this.TaxCode, this.FreightCode, this.OtherCode, this.MiscCode, this.txtCashParty.Text, this.txtCashAddress.Text, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 command.ExecuteNonQuery();
-                                // The bound is RowCount - 1, so the grid's last row is never read.
-                                // In a grid that allows adding rows, that row is the empty
-                                // new-entry row. Each row's quantity (cell 7) is added back to the
-                                // balance of its product (cell 17) and batch (cell 4). This must
-                                // run before the detail and ledger rows are deleted, because the
-                                // amounts come from the grid, which still shows the voucher being
-                                // replaced.
-                                for (rowIndex = 0; rowIndex < this.dgv1.RowCount - 1; rowIndex++)
+                                // Each stored line's quantity is added back to the balance of its
+                                // product and batch. This must run before the detail and ledger
+                                // rows are deleted, because the amounts come from the stored
+                                // detail of the voucher being replaced, not from the edited grid.
+                                this.SQL = " Select StiQty, StiPrdCode, StiBatch from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";
+                                command.CommandText = this.SQL;
+                                this.SetCommandParameters(command, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                DataTable dtStored = new DataTable();
+                                new OleDbDataAdapter(command).Fill(dtStored);
+                                for (rowIndex = 0; rowIndex < dtStored.Rows.Count; rowIndex++)
                                 {
                                     this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                     command.CommandText = this.SQL;
-                                    this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Qty].Value), this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), this.dgv1.Rows[rowIndex].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                    this.SetCommandParameters(command, Convert.ToSingle(dtStored.Rows[rowIndex][0]), dtStored.Rows[rowIndex][1].ToString().Trim(), dtStored.Rows[rowIndex][2].ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                                     command.ExecuteNonQuery();
                                 }
                                 this.SQL = " Delete from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";
@@ -344,17 +346,21 @@ namespace DRATAVIO
                             command.CommandText = this.SQL;
                             this.SetCommandParameters(command, this.txtStIssueNo.Text, "Stock Issue", GeneralClass.CompID, GeneralClass.FnYrCode);
                             command.ExecuteNonQuery();
-                            // The header is deleted before the stock is restored. The grid values
-                            // are still available, and the transaction keeps these steps together.
+                            // The header is deleted before the stock is restored. The stored
+                            // detail is still there, and the transaction keeps these steps together.
                             this.SQL = " Delete from tStockIssue where StiStIssueNo=? and CompId=?  and FnYrCode=? ";
                             command.CommandText = this.SQL;
                             this.SetCommandParameters(command, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                             command.ExecuteNonQuery();
+                            this.SQL = " Select StiQty, StiPrdCode, StiBatch from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";
+                            command.CommandText = this.SQL;
+                            this.SetCommandParameters(command, this.txtStIssueNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                            DataTable dtStored = new DataTable();
+                            new OleDbDataAdapter(command).Fill(dtStored);
                             firstRow = 0;
-                            // lastRow = RowCount - 2, and the loop includes it, so it covers the same
-                            // rows as MODIFY's loop: every row except the last. If the grid holds
-                            // only that last row, lastRow is -1 and the loop does not run.
-                            int lastRow = this.dgv1.RowCount - 1 - 1;
+                            // The loop covers the same stored lines as MODIFY's loop, whatever the
+                            // grid now shows. With no stored lines, lastRow is -1 and it does not run.
+                            int lastRow = dtStored.Rows.Count - 1;
                             // Stock is given back for every issued line before its ledger rows are
                             // removed. Because this runs inside the transaction, a failure part
                             // way through rolls back both the restored balances and the deletions.
@@ -362,7 +368,7 @@ namespace DRATAVIO
                             {
                                 this.SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(?) where  PrdlPrdCode=? and PrdlBatchNo=?  and CompId=? and FnYrCode=? ";
                                 command.CommandText = this.SQL;
-                                this.SetCommandParameters(command, Convert.ToSingle(this.dgv1.Rows[i].Cells[(int)StockIssueEn.Qty].Value), this.dgv1.Rows[i].Cells[(int)StockIssueEn.Code].Value.ToString().Trim(), this.dgv1.Rows[i].Cells[(int)StockIssueEn.Batch].Value.ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
+                                this.SetCommandParameters(command, Convert.ToSingle(dtStored.Rows[i][0]), dtStored.Rows[i][1].ToString().Trim(), dtStored.Rows[i][2].ToString().Trim(), GeneralClass.CompID, GeneralClass.FnYrCode);
                                 command.ExecuteNonQuery();
                             }
                             this.SQL = " Delete from tStockIssueDetail where StiStIssueNo=? and CompId=? and  FnYrCode=? ";

@@ -199,6 +199,38 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A store transfer reopened and its line's quantity changed in the grid: the modify, and
+        /// then the delete, give back the quantity saved, not the one typed.
+        /// </summary>
+        [Fact]
+        public void StoreTransferModifiedOrDeletedGivesBackTheSavedQuantity()
+        {
+            var f = Open<frmStockIssue>();
+            string no = C(f, "txtStIssueNo").Text;
+            Set(f, "txtParty", "RAM TRADERS"); Set(f, "cbInvoiceType", "StoreTrans");
+            ((DateTimePicker)C(f, "dtpStIssueDate")).Value = new DateTime(2026, 5, 4);
+            Grid(f).Rows.Add("1", "ACME", "PEN - 1", "PCS", "B1", "1/2026", "1/2028", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD70001", "", "", 0, 0, "MAIN", "GODOWN", 8, 8, "");
+            Set(f, "txtTotalAmount", "20");
+            Call(f, "SAVE");
+            Assert.True(Dialogs.Shown.Contains("Saved"), Says());
+            Func<decimal> purchased = () => Convert.ToDecimal(One("Select PrdlBalQty from tProductLedger Where prdlTranNo='IN7001' and PrdlPrdCode='PRD70001'"));
+            decimal before = purchased();
+
+            Call(f, "OpenStIssue", no);
+            Grid(f).Rows[0].Cells[(int)StockIssueEn.Qty].Value = 5;
+            Call(f, "MODIFY");
+            Assert.True(Dialogs.Shown.Contains("Updated"), Says());
+            Assert.Equal(before + 2, purchased());
+
+            Call(f, "OpenStIssue", no);
+            Grid(f).Rows[0].Cells[(int)StockIssueEn.Qty].Value = 9;
+            Call(f, "DELETE");
+            Assert.True(Dialogs.Shown.Contains("Stock Issue Deleted"), Says());
+            Assert.Equal(before + 2 + 5, purchased());
+            f.Close();
+        }
+
         /// <summary>A line deleted from an issue taxed bill-wise: the bill's tax is worked out again on the lines left.</summary>
         [Fact]
         public void StockIssueLineDeletedLeavesTheBillsTaxOnTheRest()
