@@ -76,8 +76,8 @@ namespace DRATAVIO
 
                     if (GeneralClass.CompTaxType == "PROD")
                     {
-                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["Excise"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ToStore].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
-                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["Tax"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
+                        CodeExcise = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.ExciseApp].Value).ToString()).Select(d => d["ExcCode"].ToString()).First();
+                        CodeTax = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == (dgv1.Rows[i].Cells[(int)StockIssueEn.TaxApp].Value).ToString()).Select(d => d["TaxCode"].ToString()).First();
                     }
 
                     mfg = dgv1.Rows[i].Cells[(int)StockIssueEn.MfgDate].Value.ToString().Trim();

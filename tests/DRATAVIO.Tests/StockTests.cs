@@ -200,17 +200,17 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
-        /// A store transfer reopened and its line's quantity changed in the grid: the modify, and
-        /// then the delete, give back the quantity saved, not the one typed.
+        /// A store transfer taxed product-wise, reopened and its line's quantity changed in the
+        /// grid: the modify, and then the delete, give back the quantity saved, not the one typed.
         /// </summary>
         [Fact]
         public void StoreTransferModifiedOrDeletedGivesBackTheSavedQuantity()
         {
-            var f = Open<frmStockIssue>();
+            var f = Open<frmStockIssue>("PROD");
             string no = C(f, "txtStIssueNo").Text;
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "cbInvoiceType", "StoreTrans");
             ((DateTimePicker)C(f, "dtpStIssueDate")).Value = new DateTime(2026, 5, 4);
-            Grid(f).Rows.Add("1", "ACME", "PEN - 1", "PCS", "B1", "1/2026", "1/2028", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD70001", "", "", 0, 0, "MAIN", "GODOWN", 8, 8, "");
+            Grid(f).Rows.Add("1", "ACME", "PEN - 1", "PCS", "B1", "1/2026", "1/2028", 2, 0, 0, 12, 10, 20, "GST 12% S", 0, "NIL", 0, "PRD70001", "", "", 0, 0, "MAIN", "GODOWN", 8, 8, "");
             Set(f, "txtTotalAmount", "20");
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains("Saved"), Says());
