@@ -135,8 +135,8 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[12].Value = dt.Rows[i][12];
                 if (GeneralClass.CompTaxType == "PROD")
                 {
-                    dgv1.Rows[i].Cells[13].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["TaxName"].ToString()).First();
-                    dgv1.Rows[i].Cells[15].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["ExciseName"].ToString()).First();
+                    dgv1.Rows[i].Cells[13].Value = dtTaxMasters.AsEnumerable().Where(d => d["TaxCode"].ToString() == dt.Rows[i][15].ToString()).Select(d => d["TaxName"].ToString()).First();
+                    dgv1.Rows[i].Cells[15].Value = dtExcMasters.AsEnumerable().Where(d => d["ExcCode"].ToString() == dt.Rows[i][13].ToString()).Select(d => d["ExciseName"].ToString()).First();
                 }
                else
                 {
@@ -153,7 +153,7 @@ namespace DRATAVIO
                 dgv1.Rows[i].Cells[22].Value = dt.Rows[i][22];
                 dgv1.Rows[i].Cells[23].Value = dt.Rows[i][23];
                 dgv1.Rows[i].Cells[24].Value = dt.Rows[i][24];
-                dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i][26].ToString()).Select(d => d["Store"].ToString()).First();
+                dgv1.Rows[i].Cells[25].Value = dtStores.AsEnumerable().Where(d => d["StorCode"].ToString() == dt.Rows[i][25].ToString()).Select(d => d["Store"].ToString()).First();
                 dgv1.Rows[i].Cells[26].Value = dt.Rows[i][26];
                 dgv1.Rows[i].Cells[27].Value = dt.Rows[i][27];
                 dgv1.Rows[i].Cells[28].Value = dt.Rows[i][28];

@@ -346,6 +346,21 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaOpensAChallansLinesWithTheirOwnTaxExciseAndStore()
+        {
+            var f = Open<frmSalePerforma>();
+            try
+            {
+                GeneralClass.SelectionQuery("Insert into tSaleChallanDetail (CompId, SchSaleType, SchChallanNo, SchSerial, SchPrdCode, SchBatch, SchMfg, SchExp, SchQty, SchFree, SchDisc, SchMRP, SchRate, SchAmount, SchExcCode, SchExciseAmt, SchTaxCode, SchTaxAmt, SchStore, SchRate2, SchDiscRs, SchEntryType, FnYrCode) " +
+                    "values ('COID1001','WholeSale','CH9001',1,'PRD90001','B1','2026-01-01','2028-01-28',2,0,0,12,10,20,'EXC90001',0,'TAX90001',2.4,'STR90001',11,0,'Sale','FNY10001')");
+                Call(f, "fillModifiedGridChallan", "CH9001");
+                var line = ((DataGridView)C(f, "dgv1")).Rows[0];
+                Assert.Equal("GST 12%|NIL|MAIN|11.000", line.Cells[13].Value + "|" + line.Cells[15].Value + "|" + line.Cells[25].Value + "|" + line.Cells[26].Value);
+            }
+            finally { GeneralClass.SelectionQuery("Delete from tSaleChallanDetail Where SchChallanNo='CH9001'"); f.Close(); }
+        }
+
+        [Fact]
         public void ProformaRetailBillIsACashBill()
         {
             var f = Open<frmSalePerforma>();
