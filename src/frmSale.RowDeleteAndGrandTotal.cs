@@ -348,7 +348,7 @@ public partial class frmSale : Form, ICommon
                         if (GeneralClass.TaxPattern == "VAT")
                         {
                             cbProductExcise.Text = dgv1.Rows[RwwNo].Cells["DcExcise"].Value.ToString();
-                            txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First();
+                            txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First();
 
                         }
                     }

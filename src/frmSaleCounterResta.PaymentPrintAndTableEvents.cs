@@ -63,7 +63,7 @@ namespace DRATAVIO
                         // First throws if the tax name in the row has no match in dtTaxMasters.
                         // The catch below swallows that, so the rest of the fields stay unfilled.
                         txtProductTax.Text = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbProductTax.Text).Select(d => d["TaxPer"].ToString()).First<string>();
-                        txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First<string>();
+                        txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First<string>();
                     }
 
                     CodePrd = dgv1.Rows[e.RowIndex].Cells[17].Value.ToString();

@@ -412,7 +412,7 @@ namespace DRATAVIO
                         // First() throws when the name is not in the master. The empty catch then
                         // leaves the remaining fields unfilled with no message.
                         txtProductTax.Text = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString()==dgv1.Rows[e.RowIndex].Cells[13].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
-                        txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == dgv1.Rows[e.RowIndex].Cells[15].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
+                        txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[e.RowIndex].Cells[15].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
                     }
                     CodePrd = dgv1.Rows[e.RowIndex].Cells[17].Value.ToString();
                     txtProdRemark1.Text = dgv1.Rows[e.RowIndex].Cells[18].Value.ToString();

@@ -668,6 +668,12 @@ namespace DRATAVIO.Tests
             Assert.Empty(Dialogs.Shown);
             var lines = ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
             Assert.Equal("VAT 5%|NIL,VAT 5%|NIL", string.Join(",", lines.Select(r => r.Cells[13].Value + "|" + r.Cells[15].Value)));
+
+            // the second line taken back for editing brings its excise rate and the rest of its fields
+            var g = (DataGridView)C(f, "dgv1");
+            g.CurrentCell = g.Rows[1].Cells[2];
+            Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 1));
+            Assert.Equal("0.00|" + g.Rows[1].Cells[26].Value, C(f, "txtProductExcise").Text + "|" + C(f, "txtRate2").Text);
         }
 
         [Fact]

@@ -361,6 +361,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaLineDoubleClickedFillsEveryFieldOfTheLine()
+        {
+            var f = Open<frmSalePerforma>();
+            var g = (DataGridView)C(f, "dgv1");
+            Lines(g, new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "GST 12%", 2.4, "NIL", 0, "PRD90001", "GIFT", "", "", 20, 20, 0, 0, "MAIN", 11, 0, "Sale", "", "False", 0, 0, "" });
+            g.CurrentCell = g.Rows[0].Cells[2];
+            Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
+            Assert.Equal("0.00|GIFT|11", C(f, "txtProductExcise").Text + "|" + C(f, "txtProdRemark1").Text + "|" + C(f, "txtRate2").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void ProformaRetailBillIsACashBill()
         {
             var f = Open<frmSalePerforma>();

@@ -533,6 +533,25 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// Per-product tax under the VAT pattern: a line of an opened invoice taken back for
+        /// editing brings its excise rate and the rest of its fields, with no error.
+        /// </summary>
+        [Fact]
+        public void VatInvoiceLineTakenForEditingBringsItsExciseRate()
+        {
+            string inv = SaveInvoice("Credit");
+            GeneralClass.InsUpDeleCall("Update tSaleDetail set SalExcCode='EXC10001' Where SalInvoiceNo='" + inv + "'");
+            var f = Open();
+            GeneralClass.CompTaxType = "PROD"; GeneralClass.TaxPattern = "VAT";
+            GeneralClass.BillChallanMode = "Invoice";
+            Call(f, "BillOpen", inv);
+            Call(f, "fillDetailsForRowModify", 0);
+            string shown = Ctl<TextBox>(f, "txtProductExcise").Text + "|" + Ctl<ComboBox>(f, "cbEntryType").Text;
+            f.Close();
+            Assert.True(shown == "0.00|Sale" && Dialogs.Shown.Count == 0, shown + ": " + string.Join(" | ", Dialogs.Shown));
+        }
+
+        /// <summary>
         /// Bill-wise tax: a saved invoice is opened with the excise head and tax it was saved
         /// with.
         /// </summary>
