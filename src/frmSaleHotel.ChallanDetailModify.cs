@@ -91,9 +91,9 @@ namespace DRATAVIO
                             CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgv1[13, gRow].Value.ToString().Trim()) + "'", "mTax");
                         }
                         // Mfg has just been cleared, so this tests for an empty cell. An empty
-                        // cell leaves DateMfg empty, and that empty value is what gets stored.
+                        // cell stores the blank date 1900/01/01.
                         if (dgv1[5, gRow].Value.ToString().CompareTo(Mfg) == 0)
-                            Mfg = "1900/01/01";
+                            DateMfg = "1900/01/01";
                         else
                         {
                             Mfg = dgv1[5, gRow].Value.ToString();
@@ -107,7 +107,7 @@ namespace DRATAVIO
                             { DateMfg = Mfg.Substring(2, 4) + "/" + Mfg.Substring(0, 1) + "/" + 1; }
                         }
                         if (dgv1[6, gRow].Value.ToString().CompareTo(Exp) == 0)
-                            Exp = "1900/01/28";
+                            DateExp = "1900/01/28";
                         else
                         {
                             Exp = dgv1[6, gRow].Value.ToString();
@@ -167,7 +167,7 @@ namespace DRATAVIO
                             SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + Qty + ",PrdlPurQty="
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
-                                + " PrdlCost=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
+                                + " PrdlCost=" + Cst + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
                                 + "PrdlMfgBy='" + SqlText(madeBy) + "'"
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
@@ -184,7 +184,7 @@ namespace DRATAVIO
                             SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + Qty + ",PrdlSaleQty="
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
-                                + " PrdlCost=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
+                                + " PrdlCost=" + Cst + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
                                 + "PrdlMfgBy='" + SqlText(madeBy) + "' "
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
@@ -211,7 +211,7 @@ namespace DRATAVIO
                         CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgv1[13, gRow].Value.ToString().Trim()) + "'", "mTax");
                     }
                     if (dgv1[5, gRow].Value.ToString().CompareTo(Mfg) == 0)
-                        Mfg = "1900/01/01";
+                        DateMfg = "1900/01/01";
                     else
                     {
                         Mfg = dgv1[5, gRow].Value.ToString();
@@ -221,7 +221,7 @@ namespace DRATAVIO
                         { DateMfg = Mfg.Substring(2, 4) + "/" + Mfg.Substring(0, 1) + "/" + 1; }
                     }
                     if (dgv1[6, gRow].Value.ToString().CompareTo(Exp) == 0)
-                        Exp = "1900/01/28";
+                        DateExp = "1900/01/28";
                     else
                     {
                         Exp = dgv1[6, gRow].Value.ToString();

@@ -56,10 +56,9 @@ namespace DRATAVIO
                             CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEscape(dgv1.Rows[lin].Cells[13].Value.ToString().Trim()) + "'", "mTax");
                         }
                         // Mfg was just reset to "", so this compares the cell with the empty
-                        // string; on a match DateMfg stays "" and the "1900/01/01" written to Mfg
-                        // is not what gets inserted.
+                        // string; on a match the blank date 1900/01/01 is inserted.
                         if (dgv1.Rows[lin].Cells[5].Value.ToString().CompareTo(Mfg) == 0)
-                            Mfg = "1900/01/01";
+                            DateMfg = "1900/01/01";
                         else
                         {
                             Mfg = dgv1.Rows[lin].Cells[5].Value.ToString();
@@ -71,10 +70,10 @@ namespace DRATAVIO
                             else
                                 DateMfg = Mfg.Substring(2, 4) + "/" + Mfg.Substring(0, 1) + "/" + "1";
                         }
-                        // As with the manufacture date, a blank cell leaves DateExp empty in the
-                        // insert.
+                        // As with the manufacture date, a blank cell inserts the blank date
+                        // 1900/01/28.
                         if (dgv1.Rows[lin].Cells[6].Value.ToString().CompareTo(Exp) == 0)
-                            Exp = "1900/01/28";
+                            DateExp = "1900/01/28";
                         else
                         {
                             Exp = dgv1.Rows[lin].Cells[6].Value.ToString();

@@ -104,8 +104,8 @@ namespace DRATAVIO
                         }
 
                         // Mfg has just been reset to "", so this tests for an empty cell; an empty
-                        // cell leaves DateMfg empty.
-                        if (dgv1.Rows[x].Cells[5].Value.ToString().CompareTo(Mfg) == 0) Mfg = "1900/01/01";
+                        // cell stores the blank date 1900/01/01.
+                        if (dgv1.Rows[x].Cells[5].Value.ToString().CompareTo(Mfg) == 0) DateMfg = "1900/01/01";
                         else { Mfg = dgv1.Rows[x].Cells[5].Value.ToString(); 
                             // A 7-character "MM/yyyy" value becomes yyyy/MM/1, e.g. "03/2024"
                             // gives "2024/03/1". Otherwise a 6-character "M/yyyy" is assumed:
@@ -115,7 +115,7 @@ namespace DRATAVIO
 
                         // Expiry is parsed the same way, but pinned to day 28, e.g. "03/2024"
                         // gives "2024/03/28".
-                        if (dgv1.Rows[x].Cells[6].Value.ToString().CompareTo(Exp) == 0) Exp = "1900/01/28";
+                        if (dgv1.Rows[x].Cells[6].Value.ToString().CompareTo(Exp) == 0) DateExp = "1900/01/28";
                         else { Exp = dgv1.Rows[x].Cells[6].Value.ToString();
                             if (Exp.Length == 7) { DateExp = Exp.Substring(3, 4) + "/" + Exp.Substring(0, 2) + "/" + 28; }
                             else { DateExp = Exp.Substring(2, 4) + "/" + Exp.Substring(0, 1) + "/" + 28; }}
@@ -207,12 +207,12 @@ namespace DRATAVIO
                         CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlText(dgv1.Rows[x].Cells[13].Value.ToString().Trim()) + "'", "mTax");
                     }
 
-                    if (dgv1.Rows[x].Cells[5].Value.ToString().CompareTo(Mfg) == 0) Mfg = "1900/01/01";
+                    if (dgv1.Rows[x].Cells[5].Value.ToString().CompareTo(Mfg) == 0) DateMfg = "1900/01/01";
                     else { Mfg = dgv1.Rows[x].Cells[5].Value.ToString();
                         if (Mfg.Length == 7) { DateMfg = Mfg.Substring(3, 4) + "/" + Mfg.Substring(0, 2) + "/" + 1; }
                         else { DateMfg = Mfg.Substring(2, 4) + "/" + Mfg.Substring(0, 1) + "/" + 1; }}
 
-                    if (dgv1.Rows[x].Cells[6].Value.ToString().CompareTo(Exp) == 0) Exp = "1900/01/28";
+                    if (dgv1.Rows[x].Cells[6].Value.ToString().CompareTo(Exp) == 0) DateExp = "1900/01/28";
                     else { Exp = dgv1.Rows[x].Cells[6].Value.ToString();
                         if (Exp.Length == 7) { DateExp = Exp.Substring(3, 4) + "/" + Exp.Substring(0, 2) + "/" + 28; }
                         else { DateExp = Exp.Substring(2, 4) + "/" + Exp.Substring(0, 1) + "/" + 28; }}

@@ -153,7 +153,7 @@ namespace DRATAVIO
                         CodeTax = GeneralClass.FindCode("Select TaxCode from mTax where TaxName='" + SqlEsc(dgv1.Rows[i].Cells[13].Value.ToString().Trim()) + "'", "mTax");
                     }
                     if (dgv1.Rows[i].Cells[5].Value.ToString().CompareTo(Mfg) == 0)
-                        Mfg = "1900/01/01";
+                        DateMfg = "1900/01/01";
                     else
                     {
                         Mfg = dgv1.Rows[i].Cells[5].Value.ToString();
@@ -163,7 +163,7 @@ namespace DRATAVIO
                             DateMfg = Mfg.Substring(2, 4) + "/" + Mfg.Substring(0, 1) + "/" + 1;
                     }
                     if (dgv1.Rows[i].Cells[6].Value.ToString().CompareTo(Exp) == 0)
-                        Exp = "1900/01/28";
+                        DateExp = "1900/01/28";
                     else
                     {
                         Exp = dgv1.Rows[i].Cells[6].Value.ToString();

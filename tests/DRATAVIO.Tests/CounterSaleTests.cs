@@ -568,6 +568,71 @@ namespace DRATAVIO.Tests
             Assert.Equal("1", One("Select count(*) from tTaxSaleCh Where SchTaxChallanNo='D''SOUZA-11'"));
         }
 
+        /// <summary>Two products of undated batches, the first taken in at a cost of 6.</summary>
+        static void UndatedGlasses()
+        {
+            Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values " +
+                "('COID1001', 'PRC40', 'Wine Glass', '1 PC', 'UNTC1', 1, 1, 'N', 15, 15, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive'), ('COID1001', 'PRC41', 'Beer Glass', '1 PC', 'UNTC1', 1, 1, 'N', 12, 12, 'TAXC1', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlMRP, PrdlCost, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlTranType, StoreCode, FnYrCode) values " +
+                "('COID1001', 'PRC40', 'OPH40', '2026-04-01', 'G1', NULL, NULL, 15, 6, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC41', 'OPH40', '2026-04-01', 'G1', NULL, NULL, 12, 5, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001')");
+        }
+
+        /// <summary>One of the undated glasses, batch G1 as picked from the stock list, quantity 1 at the rate.</summary>
+        static void GlassLine(Form f, string code, string product, string rate)
+        {
+            C(f, "txtProduct").Text = product;
+            SetField(f, "CodePrd", code);
+            C(f, "txtBatchNo").Text = "G1";
+            C(f, "txtMfg").Text = "";
+            C(f, "txtExp").Text = "";
+            C(f, "txtAvlQty").Text = "9";
+            C(f, "txtQty").Text = "1";
+            C(f, "txtRate").Text = rate;
+            C(f, "txtMRP").Text = rate;
+            Call(f, "ProductRowAddModify");
+        }
+
+        /// <summary>
+        /// A challan and a bill of lines without dates carry the blank dates, saved and when a line
+        /// is added on modify, and a challan line modified keeps the cost its batch came in at.
+        /// </summary>
+        [Fact]
+        public void HotelSale_UndatedLines_TakeTheBlankDatesAndKeepTheirCostOnModify()
+        {
+            foreach (var challan in new[] { true, false })
+            {
+                var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; if (challan) UndatedGlasses(); });
+                string no = challan ? "HC-40" : "HB-40";
+                Func<string, string> dates = code => challan
+                    ? One("Select Concat(SchMfg, '|', SchExp) from tSaleChallanDetail Where SchChallanNo='" + no + "' and SchPrdCode='" + code + "'")
+                    : One("Select Concat(SalMfg, '|', SalExp) from tSaleDetail Where SalInvoiceNo='" + no + "' and SalPrdCode='" + code + "'");
+                if (challan) ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
+                C(f, "txtInvoice").Text = no;
+                C(f, "txtParty").Text = "Cash Sale";
+                ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+                ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+                GlassLine(f, "PRC40", "Wine Glass", "15");
+                Call(f, "SAVE");
+                Assert.Contains("Saved", Dialogs.Shown);
+                Assert.Equal("1900/01/01|1900/01/28", dates("PRC40"));
+                if (challan)
+                {
+                    ReopenChallan(f, no);
+                    GlassLine(f, "PRC41", "Beer Glass", "12");
+                    Call(f, "SaleDetailModifyChallan");   // the lines part of Modify
+                    Assert.Equal("6.00", One("Select PrdlCost from tProductLedger Where prdlTranNo='HC-40' and PrdlPrdCode='PRC40'"));
+                }
+                else
+                {
+                    Call(f, "BillOpen", no);
+                    GlassLine(f, "PRC41", "Beer Glass", "12");
+                    Call(f, "MODIFY");
+                    Assert.Contains("Updated", Dialogs.Shown);
+                }
+                Assert.Equal("1900/01/01|1900/01/28", dates("PRC41"));
+            }
+        }
+
         /// <summary>Challans billed under a number with an apostrophe make that bill and point to it.</summary>
         [Fact]
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
