@@ -44,8 +44,11 @@ namespace DRATAVIO
                         }
                     }
                     txtTotalAmount.Text = tempSum.ToString();
-                    txtTax.Text = tempTax.ToString();
-                    txtExcise.Text = tempExc.ToString();
+                    if (GeneralClass.CompTaxType == "PROD")
+                    {
+                        txtTax.Text = tempTax.ToString();
+                        txtExcise.Text = tempExc.ToString();
+                    }
                     txtGrand.Text = "0.00";
                     // This repeats the non-hotel grand-total sum but leaves out the return amount,
                     // so after a delete the grand total ignores txtReturnAmt until fillGrandTotal
@@ -115,6 +118,8 @@ namespace DRATAVIO
                             }
                         }
                     }
+                    else
+                        TaxCalcBillWise();
                 }
             }
             catch (Exception e1)

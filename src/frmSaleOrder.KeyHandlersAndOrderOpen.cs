@@ -318,8 +318,11 @@ namespace DRATAVIO
 
 
                 txtTotalAmount.Text = Math.Round(Tot, 2).ToString();
-                txtTax.Text = Taxtot.ToString();
-                txtExcise.Text = excisetot.ToString();
+                if (GeneralClass.CompTaxType == "PROD")
+                {
+                    txtTax.Text = Taxtot.ToString();
+                    txtExcise.Text = excisetot.ToString();
+                }
                 // The grand total is rebuilt from the boxes on screen: total, minus bill discount,
                 // plus freight, other, misc, round-off, tax and excise. Each box must hold a
                 // parseable number or Convert.ToDecimal throws. For example, 1000 - 50 + 20 + 0 +

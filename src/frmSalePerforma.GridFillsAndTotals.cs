@@ -295,8 +295,8 @@ namespace DRATAVIO
                     }
 
 
-                    // Tax and excise are added up only for PROD companies. Otherwise both totals
-                    // stay 0.
+                    // Tax and excise are added up only for PROD companies. Otherwise the boxes
+                    // keep the bill-wise excise, and the bill-wise tax is taken again below.
                     float gAmt = 0.00f;
                     float gTax = 0.00f;
                     float gExc = 0.00f;                    
@@ -312,8 +312,11 @@ namespace DRATAVIO
                     }
                   
                     txtTotalAmount.Text = gAmt.ToString();
-                    txtTax.Text = gTax.ToString();
-                    txtExcise.Text = gExc.ToString();
+                    if (GeneralClass.CompTaxType == "PROD")
+                    {
+                        txtTax.Text = gTax.ToString();
+                        txtExcise.Text = gExc.ToString();
+                    }
                     txtGrand.Text = "0.00";
                     // Unlike fillGrandTotal, this total does not subtract txtReturnAmt or add
                     // txtExtra. An empty or non-numeric box throws here, and the empty catch then
@@ -376,6 +379,8 @@ namespace DRATAVIO
                             }
                         }
                     }
+                    else
+                        TaxCalcBillWise();
                    
                 }
             }

@@ -633,6 +633,24 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>A line deleted from a bill-wise taxed bill leaves the tax of the lines that remain in its grand total.</summary>
+        [Fact]
+        public void HotelSale_BillWiseLineDeleted_TakesTheTaxOfTheLinesLeft()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; GeneralClass.CompSubType = ""; });   // a company of no hotel subtype
+            ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
+            ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            C(f, "txtExcise").Text = "0";
+            HotelLine(f, "PRC1", "Tea Cup", "10");
+            HotelLine(f, "PRC2", "Coffee Mug", "25");
+            Call(f, "TaxCalcBillWise");   // as leaving the line's last remark takes it
+            Assert.Equal(1.75m, Convert.ToDecimal(C(f, "txtTax").Text));
+            var g = (DataGridView)C(f, "dgv1");
+            g.CurrentCell = g.Rows[0].Cells[2];
+            Call(f, "DelRow");
+            Assert.Equal("1.25|26.25", Convert.ToDecimal(C(f, "txtTax").Text) + "|" + Convert.ToDecimal(C(f, "txtGrand").Text));
+        }
+
         /// <summary>Challans billed under a number with an apostrophe make that bill and point to it.</summary>
         [Fact]
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()

@@ -373,6 +373,36 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void BillWiseLineDeletedKeepsTheBillsTaxInTheGrand()
+        {
+            var p = Open<frmSalePerforma>();
+            var o = Open<frmSaleOrder>();
+            GeneralClass.CompTaxType = "BILL";
+            try
+            {
+                ((ComboBox)C(p, "cbTax")).Text = "GST 12%";
+                var g = (DataGridView)C(p, "dgv1");
+                Lines(g,
+                    new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "", 0, "", 0, "PRD90001", "", "", "", 20, 20, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" },
+                    new object[] { 2, "ACME", "INK", "PCS", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "", 0, "", 0, "PRD90002", "", "", "", 50, 50, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" });
+                Set(p, "txtTotalAmount", "70"); Set(p, "txtTax", "8.4");
+                g.CurrentCell = g.Rows[0].Cells[2];
+                Call(p, "DelRow");
+                Assert.Equal("6|56", C(p, "txtTax").Text + "|" + C(p, "txtGrand").Text);   // the INK and its 12% tax
+
+                GeneralClass.SelectionQuery("Insert into tSaleOrderDetail (CompId, SoOrderNo, SoSerial, SoPrdCode, SoQty, SoFree, SoDisc, SoMRP, SoRate, SoAmount, SoTaxCode, SoTaxAmt, SoExcCode, SoExciseAmt, SoRemark1, SoRemark2, FnYrCode) values " +
+                    "('COID1001','SO9009',1,'PRD90001',2,0,0,12,10,20,'',0,'',0,'','','FNY10001'), ('COID1001','SO9009',2,'PRD90002',2,0,0,60,50,100,'',0,'',0,'','','FNY10001')");
+                Call(o, "fillModifiedGrid", "SO9009");   // an order's lines as it is opened
+                Set(o, "txtTotalAmount", "120"); Set(o, "txtTax", "12");
+                g = (DataGridView)C(o, "dgv1");
+                g.CurrentCell = g.Rows[0].Cells[2];
+                Call(o, "DelRow");
+                Assert.Equal("12|112.00", C(o, "txtTax").Text + "|" + C(o, "txtGrand").Text);   // two INKs and the bill's tax
+            }
+            finally { GeneralClass.CompTaxType = "PROD"; GeneralClass.SelectionQuery("Delete from tSaleOrderDetail Where SoOrderNo='SO9009'"); p.Close(); o.Close(); }
+        }
+
+        [Fact]
         public void ProformaRetailBillIsACashBill()
         {
             var f = Open<frmSalePerforma>();
