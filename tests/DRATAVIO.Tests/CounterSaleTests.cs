@@ -484,15 +484,15 @@ namespace DRATAVIO.Tests
             Assert.Equal("21.00", One("Select PLDebit from tPartyLedger Where PLTranNo='" + no + "' and PLTranType='Receipt Ag. Sale'"));
         }
 
-        /// <summary>One line of the product, batch B1 as picked from the stock list, quantity 1 at the rate.</summary>
-        static void HotelLine(Form f, string code, string product, string rate)
+        /// <summary>One line of the product, batch B1 (or undated G1) as picked from the stock list, quantity 1 at the rate.</summary>
+        static void HotelLine(Form f, string code, string product, string rate, bool undated = false)
         {
             C(f, "txtProduct").Text = product;
             SetField(f, "CodePrd", code);
-            C(f, "txtBatchNo").Text = "B1";
-            C(f, "txtMfg").Text = "04/2026";
-            C(f, "txtExp").Text = "03/2028";
-            C(f, "txtAvlQty").Text = "10";
+            C(f, "txtBatchNo").Text = undated ? "G1" : "B1";
+            C(f, "txtMfg").Text = undated ? "" : "04/2026";
+            C(f, "txtExp").Text = undated ? "" : "03/2028";
+            C(f, "txtAvlQty").Text = undated ? "9" : "10";
             C(f, "txtQty").Text = "1";
             C(f, "txtRate").Text = rate;
             C(f, "txtMRP").Text = rate;
@@ -577,21 +577,6 @@ namespace DRATAVIO.Tests
                 "('COID1001', 'PRC40', 'OPH40', '2026-04-01', 'G1', NULL, NULL, 15, 6, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001'), ('COID1001', 'PRC41', 'OPH40', '2026-04-01', 'G1', NULL, NULL, 12, 5, 9, 0, 9, 'Opening', 'STOR1001', 'FNY10001')");
         }
 
-        /// <summary>One of the undated glasses, batch G1 as picked from the stock list, quantity 1 at the rate.</summary>
-        static void GlassLine(Form f, string code, string product, string rate)
-        {
-            C(f, "txtProduct").Text = product;
-            SetField(f, "CodePrd", code);
-            C(f, "txtBatchNo").Text = "G1";
-            C(f, "txtMfg").Text = "";
-            C(f, "txtExp").Text = "";
-            C(f, "txtAvlQty").Text = "9";
-            C(f, "txtQty").Text = "1";
-            C(f, "txtRate").Text = rate;
-            C(f, "txtMRP").Text = rate;
-            Call(f, "ProductRowAddModify");
-        }
-
         /// <summary>
         /// A challan and a bill of lines without dates carry the blank dates, saved and when a line
         /// is added on modify, and a challan line modified keeps the cost its batch came in at.
@@ -611,21 +596,21 @@ namespace DRATAVIO.Tests
                 C(f, "txtParty").Text = "Cash Sale";
                 ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
                 ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-                GlassLine(f, "PRC40", "Wine Glass", "15");
+                HotelLine(f, "PRC40", "Wine Glass", "15", true);
                 Call(f, "SAVE");
                 Assert.Contains("Saved", Dialogs.Shown);
                 Assert.Equal("1900/01/01|1900/01/28", dates("PRC40"));
                 if (challan)
                 {
                     ReopenChallan(f, no);
-                    GlassLine(f, "PRC41", "Beer Glass", "12");
+                    HotelLine(f, "PRC41", "Beer Glass", "12", true);
                     Call(f, "SaleDetailModifyChallan");   // the lines part of Modify
                     Assert.Equal("6.00", One("Select PrdlCost from tProductLedger Where prdlTranNo='HC-40' and PrdlPrdCode='PRC40'"));
                 }
                 else
                 {
                     Call(f, "BillOpen", no);
-                    GlassLine(f, "PRC41", "Beer Glass", "12");
+                    HotelLine(f, "PRC41", "Beer Glass", "12", true);
                     Call(f, "MODIFY");
                     Assert.Contains("Updated", Dialogs.Shown);
                 }
