@@ -714,24 +714,31 @@ namespace DRATAVIO.Tests
             Assert.Equal("TAXC1|45.00|2.25", One("Select Concat(SalTaxCode, '|', SalTaxAmount, '|', SalTaxTax) from tTaxSale Where SalTaxInvoiceNo='" + no + "'"));
         }
 
-        [Fact]
-        public void RestaurantBilling_ProductWiseBill_IsReopenedWithEachLinesTaxAndExcise()
+        /// <summary>Saves, under the company's product-wise tax, the bill of a table's KOT (K and T with the number): two teas at 10 and a coffee at 25.</summary>
+        static string SaveKotBill(string k)
         {
             var f = Open<frmSaleCounterResta>(() =>
             {
                 Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
                 Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
-                Sql("Insert into tKot (KotNo, KotTableNo) values ('K7', 'T7')");
-                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K7', 'COID1001', 'PRC1', 2, 10), ('K7', 'COID1001', 'PRC2', 1, 25)");
+                Sql("Insert into tKot (KotNo, KotTableNo) values ('K" + k + "', 'T" + k + "')");
+                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K" + k + "', 'COID1001', 'PRC1', 2, 10), ('K" + k + "', 'COID1001', 'PRC2', 1, 25)");
             });
             var tables = (CheckedListBox)C(f, "chlTable");
-            tables.SetItemChecked(tables.Items.IndexOf("T7"), true);
+            tables.SetItemChecked(tables.Items.IndexOf("T" + k), true);
             Call(f, "ProcessForFillProductsOfKot");
             string no = C(f, "txtInvoice").Text;
             Call(f, "SAVE");
             Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            return no;
+        }
 
-            f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });
+        [Fact]
+        public void RestaurantBilling_ProductWiseBill_IsReopenedWithEachLinesTaxAndExcise()
+        {
+            string no = SaveKotBill("7");
+
+            var f = Open<frmSaleCounterResta>(() => { Login(); GeneralClass.CompSubType = "Restaurant"; });
             Call(f, "BillOpen", no);
             Assert.Empty(Dialogs.Shown);
             var lines = ((DataGridView)C(f, "dgv1")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
@@ -763,19 +770,7 @@ namespace DRATAVIO.Tests
         [Fact]
         public void RestaurantBilling_ProductWiseKot_SavesTheExciseOnceOnTheItemsTotal()
         {
-            var f = Open<frmSaleCounterResta>(() =>
-            {
-                Login(); GeneralClass.CompSubType = "Restaurant";   // the company's own product-wise tax
-                Sql("Update mStore set StorType='Counter', StorRetailer='N' Where StorCode='01'");
-                Sql("Insert into tKot (KotNo, KotTableNo) values ('K6', 'T6')");
-                Sql("Insert into tKotDetails (KotNo, CompId, KotPrdCode, KotPQty, KotRate) values ('K6', 'COID1001', 'PRC1', 2, 10), ('K6', 'COID1001', 'PRC2', 1, 25)");
-            });
-            var tables = (CheckedListBox)C(f, "chlTable");
-            tables.SetItemChecked(tables.Items.IndexOf("T6"), true);
-            Call(f, "ProcessForFillProductsOfKot");
-            string no = C(f, "txtInvoice").Text;
-            Call(f, "SAVE");
-            Assert.Contains(" SALE BILL SAVED", Dialogs.Shown);
+            string no = SaveKotBill("6");
             Assert.Equal("EXC10001|45.00", One("Select group_concat(Concat(SalExcCode, '|', SalExcAmount)) from tExcSale Where SalExcInvoiceNo='" + no + "'"));   // both items' 20 + 25, once
         }
 

@@ -414,6 +414,38 @@ namespace DRATAVIO.Tests
         }
 
         /// <summary>
+        /// A Bill By Bill party with a sale return's credit of 80, and a credit bill of 112 saved
+        /// for it; the dues panel is left open.
+        /// </summary>
+        static frmSale SaveBillByBillPartysBill(string ldg, string party, string ret, out string inv)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', '" + ldg + "', '" + party + "', 'STT10001', 'Bill By Bill', 0)");
+            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', '" + ldg + "', '" + ret + "', '0', '" + ret + "', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')");
+            var f = Open();
+            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
+            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
+            Ctl<TextBox>(f, "txtParty").Text = party;
+            AddProduct(f, "SALE PROD A", "1", "100");
+            inv = Ctl<TextBox>(f, "txtInvoice").Text;
+            Call(f, "SAVE");   // 112: 80 against the credit, 32 left on the bill
+            return f;
+        }
+
+        /// <summary>In the dues panel: Adj Ref against the return's credit, then New Ref for the rest.</summary>
+        static void AdjustAgainstTheCredit(Form f)
+        {
+            var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
+            adj.Rows[0].Cells[0].Value = "Adj Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            dues.CurrentCell = dues.Rows[0].Cells[0];
+            Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
+            adj.Rows[1].Cells[0].Value = "New Ref";
+            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+        }
+
+        /// <summary>
         /// A Bill By Bill party's bill adjusted against its credit, reopened and a line added:
         /// Modify's dues panel is started over by Clear in the Ref cell, adjusted again, and the
         /// bill's balance follows the new amount.
@@ -421,28 +453,8 @@ namespace DRATAVIO.Tests
         [Fact]
         public void BillByBillPartysBillModifiedIsAdjustedAgainAfterClear()
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
-            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70010', 'SALE BBB PARTY 2', 'STT10001', 'Bill By Bill', 0)");
-            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', 'LDG70010', 'SR/7002', '0', 'SR/7002', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')");
-            var f = Open();
-            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
-            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
-            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
-            Ctl<TextBox>(f, "txtParty").Text = "SALE BBB PARTY 2";
-            AddProduct(f, "SALE PROD A", "1", "100");
-            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
-            Call(f, "SAVE");   // 112: 80 against the credit, 32 left on the bill
-            Action againstTheCredit = () =>
-            {
-                var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
-                adj.Rows[0].Cells[0].Value = "Adj Ref";
-                Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
-                dues.CurrentCell = dues.Rows[0].Cells[0];
-                Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
-                adj.Rows[1].Cells[0].Value = "New Ref";
-                Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
-                Call(f, "btnSave_Click", null, EventArgs.Empty);
-            };
+            var f = SaveBillByBillPartysBill("LDG70010", "SALE BBB PARTY 2", "SR/7002", out string inv);
+            Action againstTheCredit = () => { AdjustAgainstTheCredit(f); Call(f, "btnSave_Click", null, EventArgs.Empty); };
             againstTheCredit();
             f.Close();
             f = OpenInvoice(inv);
@@ -468,26 +480,11 @@ namespace DRATAVIO.Tests
         [Fact]
         public void AdjustmentSaveThatFailsKeepsTheBillsRows()
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
-            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, BalanceType, CrDays) values ('COID1001', 'LDG70011', 'SALE BBB PARTY 3', 'STT10001', 'Bill By Bill', 0)");
-            GeneralClass.InsUpDeleCall("Insert into tParLedgBillAdjust values ('COID1001', 'Sale Return', 'LDG70011', 'SR/7003', '0', 'SR/7003', '2026-05-01', 80, 0, '', 'New Ref', '2026-05-01', 'FNY10001', 80, '2026-05-01')");
-            var f = Open();
-            Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
-            Ctl<ComboBox>(f, "cbInvoiceType").SelectedIndex = 1;
-            Ctl<ComboBox>(f, "cbPayType").Text = "Credit";
-            Ctl<TextBox>(f, "txtParty").Text = "SALE BBB PARTY 3";
-            AddProduct(f, "SALE PROD A", "1", "100");
-            string inv = Ctl<TextBox>(f, "txtInvoice").Text;
-            Call(f, "SAVE");   // 112: 80 against the return's credit, 32 left on the bill
+            var f = SaveBillByBillPartysBill("LDG70011", "SALE BBB PARTY 3", "SR/7003", out string inv);
             Func<string> rows = () => One("Select group_concat(concat(PlaRefType, ' ', PlaDebit) order by PlaRefType separator ', ') from tParLedgBillAdjust where PlaTranNo='" + inv + "'");
             string saved = rows();
-            var adj = Ctl<DataGridView>(f, "dgvDueAdjustList"); var dues = Ctl<DataGridView>(f, "dgvDuesList");
-            adj.Rows[0].Cells[0].Value = "Adj Ref";
-            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
-            dues.CurrentCell = dues.Rows[0].Cells[0];
-            Call(f, "dgvDuesList_KeyPress", dues, new KeyPressEventArgs('\r'));
-            adj.Rows[1].Cells[0].Value = "New Ref";
-            Call(f, "dgvDueAdjustList_PreviewKeyDown", adj, new PreviewKeyDownEventArgs(Keys.Return));
+            AdjustAgainstTheCredit(f);
+            var adj = Ctl<DataGridView>(f, "dgvDueAdjustList");
             adj.CurrentCell = adj.Rows[1].Cells[2];   // the due date typed away
             adj.BeginEdit(false);
             adj.EditingControl.Text = "";
@@ -501,7 +498,9 @@ namespace DRATAVIO.Tests
 
         /// <summary>
         /// Per-product tax under the VAT pattern: a saved invoice whose lines carry the NIL excise
-        /// head is opened with that head on its lines, and so is a saved challan.
+        /// head is opened with that head on its lines, and a line taken back for editing brings
+        /// its excise rate and the rest of its fields, with no error; a saved challan is opened
+        /// with the head too.
         /// </summary>
         [Fact]
         public void InvoiceAndChallanUnderVatAreOpenedWithTheirLinesExcise()
@@ -514,8 +513,10 @@ namespace DRATAVIO.Tests
             Call(f, "BillOpen", inv);
             var line = Ctl<DataGridView>(f, "dgv1").Rows[1];
             string shown = line.Cells["DcPrdCode"].Value + "|" + line.Cells["DcExcise"].Value;
+            Call(f, "fillDetailsForRowModify", 0);
+            shown += "|" + Ctl<TextBox>(f, "txtProductExcise").Text + "|" + Ctl<ComboBox>(f, "cbEntryType").Text;
             f.Close();
-            Assert.True(shown == "PRD70002|NIL", shown + ": " + string.Join(" | ", Dialogs.Shown));
+            Assert.True(shown == "PRD70002|NIL|0.00|Sale" && Dialogs.Shown.Count == 0, shown + ": " + string.Join(" | ", Dialogs.Shown));
 
             f = Open();
             string no = SaveChallan(f, () => { AddProduct(f, "SALE PROD A", "2", "100"); AddProduct(f, "SALE PROD B", "1", "50"); });
@@ -530,25 +531,6 @@ namespace DRATAVIO.Tests
             shown = line.Cells["DcPrdCode"].Value + "|" + line.Cells["DcExcise"].Value;
             f.Close();
             Assert.True(error == null && shown == "PRD70002|NIL", no + " " + shown + " " + error + ": " + string.Join(" | ", Dialogs.Shown));
-        }
-
-        /// <summary>
-        /// Per-product tax under the VAT pattern: a line of an opened invoice taken back for
-        /// editing brings its excise rate and the rest of its fields, with no error.
-        /// </summary>
-        [Fact]
-        public void VatInvoiceLineTakenForEditingBringsItsExciseRate()
-        {
-            string inv = SaveInvoice("Credit");
-            GeneralClass.InsUpDeleCall("Update tSaleDetail set SalExcCode='EXC10001' Where SalInvoiceNo='" + inv + "'");
-            var f = Open();
-            GeneralClass.CompTaxType = "PROD"; GeneralClass.TaxPattern = "VAT";
-            GeneralClass.BillChallanMode = "Invoice";
-            Call(f, "BillOpen", inv);
-            Call(f, "fillDetailsForRowModify", 0);
-            string shown = Ctl<TextBox>(f, "txtProductExcise").Text + "|" + Ctl<ComboBox>(f, "cbEntryType").Text;
-            f.Close();
-            Assert.True(shown == "0.00|Sale" && Dialogs.Shown.Count == 0, shown + ": " + string.Join(" | ", Dialogs.Shown));
         }
 
         /// <summary>

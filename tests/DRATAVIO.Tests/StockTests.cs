@@ -378,6 +378,14 @@ namespace DRATAVIO.Tests
             foreach (string b in boxes) Key(f, b + "_KeyPress", new KeyPressEventArgs('\r'));
         }
 
+        /// <summary>A receipt line of the product picked, its batch, quantity and rate, made in 05/2026 when dated, entered to its end.</summary>
+        static void ReceiveLine(Form f, string product, string batch, string qty, string rate, bool dated)
+        {
+            Pick(f, product, false);
+            Set(f, "txtBatchNo", batch); if (dated) Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", qty); Set(f, "txtRate", rate);
+            Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+        }
+
         /// <summary>
         /// The product typed and picked from its list (Down, then Enter), then, when asked, a batch
         /// from the batch list (Enter). Enter moves a list down a row before its KeyPress reads the
@@ -670,12 +678,8 @@ namespace DRATAVIO.Tests
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-21");
             Dialogs.Answer(() =>
             {
-                foreach (var l in new[] { new[] { "PEN", "R1", "10", "8" }, new[] { "INK", "R2", "5", "40" } })
-                {
-                    Pick(f, l[0], false);
-                    Set(f, "txtBatchNo", l[1]); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", l[2]); Set(f, "txtRate", l[3]);
-                    Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
-                }
+                ReceiveLine(f, "PEN", "R1", "10", "8", true);
+                ReceiveLine(f, "INK", "R2", "5", "40", true);
             });
             Assert.Equal(new[] { "280", "33.6", "313.6" }, new[] { "txtTotalAmount", "txtTax", "txtGrand" }.Select(n => C(f, n).Text));
             Call(f, "SAVE");
@@ -694,9 +698,7 @@ namespace DRATAVIO.Tests
             Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-26");
             Dialogs.Answer(() =>
             {
-                Pick(f, "PEN", false);
-                Set(f, "txtBatchNo", "R10"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
-                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                ReceiveLine(f, "PEN", "R10", "10", "8", true);
             });
             Call(f, "SAVE");
             Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
@@ -718,9 +720,7 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbExcise")).SelectedItem = "NIL";
             Dialogs.Answer(() =>
             {
-                Pick(f, "PEN", false);
-                Set(f, "txtBatchNo", "R7"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
-                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                ReceiveLine(f, "PEN", "R7", "10", "8", true);
             });
             Assert.Equal(new[] { "9.6", "0" }, new[] { "txtTax", "txtExcise" }.Select(n => C(f, n).Text));
             Call(f, "SAVE");
@@ -739,9 +739,7 @@ namespace DRATAVIO.Tests
             Set(f, "txtDiscountBill", "4");
             Dialogs.Answer(() =>
             {
-                Pick(f, "PEN", false);
-                Set(f, "txtBatchNo", "R8"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
-                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                ReceiveLine(f, "PEN", "R8", "10", "8", false);
             });
             // 80 less the discount of 4, with 12% tax on the 76 left
             Assert.True("85.12" == C(f, "txtGrand").Text, C(f, "txtGrand").Text + " " + Says());
@@ -780,9 +778,7 @@ namespace DRATAVIO.Tests
                 Set(f, "txtParty", "RAM TRADERS"); Set(f, "txtInvoiceNo", "CH-23");
                 Dialogs.Answer(() =>
                 {
-                    Pick(f, "PEN", false);
-                    Set(f, "txtBatchNo", "R5"); Set(f, "txtMfg", "05/2026"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "10"); Set(f, "txtRate", "8");
-                    Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                    ReceiveLine(f, "PEN", "R5", "10", "8", true);
                 });
                 Call(f, "SAVE");
                 Assert.True(Dialogs.Shown.Contains(" Saved "), Says());
@@ -801,9 +797,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmStockReceive>("PROD");
             Dialogs.Answer(() =>
             {
-                Pick(f, "INK", false);
-                Set(f, "txtBatchNo", "R3"); Set(f, "txtExp", "05/2028"); Set(f, "txtQty", "2"); Set(f, "txtRate", "40");
-                Enters(f, "txtBatchNo", "txtMfg", "txtExp", "txtQty", "txtFree", "txtDisc", "txtMRP", "txtRate", "txtProdRemark1", "txtProdRemark2");
+                ReceiveLine(f, "INK", "R3", "2", "40", false);
                 Grid(f).CurrentCell = Grid(f).Rows[0].Cells[1];
                 Key(f, "dgv1_CellDoubleClick", new DataGridViewCellEventArgs(1, 0));
             });
