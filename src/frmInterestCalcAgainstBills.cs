@@ -246,11 +246,9 @@ namespace DRATAVIO
             // a name no ledger has (as an empty box, with no party yet) changes nothing
             if (dt.Rows.Count == 0) return;
             CodeParty = dt.Rows[0][0].ToString();
-            // A null rate or credit-day value keeps the previous party's value, not zero.
-            if (!(dt.Rows[0][1] is DBNull))
-                InterDays = Convert.ToSingle(dt.Rows[0][1]);
-            if (!(dt.Rows[0][2] is DBNull))
-                IntPercen = Convert.ToSingle(dt.Rows[0][2]);
+            // A null rate or credit-day value counts as zero, not as the previous party's value.
+            InterDays = dt.Rows[0][1] is DBNull ? 0 : Convert.ToSingle(dt.Rows[0][1]);
+            IntPercen = dt.Rows[0][2] is DBNull ? 0 : Convert.ToSingle(dt.Rows[0][2]);
             SHOW();
         }
     }
