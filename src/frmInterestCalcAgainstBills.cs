@@ -168,15 +168,14 @@ namespace DRATAVIO
                 dgvDetail.Rows[i].Cells[4].Value = dt.Rows[i][4].ToString();
 
                 // Whole days from the due date to the current moment; the time of day is taken
-                // into account, so a bill due today counts 0 days.
-                int days = (DateTime.Now - DueDate).Days;
+                // into account, so a bill due today, or not yet due, counts 0 days.
+                int days = Math.Max(0, (DateTime.Now - DueDate).Days);
 
                 dgvDetail.Rows[i].Cells[5].Value = days.ToString();
                 
                 // Simple daily interest on the open balance: days × balance × rate / 100 / 365.
                 // Example: balance 10000 at 18% for 30 days gives 30 × 10000 × 0.18 / 365 ≈
-                // 147.95. A due date in the future gives negative days and so negative interest,
-                // which still adds into the total.
+                // 147.95.
                 intrestAmount = days * (Convert.ToSingle(dt.Rows[i][4]) * IntPercen / 100 / 365);
                 dgvDetail.Rows[i].Cells[6].Value = Math.Round(intrestAmount, 2).ToString();
                 // The running total adds the unrounded amounts, so the shown total can differ by a

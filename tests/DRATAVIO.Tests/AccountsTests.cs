@@ -274,6 +274,8 @@ namespace DRATAVIO.Tests
             string day = DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd");
             // an opening bill of RAM STORES as the opening ledger's bill-by-bill panel posts it
             Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode, PlaBillAmt, PlaDueDate) values ('COID1001', 'Opening', 'LDG10101', 'OB-1', 'OPL10001', 'OPL10001', '" + day + "', 0, 2000, 'OB-1', ' ', '" + day + "', 'FNY10001', 2000, '" + day + "')");
+            // and one not due for 10 days yet, which earns nothing
+            Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaInvoiceDate, PlaDueDate) values ('COID1001', 'Opening', 'LDG10101', 'OB-2', 'OPL10002', '" + day + "', 0, 1000, '" + day + "', '" + DateTime.Today.AddDays(10).ToString("yyyy-MM-dd") + "')");
             try
             {
                 var f = Open<frmInterestCalcAgainstBills>();
@@ -282,10 +284,12 @@ namespace DRATAVIO.Tests
                 var row = ((DataGridView)C(f, "dgvDetail")).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "OB-1");
                 // 2000 at 18% for the 40 days since its date, besides INV-1's 88.77
                 Assert.Equal(new[] { "2000.00", "40", "39.45" }, new[] { 4, 5, 6 }.Select(i => Convert.ToString(row.Cells[i].Value)));
+                row = ((DataGridView)C(f, "dgvDetail")).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[0].Value) == "OB-2");
+                Assert.Equal(new[] { "1000.00", "0", "0" }, new[] { 4, 5, 6 }.Select(i => Convert.ToString(row.Cells[i].Value)));
                 Assert.Equal("128.22", C(f, "textBox1").Text);
                 f.Close();
             }
-            finally { Sql("Delete from tParLedgBillAdjust Where PlaInvoiceNo='OB-1'"); }
+            finally { Sql("Delete from tParLedgBillAdjust Where PlaInvoiceNo IN ('OB-1', 'OB-2')"); }
         }
 
         [Fact]
