@@ -732,7 +732,7 @@ namespace DRATAVIO
         /// <summary>
         /// Writes a balanced journal: the party is credited and the interest account is debited
         /// with the same amount. All five inserts share one transaction, so either all are saved or
-        /// none are.
+        /// none are, and a failure is passed on to the caller to show.
         /// </summary>
         private void SaveJournal()
         {
@@ -818,7 +818,7 @@ namespace DRATAVIO
                 System.Windows.Forms.MessageBox.Show("Intrest Successfully Posted", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             }
-            catch (Exception) { OlTrSave.Rollback(); }
+            catch (Exception) { OlTrSave.Rollback(); throw; }
         }
     }
 }

@@ -222,6 +222,12 @@ namespace DRATAVIO.Tests
             // 10000 for 30 days and 6000 for 30 days at 24% over 365 days: 197.26 + 118.36
             Assert.Equal("197.26", Cell(f, "dgvDetail", 0, 7));
             Assert.Equal("315.62", C(f, "txtPayable").Text);
+            // a post whose journal lines can't be written is rolled back and says so
+            Sql("Create Trigger vJorDetailHeld Before Insert On vJorDetail For Each Row Signal SQLSTATE '45000' Set MESSAGE_TEXT = 'Lines held'");
+            try { Call(f, "btnSaveInAc_Click", f, EventArgs.Empty); }
+            finally { Sql("Drop Trigger vJorDetailHeld"); }
+            Assert.Equal(new[] { "Are You Sure to Post Interest in Account Ledger ?", "Lines held" }, Dialogs.Shown);
+            Assert.Equal("0", One("Select count(*) from vJournal"));
             Call(f, "btnSaveInAc_Click", f, EventArgs.Empty);
             Assert.Equal(new[] { "Are You Sure to Post Interest in Account Ledger ?", "Intrest Successfully Posted" }, Dialogs.Shown);
             Assert.Equal("JV-0001|LDG10101|315.62|Journal", One("Select concat_ws('|', JorNo, JorLdgCode, JorAmount, JournalType) from vJournal"));
