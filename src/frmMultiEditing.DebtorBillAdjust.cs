@@ -214,7 +214,9 @@ namespace DRATAVIO
                             ref_ = "Adj Ref";
                             for (int j = 0; j < dtAdjustBillByBill.Rows.Count; j++)
                             {
-                                if (newCredit > 0)
+                                // Only positive (debit) bills take a credit; a credit reference
+                                // left open is passed over.
+                                if (newCredit > 0 && Convert.ToDecimal(dtAdjustBillByBill.Rows[j]["Amount"]) > 0)
                                 {
 
                                     // Each bill takes at most what is still left of the credit.
@@ -280,7 +282,7 @@ namespace DRATAVIO
                             ref_ = "Adj Ref";
                             for (int j = 0; j < dtAdjustBillByBill.Rows.Count; j++)
                             {
-                                if (newCredit > 0 )
+                                if (newCredit > 0 && Convert.ToDecimal(dtAdjustBillByBill.Rows[j]["Amount"]) > 0)
                                 {
 
                                     decimal EntryForSale = Convert.ToDecimal(dtAdjustBillByBill.Rows[j]["Amount"]);

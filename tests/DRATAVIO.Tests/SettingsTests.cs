@@ -133,6 +133,36 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// Multi Editing's debtor bill-by-bill rebuild: an advance of 100 taken back (-100) leaves its
+        /// reference ahead of a sale of 200; a later receipt of 100 settles 100 of the sale alone.
+        /// </summary>
+        [Fact]
+        public void DebtorBillRebuildSettlesAReceiptAgainstBillsOnly()
+        {
+            var f = Open<frmMultiEditing>();
+            try
+            {
+                Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values " +
+                    "('COID1001', 'Receipt', 'LDG19961', 'R1', '0', 'R1', '2026-05-01', 0, 0, 100, 0, 'FNY10001'), ('COID1001', 'Receipt', 'LDG19961', 'R2', '0', 'R2', '2026-05-02', 0, 0, -100, 0, 'FNY10001'), " +
+                    "('COID1001', 'Sale', 'LDG19961', 'B1', '0', 'B1', '2026-05-03', 0, 200, 0, 0, 'FNY10001'), ('COID1001', 'Receipt', 'LDG19961', 'R3', '0', 'R3', '2026-05-04', 0, 0, 100, 0, 'FNY10001')");
+                var ledgers = new DataTable();
+                ledgers.Columns.Add("Party"); ledgers.Columns.Add("LdgCode");
+                ledgers.Rows.Add("DEBTOR 61", "LDG19961");
+                f.GetType().GetField("dtLedgerForLdgBal", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, ledgers);
+                Set(f, "cbLedgerLdgBal", "DEBTOR 61");
+                Call(f, "ProcessOnAcToBillByBillForDebtors");
+                Assert.Contains("Successfully updated", Dialogs.Shown);
+                Assert.Equal("B1 100.00", One("Select group_concat(PlaInvoiceNo, ' ', PlaCredit) from tParLedgBillAdjust Where PlaLdgCode='LDG19961' and PlaTranNo='R3'"));
+            }
+            finally
+            {
+                Sql("Delete from tParLedgBillAdjust Where PlaLdgCode='LDG19961'");
+                Sql("Delete from tPartyLedger Where PLLdgCode='LDG19961'");
+                f.Close();
+            }
+        }
+
         [Fact]
         public void MultiPrintingPrintsARangeOfBills()
         {
