@@ -71,9 +71,25 @@ namespace DRATAVIO
                 if (txtPassForCreateFinYear.Text.Trim().CompareTo(Password) == 0)
                 {
                     MakeFinYear();
-                    SQL = " Insert into mFinYear Values ('COID1001','FNY10002','2015-16','2015-04-01 00:00:00','2016-03-31 00:00:00')";
-                    GeneralClass.InsUpDeleCall(SQL);
-                    MessageBox.Show("Financial Year Created Successfully, Please Close & Re-Open Software", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    // The signed-in company's year, named and dated on this tab, under the next
+                    // free code; a year name the company has already is not added again.
+                    System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand(" Select count(*) from mFinYear Where CompID=? and FinYearName=? ", GeneralClass.con);
+                    cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+                    cmd.Parameters.AddWithValue("?", txtFinYearName.Text.Trim());
+                    if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)
+                    {
+                        SQL = " Insert into mFinYear Values (?,?,?,?,?)";
+                        cmd.CommandText = SQL;
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("?", GeneralClass.CompID);
+                        cmd.Parameters.AddWithValue("?", "FNY" + (Convert.ToInt32(GeneralClass.FindCode(" Select right(max(FinCode),5) from mFinYear ", "mFinYear")) + 1));
+                        cmd.Parameters.AddWithValue("?", txtFinYearName.Text.Trim());
+                        cmd.Parameters.AddWithValue("?", dtpFinYrFrom.Value.ToString("yyyy-MM-dd"));
+                        cmd.Parameters.AddWithValue("?", dtpFinYrTo.Value.ToString("yyyy-MM-dd"));
+                        cmd.ExecuteNonQuery();
+                        MessageBox.Show("Financial Year Created Successfully, Please Close & Re-Open Software", "Confirmation", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else MessageBox.Show("Financial Year Already Created", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else MessageBox.Show("Incorrect Password", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -561,15 +561,15 @@ namespace DRATAVIO.Tests
             f.Close();
         }
     
-        /// <summary>Fin. Year tab: the new year's name and dates, the password typed, then "Create".</summary>
-        static frmSettings NewFinYear(string name, int from, string password)
+        /// <summary>Fin. Year tab: the new year's name and dates, the password typed, then "Create" (or the given button).</summary>
+        static frmSettings NewFinYear(string name, int from, string password, string button = "btnCreateNewFinYear_Click")
         {
             var f = Open<frmSettings>();
             Set(f, "txtFinYearName", name);
             ((DateTimePicker)C(f, "dtpFinYrFrom")).Value = new DateTime(from, 4, 1);
             ((DateTimePicker)C(f, "dtpFinYrTo")).Value = new DateTime(from + 1, 3, 31);
             Set(f, "txtPassForCreateFinYear", password);
-            Call(f, "btnCreateNewFinYear_Click", null, EventArgs.Empty);
+            Call(f, button, null, EventArgs.Empty);
             f.Close();
             return f;
         }
@@ -610,6 +610,21 @@ namespace DRATAVIO.Tests
                 foreach (DataRow r in was)
                     Sql("Update mCtrl Set TinHeading='" + r[1].ToString().Replace("'", "''") + "' Where CompId='COID1001' and FnYrCode='" + r[0] + "'");
             }
+        }
+
+        /// <summary>The tools' one-time year step adds the signed-in company's year the tab names, and only once.</summary>
+        [Fact]
+        public void OneTimeYearStepAddsTheYearTheTabNamesOnce()
+        {
+            try
+            {
+                NewFinYear("2031-32", 2031, "<FIN_YEAR_PASSWORD>", "btnRun_Click");
+                Assert.Equal("COID1001 2031-04-01 2032-03-31", One("Select group_concat(CompID, ' ', date(StartDate), ' ', date(EndDate)) from mFinYear Where FinYearName in ('2031-32', '2015-16')"));
+                NewFinYear("2031-32", 2031, "<FIN_YEAR_PASSWORD>", "btnRun_Click");
+                Assert.Contains("Financial Year Already Created", Dialogs.Shown);
+                Assert.Equal("1", One("Select count(*) from mFinYear Where FinYearName in ('2031-32', '2015-16')"));
+            }
+            finally { Sql("Delete from mFinYear Where FinYearName in ('2031-32', '2015-16')"); }
         }
 
         [Fact]
