@@ -393,13 +393,13 @@ namespace DRATAVIO
 
                 else
                 {
-                    // Outside product-wise mode the total is recomputed without subtracting the
-                    // bill discount, unlike the sum above.
+                    // Outside product-wise mode the total is recomputed, less the bill discount as
+                    // in the sum above.
                     txtTotalAmount.Text = Math.Round(Tot, 2).ToString();
 
                     txtGrand.Text = Tot.ToString();
                     txtGrand.Text = "0.00";
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text) + Convert.ToDecimal(txtExcise.Text)).ToString();
 
                     Excise = Convert.ToDecimal(txtExcise.Text);
                     Excise = Math.Round(Excise, 2);

@@ -393,11 +393,11 @@ namespace DRATAVIO.Tests
                 GeneralClass.SelectionQuery("Insert into tSaleOrderDetail (CompId, SoOrderNo, SoSerial, SoPrdCode, SoQty, SoFree, SoDisc, SoMRP, SoRate, SoAmount, SoTaxCode, SoTaxAmt, SoExcCode, SoExciseAmt, SoRemark1, SoRemark2, FnYrCode) values " +
                     "('COID1001','SO9009',1,'PRD90001',2,0,0,12,10,20,'',0,'',0,'','','FNY10001'), ('COID1001','SO9009',2,'PRD90002',2,0,0,60,50,100,'',0,'',0,'','','FNY10001')");
                 Call(o, "fillModifiedGrid", "SO9009");   // an order's lines as it is opened
-                Set(o, "txtTotalAmount", "120"); Set(o, "txtTax", "12");
+                Set(o, "txtTotalAmount", "120"); Set(o, "txtTax", "12"); Set(o, "txtDiscountBill", "10");
                 g = (DataGridView)C(o, "dgv1");
                 g.CurrentCell = g.Rows[0].Cells[2];
                 Call(o, "DelRow");
-                Assert.Equal("12|112.00", C(o, "txtTax").Text + "|" + C(o, "txtGrand").Text);   // two INKs and the bill's tax
+                Assert.Equal("12|102.00", C(o, "txtTax").Text + "|" + C(o, "txtGrand").Text);   // two INKs, 10 off the bill and the bill's tax
             }
             finally { GeneralClass.CompTaxType = "PROD"; GeneralClass.SelectionQuery("Delete from tSaleOrderDetail Where SoOrderNo='SO9009'"); p.Close(); o.Close(); }
         }
