@@ -321,6 +321,8 @@ namespace DRATAVIO
                     break;
                 }
             }
+            // A tax name that matches none of the loaded taxes leaves j past the array.
+            if (j == NoOfTaxes) return;
             Taxes[j, 1] = TotTax.ToString();
             Taxes[j, 2] = Total.ToString();
         }

@@ -346,6 +346,33 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaLineTakesATaxMadeAfterTheScreenOpened()
+        {
+            var f = Open<frmSalePerforma>();
+            GeneralClass.SelectionQuery("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer) values ('COID1001','TAX90009','Sales','GST 5%',5)");
+            GeneralClass.SelectionQuery("Update mProduct set TaxCodeS='TAX90009' Where PrdCode='PRD90001'");
+            try
+            {
+                Set(f, "txtProduct", "PEN");
+                var pd = (DataGridView)C(f, "dgvProductDetails");
+                pd.CurrentCell = pd.Rows[1].Cells[1];
+                Call(f, "dgvProductDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                var bd = (DataGridView)C(f, "dgvBatchDetails");
+                bd.CurrentCell = bd.Rows[1].Cells[0];
+                Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+                Set(f, "txtQty", "2");
+                Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
+                Assert.Equal("GST 5%|21", ((DataGridView)C(f, "dgv1")).Rows[0].Cells[13].Value + "|" + C(f, "txtGrand").Text);
+            }
+            finally
+            {
+                GeneralClass.SelectionQuery("Update mProduct set TaxCodeS='TAX90001' Where PrdCode='PRD90001'");
+                GeneralClass.SelectionQuery("Delete from mTax Where TaxCode='TAX90009'");
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void ProformaOpensAChallansLinesWithTheirOwnTaxExciseAndStore()
         {
             var f = Open<frmSalePerforma>();
