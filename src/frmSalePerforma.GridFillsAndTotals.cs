@@ -414,8 +414,8 @@ namespace DRATAVIO
                     {
                         cbProductTax.Text = dgv1.Rows[e.RowIndex].Cells[13].Value.ToString();
                         cbProductExcise.Text = dgv1.Rows[e.RowIndex].Cells[15].Value.ToString();
-                        // First() throws when the name is not in the master. The empty catch then
-                        // leaves the remaining fields unfilled with no message.
+                        // First() throws when the name is not in the master. The catch then shows
+                        // the message, and the remaining fields are left unfilled.
                         txtProductTax.Text = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString()==dgv1.Rows[e.RowIndex].Cells[13].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
                         txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == dgv1.Rows[e.RowIndex].Cells[15].Value.ToString()).Select(d => d["TaxPer"].ToString()).First();
                     }
@@ -449,7 +449,9 @@ namespace DRATAVIO
                     
             }
             catch(Exception e1)
-            { }
+            {
+                MessageBox.Show(e1.Message);
+            }
         }
         private void fillGrandTotal()
         {

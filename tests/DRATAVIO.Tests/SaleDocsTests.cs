@@ -362,7 +362,12 @@ namespace DRATAVIO.Tests
                 Call(f, "dgvBatchDetails_KeyPress", null, new KeyPressEventArgs('\r'));
                 Set(f, "txtQty", "2");
                 Call(f, "tabControl1_KeyDown", null, new KeyEventArgs(Keys.PageDown));
-                Assert.Equal("GST 5%|21", ((DataGridView)C(f, "dgv1")).Rows[0].Cells[13].Value + "|" + C(f, "txtGrand").Text);
+                var g = (DataGridView)C(f, "dgv1");
+                Assert.Equal("GST 5%|21", g.Rows[0].Cells[13].Value + "|" + C(f, "txtGrand").Text);
+                // opened for editing, the line's tax is not among those loaded: the screen says so
+                g.CurrentCell = g.Rows[0].Cells[2];
+                Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 0));
+                Assert.NotEmpty(Dialogs.Shown);
             }
             finally
             {
