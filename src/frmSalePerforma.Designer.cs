@@ -1663,6 +1663,7 @@ namespace DRATAVIO
             this.dgvPartyDetails.Size = new System.Drawing.Size(929, 360);
             this.dgvPartyDetails.Name = "dgvPartyDetails";
             this.dgvPartyDetails.TabIndex = 159;
+            this.dgvPartyDetails.AllowUserToAddRows = false;
             this.pnlLedger.Controls.Add(this.dgvPartyDetails);
             // 
             // label1

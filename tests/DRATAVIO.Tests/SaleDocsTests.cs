@@ -435,6 +435,18 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaPartyListTakesTheLastPartyOnEnterInItsBlankRow()
+        {
+            var f = Open<frmSalePerforma>();
+            Dialogs.Answer(() => Set(f, "txtParty", "RAM"));
+            var g = (DataGridView)C(f, "dgvPartyDetails");
+            g.CurrentCell = g.Rows[g.Rows.Count - 1].Cells[0];   // Enter on the blank row below the parties stays there
+            Call(f, "dgvPartyDetails_KeyPress", g, new KeyPressEventArgs('\r'));
+            Assert.True("RAM TRADERS" == C(f, "txtParty").Text, string.Join("|", Dialogs.Shown));
+            f.Close();
+        }
+
+        [Fact]
         public void ProformaRetailBillIsACashBill()
         {
             var f = Open<frmSalePerforma>();
