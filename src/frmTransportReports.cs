@@ -819,10 +819,12 @@ namespace DRATAVIO
                                 " tpSalTaxAmt as Tax, tpSalGrandTotal as GrandTotal from tptSaleLoader " +
                                 " Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode Where tpSalInvoiceNo='" + cbBills.Text + "' and tptSaleLoader.CompId='" + GeneralClass.CompID + "' and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "' ";
                             // Loader invoices print product lines in tpSalSerial order, one row
-                            // per detail line.
+                            // per detail line. The columns follow the order PRINT reads (see below):
+                            // product as the GR number, remarks as the station, rate as the tax,
+                            // line amount as the grand total, then quantity, unit and days.
                             SqlPrnt = " Select tptSaleLoader.tpSalInvoiceNo as InvoiceNo, tpSalInvoiceDate as Date, V_ParMas.Party as Party, Place, tpSalGrandTotal as " +
-                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalQty, tpSalUnit, tpSalNoOfDays, " +
-                                " tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoader " +
+                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalProdRemarks, '' as DeleveryMode, '' as PayMode, " +
+                                " tpSalRate, tpSalAmount, tpSalQty, tpSalUnit, tpSalNoOfDays from tptSaleLoader " +
                                 " Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode Join tptSaleLoaderDetail on tptSaleLoader.tpSalInvoiceNo=tptSaleLoaderDetail.tpSalInvoiceNo " +
                                 " Where tptSaleLoader.CompId='" + GeneralClass.CompID + "'  and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "'" +
                                 " and  tptSaleLoader.tpSalInvoiceNo='" + cbBills.Text + "' Order By tptSaleLoader.tpSalInvoiceNo, tptSaleLoaderDetail.tpSalSerial  ";
@@ -834,8 +836,8 @@ namespace DRATAVIO
                                 SQL = " Select tpSalInvoiceNo as InvoiceNo, tpSalInvoiceDate as Date, Party, Place, tpSalTotalAmount as Amount, tpSalTaxAmt as Tax, tpSalGrandTotal as GrandTotal from tptSaleLoader " +
                                     " Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode Where tpSalLdgCode='" + CodeParty + "' and tpSalInvoiceDate between  '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  tptSaleLoader.CompId='" + GeneralClass.CompID + "' and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "' Order by tpSalInvoiceDate ";
                                 SqlPrnt = " Select tptSaleLoader.tpSalInvoiceNo as InvoiceNo, tpSalInvoiceDate as Date, V_ParMas.Party as Party, Place, tpSalGrandTotal as " +
-                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalQty, tpSalUnit, tpSalNoOfDays, " +
-                                " tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoader Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode " +
+                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalProdRemarks, '' as DeleveryMode, '' as PayMode, " +
+                                " tpSalRate, tpSalAmount, tpSalQty, tpSalUnit, tpSalNoOfDays from tptSaleLoader Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode " +
                                 " Join tptSaleLoaderDetail on tptSaleLoader.tpSalInvoiceNo=tptSaleLoaderDetail.tpSalInvoiceNo " +
                                 " Where tptSaleLoader.CompId='" + GeneralClass.CompID + "'  and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "'" +
                                 " and  tptSaleLoader.tpSalLdgCode='" + CodeParty + "' and tpSalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +
@@ -846,8 +848,8 @@ namespace DRATAVIO
                                 SQL = " Select tpSalInvoiceNo as InvoiceNo, tpSalInvoiceDate as Date, Party, Place, tpSalTotalAmount as Amount, tpSalTaxAmt as Tax, tpSalGrandTotal as GrandTotal from tptSaleLoader " +
                                     " Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode Where tpSalInvoiceDate between  '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' and  tptSaleLoader.CompId='" + GeneralClass.CompID + "' and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "' Order by tpSalInvoiceDate ";
                                 SqlPrnt = " Select tptSaleLoader.tpSalInvoiceNo as InvoiceNo, tpSalInvoiceDate as Date, V_ParMas.Party as Party, Place, tpSalGrandTotal as " +
-                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalQty, tpSalUnit, tpSalNoOfDays, " +
-                                " tpSalRate, tpSalProdRemarks, tpSalAmount from tptSaleLoader Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode " +
+                                " Amount, tpSalProduct, tpSalInvoiceDate, tpSalProdRemarks, '' as DeleveryMode, '' as PayMode, " +
+                                " tpSalRate, tpSalAmount, tpSalQty, tpSalUnit, tpSalNoOfDays from tptSaleLoader Join V_ParMas on  tptSaleLoader.tpSalLdgCode=V_ParMas.LdgCode " +
                                 " Join tptSaleLoaderDetail on tptSaleLoader.tpSalInvoiceNo=tptSaleLoaderDetail.tpSalInvoiceNo " +
                                 " Where tptSaleLoader.CompId='" + GeneralClass.CompID + "'  and tptSaleLoader.FnYrCode='" + GeneralClass.FnYrCode + "'" +
                                 " and  tpSalInvoiceDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "' and  '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' " +

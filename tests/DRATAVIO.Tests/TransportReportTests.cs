@@ -636,11 +636,11 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void TransportReports_LoaderBillsOfAPartyAreListedWithSelfVehicleChallansOn()
+        public void TransportReports_LoaderBillsOfAPartyAreListedAndPrintedWithSelfVehicleChallansOn()
         {
             Seed();
             GeneralClass.InsUpDeleCall("Insert into tptSaleLoader (CompId, FnYrCode, tpSalInvoiceNo, tpSalInvoiceDate, tpSalLdgCode, tpSalTotalAmount, tpSalTaxAmt, tpSalGrandTotal) values ('COID1001', 'FNY10001', 'LM/0701', '2026-06-15', 'LDG95002', 1000, 180, 1180)");
-            GeneralClass.InsUpDeleCall("Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalAmount, CompId, FnYrCode) values ('LM/0701', '1', 'JCB', 2, 'HRS', 1, 500, 1000, 'COID1001', 'FNY10001')");
+            GeneralClass.InsUpDeleCall("Insert into tptSaleLoaderDetail (tpSalInvoiceNo, tpSalSerial, tpSalProduct, tpSalQty, tpSalUnit, tpSalNoOfDays, tpSalRate, tpSalProdRemarks, tpSalAmount, CompId, FnYrCode) values ('LM/0701', '1', 'JCB', 2, 'HRS', 1, 500, 'NIGHT SHIFT', 1000, 'COID1001', 'FNY10001')");
             GeneralClass.TptChallanForSelfVehicleBookingReqrd = true;
             var f = Open<frmTransportReports>();
             C<ComboBox>(f, "cbType").SelectedIndex = 4;   // Invoice (Others), the loader bills
@@ -654,6 +654,8 @@ namespace DRATAVIO.Tests
             Assert.Equal("1180", C<TextBox>(f, "txtTotal").Text);
             var det = (DataTable)f.GetType().GetField("dtDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
             Assert.Equal("JCB", Assert.Single(det.Rows.Cast<DataRow>())["tpSalProduct"]);
+            Answer(() => ((ICommon)f).PRINT());
+            Assert.Equal("JCB|NIGHT SHIFT|500.00|1000.00|2.00|HRS|1.00", One("Select Concat(GrNo,'|',ToStn,'|',Tax,'|',GrandTotal,'|',ActualWeight,'|',Unit,'|',NoOfCase) from rTptDetailReport"));
             f.Close();
         }
 
