@@ -85,12 +85,13 @@ namespace DRATAVIO
                     for (int i = 0; i < lstsel.Count; i++)
                     {
                         // A "Doc" prefix is removed so the user sees the plain field name. For
-                        // example, "DocBookingNo" is shown as "BookingNo".
+                        // example, "DocBookingNo" is shown as "BookingNo". "DocImpExpType" is
+                        // what AddInQryAndSave stores for GrType, so it is shown as GrType again.
                         if (lstsel[i].ToString().Trim().Substring(0, 3) == "Doc")
                         {
                             string s = "";
                             s = lstsel[i].ToString().Trim().Substring(3, lstsel[i].ToString().Trim().Length - 3);
-                            lstSelectedFields.Items.Add(s);
+                            lstSelectedFields.Items.Add(s == "ImpExpType" ? "GrType" : s);
                         }
                         else if (lstsel[i].ToString().Trim().Length > 10)
                         {
@@ -103,8 +104,9 @@ namespace DRATAVIO
                                 lstSelectedFields.Items.Add(s);
 
                             }
+                            // "Others" is stored as its expression, which is shown as Others again.
                             else
-                                lstSelectedFields.Items.Add(lstsel[i].ToString().Trim());
+                                lstSelectedFields.Items.Add(lstsel[i].ToString().Trim() == "(DocGrandTotal-DocFreight) as Others" ? "Others" : lstsel[i].ToString().Trim());
 
                         }
                         else

@@ -619,6 +619,25 @@ namespace DRATAVIO.Tests
             Assert.Equal(new[] { "BookingNo", "Party" }, C<ListBox>(g, "lstSelectedFields").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             g.Close();
         }
+
+        [Fact]
+        public void LogisticsBookingReportSetting_GrTypeAndOthersReadBackAndSaveAgain()
+        {
+            Seed();
+            GeneralClass.CompSubType = "Logistics";
+            try
+            {
+                SaveBookingReportSetting("BookingNo", "BookingNo", "GrType", "Others");
+                const string saved = "DocBookingNo, DocImpExpType, (DocGrandTotal-DocFreight) as Others";
+                Assert.Equal(saved, One("Select BookingRegisterSql from mCtrlTrans Where CompId='COID1001'"));
+                var g = Open<frmTptBookingReportSetting>();
+                Assert.Equal(new[] { "BookingNo", "GrType", "Others" }, C<ListBox>(g, "lstSelectedFields").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+                Answer(() => ((ICommon)g).SAVE());
+                Assert.Equal(saved, One("Select BookingRegisterSql from mCtrlTrans Where CompId='COID1001'"));
+                g.Close();
+            }
+            finally { GeneralClass.CompSubType = ""; }
+        }
     
         [Fact]
         public void TransportReports_ChallansOfJuneAndTheirTotal()
