@@ -282,18 +282,34 @@ namespace DRATAVIO
                             CatCode = (from DataRow r in dtCategorys.AsEnumerable()
                                            where r["Category"].ToString() == cbCategory.Text
                                            select r["CatCode"].ToString()).First();
+                        else CatCode = "";
                         if (cbUnit.Text.Trim() != "")
                             UnitCode = (from DataRow r in dtUnits.AsEnumerable()
                                           where r["Unit"].ToString() == cbUnit.Text
                                           select r["UntCode"].ToString()).First();
+                        else UnitCode = "";
                         if (cbFuelLedger.Text.Trim() != "")
                             FuelLdgCodeForSeprate = (from DataRow r in dtExpCreditrLedgers.AsEnumerable()
                                           where r["Party"].ToString() == cbFuelLedger.Text
                                           select r["LdgCode"].ToString()).First();
+                        else FuelLdgCodeForSeprate = "";
                         if (cbOtherExpLedger.Text.Trim() != "")
                             OtherExpLdgCodeForSeprate = (from DataRow r in dtExpCreditrLedgers.AsEnumerable()
                                           where r["Party"].ToString() == cbOtherExpLedger.Text
                                           select r["LdgCode"].ToString()).First();
+                        else OtherExpLdgCodeForSeprate = "";
+                        // The owner and driver are read from their combos as in SAVE, so the
+                        // booking keeps the ones shown rather than codes of an earlier save.
+                        if (cbOwner.Text.Trim() != "")
+                            OwnerLdgCode = (from DataRow r in dtOwnerLedger.AsEnumerable()
+                                          where r["Party"].ToString() == cbOwner.Text
+                                          select r["LdgCode"].ToString()).First();
+                        else OwnerLdgCode = "";
+                        if (cbDriver.Text.Trim() != "")
+                            DriverLdgCode = (from DataRow r in dtDriverLedger.AsEnumerable()
+                                          where r["Party"].ToString() == cbDriver.Text
+                                          select r["LdgCode"].ToString()).First();
+                        else DriverLdgCode = "";
                         // CodeForCashOnly is set before ValidationCheck and SaveData, which run
                         // afterwards.
                         CodeForCashOnly = GeneralClass.CashSaleLedgerCode;

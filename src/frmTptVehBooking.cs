@@ -433,26 +433,32 @@ namespace DRATAVIO
 
                         if (cbCategory.Text.Trim() != "")
                         { CatCode = (from r in dtCategorys.AsEnumerable() where r["Category"].ToString() == cbCategory.Text select r["CatCode"].ToString()).First(); }
+                        else CatCode = "";
 
                         if (cbUnit.Text.Trim() != "")
                         { UnitCode = (from r in dtUnits.AsEnumerable() where r["Unit"].ToString() == cbUnit.Text select r["UntCode"].ToString()).First(); }
+                        else UnitCode = "";
 
                         // These codes must be resolved before ValidationCheck, because it tests
-                        // FuelLdgCodeForSeprate. A blank combo leaves the value from any earlier
-                        // save in place.
+                        // FuelLdgCodeForSeprate. A blank combo clears the code, so no value from an
+                        // earlier save is stored with this booking.
                         if (cbFuelLedger.Text.Trim() != "")
                         { FuelLdgCodeForSeprate = (from r in dtExpCreditrLedgers.AsEnumerable() where r["Party"].ToString() == cbFuelLedger.Text select r["LdgCode"].ToString()).First(); }
+                        else FuelLdgCodeForSeprate = "";
 
                         if (cbOtherExpLedger.Text.Trim() != "")
                         { OtherExpLdgCodeForSeprate = (from r in dtExpCreditrLedgers.AsEnumerable() where r["Party"].ToString() == cbOtherExpLedger.Text select r["LdgCode"].ToString()).First(); }
+                        else OtherExpLdgCodeForSeprate = "";
 
                         // dtOwnerLedger and dtDriverLedger are filled only when
                         // OwnerAndDriverLedgerAtBookingReqrd is on. These lookups depend on the
                         // combos staying empty otherwise.
                         if (cbOwner.Text.Trim() != "")
                         { OwnerLdgCode = (from r in dtOwnerLedger.AsEnumerable() where r["Party"].ToString() == cbOwner.Text select r["LdgCode"].ToString()).First(); }
+                        else OwnerLdgCode = "";
                         if (cbDriver.Text.Trim() != "")
                         { DriverLdgCode = (from r in dtDriverLedger.AsEnumerable() where r["Party"].ToString() == cbDriver.Text select r["LdgCode"].ToString()).First(); }
+                        else DriverLdgCode = "";
 
 
                         CodeForCashOnly = GeneralClass.CashSaleLedgerCode;

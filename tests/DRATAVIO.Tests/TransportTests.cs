@@ -448,10 +448,10 @@ namespace DRATAVIO.Tests
             }
         }
     
-        /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists.</summary>
-        static frmTptVehBooking FillVehicleBooking(bool withStations)
+        /// <summary>A vehicle booking with its party, stations and vehicle picked from their lists (on a new screen, or on f after a save).</summary>
+        static frmTptVehBooking FillVehicleBooking(bool withStations, frmTptVehBooking f = null)
         {
-            var f = Open<frmTptVehBooking>();
+            f = f ?? Open<frmTptVehBooking>();
             GeneralClass.TptBookingFreightOwnSalesAcgCode = "TAG02";   // after Open: a new test class's database resets the settings
             if (withStations)
             {
@@ -511,6 +511,38 @@ namespace DRATAVIO.Tests
                 Assert.Equal(no, One("Select VehBookingNo from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void VehicleBookings_SavedOneAfterAnother_KeepNoUnitCategoryOrOwnerOfAnother()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, AcgCode, TptType) values ('COID1001', 'TPO01', 'TRUCK OWNER', 'TAG03', 'Vehicle Owner')");
+            GeneralClass2.OwnerAndDriverLedgerAtBookingReqrd = true;
+            try
+            {
+                var f = FillVehicleBooking(true);
+                string first = C<ComboBox>(f, "cbBookingNo").Text;
+                C<TextBox>(f, "txtGRNo").Text = "";
+                C<ComboBox>(f, "cbUnit").Text = "KGS";
+                C<ComboBox>(f, "cbOwner").Text = "TRUCK OWNER";
+                Call(f, "SAVE");
+                FillVehicleBooking(true, f);
+                string no = C<ComboBox>(f, "cbBookingNo").Text;
+                C<TextBox>(f, "txtGRNo").Text = "";
+                C<ComboBox>(f, "cbUnit").Text = "";
+                C<ComboBox>(f, "cbCategory").Text = "";
+                C<ComboBox>(f, "cbOwner").Text = "";
+                Call(f, "SAVE");
+                Assert.True(Dialogs.Shown.Contains("Booking Successfully Saved"), string.Join("|", Dialogs.Shown));
+                Assert.Equal("||", One("Select Concat(VehUntCode,'|',VehCatCode,'|',VehOwner) from tptVehBookingSelf Where VehBookingNo='" + no + "'"));
+                // the first booking, opened and modified, keeps its owner
+                Call(f, "fillBookedEntry", first);
+                Call(f, "MODIFY");
+                Assert.Equal("TPO01", One("Select VehOwner from tptVehBookingSelf Where VehBookingNo='" + first + "'"));
+                f.Close();
+            }
+            finally { GeneralClass2.OwnerAndDriverLedgerAtBookingReqrd = false; }
         }
 
         [Fact]
