@@ -127,8 +127,8 @@ namespace DRATAVIO
                 decimal AdjTotal = 0;
                 foreach (DataGridViewRow r in dgvDueAdjustList.Rows) AdjTotal += Convert.ToDecimal(r.Cells[3].Value);
                 if (AdjTotal == 0 || AdjTotal != Convert.ToDecimal(txtGrand.Text)) throw new Exception("Please Do Adjustment Properly");
-                OleDbCommand cmd = new OleDbCommand(" Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=? and FnYrCode=? ", GeneralClass.con);
-                SetCommandParameters(cmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                OleDbCommand cmd = new OleDbCommand(" Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ", GeneralClass.con);
+                SetCommandParameters(cmd, txtSaleRetNo.Text, "Sale Return", GeneralClass.CompID, GeneralClass.FnYrCode);
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = " Insert into tParLedgBillAdjust values (?,?,?,?,'0',?,?,?,0,?,?,?,?,?,?) ";
                 foreach (DataGridViewRow r in dgvDueAdjustList.Rows)

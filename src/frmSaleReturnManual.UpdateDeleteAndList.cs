@@ -75,9 +75,9 @@ namespace DRATAVIO
             OlCmd.CommandText = SQL;
             SetCommandParameters(OlCmd, txtSaleRetNo.Text, AcTranType, GeneralClass.CompID, GeneralClass.FnYrCode);
             OlCmd.ExecuteNonQuery();
-             SQL = " Delete from tPartyLedger Where PlTranNo=? and CompId=? and  FnYrCode=? ";
+             SQL = " Delete from tPartyLedger Where PlTranNo=? and (PLTranType=? or PLTranType like ? or PLTranType like ?) and CompId=? and  FnYrCode=? ";
             OlCmd.CommandText = SQL;
-            SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+            SetCommandParameters(OlCmd, txtSaleRetNo.Text, AcTranType, "% (Sale Ret)", "Sale/Ret %", GeneralClass.CompID, GeneralClass.FnYrCode);
             OlCmd.ExecuteNonQuery();
 
              SQL = " Delete from tTaxSaleRet Where SrtTaxSaleRetNo=? and CompId=? and  FnYrCode=? ";
@@ -310,17 +310,17 @@ namespace DRATAVIO
                                 SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
 
-                                SQL = " Delete from tPartyLedger where PLTranNo=? and CompId=? and FnYrCode=? ";
+                                SQL = " Delete from tPartyLedger where PLTranNo=? and (PLTranType=? or PLTranType like ? or PLTranType like ?) and CompId=? and FnYrCode=? ";
                                 OlCmd.CommandText = SQL;
-                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, "Sale Return", "% (Sale Ret)", "Sale/Ret %", GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
                                 SQL = " Delete from vReceipt where RecNo=? and CompId=? and FnYrCode=? ";
                                 OlCmd.CommandText = SQL;
                                 SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
-                                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and CompId=? and FnYrCode=? ";
+                                SQL = " Delete from tParLedgBillAdjust Where PlaTranNo=? and PlaTranType=? and CompId=? and FnYrCode=? ";
                                 OlCmd.CommandText = SQL;
-                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, GeneralClass.CompID, GeneralClass.FnYrCode);
+                                SetCommandParameters(OlCmd, txtSaleRetNo.Text, "Sale Return", GeneralClass.CompID, GeneralClass.FnYrCode);
                                 OlCmd.ExecuteNonQuery();
                                 // Stock balances are reduced before the detail and ledger rows are
                                 // removed, while the grid still holds the lines. Count - 1 again

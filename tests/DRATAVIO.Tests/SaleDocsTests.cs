@@ -744,6 +744,37 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>
+        /// A receipt's ledger row and bill adjustment under the manual return's number stay while
+        /// the return is saved, adjusted, modified and deleted.
+        /// </summary>
+        [Fact]
+        public void ManualSaleReturnLeavesAnotherTransactionsRowsOfItsNumber()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+            var f = Open<frmSaleReturnManual>();
+            string no = C(f, "txtSaleRetNo").Text;
+            foreach (var s in new[] {
+                "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('COID1001','Receipt','LDG90001','" + no + "','0','" + no + "','2026-05-05',0,0,5,0,'FNY10001')",
+                "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaRefType, PlaInvoiceDate, PlaDueDate) values ('COID1001','Receipt','LDG90001','" + no + "','" + no + "','2026-05-05',5,'New Ref','2026-05-05','2026-05-05')",
+                "Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaDebit, PlaRefType, PlaInvoiceDate, PlaDueDate, PlaBillAmt, PlaCredit) values ('COID1001','Sale','LDG90002','SI9016','SI9016','2026-05-03',5,'New Ref','2026-05-03','2026-05-03',5,0)" })
+                GeneralClass.SelectionQuery(s);
+            string receipt = "Select Concat((Select count(*) from tPartyLedger Where PLTranNo='" + no + "' and PLTranType='Receipt'), '|', (Select count(*) from tParLedgBillAdjust Where PlaTranNo='" + no + "' and PlaTranType='Receipt'))";
+            Set(f, "txtParty", "SHYAM TRADERS"); Set(f, "txtInvoiceNo", "SI9009");
+            ManualLines(f, "PEN|B1|1");
+            Call(f, "SAVE");
+            AdjustAgainst(f, "SI9016");
+            Assert.Equal("1|1", One(receipt));
+            Call(f, "OpenSaleRetManual", no);
+            Call(f, "MODIFY");   // the dues panel opens again, and is left as it is
+            Assert.Equal("1|1", One(receipt));
+            Call(f, "DELETE");
+            Assert.True(Dialogs.Shown.Contains("Sale Return Deleted"), string.Join("|", Dialogs.Shown));
+            Assert.Equal("1|1", One(receipt));
+            Assert.Equal("0", One("Select count(*) from tPartyLedger Where PLTranNo='" + no + "' and PLTranType<>'Receipt'"));
+            f.Close();
+        }
+
         [Fact]
         public void SaleReturnListsOpenEveryRow()
         {
