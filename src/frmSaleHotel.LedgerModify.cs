@@ -58,7 +58,7 @@ namespace DRATAVIO
                 SQL = " Update tPartyLedger Set PLLdgCode='" + Cptycode + "', PLInvoiceNo=" + 
                     "?, PLTranDate='" + DateInvoice + "', PLCredit=" + 
                     "? Where PLTranNo=" + 
-                    "? and PLTranType='" + AcTranType + "' ";
+                    "? and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtDiscountBill.Text, txtInvoice.Text.Trim());
             }
             //======= End Disc on Sale ===========
@@ -81,7 +81,7 @@ namespace DRATAVIO
             {
                 Cmisccode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
                 SQL = " Update tPartyLedger Set PLLdgCode='" + Cmisccode + "', PLInvoiceNo=" +
-                      "?, PLTranDate='" + DateInvoice + "', PLCredit=? Where PLTranNo=? and PLTranType='" + AcTranType + "' ";
+                      "?, PLTranDate='" + DateInvoice + "', PLCredit=? Where PLTranNo=? and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtRound.Text, txtInvoice.Text.Trim());
             }
             //==========  Sale ==============
@@ -112,7 +112,7 @@ namespace DRATAVIO
                     SQL = " Update tPartyLedger Set PLLdgCode='" + FreightCode + "', PLInvoiceNo=" + 
                         "?, PLTranDate='" + DateInvoice + "', PLCredit=" + 
                         "? Where PLTranNo=? and PLTranType='" + 
-                        AcTranType + "' ";
+                        AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                     InsUpDeleCall(SQL, txtInvoice.Text, txtFreight.Text, txtInvoice.Text);
                 }
             }
@@ -140,7 +140,7 @@ namespace DRATAVIO
                     SQL = " Update tPartyLedger Set PLLdgCode='" + OtherCode + "', PLInvoiceNo=" + 
                         "?, PLTranDate='" + DateInvoice + "',  PLCredit=" + 
                         "?  Where PLTranNo=? and PLTranType='" + 
-                        AcTranType + "' ";
+                        AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                     InsUpDeleCall(SQL, txtInvoice.Text, txtOther.Text, txtInvoice.Text);
                 }
             }
@@ -167,7 +167,7 @@ namespace DRATAVIO
                 {
                     SQL = " Update tPartyLedger Set PLLdgCode='" + MiscCode + "', PLInvoiceNo=" + 
                         "?, PLTranDate='" + DateInvoice + "',  PLCredit=?" + 
-                        " Where PLTranNo=? and PLTranType='" + AcTranType + "' ";
+                        " Where PLTranNo=? and PLTranType='" + AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                     InsUpDeleCall(SQL, txtInvoice.Text, txtMisc.Text, txtInvoice.Text);
                 }
             }

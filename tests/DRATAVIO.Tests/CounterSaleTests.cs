@@ -539,12 +539,13 @@ namespace DRATAVIO.Tests
             Assert.Equal("45.00", One("Select SaleRate from mProduct Where PrdCode='PRC24'"));
         }
 
-        /// <summary>A bill whose number has an apostrophe, reopened and modified, has its tax rows written again.</summary>
+        /// <summary>A bill whose number has an apostrophe, reopened and modified, has its tax rows written again, and another company's bill of that number is left as it was.</summary>
         [Fact]
         public void HotelSale_BillNumberWithAnApostrophe_IsModified()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
             SaveTeaCup(f, "D'SOUZA-10", false);
+            Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLTranNo, PLCredit) values ('COID1002', 'Disc on Sale', 'LDGX1', 'D''SOUZA-10', 7), ('COID1002', 'Round Off', 'LDGX2', 'D''SOUZA-10', 0.4)");
             Call(f, "BillOpen", "D'SOUZA-10");
             C(f, "txtRemarks").Text = "Room 14";
             Call(f, "MODIFY");
@@ -552,6 +553,7 @@ namespace DRATAVIO.Tests
             Assert.Equal("Room 14", One("Select SalRemarks from tSale Where SalInvoiceNo='D''SOUZA-10'"));
             Assert.Equal("1", One("Select count(*) from tTaxSale Where SalTaxInvoiceNo='D''SOUZA-10'"));
             Assert.Equal("10.00", One("Select PLCredit from tPartyLedger Where PLTranNo='D''SOUZA-10' and PLTranType='Sale Amount '"));
+            Assert.Equal("LDGX1|7.00,LDGX2|0.40", One("Select group_concat(Concat(PLLdgCode, '|', PLCredit) order by PLLdgCode) from tPartyLedger Where PLTranNo='D''SOUZA-10' and CompId='COID1002'"));
         }
 
         /// <summary>A challan whose number has an apostrophe, reopened and modified, has its tax rows written again.</summary>
