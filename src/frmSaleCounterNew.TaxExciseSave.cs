@@ -148,11 +148,10 @@ namespace DRATAVIO
                 string dblCessDet = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["CessAmount"]).First().ToString();
                 string dblHECessDet = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["HECessAmount"]).First().ToString();
                 string Taxper = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbExcise.Text).Select(d => d["ExcisePer"]).First().ToString();
-                // The excise base here is the full txtTotalAmount before the bill discount. Amt,
-                // used for the sale amount and the tTaxSale and tExcSale rows, has the discount
-                // taken off. With a total of 1000, a discount of 100 and 10% excise, the excise is
-                // 100 while Amt is 900.
-                decimal decExcise = Convert.ToDecimal(txtTotalAmount.Text) * Convert.ToDecimal(Taxper) / 100;
+                // The excise base here is Amt, the total after the bill discount, as for the sale
+                // amount and the tTaxSale and tExcSale rows. With a total of 1000, a discount of
+                // 100 and 10% excise, the excise is 90.
+                decimal decExcise = Amt * Convert.ToDecimal(Taxper) / 100;
                 // The same fixed 2% and 1% rates as in product mode apply, both taken on the
                 // excise.
                 decimal decCess = decExcise * 2 / 100;

@@ -810,11 +810,12 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
-        public void CounterSaleNew_ExciseChangedAfterBillDiscount_IsChargedOnTheDiscountedAmount()
+        public void CounterSaleNew_ExciseChangedAfterBillDiscount_IsChargedAndPostedOnTheDiscountedAmount()
         {
             var f = Open<frmSaleCounterNew>(() => { Login(); GeneralClass.CompTaxType = "BILL"; ExciseHeads(); });
             ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
             ((ComboBox)C(f, "cbExcise")).Text = "NIL";
+            string no = C(f, "txtInvoice").Text;
             NewItem(f, "PRC1", "Tea Cup", "2");
             NewItem(f, "PRC2", "Coffee Mug", "1");
             C(f, "txtDiscountPer").Text = "10";
@@ -822,6 +823,9 @@ namespace DRATAVIO.Tests
             ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 10%";
             ((ComboBox)C(f, "cbExcise")).Text = "EXCISE 12%";   // the rate changed: 12% of 40.50
             Assert.Equal(4.86m, Convert.ToDecimal(C(f, "txtExcise").Text));
+            Call(f, "SAVE");
+            Assert.Contains(Dialogs.Shown, m => m.Contains("SALE BILL SAVED"));
+            Assert.Equal("4.86", One("Select PLCredit from tPartyLedger Where PLTranNo='" + no + "' and PLLdgCode='L010'"));
         }
 
         [Fact]
