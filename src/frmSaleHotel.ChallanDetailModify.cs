@@ -164,10 +164,10 @@ namespace DRATAVIO
                         if (dgv1[28, gRow].Value.ToString().Trim().CompareTo("Sale") == 0)
                         {
                             AcTranType = "Sale Challan";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + Qty + ",PrdlPurQty="
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlSaleQty=" + SqlNumber(Qty) + ",PrdlPurQty="
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
-                                + " PrdlCost=" + Cst + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
+                                + " PrdlCost=" + SqlNumber(Cst) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
                                 + "PrdlMfgBy='" + SqlText(madeBy) + "'"
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
@@ -181,10 +181,10 @@ namespace DRATAVIO
                         else
                         {
                             AcTranType = "Replacement";
-                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + Qty + ",PrdlSaleQty="
+                            SQL = " Update tProductLedger set PrdlTranDate='" + DateInvoice + "', PrdlPurQty=" + SqlNumber(Qty) + ",PrdlSaleQty="
                                 + 0 + " , PrdlBatchNo='" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', PrdlMfg='" + SqlText(DateMfg) + "', "
                                 + " PrdlExp='" + SqlText(DateExp) + "', PrdlSaleRate=" + SqlNumber(dgv1[11, gRow].Value) + ", PrdlMRP=" + SqlNumber(dgv1[10, gRow].Value) + ", PrdlLdgCode='" + CodeParty + "', "
-                                + " PrdlCost=" + Cst + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
+                                + " PrdlCost=" + SqlNumber(Cst) + ", PrdlTranType='" + AcTranType + "', PrdlOthTranType='" + AcTranType + "', StoreCode='" + StrCode + "',"
                                 + "PrdlMfgBy='" + SqlText(madeBy) + "' "
                                 + " where PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and PrdlPrdCode='" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "' and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
@@ -270,8 +270,8 @@ namespace DRATAVIO
                         // Positional insert into tProductLedger. For a sale the quantity values
                         // are 0, iQty and -iQty, e.g. 12 units give 0, 12, -12.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
-                            + "','" + DateInvoice + "'," + 0 + "," + iQty + " ," + iPurQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
+                            + "','" + DateInvoice + "'," + 0 + "," + SqlNumber(iQty) + " ," + SqlNumber(iPurQty) + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(Cst) + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
 
                         SQL = " Update mProduct set SaleRate= " + SqlNumber(dgv1[11, gRow].Value) + "  where PrdCode='"
@@ -284,8 +284,8 @@ namespace DRATAVIO
                         // For a replacement the quantity values are iQty, 0 and iQty, so the same
                         // 12 units give 12, 0, 12 and are counted as stock coming in.
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + SqlText(dgv1[17, gRow].Value.ToString().Trim()) + "', '" + SqlText((txtInvoice.Text).Trim())
-                            + "','" + DateInvoice + "'," + iQty + "," + 0 + " ," + iQty + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
-                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + Cst + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
+                            + "','" + DateInvoice + "'," + SqlNumber(iQty) + "," + 0 + " ," + SqlNumber(iQty) + ",'" + SqlText(dgv1[4, gRow].Value.ToString().Trim()) + "', '" + SqlText(DateMfg) + "', '" + SqlText(DateExp) + "',"
+                            + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(dgv1[11, gRow].Value) + ", " + SqlNumber(Cst) + ",  " + SqlNumber(dgv1[10, gRow].Value) + ",'" + CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlText(madeBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
                 }

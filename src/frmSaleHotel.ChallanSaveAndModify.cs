@@ -19,13 +19,14 @@ namespace DRATAVIO
         }
 
         /// <summary>
-        /// Formats with the invariant culture so the decimal separator in the generated SQL is
-        /// always '.', whatever the machine's regional settings; throws if the value is not
+        /// Reads the value in the machine's own culture, as the screen's boxes and grid hold it,
+        /// and formats it with the invariant culture so the decimal separator in the generated SQL
+        /// is always '.', whatever the machine's regional settings; throws if the value is not
         /// numeric.
         /// </summary>
         private static string SqlNumber(object value)
         {
-            return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            return Convert.ToDecimal(value).ToString(CultureInfo.InvariantCulture);
         }
 
         #region // Save Record In Challan Detail //
@@ -129,9 +130,9 @@ namespace DRATAVIO
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
                          SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + 0 +
-                         "," + Qty + " ," + NegQty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
+                         "," + SqlNumber(Qty) + " ," + SqlNumber(NegQty) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
                          DateMfg + "', '" + DateExp + "'," + SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," +
-                         SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + prdlCost + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
+                         SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + SqlNumber(prdlCost) + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
                          CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }
@@ -140,10 +141,10 @@ namespace DRATAVIO
                         AcTranType = "Replacement";
                         SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" +
                         SqlEscape(dgv1.Rows[lin].Cells[17].Value.ToString().Trim()) + "', '" +
-                         SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + Qty +
-                         "," + 0 + " ," + Qty + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
+                         SqlEscape(txtInvoice.Text.Trim()) + "','" + DateInvoice + "'," + SqlNumber(Qty) +
+                         "," + 0 + " ," + SqlNumber(Qty) + ",'" + SqlEscape(dgv1.Rows[lin].Cells[4].Value.ToString().Trim()) + "', '" +
                          DateMfg + "', '" + DateExp + "'," + SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," +
-                         SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + prdlCost + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
+                         SqlNumber(dgv1.Rows[lin].Cells[11].Value) + "," + SqlNumber(prdlCost) + ",  " + SqlNumber(dgv1.Rows[lin].Cells[10].Value) + ",'" +
                          CodeParty + "','" + AcTranType + "','" + AcTranType + "','" + StrCode + "','" + SqlEscape(MfgBy) + "','" + GeneralClass.FnYrCode + "')";
                         InsUpDeleCall(SQL);
                     }

@@ -143,9 +143,9 @@ namespace DRATAVIO
               + "?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + CodeParty + "', ?,"
               + "'" + dtpOrderDate.Value.ToString("yyyy-MM-dd") + "' ,?,'" + dtpChallanDate.Value.ToString("yyyy-MM-dd") + "', '" + dtChallan.Rows[0]["SchTptCode"] + "',"
               + "?,'" + totBox + "',?,?, "
-              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "',?, " + DiscPer + "," + DisAmt + "," + NetTaxableAmtt + ","
-              + "" + ExciseAmt + ", " + TaxAmt + "," + FrgAmt + "," + OthAmt + ", " + MisAmt + "," + Round + "," + TotalAmtt + ",'" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', "
-              + "'" + MiscCode + "',?,?,'" + cbBillSeries.Text + "','" + dtChallan.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "',?," + txtReturnAmt.Text + ",'" + GeneralClass.FnYrCode + "')";
+              + "'" + dtpLRDate.Value.ToString("yyyy-MM-dd") + "',?, " + SqlNumber(DiscPer) + "," + SqlNumber(DisAmt) + "," + SqlNumber(NetTaxableAmtt) + ","
+              + "" + SqlNumber(ExciseAmt) + ", " + SqlNumber(TaxAmt) + "," + SqlNumber(FrgAmt) + "," + SqlNumber(OthAmt) + ", " + SqlNumber(MisAmt) + "," + SqlNumber(Round) + "," + SqlNumber(TotalAmtt) + ",'" + ExciseCode + "','" + TaxCode + "','" + FreightCode + "','" + OtherCode + "', "
+              + "'" + MiscCode + "',?,?,'" + cbBillSeries.Text + "','" + dtChallan.Rows[0]["SchTaxType"] + "', '" + DoctCode + "','" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "','" + MRCode + "',?," + SqlNumber(txtReturnAmt.Text) + ",'" + GeneralClass.FnYrCode + "')";
                 InsUpDeleCall(SQL, txtInvoice.Text, dtChallan.Rows[0]["SchOrderNo"].ToString(), challanNo, dtChallan.Rows[0]["SchWayBill"].ToString(), dtChallan.Rows[0]["SchWeight"].ToString(),
                     dtChallan.Rows[0]["SchLRNo"].ToString(), dtChallan.Rows[0]["SchRemarks"].ToString(), txtCashParty.Text, txtCashAddress.Text, txtMobile.Text);
                 AcTranType = "Sale";
@@ -154,7 +154,7 @@ namespace DRATAVIO
                 if (BalType.CompareTo("Bill By Bill") == 0)
                 {
                     SQL = " Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaInwardNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaNarration, PlaRefType, PlaInvoiceDate, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CodeParty + "',?, "
-                      + "'" + 0 + "',?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + TotDueamt + ", ?,' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
+                      + "'" + 0 + "',?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + SqlNumber(TotDueamt) + ", ?,' ','" + dtpInvoiceDate.Value.ToString("yyyy/MM/dd") + "','" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim(), txtInvoice.Text + " Dt. " + dtpInvoiceDate.Value.ToString("dd-MM-yyyy"));
                 }
 
@@ -164,7 +164,7 @@ namespace DRATAVIO
                 LdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "',?,'"
                     + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
-                    + "" + DisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                    + "" + SqlNumber(DisAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim());
 
                 //Add Round off in PartyLedger    
@@ -173,7 +173,7 @@ namespace DRATAVIO
                 RndofLdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "',?,'"
                     + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
-                    + "" + Round + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                    + "" + SqlNumber(Round) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text.Trim(), txtInvoice.Text.Trim());
 
                 if (cbPayType.SelectedIndex == 1)
@@ -181,26 +181,26 @@ namespace DRATAVIO
                     AcTranType = "Sale";
                     SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                         + "'" + CodeParty + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                        + "" + 0 + "," + TotalAmtt + "," + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        + "" + 0 + "," + SqlNumber(TotalAmtt) + "," + 0 + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                     InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 }
                 // Insert Freight Code
                 AcTranType = "Freight (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + FreightCode + "',?,'" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + "" + 0 + "," + 0 + "," + FrgAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                    + "" + 0 + "," + 0 + "," + SqlNumber(FrgAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 //Insert Other Code
                 AcTranType = "Other (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + OtherCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
-                    + "" + 0 + "," + 0 + "," + OthAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                    + "" + 0 + "," + 0 + "," + SqlNumber(OthAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
                 //Insert Misc Code
                 AcTranType = "Misc (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
                     + "'" + MiscCode + "',?, '" + 0 + "', ?,'" + DateInvoice + "',"
-                    + "" + 0 + "," + 0 + "," + MisAmt + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                    + "" + 0 + "," + 0 + "," + SqlNumber(MisAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
 
 

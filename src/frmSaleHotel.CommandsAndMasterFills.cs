@@ -30,7 +30,7 @@ namespace DRATAVIO
 
                         for (int j = 0; j < (dgv1.RowCount - 1); j++)
                         {
-                            SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(" + (Convert.ToSingle(dgv1.Rows[j].Cells[7].Value)) + ") where  PrdlPrdCode='" + dgv1.Rows[j].Cells[17].Value.ToString().Trim().Replace("'", "''") + "' and PrdlBatchNo='" + dgv1.Rows[j].Cells[4].Value.ToString().Trim().Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' ";
+                            SQL = " Update tProductLedger set PrdlBalQty=PrdlBalQty+(" + SqlNumber(dgv1.Rows[j].Cells[7].Value) + ") where  PrdlPrdCode='" + dgv1.Rows[j].Cells[17].Value.ToString().Trim().Replace("'", "''") + "' and PrdlBatchNo='" + dgv1.Rows[j].Cells[4].Value.ToString().Trim().Replace("'", "''") + "'  and CompId='" + GeneralClass.CompID + "' ";
                             InsUpDeleCall(SQL);
                         }
 
@@ -84,7 +84,7 @@ namespace DRATAVIO
 
                                         string tag = "Sale Challan";
 
-                                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + dt1.Rows[count][0].ToString().Replace("'", "''") + "', '" + challanNo + "','" + Convert.ToDateTime(dtpChallanDate.Value).ToString("yyyy-MM-dd") + "'," + 0 + "," + dt1.Rows[count][4].ToString() + " , " + dt1.Rows[count][4].ToString() + ",'" + dt1.Rows[count][1].ToString().Replace("'", "''") + "','" + dt1.Rows[count][2].ToString().Replace("'", "''") + "', '" + dt1.Rows[count][3].ToString().Replace("'", "''") + "'," + dt1.Rows[count][5].ToString() + ", " + dt1.Rows[count][5].ToString() + "," + Cost + ", " + dt1.Rows[count][6].ToString() + ",'" + CodeParty.Replace("'", "''") + "','" + tag + "','" + tag + "','" + dt1.Rows[count][7].ToString().Replace("'", "''") + "',' ' ,'" + GeneralClass.FnYrCode + "')";
+                                        SQL = " Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlTranDate, PrdlPurQty, PrdlSaleQty, PrdlBalQty, PrdlBatchNo, PrdlMfg, PrdlExp, PrdlPurRate, PrdlSaleRate, PrdlCost, PrdlMRP, PrdlLdgCode, PrdlOthTranType, PrdlTranType, StoreCode, PrdlMfgBy, FnYrCode) values ( '" + GeneralClass.CompID + "','" + dt1.Rows[count][0].ToString().Replace("'", "''") + "', '" + challanNo + "','" + Convert.ToDateTime(dtpChallanDate.Value).ToString("yyyy-MM-dd") + "'," + 0 + "," + SqlNumber(dt1.Rows[count][4]) + " , " + SqlNumber(dt1.Rows[count][4]) + ",'" + dt1.Rows[count][1].ToString().Replace("'", "''") + "','" + dt1.Rows[count][2].ToString().Replace("'", "''") + "', '" + dt1.Rows[count][3].ToString().Replace("'", "''") + "'," + SqlNumber(dt1.Rows[count][5]) + ", " + SqlNumber(dt1.Rows[count][5]) + "," + SqlNumber(Cost) + ", " + SqlNumber(dt1.Rows[count][6]) + ",'" + CodeParty.Replace("'", "''") + "','" + tag + "','" + tag + "','" + dt1.Rows[count][7].ToString().Replace("'", "''") + "',' ' ,'" + GeneralClass.FnYrCode + "')";
                                         InsUpDeleCall(SQL);
 
 

@@ -97,19 +97,19 @@ namespace DRATAVIO
                         AcTranType = "Sale Excise " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
                         SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + ExcAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcSur + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(ExcSur) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                         AcTranType = "Sale Cess on " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
                         SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + CessAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(ExcCess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
 
                         AcTranType = "Sale HE Cess on " + dgvExciseDetails.Rows[I].Cells[0].Value.ToString().Trim() + " ";
                         SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + SqlText(AcTranType) + "','" + HECessAcCode + "'," +
                               "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                              "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(ExcHECess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         InsUpDeleCall(SQL);
                     }
                  }
@@ -173,19 +173,19 @@ namespace DRATAVIO
                 AcTranType = "Sale Excise ";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + ExcAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "',"  + 0 + "," + 0 + "," + ExcSur + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                      "'" + DateInvoice + "',"  + 0 + "," + 0 + "," + SqlNum(ExcSur) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 AcTranType = "Sale Cess on ";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + CessAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + ExcCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                      "'" + DateInvoice + "', " + 0 + "," + 0 + "," + SqlNum(ExcCess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
 
                 AcTranType = "Sale HE Cess on ";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + HECessAcCode + "'," +
                       "'" + SqlText(txtInvoice.Text) + "', '" + 0 + "', '" + SqlText(txtInvoice.Text) + "'," +
-                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + ExcHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                      "'" + DateInvoice + "'," + 0 + "," + 0 + "," + SqlNum(ExcHECess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL);
             
                 // In bill mode there is a single tax line and a single excise line, so each is

@@ -102,13 +102,13 @@ namespace DRATAVIO
                             decimal Cess = (Exciseper * 2) / 100;
                             decimal HECess = (Exciseper * 1) / 100;
                             this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + Exciseper + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(Exciseper) + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + Cess + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(Cess) + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECess + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                            this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmount + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(HECess) + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                             this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                             this.flagModify = false;
                             break;
@@ -128,13 +128,13 @@ namespace DRATAVIO
                         decimal MCess = (MExciseper * 2) / 100;
                         decimal MHECess = (MExciseper * 1) / 100;
                         this.AcTranType = "Sale Excise " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "',?, '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MExciseper + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmount + "',?, '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + SqlNumber(MExciseper) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                         this.AcTranType = "Sale Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "',?,  '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + MCess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountCess + "',?,  '" + 0 + "',?,'" + this.DateInvoice + "', " + 0 + "," + 0 + "," + SqlNumber(MCess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                         this.AcTranType = "Sale HE Cess on " + this.dgvExciseDetails.Rows[i].Cells[0].Value.ToString().Trim() + " ";
-                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "',?, '" + 0 + "',?,'" + this.DateInvoice + "',0,0," + MHECess + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
+                        this.SQL = "Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + this.AcTranType + "','" + MEAmountHCess + "',?, '" + 0 + "',?,'" + this.DateInvoice + "',0,0," + SqlNumber(MHECess) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                         this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text);
                     }
                 }
@@ -195,13 +195,13 @@ namespace DRATAVIO
                 decimal CessExcOnly = (ExciseperExcOnly * 2) / 100;
                 decimal HECessExcOnly = (ExciseperExcOnly * 1) / 100;
                 this.AcTranType = "Sale Excise ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + ExciseperExcOnly + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + EAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(ExciseperExcOnly) + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 this.AcTranType = "Sale Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + CessExcOnly + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + CAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(CessExcOnly) + " where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 this.AcTranType = "Sale HE Cess on ";
-                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + HECessExcOnly + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
+                this.SQL = " Update tPartyLedger set PLLdgCode='" + HAmountExcOnly + "', PLInvoiceno=?, PLTranNo=?, PLTranDate='" + this.DateInvoice + "', PLCredit=" + SqlNumber(HECessExcOnly) + "where PLTranNo=? and PLTranType='" + this.AcTranType + "' and CompId='" + GeneralClass.CompID + "' ";
                 this.InsUpDeleCall(this.SQL, this.txtInvoice.Text, this.txtInvoice.Text, this.txtInvoice.Text);
                 // Delete Tax and Excise from tables.
                 this.SQL = " Delete from tTaxSale where SalTaxInvoiceNo=? and CompId='" + GeneralClass.CompID + "' ";

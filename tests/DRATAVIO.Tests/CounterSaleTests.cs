@@ -499,17 +499,33 @@ namespace DRATAVIO.Tests
             Call(f, "ProductRowAddModify");
         }
 
-        /// <summary>Saves a cash bill, or a challan, of one Tea Cup at 10 under the number.</summary>
-        static void SaveTeaCup(Form f, string no, bool challan)
+        /// <summary>Saves a cash bill, or a challan, of one Tea Cup at 10 (or the rate) under the number.</summary>
+        static void SaveTeaCup(Form f, string no, bool challan, string rate = "10")
         {
             if (challan) ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 1;
             C(f, "txtInvoice").Text = no;
             C(f, "txtParty").Text = "Cash Sale";
             ((ComboBox)C(f, "cbTax")).Text = "VAT 5%";
             ((ComboBox)C(f, "cbExcise")).Text = "NIL";
-            HotelLine(f, "PRC1", "Tea Cup", "10");
+            HotelLine(f, "PRC1", "Tea Cup", rate);
             Call(f, "SAVE");
             Assert.Contains("Saved", Dialogs.Shown);
+        }
+
+        /// <summary>On a machine whose decimal separator is a comma, a challan and a bill at a rate with paise are saved with their stock rows.</summary>
+        [Fact]
+        public void HotelSale_ChallanAndBillAtAFractionalRate_AreSavedOnACommaDecimalMachine()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                SaveTeaCup(Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; }), "HC-67", true, "10,5");
+                SaveTeaCup(Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; }), "HB-67", false, "10,5");   // and a bill
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("1.000|10.5000|10.5000|1.000", One("Select Concat(d.SchQty, '|', d.SchRate, '|', l.PrdlSaleRate, '|', l.PrdlSaleQty) from tSaleChallanDetail d, tProductLedger l Where d.SchChallanNo='HC-67' and l.prdlTranNo='HC-67'"));
+            Assert.Equal("10.5000|1.000", One("Select Concat(PrdlSaleRate, '|', PrdlSaleQty) from tProductLedger Where prdlTranNo='HB-67'"));
         }
 
         /// <summary>Opens the saved challan from the screen's list, as a double-click does.</summary>
