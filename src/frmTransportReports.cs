@@ -705,7 +705,7 @@ namespace DRATAVIO
                                 " Join tptDocChallanDetails on tptDocChallan.tSchChallanNo=tptDocChallanDetails.tSchChallanNo " +
                                 " Join V_TptBookingVehSelf on tptDocChallanDetails.tSchLrNo=V_TptBookingVehSelf.VehGrNo " +
                                 " Where tptDocChallan.CompId='" + GeneralClass.CompID + "'  and tptDocChallan.FnYrCode='" + GeneralClass.FnYrCode + "' and tSchEntType='VehBookSelf' " +
-                                " and tSchChallanDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "'  and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "' Order By tptDocChallan.tSchChallanNo, tSchLrNo ";
+                                " and tSchChallanDate between '" + dtpBillsFrom.Value.ToString("yyyy-MM-dd") + "'  and '" + dtpBillsTo.Value.ToString("yyyy-MM-dd") + "'  and tptDocChallan.tSchBrokCode='" + CodeParty + "' Order By tptDocChallan.tSchChallanNo, tSchLrNo ";
                                 }
 
                             }

@@ -696,6 +696,37 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void TransportReports_ChallansOfOneBrokerWithSelfVehicleChallansOn_PrintThatBrokersOnly()
+        {
+            Seed();
+            GeneralClass.InsUpDeleCall("Insert into mLedger (CompID, LdgCode, Party, SttCode, TptType, BalanceType) values ('COID1001', 'LDG95010', 'OTHER BROKER', 'STT10001', 'Broker', 'Bill By Bill')");
+            GeneralClass.InsUpDeleCall("Insert into tptVehBookingSelf (CompId, FnYrCode, VehBookingNo, VehBookingDdate, VehParty, VehFromStn, VehToStn, VehVehicleNo, VehFreight, VehGrNo) values ('COID1001', 'FNY10001', 'VB702', '2026-06-14', 'LDG95002', 'DST951', 'DST952', 'LDG95003', 3000, 'VG702')");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallan (CompId, FnYrCode, tSchChallanNo, tSchChallanDate, tSchLdgCode, tSchGrandTotal, tSchBrokCode, tSchVehCode, tSchToStn, tSchFreightVeh) values ('COID1001', 'FNY10001', 'CH702', '2026-06-15', 'LDG95002', 3000, 'LDG95010', 'LDG95003', 'DST952', 3000)");
+            GeneralClass.InsUpDeleCall("Insert into tptDocChallanDetails (CompId, FnYrCode, tSchChallanNo, tSchLrNo, tSchEntType) values ('COID1001', 'FNY10001', 'CH702', 'VG702', 'VehBookSelf')");
+            GeneralClass.TptChallanForSelfVehicleBookingReqrd = true;
+            var f = Open<frmTransportReports>();
+            try
+            {
+                C<ComboBox>(f, "cbType").SelectedIndex = 2;   // Challan (Broker)
+                var broker = C<ComboBox>(f, "cbParty");
+                broker.SelectedIndex = broker.Items.IndexOf("TPT BROKER");
+                June(f);
+                Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r'));
+                C<ComboBox>(f, "cbBills").SelectedIndex = 0;
+                Call(f, "cbBills_KeyPress", f, new KeyPressEventArgs('\r'));
+                var det = (DataTable)f.GetType().GetField("dtDet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.Equal("CH701|TPT BROKER", string.Join("|", new[] { "ChallanNo", "Party" }.Select(c => Assert.Single(det.Rows.Cast<DataRow>())[c].ToString())));
+            }
+            finally
+            {
+                foreach (string s in new[] { "Delete from tptDocChallanDetails Where tSchChallanNo='CH702'", "Delete from tptDocChallan Where tSchChallanNo='CH702'",
+                    "Delete from tptVehBookingSelf Where VehBookingNo='VB702'", "Delete from mLedger Where LdgCode='LDG95010'" })
+                    GeneralClass.InsUpDeleCall(s);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void TransportReports_ReceivedChallansOfJuneArePrintedFromTheReportTable()
         {
             Seed();
