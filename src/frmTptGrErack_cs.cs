@@ -392,11 +392,11 @@ namespace DRATAVIO
                 // Rows are read through GeneralClass.con, while the truncate and inserts run on
                 // con1. The reader stays open on one connection while the other writes.
                 GeneralClass.con1.Open();
+                OleDbDataReader reader = null;
                 try
                 {
                 OleDbCommand selectCom = new OleDbCommand(selectSql, GeneralClass.con);
                 selectCom.CommandType = CommandType.Text;
-                OleDbDataReader reader;
                 reader = selectCom.ExecuteReader();
 
                 OleDbCommand truncateCom = new OleDbCommand(truncateSql, GeneralClass.con1);
@@ -438,6 +438,7 @@ namespace DRATAVIO
                 }
                 finally
                 {
+                    if (reader != null) reader.Close();
                     GeneralClass.con1.Close();
                 }
             }
