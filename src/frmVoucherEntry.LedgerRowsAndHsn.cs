@@ -559,9 +559,9 @@ namespace DRATAVIO
                 return;
             else
             {
-                // Reads from dgvPartyDetails using the row index of dgvHsnList. The two grids must
-                // have matching rows.
-                Pname = dgvPartyDetails.Rows[e.RowIndex].Cells[0].Value.ToString();
+                // Reads the ledger name from the row entered in dgvHsnList itself; its blank new row
+                // gives an empty name.
+                Pname = Convert.ToString(dgvHsnList.Rows[e.RowIndex].Cells[0].Value);
             }
         }
 

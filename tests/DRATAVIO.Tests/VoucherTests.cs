@@ -185,6 +185,30 @@ namespace DRATAVIO.Tests
             finally { Sql("Delete from mSeries Where SerCode='GI'"); }
         }
 
+        /// <summary>The HSN ledger list of a GST inward journal moves past the rows the party list holds.</summary>
+        [Fact]
+        public void JournalGstInward_HsnListMovedPastThePartyRows_TakesItsOwnRow()
+        {
+            Data();
+            Sql("Insert into mSeries (CompId, SerCode, Type, Prefix, Suffix, Digit, [Starting], Preview, FnYrCode) values ('COID1001', 'GI', 'Journal (GST Inward)', 'GI-', '', 4, 1, 'GI-0001', 'FNY10001')");
+            try
+            {
+                var f = Open("Journal (GST Inward)");
+                Line(f, "Cr", "Vparty", 300);
+                // the next party typed lists one ledger, the HSN search below four or more
+                Dialogs.Answer(() => Set(f, "txtParty", "Vexpense"));
+                Set(f, "txtSearch", "V");
+                var list = Grid(f, "dgvHsnList");
+                // down to the last row and back up to the fourth ledger, which Enter takes
+                foreach (int r in new[] { 3, list.RowCount - 1, 3 }) list.CurrentCell = list.Rows[r].Cells[0];
+                string fourth = Convert.ToString(list.Rows[3].Cells[0].Value);
+                Call(f, "dgvHsnList_KeyDown", list, new KeyEventArgs(Keys.Enter));
+                Assert.Equal(fourth, C(f, "txtSearch").Text);
+                f.Close();
+            }
+            finally { Sql("Delete from mSeries Where SerCode='GI'"); }
+        }
+
         /// <summary>A credit note cancelled on a freshly opened screen takes its ledger rows with it.</summary>
         [Fact]
         public void CreditNote_CancelledOnAFreshScreen_RemovesItsLedgerRows()
