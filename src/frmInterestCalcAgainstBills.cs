@@ -90,7 +90,7 @@ namespace DRATAVIO
         }
         private void fillParties()
         {
-            SQL = " Select Party, GroupName, BalanceType from V_Led Where GroupName IN ('SUNDRY DEBTORS','SUNDRY CREDITORS','SECURED LOANS','UNSECURED LOANS') order by Party ";
+            SQL = " Select Party, GroupName, BalanceType, LdgCode, InterestPer from V_Led Where GroupName IN ('SUNDRY DEBTORS','SUNDRY CREDITORS','SECURED LOANS','UNSECURED LOANS') order by Party ";
             dtParties = SelectionQuery(SQL);
 
             List<string> parties = dtParties.AsEnumerable().Select(r => r["Party"].ToString()).ToList();
@@ -127,6 +127,10 @@ namespace DRATAVIO
                 // Type and BalType empty.
                 Type = dtParties.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["GroupName"].ToString()).First();
                 BalType = dtParties.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["BalanceType"].ToString()).First();
+                // The code and rate are the shown party's too, as the show shortcut can come before
+                // the combo is left; a null rate counts as zero, as in cbParty_Leave.
+                CodeParty = dtParties.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["LdgCode"].ToString()).First();
+                IntPercen = dtParties.AsEnumerable().Where(r => r["Party"].ToString() == cbParty.Text).Select(d => d["InterestPer"] is DBNull ? 0 : Convert.ToSingle(d["InterestPer"])).First();
                 // The warning only informs; the grid is still filled afterwards.
                 if (BalType.Equals("On Account"))
                     MessageBox.Show("This facility is not for On Account Ledgers", "DRATAVIO-Warning", MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -150,8 +154,7 @@ namespace DRATAVIO
                       " from tParLedgBillAdjust Left Join tPurchase on tParLedgBillAdjust.PlaInwardNo=tPurchase.PurInwardNo " +
                       " Where PlaLdgCode=? Group By PlaInvoiceNo Having (SUM(PlaCredit)-SUM(PlaDebit)) > 0 ";
 
-            // CodeParty is set in cbParty_Leave, so this runs against the party last left in the
-            // combo, not necessarily the one shown.
+            // CodeParty is the shown party's, set above.
             DataTable dt = Type == "SUNDRY DEBTORS" || Type == "SUNDRY CREDITORS" ? SelectionQuery(SQL, CodeParty) : new DataTable();
             for (int i = 0; i < dt.Rows.Count; i++)
             {

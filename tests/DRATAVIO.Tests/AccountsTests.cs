@@ -318,6 +318,26 @@ namespace DRATAVIO.Tests
             finally { Sql("Delete from mLedger Where LdgCode='LDG10109'"); }
         }
 
+        /// <summary>Shown (Ctrl+H) from the party box, a party's bills are listed at its own rate, not at the party last left.</summary>
+        [Fact]
+        public void InterestAgainstBillsShowsThePartyInTheBox()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType, InterestPer, CrDaysForInt) values ('COID1001', 'LDG10110', 'NEW TRADERS', 'ACG10001', 'Bill By Bill', 12, '0')");
+            try
+            {
+                var f = Open<frmInterestCalcAgainstBills>();
+                Set(f, "cbParty", "NEW TRADERS");
+                Call(f, "cbParty_Leave", f, EventArgs.Empty);
+                Set(f, "cbParty", "RAM STORES");
+                Call(f, "SHOW");
+                // the open 6000 of INV-1, due 30 days ago, at RAM STORES' 18%
+                Assert.Equal(new[] { "INV-1", "6000.00", "88.77" }, new[] { 0, 4, 6 }.Select(i => Cell(f, "dgvDetail", 0, i)));
+                f.Close();
+            }
+            finally { Sql("Delete from mLedger Where LdgCode='LDG10110'"); }
+        }
+
         [Fact]
         public void InterestAgainstBillsTakesASuppliersPaymentsOffItsBill()
         {
