@@ -597,7 +597,7 @@ namespace DRATAVIO
                 {
                     // Only the first row of a given date is charged, and later rows on that date
                     // get 0. Their days are already 0, because the gap to a same-date row is zero.
-                    if (Convert.ToDateTime(dgvDetail.Rows[indx].Cells[0].Value) != Convert.ToDateTime(dgvDetail.Rows[indx-1].Cells[0].Value))
+                    if (Convert.ToDateTime(dt.Rows[indx][0]).Date != Convert.ToDateTime(dt.Rows[indx-1][0]).Date)
                     {
                         bal = Convert.ToDouble(dgvDetail.Rows[indx].Cells[8].Value);
                         intPer = bal * Convert.ToDouble(txtIntrestPer.Text) / 100;

@@ -260,6 +260,30 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A party's rows dated past the 12th are worked under a month-first regional setting too.</summary>
+        [Fact]
+        public void InterestOfEachRowIsWorkedUnderAMonthFirstSetting()
+        {
+            Data();
+            Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, BalanceType) values ('COID1001', 'LDG10112', 'UMA TRADERS', 'ACG10001', 'On Account')");
+            foreach (var v in new[] { "Sale|US-1|2026-04-13|10000|0", "Receipt|UR-1|2026-04-23|0|4000" })
+            {
+                var p = v.Split('|');
+                Sql("Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit) values ('COID1001', '" + p[0] + "', 'LDG10112', '', '" + p[1] + "', '" + p[2] + "', 0, " + p[3] + ", " + p[4] + ", 0)");
+            }
+            var f = Open<frmIntrestCalc>();
+            Set(f, "cbParty", "UMA TRADERS");
+            Set(f, "dtpBillsFrom", new DateTime(2026, 4, 1)); Set(f, "dtpBillsTo", new DateTime(2026, 5, 23));
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Call(f, "dtpBillsTo_KeyPress", f, new KeyPressEventArgs('\r')); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            // 10000 for 10 days and 6000 for 30 days at 24% over 365 days: 65.75 + 118.36
+            Assert.Empty(Dialogs.Shown);
+            Assert.Equal("184.11", C(f, "txtPayable").Text);
+            f.Close();
+        }
+
         [Fact]
         public void InterestIsCalculatedAgainstOpenBills()
         {
