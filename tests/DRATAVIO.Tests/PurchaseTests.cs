@@ -489,6 +489,31 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Under product-wise tax a product of no tax nor excise, picked after one that has them, brings its unit and rate, its tax left to pick.</summary>
+        [Fact]
+        public void PurchaseOrderUnderProductWiseTaxTakesAProductOfNoTax()
+        {
+            PurchaseData();
+            GeneralClass.SelectionQuery("Insert into mProduct (CompId, PrdCode, Product, PackSize, CompMkt, UntCode, QtyBox, MRP, PurcRate) values ('COID1001','PRD70009','COTTON','1 PKT','CMK70001','UNT70001',1,15,12)");
+            GeneralClass.CompTaxType = "PROD";
+            try
+            {
+                var f = OpenOrder();
+                foreach (var p in new[] { "ASPIRIN|PRD70001", "COTTON|PRD70009" })
+                {
+                    typeof(frmPurOrder).GetField("CodePrd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, p.Split('|')[1]);
+                    Call(f, "fillProductDetails", p.Split('|')[1]);
+                }
+                Assert.Equal("STRIP|12.00||", C(f, "txtUnit").Text + "|" + C(f, "txtRate").Text + "|" + C(f, "txtProductTax").Text + "|" + C(f, "cbProductTax").Text);
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.CompTaxType = "";
+                GeneralClass.SelectionQuery("Delete from mProduct Where PrdCode='PRD70009'");
+            }
+        }
+
         [Fact]
         public void PurchaseOrderWithoutSupplierGivesTheCodesMessage()
         {
