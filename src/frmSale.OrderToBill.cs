@@ -131,9 +131,9 @@ namespace DRATAVIO
                                         dgv1.Rows[j - 1].Cells["DcExcAmtt"].Value = 0;
                                         if (GeneralClass.CompTaxType == "PROD")
                                         {
-                                            // The inner joins to both mTax and mExcise mean a
-                                            // product needs both codes set to return a row here.
-                                            SQL = " Select PrdCode, TaxName, mTax.TaxPer as TaxPer, ExciseName, ExcisePer from mProduct Join mTax on mProduct.TaxCodeS=mTax.TaxCode  Join mExcise on mProduct.ExcCodeS=mExcise.ExcCode Where PrdCode= '" + EscapeSqlValue(Prd1) + "' ";
+                                            // A product without a tax or excise code still
+                                            // returns its row, with an empty name and 0 percent.
+                                            SQL = " Select PrdCode, TaxName, IsNull(mTax.TaxPer, 0) as TaxPer, ExciseName, IsNull(ExcisePer, 0) as ExcisePer from mProduct Left Join mTax on mProduct.TaxCodeS=mTax.TaxCode  Left Join mExcise on mProduct.ExcCodeS=mExcise.ExcCode Where PrdCode= '" + EscapeSqlValue(Prd1) + "' ";
                                             DataTable dtTax = SelectionQuery(SQL);
                                             dgv1.Rows[j - 1].Cells["DcTax"].Value = dtTax.Rows[0][1].ToString();
                                             // Tax is the line amount times the product's tax
@@ -181,8 +181,12 @@ namespace DRATAVIO
                                                 // Overwrites the slot with the totals summed over
                                                 // all grid lines for this tax, so the running
                                                 // additions above do not accumulate across passes.
-                                                Taxes[t, 1] = TaxAmtt.ToString();
-                                                Taxes[t, 2] = TaxAmtot.ToString();
+                                                // A tax name matching no slot leaves t past them.
+                                                if (t < NoOfTaxes)
+                                                {
+                                                    Taxes[t, 1] = TaxAmtt.ToString();
+                                                    Taxes[t, 2] = TaxAmtot.ToString();
+                                                }
                                                 Decimal ExciseAmtt = 0;
                                                 Decimal ExciseAmtot = 0;
                                                 for (t = 0; t < NoOfExcise; t++)

@@ -350,6 +350,34 @@ namespace DRATAVIO.Tests
             Assert.Equal(stock, One("Select count(*) from tProductLedger where PrdlTranNo='" + ch + "'"));
         }
 
+        /// <summary>
+        /// Under product-wise tax, an order of two products with no excise code, the second with
+        /// no tax code either, made into a bill: both lines come over, each with its own tax.
+        /// </summary>
+        [Fact]
+        public void OrderMadeIntoABillTakesTheLinesOfProductsWithoutATaxOrExciseCode()
+        {
+            GeneralClass.InsUpDeleCall("Insert into tSaleOrderDetail (CompId, SoOrderNo, SoSerial, SoPrdCode, SoQty, SoDisc, SoRate, SoPQty) values ('COID1001', 'SO/7001', 1, 'PRD70001', 2, 0, 100, 2), ('COID1001', 'SO/7001', 2, 'PRD70002', 1, 0, 50, 1)");
+            GeneralClass.InsUpDeleCall("Update mProduct set TaxCodeS=NULL Where PrdCode='PRD70002'");
+            try
+            {
+                var f = Open(() => GeneralClass.CompTaxType = "PROD");
+                Ctl<ComboBox>(f, "cbStoreSelection").Text = "SALE STORE";
+                Ctl<DataGridView>(f, "dgvChallanListForBill").Rows.Add(true, "SO/7001", "01/05/2026", "250", "PO-1");
+                Call(f, "UpdateOrderToBill");
+                Assert.Empty(Dialogs.Shown);
+                var lines = Ctl<DataGridView>(f, "dgv1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["DcPrdCode"].Value != null)
+                    .Select(r => r.Cells["DcPrdCode"].Value + "|" + r.Cells["DcTax"].Value + "|" + Convert.ToDecimal(r.Cells["DcTaxAmt"].Value));
+                Assert.Equal("PRD70001|GST 12% SALE|24,PRD70002||0", string.Join(",", lines));
+                f.Close();
+            }
+            finally
+            {
+                GeneralClass.InsUpDeleCall("Delete from tSaleOrderDetail Where SoOrderNo='SO/7001'");
+                GeneralClass.InsUpDeleCall("Update mProduct set TaxCodeS='TAX70001' Where PrdCode='PRD70002'");
+            }
+        }
+
         [Fact]
         public void InvoiceIsPrinted()
         {
