@@ -140,6 +140,13 @@ namespace DRATAVIO
             }
         }
 
+        private void dgvList_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Enter's row is kept before the grid moves on from it, which it does not on the last row.
+            if (e.KeyData == Keys.Return)
+                ListRowOnEnter = dgvList.CurrentRow.Index;
+        }
+
         private void dgvList_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
@@ -151,11 +158,11 @@ namespace DRATAVIO
                 else
                     GeneralClass.BillChallanMode = "Challan";
                 int SelectIndex = 0;
-                // Pressing Enter in a DataGridView moves to the next row before KeyPress fires, so
-                // the row the user meant is one above CurrentRow. With only one row, row 0 is
-                // used.
+                // Pressing Enter in a DataGridView moves to the next row (on the last row it stays)
+                // before KeyPress fires, so the row the user meant is the one KeyDown kept. With
+                // only one row, row 0 is used.
                 if (dgvList.Rows.Count > 1)
-                    SelectIndex = dgvList.CurrentRow.Index - 1;
+                    SelectIndex = ListRowOnEnter;
                 BillNoForOpen = dgvList.Rows[SelectIndex].Cells[0].Value.ToString();
                 BillOpen(BillNoForOpen);
             }
@@ -467,8 +474,9 @@ namespace DRATAVIO
         {
             if (e.KeyChar == '\r')
             {
-                // Uses the row above CurrentRow for the same Enter-key row shift as in dgvList.
-                // The tax and excise row pointers follow that row.
+                // Uses the row above CurrentRow, as Enter has already moved the grid down a row
+                // (its new-entry row follows the last line). The tax and excise row pointers
+                // follow that row.
                 fillDetailsForRowModify(dgv1.CurrentRow.Index - 1);
                 rownotax = dgv1.CurrentRow.Index - 1;
                 rownoexc = dgv1.CurrentRow.Index - 1;

@@ -2222,6 +2222,7 @@ namespace DRATAVIO
             this.txtProduct.KeyDown += this.txtProduct_KeyDown;
             this.dgvProductDetails.KeyDown += this.dgvProductDetails_KeyDown;
             this.dgvList.KeyPress += this.dgvList_KeyPress;
+            this.dgvList.KeyDown += this.dgvList_KeyDown;
             this.dgvBatchDetails.KeyDown += this.dgvBatchDetails_KeyDown;
             this.cbCompany.KeyPress += this.cbCompany_KeyPress;
             this.cbStoreSelection.SelectedIndexChanged += this.cbStoreSelection_SelectedIndexChanged;

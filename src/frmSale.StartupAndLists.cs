@@ -98,6 +98,7 @@ namespace DRATAVIO
         DataTable dtBankMas = null;
         DataTable dtUnitMast = null;
         string searchvalue = "";
+        int ListRowOnEnter = 0;
         int StateNo = 0;
         int ConversionQty = 1;
         string LedgerGstType = "";

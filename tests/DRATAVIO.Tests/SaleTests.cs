@@ -169,6 +169,37 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>Enter pressed in a grid: the key's down and character messages, as the keyboard sends them.</summary>
+        static void PressEnter(DataGridView g)
+        {
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (var m in new[] { Message.Create(g.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero), Message.Create(g.Handle, 0x102, (IntPtr)'\r', IntPtr.Zero) })
+            {
+                var msg = m;
+                if (!g.PreProcessMessage(ref msg)) wndProc.Invoke(g, new object[] { msg });
+            }
+        }
+
+        /// <summary>Enter on an invoice of the list, the first or the last, opens that invoice.</summary>
+        [Fact]
+        public void EnterInTheListOpensTheInvoiceItIsPressedOn()
+        {
+            SaveInvoice("Credit");
+            SaveInvoice("Credit");
+            var f = Open();
+            Call(f, "LIST");
+            var list = Ctl<DataGridView>(f, "dgvList");
+            foreach (int row in new[] { 0, list.Rows.Count - 1 })
+            {
+                Call(f, "LIST");
+                list.CurrentCell = list.Rows[row].Cells[0];
+                string inv = list.Rows[row].Cells[0].Value.ToString();
+                Dialogs.Answer(() => PressEnter(list));
+                Assert.Equal(inv, Ctl<TextBox>(f, "txtInvoice").Text);
+            }
+            f.Close();
+        }
+
         [Fact]
         public void InvoiceIsOpenedAndModified()
         {
