@@ -295,16 +295,22 @@ namespace DRATAVIO
                     }
 
 
-                    // Tax and excise are added up only for PROD companies. Otherwise the boxes
-                    // keep the bill-wise excise, and the bill-wise tax is taken again below.
+                    // Sale and Negative lines make the total and the others the return amount, as
+                    // when a line is added. Tax and excise are added up only for PROD companies,
+                    // leaving out Replacement lines. Otherwise the boxes keep the bill-wise excise,
+                    // and the bill-wise tax is taken again below.
                     float gAmt = 0.00f;
+                    float gRet = 0.00f;
                     float gTax = 0.00f;
                     float gExc = 0.00f;                    
                     for (int i = 0; i < dgv1.Rows.Count-1; i++)
                     {
-                        gAmt = gAmt + Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
+                        if (dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Sale") == 0 || dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Negative") == 0)
+                            gAmt = gAmt + Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
+                        else
+                            gRet = gRet + Convert.ToSingle(dgv1.Rows[i].Cells[12].Value);
                         dgv1.Rows[i].Cells[0].Value = (i + 1).ToString();
-                        if (GeneralClass.CompTaxType == "PROD")
+                        if (GeneralClass.CompTaxType == "PROD" && dgv1.Rows[i].Cells[28].Value.ToString().Trim().CompareTo("Replacement") != 0)
                         {
                             gTax = gTax + Convert.ToSingle(dgv1.Rows[i].Cells[14].Value);
                             gExc = gExc + Convert.ToSingle(dgv1.Rows[i].Cells[16].Value);
@@ -312,16 +318,16 @@ namespace DRATAVIO
                     }
                   
                     txtTotalAmount.Text = gAmt.ToString();
+                    txtReturnAmt.Text = gRet.ToString();
                     if (GeneralClass.CompTaxType == "PROD")
                     {
                         txtTax.Text = gTax.ToString();
                         txtExcise.Text = gExc.ToString();
                     }
                     txtGrand.Text = "0.00";
-                    // Unlike fillGrandTotal, this total does not subtract txtReturnAmt or add
-                    // txtExtra. An empty or non-numeric box throws here, and the empty catch then
-                    // leaves the remaining steps undone with no message.
-                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtTax.Text)+ Convert.ToDecimal(txtExcise.Text)).ToString();
+                    // As in fillGrandTotal. An empty or non-numeric box throws here, and the empty
+                    // catch then leaves the remaining steps undone with no message.
+                    txtGrand.Text = (Convert.ToDecimal(txtTotalAmount.Text) - (Convert.ToDecimal(txtDiscountBill.Text) + Convert.ToDecimal(txtReturnAmt.Text)) + Convert.ToDecimal(txtFreight.Text) + Convert.ToDecimal(txtOther.Text) + Convert.ToDecimal(txtMisc.Text) + Convert.ToDecimal(txtRound.Text) + Convert.ToDecimal(txtExtra.Text) + Convert.ToDecimal(txtTax.Text)+ Convert.ToDecimal(txtExcise.Text)).ToString();
                     float tmpexc = Convert.ToSingle(txtExcise.Text);
                     // Rounding is done after the sum, so 10.456 is shown as 10.46.
                     tmpexc = (float)Math.Round(tmpexc, 2);

@@ -405,6 +405,23 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaLineDeletedKeepsTheReturnOffAndTheExtraInTheGrand()
+        {
+            var f = Open<frmSalePerforma>();
+            var g = (DataGridView)C(f, "dgv1");
+            Lines(g,
+                new object[] { 1, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 2, 0, 0, 12, 10, 20, "GST 12%", 2.4, "NIL", 0, "PRD90001", "", "", "", 20, 20, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" },
+                new object[] { 2, "ACME", "INK", "PCS", "B2", "01/2026", "01/2028", 1, 0, 0, 60, 50, 50, "GST 12%", 6, "NIL", 0, "PRD90002", "", "", "", 50, 50, 0, 0, "MAIN", 0, 0, "Sale", "", "False", 0, 0, "" },
+                new object[] { 3, "ACME", "PEN", "PCS", "B1", "01/2026", "01/2028", 1, 0, 0, 12, 10, 10, "GST 12%", 1.2, "NIL", 0, "PRD90001", "", "", "", 10, 10, 0, 0, "MAIN", 0, 0, "Replacement", "", "False", 0, 0, "" });
+            Set(f, "txtTotalAmount", "70"); Set(f, "txtReturnAmt", "10"); Set(f, "txtTax", "8.4"); Set(f, "txtExtra", "5");
+            g.CurrentCell = g.Rows[1].Cells[2];
+            Call(f, "DelRow");
+            // 20 of pens, 10 of a pen taken back, 2.40 tax and 5 extra
+            Assert.Equal("20|10|17.4", C(f, "txtTotalAmount").Text + "|" + C(f, "txtReturnAmt").Text + "|" + C(f, "txtGrand").Text);
+            f.Close();
+        }
+
+        [Fact]
         public void BillWiseLineDeletedKeepsTheBillsTaxInTheGrand()
         {
             var p = Open<frmSalePerforma>();
