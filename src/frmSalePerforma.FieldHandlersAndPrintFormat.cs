@@ -292,8 +292,8 @@ namespace DRATAVIO
                                 CrTable.ApplyLogOnInfo(crtableLogoninfo);
                             }
                             // The selection formula limits the report to the one invoice number
-                            // kept in GeneralClass.repvar.
-                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' ";
+                            // kept in GeneralClass.repvar, of this company and year.
+                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' and {V_SaleRepPerf.CompId}='" + GeneralClass.CompID + "' and {V_SaleRepPerf.FnYrCode}='" + GeneralClass.FnYrCode + "' ";
                             RD.PrintOptions.PrinterName = printer;
                             RD.PrintToPrinter(1, true, 0, 0);
                         }
@@ -316,7 +316,7 @@ namespace DRATAVIO
                                 crtableLogoninfo.ConnectionInfo = conInfo;
                                 CrTable.ApplyLogOnInfo(crtableLogoninfo);
                             }
-                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' ";
+                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' and {V_SaleRepPerf.CompId}='" + GeneralClass.CompID + "' and {V_SaleRepPerf.FnYrCode}='" + GeneralClass.FnYrCode + "' ";
                             RD.ExportToDisk(ExportFormatType.PortableDocFormat, st.FileName);
                         }
                         break;
@@ -338,7 +338,7 @@ namespace DRATAVIO
                                 crtableLogoninfo.ConnectionInfo = conInfo;
                                 CrTable.ApplyLogOnInfo(crtableLogoninfo);
                             }
-                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' ";
+                            RD.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' and {V_SaleRepPerf.CompId}='" + GeneralClass.CompID + "' and {V_SaleRepPerf.FnYrCode}='" + GeneralClass.FnYrCode + "' ";
                             RD.PrintOptions.PrinterName = printer;
                             RD.PrintToPrinter(1, true, 0, 0);
                         }
@@ -357,7 +357,7 @@ namespace DRATAVIO
                             crtableLogoninfo.ConnectionInfo = conInfo;
                             CrTable.ApplyLogOnInfo(crtableLogoninfo);
                         }
-                        RD1.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' ";
+                        RD1.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar + "' and {V_SaleRepPerf.CompId}='" + GeneralClass.CompID + "' and {V_SaleRepPerf.FnYrCode}='" + GeneralClass.FnYrCode + "' ";
                         // The attachment is always written to PI.pdf in the startup folder,
                         // overwriting the one from the previous send.
                         RD1.ExportToDisk(ExportFormatType.PortableDocFormat, System.Windows.Forms.Application.StartupPath + "/PI.pdf");
@@ -366,8 +366,8 @@ namespace DRATAVIO
                             MailMessage msg = new MailMessage();
                             msg.From = new MailAddress(GeneralClass.EmailIdSender);
                             // The recipient is looked up through the invoice's ledger code,
-                            // limited to the current company.
-                            string toAddress = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' ", "mLedger");
+                            // limited to the current company and year.
+                            string toAddress = GeneralClass.FindCode("Select Email from mLedger Join tSalePerf on mLedger.LdgCode=tSalePerf.SalpLdgCode Where SalpInvoiceNo='" + GeneralClass.repvar.Replace("'", "''") + "' and tSalePerf.CompId='" + GeneralClass.CompID + "' and tSalePerf.FnYrCode='" + GeneralClass.FnYrCode + "' ", "mLedger");
                             // Mail is sent only if the ledger e-mail is non-blank and contains
                             // '@'. Otherwise the user is told to check the ledger and nothing is
                             // sent.

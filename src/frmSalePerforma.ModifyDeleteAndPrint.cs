@@ -379,9 +379,9 @@ namespace DRATAVIO
                     objTableLogOnInfo.ConnectionInfo = objConnectionInfo;
                     objtable.ApplyLogOnInfo(objTableLogOnInfo);
                 }
-                // The report is limited to the one invoice; quotes in the number are doubled for
-                // the formula string.
-                objrpt.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar.Replace("'", "''") + "' ";
+                // The report is limited to the one invoice of this company and year; quotes in the
+                // number are doubled for the formula string.
+                objrpt.RecordSelectionFormula = "{V_SaleRepPerf.SalpInvoiceNo}='" + GeneralClass.repvar.Replace("'", "''") + "' and {V_SaleRepPerf.CompId}='" + GeneralClass.CompID + "' and {V_SaleRepPerf.FnYrCode}='" + GeneralClass.FnYrCode + "' ";
                 // The PDF is written to a fixed file name under the program folder, so each export
                 // overwrites the last one.
                 objrpt.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.PortableDocFormat, Application.StartupPath + "/PI.pdf");

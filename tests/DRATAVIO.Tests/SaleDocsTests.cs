@@ -267,6 +267,33 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void ProformaMailedAsPdfIsTheOneOfThisYear()
+        {
+            var f = Open<frmSalePerforma>();
+            string pdf = System.IO.Path.Combine(Application.StartupPath, "PI.pdf");
+            try
+            {
+                // PI9001 of this year for RAM TRADERS, and PI9001 of another year for SHYAM TRADERS
+                GeneralClass.SelectionQuery("Insert into tSalePerf (CompId, SalpSno, SalpInvoiceNo, SalpInvoiceDate, SalpLdgCode, FnYrCode) values ('COID1001',91,'PI9001','2026-05-01','LDG90001','FNY10001'), ('COID1001',92,'PI9001','2025-05-01','LDG90002','FNY19999')");
+                GeneralClass.SelectionQuery("Insert into tSalePerfDetail (CompId, SalpInvoiceNo, SalpSerial, SalpPrdCode, FnYrCode) values ('COID1001','PI9001',1,'PRD90001','FNY10001')");
+                Set(f, "txtInvoice", "PI9001");
+                Dialogs.No = "For Print Select Yes \n\n For Direct Email To Party Select NO ? ";
+                Call(f, "PrintSale");
+                string mailed = System.IO.File.ReadAllText(pdf);
+                Assert.Contains("RAM TRADERS", mailed);
+                Assert.DoesNotContain("SHYAM TRADERS", mailed);
+            }
+            finally
+            {
+                Dialogs.No = null;
+                System.IO.File.Delete(pdf);
+                GeneralClass.SelectionQuery("Delete from tSalePerf Where SalpInvoiceNo='PI9001'");
+                GeneralClass.SelectionQuery("Delete from tSalePerfDetail Where SalpInvoiceNo='PI9001'");
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void ProformaRoundOffMakesUpTheGrandAndAFailedModifyKeepsTheForm()
         {
             var f = Open<frmSalePerforma>();
