@@ -440,9 +440,11 @@ namespace DRATAVIO
             if (e.KeyChar == (char)Keys.Enter)
             {
                 // In a DataGridView, Enter moves the current row down before KeyPress fires, so
-                // Index − 1 is the row the user pressed Enter on.
+                // Index − 1 is the row the user pressed Enter on, and its place and address are
+                // taken again in place of those of the row below.
                 int l = dgvPartyDetails.CurrentRow.Index - 1;
                 Pname = dgvPartyDetails.Rows[l].Cells[0].Value.ToString();
+                dgvPartyDetails_RowEnter(dgvPartyDetails, new DataGridViewCellEventArgs(0, l));
                 txtParty.Text = Pname;
                 pnlLedger.Visible = false;
                 txtPlace.Text = Pplace;

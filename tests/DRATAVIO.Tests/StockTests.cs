@@ -231,6 +231,23 @@ namespace DRATAVIO.Tests
             f.Close();
         }
 
+        /// <summary>A party picked from the issue's list with Enter, its whole name typed, comes with its own place and address, not the next party's.</summary>
+        [Fact]
+        public void StockIssueTakesThePlaceOfThePartyPickedFromItsList()
+        {
+            Database.Ready();
+            GeneralClass.SelectionQuery("Insert into mPlace (PlcCode, Place) values ('PLC70001','AGRA'), ('PLC70002','PUNE')");
+            GeneralClass.SelectionQuery("Insert into mLedger (CompID, LdgCode, Party, SttCode, AcgCode, PlcCode) values ('COID1001','LDG70091','RAVI','STT10001','ACG10001','PLC70001'), ('COID1001','LDG70092','RAVI STORES','STT10001','ACG10001','PLC70002')");
+            GeneralClass.SelectionQuery("Insert into tPartyLedger values ('COID1001','Opening','LDG70091','OPL91','0','OPL91','2026-04-01',0,0,0,0,'FNY10001'), ('COID1001','Opening','LDG70092','OPL92','0','OPL92','2026-04-01',0,0,0,0,'FNY10001')");
+            var f = Open<frmStockIssue>();
+            Dialogs.Answer(() => { C(f, "txtParty").Focus(); Set(f, "txtParty", "RAVI"); });
+            Grid(f, "dgvPartyDetails").CurrentCell = Grid(f, "dgvPartyDetails").Rows[1].Cells[0];   // Enter has moved the list down a row
+            Call(f, "dgvPartyDetails_KeyPress", null, new KeyPressEventArgs('\r'));
+            Assert.Equal("RAVI|AGRA", C(f, "txtParty").Text + "|" + C(f, "txtPlace").Text);
+            Assert.Contains("AGRA ,", C(f, "rtbPartyDetails").Text);   // the address box too
+            f.Close();
+        }
+
         /// <summary>A line deleted from an issue taxed bill-wise: the bill's tax is worked out again on the lines left.</summary>
         [Fact]
         public void StockIssueLineDeletedLeavesTheBillsTaxOnTheRest()
