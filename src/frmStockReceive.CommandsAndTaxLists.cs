@@ -378,9 +378,9 @@ namespace DRATAVIO
                 }
                 else
                 {
-                    // In list view the report uses the first selected cell, so the receipt number
-                    // must be in the column the user has selected.
-                    GeneralClass.repvar = dgvList.SelectedCells[0].Value.ToString();
+                    // In list view the report is for the receipt of the current row, whichever
+                    // of its cells is selected.
+                    GeneralClass.repvar = dgvList.CurrentRow.Cells[0].Value.ToString();
                     RptStockReceive RAG = new RptStockReceive();
                     RAG.MdiParent = this.MdiParent;
                     RAG.Show();

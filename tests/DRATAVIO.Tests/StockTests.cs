@@ -99,6 +99,9 @@ namespace DRATAVIO.Tests
 
             Call(f, "LIST");
             Assert.Equal("SR0001", Grid(f, "dgvList").Rows[0].Cells[0].Value.ToString());
+            Grid(f, "dgvList").CurrentCell = Grid(f, "dgvList").Rows[0].Cells[4];   // printed from the list with the party's cell selected
+            Call(f, "PRINT");
+            Assert.Equal("SR0001", GeneralClass.repvar);
             Call(f, "OpenStRecv", "SR0001");
             Assert.True("RAM TRADERS" == C(f, "txtParty").Text, Says());
             Assert.Equal("PRD70001", Grid(f).Rows[0].Cells["DcPrdCode"].Value.ToString());
