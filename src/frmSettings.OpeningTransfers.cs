@@ -513,7 +513,7 @@ namespace DRATAVIO
                // current time.
                try
                {
-                   dtDebAdj.Rows[j]["SalDueDate"] = dtDueDate.AsEnumerable().Where(d => (Convert.ToDateTime(d["PlaInvoiceNo"]) == Convert.ToDateTime(dtDebAdj.Rows[j]["PlaInvoiceNo"])) && (Convert.ToInt32(d["PlaLdgCode"]) == Convert.ToInt32(dtDebAdj.Rows[j]["PlaLdgCode"]))).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First();
+                   dtDebAdj.Rows[j]["SalDueDate"] = dtDueDate.AsEnumerable().Where(d => (d["PlaInvoiceNo"].ToString() == dtDebAdj.Rows[j]["PlaInvoiceNo"].ToString()) && (d["PlaLdgCode"].ToString() == dtDebAdj.Rows[j]["PlaLdgCode"].ToString())).Select(d => Convert.ToDateTime(d["PlaDueDate"])).First();
                }
                catch (Exception)
                {
