@@ -107,7 +107,7 @@ namespace DRATAVIO
 
         /// <summary>
         /// Supplier-side version of the list, using PurInwardDate and PurDueDate and adding the
-        /// rows to dt itself.
+        /// rows to dtBillByBill.
         /// </summary>
         private void CrossBillByBillTransfer(DateTime strFnFrom)
         {
@@ -128,8 +128,7 @@ namespace DRATAVIO
 
             int PartyCount = 0;
                        
-                        // ToList fixes the ledger list here, so rows added to dt later do not
-                        // change which ledgers are walked.
+                        // ToList fixes the ledger list here.
                         var LdgCode = dt.AsEnumerable().Select(n => n["PlaLdgCode"].ToString()).Distinct().ToList();
                         LdgCode.ForEach(r =>
                         {
@@ -141,7 +140,7 @@ namespace DRATAVIO
                             CumulatTot = 0;
                             QryInvNo.ForEach(s =>
                             {
-                                dr = dt.NewRow();
+                                dr = dtBillByBill.NewRow();
                                 dr[0] = PartyCount;
                                 DateTime PlaInvoiceDate = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s).Select(n => Convert.ToDateTime(n["PurInwardDate"])).First();
                                 string Balance = dtCreAdj.AsEnumerable().Where(a => a["PlaLdgCode"].ToString() == r && a["PlaInvoiceNo"].ToString() == s).Select(n => Convert.ToString(n["Balance"])).First();
@@ -155,7 +154,7 @@ namespace DRATAVIO
                                 dr[5] = PlaDueDate.ToString("dd/MM/yyyy");
                                 dr[6] = BillDays;
                                 dr[7] = r;
-                                dt.Rows.Add(dr);
+                                dtBillByBill.Rows.Add(dr);
                                 PartyCount++;
                             });
                     });
