@@ -222,10 +222,10 @@ namespace DRATAVIO
         private void saveCreditOutstanding(string LdgCode, DataTable dtDebAdj)
         {
             decimal CummTot = 0;
-            foreach (DataRow d in dtDebAdj.AsEnumerable().Where(n => n["LedgerCode"].ToString().Trim() == LdgCode.Trim()))
+            foreach (DataRow d in dtDebAdj.AsEnumerable().Where(n => n["PlaLdgCode"].ToString().Trim() == LdgCode.Trim()))
             {
                 DataRow dr = dtBillByBill.NewRow();
-                decimal Balance = Convert.ToDecimal(d["PlaAmount"]);
+                decimal Balance = Convert.ToDecimal(d["Balance"]);
                 CummTot += Balance;
                 dr["Sr"] = (dtBillByBill.Rows.Count + 1).ToString();
                 dr["InvoiceNo"] = d["PlaInvoiceNo"].ToString();

@@ -550,6 +550,33 @@ namespace DRATAVIO.Tests
             }
         }
 
+        /// <summary>
+        /// The ledger transfer's debtor bills: a debtor owing at the cutoff, whose bill of 500 has
+        /// 200 received, gets that bill in the bill-by-bill list with the 300 left.
+        /// </summary>
+        [Fact]
+        public void LedgerTransferListsADebtorsUnsettledBill()
+        {
+            var f = Open<frmSettings>();
+            try
+            {
+                Sql("Insert into mLedger (CompID, LdgCode, Party, AcgCode, LdgStatus) values ('COID1001', 'LDG19905', 'OLD DEBTOR', 'ACG10001', 'Active')");
+                Sql("Insert into tPartyLedger values ('COID1001', 'Sale', 'LDG19905', 'S5', '0', 'S5', '2019-02-01', 0, 500, 0, 0, 'FNY10001')");
+                Sql("Insert into tParLedgBillAdjust (CompId, PlaTranType, PlaLdgCode, PlaInvoiceNo, PlaTranNo, PlaTranDate, PlaCredit, PlaDebit, PlaDueDate) values " +
+                    "('COID1001', 'Sale', 'LDG19905', 'S5', 'S5', '2019-02-01', 0, 500, '2019-03-03'), ('COID1001', 'Receipt', 'LDG19905', 'S5', 'R5', '2019-02-10', 200, 0, NULL)");
+                Call(f, "ProcessDataOutstandingCustomers");
+                var bills = (DataTable)f.GetType().GetField("dtBillByBill", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.Equal(new[] { "S5 300.00" }, bills.Rows.Cast<DataRow>().Where(r => r["LdgCode"].ToString() == "LDG19905").Select(r => r["InvoiceNo"] + " " + r["Balance"]));
+            }
+            finally
+            {
+                Sql("Delete from tParLedgBillAdjust Where PlaLdgCode='LDG19905'");
+                Sql("Delete from tPartyLedger Where PLLdgCode='LDG19905'");
+                Sql("Delete from mLedger Where LdgCode='LDG19905'");
+                f.Close();
+            }
+        }
+
         [Fact]
         public void SettingsDatabaseUpdateRunsTwice()
         {
