@@ -38,7 +38,7 @@ namespace DRATAVIO
             // The stored lines are read before anything is written, so dt is a snapshot of the
             // challan as it was saved. Column 1 is SchPrdCode and column 3 is SchQty.
             SQL = " Select SchSerial, SchPrdCode, SchBatch, SchQty, SchFree, SchDisc, SchMRP, SchRate "
-                + " from tSaleChallanDetail where SchChallanNo='" + SqlText(txtInvoice.Text) + "' order by SchSerial ";
+                + " from tSaleChallanDetail where SchChallanNo='" + SqlText(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "' order by SchSerial ";
             dt = SelectionQuery(SQL);
 
             List<string> dgvCodes = new List<string>();
@@ -58,9 +58,9 @@ namespace DRATAVIO
             // ledger row for that product on this challan, not only one serial.
             foreach (string element in list1)
             {
-                query = "Delete from tSaleChallanDetail where SchPrdCode='" + SqlText(element) + "' and SchChallanNo='" + SqlText(txtInvoice.Text) + "'";
+                query = "Delete from tSaleChallanDetail where SchPrdCode='" + SqlText(element) + "' and SchChallanNo='" + SqlText(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "'";
                 InsUpDeleCall(query);
-                query = "Delete from tProductLedger where PrdlPrdCode='" + SqlText(element) + "' and PrdlTranNo='" + SqlText(txtInvoice.Text) + "'";
+                query = "Delete from tProductLedger where PrdlPrdCode='" + SqlText(element) + "' and PrdlTranNo='" + SqlText(txtInvoice.Text) + "' and CompId='" + GeneralClass.CompID + "'";
                 InsUpDeleCall(query);
             }
             for (int gRow = 0; gRow < dgv1.Rows.Count; gRow++)

@@ -300,7 +300,7 @@ namespace DRATAVIO
                     else
                     {
                         #region SaleChallan
-                        string Sales = GeneralClass.FindCode("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='" + SqlEscape(BillNoForOpen) + "'", "tSaleChallan");
+                        string Sales = GeneralClass.FindCode("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='" + SqlEscape(BillNoForOpen) + "' and CompId='" + GeneralClass.CompID + "'", "tSaleChallan");
 
                         // The delivery note may be changed only while no invoice number is
                         // recorded against it.

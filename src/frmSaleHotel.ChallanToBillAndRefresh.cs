@@ -34,7 +34,7 @@ namespace DRATAVIO
                         TotDueamt = TotDueamt + Convert.ToDecimal(row.Cells[3].Value);
                         if (GeneralClass.CompTaxType == "BILL")
                         {
-                            SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo=? ";
+                            SQL = "Select SchExcise,SchTax,SchFreight,SchOther,SchMisc,SchDiscAmt,SchExcCode,SchTaxCode,SchFreightCode,SchOtherCode,SchMiscCode,SchTotalAmount,SchBox from tSaleChallan Where SchChallanNo=? and CompId='" + GeneralClass.CompID + "' ";
                             DataTable dt1 = SelectionQuery(SQL, row.Cells[1].Value.ToString());
                             listtax.AddRange(dt1.AsEnumerable().Select(r => r["SchTaxCode"].ToString()).Distinct().ToList());
                             var distinctTaxes = listtax.Select(r => r).Distinct().ToList();
@@ -60,12 +60,12 @@ namespace DRATAVIO
                     if (Convert.ToBoolean(r.Cells[0].Value) == true)
                     {
 
-                        SQL = "update tProductLedger set prdlTranNo =?,PrdlTranType='Sale', PrdlOthTranType='Sale' where prdlTranNo =?";
+                        SQL = "update tProductLedger set prdlTranNo =?,PrdlTranType='Sale', PrdlOthTranType='Sale' where prdlTranNo =? and CompId='" + GeneralClass.CompID + "'";
                         InsUpDeleCall(SQL, txtInvoice.Text, r.Cells[1].Value.ToString());
-                        SQL = "update tSaleChallan set SchInvoiceNo =? where SchChallanNo =?";
+                        SQL = "update tSaleChallan set SchInvoiceNo =? where SchChallanNo =? and CompId='" + GeneralClass.CompID + "'";
                         InsUpDeleCall(SQL, txtInvoice.Text, r.Cells[1].Value.ToString());
                         // Details of Challan
-                        SQL = "Select * from tSaleChallanDetail Where SchChallanNo =?";
+                        SQL = "Select * from tSaleChallanDetail Where SchChallanNo =? and CompId='" + GeneralClass.CompID + "'";
                         DataTable dt1 = new DataTable();
                         dt1 = SelectionQuery(SQL, r.Cells[1].Value.ToString());
                         challanNo = r.Cells[1].Value.ToString() + "," + challanNo;
@@ -134,7 +134,7 @@ namespace DRATAVIO
                     TotalAmtt = Math.Round(TotalAmtt);
 
                 // Select Challan Details
-                SQL = " Select * from tSaleChallan Where SchChallanNo =?";
+                SQL = " Select * from tSaleChallan Where SchChallanNo =? and CompId='" + GeneralClass.CompID + "'";
                 DataTable dtChallan = SelectionQuery(SQL, challanNo.Substring(0, challanNo.IndexOf(',')));
                 dtpOrderDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchOrderDate"]);
                 dtpChallanDate.Value = Convert.ToDateTime(dtChallan.Rows[0]["SchChallanDate"]);

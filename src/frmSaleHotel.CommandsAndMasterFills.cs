@@ -69,7 +69,7 @@ namespace DRATAVIO
                                     InsUpDeleCall(SQL);
 
 
-                                    SQL = " Select SchPrdCode,SchBatch,SchMfg,SchExp,(SchQty+SchFree) as SchQty,SchRate,SchMRP,SchStore from tSaleChallanDetail Where SchChallanNo='" + challanNo + "' ";
+                                    SQL = " Select SchPrdCode,SchBatch,SchMfg,SchExp,(SchQty+SchFree) as SchQty,SchRate,SchMRP,SchStore from tSaleChallanDetail Where SchChallanNo='" + challanNo + "' and CompId='" + GeneralClass.CompID + "' ";
                                     DataTable dt1 = SelectionQuery(SQL);
 
                                     for (int count = 0; count < dt1.Rows.Count; count++)

@@ -586,6 +586,26 @@ namespace DRATAVIO.Tests
             Assert.Equal("1", One("Select count(*) from tTaxSaleCh Where SchTaxChallanNo='D''SOUZA-11'"));
         }
 
+        /// <summary>A challan modified leaves another company's billed challan of that number, its line and stock row, as they were.</summary>
+        [Fact]
+        public void HotelSale_ChallanModified_LeavesAnotherCompanysChallanOfThatNumber()
+        {
+            var f = Open<frmSaleHotel>(() =>
+            {
+                Login(); GeneralClass.CompTaxType = "BILL";
+                Sql("Insert into tSaleChallan (CompId, SchChallanNo, SchInvoiceNo) values ('COID1002', 'HC-90', 'HB-90')");
+                Sql("Insert into tSaleChallanDetail (CompId, SchChallanNo, SchSerial, SchPrdCode, SchQty) values ('COID1002', 'HC-90', 1, 'PRC2', 3)");
+                Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlSaleQty, PrdlTranType) values ('COID1002', 'PRC2', 'HC-90', 3, 'Sale Challan')");
+            });
+            SaveTeaCup(f, "HC-90", true);
+            ReopenChallan(f, "HC-90");
+            C(f, "txtRemarks").Text = "Room 90";
+            Call(f, "MODIFY");
+            Assert.Equal("Updated", Dialogs.Shown[1]);   // not stopped as billed
+            Assert.Equal("Room 90", One("Select SchRemarks from tSaleChallan Where SchChallanNo='HC-90' and CompId='COID1001'"));
+            Assert.Equal("1|1", One("Select Concat((Select count(*) from tSaleChallanDetail Where SchChallanNo='HC-90' and CompId='COID1002'), '|', (Select count(*) from tProductLedger Where prdlTranNo='HC-90' and CompId='COID1002'))"));
+        }
+
         /// <summary>Two products of undated batches, the first taken in at a cost of 6.</summary>
         static void UndatedGlasses()
         {
@@ -654,12 +674,15 @@ namespace DRATAVIO.Tests
             Assert.Equal("1.25|26.25", Convert.ToDecimal(C(f, "txtTax").Text) + "|" + Convert.ToDecimal(C(f, "txtGrand").Text));
         }
 
-        /// <summary>Challans billed under a number with an apostrophe make that bill and point to it.</summary>
+        /// <summary>Challans billed under a number with an apostrophe make that bill and point to it, leaving another company's challan of that number as it was.</summary>
         [Fact]
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
         {
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
             SaveTeaCup(f, "HC-8", true);
+            Sql("Insert into tSaleChallan (CompId, SchChallanNo, SchInvoiceNo) values ('COID1002', 'HC-8', 'HB-8')");   // another company's, billed
+            Sql("Insert into tSaleChallanDetail (CompId, SchChallanNo, SchSerial, SchPrdCode, SchQty) values ('COID1002', 'HC-8', 1, 'PRC2', 3)");
+            Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlSaleQty, PrdlTranType) values ('COID1002', 'PRC2', 'HC-8', 3, 'Sale Challan')");
 
             ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;   // the bill they make
             ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
@@ -670,8 +693,9 @@ namespace DRATAVIO.Tests
             challans.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[1].Value) == "HC-8").Cells[0].Value = true;
             Call(f, "UpdateChallanToBill");
             Assert.Contains("Challan(s) Converted to Invoice No. 'D'SOUZA-8' ", Dialogs.Shown);
-            Assert.Equal("D'SOUZA-8", One("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8'"));
+            Assert.Equal("D'SOUZA-8", One("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1001'"));
             Assert.Equal("HC-8,", One("Select SalChallanNo from tSale Where SalInvoiceNo='D''SOUZA-8'"));
+            Assert.Equal("HB-8|Sale Challan|1", One("Select Concat((Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1002'), '|', (Select PrdlTranType from tProductLedger Where prdlTranNo='HC-8' and CompId='COID1002'), '|', (Select count(*) from tSaleDetail Where SalInvoiceNo='D''SOUZA-8'))"));
         }
 
         [Fact]
