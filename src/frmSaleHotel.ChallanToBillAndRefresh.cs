@@ -23,7 +23,7 @@ namespace DRATAVIO
         {
             try
             {
-
+                OlTrSave = GeneralClass.con.BeginTransaction();
                 decimal TotDueamt = 0;
                 DataTable dt = new DataTable();
                 List<string> listtax = new List<string>();
@@ -149,7 +149,7 @@ namespace DRATAVIO
                 InsUpDeleCall(SQL, txtInvoice.Text, dtChallan.Rows[0]["SchOrderNo"].ToString(), challanNo, dtChallan.Rows[0]["SchWayBill"].ToString(), dtChallan.Rows[0]["SchWeight"].ToString(),
                     dtChallan.Rows[0]["SchLRNo"].ToString(), dtChallan.Rows[0]["SchRemarks"].ToString(), txtCashParty.Text, txtCashAddress.Text, txtMobile.Text);
                 AcTranType = "Sale";
-                BalType = GeneralClass.FindCode("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ", "mLedger");
+                BalType = Convert.ToString(SelectionQuery("Select BalanceType from mLedger where Ldgcode='" + CodeParty + "' ").AsEnumerable().Select(r => r[0]).FirstOrDefault());
 
                 if (BalType.CompareTo("Bill By Bill") == 0)
                 {
@@ -161,7 +161,7 @@ namespace DRATAVIO
                 //Add Discount in PartyLedger    
                 AcTranType = "Disc on Sale";
                 string LdgCode;
-                LdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ", "mLedger");
+                LdgCode = Convert.ToString(SelectionQuery("Select LdgCode from mLedger Where Party='DISCOUNT A/C' ").AsEnumerable().Select(r => r[0]).FirstOrDefault());
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + LdgCode + "',?,'"
                     + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
                     + "" + SqlNumber(DisAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
@@ -170,7 +170,7 @@ namespace DRATAVIO
                 //Add Round off in PartyLedger    
                 AcTranType = "Round Off";
                 string RndofLdgCode;
-                RndofLdgCode = GeneralClass.FindCode("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ", "mLedger");
+                RndofLdgCode = Convert.ToString(SelectionQuery("Select LdgCode from mLedger Where Party='ROUND OFF A/C' ").AsEnumerable().Select(r => r[0]).FirstOrDefault());
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "','" + RndofLdgCode + "',?,'"
                     + "" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "'," + 0 + "," + 0 + ","
                     + "" + SqlNumber(Round) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
@@ -203,13 +203,16 @@ namespace DRATAVIO
                     + "" + 0 + "," + 0 + "," + SqlNumber(MisAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
 
-
+                OlTrSave.Commit();
+                OlTrSave = null;
                 MessageBox.Show("Challan(s) Converted to Invoice No. '" + txtInvoice.Text + "' ", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 RefreshForm();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                OlTrSave?.Rollback();
+                OlTrSave = null;
             }
         }
 

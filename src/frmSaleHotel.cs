@@ -236,6 +236,7 @@ namespace DRATAVIO
         /// something only right after that assignment.
         /// </summary>
         private string SQL = string.Empty;
+        private OleDbTransaction OlTrSave;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sr;
         private System.Windows.Forms.DataGridViewTextBoxColumn Make;
         private System.Windows.Forms.DataGridViewTextBoxColumn Items;
@@ -370,12 +371,13 @@ namespace DRATAVIO
         /// <summary>
         /// Unlike SelectionQuery, ExecuteNonQuery needs GeneralClass.con to be open already. The
         /// affected-row count kept in a is not used by anything. Params fill the ? marks of SQL1
-        /// in order, as in SelectionQuery.
+        /// in order, as in SelectionQuery. While OlTrSave is open the command runs inside it.
         /// </summary>
         private void InsUpDeleCall(string SQL1, params object[] Params)
         {
             OleDbCommand cmd = new OleDbCommand(SQL1);
             cmd.Connection = GeneralClass.con;
+            cmd.Transaction = OlTrSave;
             cmd.CommandType = CommandType.Text;
             foreach (object p in Params)
                 cmd.Parameters.AddWithValue("?", p ?? (object)DBNull.Value);
@@ -542,11 +544,13 @@ namespace DRATAVIO
         /// <summary>
         /// OleDb binds parameters by position, not by name, so Params must come in the same order
         /// as the ? marks in SQL1. A null argument is sent as DBNull. With no extra arguments
-        /// Params is an empty array, so the loop adds nothing.
+        /// Params is an empty array, so the loop adds nothing. While OlTrSave is open the query
+        /// runs inside it.
         /// </summary>
         private DataTable SelectionQuery(string SQL1, params object[] Params)
         {
             OleDbCommand cmd1 = new OleDbCommand(SQL1, GeneralClass.con);
+            cmd1.Transaction = OlTrSave;
             if (Params != null)
             {
                 foreach (object p in Params)

@@ -698,6 +698,25 @@ namespace DRATAVIO.Tests
             Assert.Equal("HB-8|Sale Challan|1", One("Select Concat((Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1002'), '|', (Select PrdlTranType from tProductLedger Where prdlTranNo='HC-8' and CompId='COID1002'), '|', (Select count(*) from tSaleDetail Where SalInvoiceNo='D''SOUZA-8'))"));
         }
 
+        /// <summary>Challans whose billing fails partway, their numbers too long together for the bill's challan column, are left unbilled with no part of the bill written.</summary>
+        [Fact]
+        public void HotelSale_ChallansFailingToBill_AreLeftAsTheyWere()
+        {
+            var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+            var nos = Enumerable.Range(1, 3).Select(i => "HC/2026-27/HOTEL-RESTAURANT/0870" + i).ToList();   // 3 x 34 letters with their commas, past the column's 100
+            foreach (var no in nos) SaveTeaCup(f, no, true);
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            C(f, "txtInvoice").Text = "HB-87";
+            SetField(f, "CodeParty", "LDGC0001");
+            Call(f, "fillChallanNosInGrid");
+            foreach (DataGridViewRow r in ((DataGridView)C(f, "dgvChallanListForBill")).Rows)
+                if (nos.Contains(Convert.ToString(r.Cells[1].Value))) r.Cells[0].Value = true;
+            Call(f, "UpdateChallanToBill");
+            Assert.DoesNotContain("Challan(s) Converted to Invoice No. 'HB-87' ", Dialogs.Shown);
+            Assert.Equal("0|0|0", One("Select Concat((Select count(*) from tSaleChallan Where SchInvoiceNo='HB-87'), '|', (Select count(*) from tSaleDetail Where SalInvoiceNo='HB-87'), '|', (Select count(*) from tProductLedger Where prdlTranNo='HB-87'))"));
+        }
+
         [Fact]
         public void CounterSale_IsSavedWithItsTaxRows()
         {
