@@ -72,9 +72,9 @@ namespace DRATAVIO
                         foreach (DataRow rw1 in dt1.Rows)
                         {
                             SQL = " Insert into tSaleDetail (CompId, SalSaleType, SalInvoiceNo, SalOrderNo, SalSerial, SalPrdCode, SalBatch, SalMfg, SalExp, SalQty, SalFree, SalDisc, SalMRP, SalRate, SalAmount, SalExcCode, SalExciseAmt, SalTaxCode, SalTaxAmt, SalRemark1, SalRemark2, AmtWoTax, AmtWoExc, SalNoOfBox, SalNoOfCase, SalStore, SalRate2, SalDiscRs, SalEntryType, FnYrCode) values ('" + GeneralClass.CompID + "','" + cbInvoiceType.Text + "',?, ?," + cnt + ",'" + rw1[5].ToString() + "',"
-                                + "?,'" + rw1[7].ToString() + "','" + rw1[8].ToString() + "', '" + rw1[9].ToString() + "', '" + rw1[10].ToString() + "','" + rw1[11].ToString() + "', '" + rw1[12].ToString() + "',"
-                               + rw1[13].ToString() + ", " + rw1[14].ToString() + ",'" + rw1[15].ToString() + "'," + rw1[16].ToString() + ",'" + rw1[17].ToString() + "'," + rw1[18].ToString() + ", ?,?,"
-                               + rw1[21].ToString() + ", " + rw1[22].ToString() + "," + rw1[23].ToString() + ", " + rw1[24].ToString() + ", '" + rw1[25].ToString() + "'," + 0 + "," + rw1[26].ToString() + ",'Sale','" + GeneralClass.FnYrCode + "')";
+                                + "?,'" + rw1[7].ToString() + "','" + rw1[8].ToString() + "', '" + SqlNumber(rw1[9]) + "', '" + SqlNumber(rw1[10]) + "','" + SqlNumber(rw1[11]) + "', '" + SqlNumber(rw1[12]) + "',"
+                               + SqlNumber(rw1[13]) + ", " + SqlNumber(rw1[14]) + ",'" + rw1[15].ToString() + "'," + SqlNumber(rw1[16]) + ",'" + rw1[17].ToString() + "'," + SqlNumber(rw1[18]) + ", ?,?,"
+                               + SqlNumber(rw1[21]) + ", " + SqlNumber(rw1[22]) + "," + SqlNumber(rw1[23]) + ", " + SqlNumber(rw1[24]) + ", '" + rw1[25].ToString() + "'," + 0 + "," + SqlNumber(rw1[26]) + ",'Sale','" + GeneralClass.FnYrCode + "')";
                             InsUpDeleCall(SQL, txtInvoice.Text.Trim(), rw1[3].ToString(), rw1[6].ToString(), rw1[19].ToString(), rw1[20].ToString());
                             cnt = cnt + 1;
                         }

@@ -512,7 +512,7 @@ namespace DRATAVIO.Tests
             Assert.Contains("Saved", Dialogs.Shown);
         }
 
-        /// <summary>On a machine whose decimal separator is a comma, a challan and a bill at a rate with paise are saved with their stock rows.</summary>
+        /// <summary>On a machine whose decimal separator is a comma, a challan and a bill at a rate with paise are saved with their stock rows, and such a challan is billed.</summary>
         [Fact]
         public void HotelSale_ChallanAndBillAtAFractionalRate_AreSavedOnACommaDecimalMachine()
         {
@@ -522,8 +522,12 @@ namespace DRATAVIO.Tests
             {
                 SaveTeaCup(Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; }), "HC-67", true, "10,5");
                 SaveTeaCup(Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; }), "HB-67", false, "10,5");   // and a bill
+                var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
+                SaveTeaCup(f, "HC-68", true, "10,5");
+                BillChallans(f, "HB-68", "HC-68");
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("1.000|10.5000|10.50", One("Select Concat(SalQty, '|', SalRate, '|', SalAmount) from tSaleDetail Where SalInvoiceNo='HB-68'"));
             Assert.Equal("1.000|10.5000|10.5000|1.000", One("Select Concat(d.SchQty, '|', d.SchRate, '|', l.PrdlSaleRate, '|', l.PrdlSaleQty) from tSaleChallanDetail d, tProductLedger l Where d.SchChallanNo='HC-67' and l.prdlTranNo='HC-67'"));
             Assert.Equal("10.5000|1.000", One("Select Concat(PrdlSaleRate, '|', PrdlSaleQty) from tProductLedger Where prdlTranNo='HB-67'"));
         }
@@ -537,6 +541,19 @@ namespace DRATAVIO.Tests
             int r = list.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[0].Value) == no).Index;
             list.CurrentCell = list.Rows[r].Cells[0];
             Call(f, "dgvList_CellDoubleClick", list, new DataGridViewCellEventArgs(0, r));
+        }
+
+        /// <summary>Bills the party's challans of these numbers, ticked in the screen's list, on credit under the bill number.</summary>
+        static void BillChallans(Form f, string no, params string[] challans)
+        {
+            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;   // the bill they make
+            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
+            C(f, "txtInvoice").Text = no;
+            SetField(f, "CodeParty", "LDGC0001");
+            Call(f, "fillChallanNosInGrid");
+            foreach (DataGridViewRow r in ((DataGridView)C(f, "dgvChallanListForBill")).Rows)
+                if (challans.Contains(Convert.ToString(r.Cells[1].Value))) r.Cells[0].Value = true;
+            Call(f, "UpdateChallanToBill");
         }
 
         /// <summary>A line added to a saved challan when it is reopened puts its rate on its own product's sale rate.</summary>
@@ -683,15 +700,7 @@ namespace DRATAVIO.Tests
             Sql("Insert into tSaleChallan (CompId, SchChallanNo, SchInvoiceNo) values ('COID1002', 'HC-8', 'HB-8')");   // another company's, billed
             Sql("Insert into tSaleChallanDetail (CompId, SchChallanNo, SchSerial, SchPrdCode, SchQty) values ('COID1002', 'HC-8', 1, 'PRC2', 3)");
             Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlSaleQty, PrdlTranType) values ('COID1002', 'PRC2', 'HC-8', 3, 'Sale Challan')");
-
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;   // the bill they make
-            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
-            C(f, "txtInvoice").Text = "D'SOUZA-8";
-            SetField(f, "CodeParty", "LDGC0001");
-            Call(f, "fillChallanNosInGrid");
-            var challans = (DataGridView)C(f, "dgvChallanListForBill");
-            challans.Rows.Cast<DataGridViewRow>().Single(x => Convert.ToString(x.Cells[1].Value) == "HC-8").Cells[0].Value = true;
-            Call(f, "UpdateChallanToBill");
+            BillChallans(f, "D'SOUZA-8", "HC-8");
             Assert.Contains("Challan(s) Converted to Invoice No. 'D'SOUZA-8' ", Dialogs.Shown);
             Assert.Equal("D'SOUZA-8", One("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1001'"));
             Assert.Equal("HC-8,", One("Select SalChallanNo from tSale Where SalInvoiceNo='D''SOUZA-8'"));
@@ -705,14 +714,7 @@ namespace DRATAVIO.Tests
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
             var nos = Enumerable.Range(1, 3).Select(i => "HC/2026-27/HOTEL-RESTAURANT/0870" + i).ToList();   // 3 x 34 letters with their commas, past the column's 100
             foreach (var no in nos) SaveTeaCup(f, no, true);
-            ((ComboBox)C(f, "cbSaTypeBCH")).SelectedIndex = 0;
-            ((ComboBox)C(f, "cbPayType")).SelectedIndex = 1;
-            C(f, "txtInvoice").Text = "HB-87";
-            SetField(f, "CodeParty", "LDGC0001");
-            Call(f, "fillChallanNosInGrid");
-            foreach (DataGridViewRow r in ((DataGridView)C(f, "dgvChallanListForBill")).Rows)
-                if (nos.Contains(Convert.ToString(r.Cells[1].Value))) r.Cells[0].Value = true;
-            Call(f, "UpdateChallanToBill");
+            BillChallans(f, "HB-87", nos.ToArray());
             Assert.DoesNotContain("Challan(s) Converted to Invoice No. 'HB-87' ", Dialogs.Shown);
             Assert.Equal("0|0|0", One("Select Concat((Select count(*) from tSaleChallan Where SchInvoiceNo='HB-87'), '|', (Select count(*) from tSaleDetail Where SalInvoiceNo='HB-87'), '|', (Select count(*) from tProductLedger Where prdlTranNo='HB-87'))"));
         }
