@@ -199,7 +199,7 @@ namespace DRATAVIO
                 //Insert Misc Code
                 AcTranType = "Misc (Sale)";
                 SQL = " Insert into tPartyLedger (CompId, PLTranType, PLLdgCode, PLInvoiceNo, PLInwardNo, PLTranNo, PLTranDate, PLpTotal, PLsTotal, PLCredit, PLDebit, FnYrCode) values ('" + GeneralClass.CompID + "','" + AcTranType + "',"
-                    + "'" + MiscCode + "',?, '" + 0 + "', ?,'" + DateInvoice + "',"
+                    + "'" + MiscCode + "',?, '" + 0 + "', ?,'" + dtpInvoiceDate.Value.ToString("yyyy-MM-dd") + "',"
                     + "" + 0 + "," + 0 + "," + SqlNumber(MisAmt) + "," + 0 + ",'" + GeneralClass.FnYrCode + "') ";
                 InsUpDeleCall(SQL, txtInvoice.Text, txtInvoice.Text);
 

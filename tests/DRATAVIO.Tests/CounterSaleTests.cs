@@ -691,12 +691,12 @@ namespace DRATAVIO.Tests
             Assert.Equal("1.25|26.25", Convert.ToDecimal(C(f, "txtTax").Text) + "|" + Convert.ToDecimal(C(f, "txtGrand").Text));
         }
 
-        /// <summary>Challans billed under a number with an apostrophe make that bill and point to it, leaving another company's challan of that number as it was.</summary>
+        /// <summary>Challans billed in a screen just opened, under a number with an apostrophe, make that bill and point to it, leaving another company's challan of that number as it was.</summary>
         [Fact]
         public void HotelSale_ChallanBilledUnderANumberWithAnApostrophe_MakesTheBill()
         {
+            SaveTeaCup(Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; }), "HC-8", true);
             var f = Open<frmSaleHotel>(() => { Login(); GeneralClass.CompTaxType = "BILL"; });
-            SaveTeaCup(f, "HC-8", true);
             Sql("Insert into tSaleChallan (CompId, SchChallanNo, SchInvoiceNo) values ('COID1002', 'HC-8', 'HB-8')");   // another company's, billed
             Sql("Insert into tSaleChallanDetail (CompId, SchChallanNo, SchSerial, SchPrdCode, SchQty) values ('COID1002', 'HC-8', 1, 'PRC2', 3)");
             Sql("Insert into tProductLedger (CompId, PrdlPrdCode, prdlTranNo, PrdlSaleQty, PrdlTranType) values ('COID1002', 'PRC2', 'HC-8', 3, 'Sale Challan')");
@@ -704,6 +704,7 @@ namespace DRATAVIO.Tests
             Assert.Contains("Challan(s) Converted to Invoice No. 'D'SOUZA-8' ", Dialogs.Shown);
             Assert.Equal("D'SOUZA-8", One("Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1001'"));
             Assert.Equal("HC-8,", One("Select SalChallanNo from tSale Where SalInvoiceNo='D''SOUZA-8'"));
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), One("Select Date_Format(PLTranDate, '%Y-%m-%d') from tPartyLedger Where PLTranNo='D''SOUZA-8' and PLTranType='Misc (Sale)'"));
             Assert.Equal("HB-8|Sale Challan|1", One("Select Concat((Select SchInvoiceNo from tSaleChallan Where SchChallanNo='HC-8' and CompId='COID1002'), '|', (Select PrdlTranType from tProductLedger Where prdlTranNo='HC-8' and CompId='COID1002'), '|', (Select count(*) from tSaleDetail Where SalInvoiceNo='D''SOUZA-8'))"));
         }
 
