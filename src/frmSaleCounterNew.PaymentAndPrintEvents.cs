@@ -20,7 +20,8 @@ namespace DRATAVIO
         /// <summary>
         /// Double-clicking a row copies that invoice row back into the entry fields so it can be
         /// edited. A grid with one row or fewer, the header and the blank new row are ignored. Any
-        /// failure, such as a missing cell value, is shown, and the fields may be left partly filled.
+        /// failure, such as a missing cell value, is shown, and the fields may be left partly filled,
+        /// but the row is then not taken for editing.
         /// </summary>
         private void dgv1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -100,6 +101,7 @@ namespace DRATAVIO
             }
             catch (Exception ex)
             {
+                EditingRow = false;
                 MessageBox.Show(ex.Message);
             }
         }

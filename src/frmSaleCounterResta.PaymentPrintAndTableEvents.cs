@@ -61,7 +61,8 @@ namespace DRATAVIO
                         cbProductExcise.Text = dgv1.Rows[e.RowIndex].Cells[15].Value.ToString();
 
                         // First throws if the tax name in the row has no match in dtTaxMasters.
-                        // The catch below swallows that, so the rest of the fields stay unfilled.
+                        // The catch below shows that, the rest of the fields stay unfilled and
+                        // the row is not taken for editing.
                         txtProductTax.Text = dtTaxMasters.AsEnumerable().Where(d => d["TaxName"].ToString() == cbProductTax.Text).Select(d => d["TaxPer"].ToString()).First<string>();
                         txtProductExcise.Text = dtExcMasters.AsEnumerable().Where(d => d["ExciseName"].ToString() == cbProductExcise.Text).Select(d => d["TaxPer"].ToString()).First<string>();
                     }
@@ -95,8 +96,11 @@ namespace DRATAVIO
                     txtBatchNo.Focus();
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                EditingRow = false;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

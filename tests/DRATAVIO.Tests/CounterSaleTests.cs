@@ -148,6 +148,35 @@ namespace DRATAVIO.Tests
         }
 
         [Fact]
+        public void CounterAndRestaurant_LineWhoseTaxTheScreenHasNotLoaded_IsNotEditedIntoAnotherLine()
+        {
+            Action prod = () => { Login(); GeneralClass.CompTaxType = "PROD"; };
+            var forms = new Form[] { Open<frmSaleCounterNew>(prod), Open<frmSaleCounterResta>(prod) };
+            if (One("Select count(*) from mProduct Where PrdCode='PRC9'") == "0")
+            {
+                Sql("Insert into mTax (CompId, TaxCode, TaxType, TaxName, TaxPer, Amount, Tax) values ('COID1001', 'TAXC9', 'Sales', 'VAT 12%', 12, 'L002', 'L003')");   // made while the screens are open
+                Sql("Insert into mProduct (CompId, PrdCode, Product, PackSize, UntCode, QtyBox, QtyCase, SerialNo, SaleRate, MRP, TaxCodeS, TaxOnS, TaxMrpTypeS, ExcCodeS, ExciseOnS, ExciseMrpTypeS) values ('COID1001', 'PRC9', 'Water Jug', '1 PC', 'UNTC1', 1, 1, 'N', 50, 50, 'TAXC9', 'Trade', 'Exclusive', 'EXC10001', 'Trade', 'Exclusive')");
+            }
+            foreach (Form f in forms)
+            {
+                foreach (var p in new[] { "PRC1|Tea Cup|2|10", "PRC9|Water Jug|1|50" })
+                {
+                    var a = p.Split('|');
+                    SetField(f, "CodePrd", a[0]);
+                    Call(f, "fillProductDetails", a[0]);
+                    Item(f, a[0], a[1], a[2], a[3]);
+                }
+                var g = (DataGridView)C(f, "dgv1");
+                g.CurrentCell = g.Rows[1].Cells[2];
+                Call(f, "dgv1_CellDoubleClick", g, new DataGridViewCellEventArgs(2, 1));   // cannot be loaded: the screen says why
+                Assert.NotEmpty(Dialogs.Shown);
+                Call(f, "ProductRowAddModify");
+                Assert.Equal("PRC1|PRC9", g.Rows[0].Cells[17].Value + "|" + g.Rows[1].Cells[17].Value);
+                f.Close();
+            }
+        }
+
+        [Fact]
         public void CounterSaleNew_ProductSearch_TakesAllCompaniesAndCategoriesFirst()
         {
             Data();
